@@ -1,0 +1,13 @@
+using System;
+using System.IO;
+
+internal class ConsoleRenderer : rllrtr
+{
+	public void Render(LogFrame frame)
+	{
+		// Round-trips through the codec so the console shows exactly what a file reader would
+		// decode.
+		LogFrame decoded = LogFrameCodec.Decode(new BinaryReader(new MemoryStream(LogFrameCodec.Encode(frame))));
+		Console.WriteLine("***:" + decoded.ToString());
+	}
+}

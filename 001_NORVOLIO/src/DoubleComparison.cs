@@ -1,0 +1,23 @@
+using System;
+
+internal static class DoubleComparison
+{
+    public static bool IsWithin(this double value, double other, double tolerance)
+    {
+        return Math.Abs(value - other) <= tolerance;
+    }
+
+    public static bool EqualsRounded(this double value, double other, int digits)
+    {
+        // Rounding can split close values, for example 0.149 and 0.151 at one digit give 0.1 and
+        // 0.2.
+        return Math.Round(value, digits) == Math.Round(other, digits);
+    }
+
+    public static bool IsWithinRelative(this double value, double other, double tolerance)
+    {
+        // Relative to the first value: a zero first value gives infinity or NaN, and a negative
+        // one makes the result always true.
+        return Math.Abs(value - other) / value < tolerance;
+    }
+}

@@ -1,0 +1,1049 @@
+using System;
+using System.Threading;
+
+internal abstract partial class EosDevice : ttltrl, tltlrl
+{
+ public int Index
+ {
+  get;
+  set;
+ }
+
+ public trtltr Connection
+ {
+  get;
+ }
+
+ public tltlrt Info
+ {
+  get;
+ }
+
+ public string ModelName
+ {
+  get;
+ }
+
+ public tltllr.ttt Family
+ {
+  get;
+ }
+
+ public string SerialNumber
+ {
+  get;
+ }
+
+ public bool SupportsLiveView
+ {
+  get;
+ }
+
+ public bool IsMirrorless
+ {
+  get;
+ }
+
+ public string FirmwareVersion
+ {
+  get;
+ }
+
+ public string LensName
+ {
+  get;
+ }
+
+ public bool? IsFullFrame
+ {
+  get;
+ }
+
+ public tltllr.azn Capabilities
+ {
+  get;
+ }
+
+ public System.Collections.Generic.List<int> AvailableIsos
+ {
+  get;
+ }
+
+ public int SelectedIso
+ {
+  get;
+  set;
+ }
+
+ public System.Collections.Generic.List<int> AvailableShutterSpeeds
+ {
+  get;
+ }
+
+ public int SelectedShutterSpeed
+ {
+  get;
+  set;
+ }
+
+ public System.Collections.Generic.List<tltllr.MeteringModes> AvailableMeteringModes
+ {
+  get;
+ }
+
+ public tltllr.MeteringModes MeteringMode
+ {
+  get;
+  set;
+ }
+
+ public tltllr.ltt FocusMode
+ {
+  get;
+  set;
+ }
+
+ public tltllr.rll SelectedMode
+ {
+  get;
+  set;
+ }
+
+ public bool IsConnected
+ {
+  get;
+ }
+
+ private rlrrlt ParsePoint(byte[] data)
+ {
+
+  if (data.Length != 8)
+
+   throw new System.ArgumentException("Invalid length for Point");
+
+  return new rlrrlt((int)this.rrrt(data, 0), (int)this.rrrt(data, 4));
+
+ }
+
+ private rlrrrr ParseRect(byte[] data)
+ {
+
+  if (data.Length != 16)
+
+   throw new System.ArgumentException("Invalid length for Rect");
+
+  return new rlrrrr((int)this.rrrt(data, 0), (int)this.rrrt(data, 4), (int)this.rrrt(data, 8), (int)this.rrrt(data, 12));
+
+ }
+
+ private void StopLiveView()
+ {
+  ijz.Info("Stopping Live View...");
+
+  // Disable LV DoFP
+  try
+  {
+   ijz.Info("Unconditionally disabling Live View DoFP on LV shutdown...");
+   this.lttl();
+  }
+  catch (System.Exception ex)
+  {
+   ijz.Error("Exception thrown trying to disable DoFP: " + ex.Message);
+  }
+
+  if (!this.iko.ltll)
+  {
+   ijz.Info("Disabling LV feed from camera.");
+
+   // All three events are created before the write so that an update fired right after it is still
+   // caught.
+   System.Threading.ManualResetEvent manualResetEvent = this.lrtl(lltlltt.l);
+   System.Threading.ManualResetEvent manualResetEvent2 = this.lrtl(lltlltt.r);
+   System.Threading.ManualResetEvent manualResetEvent3 = this.lrtl(lltlltt.rl);
+
+   this.SetUIntProperty(lltlltt.lrrrl, 0u, EosDevice.bju.t, 2000);
+   // WaitAny returns 258 (WaitHandle.WaitTimeout) when no event fires within 600 ms; this only
+   // logs, and shutdown carries on.
+   if (System.Threading.WaitHandle.WaitAny(new System.Threading.WaitHandle[]
+   {
+    manualResetEvent,
+    manualResetEvent2,
+    manualResetEvent3
+   }, 600) == 258)
+   {
+    ijz.Warning("Failed to get property update events after disabling live view");
+   }
+   else
+   {
+    ijz.Success("Got property update events after disabling LV");
+   }
+  }
+  // The AF modes are restored after the feed is disabled, whichever branch was taken.
+  if (this.imb.HasValue)
+  {
+   ijz.Info("Restoring original LVAF ContAF mode to " + this.imb.ToString());
+   this.SetUIntProperty(lltlltt.ltrll, this.imb.Value, EosDevice.bju.l, 2500);
+  }
+  if (this.ima.HasValue)
+  {
+   ijz.Info("Restoring original LVAF mode.");
+   this.SetUIntProperty(lltlltt.lrtrl, this.ima.Value, EosDevice.bju.l, 2500);
+  }
+ }
+
+ private EosDevice.bjs GetLiveViewState()
+ {
+  if (!this.rtltl())
+  {
+   throw new System.InvalidOperationException("LVSS cannot be obtained outside of Live View");
+  }
+  tltllr.azm frame = this.rrllr(2500);
+  if (((frame != null) ? frame.r : null) == null)
+  {
+   throw new System.InvalidOperationException("No LVS information available");
+  }
+  return new EosDevice.bjs
+  {
+   l = frame.r.hpy
+  };
+ }
+
+ private void RestoreLiveViewState(EosDevice.bjs state)
+ {
+  if (state == null)
+  {
+   throw new System.ArgumentException("LVSS cannot be null for restore");
+  }
+  if (!this.rtltl())
+  {
+   throw new System.InvalidOperationException("LVSS cannot be restored outside of Live View");
+  }
+  if (state.l.HasValue)
+  {
+   this.SetZoom(state.l.Value);
+  }
+ }
+
+    public void SetZoom(tltllr.EVFZoomValue zoom) {
+        if (!this.rtltl()) {
+            throw new System.InvalidOperationException("Cannot set LVZ outside of Live View");
+        }
+        uint value = 1u;
+        switch (zoom) {
+        case tltllr.EVFZoomValue.Fit:
+            value = 1u;
+            break;
+        case tltllr.EVFZoomValue.Zoom5x:
+            value = 5u;
+            break;
+        case tltllr.EVFZoomValue.Zoom10x:
+            value = 10u;
+            break;
+        default:
+            throw new System.Exception("Unknown zoom");
+        }
+
+        // Up to 3 sends, each followed by up to 12 frame polls of 100 ms, so about 3.6 s of
+        // polling at most before throwing.
+        for (int attempt = 0; attempt < 3; attempt++) {
+            this.lllt(lltlltr.rrtt, new uint[] {
+                value
+            });
+
+            for (int check = 0; check < 12; check++) {
+                tltllr.azm frame = this.rrllr(100);
+
+                if (frame != null) {
+                    if (frame.r.hpy.HasValue && frame.r.hpy.Value == zoom) {
+                        ijz.Success("LiveView zoom set and confirmed.");
+
+                        // Wait a little extra to ensure frame update
+                        for(int i = 0; i < 3; i ++)
+                            this.rrllr(100);
+
+                        return;
+                    }
+
+                    ijz.Info("LVZ set to " + zoom.ToString() + ", currently reported as " + (frame.r.hpy.HasValue ? frame.r.hpy.Value.ToString() : "null") + ", waiting...");
+                }
+            }
+        }
+
+        throw new System.Exception("Failed to confirm LVZ");
+    }
+
+    /// <summary>
+    /// Apply a changes to the CF square or zoom square to align with the cropping done on the camera
+    /// </summary>
+    /// <param name="frame"></param>
+    private void AlignToCameraCropping(tltllr.azm frame) {
+        // Work out the defined square size and check what the cropped size with that is compared to cropped size provided
+        var offsetX = imd;
+        var offsetY = ime;
+
+        // Confirmed adjusted offset
+        bool yConfirmed = false;
+        bool xConfirmed = false;
+
+        // Nudges the stored offsets (imd, ime) by one pixel per pass until the reported centre
+        // delta on each axis is within ±16, with at most 20 passes. Once an axis is confirmed it
+        // is no longer adjusted.
+        for (int i = 0; i < 20; i ++) {
+            var cs = frame.r.lt;
+            var zs = frame.r.t;
+
+            if (!zs.HasValue || !cs.HasValue)
+                throw new Exception("Cannot determine ZR information");
+
+            // Centres the zoom square in the crop area. Example: crop width 6000 and zoom width
+            // 1000 give f = 2500, before the learned offset is added.
+            int f = ((cs.Value.gbp - zs.Value.gbe) / 2);
+            int g = ((cs.Value.r - zs.Value.gbf) / 2);
+
+            f += offsetX;
+            g += offsetY;
+
+            this.SetZoomRectangle(f, g);
+
+            frame = this.rrllr(2000);
+
+            if (frame == null)
+                throw new Exception("Failed to obtain LV information");
+
+            var zsdelta = frame.r.l();
+
+            if(zsdelta.HasValue) {
+                // Check if x condition achieved (32 margin)
+                if(!xConfirmed) {
+                    if(Math.Abs(zsdelta.Value.gay) < 16) {
+                        ijz.Success($"X offset is correct at {offsetX}");
+                        xConfirmed = true;
+                    }
+
+                    // A delta of exactly ±16 counts as neither confirmed nor adjusted, so that
+                    // axis stalls until the pass limit is reached.
+                    if (zsdelta.Value.gay > 16) {
+                        ijz.Info($"LV offset at xo={offsetX} is {zsdelta.Value.gay}");
+                        offsetX--;
+                    } else if(zsdelta.Value.gay < -16) {
+                        ijz.Info($"LV offset at xo={offsetX} is {zsdelta.Value.gay}");
+                        offsetX++;
+                    }
+                }
+
+                if(!yConfirmed) {
+                    if (Math.Abs(zsdelta.Value.gaz) < 16) {
+                        ijz.Success($"Y offset is correct at {offsetY}");
+                        yConfirmed = true;
+                    }
+
+                    if (zsdelta.Value.gaz > 16) {
+                        ijz.Info($"LV offset at yo={offsetY} is {zsdelta.Value.gaz}");
+                        offsetY--;
+                    } else if (zsdelta.Value.gaz < -16) {
+                        ijz.Info($"LV offset at yo={offsetY} is {zsdelta.Value.gaz}");
+                        offsetY++;
+                    }
+                }
+
+                // The learned offsets are only stored once both axes converge, so a failed run
+                // leaves the earlier calibration untouched.
+                if (xConfirmed & yConfirmed) {
+                    ijz.Info($"Updating LVZ offset to {offsetX},{offsetY}");
+                    this.imd = offsetX;
+                    this.ime = offsetY;
+                    break;
+                }
+            }
+        }
+
+        if(!(xConfirmed & yConfirmed))
+            throw new Exception("Failed to set Live View zoom position to centre");
+    }
+
+    public void ZoomToRectangle(EosDevice.bjt position) {
+        if (!this.rtltl())
+            throw new System.InvalidOperationException("Only valid in Live View");
+
+        // Frame is not checked for null here, so a missing frame fails with a
+        // NullReferenceException on the next line.
+        var frame = this.rrllr(2000);
+        var prevZoom = frame.r.hpy;
+
+        ijz.Info("Setting EVF zoom to Fit");
+
+        // Dropping to Fit first means the crop and zoom sizes read below are measured at Fit
+        // scale; the earlier zoom is put back at the end.
+        this.SetZoom(tltllr.EVFZoomValue.Fit);
+        frame = this.rrllr(2000);
+
+        // Ensure updated values
+        if (frame == null)
+            throw new Exception("Failed to obtain LV information");
+
+        var cs = frame.r.lt;
+        var zs = frame.r.t;
+
+        if (!zs.HasValue || !cs.HasValue)
+            throw new Exception("Cannot determine ZR information");
+
+        int x = 0;
+        int y = 0;
+        bool alignToCrop = false;
+
+        switch (position) {
+            case EosDevice.bjt.l:
+                // Align crop square centre to focus square centre
+                this.AlignToCameraCropping(frame);
+                alignToCrop = true;
+                break;
+            case EosDevice.bjt.r:
+                x = 0;
+                y = 0;
+                break;
+            case EosDevice.bjt.t:
+                x = cs.Value.gbp - zs.Value.gbe;
+                y = 0;
+                break;
+            case EosDevice.bjt.ll:
+                x = 0;
+                y = cs.Value.r - zs.Value.gbf;
+                break;
+            case EosDevice.bjt.lr:
+                x = cs.Value.gbp - zs.Value.gbe;
+                y = cs.Value.r - zs.Value.gbf;
+                break;
+            case EosDevice.bjt.lt:
+
+                // Work out the position from the focus (rail level) and work out cropping offset
+                var fi = this.rrttl();
+
+                if (fi == null)
+                    throw new Exception("Failed to get FI information in SZP");
+
+                if (fi.hpt != 1)
+                    throw new System.InvalidOperationException("Cannot set to AFP in SZP as more than one selected");
+
+                rlrrlt? fp = null;
+                foreach (var point in fi.hpr)
+                {
+                    if (point.t)
+                    {
+                        fp = point.l.tr();
+                        break;
+                    }
+                }
+
+                if (!fp.HasValue)
+                    throw new Exception("Failed to get FP information in SZP");
+
+                // Centres the zoom square on the single selected AF point. Example: point x 3000
+                // and zoom width 1000 give x = 2500. A negative result is rejected by
+                // SetZoomRectangle.
+                x = fp.Value.gay - zs.Value.gbe / 2;
+                y = fp.Value.gaz - zs.Value.gbf / 2;
+
+                break;
+            default:
+                throw new Exception("Unhandled position for SZP");
+        }
+
+
+        if(!alignToCrop)
+            this.SetZoomRectangle(x, y);
+
+        // Set zoom if it was different before and now if auto changed.. 
+        if (prevZoom != null && !(prevZoom == tltllr.EVFZoomValue.Fit))
+        {
+            // Restore
+            ijz.Info("Restoring EVF zoom state");
+            this.SetZoom(prevZoom.Value);
+        }
+    }
+
+    public bool SetZoomRectangle(int x, int y) {
+        if (!this.rtltl()) {
+            throw new System.InvalidOperationException("Only valid in Live View");
+        }
+
+        tltllr.azm lvframe = this.rrllr(2000);
+
+        if (lvframe == null)
+            throw new System.Exception("Failed to obtain LV information");
+
+        var prevZoomPos = lvframe.r?.hpz;
+        var prevAfPos = lvframe.r?.ll;
+
+        ijz.Info($"Pre-change Zoom Pos: " + (prevZoomPos?.ToString() ?? "Unknown") + ", AF Pos: " + (prevAfPos?.ToString() ?? "Unknown"));
+
+        rlrrtr zs;
+        var cs = lvframe.r.lt;
+
+        if (cs.HasValue)
+            zs = cs.Value;
+        else {
+            ijz.Warning("WARNING: couldn't get CS info from LV, using SI instead.");
+            zs = this.trl().r;
+        }
+
+        // Bounds are inclusive, checked against the crop size, or against the trl() size when the
+        // frame has no crop info.
+        if (x < 0 || x > zs.gbp || y < 0 || y > zs.r) {
+            throw new System.ArgumentException("Out of range position for SZP");
+        }
+
+        ijz.Info($"Setting to {x},{y}");
+
+        lllt(lltlltr.rtll, new uint[] {
+            (uint)x,
+            (uint)y
+        });
+
+        // Sleep before checking again
+        Thread.Sleep(250);
+        ijz.Info("Waiting for position update...");
+
+        for (int i = 0; i < 3; i++) {
+            ijz.Info($"Check {i + 1}...");
+            lvframe = this.rrllr(2000);
+
+            if (lvframe == null) {
+                ijz.Warning("Failed to get live view frame - trying again.");
+            }
+            else {
+                ijz.Info("Zoom Pos: " + (lvframe.r?.hpz?.ToString() ?? "Unknown") + ", AF Pos: " + (lvframe.r?.ll?.ToString() ?? "Unknown"));
+
+                // Any change in either the zoom or the AF position counts as success; the new
+                // position is not compared with x and y.
+                if ((lvframe.r.hpz != prevZoomPos) || lvframe.r.ll != prevAfPos) {
+                    ijz.Success("Change reported for zoom or AF position.  Considering job done.");
+                    return true;
+                }
+            }
+        }
+
+        // False means no change was seen, which also happens when the request matches the current
+        // position.
+        return false;
+    }
+
+ public int Drive(tltllr.rl direction, tltllr.rr size, int attempts)
+ {
+  if (!this.rtltl())
+  {
+   throw new System.InvalidOperationException("LVF not valid outside of Live View");
+  }
+  uint command = 0u;
+  switch (size)
+  {
+   case tltllr.rr.l:
+    command = 1u;
+    break;
+   case tltllr.rr.r:
+    command = 2u;
+    break;
+   case tltllr.rr.t:
+    command = 3u;
+    break;
+   default:
+    throw new System.Exception("Unknown drive size");
+  }
+  switch (direction)
+  {
+   case tltllr.rl.l:
+    break;
+   case tltllr.rl.r:
+    // Bit 15 marks the reverse direction; for example, direction r with size t sends 0x8003.
+    command |= 32768u;
+    break;
+   default:
+    throw new System.Exception("Unknown drive direction");
+  }
+
+        for (int i = 0; i < attempts; i++) {
+            this.lllt(lltlltr.rrrt, new uint[] {
+                command
+            });
+
+            // The pause after each step grows with step size (50, 150 or 200 ms) so larger moves
+            // can finish before the next command. The method returns the requested number of
+            // attempts, without confirming that the lens moved.
+            int delay = 250;
+            switch (size) {
+                case tltllr.rr.l:
+                    delay = 50;
+                    break;
+                case tltllr.rr.r:
+                    delay = 150;
+                    break;
+                case tltllr.rr.t:
+                    delay = 200;
+                    break;
+            }
+
+            System.Threading.Thread.Sleep(delay);
+        }
+
+        return attempts;
+    }
+
+
+
+ internal bool HasProperty(lltlltt property)
+ {
+  return this.imf.lt(property);
+ }
+
+ internal bool HasPropertyValue(lltlltt property)
+ {
+  return this.imf.ll(property);
+ }
+
+ internal bool IsPropertyReadOnly(lltlltt property)
+ {
+  return this.imf.rr(property);
+ }
+
+ private object GetPropertyValueObject(lltlltt property, int timeout) {
+  if (this.imf == null) {
+   throw new System.Exception("Camera model is not initialised");
+  }
+
+        llrttlr.bis result = this.imf.lr(property, out object value);
+
+        switch (result) {
+            case llrttlr.bis.l:
+                return value;
+            case llrttlr.bis.r:
+                throw new System.InvalidOperationException("Property does not exist (" + lltlltl.l(property) + ")");
+            // With timeout 0 a missing value fails at once; otherwise tlr is asked to refresh the
+            // property and the cache is read again.
+            case llrttlr.bis.t when
+                timeout == 0:
+                throw new System.Exception("No property value (" + lltlltl.l(property) + ")");
+            case llrttlr.bis.t: {
+                if (!this.tlr(property, timeout)) {
+                    ijz.Error("Failed to update property: " + lltlltl.l(property));
+                    throw new System.Exception("Property failed to update");
+                }
+
+                result = this.imf.lr(property, out value);
+
+                if (result != llrttlr.bis.l)
+                    throw new System.Exception("Failed to obtain property value (" + lltlltl.l(property) + ")");
+                return value;
+            }
+            default:
+                throw new System.Exception("Unhandled result - GPVO (" + lltlltl.l(property) + ")");
+        }
+    }
+
+    private object GetPropertyDescriptionObject(lltlltt property) {
+        object value;
+        llrttlr.bis result = this.imf.rl(property, out value);
+
+        switch (result) {
+            case llrttlr.bis.l:
+                return value;
+            case llrttlr.bis.r:
+                throw new System.InvalidOperationException("Property does not exist (" + lltlltl.l(property) + ")");
+            case llrttlr.bis.t:
+                throw new System.InvalidOperationException("No property description (" + lltlltl.l(property) + ")");
+            default:
+                throw new System.Exception("Unhandled result - GPDO (" + lltlltl.l(property) + ")");
+        }
+    }
+
+    private string GetStringProperty(lltlltt property, int timeout = 0)
+ {
+  return (string)this.GetPropertyValueObject(property, timeout);
+ }
+
+    private byte GetByteProperty(lltlltt property, int timeout = 0)
+ {
+  return (byte)this.GetPropertyValueObject(property, timeout);
+ }
+
+    private byte[] GetByteArrayDescription(lltlltt property) {
+        return (byte[])this.GetPropertyDescriptionObject(property);
+    }
+
+    internal uint GetUIntProperty(lltlltt property, int timeout = 0) {
+        return (uint)this.GetPropertyValueObject(property, timeout);
+    }
+
+    internal uint[] GetUIntDescription(lltlltt property) {
+        return (uint[])this.GetPropertyDescriptionObject(property);
+    }
+
+    internal uint SetUIntProperty(lltlltt property, uint value, EosDevice.bju mode = EosDevice.bju.l, int timeout = 2500)
+ {
+  // The read uses timeout 0, so a property with no cached value throws here before any write is
+  // tried.
+  uint current = this.GetUIntProperty(property, 0);
+  // An unchanged value returns before the read-only and description checks, so even a read-only
+  // property "succeeds" when asked for its current value.
+  if (value == current)
+  {
+   ijz.Info(string.Concat(new string[]
+   {
+    "Ignoring write as value is unchanged for ",
+    lltlltl.l(property),
+    ", req=",
+    value.ToString(),
+    ", current=",
+    current.ToString()
+   }));
+   return current;
+  }
+  // Mode bju.rl skips both the read-only check and the need for a description.
+  if (this.imf.rr(property) && mode != EosDevice.bju.rl)
+  {
+   throw new System.InvalidOperationException("Property is read only: " + lltlltl.l(property));
+  }
+  uint[] allowed = this.GetUIntDescription(property);
+  if (allowed == null)
+  {
+   if (mode != EosDevice.bju.rl)
+   {
+    throw new System.Exception("No description available for property");
+   }
+   ijz.Warning("Allowing set of value with no description: " + lltlltl.l(property));
+  }
+  else if (!System.MemoryExtensions.Contains<uint>(allowed, value))
+  {
+   // Mode bju.t allows 0 even when the description lacks it; StopLiveView relies on this to write
+   // 0 to lrrrl.
+   if (value == 0u && mode == EosDevice.bju.t)
+   {
+    ijz.Info("Allowing set of 0 even though not in description");
+   }
+   else if (mode == EosDevice.bju.lt && allowed != null && System.Linq.Enumerable.Any<uint>(allowed))
+   {
+    uint nearest = allowed[0];
+    foreach (uint candidate in allowed)
+    {
+     if (System.Math.Abs((long)candidate - (long)value) < System.Math.Abs((long)nearest - (long)value))
+     {
+      nearest = candidate;
+     }
+    }
+    ijz.Info(string.Format("Adjusting from 0x{0:X8} to nearest available value: 0x{1:X8}", value, nearest));
+    value = nearest;
+    if (value == current)
+    {
+     ijz.Info("Adjusted value is same as current value so ignoring.");
+     return current;
+    }
+   }
+   else
+   {
+    ijz.Error(string.Concat(new string[]
+    {
+     "Data ",
+     value.ToString(),
+     " is not present in description for ",
+     lltlltl.l(property)
+    }));
+    throw new System.ArgumentException("Data is not present in description (" + lltlltl.l(property) + ")");
+   }
+  }
+  // The event is taken before the write so that an update arriving during tttt is not missed;
+  // timeout 0 means fire and forget with no verification.
+  System.Threading.ManualResetEvent manualResetEvent = null;
+  if (timeout != 0)
+  {
+   manualResetEvent = this.lrtl(property);
+  }
+  // The third argument is true unless mode is bju.lr; every retry inside the loop below passes
+  // true regardless of mode.
+  this.tttt(property, value, mode != EosDevice.bju.lr);
+
+  // Up to three waits of timeout ms each; a timed-out wait or a wrong value resends the write and
+  // sleeps 100 ms, and only the third timeout throws. After the loop one more wait gives the last
+  // resend a chance to land.
+  if (manualResetEvent != null) {
+   for (int i = 0; i < 3; i++) {
+    if (!manualResetEvent.WaitOne(timeout)) {
+     if (i == 2) {
+      throw new System.Exception("Property failed to update (" + lltlltl.l(property) + ")");
+     }
+     ijz.Warning("Failed to get update response for " + lltlltl.l(property) + ", attempt " + (i + 1).ToString() + " of " + 3.ToString());
+    }
+    else {
+     ijz.Info("Property " + lltlltl.l(property) + " updated and event received OK.");
+     uint newValue = this.GetUIntProperty(property, 0);
+     // Modes bju.ll and bju.rl accept whatever value the camera reports after the event.
+     if (mode == EosDevice.bju.ll || mode == EosDevice.bju.rl) {
+      ijz.Info("Property  " + lltlltl.l(property) + " updated - not verifying return value.");
+      return newValue;
+     }
+     if (newValue == value)
+      return newValue;
+
+     // In bju.r mode only the low byte has to match, so a camera reporting 0x0105 for a requested
+     // 0x0005 is accepted.
+     if (mode == EosDevice.bju.r && (newValue & 0xFF) == (value & 0xFF))
+      return newValue;
+
+     ijz.Warning(string.Concat(new string[] {
+      "Got update notification but not for the right value (set=0x",
+      value.ToString("X"),
+      ", get=0x",
+      newValue.ToString("X"),
+      ").  Waiting for the next update (",
+      i.ToString(),
+      ")..."
+     }));
+
+     // Resetting here makes the next WaitOne block until a fresh notification arrives instead of
+     // returning at once on the stale one.
+     manualResetEvent.Reset();
+    }
+
+    this.tttt(property, value, true);
+
+    System.Threading.Thread.Sleep(100);
+   }
+
+   if (manualResetEvent.WaitOne(timeout)) {
+    uint finalValue = this.GetUIntProperty(property, 0);
+
+    if (finalValue == value || (mode == EosDevice.bju.r && (finalValue & 0xFF) == (value & 0xFF)))
+     return finalValue;
+
+    // Aperture is the one property where a mismatched final value is accepted; the requested value
+    // is returned, not the value the camera holds.
+    if(property == lltlltt.l) {
+        ijz.Warning($@"Aperture kept 0x{finalValue:X} after setting 0x{value:X} - accepting it");
+        return value;
+    }
+
+    ijz.Error($@"Property {lltlltl.l(property)} kept the wrong value (set=0x{value:X}, get=0x{finalValue:X})");
+   }
+
+   throw new System.Exception("Property failed to update to the requested value (" + lltlltl.l(property) + ")");
+  }
+  return value;
+ }
+
+
+    /// <summary>
+    /// Values are tried in the order given; the first one the description allows is written. An
+    /// empty list, or one with no allowed entry, throws.
+    /// </summary>
+    private void SetFirstValidValue(lltlltt property, uint[] values) {
+        uint[] allowed = this.GetUIntDescription(property);
+        foreach (uint candidate in values) {
+            if (System.MemoryExtensions.Contains<uint>(allowed, candidate)) {
+                this.SetUIntProperty(property, candidate, EosDevice.bju.l, 2500);
+                return;
+            }
+        }
+        throw new System.Exception("Supplied list does not contain a valid entry for " + lltlltl.l(property));
+    }
+
+    private byte[] GetByteArrayProperty(lltlltt property, int timeout = 0)
+ {
+  return (byte[])this.GetPropertyValueObject(property, timeout);
+ }
+
+ private System.Collections.Generic.List<llrtttl.biu> GetImageFormats(lltlltt property, int timeout = 0) {
+  llrtttl imageFormats = this.GetPropertyValueObject(property, timeout) as llrtttl;
+  if (imageFormats == null)
+   throw new System.Exception("Invalid IF data");
+
+  return imageFormats.r;
+ }
+
+ private System.Collections.Generic.IEnumerable<llrtttl.biu> FilterJpegFormats(System.Collections.Generic.List<llrtttl.biu> formats)
+ {
+  // Keeps the JPEG entries and orders them by size and then compression using the two comparers;
+  // GetBestJpegFormat takes the first entry and GetSmallestJpegFormat the last.
+  return System.Linq.Enumerable.ThenBy<llrtttl.biu, llrtttl.biv.ImageCompressions>(System.Linq.Enumerable.OrderBy<llrtttl.biu, llrtttl.biv.ImageSizes>(System.Linq.Enumerable.Where<llrtttl.biu>(formats, (EosDevice.bkc.imn ?? (EosDevice.bkc.imn = new System.Func<llrtttl.biu, bool>(EosDevice.bkc.iml.r)))), EosDevice.bkc.imo ?? (EosDevice.bkc.imo = new System.Func<llrtttl.biu, llrtttl.biv.ImageSizes>(EosDevice.bkc.iml.t)), new llrtttl.biv.biw()), EosDevice.bkc.imp ?? (EosDevice.bkc.imp = new System.Func<llrtttl.biu, llrtttl.biv.ImageCompressions>(EosDevice.bkc.iml.ll)), new llrtttl.biv.r());
+ }
+
+    private llrtttl.biu GetBestJpegFormat(lltlltt property, int timeout = 0) {
+        System.Collections.Generic.List<llrtttl.biu> formats = this.GetImageFormats(property, timeout);
+        System.Collections.Generic.IEnumerable<llrtttl.biu> source = this.FilterJpegFormats(formats);
+        if (!System.Linq.Enumerable.Any<llrtttl.biu>(source)) {
+            this.ThrowNoJpegFormat();
+        }
+        llrtttl.biu best = System.Linq.Enumerable.First<llrtttl.biu>(source);
+        ijz.Info("Selecting best JPEG IFO as: " + ((best != null) ? best.ToString() : null));
+        return best;
+    }
+
+    private llrtttl.biu GetSmallestJpegFormat(lltlltt property, int timeout = 0)
+ {
+  System.Collections.Generic.List<llrtttl.biu> formats = this.GetImageFormats(property, timeout);
+  System.Collections.Generic.IEnumerable<llrtttl.biu> source = this.FilterJpegFormats(formats);
+  if (!System.Linq.Enumerable.Any<llrtttl.biu>(source))
+  {
+   this.ThrowNoJpegFormat();
+  }
+  llrtttl.biu smallest = System.Linq.Enumerable.Last<llrtttl.biu>(source);
+  ijz.Info("Selecting smallest JPEG IFO as: " + ((smallest != null) ? smallest.ToString() : null));
+  return smallest;
+ }
+
+    private void ThrowNoJpegFormat()
+ {
+  ijz.Error("No JPEG options available");
+  // With iko.lll set, a non-zero rlrrt value is read as the HDR PQ setting being on; if that read
+  // fails, only the general HEIF message is raised.
+  if (this.iko.lll)
+  {
+   bool hdrActive = false;
+   try
+   {
+    uint hdrSetting = this.GetUIntProperty(lltlltt.rlrrt, 2500);
+    if (hdrSetting != 0u)
+    {
+     ijz.Info(string.Format("HDRSetting value is {0}, taking as HEIF being active", hdrSetting));
+     hdrActive = true;
+    }
+   }
+   catch (System.Exception ex)
+   {
+    ijz.Warning("Exception thrown trying to get 2GHDR setting: " + ex.Message);
+   }
+   if (hdrActive)
+   {
+    throw new System.BadImageFormatException("It appears the HDR PQ setting is enabled on your camera - please ensure this is disabled to continue.");
+   }
+   throw new System.BadImageFormatException("Unable to set JPEG image format.  Your camera may be set to use HEIF format - please ensure that JPEG is available and enabled (e.g. ensure HDR PQ Settings are disabled if this is an option on the camera)");
+  }
+  else
+  {
+   throw new System.BadImageFormatException("Unable to set JPEG image format.  Please ensure that JPEG is available and enabled on your camera.");
+  }
+ }
+
+    private llrtttl.biu GetBestRawFormat(lltlltt property, int timeout = 0)
+ {
+  // First throws InvalidOperationException when the camera offers no raw formats.
+  llrtttl.biu best = System.Linq.Enumerable.First<llrtttl.biu>(System.Linq.Enumerable.ThenBy<llrtttl.biu, llrtttl.biv.ImageCompressions>(System.Linq.Enumerable.OrderBy<llrtttl.biu, llrtttl.biv.ImageSizes>(System.Linq.Enumerable.Where<llrtttl.biu>(this.GetImageFormats(property, timeout), (EosDevice.bkc.imq ?? (EosDevice.bkc.imq = new System.Func<llrtttl.biu, bool>(EosDevice.bkc.iml.lr)))), EosDevice.bkc.imr ?? (EosDevice.bkc.imr = new System.Func<llrtttl.biu, llrtttl.biv.ImageSizes>(EosDevice.bkc.iml.lt)), new llrtttl.biv.biw()), EosDevice.bkc.ims ?? (EosDevice.bkc.ims = new System.Func<llrtttl.biu, llrtttl.biv.ImageCompressions>(EosDevice.bkc.iml.rl)), new llrtttl.biv.r()));
+  ijz.Info("Selecting best Raw IFO as: " + ((best != null) ? best.ToString() : null));
+  return best;
+ }
+
+ private bool IsBestRawFormatSelected(lltlltt property, int timeout = 0) {
+  llrtttl imageFormats = this.GetPropertyValueObject(property, timeout) as llrtttl;
+
+  if (imageFormats == null)
+   throw new System.Exception("Invalid IF data");
+
+  llrtttl.biu current = imageFormats.l ?? throw new System.Exception("No current IFO");
+
+        llrtttl.biu best = this.GetBestRawFormat(property, timeout);
+  // A format counts as selected only when its raw bytes match byte for byte.
+  return System.MemoryExtensions.SequenceEqual<byte>(current.r, best.r);
+ }
+
+    private void SetImageFormat(lltlltt property, llrtttl.biu format, int timeout = 0) {
+        llrtttl imageFormats = this.GetPropertyValueObject(property, timeout) as llrtttl;
+        if (imageFormats == null) {
+            throw new System.Exception("Invalid IF data");
+        }
+
+        byte[] data = imageFormats.l(format);
+        if (data != null) {
+            this.SetImageFormatData(property, data, timeout);
+            return;
+        }
+        throw new System.Exception("Cannot get IF data for camera.");
+    }
+
+    private void SetImageFormatData(lltlltt property, byte[] data, int timeout = 0)
+ {
+  llrtttl imageFormats = this.GetPropertyValueObject(property, timeout) as llrtttl;
+  if (imageFormats == null)
+  {
+   throw new System.Exception("Invalid IF data");
+  }
+  // Data that imageFormats.r rejects throws; data equal to the current format returns without
+  // writing.
+  if (imageFormats.r(data))
+  {
+   byte[] current = imageFormats.l?.r;
+   bool unchanged = current != null && System.MemoryExtensions.SequenceEqual<byte>(current, data);
+
+   if (unchanged) {
+    ijz.Info("Ignoring write as value is unchanged for " + lltlltl.l(property));
+    return;
+   }
+
+   System.Threading.ManualResetEvent manualResetEvent = this.lrtl(property);
+   this.lllll(property, data, 2500);
+   int waitTime = (timeout != 0) ? timeout : 2500;
+
+   for (int i = 0; i < 3; i++) {
+    // A timeout only logs a warning and returns; unlike SetUIntProperty this never throws when the
+    // camera stays silent.
+    if (!manualResetEvent.WaitOne(waitTime)) {
+     ijz.Warning("No update received after setting " + lltlltl.l(property));
+     return;
+    }
+
+    manualResetEvent.Reset();
+
+    // Reads the current format from the same parsed object each time, which assumes the update
+    // event refreshes it in place.
+    byte[] updated = imageFormats.l?.r;
+    bool matches = updated != null && System.MemoryExtensions.SequenceEqual<byte>(updated, data);
+
+    if (matches) {
+     ijz.Info("Property " + lltlltl.l(property) + " updated and event received OK.");
+     return;
+    }
+
+    ijz.Info("Got an update for " + lltlltl.l(property) + " but not the value set - waiting for the next one");
+   }
+
+   ijz.Warning(lltlltl.l(property) + " didn't change to the value set");
+   return;
+  }
+  throw new System.Exception("IF data is not supported by the camera");
+ }
+
+    private void SetTimeZoneOffset(int offset) {
+        lltllll timeZones = this.GetPropertyValueObject(lltlltt.trtt, 0) as lltllll;
+        if (timeZones == null) {
+            throw new System.Exception();
+        }
+
+        byte[] data;
+        if (timeZones.r(offset, out data)) {
+            ijz.Info("Setting time zone offset");
+            this.lllll(lltlltt.trtt, data, 2500);
+            return;
+        }
+
+        throw new System.Exception("Unknown time zone offset");
+    }
+
+ private bool HasCustomFunction(uint function, int timeout = 0) {
+  // Returns false, rather than throwing, when the camera has no lltrt property at all.
+  if (!this.HasProperty(lltlltt.lltrt)) {
+   ijz.Warning("CFnEx isn't present - using old camera?");
+   return false;
+  }
+
+  llrttrr customFunctions = this.GetPropertyValueObject(lltlltt.lltrt, timeout) as llrttrr;
+  if (customFunctions == null) {
+   throw new System.Exception("Invalid CFN data");
+  }
+
+  return customFunctions.ll(function);
+ }
+
+ private uint[] GetCustomFunctionValues(uint function, int timeout = 0) {
+  llrttrr customFunctions = this.GetPropertyValueObject(lltlltt.lltrt, timeout) as llrttrr;
+  if (customFunctions == null) {
+   throw new System.Exception("Invalid CFN data");
+  }
+
+  return customFunctions.t(function);
+ }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
+
+/// <summary>
+/// Extension helpers that move a whole file's text as UTF-8 through rllrtrl streams, in blocking
+/// and cancellable forms.
+/// </summary>
+internal static class FileTextExtensions {
+    public static string ReadAllText(this rllrtrl file) {
+	    using (var stream = file.lrlltt()) {
+		    // A null stream yields a null result, not an empty string, so callers can tell the two
+		    // apart.
+		    if (stream == null) {
+			    return null;
+		    }
+
+		    using (var reader = new StreamReader(stream, System.Text.Encoding.UTF8)) {
+			    return reader.ReadToEnd();
+		    }
+	    }
+    }
+    public static void WriteAllText(this rllrtrl file, string text) {
+	    using (var stream = file.lrlrlr(rllrlrr.l)) {
+		    using (var writer = new StreamWriter(stream, System.Text.Encoding.UTF8)) {
+			    writer.Write(text);
+		    }
+	    }
+    }
+    public static async Task<string> ReadAllTextAsync(this rllrtrl file, CancellationToken cancellationToken) {
+		var stream = await file.lrlrll(cancellationToken).ConfigureAwait(false);
+	    // Disposing happens after the await so the stream is closed on every return path,
+	    // including the null one.
+	    using (stream) {
+		    if (stream == null) {
+			    return null;
+		    }
+
+		    using (var reader = new StreamReader(stream, System.Text.Encoding.UTF8)) {
+			    return await reader.ReadToEndAsync().ConfigureAwait(false);
+		    }
+	    }
+    }
+    public static async Task WriteAllTextAsync(this rllrtrl file, string text, CancellationToken cancellationToken) {
+	    using (var stream = file.lrlrlr(rllrlrr.l)) {
+		    using (var writer = new StreamWriter(stream, System.Text.Encoding.UTF8)) {
+			    writer.Write(text);
+			    // Flushing before lrlltl ensures the writer's buffered text has reached the stream
+			    // first.
+			    await writer.FlushAsync().ConfigureAwait(false);
+			    await stream.lrlltl(cancellationToken).ConfigureAwait(false);
+		    }
+	    }
+    }
+}

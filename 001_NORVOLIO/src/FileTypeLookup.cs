@@ -1,0 +1,15 @@
+internal static class FileTypeLookup
+{
+    /// <summary>
+    /// CR3 is matched before the scan. Otherwise the first FileType in declaration order whose name
+    /// or extensions match, ignoring case, wins.
+    /// </summary>
+    public static FileType FromExtension(string extension)
+    {
+        if (string.IsNullOrEmpty(extension)) return FileType.Unknown;
+        if (extension.Equals("CR3", StringComparison.OrdinalIgnoreCase)) return FileType.Crx;
+        foreach (var fileType in Enum.GetValues<FileType>()) if (!FileTypeExtensions.GetName(fileType).Equals(extension, StringComparison.OrdinalIgnoreCase) && !(FileTypeExtensions.GetAllExtensions(fileType)?.Contains(extension, StringComparer.OrdinalIgnoreCase) ?? false)) continue;
+        else return fileType;
+        return FileType.Unknown;
+    }
+}

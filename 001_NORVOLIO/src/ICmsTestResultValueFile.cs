@@ -1,0 +1,7 @@
+using NORVOLIO;
+using System.Numerics;
+
+internal interface ICmsTestResultValueFile
+{
+	void Write(System.IO.Stream stream);
+}

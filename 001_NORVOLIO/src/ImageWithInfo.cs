@@ -1,0 +1,8 @@
+/// <summary>
+/// Image bytes paired with their description.
+/// </summary>
+internal class ImageWithInfo
+{
+    public byte[] Data;
+    public tltllr.lll Info;
+}

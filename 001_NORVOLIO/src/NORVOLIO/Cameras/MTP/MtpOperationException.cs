@@ -1,0 +1,11 @@
+using System;
+
+namespace NORVOLIO.Cameras.MTP;
+
+/// <summary>
+/// Raised when a protocol operation fails.
+/// </summary>
+class MtpOperationException : Exception
+{
+    public MtpOperationException(string message) : base(message) { }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace NORVOLIO.Cameras.MTP;
+
+/// <summary>
+/// Raised when a data transfer fails.
+/// </summary>
+class MtpTransferException : Exception
+{
+    public MtpTransferException(string message) : base(message) { }
+}

@@ -1,0 +1,9 @@
+using NORVOLIO.Drawing;
+
+namespace NORVOLIO;
+
+internal enum CmsTestDesign
+{
+	Value0,
+	Value1
+}

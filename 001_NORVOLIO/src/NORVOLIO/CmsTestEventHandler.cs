@@ -1,0 +1,3 @@
+namespace NORVOLIO;
+
+internal delegate void CmsTestEventHandler(object sender, tlltr args);

@@ -1,0 +1,17 @@
+using System.ComponentModel;
+
+namespace NORVOLIO;
+
+[System.ComponentModel.TypeConverter(typeof(rrlrllr.rtr<CmsTestFileNamePart>))]
+internal enum CmsTestFileNamePart
+{
+	Value0 = 0,
+	Value1 = 1,
+	Value2 = 2,
+	Value3 = 3,
+	Value4 = 4,
+	Value5 = 5,
+	Value6 = 6,
+	Value7 = 7,
+	Value8 = 8
+}

@@ -1,0 +1,9 @@
+namespace NORVOLIO;
+
+internal enum CmsTestQueryMode
+{
+	Value0 = 0,
+	Value1 = 1,
+	Value2 = 2,
+	Value3 = 3
+}

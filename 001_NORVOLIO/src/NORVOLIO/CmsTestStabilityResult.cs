@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+namespace NORVOLIO;
+
+[System.ComponentModel.TypeConverter(typeof(rrlrllr.rtr<CmsTestStabilityResult>))]
+internal enum CmsTestStabilityResult
+{
+	Value0 = 0,
+	Value1 = 1,
+	Value2 = 2,
+	Value3 = 3,
+	Value4 = 4
+}

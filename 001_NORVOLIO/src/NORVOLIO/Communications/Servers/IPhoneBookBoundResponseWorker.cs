@@ -1,0 +1,6 @@
+namespace NORVOLIO.Communications.Servers;
+
+internal interface IPhoneBookBoundResponseWorker
+{
+	void Render(rlltll response);
+}

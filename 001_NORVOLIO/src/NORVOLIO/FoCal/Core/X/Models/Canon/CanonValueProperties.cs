@@ -1,0 +1,139 @@
+using System.Collections.Generic;
+namespace NORVOLIO.FoCal.Core.X.Models.Canon
+{
+    /// <summary>
+    /// Each property class pairs one property code with a converter. tttrt names the current value
+    /// tl, and ttttl names every entry in lrr.
+    /// </summary>
+    internal class CanonModeListProperty : lltlllr
+    {
+        public const lltlltt PropertyCode = lltlltt.lrrl;
+        public CanonModeListProperty() : base( lltlltt.lrrl ) { }
+        public override string tttrt()
+        {
+            // The converter turns the raw value into an enum member, and the static l on the same
+            // type gives that member its display text.
+            tlttll<tltllr.ltr> converter = new tltrrt();
+            return tltrrt.l( converter.l( tl ) );
+        }
+        public override string[] ttttl()
+        {
+            var converter = new tltrrt();
+            // The name array has the same length as the converted list and keeps its order, so
+            // when lrr is empty ttttl returns an empty array.
+            List<tltllr.ltr> values = converter.lr( lrr );
+            string[] names = new string[ values.Count ];
+            for( int i = 0; i < values.Count; i++ )
+            {
+                names[ i ] = tltrrt.l( values[ i ] );
+            }
+            return names;
+        }
+    }
+
+    internal class CanonDriveModeProperty : lltlllr
+    {
+        public const lltlltt PropertyCode = lltlltt.lt;
+        public CanonDriveModeProperty() : base( lltlltt.lt ) { }
+        public override string tttrt()
+        {
+            tlttll<tltllr.ltt> converter = new tltrtt();
+            return tltrtt.l( converter.l( tl ) );
+        }
+        public override string[] ttttl()
+        {
+            var converter = new tltrtt();
+            List<tltllr.ltt> values = converter.lr( lrr );
+            string[] names = new string[ values.Count ];
+            for( int i = 0; i < values.Count; i++ )
+            {
+                names[ i ] = tltrtt.l( values[ i ] );
+            }
+            return names;
+        }
+    }
+
+    internal class CanonSelectionProperty : lltlllr
+    {
+        public const lltlltt PropertyCode = lltlltt.rr;
+        public CanonSelectionProperty() : base( lltlltt.rr ) { }
+        public override string tttrt()
+        {
+            tlttll<tltllr.rll> converter = new tltrtl();
+            return tltrtl.l( converter.l( tl ) );
+        }
+        public override string[] ttttl()
+        {
+            var converter = new tltrtl();
+            List<tltllr.rll> values = converter.lr( lrr );
+            string[] names = new string[ values.Count ];
+            for( int i = 0; i < values.Count; i++ )
+            {
+                names[ i ] = tltrtl.l( values[ i ] );
+            }
+            return names;
+        }
+    }
+
+    /// <summary>
+    /// This property has no ttttl override, so only its current value is shown as text.
+    /// </summary>
+    internal class CanonHexProperty : lltlllr
+    {
+        public const lltlltt PropertyCode = lltlltt.rlllr;
+        public CanonHexProperty() : base( lltlltt.rlllr ) { }
+        public override string tttrt()
+        {
+            // Always eight uppercase hex digits with leading zeros: a tl of 255 gives "000000FF".
+            return tl.ToString( "X8" );
+        }
+    }
+
+    internal class CanonMeteringModeProperty : lltlllr
+    {
+        public const lltlltt PropertyCode = lltlltt.rl;
+        public CanonMeteringModeProperty() : base( lltlltt.rl ) { }
+        public override string tttrt()
+        {
+            tlttll<tltllr.MeteringModes> converter = new tlttrr();
+            return tlttrr.l( converter.l( tl ) );
+        }
+        public override string[] ttttl()
+        {
+            var converter = new tlttrr();
+            List<tltllr.MeteringModes> values = converter.lr( lrr );
+            string[] names = new string[ values.Count ];
+            for( int i = 0; i < values.Count; i++ )
+            {
+                names[ i ] = tlttrr.l( values[ i ] );
+            }
+            return names;
+        }
+    }
+
+    /// <summary>
+    /// The converter yields doubles instead of an enum, so rlttttt.r.r does the formatting for the
+    /// current value and for each entry in lrr.
+    /// </summary>
+    internal class CanonNumericProperty : lltlllr
+    {
+        public const lltlltt PropertyCode = lltlltt.r;
+        public CanonNumericProperty() : base( lltlltt.r ) { }
+        public override string tttrt()
+        {
+            var converter = new tlttrt();
+            return rlttttt.r.r( converter.l( tl ) );
+        }
+        public override string[] ttttl()
+        {
+            var converter = new tlttrt();
+            List<double> values = converter.lr( lrr );
+            string[] names = new string[ values.Count ];
+            for( int i = 0; i < values.Count; i++ )
+            {
+                names[ i ] = rlttttt.r.r( values[ i ] );
+            }
+            return names;
+        }
+    }
+}

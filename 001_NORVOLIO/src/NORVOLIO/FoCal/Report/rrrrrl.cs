@@ -1,0 +1,12 @@
+namespace NORVOLIO.FoCal.Report
+{
+	/// <summary>
+	/// Has no members beyond an empty constructor.
+	/// </summary>
+	internal class rrrrrl
+	{
+    public rrrrrl()
+    {
+    }
+  }
+}

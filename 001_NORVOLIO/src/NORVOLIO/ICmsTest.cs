@@ -1,0 +1,9 @@
+namespace NORVOLIO;
+
+internal interface ICmsTest
+{
+	/// <summary>
+	/// Returns null when nothing matches index in the given mode.
+	/// </summary>
+	System.Nullable<rttrt> Find(int index, CmsTestQueryMode mode);
+}

@@ -1,0 +1,8 @@
+namespace NORVOLIO;
+
+public interface ICmsTestResultValueReference
+{
+	object Resolve(int key, object source);
+	object GetValue(int key, int? index);
+	object SetValue(int key, int? index, object value);
+}

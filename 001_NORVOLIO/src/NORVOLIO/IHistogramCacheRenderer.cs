@@ -1,0 +1,7 @@
+namespace NORVOLIO;
+
+internal interface IHistogramCacheRenderer {
+	string Name { get; }
+
+	bool TryGetWorker(rllrrlt request, out rllrltr result, out IHistogramCacheWorker worker);
+}

@@ -1,0 +1,6 @@
+namespace NORVOLIO;
+
+internal interface IHistogramCacheWorker {
+	rllrrtl ProcessRequest(rllrrtl request);
+	rllrrtt ProcessResponse(rllrrtt response);
+}

@@ -1,0 +1,6 @@
+namespace NORVOLIO;
+
+internal interface IPropertyWriter
+{
+	void Write(string key, string value);
+}

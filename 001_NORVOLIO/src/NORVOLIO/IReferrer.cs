@@ -1,0 +1,8 @@
+using System.Net.Sockets;
+
+namespace NORVOLIO;
+
+
+internal interface IReferrer {
+	ltr GetReference();
+}

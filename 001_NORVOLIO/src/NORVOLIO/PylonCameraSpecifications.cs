@@ -1,0 +1,5 @@
+namespace NORVOLIO;
+
+internal static class PylonCameraSpecifications {
+	public const string Id = "26303";
+}

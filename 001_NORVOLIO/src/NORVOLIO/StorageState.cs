@@ -1,0 +1,10 @@
+namespace NORVOLIO;
+
+internal enum StorageState
+{
+	Value0 = 0,
+	Value1 = 1,
+	Value2 = 2,
+	Value3 = 3,
+	Value4 = 4
+}

@@ -1,0 +1,14 @@
+using NORVOLIO.Drawing;
+using System.Runtime.CompilerServices;
+
+namespace NORVOLIO;
+
+internal enum UserInterfaceElement : byte
+{
+	Value0 = 0,
+	Value1 = 1,
+	Value2 = 2,
+	Value3 = 3,
+	Value4 = 4,
+	Value5 = 5
+}

@@ -1,0 +1,5 @@
+namespace NORVOLIO;
+
+internal enum WebSocketRole {
+	Value0, Value1
+}

@@ -1,0 +1,5 @@
+namespace NORVOLIO;
+
+internal static class XimeaCameraSpecifications {
+	public const string Id = "26324";
+}

@@ -1,0 +1,9 @@
+#nullable disable
+using System;
+
+internal class UiExportAttribute : Attribute
+{
+    public UiExportAttribute()
+    {
+    }
+}

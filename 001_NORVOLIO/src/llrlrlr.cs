@@ -1,0 +1,427 @@
+using System.Collections.Generic;
+using System.Text;
+
+/// <summary>
+/// Camera model class for the D4S. It follows the D4 but skips an 8-byte header in live view frames
+/// and uses its own zoom codes.
+/// </summary>
+internal class llrlrlr :
+  llrrllt,
+  tltlrl
+{
+  protected override tltllr.lrr ttltl(byte[] l)
+  {
+    var frame = new tltllr.lrr()
+    {
+      hpy = (tltllr.EVFZoomValue ?) this.ttrrl()
+    };
+    // Parsing starts 8 bytes into the buffer, unlike the other models, which start at 0.
+    var offset = 8;
+    this.rrll(l, ref offset, ref frame);
+    frame.rl = this.rrttl();
+    return frame;
+  }
+
+  public llrlrlr(lllrtrt l)
+    : base(l, 384, true, "D4S")
+  {
+  }
+
+  private enum DeviceProperty : int
+  {
+    CaptureOption = 53296,
+    WhiteBalanceTemperature = 53278,
+    PropertyD161 = 53601,
+    LiveViewOptionD1A5 = 53669,
+    LiveViewOptionD1AC = 53676,
+  }
+
+  internal enum beo : int
+  {
+    l,
+    r,
+    t,
+    ll = 4,
+    lr,
+    lt,
+    rl,
+  }
+
+  internal enum bep : int
+  {
+    l = 1,
+    r = 32784,
+    t = 32785,
+    ll = 32787,
+  }
+
+  protected override bool lrrrr
+  {
+    get
+    {
+      return false;
+    }
+  }
+
+  public tltllr.azl rlrrt(
+    tltllr.tll l,
+    tltllr.FocusOperations r)
+  {
+    // trr is held at 1 for the focus operation, and a different earlier value is restored
+    // afterwards.
+    ushort savedMode = 1;
+    if (((rllllrl) this).trr != (ushort) 1)
+    {
+      savedMode = ((rllllrl) this).trr;
+      ((rllllrl) this).trr = (ushort) 1;
+    }
+    var result = this.ttr(l, r);
+    if (savedMode != (ushort) 1)
+      ((rllllrl) this).trr = savedMode;
+    return result;
+  }
+
+  private byte CaptureOption
+  {
+    get
+    {
+      return this.rtr<byte>(53296U);
+    }
+    set
+    {
+      base.rt(53296U, rllllrl.tt((byte)value));
+    }
+  }
+
+  public void rltrr(bool l)
+  {
+    this.lrr = 2;
+    this.llt = "4928x3280";
+    CaptureOption = (byte) 0;
+    this.tl = 1;
+  }
+
+  /// <summary>
+  /// Unlike the other models, this setup uses 2464x1640, half of each side of full resolution, with
+  /// lrr and tl both 0.
+  /// </summary>
+  public void rltrt()
+  {
+    this.lrr = (byte) 0;
+    this.llt = "2464x1640";
+    CaptureOption = (byte) 0;
+    this.tl = (byte) 0;
+  }
+
+  public void rlttl(bool l)
+  {
+    this.lrr = 4;
+    this.llt = "4928x3280";
+    CaptureOption = (byte) 0;
+  }
+
+  public bool rlttr()
+  {
+    return lrr == (byte) 4;
+  }
+
+  protected override void ttltr()
+  {
+    ifh = new Dictionary<ushort, tltllr.MeteringModes>();
+    ifh.Add((ushort) 2, tltllr.MeteringModes.CenterWeightedAverage);
+    ifh.Add((ushort) 3, tltllr.MeteringModes.Evaluative);
+    ifh.Add((ushort) 4, tltllr.MeteringModes.Spot);
+  }
+
+  protected override void ttltt()
+  {
+    ifi = new Dictionary<ushort, tltllr.ltt>();
+    ifi.Add((ushort) 1, tltllr.ltt.l);
+    ifi.Add((ushort) 2, tltllr.ltt.ll);
+    ifi.Add((ushort) 32784, tltllr.ltt.lr);
+    ifi.Add((ushort) 32785, tltllr.ltt.rt);
+    ifi.Add((ushort) 32790, tltllr.ltt.lt);
+  }
+
+  protected override Dictionary<ushort, tltllr.rll> ttlrl()
+  {
+    return new Dictionary<ushort, tltllr.rll>()
+    {
+       { (ushort) 1, (tltllr.rll) (byte) 3 },
+       { (ushort) 32784, (tltllr.rll) (byte) 0 },
+       { (ushort) 32785, (tltllr.rll) (byte) 1 }
+    };
+  }
+
+  protected override Dictionary<ushort, tltllr.rll> ttlrr()
+  {
+    return new Dictionary<ushort, tltllr.rll>()
+    {
+       { (ushort) 1, (tltllr.rll) (byte) 3 },
+       { (ushort) 32784, (tltllr.rll) (byte) 0 },
+       { (ushort) 32787, (tltllr.rll) (byte) 1 }
+    };
+  }
+
+  public double l
+  {
+    get
+    {
+      return rl;
+    }
+  }
+
+  public double GetFactor()
+  {
+    return 3.0;
+  }
+
+  private byte LiveViewOptionD1AC
+  {
+    get
+    {
+      return this.rtr<byte>(53676U);
+    }
+    set
+    {
+      base.rt(53676U, rllllrl.tt((byte)value));
+    }
+  }
+
+  private byte LiveViewOptionD1A5
+  {
+    get
+    {
+      return this.rtr<byte>(53669U);
+    }
+    set
+    {
+      base.rt(53669U, rllllrl.tt((byte)value));
+    }
+  }
+
+  /// <summary>
+  /// The base start comes first; then gw_, the two live view options, hg_ and hf_ are written in
+  /// this order.
+  /// </summary>
+  public override void rrlll(bool l)
+  {
+    if (l)
+    {
+      base.rrlll(l);
+      gw_ = (byte) 0;
+      this.LiveViewOptionD1AC = (byte) 2;
+      this.LiveViewOptionD1A5 = (byte) 0;
+      hg_ = (byte) 2;
+      hf_ = (byte) 0;
+    }
+    else
+      base.rrlll(l);
+  }
+
+  /// <summary>
+  /// One line per set bit from 0 to 30. Bit 24 is named only on this model, and a zero word gives
+  /// an empty string.
+  /// </summary>
+  protected override string ttrll(uint l)
+  {
+    var message = new StringBuilder();
+    for (var index = 0; index < 31; ++index)
+    {
+      if (((int) l >> index & 1) == 1)
+      {
+        switch (index)
+        {
+          case 2:
+            message.AppendLine("- Sequence Error");
+            continue;
+          case 4:
+            message.AppendLine("- Fully pressed button error");
+            continue;
+          case 5:
+            message.AppendLine("- The aperture value is being set by the lens aperture ring");
+            continue;
+          case 8:
+            message.AppendLine("- Battery Exhausted");
+            continue;
+          case 9:
+            message.AppendLine("- TTL Error");
+            continue;
+          case 12:
+            message.AppendLine("- There is an image whose recording destination is SDRAM.");
+            continue;
+          case 14:
+            message.AppendLine("- The recording destination is the card or the card & SDRAM, and the card is not inserted with the release disabled without a card.");
+            continue;
+          case 15:
+            message.AppendLine("- Capture Timeout (Code=15)");
+            continue;
+          case 17:
+            message.AppendLine("- The live view cannot be started when the temperature rises.");
+            continue;
+          case 21:
+            message.AppendLine("- Bulb warning - The shutter speed is set for time shooting.");
+            continue;
+          case 22:
+            message.AppendLine("- The release mode is set to Mirror-up and the mirror-up operation is being performed.");
+            continue;
+          case 24:
+            message.AppendLine("- When a retractable lens is mounted, the lens is retracting.");
+            continue;
+          default:
+            message.AppendLine("- Unknown error (Code=" + index.ToString() + ")");
+            continue;
+        }
+      }
+    }
+    return message.ToString();
+  }
+
+  public string lr
+  {
+    get
+    {
+      return "D4S";
+    }
+  }
+
+  public bool rrrrl()
+  {
+    return false;
+  }
+
+  public bool rrrrr()
+  {
+    return true;
+  }
+
+  /// <summary>
+  /// Two thirds of rl: 36 × 2 / 3 = 24.
+  /// </summary>
+  public static float lt
+  {
+    get
+    {
+      return rl * 2f / 3f;
+    }
+  }
+
+  public tltllr.tr r()
+  {
+    return rt;
+  }
+
+  public override string tltt
+  {
+    get
+    {
+      if (((rllllrl) this).lt == null)
+        return (string) null;
+      var serial = ((rllllrl) this).lt;
+      var stringBuilder = new StringBuilder();
+      // Keeps the last 7 characters of the serial, where the D4 keeps the first 7. A serial
+      // shorter than 7 characters throws, and null returns null.
+      stringBuilder.Append(serial.Substring(serial.Length - 7, 7));
+      return stringBuilder.ToString();
+    }
+  }
+
+  public ushort llltt
+  {
+    set
+    {
+      ((rllllrl) this).llrll = 32786;
+      // Rounds down to tens and clamps to 2500–10000. For example, 3333 becomes 3330. The kelvin
+      // value is sent directly.
+      var kelvin = (ushort) ((int) value / 10 * 10);
+      if ((int) kelvin < 2500)
+        kelvin = (ushort) 2500;
+      else if ((int) kelvin > 10000)
+        kelvin = (ushort) 10000;
+      base.rt(53278U, rllllrl.llr(kelvin));
+    }
+    get
+    {
+      return this.rtr<ushort>(53278U);
+    }
+  }
+
+  public bool rrrlt()
+  {
+    return true;
+  }
+
+  public bool rtllt()
+  {
+    return false;
+  }
+
+  /// <summary>
+  /// Zoom5x is sent as 4 and Zoom10x as 6, different from the D4.
+  /// </summary>
+  protected override byte ttrlt(tltllr.EVFZoomValue l)
+  {
+    switch (l)
+    {
+      case tltllr.EVFZoomValue.Zoom5x:
+        return 4;
+      case tltllr.EVFZoomValue.Zoom10x:
+        return 6;
+      default:
+        return 0;
+    }
+  }
+
+  /// <summary>
+  /// Zero maps to 3, 1–1500 to 2, 1501–2500 to 1, and anything above 2500 to 0.
+  /// </summary>
+  protected override byte ttrlr(int l)
+  {
+    if (l == 0)
+      return 3;
+    if (l <= 1500)
+      return 2;
+    return l <= 2500 ? (byte) 1 : (byte) 0;
+  }
+
+  protected override tltllr.EVFZoomValue ttrrl()
+  {
+    // Only even indexes 2 and 4 read as Zoom5x, and 6–7 as Zoom10x; the odd values 1, 3 and 5 fall
+    // back to Fit.
+    switch ((int) base.t)
+    {
+      case 0:
+        return tltllr.EVFZoomValue.Fit;
+      case 2:
+        return tltllr.EVFZoomValue.Zoom5x;
+      case 4:
+        return tltllr.EVFZoomValue.Zoom5x;
+      case 6:
+        return tltllr.EVFZoomValue.Zoom10x;
+      case 7:
+        return tltllr.EVFZoomValue.Zoom10x;
+      default:
+        return tltllr.EVFZoomValue.Fit;
+    }
+  }
+
+  public static float rl;
+  public static rlrrtt rr;
+  public static tltllr.tr rt;
+    bool tltlrl.llrlt
+    {
+        get
+        {
+            return tt;
+        }
+    }
+    /// <summary>
+    /// rl must be set before rr, because lt derives 24 from it.
+    /// </summary>
+    static llrlrlr()
+  {
+    rl = 36f;
+    rr = new rlrrtt((float) rl, (float) lt);
+    rt = new tltllr.tr(0.032, new rlrrtr(4928, 3280));
+  }
+}

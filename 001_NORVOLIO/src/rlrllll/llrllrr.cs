@@ -1,0 +1,380 @@
+using System.Collections.Generic;
+using rltllll;
+using rlrr;
+using tltllr;
+
+using System.Text;
+
+namespace rlrllll
+{
+    /// <summary>
+    /// Driver for the "D3" body: fixed 4256x2832 image size, 31-step white balance table, and
+    /// recording state toggled with live view.
+    /// </summary>
+    internal class llrllrr : llrrllt, tltlrl
+    {
+        private enum PropertyCode : int
+        {
+            AuxiliarySetting = 0xD030,
+            WhiteBalanceTemperature = 0xD01E,
+            RecordingState = 0xD10B,
+            ExposureFunction = 0xD1A0,
+        }
+
+        protected override bool lrrrr { get { return false; } }
+
+        public llrllrr(lllrtrt device)
+            : base(device, 64, true, "D3")
+        {
+        }
+
+        protected override tltllr.lrr ttltl(byte[] buffer)
+        {
+            var r = new tltllr.lrr();
+            r.hpy = ttrrl();
+            int offset = 0;
+            rrll(buffer, ref offset, ref r);
+            r.rl = rrttl();
+            return r;
+        }
+
+        /// <summary>
+        /// Forces property trr to 1 for the duration of the focus call and restores the previous
+        /// value in finally, even if ttr throws. If it was already 1 nothing is written back.
+        /// </summary>
+        public tltllr.azl rlrrt(tltllr.tll stillLiveView, tltllr.FocusOperations focusDriveParam)
+        {
+            ushort futureMeteringMode = 1;
+
+
+            // save current setting & change it
+
+            if (((rllllrl)this).trr != 1)
+            {
+                futureMeteringMode = ((rllllrl)this).trr;
+                ((rllllrl)this).trr = 1;
+            }
+
+
+            try
+            {
+                // call
+                return ttr(stillLiveView, focusDriveParam);
+            }
+            finally
+            {
+                if (futureMeteringMode != 1)
+                {
+                    ((rllllrl)this).trr = futureMeteringMode;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets compression 2, full size, auxiliary setting 0 and tl 1; resize is not used.
+        /// </summary>
+        public void rltrr(bool resize)
+        {
+            lrr = 2;
+
+            llt = "4256x2832";
+
+            AuxiliarySetting = 0;
+
+            tl = 1;
+        }
+
+        public void rltrt()
+        {
+            lrr = 2;
+
+            llt = "4256x2832";
+
+            AuxiliarySetting = 0;
+
+            tl = 1;
+        }
+
+        /// <summary>
+        /// Same as rltrr but compression 4 and tl left as is; rlttr reports this mode by checking
+        /// lrr == 4.
+        /// </summary>
+        public void rlttl(bool resize)
+        {
+            lrr = 4;
+
+            llt = "4256x2832";
+
+            AuxiliarySetting = 0;
+        }
+
+        public bool rlttr()
+        {
+            return lrr == 4;
+        }
+
+        protected override void ttltr()
+        {
+            ifh = new System.Collections.Generic.Dictionary<ushort, MeteringModes>();
+            ifh.Add(2, MeteringModes.CenterWeightedAverage);
+            ifh.Add(3, MeteringModes.Evaluative);
+            ifh.Add(4, MeteringModes.Spot);
+        }
+
+        protected override void ttltt()
+        {
+            ifi = new System.Collections.Generic.Dictionary<ushort, ltt>();
+            ifi.Add(0x0001, ltt.l);
+            ifi.Add(0x0002, ltt.ll);
+            ifi.Add(0x8010, ltt.lr);
+            ifi.Add(0x8011, ltt.rt);
+            ifi.Add(0x8016, ltt.lt);
+        }
+
+        protected override System.Collections.Generic.Dictionary<ushort, tltllr.rll> ttlrl()
+        {
+            return new System.Collections.Generic.Dictionary<ushort, tltllr.rll>
+            {
+                { 0x0001,            tltllr.rll.llrrl },
+                { 0x8010,            tltllr.rll.trrrt },
+                { 0x8011,            tltllr.rll.trrrr },
+            };
+        }
+
+        protected override System.Collections.Generic.Dictionary<ushort, tltllr.rll> ttlrr()
+        {
+            return ttlrl();
+        }
+
+        private byte AuxiliarySetting
+        {
+            get { return rtr<byte>((uint)PropertyCode.AuxiliarySetting); }
+            set { rt((uint)PropertyCode.AuxiliarySetting, rllllrl.tt(value)); }
+        }
+
+        /// <summary>
+        /// Order is mirrored: on, the exposure function and recording state are set before base
+        /// live view starts; off, base live view stops first and recording state is cleared after.
+        /// </summary>
+        public override void rrlll(bool on)
+        {
+            if (on)
+            {
+                PrepareLiveView();
+                rt((uint)PropertyCode.RecordingState, rllllrl.tt((byte)OnOff.On));
+                base.rrlll(on);
+                return;
+            }
+
+            base.rrlll(on);
+            rt((uint)PropertyCode.RecordingState, rllllrl.tt((byte)OnOff.Off));
+        }
+
+        public string r
+        {
+            get { return "D3"; }
+        }
+
+        public bool rrrrl()
+        {
+            return false;
+        }
+
+        public bool rrrrr()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Setter picks the table entry nearest to the requested kelvin and sends its index, after
+        /// first writing 0x8012 to llrll. Example: 5100 K gives diffs 100 (5000) and 160 (5260), so
+        /// index 20 (5000 K) is sent. On a tie the lower index wins because only a strictly smaller
+        /// difference replaces it.
+        /// </summary>
+        public ushort llltt
+        {
+            set
+            {
+                ((rllllrl)this).llrll = 0x8012;
+
+                ushort closestIndex = 0xFFFF;
+                ushort val = 0;
+                for (ushort i = 0; i < ColorTemperatures.Length; ++i)
+                {
+                    ushort diff = (ushort)System.Math.Abs(ColorTemperatures[i] - value);
+                    if (diff < closestIndex)
+                    {
+                        closestIndex = diff;
+                        val = i;
+                    }
+                }
+
+                rt((uint)PropertyCode.WhiteBalanceTemperature, rllllrl.llr(val));
+            }
+            get
+            {
+                // The camera returns an index into ColorTemperatures; anything at or past its 31
+                // entries throws.
+                ushort i = rtr<ushort>((uint)PropertyCode.WhiteBalanceTemperature);
+                if (i < ColorTemperatures.Length)
+                    return ColorTemperatures[i];
+                else
+                    throw new System.Exception("Invalid White Balance value from the camera");
+            }
+        }
+
+        public bool rrrlt()
+        {
+            return true;
+        }
+
+        public bool rtllt()
+        {
+            return true;
+        }
+
+        public override byte lrrrt
+        {
+            get { return rtr<byte>((uint)PropertyCode.ExposureFunction); }
+            set { rt((uint)PropertyCode.ExposureFunction, rllllrl.tt(value)); }
+        }
+
+        private void PrepareLiveView()
+        {
+            lrrrt = 1;
+        }
+
+        // We use parameters in case someone wants to see what the error meaning is (to be continued)
+        protected override string ttrll(uint errorType)
+        {
+            var sb = new StringBuilder();
+            for (int i = 0; i < 31; i++)
+            {
+                if ((errorType >> i & 1) == 1)
+                {
+                    switch (i)
+                    {
+                        case 2:
+                            sb.AppendLine("- Sequence Error");
+                            break;
+                        case 4:
+                            sb.AppendLine("- Fully pressed button error");
+                            break;
+                        case 5:
+                            sb.AppendLine("- The aperture value is being set by the lens aperture ring");
+                            break;
+                        case 6:
+                            sb.AppendLine("- Bulb Error");
+                            break;
+                        case 7:
+                            sb.AppendLine("- Cleaning mirror-up operation");
+                            break;
+                        case 8:
+                            sb.AppendLine("- Battery Exhausted");
+                            break;
+                        case 9:
+                            sb.AppendLine("- TTL Error");
+                            break;
+                        case 10:
+                            sb.AppendLine("- While the aperture value operation by the lens aperture ring is valid");
+                            break;
+                        case 12:
+                            sb.AppendLine("- There is an image whose recording destination is SDRAM.");
+                            break;
+                        case 13:
+                            sb.AppendLine("- The release mode is [Mirror-up].");
+                            break;
+                        case 14:
+                            sb.AppendLine("- The recording destination is the card or the card & SDRAM, and the card is not inserted with the release disabled without a card.");
+                            break;
+                        // private custom error
+                        case 15:
+                            sb.AppendLine("- Capture Timeout (Code=15)");
+                            break;
+                        
+                        default:
+                            sb.AppendLine($"- Unknown error (Code={i})");
+                            break;
+                    }
+                }
+            }
+
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Only 0 maps to Mode0; every other metering mode, negative included, maps to Mode1.
+        /// </summary>
+        protected override byte ttrlr(int meteringMode)
+        {
+            if (meteringMode == 0) return (byte)AreaValue.Mode0;
+
+            return (byte)AreaValue.Mode1;
+        }
+
+        /// <summary>
+        /// Writes 3 for 5x and 5 for 10x; ttrrl reads 1-3 back as 5x and 4-6 as 10x, so a round
+        /// trip keeps the zoom level.
+        /// </summary>
+        protected override byte ttrlt(tltllr.EVFZoomValue zoom)
+        {
+            switch (zoom)
+            {
+                case tltllr.EVFZoomValue.Zoom5x: return 3;
+                case tltllr.EVFZoomValue.Zoom10x: return 5;
+                default: return 0; // Fit or unknown
+            }
+        }
+
+        /// <summary>
+        /// Values above 6 are treated as Fit.
+        /// </summary>
+        protected override EVFZoomValue ttrrl()
+        {
+            switch (t)
+            {
+                case 0: return EVFZoomValue.Fit;
+                case 1: return EVFZoomValue.Zoom5x;
+                case 2: return EVFZoomValue.Zoom5x;
+                case 3: return EVFZoomValue.Zoom5x;
+                case 4: return EVFZoomValue.Zoom10x;
+                case 5: return EVFZoomValue.Zoom10x;
+                case 6: return EVFZoomValue.Zoom10x;
+                default: return EVFZoomValue.Fit;
+            }
+        }
+
+        /// <summary>
+        /// 31 kelvin steps indexed by the camera's white balance value; order must stay ascending
+        /// with the camera's index.
+        /// </summary>
+        static ushort[] ColorTemperatures = new ushort[] {
+    2500, 2560, 2630, 2700, 2780, 2860, 2940, 3030, 3130, 3230, 3330, 3450, 3570, 3700, 3850, 4000,
+    4170, 4350, 4550, 4760, 5000, 5260, 5560, 5880, 6250, 6670, 7140, 7690, 8330, 9090, 10000
+};
+
+        bool tltlrl.llrlt { get { return tt; } }
+
+        private enum OnOff : byte { Off = 0, On = 1 }
+
+        internal enum AreaValue : int
+        {
+            Mode0 = 0,
+            Mode1 = 1,
+            Mode2 = 2,
+            Mode4 = 4,
+            Mode5 = 5,
+            Mode6 = 6,
+            Mode7 = 7,
+        }
+
+        internal enum OperationValue : int
+        {
+            Value1 = 0x0001,
+            Value8000 = 0x8000,
+            Value8011 = 0x8011,
+            Value8012 = 0x8012,
+            Value8013 = 0x8013,
+        }
+    }
+}

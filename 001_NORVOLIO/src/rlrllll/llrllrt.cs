@@ -1,0 +1,364 @@
+using System.Collections.Generic;
+using rltllll;
+using rlrr;
+using tltllr;
+using System.Text;
+
+namespace rlrllll
+{
+    /// <summary>
+    /// Driver for the "D300" body: fixed 4288x2848 image size, no auxiliary setting, same live view
+    /// and white balance handling as the D3 driver.
+    /// </summary>
+    internal class llrllrt : llrrllt, tltlrl
+    {
+        private enum PropertyCode : int
+        {
+            WhiteBalanceTemperature = 0xD01E,
+            RecordingState = 0xD10B,
+            ExposureFunction = 0xD1A0,
+        }
+
+        protected override bool lrrrr { get { return false; } }
+
+        public llrllrt(lllrtrt device)
+            : base(device, 64, false, "D300")
+        {
+        }
+
+        protected override tltllr.lrr ttltl(byte[] buffer)
+        {
+            var r = new tltllr.lrr();
+            r.hpy = ttrrl();
+            int offset = 0;
+            rrll(buffer, ref offset, ref r);
+            r.rl = rrttl();
+            return r;
+        }
+
+        /// <summary>
+        /// Forces trr to 1 around the focus call and restores the earlier value in finally, even on
+        /// exception; a value already 1 is not rewritten.
+        /// </summary>
+        public tltllr.azl rlrrt(tltllr.tll stillLiveView, tltllr.FocusOperations focusDriveParam)
+        {
+            ushort futureMeteringMode = 1;
+
+
+            // save current setting & change it
+
+            if (((rllllrl)this).trr != 1)
+            {
+                futureMeteringMode = ((rllllrl)this).trr;
+                ((rllllrl)this).trr = 1;
+            }
+
+
+            try
+            {
+                // call
+                return ttr(stillLiveView, focusDriveParam);
+            }
+            finally
+            {
+                if (futureMeteringMode != 1)
+                {
+                    ((rllllrl)this).trr = futureMeteringMode;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Compression 2, full size, tl 1; resize is ignored.
+        /// </summary>
+        public void rltrr(bool resize)
+        {
+            lrr = 2;
+
+            llt = "4288x2848";
+
+            tl = 1;
+        }
+
+        public void rltrt()
+        {
+            lrr = 2;
+
+            llt = "4288x2848";
+
+            tl = 1;
+        }
+
+        /// <summary>
+        /// Compression 4 without touching tl; rlttr detects this by lrr == 4.
+        /// </summary>
+        public void rlttl(bool resize)
+        {
+            lrr = 4;
+
+            llt = "4288x2848";
+        }
+
+        public bool rlttr()
+        {
+            return lrr == 4;
+        }
+
+        protected override void ttltr()
+        {
+            ifh = new System.Collections.Generic.Dictionary<ushort, MeteringModes>();
+            ifh.Add(2, MeteringModes.CenterWeightedAverage);
+            ifh.Add(3, MeteringModes.Evaluative);
+            ifh.Add(4, MeteringModes.Spot);
+        }
+
+        protected override void ttltt()
+        {
+            ifi = new System.Collections.Generic.Dictionary<ushort, ltt>();
+            ifi.Add(0x0001, ltt.l);
+            ifi.Add(0x0002, ltt.ll);
+            ifi.Add(0x8010, ltt.lr);
+            ifi.Add(0x8011, ltt.rt);
+            ifi.Add(0x8016, ltt.lt);
+        }
+
+        protected override System.Collections.Generic.Dictionary<ushort, tltllr.rll> ttlrl()
+        {
+            return new System.Collections.Generic.Dictionary<ushort, tltllr.rll>
+            {
+                { 0x0001,            tltllr.rll.llrrl },
+                { 0x8010,            tltllr.rll.trrrt },
+                { 0x8011,            tltllr.rll.trrrr },
+            };
+        }
+
+        protected override System.Collections.Generic.Dictionary<ushort, tltllr.rll> ttlrr()
+        {
+            return ttlrl();
+        }
+
+        /// <summary>
+        /// On: exposure function and recording state set before base live view. Off: base stops
+        /// first, then recording state is cleared.
+        /// </summary>
+        public override void rrlll(bool on)
+        {
+            if (on)
+            {
+                PrepareLiveView();
+                rt((uint)PropertyCode.RecordingState, rllllrl.tt((byte)OnOff.On));
+                base.rrlll(on);
+                return;
+            }
+
+            base.rrlll(on);
+            rt((uint)PropertyCode.RecordingState, rllllrl.tt((byte)OnOff.Off));
+        }
+
+        public string l
+        {
+            get { return "D300"; }
+        }
+
+        public bool rrrrl()
+        {
+            return false;
+        }
+
+        public bool rrrrr()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Setter writes 0x8012 to llrll, then sends the index of the nearest table temperature.
+        /// Example: 3000 K is 60 from 2940 and 30 from 3030, so index 7 is sent. Ties keep the
+        /// lower index.
+        /// </summary>
+        public ushort llltt
+        {
+            set
+            {
+                ((rllllrl)this).llrll = 0x8012;
+
+                ushort closestIndex = 0xFFFF;
+                ushort val = 0;
+                for (ushort i = 0; i < ColorTemperatures.Length; ++i)
+                {
+                    ushort diff = (ushort)System.Math.Abs(ColorTemperatures[i] - value);
+                    if (diff < closestIndex)
+                    {
+                        closestIndex = diff;
+                        val = i;
+                    }
+                }
+
+                rt((uint)PropertyCode.WhiteBalanceTemperature, rllllrl.llr(val));
+            }
+            get
+            {
+                // Index from the camera; values of 31 or more throw.
+                ushort i = rtr<ushort>((uint)PropertyCode.WhiteBalanceTemperature);
+                if (i < ColorTemperatures.Length)
+                    return ColorTemperatures[i];
+                else
+                    throw new System.Exception("Invalid White Balance value from the camera");
+            }
+        }
+
+        public bool rrrlt()
+        {
+            return true;
+        }
+
+        public bool rtllt()
+        {
+            return true;
+        }
+
+        public override byte lrrrt
+        {
+            get { return rtr<byte>((uint)PropertyCode.ExposureFunction); }
+            set { rt((uint)PropertyCode.ExposureFunction, rllllrl.tt(value)); }
+        }
+
+        private void PrepareLiveView()
+        {
+            lrrrt = 1;
+        }
+
+        // We use parameters in case someone wants to see what the error meaning is (to be continued)
+        protected override string ttrll(uint errorType)
+        {
+            var sb = new StringBuilder();
+            for (int i = 0; i < 31; i++)
+            {
+                if ((errorType >> i & 1) == 1)
+                {
+                    switch (i)
+                    {
+                        case 2:
+                            sb.AppendLine("- Sequence Error");
+                            break;
+                        case 4:
+                            sb.AppendLine("- Fully pressed button error");
+                            break;
+                        case 5:
+                            sb.AppendLine("- The aperture value is being set by the lens aperture ring");
+                            break;
+                        case 6:
+                            sb.AppendLine("- Bulb Error");
+                            break;
+                        case 7:
+                            sb.AppendLine("- Cleaning mirror-up operation");
+                            break;
+                        case 8:
+                            sb.AppendLine("- Battery Exhausted");
+                            break;
+                        case 9:
+                            sb.AppendLine("- TTL Error");
+                            break;
+                        case 10:
+                            sb.AppendLine("- While the aperture value operation by the lens aperture ring is valid");
+                            break;
+                        case 11:
+                            sb.AppendLine("- The CPU lens is not mounted and the exposure mode is not M or A.");
+                            break;
+                        case 12:
+                            sb.AppendLine("- There is an image whose recording destination is SDRAM.");
+                            break;
+                        case 13:
+                            sb.AppendLine("- The release mode is [Mirror-up].");
+                            break;
+                        case 14:
+                            sb.AppendLine("- The recording destination is the card or the card & SDRAM, and the card is not inserted with the release disabled without a card.");
+                            break;
+                        // private custom error
+                        case 15:
+                            sb.AppendLine("- Capture Timeout (Code=15)");
+                            break;
+                        
+                        default:
+                            sb.AppendLine($"- Unknown error (Code={i})");
+                            break;
+                    }
+                }
+            }
+
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Only 0 gives Mode0; any other value gives Mode1.
+        /// </summary>
+        protected override byte ttrlr(int meteringMode)
+        {
+            if (meteringMode == 0) return (byte)AreaValue.Mode0;
+
+            return (byte)AreaValue.Mode1;
+        }
+
+        /// <summary>
+        /// 5x is written as 3 and 10x as 5, both inside the ranges ttrrl decodes back (1-3, 4-6).
+        /// </summary>
+        protected override byte ttrlt(tltllr.EVFZoomValue zoom)
+        {
+            switch (zoom)
+            {
+                case tltllr.EVFZoomValue.Zoom5x: return 3;
+                case tltllr.EVFZoomValue.Zoom10x: return 5;
+                default: return 0; // Fit or unknown
+            }
+        }
+
+        /// <summary>
+        /// Out-of-range values fall back to Fit.
+        /// </summary>
+        protected override EVFZoomValue ttrrl()
+        {
+            switch (t)
+            {
+                case 0: return EVFZoomValue.Fit;
+                case 1: return EVFZoomValue.Zoom5x;
+                case 2: return EVFZoomValue.Zoom5x;
+                case 3: return EVFZoomValue.Zoom5x;
+                case 4: return EVFZoomValue.Zoom10x;
+                case 5: return EVFZoomValue.Zoom10x;
+                case 6: return EVFZoomValue.Zoom10x;
+                default: return EVFZoomValue.Fit;
+            }
+        }
+
+        /// <summary>
+        /// Must stay ascending and aligned with the camera's 0-30 index.
+        /// </summary>
+        static ushort[] ColorTemperatures = new ushort[] {
+    2500, 2560, 2630, 2700, 2780, 2860, 2940, 3030, 3130, 3230, 3330, 3450, 3570, 3700, 3850, 4000,
+    4170, 4350, 4550, 4760, 5000, 5260, 5560, 5880, 6250, 6670, 7140, 7690, 8330, 9090, 10000
+};
+
+        bool tltlrl.llrlt { get { return tt; } }
+
+        private enum OnOff : byte { Off = 0, On = 1 }
+
+        internal enum AreaValue : int
+        {
+            Mode0 = 0,
+            Mode1 = 1,
+            Mode2 = 2,
+            Mode4 = 4,
+            Mode5 = 5,
+            Mode6 = 6,
+            Mode7 = 7,
+        }
+
+        internal enum OperationValue : int
+        {
+            Value1 = 0x0001,
+            Value8000 = 0x8000,
+            Value8011 = 0x8011,
+            Value8012 = 0x8012,
+            Value8013 = 0x8013,
+        }
+    }
+}

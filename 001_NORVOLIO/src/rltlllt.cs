@@ -1,0 +1,59 @@
+using NORVOLIO.Networking.RNP;
+using System.IO;
+
+/// <summary>
+/// Opens a device by name; the name goes in the request and an int result comes back in the reply.
+/// </summary>
+internal class rltlllt : rlrtrrr
+{
+    private string deviceName;
+    public string l
+    {
+        get { return deviceName; }
+        set { deviceName = value; }
+    }
+
+    public rltlllt(PacketType type)
+        : base(Commands.OpenDevice, type)
+    { }
+
+    public rltlllt(PacketType type, string name)
+        : base(Commands.OpenDevice, type)
+    {
+        this.deviceName = name;
+    }
+
+    public rltlllt(BinaryReader reader)
+        : base(Commands.OpenDevice, reader)
+    { }
+
+    /// <summary>
+    /// The name is written as a string and read back the same way in the matching method below.
+    /// </summary>
+    protected override void lrlttr()
+    {
+        ll(deviceName);
+    }
+
+    protected override void lrlttt(BinaryReader reader)
+    {
+        deviceName = t();
+    }
+
+    private int result;
+    public int r
+    {
+        get { return result; }
+        set { result = value; }
+    }
+
+    protected override void lrrlll()
+    {
+        tl.Write(result);
+    }
+
+    protected override void lrrllr(BinaryReader reader)
+    {
+        result = reader.ReadInt32();
+    }
+}

@@ -1,0 +1,51 @@
+using System.IO;
+using NORVOLIO.Networking.RNP;
+
+/// <summary>
+/// Sets the unit's clock; the request carries an unsigned time value and the reply carries a signed
+/// result.
+/// </summary>
+internal class rltlltl : rlrtrrr
+{
+    public rltlltl(PacketType type)
+        : base(Commands.SetTime, type)
+    { }
+
+    public rltlltl(PacketType type, uint timeValue)
+        : base(Commands.SetTime, type)
+    { this.l = timeValue; }
+
+    public rltlltl(BinaryReader reader)
+        : base(Commands.SetTime, reader)
+    { }
+
+    private uint time;
+    public uint l
+    {
+        get { return time; }
+        set { time = value; }
+    }
+
+    protected override void lrlttr()
+    {
+        // The time is written as four bytes.
+        tl.Write(l);
+    }
+
+    private int result;
+    public int r
+    {
+        get { return result; }
+        set { result = value; }
+    }
+
+    protected override void lrrlll()
+    {
+        tl.Write(r);
+    }
+
+    protected override void lrrllr(BinaryReader reader)
+    {
+        r = reader.ReadInt32();
+    }
+}

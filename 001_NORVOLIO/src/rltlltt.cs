@@ -1,0 +1,34 @@
+using System.IO;
+using NORVOLIO.Networking.RNP;
+
+/// <summary>
+/// USB exit command; no payload in either direction.
+/// </summary>
+internal class rltlltt : rlrtrrr
+{
+    private const Commands CommandId = Commands.USB_Exit;
+
+    public rltlltt(PacketType type)
+        : base(Commands.USB_Exit, type)
+    { }
+
+    public rltlltt(BinaryReader reader)
+        : base(Commands.USB_Exit, reader)
+    { }
+
+    protected override void lrlttr()
+    {
+    }
+
+    protected override void lrlttt(BinaryReader reader)
+    {
+    }
+
+    protected override void lrrlll()
+    {
+    }
+
+    protected override void lrrllr(BinaryReader reader)
+    {
+    }
+}

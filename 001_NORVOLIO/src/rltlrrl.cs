@@ -1,0 +1,43 @@
+using System.IO;
+using NORVOLIO.Networking.RNP;
+
+/// <summary>
+/// USB initialise; no request payload, and the reply is a signed result.
+/// </summary>
+internal class rltlrrl : rlrtrrr
+{
+    private const Commands CommandId = Commands.USB_Init;
+
+    public rltlrrl(PacketType type)
+        : base(Commands.USB_Init, type)
+    { }
+
+    public rltlrrl(BinaryReader reader)
+        : base(Commands.USB_Init, reader)
+    { }
+
+    protected override void lrlttr()
+    {
+    }
+
+    protected override void lrlttt(BinaryReader reader)
+    {
+    }
+
+    private int result;
+    public int l
+    {
+        get { return result; }
+        private set { result = value; }
+    }
+
+    protected override void lrrlll()
+    {
+        tl.Write(l);
+    }
+
+    protected override void lrrllr(BinaryReader reader)
+    {
+        this.l = reader.ReadInt32();
+    }
+}
