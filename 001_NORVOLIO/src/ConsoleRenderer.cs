@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-internal class ConsoleRenderer : rllrtr
+internal class ConsoleRenderer : NORVOLIO.Communications.Servers.IPhoneBookBoundResponseWorker
 {
 	public void Render(LogFrame frame)
 	{

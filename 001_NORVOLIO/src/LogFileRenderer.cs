@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 
-internal class LogFileRenderer : rllrtr
+internal class LogFileRenderer : NORVOLIO.Communications.Servers.IPhoneBookBoundResponseWorker
 {
 	/// <summary>
 	/// Flushing after every frame keeps the file readable up to the last record if the process

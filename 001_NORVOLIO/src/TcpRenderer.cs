@@ -7,7 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using NORVOLIO.Debugging;
 
-internal class TcpRenderer : rllrtr
+internal class TcpRenderer : NORVOLIO.Communications.Servers.IPhoneBookBoundResponseWorker
 {
 	private static Logger logger = LogManager.GetCurrentClassLogger(null);
 
