@@ -21,17 +21,17 @@ public abstract class UiControllerHost
 
     protected object InvokeAction(int controllerId, int actionId, object argument)
     {
-        return this.FindController(controllerId).ltlrrl(actionId, argument);
+        return this.FindController(controllerId).Resolve(actionId, argument);
     }
 
     protected object GetProperty(int controllerId, int propertyId, int? index)
     {
-        return this.FindController(controllerId).ltlrrr(propertyId, index);
+        return this.FindController(controllerId).GetValue(propertyId, index);
     }
 
     protected object SetProperty(int controllerId, int propertyId, int? index, object value)
     {
-        return this.FindController(controllerId).ltlrrt(propertyId, index, value);
+        return this.FindController(controllerId).SetValue(propertyId, index, value);
     }
 
     private rrlltll FindController(int controllerId)

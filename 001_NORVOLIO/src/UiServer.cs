@@ -1,4 +1,5 @@
 #nullable disable
+global using HTTPServer = UiServer;
 using System;
 using System.Collections.Generic;
 using NORVOLIO.Debugging;

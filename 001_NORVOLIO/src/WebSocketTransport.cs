@@ -1,4 +1,5 @@
 #nullable disable
+global using rrlltrt = WebSocketTransport;
 using System;
 using System.Net;
 using NORVOLIO.Debugging;

@@ -56,7 +56,7 @@ internal class rrrr : rrlrltt
         }
         else
         {
-            ui?.lr((int)type, data);
+            ui?.SendEvent((int)type, data);
         }
     }
 
@@ -90,7 +90,7 @@ internal class rrrr : rrlrltt
                 }
                 foreach (var e in oldq)
                 {
-                    ui.lr((int)e.Key, e.Value);
+                    ui.SendEvent((int)e.Key, e.Value);
                 }
             }
         }
@@ -248,7 +248,7 @@ internal class rrrr : rrlrltt
             if (uiArchive != null)
             {
                 log.Info("Serving from UI3 Archive");
-                ui.l(internalUI, ReadArchiveFile, false);
+                ui.Start(internalUI, ReadArchiveFile, false);
             }
             else
             {
@@ -2391,7 +2391,7 @@ internal class rrrr : rrlrltt
         supportInfo = null;
         lrltt.rr.l();
         trlt();
-        ui.r();
+        ui.Stop();
         tt(lrtt, ui);
         lt();
         AppUtilities.ReinitAfterApplyingFirstLicense();

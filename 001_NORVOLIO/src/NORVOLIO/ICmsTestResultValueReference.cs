@@ -1,3 +1,5 @@
+global using rrlltll = NORVOLIO.ICmsTestResultValueReference;
+
 namespace NORVOLIO;
 
 public interface ICmsTestResultValueReference

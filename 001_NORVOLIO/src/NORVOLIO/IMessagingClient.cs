@@ -1,3 +1,6 @@
+global using rrllrtt = NORVOLIO.IMessagingClient;
+global using IMessageRouter = NORVOLIO.IMessagingClient;
+
 namespace NORVOLIO;
 
 public interface IMessagingClient

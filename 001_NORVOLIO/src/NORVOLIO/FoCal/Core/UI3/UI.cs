@@ -64,7 +64,7 @@ namespace NORVOLIO.FoCal.Core.UI3
             string ip = rrrr.cfd.ll.ll ?? "127.0.0.1";
             // The page is told its client type through the ct query parameter; no websocket port
             // is passed in this mode.
-            URL = $"http://{ip}:{HTTP_CONNECT_PORT}/{indexPage}?ct={il_.ClientTypeID}";
+            URL = $"http://{ip}:{HTTP_CONNECT_PORT}/{indexPage}?ct={Transport.ClientTypeID}";
         }
 
         private readonly bool usingWebsockets;
@@ -81,7 +81,7 @@ namespace NORVOLIO.FoCal.Core.UI3
             string ip = rrrr.cfd.ll.ll ?? "127.0.0.1";
             // The page is told which port to open its websocket on, since WS_PORT is picked at run
             // time.
-            URL = $"http://{ip}:{HTTP_CONNECT_PORT}/{indexPage}?ct={il_.ClientTypeID}&p={WS_PORT}";
+            URL = $"http://{ip}:{HTTP_CONNECT_PORT}/{indexPage}?ct={Transport.ClientTypeID}&p={WS_PORT}";
             // The websocket server is always reached on loopback, so when the page is served from
             // another host it is told to connect back to 127.0.0.1.
             if (ip != "127.0.0.1")
