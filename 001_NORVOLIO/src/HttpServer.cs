@@ -1,3 +1,4 @@
+global using rlrrlrt = HttpServer;
 using NORVOLIO.Debugging;
 using System;
 using System.Net;

@@ -72,7 +72,7 @@ internal class StaticHttpServer {
         Task.Run(() =>
         {
             Log.Info($"Starting HTTP Server on port {port}");
-            this.server.l(allowRemote, () => serverListening.Set());
+            this.server.Listen(allowRemote, () => serverListening.Set());
         });
             
         if (!serverListening.Wait(TimeSpan.FromSeconds(5)))
@@ -83,6 +83,6 @@ internal class StaticHttpServer {
 
     public void Stop()
     {
-        this.server.r();
+        this.server.Stop();
     }
 }
