@@ -1,3 +1,4 @@
+global using rlrltrt = WebSocketClient;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -7,15 +8,15 @@ internal class WebSocketClient : IEquatable<WebSocketClient>
     {
         private static readonly NORVOLIO.Debugging.Logger Logger = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger(null);
 
-        private readonly rllrtrl _socket;
+        private readonly vtortola.WebSockets.WebSocket _socket;
         private readonly CancellationTokenSource _cancellation;
         private Task _receiveTask;
         private Action<WebSocketClient> _onDisconnected;
         private object _sendLock = new Object();
 
-        public System.Net.IPEndPoint RemoteEndPoint => this._socket?.ltltl;
+        public System.Net.IPEndPoint RemoteEndPoint => this._socket?.RemoteEndpoint as System.Net.IPEndPoint;
 
-        public WebSocketClient(rllrtrl socket, Action<WebSocketClient> onDisconnected)
+        public WebSocketClient(vtortola.WebSockets.WebSocket socket, Action<WebSocketClient> onDisconnected)
         {
             Logger.Info("Creating new Web Socket Client");
 
@@ -32,7 +33,7 @@ internal class WebSocketClient : IEquatable<WebSocketClient>
             Logger.Info("Waiting for tasks to terminate...");
             this._receiveTask.Wait();
 
-            this._socket.lrlrlt();
+            this._socket.CloseAsync().Wait();
             this._socket.Dispose();
             this._cancellation.Dispose();
 
@@ -56,7 +57,7 @@ internal class WebSocketClient : IEquatable<WebSocketClient>
                     rllrrtl result = null;
                     try
                     {
-                        result = this._socket.lrlrll(this._cancellation.Token).Result;
+                        result = this._socket.ReadMessageAsync(this._cancellation.Token).Result;
                     }
                     catch (OperationCanceledException)
                     {
@@ -66,7 +67,7 @@ internal class WebSocketClient : IEquatable<WebSocketClient>
 
                     if (result == null)
                     {
-                        if (this._socket.ltltr == false)
+                        if (this._socket.IsConnected == false)
                         {
                             // disconnected
                             Logger.Info("Client has disconnected");
@@ -75,7 +76,7 @@ internal class WebSocketClient : IEquatable<WebSocketClient>
 
                         Logger.Error("Unexpected null from WS");
                     }
-                    else if (result.ltlrr == rllrlrr.l)
+                    else if (result.MessageType == rllrlrr.Text)
                     {
                         if (this._cancellation.IsCancellationRequested)
                         {
@@ -106,11 +107,11 @@ internal class WebSocketClient : IEquatable<WebSocketClient>
             });
         }
 
-        public bool IsConnected => this._socket?.ltltr ?? false;
+        public bool IsConnected => this._socket?.IsConnected ?? false;
 
         public bool Send(string message)
         {
-            if (this._socket.ltltr == false)
+            if (this._socket.IsConnected == false)
             {
                 Logger.Warning("Client is not connected!  Ignoring send");
                 return false;
@@ -124,13 +125,15 @@ internal class WebSocketClient : IEquatable<WebSocketClient>
 
             lock (this._sendLock)
             {
-                using (System.IO.Stream stream = this._socket.lrlrlr(rllrlrr.l))
+                using (var stream = this._socket.CreateMessageWriter(rllrlrr.Text))
                 {
                     using (System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(stream, System.Text.Encoding.UTF8))
                     {
                         try
                         {
                             streamWriter.WriteAsync(message).Wait(this._cancellation.Token);
+                            // This listener version ends a message only on CloseAsync.
+                            streamWriter.FlushAsync().Wait(); stream.CloseAsync().Wait();
                             return true;
                         }
                         catch (OperationCanceledException)
@@ -149,6 +152,6 @@ internal class WebSocketClient : IEquatable<WebSocketClient>
         }
 
         public override bool Equals(object other) => this.Equals(other as WebSocketClient);
-        public bool Equals(WebSocketClient other) => (other != null && EqualityComparer<System.Net.IPEndPoint>.Default.Equals(this._socket?.ltltt, other._socket?.ltltt) && EqualityComparer<System.Net.IPEndPoint>.Default.Equals(this._socket?.ltltl, other._socket?.ltltl));
-        public override int GetHashCode() => 520613152 + EqualityComparer<System.Net.IPEndPoint>.Default.GetHashCode(this._socket?.ltltt) + EqualityComparer<System.Net.IPEndPoint>.Default.GetHashCode(this._socket?.ltltl);
+        public bool Equals(WebSocketClient other) => (other != null && EqualityComparer<System.Net.EndPoint>.Default.Equals(this._socket?.LocalEndpoint, other._socket?.LocalEndpoint) && EqualityComparer<System.Net.EndPoint>.Default.Equals(this._socket?.RemoteEndpoint, other._socket?.RemoteEndpoint));
+        public override int GetHashCode() => 520613152 + EqualityComparer<System.Net.EndPoint>.Default.GetHashCode(this._socket?.LocalEndpoint) + EqualityComparer<System.Net.EndPoint>.Default.GetHashCode(this._socket?.RemoteEndpoint);
     }

@@ -1,3 +1,8 @@
+global using rlrlttl = WebSocketServer;
+global using rllrttr = vtortola.WebSockets.WebSocketListener;
+global using rllrrrt = vtortola.WebSockets.Rfc6455.WebSocketFactoryRfc6455;
+global using rllrrtl = vtortola.WebSockets.WebSocketMessageReadStream;
+global using rllrlrr = vtortola.WebSockets.WebSocketMessageType;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,14 +34,13 @@ internal class WebSocketServer
             Logger.Info($"Starting WebSocket Server on {endPoint.ToString()}, max clients={maxClients}");
             this._maxClients = maxClients;
 
-            this._server = new rllrttr(endPoint);
-            this._server.rl.l(new rllrrrt());
+            this._server = new rllrttr(endPoint, new vtortola.WebSockets.WebSocketListenerOptions { Standards = { new rllrrrt() } });
 
             this._cancellation = new CancellationTokenSource();
             this._stopping.Reset();
             this._listening.Reset();
 
-            this._server.r();
+            this._server.StartAsync().Wait();
 
             // open our TCP server for web clients
             this._serverTask = Task.Run(() =>
@@ -55,7 +59,7 @@ internal class WebSocketServer
                         {
                             this._cancellation.Dispose();
                             Logger.Info("Stopping server task");
-                            this._server.ll();
+                            this._server.StopAsync().Wait();
                             this._server.Dispose();
                             break;
                         }
@@ -70,27 +74,28 @@ internal class WebSocketServer
         {
             this._stopping.Set();
 
-            Logger.Info("Triggering Cancel");
-            this._cancellation?.Cancel();
-
-            Logger.Info("Waiting for complete Cancel");
-            this._serverTask?.Wait();
-
+            // Clients are closed first: this listener version leaves their reads hanging once it is disposed.
             lock (this._clientsLock)
             {
                 foreach (WebSocketClient client in this._clients)
                     client.Close();
             }
+
+            Logger.Info("Triggering Cancel");
+            this._cancellation?.Cancel();
+
+            Logger.Info("Waiting for complete Cancel");
+            this._serverTask?.Wait();
         }
 
         private async Task AcceptClientAsync(CancellationToken token)
         {
             Logger.Info("WS Server waiting for connection");
 
-            Task<rllrtrl> accept = this._server.lr(token);
+            Task<vtortola.WebSockets.WebSocket> accept = this._server.AcceptWebSocketAsync(token);
             this._listening.Set();
 
-            rllrtrl client = accept.Result;
+            vtortola.WebSockets.WebSocket client = accept.Result;
 
             if (token.IsCancellationRequested)
             {
@@ -114,7 +119,7 @@ internal class WebSocketServer
                 if (connectedCount >= this._maxClients)
                 {
                     Logger.Warning($"Rejecting connection by client as {connectedCount} already connected and max allowd is {this._maxClients}");
-                    client.lrlrlt();
+                    client.CloseAsync().Wait();
                     return;
                 }
 
@@ -126,7 +131,7 @@ internal class WebSocketServer
                 return;
             }
 
-            Logger.Success("WS Server got connection from: " + client?.ltltl);
+            Logger.Success("WS Server got connection from: " + client?.RemoteEndpoint);
 
             WebSocketClient newClient = new WebSocketClient(client, this.OnClientDisconnected);
 

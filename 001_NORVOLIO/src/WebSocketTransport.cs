@@ -23,17 +23,17 @@ internal class WebSocketTransport : rrllrtt
     {
         int num = allowRemote ? 0 : 2;
         Log.Info("Maximum clients: " + num);
-        this.server.l(new IPEndPoint(allowRemote ? IPAddress.Any : IPAddress.Loopback, this.port), num);
+        this.server.Start(new IPEndPoint(allowRemote ? IPAddress.Any : IPAddress.Loopback, this.port), num);
     }
 
     public void Stop()
     {
-        this.server.r();
+        this.server.Stop();
     }
 
     public void Send(string message)
     {
-        if (!this.server.lt(message))
+        if (!this.server.Broadcast(message))
         {
             Log.Error("SendToAllClients did not succeed. There may be UI issues due to missed messages.");
         }
