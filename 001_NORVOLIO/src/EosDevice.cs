@@ -59,7 +59,7 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
   get;
  }
 
- public tltllr.azn Capabilities
+ public tltllr.StateChange Capabilities
  {
   get;
  }
@@ -97,7 +97,7 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
   set;
  }
 
- public tltllr.ltt FocusMode
+ public tltllr.PropertyIndex FocusMode
  {
   get;
   set;
@@ -197,14 +197,14 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
   {
    throw new System.InvalidOperationException("LVSS cannot be obtained outside of Live View");
   }
-  tltllr.azm frame = this.rrllr(2500);
-  if (((frame != null) ? frame.r : null) == null)
+  tltllr.EvfFrame frame = this.rrllr(2500);
+  if (((frame != null) ? frame.Data : null) == null)
   {
    throw new System.InvalidOperationException("No LVS information available");
   }
   return new EosDevice.bjs
   {
-   l = frame.r.hpy
+   l = frame.Data.Zoom
   };
  }
 
@@ -251,10 +251,10 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
             });
 
             for (int check = 0; check < 12; check++) {
-                tltllr.azm frame = this.rrllr(100);
+                tltllr.EvfFrame frame = this.rrllr(100);
 
                 if (frame != null) {
-                    if (frame.r.hpy.HasValue && frame.r.hpy.Value == zoom) {
+                    if (frame.Data.Zoom.HasValue && frame.Data.Zoom.Value == zoom) {
                         ijz.Success("LiveView zoom set and confirmed.");
 
                         // Wait a little extra to ensure frame update
@@ -264,7 +264,7 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
                         return;
                     }
 
-                    ijz.Info("LVZ set to " + zoom.ToString() + ", currently reported as " + (frame.r.hpy.HasValue ? frame.r.hpy.Value.ToString() : "null") + ", waiting...");
+                    ijz.Info("LVZ set to " + zoom.ToString() + ", currently reported as " + (frame.Data.Zoom.HasValue ? frame.Data.Zoom.Value.ToString() : "null") + ", waiting...");
                 }
             }
         }
@@ -276,7 +276,7 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
     /// Apply a changes to the CF square or zoom square to align with the cropping done on the camera
     /// </summary>
     /// <param name="frame"></param>
-    private void AlignToCameraCropping(tltllr.azm frame) {
+    private void AlignToCameraCropping(tltllr.EvfFrame frame) {
         // Work out the defined square size and check what the cropped size with that is compared to cropped size provided
         var offsetX = imd;
         var offsetY = ime;
@@ -289,8 +289,8 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
         // delta on each axis is within ±16, with at most 20 passes. Once an axis is confirmed it
         // is no longer adjusted.
         for (int i = 0; i < 20; i ++) {
-            var cs = frame.r.lt;
-            var zs = frame.r.t;
+            var cs = frame.Data.EVFSize;
+            var zs = frame.Data.FocusRect;
 
             if (!zs.HasValue || !cs.HasValue)
                 throw new Exception("Cannot determine ZR information");
@@ -310,7 +310,7 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
             if (frame == null)
                 throw new Exception("Failed to obtain LV information");
 
-            var zsdelta = frame.r.l();
+            var zsdelta = frame.Data.GetFocusOffset();
 
             if(zsdelta.HasValue) {
                 // Check if x condition achieved (32 margin)
@@ -466,18 +466,18 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
             throw new System.InvalidOperationException("Only valid in Live View");
         }
 
-        tltllr.azm lvframe = this.rrllr(2000);
+        tltllr.EvfFrame lvframe = this.rrllr(2000);
 
         if (lvframe == null)
             throw new System.Exception("Failed to obtain LV information");
 
-        var prevZoomPos = lvframe.r?.hpz;
-        var prevAfPos = lvframe.r?.ll;
+        var prevZoomPos = lvframe.Data?.ZoomPosition;
+        var prevAfPos = lvframe.Data?.ViewPosition;
 
         ijz.Info($"Pre-change Zoom Pos: " + (prevZoomPos?.ToString() ?? "Unknown") + ", AF Pos: " + (prevAfPos?.ToString() ?? "Unknown"));
 
         rlrrtr zs;
-        var cs = lvframe.r.lt;
+        var cs = lvframe.Data.EVFSize;
 
         if (cs.HasValue)
             zs = cs.Value;
@@ -511,11 +511,11 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
                 ijz.Warning("Failed to get live view frame - trying again.");
             }
             else {
-                ijz.Info("Zoom Pos: " + (lvframe.r?.hpz?.ToString() ?? "Unknown") + ", AF Pos: " + (lvframe.r?.ll?.ToString() ?? "Unknown"));
+                ijz.Info("Zoom Pos: " + (lvframe.Data?.ZoomPosition?.ToString() ?? "Unknown") + ", AF Pos: " + (lvframe.Data?.ViewPosition?.ToString() ?? "Unknown"));
 
                 // Any change in either the zoom or the AF position counts as success; the new
                 // position is not compared with x and y.
-                if ((lvframe.r.hpz != prevZoomPos) || lvframe.r.ll != prevAfPos) {
+                if ((lvframe.Data.ZoomPosition != prevZoomPos) || lvframe.Data.ViewPosition != prevAfPos) {
                     ijz.Success("Change reported for zoom or AF position.  Considering job done.");
                     return true;
                 }
@@ -527,7 +527,7 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
         return false;
     }
 
- public int Drive(tltllr.rl direction, tltllr.rr size, int attempts)
+ public int Drive(tltllr.Polarity direction, tltllr.rr size, int attempts)
  {
   if (!this.rtltl())
   {
@@ -550,9 +550,9 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
   }
   switch (direction)
   {
-   case tltllr.rl.l:
+   case tltllr.Polarity.Normal:
     break;
-   case tltllr.rl.r:
+   case tltllr.Polarity.Inverted:
     // Bit 15 marks the reverse direction; for example, direction r with size t sends 0x8003.
     command |= 32768u;
     break;

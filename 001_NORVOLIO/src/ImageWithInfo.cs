@@ -4,5 +4,5 @@
 internal class ImageWithInfo
 {
     public byte[] Data;
-    public tltllr.lll Info;
+    public tltllr.CaptureRecord Info;
 }

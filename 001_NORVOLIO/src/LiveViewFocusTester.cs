@@ -14,7 +14,7 @@ internal class LiveViewFocusTester {
     public LiveViewFocusTester(tltlrl camera) {
         this.camera = camera;
     }
-    private ltrltr.aia AnalyseFrame(tltllr.azm frame, out rlrlll analysedImage, out System.Nullable<rlrrtr> focusInfo, out System.Nullable<rlrrrr> zoomArea, out System.Nullable<rlrrrr> imageArea) {
+    private ltrltr.aia AnalyseFrame(tltllr.EvfFrame frame, out rlrlll analysedImage, out System.Nullable<rlrrtr> focusInfo, out System.Nullable<rlrrrr> zoomArea, out System.Nullable<rlrrrr> imageArea) {
         // Every out value is cleared first, so each early return leaves all of them null.
         analysedImage = null;
         zoomArea = default(System.Nullable<rlrrrr>);
@@ -23,15 +23,15 @@ internal class LiveViewFocusTester {
         if (frame == null) {
             return null;
         }
-        rlrlll image = rlrlll.lr(frame.l);
+        rlrlll image = rlrlll.lr(frame.ImageData);
         if (image == null) {
             return null;
         }
         ltrltr.aia result = ltrltr.ll(image, out analysedImage);
-        tltllr.lrr details = frame.r;
+        tltllr.EvfData details = frame.Data;
         if (details != null) {
-            focusInfo = details.lt;
-            zoomArea = details.rr;
+            focusInfo = details.EVFSize;
+            zoomArea = details.DisplayFocusRect;
             if (zoomArea.HasValue) {
                 rlrrrr area = zoomArea.Value;
                 // This centres the analysed image inside the zoom area. For example, a zoom area
@@ -49,11 +49,11 @@ internal class LiveViewFocusTester {
         // cannot be decoded are skipped. If no frame yields a result, it throws instead of
         // returning a value.
         for (int attempt = 0; attempt < FrameAttempts; attempt++) {
-            tltllr.azm frame = camera.rrllr(FrameTimeoutMs);
+            tltllr.EvfFrame frame = camera.rrllr(FrameTimeoutMs);
             if (frame == null) {
                 continue;
             }
-            rlrlll image = rlrlll.lr(frame.l);
+            rlrlll image = rlrlll.lr(frame.ImageData);
             if (image == null) {
                 continue;
             }
@@ -73,7 +73,7 @@ internal class LiveViewFocusTester {
         // but cannot be analysed adds a time but no sharpness value.
         for (int sample = 0; sample < 25; sample++) {
             System.Diagnostics.Stopwatch stopwatch = System.Diagnostics.Stopwatch.StartNew();
-            tltllr.azm frame = camera.rrllr(FrameTimeoutMs);
+            tltllr.EvfFrame frame = camera.rrllr(FrameTimeoutMs);
             stopwatch.Stop();
             if (frame == null) {
                 failedFrameTimes.Add((double)stopwatch.ElapsedMilliseconds);
@@ -106,7 +106,7 @@ internal class LiveViewFocusTester {
             // frame can be analysed.
             double maximum = this.MeasureSharpness();
             double current = 0d;
-            tltllr.rl direction = tltllr.rl.l;
+            tltllr.Polarity direction = tltllr.Polarity.Normal;
             for (int pass = 0; pass < maxPasses; pass++) {
                 double previous = current;
                 int risingCount = 0;
@@ -173,7 +173,7 @@ internal class LiveViewFocusTester {
                     }
                 }
                 fae.Info(rrlrrlt.l(2114) + pass + rrlrrlt.l(2284) + rltttrl.r.r(new System.Nullable<double>(maximum)));
-                direction = tltllr.l(direction);
+                direction = tltllr.Invert(direction);
             }
             // All passes ran out without meeting the stability and ratio conditions.
             return false;
@@ -211,7 +211,7 @@ internal class LiveViewFocusTester {
         }
     }
     private System.Nullable<bool> ReadFocusState() {
-        tltllr.azm frame = null;
+        tltllr.EvfFrame frame = null;
         // This keeps the first frame that arrives, trying at most three times.
         for (int attempt = 0; attempt < FrameAttempts; attempt++) {
             frame = camera.rrllr(FrameTimeoutMs);
@@ -223,13 +223,13 @@ internal class LiveViewFocusTester {
             fae.Error(rrlrrlt.l(2312));
             return default(System.Nullable<bool>);
         }
-        tltllr.lrr details = frame.r;
+        tltllr.EvfData details = frame.Data;
         // A frame without details gives no focus state, which the caller treats the same as a
         // missing frame.
         if (details == null) {
             return default(System.Nullable<bool>);
         }
-        return details.rt;
+        return details.IsDisplayFocusCentred;
     }
     public tllrl.ahh CheckFocusState() {
         // When disabled, the check reports the same result as a passed check, and the camera is

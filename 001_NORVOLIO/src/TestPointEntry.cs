@@ -1870,17 +1870,17 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
                 trllrl lensInfo = base.rl?.ghd?.ghz?.ltl;
                 if (lensInfo != null && lensInfo.ttt != null)
                 {
-                    tltllr.tl layout = lensInfo.ttt;
-                    focusInfo.gov = new rlrrrr(0, 0, layout.r.gbp, layout.r.r);
+                    tltllr.SensorLayout layout = lensInfo.ttt;
+                    focusInfo.gov = new rlrrrr(0, 0, layout.Resolution.gbp, layout.Resolution.r);
                     focusInfo.gou = new List<aqg>();
                     List<aqg> originalPoints = this.l.gou;
                     // This is null when there are no original points, and Contains below would
                     // then throw. It is only reached when the getter returned point data.
                     IEnumerable<int> inFocusIds = ((originalPoints != null) ? originalPoints.Where((aqg p) => p.t).Select((aqg p) => p.l) : null);
-                    for (int i = 0; i < layout.hpp.Length; i++)
+                    for (int i = 0; i < layout.FocusPoints.Length; i++)
                     {
-                        rlrrrr rect = layout.hpp[i];
-                        int pointId = layout.l(i);
+                        rlrrrr rect = layout.FocusPoints[i];
+                        int pointId = layout.OffsetIndex(i);
                         aqg newPoint = new aqg();
                         newPoint.l = pointId;
                         newPoint.ll = rect;
@@ -1953,7 +1953,7 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
                     }
 
                     // This dereferences the exposure data whenever focus info exists.
-                    bool drawCentreMarker = gnv.lll == tltllr.lrl.azr.t;
+                    bool drawCentreMarker = gnv.lll == tltllr.FocusInfo.AreaMode.Mode2;
                     for (int j = 0; j < focusInfo.gou.Count; j++)
                     {
                         rlrrrr pointRect = focusInfo.gou[j].ll;
@@ -2089,7 +2089,7 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
 
         public apu? tt;
 
-        public tltllr.lrl.azr lll;
+        public tltllr.FocusInfo.AreaMode lll;
 
         public trttrt.l? llr;
 
@@ -2466,7 +2466,7 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
                     norvolio = reader.lrrtlt();
                     rtr = reader.lrtltt();
                     gos = reader.lrttrt<ltrltr.aia.aic>();
-                    lll = reader.ltlltt<tltllr.lrl.azr>();
+                    lll = reader.ltlltt<tltllr.FocusInfo.AreaMode>();
                     break;
                 }
                 case 7:
@@ -2499,7 +2499,7 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
                     norvolio = reader.lrrtlt();
                     rtr = reader.lrtltt();
                     gos = reader.lrttrt<ltrltr.aia.aic>();
-                    lll = reader.ltlltt<tltllr.lrl.azr>();
+                    lll = reader.ltlltt<tltllr.FocusInfo.AreaMode>();
                     if (reader.lrrtrt())
                     {
                         llr = reader.ltlltt<trttrt.l>();

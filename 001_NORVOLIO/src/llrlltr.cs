@@ -14,15 +14,15 @@ internal class llrlltr :
   /// Builds a live view frame, parsing the buffer from offset 0 and attaching the zoom level mapped
   /// from the current zoom index.
   /// </summary>
-  protected override tltllr.lrr ttltl(byte[] l)
+  protected override tltllr.EvfData ttltl(byte[] l)
   {
-    var frame = new tltllr.lrr()
+    var frame = new tltllr.EvfData()
     {
-      hpy = (tltllr.EVFZoomValue ?) this.ttrrl()
+      Zoom = (tltllr.EVFZoomValue ?) this.ttrrl()
     };
     var offset = 0;
     this.rrll(l, ref offset, ref frame);
-    frame.rl = this.rrttl();
+    frame.Focus = this.rrttl();
     return frame;
   }
 
@@ -73,7 +73,7 @@ internal class llrlltr :
     }
   }
 
-  public tltllr.azl rlrrt(
+  public tltllr.ImageWithInfo rlrrt(
     tltllr.tll l,
     tltllr.FocusOperations r)
   {
@@ -153,12 +153,12 @@ internal class llrlltr :
 
   protected override void ttltt()
   {
-    ifi = new Dictionary<ushort, tltllr.ltt>();
-    ifi.Add((ushort) 1, tltllr.ltt.l);
-    ifi.Add((ushort) 2, tltllr.ltt.ll);
-    ifi.Add((ushort) 32784, tltllr.ltt.lr);
-    ifi.Add((ushort) 32785, tltllr.ltt.rt);
-    ifi.Add((ushort) 32790, tltllr.ltt.lt);
+    ifi = new Dictionary<ushort, tltllr.PropertyIndex>();
+    ifi.Add((ushort) 1, tltllr.PropertyIndex.Index0);
+    ifi.Add((ushort) 2, tltllr.PropertyIndex.Index3);
+    ifi.Add((ushort) 32784, tltllr.PropertyIndex.Index4);
+    ifi.Add((ushort) 32785, tltllr.PropertyIndex.Index8);
+    ifi.Add((ushort) 32790, tltllr.PropertyIndex.Index5);
   }
 
   protected override Dictionary<ushort, tltllr.rll> ttlrl()

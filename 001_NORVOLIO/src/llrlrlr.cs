@@ -9,16 +9,16 @@ internal class llrlrlr :
   llrrllt,
   tltlrl
 {
-  protected override tltllr.lrr ttltl(byte[] l)
+  protected override tltllr.EvfData ttltl(byte[] l)
   {
-    var frame = new tltllr.lrr()
+    var frame = new tltllr.EvfData()
     {
-      hpy = (tltllr.EVFZoomValue ?) this.ttrrl()
+      Zoom = (tltllr.EVFZoomValue ?) this.ttrrl()
     };
     // Parsing starts 8 bytes into the buffer, unlike the other models, which start at 0.
     var offset = 8;
     this.rrll(l, ref offset, ref frame);
-    frame.rl = this.rrttl();
+    frame.Focus = this.rrttl();
     return frame;
   }
 
@@ -63,7 +63,7 @@ internal class llrlrlr :
     }
   }
 
-  public tltllr.azl rlrrt(
+  public tltllr.ImageWithInfo rlrrt(
     tltllr.tll l,
     tltllr.FocusOperations r)
   {
@@ -135,12 +135,12 @@ internal class llrlrlr :
 
   protected override void ttltt()
   {
-    ifi = new Dictionary<ushort, tltllr.ltt>();
-    ifi.Add((ushort) 1, tltllr.ltt.l);
-    ifi.Add((ushort) 2, tltllr.ltt.ll);
-    ifi.Add((ushort) 32784, tltllr.ltt.lr);
-    ifi.Add((ushort) 32785, tltllr.ltt.rt);
-    ifi.Add((ushort) 32790, tltllr.ltt.lt);
+    ifi = new Dictionary<ushort, tltllr.PropertyIndex>();
+    ifi.Add((ushort) 1, tltllr.PropertyIndex.Index0);
+    ifi.Add((ushort) 2, tltllr.PropertyIndex.Index3);
+    ifi.Add((ushort) 32784, tltllr.PropertyIndex.Index4);
+    ifi.Add((ushort) 32785, tltllr.PropertyIndex.Index8);
+    ifi.Add((ushort) 32790, tltllr.PropertyIndex.Index5);
   }
 
   protected override Dictionary<ushort, tltllr.rll> ttlrl()
@@ -306,7 +306,7 @@ internal class llrlrlr :
     }
   }
 
-  public tltllr.tr r()
+  public tltllr.SensorInfo r()
   {
     return rt;
   }
@@ -407,7 +407,7 @@ internal class llrlrlr :
 
   public static float rl;
   public static rlrrtt rr;
-  public static tltllr.tr rt;
+  public static tltllr.SensorInfo rt;
     bool tltlrl.llrlt
     {
         get
@@ -422,6 +422,6 @@ internal class llrlrlr :
   {
     rl = 36f;
     rr = new rlrrtt((float) rl, (float) lt);
-    rt = new tltllr.tr(0.032, new rlrrtr(4928, 3280));
+    rt = new tltllr.SensorInfo(0.032, new rlrrtr(4928, 3280));
   }
 }

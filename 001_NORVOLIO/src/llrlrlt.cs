@@ -37,19 +37,19 @@ internal class llrlrlt : llrrllt, tltlrl
     {
     }
 
-    protected override tltllr.lrr ttltl(byte[] data)
+    protected override tltllr.EvfData ttltl(byte[] data)
     {
-        var result = new tltllr.lrr();
-        result.hpy = new tltllr.EVFZoomValue?(this.ttrrl());
+        var result = new tltllr.EvfData();
+        result.Zoom = new tltllr.EVFZoomValue?(this.ttrrl());
         // The live-view data is parsed starting 8 bytes in. The zoom is filled in first from the
         // current property value, not from the buffer.
         var offset = 8;
         this.rrll(data, ref offset, ref result);
-        result.rl = this.rrttl();
+        result.Focus = this.rrttl();
         return result;
     }
 
-    public tltllr.azl rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
+    public tltllr.ImageWithInfo rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
     {
         ushort previous = 1;
         if (trr != 1)
@@ -120,12 +120,12 @@ internal class llrlrlt : llrrllt, tltlrl
     {
         // Keys are the camera's raw focus-mode codes. The D500 and D6 drivers add 32792, and this
         // table does not.
-        ifi = new Dictionary<ushort, tltllr.ltt>();
-        ifi.Add(1, tltllr.ltt.l);
-        ifi.Add(2, tltllr.ltt.ll);
-        ifi.Add(32784, tltllr.ltt.lr);
-        ifi.Add(32785, tltllr.ltt.rt);
-        ifi.Add(32790, tltllr.ltt.lt);
+        ifi = new Dictionary<ushort, tltllr.PropertyIndex>();
+        ifi.Add(1, tltllr.PropertyIndex.Index0);
+        ifi.Add(2, tltllr.PropertyIndex.Index3);
+        ifi.Add(32784, tltllr.PropertyIndex.Index4);
+        ifi.Add(32785, tltllr.PropertyIndex.Index8);
+        ifi.Add(32790, tltllr.PropertyIndex.Index5);
     }
 
     protected override Dictionary<ushort, tltllr.rll> ttlrl()
@@ -413,13 +413,13 @@ internal class llrlrrl : llrrllt, tltlrl
     {
     }
 
-    protected override tltllr.lrr ttltl(byte[] data)
+    protected override tltllr.EvfData ttltl(byte[] data)
     {
-        var result = new tltllr.lrr();
-        result.hpy = new tltllr.EVFZoomValue?(this.ttrrl());
+        var result = new tltllr.EvfData();
+        result.Zoom = new tltllr.EVFZoomValue?(this.ttrrl());
         var offset = 8;
         this.rrll(data, ref offset, ref result);
-        result.rl = this.rrttl();
+        result.Focus = this.rrttl();
         return result;
     }
 
@@ -435,7 +435,7 @@ internal class llrlrrl : llrrllt, tltlrl
         }
     }
 
-    public tltllr.azl rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
+    public tltllr.ImageWithInfo rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
     {
         ushort previous = 1;
         if (trr != 1)
@@ -490,7 +490,7 @@ internal class llrlrrl : llrrllt, tltlrl
     /// </summary>
     public static rlrrtt rr = new rlrrtt(rl, lr);
 
-    public static tltllr.tr rt = new tltllr.tr(0.02107d, new rlrrtr(5568, 3712));
+    public static tltllr.SensorInfo rt = new tltllr.SensorInfo(0.02107d, new rlrrtr(5568, 3712));
 
     public void rlttl(bool flag)
     {
@@ -514,13 +514,13 @@ internal class llrlrrl : llrrllt, tltlrl
 
     protected override void ttltt()
     {
-        ifi = new Dictionary<ushort, tltllr.ltt>();
-        ifi.Add(1, tltllr.ltt.l);
-        ifi.Add(2, tltllr.ltt.ll);
-        ifi.Add(32784, tltllr.ltt.lr);
-        ifi.Add(32785, tltllr.ltt.rt);
-        ifi.Add(32790, tltllr.ltt.lt);
-        ifi.Add(32792, tltllr.ltt.rl);
+        ifi = new Dictionary<ushort, tltllr.PropertyIndex>();
+        ifi.Add(1, tltllr.PropertyIndex.Index0);
+        ifi.Add(2, tltllr.PropertyIndex.Index3);
+        ifi.Add(32784, tltllr.PropertyIndex.Index4);
+        ifi.Add(32785, tltllr.PropertyIndex.Index8);
+        ifi.Add(32790, tltllr.PropertyIndex.Index5);
+        ifi.Add(32792, tltllr.PropertyIndex.Index6);
     }
 
     protected override Dictionary<ushort, tltllr.rll> ttlrl()
@@ -585,7 +585,7 @@ internal class llrlrrl : llrrllt, tltlrl
         return false;
     }
 
-    public tltllr.tr r()
+    public tltllr.SensorInfo r()
     {
         return rt;
     }
@@ -827,17 +827,17 @@ internal class llrlrrr : llrllrl, tltlrl
     {
     }
 
-    protected override tltllr.lrr ttltl(byte[] data)
+    protected override tltllr.EvfData ttltl(byte[] data)
     {
-        var result = new tltllr.lrr();
-        result.hpy = new tltllr.EVFZoomValue?(this.ttrrl());
+        var result = new tltllr.EvfData();
+        result.Zoom = new tltllr.EVFZoomValue?(this.ttrrl());
         var offset = 8;
         this.rrll(data, ref offset, ref result);
-        result.rl = this.rrttl();
+        result.Focus = this.rrttl();
         return result;
     }
 
-    public tltllr.azl rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
+    public tltllr.ImageWithInfo rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
     {
         ushort previous = 1;
         if (trr != 1)
@@ -904,13 +904,13 @@ internal class llrlrrr : llrllrl, tltlrl
 
     protected override void ttltt()
     {
-        ifi = new Dictionary<ushort, tltllr.ltt>();
-        ifi.Add(1, tltllr.ltt.l);
-        ifi.Add(2, tltllr.ltt.ll);
-        ifi.Add(32784, tltllr.ltt.lr);
-        ifi.Add(32785, tltllr.ltt.rt);
-        ifi.Add(32790, tltllr.ltt.lt);
-        ifi.Add(32792, tltllr.ltt.rl);
+        ifi = new Dictionary<ushort, tltllr.PropertyIndex>();
+        ifi.Add(1, tltllr.PropertyIndex.Index0);
+        ifi.Add(2, tltllr.PropertyIndex.Index3);
+        ifi.Add(32784, tltllr.PropertyIndex.Index4);
+        ifi.Add(32785, tltllr.PropertyIndex.Index8);
+        ifi.Add(32790, tltllr.PropertyIndex.Index5);
+        ifi.Add(32792, tltllr.PropertyIndex.Index6);
     }
 
     protected override Dictionary<ushort, tltllr.rll> ttlrl()
@@ -1239,17 +1239,17 @@ internal class llrlrrt : llrrllt, tltlrl
     {
     }
 
-    protected override tltllr.lrr ttltl(byte[] data)
+    protected override tltllr.EvfData ttltl(byte[] data)
     {
-        var result = new tltllr.lrr();
-        result.hpy = new tltllr.EVFZoomValue?(this.ttrrl());
+        var result = new tltllr.EvfData();
+        result.Zoom = new tltllr.EVFZoomValue?(this.ttrrl());
         var offset = 8;
         this.rrll(data, ref offset, ref result);
-        result.rl = this.rrttl();
+        result.Focus = this.rrttl();
         return result;
     }
 
-    public tltllr.azl rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
+    public tltllr.ImageWithInfo rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
     {
         ushort previous = 1;
         if (trr != 1)
@@ -1310,12 +1310,12 @@ internal class llrlrrt : llrrllt, tltlrl
 
     protected override void ttltt()
     {
-        ifi = new Dictionary<ushort, tltllr.ltt>();
-        ifi.Add(1, tltllr.ltt.l);
-        ifi.Add(2, tltllr.ltt.ll);
-        ifi.Add(32784, tltllr.ltt.lr);
-        ifi.Add(32785, tltllr.ltt.rt);
-        ifi.Add(32790, tltllr.ltt.lt);
+        ifi = new Dictionary<ushort, tltllr.PropertyIndex>();
+        ifi.Add(1, tltllr.PropertyIndex.Index0);
+        ifi.Add(2, tltllr.PropertyIndex.Index3);
+        ifi.Add(32784, tltllr.PropertyIndex.Index4);
+        ifi.Add(32785, tltllr.PropertyIndex.Index8);
+        ifi.Add(32790, tltllr.PropertyIndex.Index5);
     }
 
     protected override Dictionary<ushort, tltllr.rll> ttlrl()

@@ -13,14 +13,14 @@ internal class llrlrtl : llrrllt, tltlrl {
         
 	}
 	
-    protected override tltllr.lrr ttltl(byte[] data) {
-        tltllr.lrr result = new tltllr.lrr();
-        result.hpy = new System.Nullable<tltllr.EVFZoomValue>(this.ttrrl());
+    protected override tltllr.EvfData ttltl(byte[] data) {
+        tltllr.EvfData result = new tltllr.EvfData();
+        result.Zoom = new System.Nullable<tltllr.EVFZoomValue>(this.ttrrl());
         // Decoding starts 8 bytes into the buffer, so anything the base reads as offset zero is
         // skipped for this model. The D700 and D7000 drivers start at 0.
         int offset = 8;
         this.rrll(data, ref offset, ref result);
-        result.rl = this.rrttl();
+        result.Focus = this.rrttl();
         return result;
     }
 
@@ -28,7 +28,7 @@ internal class llrlrtl : llrrllt, tltlrl {
     /// Forces trr to 1 for the length of the call, then puts the earlier value back. If trr was
     /// already 1, nothing is written either before or after.
     /// </summary>
-    public tltllr.azl rlrrt(tltllr.tll request, tltllr.FocusOperations operation) {
+    public tltllr.ImageWithInfo rlrrt(tltllr.tll request, tltllr.FocusOperations operation) {
         ushort previousMode = 1;
         if (((rllllrl)this).trr != 1) {
             previousMode = ((rllllrl)this).trr;
@@ -36,7 +36,7 @@ internal class llrlrtl : llrrllt, tltlrl {
         }
         // Unlike the D700 driver, this call is not wrapped in try/finally. If ttr throws, trr
         // stays at 1.
-        tltllr.azl result = this.ttr(request, operation);
+        tltllr.ImageWithInfo result = this.ttr(request, operation);
         if (previousMode != 1) {
             ((rllllrl)this).trr = previousMode;
         }
@@ -80,14 +80,14 @@ internal class llrlrtl : llrrllt, tltlrl {
     }
     
     protected override void ttltt() {
-        ifi = new System.Collections.Generic.Dictionary<ushort, tltllr.ltt>();
-        ifi.Add(1, tltllr.ltt.l);
-        ifi.Add(2, tltllr.ltt.ll);
+        ifi = new System.Collections.Generic.Dictionary<ushort, tltllr.PropertyIndex>();
+        ifi.Add(1, tltllr.PropertyIndex.Index0);
+        ifi.Add(2, tltllr.PropertyIndex.Index3);
         // Keys 1 and 2 are small codes, while the others are 0x8010 and up. Only keys listed in
         // this table are mapped for this model.
-        ifi.Add(32784, tltllr.ltt.lr);
-        ifi.Add(32785, tltllr.ltt.rt);
-        ifi.Add(32790, tltllr.ltt.lt);
+        ifi.Add(32784, tltllr.PropertyIndex.Index4);
+        ifi.Add(32785, tltllr.PropertyIndex.Index8);
+        ifi.Add(32790, tltllr.PropertyIndex.Index5);
     }
     
     protected override System.Collections.Generic.Dictionary<ushort, tltllr.rll> ttlrl() {

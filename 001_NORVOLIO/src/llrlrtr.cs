@@ -11,17 +11,17 @@ internal class llrlrtr : llrrllt, tltlrl {
 	public llrlrtr(lllrtrt device) : base(device, 64, true, "D700") {
 	}
 
-    protected override tltllr.lrr ttltl(byte[] data) {
-        tltllr.lrr result = new tltllr.lrr();
-        result.hpy = new System.Nullable<tltllr.EVFZoomValue>(this.ttrrl());
+    protected override tltllr.EvfData ttltl(byte[] data) {
+        tltllr.EvfData result = new tltllr.EvfData();
+        result.Zoom = new System.Nullable<tltllr.EVFZoomValue>(this.ttrrl());
         // The D700 frame is decoded from offset 0, with no 8-byte skip.
         int offset = 0;
         this.rrll(data, ref offset, ref result);
-        result.rl = this.rrttl();
+        result.Focus = this.rrttl();
         return result;
     }
 
-    public tltllr.azl rlrrt(tltllr.tll request, tltllr.FocusOperations operation) {
+    public tltllr.ImageWithInfo rlrrt(tltllr.tll request, tltllr.FocusOperations operation) {
         ushort previousMode = 1;
         if (((rllllrl)this).trr != 1) {
             previousMode = ((rllllrl)this).trr;
@@ -71,11 +71,11 @@ internal class llrlrtr : llrrllt, tltlrl {
     }
 
     protected override void ttltt() {
-        ifi = new System.Collections.Generic.Dictionary<ushort, tltllr.ltt>();
-        ifi.Add(1, tltllr.ltt.l);
-        ifi.Add(2, tltllr.ltt.ll);
-        ifi.Add(32784, tltllr.ltt.lr);
-        ifi.Add(32785, tltllr.ltt.rt);
+        ifi = new System.Collections.Generic.Dictionary<ushort, tltllr.PropertyIndex>();
+        ifi.Add(1, tltllr.PropertyIndex.Index0);
+        ifi.Add(2, tltllr.PropertyIndex.Index3);
+        ifi.Add(32784, tltllr.PropertyIndex.Index4);
+        ifi.Add(32785, tltllr.PropertyIndex.Index8);
     }
 
     protected override System.Collections.Generic.Dictionary<ushort, tltllr.rll> ttlrl() {

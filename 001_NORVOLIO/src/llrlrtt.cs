@@ -13,25 +13,25 @@ internal class llrlrtt : llrrllt, tltlrl {
         
 	}
 	
-    protected override tltllr.lrr ttltl(byte[] data) {
-        tltllr.lrr result = new tltllr.lrr();
-        result.hpy = new System.Nullable<tltllr.EVFZoomValue>(this.ttrrl());
+    protected override tltllr.EvfData ttltl(byte[] data) {
+        tltllr.EvfData result = new tltllr.EvfData();
+        result.Zoom = new System.Nullable<tltllr.EVFZoomValue>(this.ttrrl());
         int offset = 0;
         this.rrll(data, ref offset, ref result);
-        result.rl = this.rrttl();
+        result.Focus = this.rrttl();
         return result;
     }
 
     /// <summary>
     /// trr is restored only if ttr returns normally. An exception leaves it at 1.
     /// </summary>
-    public tltllr.azl rlrrt(tltllr.tll request, tltllr.FocusOperations operation) {
+    public tltllr.ImageWithInfo rlrrt(tltllr.tll request, tltllr.FocusOperations operation) {
         ushort previousMode = 1;
         if (((rllllrl)this).trr != 1) {
             previousMode = ((rllllrl)this).trr;
             ((rllllrl)this).trr = 1;
         }
-        tltllr.azl result = this.ttr(request, operation);
+        tltllr.ImageWithInfo result = this.ttr(request, operation);
         if (previousMode != 1) {
             ((rllllrl)this).trr = previousMode;
         }
@@ -76,12 +76,12 @@ internal class llrlrtt : llrrllt, tltlrl {
     }
 
     protected override void ttltt() {
-        ifi = new System.Collections.Generic.Dictionary<ushort, tltllr.ltt>();
-        ifi.Add(1, tltllr.ltt.l);
-        ifi.Add(2, tltllr.ltt.ll);
-        ifi.Add(32784, tltllr.ltt.lr);
-        ifi.Add(32785, tltllr.ltt.rt);
-        ifi.Add(32790, tltllr.ltt.lt);
+        ifi = new System.Collections.Generic.Dictionary<ushort, tltllr.PropertyIndex>();
+        ifi.Add(1, tltllr.PropertyIndex.Index0);
+        ifi.Add(2, tltllr.PropertyIndex.Index3);
+        ifi.Add(32784, tltllr.PropertyIndex.Index4);
+        ifi.Add(32785, tltllr.PropertyIndex.Index8);
+        ifi.Add(32790, tltllr.PropertyIndex.Index5);
     }
 
     protected override System.Collections.Generic.Dictionary<ushort, tltllr.rll> ttlrl() {

@@ -12,26 +12,26 @@ internal class llrltll : llrrllt, tltlrl {
         
 	}
 	
-    protected override tltllr.lrr ttltl(byte[] data) {
-        tltllr.lrr result = new tltllr.lrr();
-        result.hpy = new System.Nullable<tltllr.EVFZoomValue>(this.ttrrl());
+    protected override tltllr.EvfData ttltl(byte[] data) {
+        tltllr.EvfData result = new tltllr.EvfData();
+        result.Zoom = new System.Nullable<tltllr.EVFZoomValue>(this.ttrrl());
         // As on the D610, decoding skips the first 8 bytes.
         int offset = 8;
         this.rrll(data, ref offset, ref result);
-        result.rl = this.rrttl();
+        result.Focus = this.rrttl();
         return result;
     }
 
     /// <summary>
     /// trr is restored only on normal return, with no try/finally.
     /// </summary>
-    public tltllr.azl rlrrt(tltllr.tll request, tltllr.FocusOperations operation) {
+    public tltllr.ImageWithInfo rlrrt(tltllr.tll request, tltllr.FocusOperations operation) {
         ushort previousMode = 1;
         if (((rllllrl)this).trr != 1) {
             previousMode = ((rllllrl)this).trr;
             ((rllllrl)this).trr = 1;
         }
-        tltllr.azl result = this.ttr(request, operation);
+        tltllr.ImageWithInfo result = this.ttr(request, operation);
         if (previousMode != 1) {
             ((rllllrl)this).trr = previousMode;
         }
@@ -73,12 +73,12 @@ internal class llrltll : llrrllt, tltlrl {
     }
 
     protected override void ttltt() {
-        ifi = new System.Collections.Generic.Dictionary<ushort, tltllr.ltt>();
-        ifi.Add(1, tltllr.ltt.l);
-        ifi.Add(2, tltllr.ltt.ll);
-        ifi.Add(32784, tltllr.ltt.lr);
-        ifi.Add(32785, tltllr.ltt.rt);
-        ifi.Add(32790, tltllr.ltt.lt);
+        ifi = new System.Collections.Generic.Dictionary<ushort, tltllr.PropertyIndex>();
+        ifi.Add(1, tltllr.PropertyIndex.Index0);
+        ifi.Add(2, tltllr.PropertyIndex.Index3);
+        ifi.Add(32784, tltllr.PropertyIndex.Index4);
+        ifi.Add(32785, tltllr.PropertyIndex.Index8);
+        ifi.Add(32790, tltllr.PropertyIndex.Index5);
     }
 
     protected override System.Collections.Generic.Dictionary<ushort, tltllr.rll> ttlrl() {
@@ -124,7 +124,7 @@ internal class llrltll : llrrllt, tltlrl {
         }
     }
     
-    public tltllr.tr GetSensorSpecification() {
+    public tltllr.SensorInfo GetSensorSpecification() {
         return SensorSpecification;
     }
     
@@ -305,7 +305,7 @@ internal class llrltll : llrrllt, tltlrl {
     /// <summary>
     /// 6000 by 4000 pixels, matching the full-size string in rltrr.
     /// </summary>
-    public static tltllr.tr SensorSpecification = new tltllr.tr(0.02107, new rlrrtr(6000, 4000));
+    public static tltllr.SensorInfo SensorSpecification = new tltllr.SensorInfo(0.02107, new rlrrtr(6000, 4000));
     
     /// <summary>
     /// Must have the same 31 entries and ascending order as the camera's index. The index read back

@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using tltllr;
+using static NORVOLIO.CameraTypes;
 
 internal abstract partial class llrrllt : ttltrr, tltlrt
 {
@@ -298,7 +298,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
     /// and operation 37380 must be supported. Returns azp.l on a normal finish, azp.t at the end of
     /// the lens range, and azp.r when the step cannot be done.
     /// </summary>
-    private tltllr.azp trt(tltllr.rl l, ushort r)
+    private tltllr.azp trt(tltllr.Polarity l, ushort r)
     {
         if (!rtltl())
         {
@@ -334,8 +334,8 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         // other direction value throws before a command is sent.
         switch (l)
         {
-            case tltllr.rl.l: { p[0] = 1; break; }
-            case tltllr.rl.r: { p[0] = 2; break; }
+            case tltllr.Polarity.Normal: { p[0] = 1; break; }
+            case tltllr.Polarity.Inverted: { p[0] = 2; break; }
             default:
                 {
                     throw new System.ArgumentException("Invalid MfDrive direction");
@@ -438,7 +438,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
     /// zoom, and wraps the data with its fine-tune information. For LVAF, fine-tune data counts
     /// only when lrrrr is set; PDAF always uses it.
     /// </summary>
-    protected tltllr.azl ttr(tltllr.tll l, FocusOperations r)
+    protected tltllr.ImageWithInfo ttr(tltllr.tll l, FocusOperations r)
     {
         // save the LV state
         bool stateLV = rtltl();
@@ -538,7 +538,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
     /// Builds the image pair from JPEG bytes l. Returns null when l is null. EXIF read errors are
     /// logged and the image is still returned, just without fine-tune data.
     /// </summary>
-    private tltllr.azl ttt(byte[] l, tltllr.tt r, bool t, FocusOperations ll)
+    private tltllr.ImageWithInfo ttt(byte[] l, tltllr.CameraCaptureData r, bool t, FocusOperations ll)
     {
         if (l == null)
         {
@@ -547,12 +547,12 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
 
         // Create wrapping object
-        tltllr.lll e = new tltllr.lll();
+        tltllr.CaptureRecord e = new tltllr.CaptureRecord();
 
         // extract FineTune and LV state from MakerNotes before finding the FocusArea
         try
         {
-            e.t = llltltt.r.rl.trlrl(l);
+            e.MetaData = llltltt.r.rl.trlrl(l);
         }
         catch (Exception ex)
         {
@@ -560,7 +560,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
 
         // Sometimes the EXIF content isn't read - just ignore.
-        trlllr s = e.t;
+        trlllr s = e.MetaData;
         if (s != null)
         {
             iet.Info($"AFMA capture state: focusOp={ll}, liveViewActive={rtltl()}, afFineTuneValid={t}, ShotAFMA={s.tltr}, AFMAActive={s.tltl}");
@@ -583,7 +583,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
 
         // Create FocusInformation with camera-specific data parsing
-        e.ll = lrtl(r?.r, ll, r?.rt);
+        e.CameraData = lrtl(r?.Regions, ll, r?.LensOperationTime);
 
         // read the focus area if the camera reports it
         if (trtrt(53512u))
@@ -598,7 +598,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
 
         iet.Info($"Image downloaded (total size is {l.Length}bytes), firing event");
-        return new tltllr.azl(l, e);
+        return new tltllr.ImageWithInfo(l, e);
     }
 
     /// <summary>
@@ -681,35 +681,35 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
     /// Battery level lll is bucketed into five bands: above 80, above 60, above 20, above 10, and
     /// the rest. For example, 61 falls in the l.t band and exactly 80 falls there too.
     /// </summary>
-    public tltllr.azn trlt
+    public tltllr.StateChange trlt
     {
         get
         {
-            tltllr.azn status = new tltllr.azn();
+            tltllr.StateChange status = new tltllr.StateChange();
 
-            status.r = tltllr.azn.l.l;
+            status.To = tltllr.StateChange.Phase.Phase0;
 
-            status.t = lll;
+            status.Code = lll;
 
             if (lll > 80)
             {
-                status.hpo = tltllr.azn.l.r;
+                status.From = tltllr.StateChange.Phase.Phase1;
             }
             else if (lll > 60)
             {
-                status.hpo = tltllr.azn.l.t;
+                status.From = tltllr.StateChange.Phase.Phase2;
             }
             else if (lll > 20)
             {
-                status.hpo = tltllr.azn.l.ll;
+                status.From = tltllr.StateChange.Phase.Phase3;
             }
             else if (lll > 10)
             {
-                status.hpo = tltllr.azn.l.lr;
+                status.From = tltllr.StateChange.Phase.Phase4;
             }
             else
             {
-                status.hpo = tltllr.azn.l.lt;
+                status.From = tltllr.StateChange.Phase.Phase5;
             }
 
             // check for DC power
@@ -717,12 +717,12 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
             {
                 // Any failure reading DC input is treated as not on external power.
                 byte dcin = trttl(53505u).r<byte>();
-                status.ll = dcin == 1;
+                status.Flag = dcin == 1;
             }
             catch
             {
                 iet.Warning("Failed to get DC IN status.");
-                status.ll = false;
+                status.Flag = false;
             }
 
             return status;
@@ -1133,19 +1133,19 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
     }
 
-    private tltllr.ltt llrr(ushort l)
+    private tltllr.PropertyIndex llrr(ushort l)
     {
-        if (ifi.TryGetValue(l, out tltllr.ltt mode))
+        if (ifi.TryGetValue(l, out tltllr.PropertyIndex mode))
         {
             return mode;
         }
         else
         {
-            return tltllr.ltt.llt;
+            return tltllr.PropertyIndex.None;
         }
     }
 
-    private ushort llrt(tltllr.ltt l)
+    private ushort llrt(tltllr.PropertyIndex l)
     {
         foreach (var pair in ifi)
         {
@@ -1158,7 +1158,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         throw new System.Exception("Cannot convert supplied DriveMode to camera value");
     }
 
-    public tltllr.ltt ttll
+    public tltllr.PropertyIndex ttll
     {
         get
         {
@@ -1307,7 +1307,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
     }
 
-    public tltllr.lrt rrll
+    public tltllr.BodySupportInfo rrll
     {
         get
         {
@@ -1426,7 +1426,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
     /// Converts a step count t into lens steps at 10, 40 or 160 per unit. Example: 3 units of the
     /// middle size gives 120 steps. Returns the steps driven, or 0 at or past the end of travel.
     /// </summary>
-    public int rrllt(tltllr.rl l, tltllr.rr r, int t)
+    public int rrllt(tltllr.Polarity l, tltllr.rr r, int t)
     {
         // ensure ready state
         if (!rrr(2000))

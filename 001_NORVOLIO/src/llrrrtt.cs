@@ -28,13 +28,13 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 	{
 	}
 
-	protected override tltllr.lrr ttltl(byte[] data)
+	protected override tltllr.EvfData ttltl(byte[] data)
 	{
-		tltllr.lrr info = new tltllr.lrr();
-		info.hpy = ttrrl();
+		tltllr.EvfData info = new tltllr.EvfData();
+		info.Zoom = ttrrl();
 		int offset = 8;
 		rrll(data, ref offset, ref info);
-		info.rl = rrttl();
+		info.Focus = rrttl();
 		return info;
 	}
 
@@ -62,7 +62,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 	/// when the shot comes back null. previousMode starts at 1, so nothing is restored when lrr was
 	/// already 1.
 	/// </summary>
-	public tltllr.azl rlrrt(tltllr.tll target, tltllr.FocusOperations focusOperation)
+	public tltllr.ImageWithInfo rlrrt(tltllr.tll target, tltllr.FocusOperations focusOperation)
 	{
 		ushort previousMode = 1;
 		if (this.lrr != 1)
@@ -70,7 +70,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 			previousMode = this.lrr;
 			this.lrr = 1;
 		}
-		tltllr.azl shot = ttr(target, focusOperation);
+		tltllr.ImageWithInfo shot = ttr(target, focusOperation);
 		if (previousMode != 1)
 		{
 			this.lrr = previousMode;
@@ -80,12 +80,12 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 			Log.Error("ShotData is null");
 			return null;
 		}
-		if (shot?.r == null)
+		if (shot?.Info == null)
 		{
 			Log.Error("ShotData Info is null");
 			return shot;
 		}
-		trlllr lensInfo = shot.r.t;
+		trlllr lensInfo = shot.Info.MetaData;
 		// When the lens reports exactly one entry, both hqp and hqo are forced to the single value
 		// 1.
 		if (lensInfo != null && lensInfo.trlr != null && lensInfo.trlt != null && (lensInfo.trlr.t?.Count ?? 0) == 1)
@@ -95,7 +95,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		}
 		// The shot info is rebuilt from the current camera state. Only the focus time is carried
 		// over from the returned shot.
-		shot.r.ll = BuildShotInfo((shot != null) ? shot.r?.ll?.rt : null);
+		shot.Info.CameraData = BuildShotInfo((shot != null) ? shot.Info?.CameraData?.LensOperationTime : null);
 		return shot;
 	}
 
@@ -132,12 +132,12 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 
 	protected sealed override void ttltt()
 	{
-		ifi = new Dictionary<ushort, tltllr.ltt>();
-		ifi.Add(1, tltllr.ltt.l);
-		ifi.Add(2, tltllr.ltt.ll);
-		ifi.Add(32784, tltllr.ltt.lr);
-		ifi.Add(32785, tltllr.ltt.rt);
-		ifi.Add(32793, tltllr.ltt.ll);
+		ifi = new Dictionary<ushort, tltllr.PropertyIndex>();
+		ifi.Add(1, tltllr.PropertyIndex.Index0);
+		ifi.Add(2, tltllr.PropertyIndex.Index3);
+		ifi.Add(32784, tltllr.PropertyIndex.Index4);
+		ifi.Add(32785, tltllr.PropertyIndex.Index8);
+		ifi.Add(32793, tltllr.PropertyIndex.Index3);
 	}
 
 	public bool rrrrl()
@@ -402,7 +402,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 				flag = true;
 			}
 		}
-		tltllr.azm azm = rrllr(1000);
+		tltllr.EvfFrame azm = rrllr(1000);
 		if (!num)
 		{
 			if (flag)
@@ -416,7 +416,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 				t(37378u, null, out var _);
 			}
 		}
-		return azm?.r?.lr;
+		return azm?.Data?.ViewRect;
 	}
 
 	private rlrrtr CurrentImageSize
@@ -512,34 +512,34 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		return result;
 	}
 
-	private tltllr.tt BuildShotInfo(TimeSpan? focusTime)
+	private tltllr.CameraCaptureData BuildShotInfo(TimeSpan? focusTime)
 	{
-		tltllr.tt info = new tltllr.tt();
-		info.l = rrttl();
-		info.t = rtlt;
-		info.ll = trlrlr.t(rtrt);
-		info.lt = null;
-		info.rt = focusTime;
-		info.rl = null;
+		tltllr.CameraCaptureData info = new tltllr.CameraCaptureData();
+		info.FocusData = rrttl();
+		info.Number = rtlt;
+		info.Reading = trlrlr.t(rtrt);
+		info.ShutterCount = null;
+		info.LensOperationTime = focusTime;
+		info.DriveStatus = null;
 		// When property 53677 equals 1, that result takes priority, and 53773 is then not
 		// consulted.
 		if (trtrt(53677u) && rtr<byte>(53677u) == 1)
 		{
-			info.rl = trttrt.l.t;
+			info.DriveStatus = trttrt.l.t;
 		}
-		if (!info.rl.HasValue && trtrt(53773u))
+		if (!info.DriveStatus.HasValue && trtrt(53773u))
 		{
 			byte shutterSetting = rtr<byte>(53773u);
 			switch (shutterSetting)
 			{
 			case 0:
-				info.rl = trttrt.l.l;
+				info.DriveStatus = trttrt.l.l;
 				break;
 			case 1:
-				info.rl = trttrt.l.r;
+				info.DriveStatus = trttrt.l.r;
 				break;
 			case 2:
-				info.rl = trttrt.l.ll;
+				info.DriveStatus = trttrt.l.ll;
 				break;
 			default:
 				Log.Warning($"Unknown EFCS setting {shutterSetting}");
@@ -549,7 +549,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		return info;
 	}
 
-	public sealed override tltllr.lrl rrttl()
+	public sealed override tltllr.FocusInfo rrttl()
 	{
 		return null;
 	}
@@ -566,7 +566,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		}
 	}
 
-	protected sealed override tltllr.tt ttrtr(tltllr.tll target, tltllr.FocusOperations focusOperation, tltllr.CameraObjectDestination destination)
+	protected sealed override tltllr.CameraCaptureData ttrtr(tltllr.tll target, tltllr.FocusOperations focusOperation, tltllr.CameraObjectDestination destination)
 	{
 		bool flag = destination == tltllr.CameraObjectDestination.Card;
 		if (!rrr(2000u))
@@ -626,7 +626,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 				for (int i = 0; i < 3; i++)
 				{
 					uint result;
-					if (focusOperation != tltllr.FocusOperations.NoAF)
+					if (focusOperation != tltllr.FocusOperations.None)
 					{
 						Log.Info("Triggering capture with AF");
 						DateTime now = DateTime.Now;

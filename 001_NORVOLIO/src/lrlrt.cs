@@ -25,8 +25,8 @@ internal class lrlrt
     }
 
     private static readonly Logger log = LogManager.GetCurrentClassLogger();
-    public static readonly ltttttl<tltllr.lll> doq =
-        new ltttttl<tltllr.lll>(state => new tltllr.lll(state));
+    public static readonly ltttttl<tltllr.CaptureRecord> doq =
+        new ltttttl<tltllr.CaptureRecord>(state => new tltllr.CaptureRecord(state));
     private int? storedId = null;
     private int? openId = null;
     private void SetState(ww state, string text)
@@ -411,7 +411,7 @@ internal class lrlrt
 
                     return false;
                 }
-                if (openResult != tltllr.CameraOpenResults.OK)
+                if (openResult != tltllr.CameraOpenResults.Success)
                 {
                     log.Error("Failed to open camera " + Logger.FormatEnum(openResult));
                     return false;
@@ -428,7 +428,7 @@ internal class lrlrt
             }
         }
     }
-    tltllr.azk openSettings = null;
+    tltllr.CameraProperties openSettings = null;
     /// <summary>
     /// Full interactive connect, in this order: create, subscribe, open, read settings and save
     /// them as init settings, get a quick shot, check the licence, optionally restore saved
@@ -521,7 +521,7 @@ internal class lrlrt
             {
                 openResult = tltllr.CameraOpenResults.PhotoLibraryAccessRestricted;
             }
-            if (openResult != tltllr.CameraOpenResults.OK)
+            if (openResult != tltllr.CameraOpenResults.Success)
             {
                 log.Error("Camera open result is: " + tltlll.tl(openResult));
                 // Closed before the error state is set. HandleClose ends in the idle state, so the
@@ -591,7 +591,7 @@ internal class lrlrt
 
         this.SetState(ww.ll, Strings.ltrrlr);
 
-        tltllr.azk settings = null;
+        tltllr.CameraProperties settings = null;
         try
         {
             settings = this.llr.rrtll();
@@ -611,7 +611,7 @@ internal class lrlrt
 
         this.openSettings = settings;
         this.SetState(ww.ll, Strings.rrtll);
-        tltllr.lll quickShot;
+        tltllr.CaptureRecord quickShot;
 
         try
         {
@@ -692,7 +692,7 @@ internal class lrlrt
                 }
                 else
                 {
-                    tltllr.azk props = tltllr.azk.l(trt.rl.lllrr);
+                    tltllr.CameraProperties props = tltllr.CameraProperties.FromBytes(trt.rl.lllrr);
                     // lltr clears the saved settings on success. props was therefore parsed from
                     // them just beforehand, because afterwards trt.rl.lllrr is null.
                     if (!lltr(true))
@@ -717,9 +717,9 @@ internal class lrlrt
                                     this.llr.rrrtt(props, out int? oldX, out int? oldY);
                                     if (oldX != null && oldY != null)
                                     {
-                                        tltllr.llr loginfo = quickShot?.t?.tltt;
-                                        if (loginfo?.t == oldX &&
-                                            loginfo?.ll == oldY)
+                                        tltllr.AFMAData loginfo = quickShot?.MetaData?.tltt;
+                                        if (loginfo?.Wide == oldX &&
+                                            loginfo?.Tele == oldY)
                                         {
                                             posOk = true;
                                         }
@@ -734,7 +734,7 @@ internal class lrlrt
                                     this.llr.rrrtt(props, out int? oldX);
                                     if (oldX != null)
                                     {
-                                        if (quickShot?.t?.tltr == oldX)
+                                        if (quickShot?.MetaData?.tltr == oldX)
                                             posOk = true;
                                         else
                                             positionText = string.Format(Strings.ltrrll, rlttlll.t.r(oldX));
@@ -785,7 +785,7 @@ internal class lrlrt
     }
     internal void lrr()
     {
-        tltllr.azk settings = null;
+        tltllr.CameraProperties settings = null;
         try
         {
             log.Info("Getting camera settings to update CamOpen Settings");
@@ -888,7 +888,7 @@ internal class lrlrt
     {
         return this.rlr(this.openSettings);
     }
-    public IEnumerable<string> rlr(tltllr.azk settings)
+    public IEnumerable<string> rlr(tltllr.CameraProperties settings)
     {
         return this.llr?.rrtrl(settings);
     }
@@ -1112,7 +1112,7 @@ internal class lrlrt
         
         // Refreshes the quick shot without restoring settings (null). OnRefreshRestoring relies on
         // openProgress, which is set above.
-        tltllr.lll quickShot = this.llr.rttrl(null, this.OnRefreshRestoring);
+        tltllr.CaptureRecord quickShot = this.llr.rttrl(null, this.OnRefreshRestoring);
         doq.l(quickShot);
 
         this.openProgress.t();
@@ -1125,7 +1125,7 @@ internal class lrlrt
     /// Override CameraState from previous call to this.tlr
     /// </summary>
     /// <param name="quickShot">Quick shot information.</param>
-    public void tlt(tltllr.lll quickShot)
+    public void tlt(tltllr.CaptureRecord quickShot)
     {
         this.ClearCachedHelpers();
         doq.l(quickShot);
@@ -1180,12 +1180,12 @@ internal class lrlrt
                 this.cameraList.Add(i + 1, temp[i]);
             }
             string savedBodyId = null;
-            tltllr.azk savedSettings = tltllr.azk.l(trt.rl.lllrr);
+            tltllr.CameraProperties savedSettings = tltllr.CameraProperties.FromBytes(trt.rl.lllrr);
             if (savedSettings == null && trt.rl.lllrr != null)
             {
                 log.Warning("Failed to get camera props");
             }
-            savedBodyId = savedSettings?.lt;
+            savedBodyId = savedSettings?.Source;
             return this.cameraList.Select(x => {
                     return new rrtr(
                             x.Key,
@@ -1454,14 +1454,14 @@ internal class lrlrt
         this.SetState(ww.r, Strings.llllt);
         return false;
     }
-    private rlrr ValidateSettings(byte[] data, bool savedThisConnection, out tltllr.azk settings)
+    private rlrr ValidateSettings(byte[] data, bool savedThisConnection, out tltllr.CameraProperties settings)
     {
         settings = null;
         if (this.llr == null)
         {
             return rlrr.t;
         }
-        settings = tltllr.azk.l(data);
+        settings = tltllr.CameraProperties.FromBytes(data);
         if (settings == null)
         {
             log.Error("Invalid or missing properties");
@@ -1470,9 +1470,9 @@ internal class lrlrt
         // When neither the settings nor the camera has a body ID, they only match if they were
         // saved this connection and the lr and tltr values agree. Otherwise the body ID and lr
         // must both match.
-        if (settings.lt == null && this.llr.tltt == null)
+        if (settings.Source == null && this.llr.tltt == null)
         {
-            if (savedThisConnection && settings.lr == this.llr.tltr)
+            if (savedThisConnection && settings.Name == this.llr.tltr)
             {
                 log.Info("No body ID in saved settings or camera, but the settings were saved during this connection - restoring");
             }
@@ -1481,7 +1481,7 @@ internal class lrlrt
                 return rlrr.lr;
             }
         }
-        else if (settings.lt != this.llr.tltt || settings.lr != this.llr.tltr)
+        else if (settings.Source != this.llr.tltt || settings.Name != this.llr.tltr)
         {
             return rlrr.lt;
         }
@@ -1495,7 +1495,7 @@ internal class lrlrt
             return rlrr.t;
         }
         this.SetState(ww.ll, Strings.ltlrtl);
-        rlrr check = this.ValidateSettings(data, savedThisConnection, out tltllr.azk settings);
+        rlrr check = this.ValidateSettings(data, savedThisConnection, out tltllr.CameraProperties settings);
         if (check != rlrr.r)
         {
             return check;
@@ -1521,7 +1521,7 @@ internal class lrlrt
     }
     public bool? lrrr(byte[] data)
     {
-        tltllr.azk settings = tltllr.azk.l(data);
+        tltllr.CameraProperties settings = tltllr.CameraProperties.FromBytes(data);
         if (settings == null)
         {
             log.Error("Invalid or missing props");
@@ -1529,7 +1529,7 @@ internal class lrlrt
         }
         // Assumes a camera is open. Null means the data could not be parsed, not that the bodies
         // differ.
-        return this.IsSameBody(settings.lt, this.llr.tltt);
+        return this.IsSameBody(settings.Source, this.llr.tltt);
     }
     /// <summary>
     /// Adds a single camera model (without serial) to the licensed camera list
@@ -1554,7 +1554,7 @@ internal class lrlrt
         {
             return null;
         }
-        tltllr.rlr cameraTime = null;
+        tltllr.CameraDateTime cameraTime = null;
         try
         {
             cameraTime = cur.llrrt;
@@ -1573,7 +1573,7 @@ internal class lrlrt
         }
         return new xa()
         {
-            dow = cameraTime.l(),
+            dow = cameraTime.ToLocalTime(),
             r = DateTime.Now
         };
     }
@@ -1584,7 +1584,7 @@ internal class lrlrt
             return null;
         }
         tltr result = new tltr();
-        tltllr.azk settings = tltllr.azk.l(trt.rl.lllrr);
+        tltllr.CameraProperties settings = tltllr.CameraProperties.FromBytes(trt.rl.lllrr);
         if (settings == null)
         {
             log.Warning("Missing or invalid properties");
@@ -1592,7 +1592,7 @@ internal class lrlrt
             // settings are saved at all.
             return result;
         }
-        result.r = settings?.lt;
+        result.r = settings?.Source;
         if (result.r != null)
         {
             result.clw = lllrttt.rr(result.r)?.ltt;

@@ -39,18 +39,18 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
             // Both values are needed to build the sensor. Without them, the computed value, size,
             // resolution and pixel pitch rows stay unset.
             if (spec.lll != null && spec.tt != null) {
-                tltllr.tr sensor =
-                    new tltllr.tr(spec.lll.Value,
+                tltllr.SensorInfo sensor =
+                    new tltllr.SensorInfo(spec.lll.Value,
                                   spec.tt.Value);
                 if (sensor != null) {
-                    double? computed = tltllr.t(sensor);
+                    double? computed = tltllr.GetCriticalAperture(sensor);
                     this
                         .t<double?>(data.lllt,
                                     computed,
                                     (double? value) => {
                                         return rlttllt.r.r(computed);
                                     });
-                    rlrrtr resolution = sensor.r;
+                    rlrrtr resolution = sensor.Resolution;
                     // Megapixels use pixel width times height, for example 6000 x 4000 / 1,000,000
                     // = 24.0 MP. The result is computed in double, so large sensors do not
                     // overflow.
@@ -204,26 +204,26 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
                        device.tttr,
                        null);
         this.SetStatusRow(result.norvolio, device);
-        tltllr.azn state = device.trlt;
+        tltllr.StateChange state = device.trlt;
         this
-            .t<tltllr.azn>(result.rtr,
+            .t<tltllr.StateChange>(result.rtr,
                            state,
-                           (tltllr.azn value) => {
+                           (tltllr.StateChange value) => {
                                return tlrttr.r.l(value);
                            });
         // A null state, or a value not listed here, leaves the row's style unchanged.
-        switch (state?.hpo) {
-        case tltllr.azn.l.r:
+        switch (state?.From) {
+        case tltllr.StateChange.Phase.Phase1:
             result.rtr.cmf = NORVOLIO.FoCal.Core.lttr.lt;
             break;
-        case tltllr.azn.l.t:
-        case tltllr.azn.l.ll:
+        case tltllr.StateChange.Phase.Phase2:
+        case tltllr.StateChange.Phase.Phase3:
             result.rtr.cmf = NORVOLIO.FoCal.Core.lttr.rl;
             break;
-        case tltllr.azn.l.lr:
+        case tltllr.StateChange.Phase.Phase4:
             result.rtr.cmf = NORVOLIO.FoCal.Core.lttr.t;
             break;
-        case tltllr.azn.l.lt:
+        case tltllr.StateChange.Phase.Phase5:
             result.rtr.cmf = NORVOLIO.FoCal.Core.lttr.ll;
             break;
         }
@@ -306,31 +306,31 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
                         return rlttrtr.r.r(value);
                     });
         this
-            .t<tltllr.trl[]>(result.ttr,
+            .t<tltllr.SelectionMode[]>(result.ttr,
                              spec.rlt,
-                             (tltllr.trl[] values) => {
+                             (tltllr.SelectionMode[] values) => {
                                  return string
                                      .Join(", ",
-                                           values?.Select((tltllr.trl value) => {
+                                           values?.Select((tltllr.SelectionMode value) => {
                                                return tltlll.ll(value);
                                            }));
                              });
-        IEnumerable<tltllr.trr> entries
+        IEnumerable<tltllr.StringPair> entries
             = device.rltrl();
         if (entries != null) {
             StringBuilder text = new StringBuilder();
             foreach (var entry in entries) {
                 trltll lens
                      =
-                    trlttr.t(trlttr.lt(trlttr.tt(entry.l, spec.lrt.GetValueOrDefault(trltrl.rt), null), entry.l), entry.l);
+                    trlttr.t(trlttr.lt(trlttr.tt(entry.Key, spec.lrt.GetValueOrDefault(trltrl.rt), null), entry.Key), entry.Key);
                 if (lens != null) {
                     text.Append(lens.rl);
                 }
                 else {
-                    text.Append(entry.l);
+                    text.Append(entry.Key);
                 }
-                if (!string.IsNullOrEmpty(entry.r)) {
-                    text.Append($" ({entry.r})");
+                if (!string.IsNullOrEmpty(entry.Value)) {
+                    text.Append($" ({entry.Value})");
                 }
                 // Each lens is written on its own line, with its extra text in parentheses when
                 // present.
@@ -422,9 +422,9 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
                          return rlttrtr.r.r(value);
                      });
         this
-            .t<tltllr.lrl.azr>(result.ttt,
+            .t<tltllr.FocusInfo.AreaMode>(result.ttt,
                                record.tlrt,
-                               (tltllr.lrl.azr value) => {
+                               (tltllr.FocusInfo.AreaMode value) => {
                                    return tltlll.t(value);
                                });
         this

@@ -210,7 +210,7 @@ internal abstract partial class ltrrl : IDisposable
 
     private Task<rrtrll> rlll(ltrrl.aag args)
     {
-        tltllr.azl request = this.rlrl(args.l, args.r, args.t, args.ll);
+        tltllr.ImageWithInfo request = this.rlrl(args.l, args.r, args.t, args.ll);
         if (request == null)
         {
             return null;
@@ -218,7 +218,7 @@ internal abstract partial class ltrrl : IDisposable
         return Task.Run<rrtrll>(() => this.rllr(request, args));
     }
 
-    private rrtrll rllr(tltllr.azl request, ltrrl.aag args)
+    private rrtrll rllr(tltllr.ImageWithInfo request, ltrrl.aag args)
     {
         ltrrl.zt shot;
         rrtrll result = this.rllt(request, args, out shot);
@@ -234,7 +234,7 @@ internal abstract partial class ltrrl : IDisposable
         return result;
     }
 
-    protected rrtrll rllt(tltllr.azl request, ltrrl.aag args, out ltrrl.zt shot)
+    protected rrtrll rllt(tltllr.ImageWithInfo request, ltrrl.aag args, out ltrrl.zt shot)
     {
         bool flag = false;
         shot = null;
@@ -360,7 +360,7 @@ internal abstract partial class ltrrl : IDisposable
                             // The focus position falls back from the result's own value to the
                             // requested adjustment and then to the adjustment reported in the
                             // shot.
-                            focusPosition ??= args.l ?? shot.r?.t?.tltr;
+                            focusPosition ??= args.l ?? shot.r?.MetaData?.tltr;
                             this.lrtt(shot, focusPosition, result.rllrl(rlrltt.l));
                         }
                     }
@@ -372,7 +372,7 @@ internal abstract partial class ltrrl : IDisposable
         return null;
     }
 
-    protected tltllr.azl rlrl(int? adjustment, int settingValue, DefocusTypes defocusType, AFTypes afType)
+    protected tltllr.ImageWithInfo rlrl(int? adjustment, int settingValue, DefocusTypes defocusType, AFTypes afType)
     {
         dxi.Info(rrlrrlt.l(17355));
         PlatformUtilities.OSTypes osType = PlatformUtilities.Instance.OSType;
@@ -440,14 +440,14 @@ internal abstract partial class ltrrl : IDisposable
                 {
                     return null;
                 }
-                tltllr.azl azl = this.rltl(defocusType, afType);
+                tltllr.ImageWithInfo azl = this.rltl(defocusType, afType);
                 if (azl == null)
                 {
                     return null;
                 }
-                if (azl.r != null)
+                if (azl.Info != null)
                 {
-                    this.tl(azl.r.lt);
+                    this.tl(azl.Info.Focus);
                 }
                 return azl;
             }
@@ -468,7 +468,7 @@ internal abstract partial class ltrrl : IDisposable
         }
     }
 
-    protected GetSingleQAnalysisResult rlrr(tltllr.lll analysis, int? adjustment, bool autoFocus, bool hasCamera = false)
+    protected GetSingleQAnalysisResult rlrr(tltllr.CaptureRecord analysis, int? adjustment, bool autoFocus, bool hasCamera = false)
     {
         try
         {
@@ -484,7 +484,7 @@ internal abstract partial class ltrrl : IDisposable
             {
                 // The stabilisation warning is shown once per run; dzw records that the user chose
                 // to continue anyway.
-                if (analysis != null && analysis.t.tlrr != null && analysis.t.tlrr.Value && !this.dzw)
+                if (analysis != null && analysis.MetaData.tlrr != null && analysis.MetaData.tlrr.Value && !this.dzw)
                 {
                     if (this.dxj.lrrt == rrtrlt.aqk.r)
                     {
@@ -517,11 +517,11 @@ internal abstract partial class ltrrl : IDisposable
             bool rl = global::trt.rl.rltt;
             // A mismatch between the requested and reported adjustment means the camera did not
             // apply the value, unless global::trt.rl.rltt disables this check.
-            if (adjustment != null && !rl && analysis.t.tltr.GetValueOrDefault() != adjustment.Value)
+            if (adjustment != null && !rl && analysis.MetaData.tltr.GetValueOrDefault() != adjustment.Value)
             {
                 if (!AppUtilities.rr(this.dxm))
                 {
-                    dxi.Error(rrlrrlt.l(17291) + adjustment.ToString() + rrlrrlt.l(17308) + analysis.t.tltr.ToString());
+                    dxi.Error(rrlrrlt.l(17291) + adjustment.ToString() + rrlrrlt.l(17308) + analysis.MetaData.tltr.ToString());
                     string text = this.dxm.rtrlt();
                     if (!string.IsNullOrEmpty(text))
                     {
@@ -541,10 +541,10 @@ internal abstract partial class ltrrl : IDisposable
                 else
                 {
                     int value = adjustment.Value;
-                    int? num = analysis.t.tltr;
+                    int? num = analysis.MetaData.tltr;
                     // If the user declines to set the value by hand, the whole run stops;
                     // otherwise the shot is retaken with the adjustment noted in dzr.
-                    if (!this.ltrl(value, num, analysis.t.tltl))
+                    if (!this.ltrl(value, num, analysis.MetaData.tltl))
                     {
                         this.dxw = tllrrr.avl.rt;
                         this.dyf = true;

@@ -28,7 +28,7 @@ internal abstract partial class ltrrl : IDisposable
             }
             trl analyser = dyt;
             rlrlll image = shot.l;
-            trlllr imageInfo = shot.r.t;
+            trlllr imageInfo = shot.r.MetaData;
             double? maxFnum = imageInfo?.rltr;
             analysis = analyser.l(image, maxFnum, dxs);
             // Target validation runs only when trt.rl.rttr is positive and the caller asks for it.
@@ -39,7 +39,7 @@ internal abstract partial class ltrrl : IDisposable
                 // metadata, and it may still be null there.
                 if (!targetId.HasValue)
                 {
-                    sbyte? target = shot.r?.t?.tltr;
+                    sbyte? target = shot.r?.MetaData?.tltr;
                     targetId = target;
                 }
                 aaf validation = this.ltlr(shot, analysis, targetId);
@@ -66,9 +66,9 @@ internal abstract partial class ltrrl : IDisposable
     /// Runs the focus operation for the given defocus position and AF type and checks the result.
     /// Returns null if the operation failed or the test was stopped.
     /// </summary>
-    protected tltllr.azl rltl(NORVOLIO.FoCalDB.DefocusTypes defocusType, NORVOLIO.FoCalDB.AFTypes afType)
+    protected tltllr.ImageWithInfo rltl(NORVOLIO.FoCalDB.DefocusTypes defocusType, NORVOLIO.FoCalDB.AFTypes afType)
     {
-        tltllr.azl bodyResults = null;
+        tltllr.ImageWithInfo bodyResults = null;
         IEnumerable<rlrrrr> focusPoints = null;
         try
         {
@@ -141,9 +141,9 @@ internal abstract partial class ltrrl : IDisposable
 
                     if (bodyResults != null)
                     {
-                        if (bodyResults.r.ll != null)
-                            bodyResults.r.ll.r = focusPoints != null ? focusPoints.ToArray() : null;
-                        this.llll(bodyResults.l, bodyResults.r);
+                        if (bodyResults.Info.CameraData != null)
+                            bodyResults.Info.CameraData.Regions = focusPoints != null ? focusPoints.ToArray() : null;
+                        this.llll(bodyResults.ImageData, bodyResults.Info);
                     }
                     break;
                 }
@@ -190,7 +190,7 @@ internal abstract partial class ltrrl : IDisposable
                 return null;
             }
             this.tlt(TestMsgStrings.rrtt);
-            if (bodyResults.l == null)
+            if (bodyResults.ImageData == null)
             {
                 dxi.Warning("AF_Operations.rltl: bodyResults.rllt.fng was null - test image data missing");
                 return null;
@@ -200,12 +200,12 @@ internal abstract partial class ltrrl : IDisposable
             if (this.tllt())
                 return null;
 
-            trlllr imageInfo = bodyResults.r?.t;
+            trlllr imageInfo = bodyResults.Info?.MetaData;
             if (imageInfo != null)
             {
                 if (this.ttt)
                 {
-                    double? measured = bodyResults.r.t.rltr;
+                    double? measured = bodyResults.Info.MetaData.rltr;
                     // A reading above 400 stops the test unless feature rltrlr.tl is enabled. The
                     // check applies only when ttt is set.
                     if (measured != 0.0 && measured > 400.0)
@@ -219,9 +219,9 @@ internal abstract partial class ltrrl : IDisposable
                     }
                 }
                 // Values missing from the image info are stored as 0 rather than kept as null.
-                dxp = bodyResults.r.t.rltr.GetValueOrDefault();
-                dxq = bodyResults.r.t.rrll.GetValueOrDefault();
-                dxr = bodyResults.r.t.rltt.GetValueOrDefault();
+                dxp = bodyResults.Info.MetaData.rltr.GetValueOrDefault();
+                dxq = bodyResults.Info.MetaData.rrll.GetValueOrDefault();
+                dxr = bodyResults.Info.MetaData.rltt.GetValueOrDefault();
             }
 
             llt.BodyCheckResult bodyCheck = global::llt.llll(dxm, out llt.ba bodyProblem);
@@ -254,7 +254,7 @@ internal abstract partial class ltrrl : IDisposable
     /// Builds the image data for a captured shot.
     /// Returns null if the image could not be loaded.
     /// </summary>
-    protected zt rltr(tltllr.azl shot, bool disposeShot)
+    protected zt rltr(tltllr.ImageWithInfo shot, bool disposeShot)
     {
         rlrlll image = null;
         if (shot == null)
@@ -262,12 +262,12 @@ internal abstract partial class ltrrl : IDisposable
             dxi.Error("ajs is null");
             return null;
         }
-        if (shot.l == null)
+        if (shot.ImageData == null)
         {
             dxi.Error("kt is null");
             return null;
         }
-        if (shot.r == null)
+        if (shot.Info == null)
         {
             dxi.Error("kt.bc is null");
             return null;
@@ -284,7 +284,7 @@ internal abstract partial class ltrrl : IDisposable
             string tempFile = Path.GetTempFileName();
             try
             {
-                File.WriteAllBytes(tempFile, shot.l);
+                File.WriteAllBytes(tempFile, shot.ImageData);
                 lttlrrr decoded = null;
                 // Engine flag: this is on unless trt.rl.trtt is set, and only when dxm.rtltt()
                 // agrees.
@@ -306,7 +306,7 @@ internal abstract partial class ltrrl : IDisposable
                         this.rtr(TestMsgStrings.llttt);
                     return null;
                 }
-                result = new zt(new rlrlll(decoded.l, false), new tltllr.lll(shot.r), decoded.r);
+                result = new zt(new rlrlll(decoded.l, false), new tltllr.CaptureRecord(shot.Info), decoded.r);
             }
             finally
             {
@@ -327,7 +327,7 @@ internal abstract partial class ltrrl : IDisposable
         }
 
         dxi.Info("AF_Operations.rltr: no file image - was using CampInterface - current working set " + rlttrlt.r.r(new long?(Environment.WorkingSet)));
-        dxi.Info("Android specific: directly calling AutoBincode.cft with " + shot.l.Length.ToString() + " bytes");
+        dxi.Info("Android specific: directly calling AutoBincode.cft with " + shot.ImageData.Length.ToString() + " bytes");
 
         // Up to four attempts are made. Before each retry, memory is collected and the wait grows:
         // attempt 1 waits 2500 ms, attempt 2 waits 4000 ms and attempt 3 waits 5500 ms, so at most
@@ -343,7 +343,7 @@ internal abstract partial class ltrrl : IDisposable
             try
             {
                 dxi.Info("AF_Operations.rltr: calling AutoBincode.cft...");
-                image = rlrlll.lr(shot.l);
+                image = rlrlll.lr(shot.ImageData);
                 dxi.Success("AF_Operations.rltr: acquired camera image successfully");
                 break;
             }
@@ -373,7 +373,7 @@ internal abstract partial class ltrrl : IDisposable
             try
             {
                 dxi.Info("AF_Operations.rltr: attempting to wrap in FoCal-ltd...");
-                result = new zt(image, new tltllr.lll(shot.r));
+                result = new zt(image, new tltllr.CaptureRecord(shot.Info));
                 dxi.Success("AF_Operations.rltr: created FoCal image buffer successfully");
                 break;
             }
@@ -537,10 +537,10 @@ internal abstract partial class ltrrl : IDisposable
         if (dyf)
             return null;
 
-        tltllr.lll shotInfo = new tltllr.lll();
-        shotInfo.t = imageInfo;
+        tltllr.CaptureRecord shotInfo = new tltllr.CaptureRecord();
+        shotInfo.MetaData = imageInfo;
         if (imageInfo.rlrl.HasValue)
-            shotInfo.hpq = new DateTime?(imageInfo.rlrl.Value.ToUniversalTime());
+            shotInfo.Timestamp = new DateTime?(imageInfo.rlrl.Value.ToUniversalTime());
         shot = new zt(image, shotInfo, metadata);
         if (dyf)
         {

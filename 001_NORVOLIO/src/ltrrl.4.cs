@@ -121,7 +121,7 @@ internal abstract partial class ltrrl : IDisposable
 
             // Without this metadata nothing can be analysed, so the image is dropped and no result
             // is built.
-            trlllr aFt = m.r?.t;
+            trlllr aFt = m.r?.MetaData;
             if (aFt == null)
             {
                 dxi.Error("No image is corrupt dropping it");
@@ -135,12 +135,12 @@ internal abstract partial class ltrrl : IDisposable
                 height = m.l.lrl;
             }
             ret = new rrtrll(tllrrt.l());
-            ((rrrrtr)ret).ll = m.r.hpq;
+            ((rrrrtr)ret).ll = m.r.Timestamp;
             ((rrrrtr)ret).lr = DateTime.UtcNow;
             ret.goc = width;
             ret.god = height;
             ret.gnv = new rrtrll.apw();
-            ret.gnv.ltl = m.r.hpq;
+            ret.gnv.ltl = m.r.Timestamp;
 
             var dec = trllrl.lr(aFt.rlrt);
             if (dec == null)
@@ -172,18 +172,18 @@ internal abstract partial class ltrrl : IDisposable
             // so both stay available for comparison.
             ret.gnv.r((int?)aFt.tltr, aFt.tltl);
 
-            tltllr.llr afParams = aFt.tltt;
+            tltllr.AFMAData afParams = aFt.tltt;
             if (afParams != null)
             {
                 ret.gnv.ltr = new rrtrll.apv()
                 {
-                    l = (uint)afParams.l,
-                    t = afParams.t,
-                    ll = afParams.ll,
-                    r = afParams.r
+                    l = (uint)afParams.Mode,
+                    t = afParams.Wide,
+                    ll = afParams.Tele,
+                    r = afParams.Actual
                 };
             }
-            tltllr.tt timing = m.r?.ll;
+            tltllr.CameraCaptureData timing = m.r?.CameraData;
 
             ret.gnv.gop = aFt.llt.GetValueOrDefault();
             ret.gnv.goq = aFt.rrrl.GetValueOrDefault();
@@ -194,9 +194,9 @@ internal abstract partial class ltrrl : IDisposable
             ret.gnv.rl = aFt.rttt;
             ret.gnv.rr = aFt.rttr;
             ret.gnv.rt = aFt.tlrl;
-            ret.gnv.tl = m.r?.l();
+            ret.gnv.tl = m.r?.GetShutterCount();
             ret.gnv.tr = aFt.tlrr;
-            ret.gnv.llr = timing?.rl;
+            ret.gnv.llr = timing?.DriveStatus;
             ret.gnv.lll = aFt.tlrt;
             // Every known value maps to a category; an unrecognised value throws, and the catch
             // below turns it into a null result.
@@ -224,14 +224,14 @@ internal abstract partial class ltrrl : IDisposable
                 default:
                     throw new Exception(rrlrrlt.l(24056));
             }
-            ret.gom = m.r?.ll?.rt;
+            ret.gom = m.r?.CameraData?.LensOperationTime;
             ret.ll(aFt.l);
-            ret.gol = timing?.r;
+            ret.gol = timing?.Regions;
             if (aFt.trlr != null)
                 ret.t = this.rtrr(aFt.trlr);
             else
             {
-                tltllr.tl cType = dec?.ttt;
+                tltllr.SensorLayout cType = dec?.ttt;
                 if (cType != null)
                     ret.t = this.rtrt(cType);
             }
@@ -313,13 +313,13 @@ internal abstract partial class ltrrl : IDisposable
             else
                 ret.gok = rrlrlr.lr;
 
-            if (m.r?.t != null)
+            if (m.r?.MetaData != null)
             {
-                if (m.r.t.lt)
+                if (m.r.MetaData.lt)
                 {
                     ret.goi = rrlrrr.r;
                 }
-                else if (m.r.t.rl)
+                else if (m.r.MetaData.rl)
                 {
                     ret.goi = rrlrrr.t;
                 }

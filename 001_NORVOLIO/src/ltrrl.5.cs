@@ -8,23 +8,23 @@ using NORVOLIO.Debugging;
 
 internal abstract partial class ltrrl : IDisposable
 {
-    public int rtrt(tltllr.tl source)
+    public int rtrt(tltllr.SensorLayout source)
     {
         int index;
 
         var entry = new tltttt.ll();
 
         entry.t = new List<tltttt.t>();
-        entry.hql = source.r.gbp;
-        entry.r = source.r.r;
+        entry.hql = source.Resolution.gbp;
+        entry.r = source.Resolution.r;
 
-        for (index = 0; index < source.hpp.Length; index++)
+        for (index = 0; index < source.FocusPoints.Length; index++)
         {
             var item = new tltttt.t();
 
-            item.r = source.hpp[index];
+            item.r = source.FocusPoints[index];
             // The cast to ushort keeps only the low 16 bits. Values above 65535 wrap around.
-            item.l = (ushort)source.l(index);
+            item.l = (ushort)source.OffsetIndex(index);
 
             entry.t.Add(item);
         }
@@ -579,7 +579,7 @@ internal abstract partial class ltrrl : IDisposable
 
         var attempt = 0;
 
-        tltllr.azm frame = null;
+        tltllr.EvfFrame frame = null;
 
         // This makes at most 20 attempts, each waiting on rr(1000). If nothing settles, the method
         // logs and returns without signalling failure.

@@ -264,13 +264,13 @@
         internal class zs: IDisposable
         {
             public rlrlll l;
-            public tltllr.lrr r;
+            public tltllr.EvfData r;
 
 
             public zs(ltrrl.zs other)
             {
                 l = new rlrlll(other.l);
-                r = new tltllr.lrr(other.r);
+                r = new tltllr.EvfData(other.r);
             }
 
 
@@ -284,23 +284,23 @@
             }
 
 
-            public zs(tltllr.azm source)
+            public zs(tltllr.EvfFrame source)
             {
-                l = rlrlll.lr(source.l);
-                r = new tltllr.lrr(source.r);
+                l = rlrlll.lr(source.ImageData);
+                r = new tltllr.EvfData(source.Data);
             }            
 
-            public zs(rlrlll image, tltllr.lrr region)
+            public zs(rlrlll image, tltllr.EvfData region)
             {
                 this.l = new rlrlll(image);
-                this.r = new tltllr.lrr(region);
+                this.r = new tltllr.EvfData(region);
             }
         }
 
         protected class zt: IDisposable
         {
             public rlrlll l;
-            public tltllr.lll r;
+            public tltllr.CaptureRecord r;
             public lttllrt t;
 
 
@@ -309,13 +309,13 @@
             /// Unlike zs, this stores the image and data as given, so Dispose releases objects the
             /// caller passed in.
             /// </summary>
-            public zt(rlrlll image, tltllr.lll region)
+            public zt(rlrlll image, tltllr.CaptureRecord region)
             {
                 this.l = image;
                 this.r = region;
             }
 
-            public zt(rlrlll image, tltllr.lll region, lttllrt data)
+            public zt(rlrlll image, tltllr.CaptureRecord region, lttllrt data)
             {
                 this.l = image;
                 this.r = region;
@@ -732,7 +732,7 @@
                 return false;
             }
 
-            var parsed = tltllr.azk.l(stored);
+            var parsed = tltllr.CameraProperties.FromBytes(stored);
 
             if (parsed == null)
             {
@@ -751,7 +751,7 @@
                 }
 
                 // The point's coordinates are truncated to int, so fractional parts are dropped.
-                tltllr.azk updated = current.rrrtr(parsed, (int)point.t, (int)point.ll);
+                tltllr.CameraProperties updated = current.rrrtr(parsed, (int)point.t, (int)point.ll);
                 dxi.Success(rrlrrlt.l(22194));
 
                 global::trt.rl.lllrr = updated.rtt();
@@ -767,7 +767,7 @@
                     return false;
                 }
 
-                tltllr.azk updated = current.rrrtr(parsed, position.Value);
+                tltllr.CameraProperties updated = current.rrrtr(parsed, position.Value);
                 dxi.Success(rrlrrlt.l(22194));
 
                 global::trt.rl.lllrr = updated.rtt();

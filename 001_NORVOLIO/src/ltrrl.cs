@@ -270,7 +270,7 @@ internal abstract partial class ltrrl : IDisposable
     {
         if ((dxm == null ? 1 : 0) == 0)
         {
-            dxm.rttt += new tltllr.rtr(OnCameraProgress);
+            dxm.rttt += new tltllr.ProgressHandler(OnCameraProgress);
         }
     }
     private void UnsubscribeProgress()
@@ -306,7 +306,7 @@ internal abstract partial class ltrrl : IDisposable
     /// <summary>
     /// Ignores a missing image or missing info. A warning is shown only when tllt() is false.
     /// </summary>
-    private void HandleImage(byte[] image, tltllr.lll info)
+    private void HandleImage(byte[] image, tltllr.CaptureRecord info)
     {
         if (image == null)
         {
@@ -331,10 +331,10 @@ internal abstract partial class ltrrl : IDisposable
     /// connected camera, and writes the image with one metadata line. The image is always passed on
     /// at the end, even when saving fails.
     /// </summary>
-    protected void lllr(byte[] image, tltllr.lll info)
+    protected void lllr(byte[] image, tltllr.CaptureRecord info)
     {
-        info.hpq = DateTime.UtcNow;
-        dxy = CamInfoHelpers.FromMetadataAndCamera(info.t, dxm);
+        info.Timestamp = DateTime.UtcNow;
+        dxy = CamInfoHelpers.FromMetadataAndCamera(info.MetaData, dxm);
         // When the live camera reports a value, it wins over the one taken from the metadata. A
         // differing value is logged and then overwritten. An empty value from the camera leaves
         // the metadata value unchanged.
@@ -369,13 +369,13 @@ internal abstract partial class ltrrl : IDisposable
         }
         // A null info or a null focus-operation set gives null here, which never equals 0. So only
         // an explicit empty set of focus operations clears the three focus fields below.
-        tltllr.FocusOperations? flags = info?.ll?.rr;
+        tltllr.FocusOperations? flags = info?.CameraData?.FocusOperation;
         if (flags == 0)
         {
             dxi.Info("No focus movements, camera should have been in focus already");
-            info.t.tltr = null;
-            info.t.tltl = false;
-            info.t.tltt = null;
+            info.MetaData.tltr = null;
+            info.MetaData.tltl = false;
+            info.MetaData.tltt = null;
         }
         // Any exception while building or saving the line is swallowed. This lets the completion
         // log, AfterImageSaved and the final hand-off still run for this image.
@@ -397,7 +397,7 @@ internal abstract partial class ltrrl : IDisposable
                 csv.Append(Separators.llt);
                 csv.Append(dxy.t + Separators.llt);
                 csv.Append(dxy.lr.lr(fmi?.lrt));
-                var metadata = info.t;
+                var metadata = info.MetaData;
                 if (metadata != null)
                 {
                     // With no dyw selection, a fixed set of three fields is written. Otherwise
@@ -405,9 +405,9 @@ internal abstract partial class ltrrl : IDisposable
                     // whatever order dyw holds.
                     if (dyw == null)
                     {
-                        csv.Append(Separators.llt + tlrttt.r.r(info.t.rltr));
+                        csv.Append(Separators.llt + tlrttt.r.r(info.MetaData.rltr));
                         csv.Append(Separators.llt + metadata.tltr.ToString());
-                        csv.Append(Separators.llt + rlttllt.r.r(info.t.llt));
+                        csv.Append(Separators.llt + rlttllt.r.r(info.MetaData.llt));
                     }
                     else
                     {
@@ -421,11 +421,11 @@ internal abstract partial class ltrrl : IDisposable
                         }
                         if (dyw.Contains(zr.r))
                         {
-                            csv.Append(Separators.llt + rlttllt.r.r(info.t.llt));
+                            csv.Append(Separators.llt + rlttllt.r.r(info.MetaData.llt));
                         }
                         if (dyw.Contains(zr.ll))
                         {
-                            csv.Append(Separators.llt + rlttttt.r.r(info.t.rrrl));
+                            csv.Append(Separators.llt + rlttttt.r.r(info.MetaData.rrrl));
                         }
                     }
                 }
@@ -446,7 +446,7 @@ internal abstract partial class ltrrl : IDisposable
                     // failed save keeps any earlier value.
                     if (!string.IsNullOrEmpty(savedName))
                     {
-                        info.r = savedName;
+                        info.Label = savedName;
                     }
                 }
             }

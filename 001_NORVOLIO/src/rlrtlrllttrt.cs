@@ -220,6 +220,139 @@ public struct rlrrrl : rltrrtl, IEquatable<rlrrrl>
 	}
 	public static readonly rlrrrl t = new rlrrrl(0f, 0f);
 }
+public struct rlrrrr : rltrrtl, IEquatable<rlrrrr>
+{
+	public int gbc;
+	public int gbd;
+	public int gbe;
+	public int gbf;
+	private const int FormatVersion = 1;
+	public static bool operator ==(rlrrrr a, rlrrrr b)
+	{
+		return a.Equals(b);
+	}
+	public static bool operator !=(rlrrrr a, rlrrrr b)
+	{
+		return !a.Equals(b);
+	}
+	public bool Equals(rlrrrr l)
+	{
+		return this.gbc == l.gbc && this.gbd == l.gbd && this.gbe == l.gbe && this.gbf == l.gbf;
+	}
+	public override bool Equals(object l)
+	{
+		return l is rlrrrr other && this.Equals(other);
+	}
+	public override int GetHashCode()
+	{
+		return HashCode.Combine(this.gbc, this.gbd, this.gbe, this.gbf);
+	}
+	public override string ToString()
+	{
+		return string.Format("{{{0},{1},{2},{3}}}", this.gbc, this.gbd, this.gbe, this.gbf);
+	}
+	public rlrrrr(int l, int r, int t, int ll)
+	{
+		this.gbc = l;
+		this.gbd = r;
+		this.gbe = t;
+		this.gbf = ll;
+	}
+	public rlrrrr(rlrrlt l, rlrrtr r)
+	{
+		this.gbc = l.gay;
+		this.gbd = l.gaz;
+		this.gbe = r.gbp;
+		this.gbf = r.r;
+	}
+	public static explicit operator rlrrrt(rlrrrr r)
+	{
+		return new rlrrrt((float)r.gbc, (float)r.gbd, (float)r.gbe, (float)r.gbf);
+	}
+	public int rr
+	{
+		get
+		{
+			return this.gbc;
+		}
+	}
+	public int rt
+	{
+		get
+		{
+			return this.gbc + this.gbe;
+		}
+	}
+	public int tl
+	{
+		get
+		{
+			return this.gbd;
+		}
+	}
+	public int tr
+	{
+		get
+		{
+			return this.gbd + this.gbf;
+		}
+	}
+	public bool lr(int l, int r)
+	{
+		return l >= this.rr && l < this.rt && r >= this.tl && r < this.tr;
+	}
+	public bool lt(rlrrlt l)
+	{
+		return this.lr(l.gay, l.gaz);
+	}
+	public void rl(rlrrtr l)
+	{
+		this.gbc -= l.gbp;
+		this.gbe += l.gbp * 2;
+		this.gbd -= l.r;
+		this.gbf += l.r * 2;
+	}
+	public void llr(rlrrrr l)
+	{
+		int left = System.Math.Max(this.rr, l.rr);
+		int right = System.Math.Min(this.rt, l.rt);
+		int top = System.Math.Max(this.tl, l.tl);
+		int bottom = System.Math.Min(this.tr, l.tr);
+		this = right >= left && bottom >= top ? new rlrrrr(left, top, right - left, bottom - top) : rlrrrr.gbh;
+	}
+	public rlrrrr Scale(float l, float r)
+	{
+		return new rlrrrr((int)(this.gbc * l), (int)(this.gbd * r), (int)(this.gbe * l), (int)(this.gbf * r));
+	}
+	public rlrrlt Center()
+	{
+		return new rlrrlt(this.gbc + this.gbe / 2, this.gbd + this.gbf / 2);
+	}
+	public byte[] rtt()
+	{
+		rltrrrl writer = new rltrrrl((byte)FormatVersion);
+		((rltrrrt)writer).lrrltl(this.gbc);
+		((rltrrrt)writer).lrrltl(this.gbd);
+		((rltrrrt)writer).lrrltl(this.gbe);
+		((rltrrrt)writer).lrrltl(this.gbf);
+		return ((rltrrrt)writer).lrrlrt(true);
+	}
+	public void tll(byte[] l)
+	{
+		byte version;
+		rltrrrl reader = new rltrrrl(l, out version);
+		if (version != FormatVersion)
+		{
+			throw new System.Exception("Invalid version");
+		}
+		this.gbc = reader.lrrttr();
+		this.gbd = reader.lrrttr();
+		this.gbe = reader.lrrttr();
+		this.gbf = reader.lrrttr();
+		reader.Dispose();
+	}
+	public static readonly rlrrrr gbh = new rlrrrr(0, 0, 0, 0);
+}
 public struct rlrrrt : IEquatable<rlrrrt>
 {
 	public float gbi;

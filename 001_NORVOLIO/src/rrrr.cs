@@ -32,7 +32,7 @@ internal class rrrr : rrlrltt
 
     public tltlrl lrrr { get { return o_?.llr; } }
 
-    public void l(tltllr.lll request)
+    public void l(tltllr.CaptureRecord request)
     {
         o_?.tlt(request);
     }

@@ -586,7 +586,7 @@ internal class trtrll
         return flags;
     }
 
-    static public tltllr.lrl r(byte[] data)
+    static public tltllr.FocusInfo r(byte[] data)
     {
         tltllt reader = new tltllt(data);
         // Skip trace byte
@@ -643,75 +643,75 @@ internal class trtrll
         bool[] firstFlags = ReadFlags(pointCount, reader);
         bool[] secondFlags = ReadFlags(pointCount, reader);
 
-        tltllr.lrl info = new tltllr.lrl();
-        info.hpu = 0;
-        info.hpt = 0;
-        info.hpv = 0;
+        tltllr.FocusInfo info = new tltllr.FocusInfo();
+        info.PointsJustInFocus = 0;
+        info.PointsSelected = 0;
+        info.Status = 0;
 
         // Layout codes not listed here leave info.rr at its default.
         switch (layout)
         {
             case 0:
-                info.rr = tltllr.lrl.azr.rt;
+                info.AreaSetting = tltllr.FocusInfo.AreaMode.Mode99;
                 break;
             case 1:
             case 8:
             case 10:
-                info.rr = tltllr.lrl.azr.lt;
+                info.AreaSetting = tltllr.FocusInfo.AreaMode.Mode5;
                 break;
             case 2:
             case 13:
-                info.rr = tltllr.lrl.azr.r;
+                info.AreaSetting = tltllr.FocusInfo.AreaMode.Mode1;
                 break;
             case 4:
-                info.rr = tltllr.lrl.azr.lr;
+                info.AreaSetting = tltllr.FocusInfo.AreaMode.Mode4;
                 break;
             case 5:
             case 6:
-                info.rr = tltllr.lrl.azr.rr;
+                info.AreaSetting = tltllr.FocusInfo.AreaMode.Mode7;
                 break;
             case 7:
             case 11:
             case 12:
             case 14:
-                info.rr = tltllr.lrl.azr.rl;
+                info.AreaSetting = tltllr.FocusInfo.AreaMode.Mode6;
                 break;
             case 9:
-                info.rr = tltllr.lrl.azr.t;
+                info.AreaSetting = tltllr.FocusInfo.AreaMode.Mode2;
                 break;
         }
 
-        info.hps = new rlrrrr(0, 0, width, height);
+        info.Area = new rlrrrr(0, 0, width, height);
         // Point offsets are relative to the frame centre. For example, in a 100×60 frame the
         // centre is (50,30).
-        rlrrlt centre = new rlrrlt(info.hps.gbe / 2, info.hps.gbf / 2);
+        rlrrlt centre = new rlrrlt(info.Area.gbe / 2, info.Area.gbf / 2);
 
-        info.hpr = new List<tltllr.llt>();
+        info.Points = new List<tltllr.FocusPoint>();
         for (int i = 0; i < pointCount; i++)
         {
-            tltllr.llt point = new tltllr.llt();
+            tltllr.FocusPoint point = new tltllr.FocusPoint();
             // The Y axis is flipped (centre - y), and each point rectangle is centred on its
             // offset. For example, x=10, y=5, w=8, h=6 in a 100×60 frame gives a rectangle at
             // (56,22).
-            point.l = new rlrrrr(centre.gay + xs[i] - widths[i] / 2, centre.gaz - ys[i] - heights[i] / 2, widths[i], heights[i]);
-            point.r = (i < primaryCount);
-            point.t = secondFlags[i];
-            point.ll = firstFlags[i];
-            point.lr = false;
-            point.lt = false;
-            point.rl = i;
-            info.hpr.Add(point);
-            if (point.ll)
+            point.Rect = new rlrrrr(centre.gay + xs[i] - widths[i] / 2, centre.gaz - ys[i] - heights[i] / 2, widths[i], heights[i]);
+            point.IsValid = (i < primaryCount);
+            point.IsSelected = secondFlags[i];
+            point.IsJustInFocus = firstFlags[i];
+            point.LiveViewFailed = false;
+            point.IsLive = false;
+            point.IAC = i;
+            info.Points.Add(point);
+            if (point.IsJustInFocus)
             {
-                info.hpu++;
+                info.PointsJustInFocus++;
             }
-            if (point.t)
+            if (point.IsSelected)
             {
-                info.hpt++;
+                info.PointsSelected++;
             }
-            if (point.r)
+            if (point.IsValid)
             {
-                info.hpv++;
+                info.Status++;
             }
         }
 

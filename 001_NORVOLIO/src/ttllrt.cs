@@ -22,7 +22,7 @@ public class ttllrt : rltrrtl
     private bool flag;
     public List<rlrrrr> lrr;
     private string[] extraEntries;
-    private tltllr.trl[] features;
+    private tltllr.SelectionMode[] features;
     private tltllr.tlt option;
     private string fifthText;
     private tltllr.FocusOperations[] focusOperations;
@@ -108,13 +108,13 @@ public class ttllrt : rltrrtl
     /// Null unless both lrr and lrt are set. lrt starts at 0, so after construction this depends
     /// only on lrr.
     /// </summary>
-    public tltllr.tl lrrr
+    public tltllr.SensorLayout lrrr
     {
         get
         {
             if (lrr != null && (this.lrt.HasValue))
             {
-                return new tltllr.tl(lrr.ToArray(), this.lrlr, this.lrt.Value);
+                return new tltllr.SensorLayout(lrr.ToArray(), this.lrlr, this.lrt.Value);
             }
             return null;
         }
@@ -149,7 +149,7 @@ public class ttllrt : rltrrtl
         get { return extraEntries; }
         set { extraEntries = value; }
     }
-    public tltllr.trl[] ltlt
+    public tltllr.SelectionMode[] ltlt
     {
         get { return features; }
         set { features = value; }
@@ -305,7 +305,7 @@ public class ttllrt : rltrrtl
             a.lrrltl(ltlt.Length);
             for (int i = 0; i < ltlt.Length; i++)
             {
-                // Enum values are stored as their int codes. Renumbering tltllr.trl members would
+                // Enum values are stored as their int codes. Renumbering tltllr.SelectionMode members would
                 // change how existing records read back.
                 a.lrrltl((int)ltlt[i]);
             }
@@ -408,10 +408,10 @@ public class ttllrt : rltrrtl
         int featureCount = reader.lrrttr();
         // Unlike lrtl and ltrt, this is always replaced. A count of 0 yields an empty array, not
         // null.
-        ltlt = new tltllr.trl[featureCount];
+        ltlt = new tltllr.SelectionMode[featureCount];
         for (int i = 0; i < featureCount; i++)
         {
-            ltlt[i] = (tltllr.trl)reader.lrrttr();
+            ltlt[i] = (tltllr.SelectionMode)reader.lrrttr();
         }
         ltrl = reader.ltlltt(tltllr.tlt.l);
         ltrr = reader.lrrttl();

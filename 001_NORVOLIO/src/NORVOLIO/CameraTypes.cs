@@ -1,3 +1,4 @@
+global using tltllr = NORVOLIO.CameraTypes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -917,7 +918,7 @@ namespace NORVOLIO
                     int centreX = (EVFSize.Value.gbp / 2);
                     int centreY = (EVFSize.Value.r / 2);
 
-                    rlrrlt rect = focusRect.Value.tr();
+                    rlrrlt rect = focusRect.Value.Center();
 
                     int renderWidth = System.Math.Abs(rect.gay - centreX);
                     int renderHeight = System.Math.Abs(rect.gaz - centreY);
@@ -1685,6 +1686,32 @@ namespace NORVOLIO
             Source1 = 1,
             Source2 = 2
         }
+
+        public enum rr { l, r, t }
+
+        public enum norvolio { l, r, t }
+
+        public enum rt { l, r }
+
+        public enum ttt { l, r, t, ll }
+
+        public enum ttr { l, r, t, ll }
+
+        public enum ltr { l, r, t, ll, lr }
+
+        public enum azp { l, r, t }
+
+        public enum ttl { l }
+
+        public enum rrl { l, r, t }
+
+        public enum trt { l, r, t }
+
+        public enum tlt { l }
+
+        public enum tll { l, r, t, ll, lr, None = l }
+
+        public enum rll { l, r, t, ll, lr, lt, rl }
 
         public class AFMAData : rltrrtl
         {

@@ -44,7 +44,7 @@ namespace NORVOLIO
 			throw new NotImplementedException();
 		}
 
-		private tltllr.lrl Parse(byte[] data)
+		private tltllr.FocusInfo Parse(byte[] data)
 		{
 			rlllllr reader = new rlllllr(data);
 			uint num = reader.rl();
@@ -55,7 +55,7 @@ namespace NORVOLIO
 			return trtrll.r(reader.r());
 		}
 
-		public tltllr.lrl GetFocusInfo()
+		public tltllr.FocusInfo GetFocusInfo()
 		{
 			return this.Parse(this.rawData);
 		}

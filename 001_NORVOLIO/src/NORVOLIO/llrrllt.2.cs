@@ -638,7 +638,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
 		public bool r;
 
-		public tltllr.tt lltrr												{ get; set; }
+		public tltllr.CameraCaptureData lltrr												{ get; set; }
 
 		public override string ToString() => $"{{Handle={this.l:X8},SDRAM={this.r}}}";
 

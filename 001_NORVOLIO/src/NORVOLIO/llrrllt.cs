@@ -559,7 +559,7 @@ namespace NORVOLIO
         }
 
         // This version parses older live view packet (cameras with mirror mechanism)
-        protected void rrll(byte[] data, ref int offset, ref tltllr.lrr info)
+        protected void rrll(byte[] data, ref int offset, ref tltllr.EvfData info)
         {
             if (data == null)
             {
@@ -594,30 +594,30 @@ namespace NORVOLIO
             // iex is only ever set from frame parsing here, when the camera reports AF not in
             // progress; nothing in this file resets it.
             if (afInProgress == 0) iex.Set();
-            info.lt = fullSize;
+            info.EVFSize = fullSize;
             // The camera gives centre points; subtracting half the size gives the top-left corner.
             // An origin of (320,240) with a size of 640x480 gives (0,0).
-            info.hpz = new rlrrlt(outputOrigin.gay - scaledSize.gbp / 2, outputOrigin.gaz - scaledSize.r / 2);
-            info.t = new rlrrrr(info.hpz.Value, scaledSize);
+            info.ZoomPosition = new rlrrlt(outputOrigin.gay - scaledSize.gbp / 2, outputOrigin.gaz - scaledSize.r / 2);
+            info.FocusRect = new rlrrrr(info.ZoomPosition.Value, scaledSize);
             // AF rectangle from centre to top-left in the same way: a centre of (100,80) with a
             // size of 40x20 gives (80,70).
-            info.ll = new rlrrlt(afOrigin.gay - afSize.gbp / 2, afOrigin.gaz - afSize.r / 2);
-            info.lr = new rlrrrr(info.ll.Value, afSize);
+            info.ViewPosition = new rlrrlt(afOrigin.gay - afSize.gbp / 2, afOrigin.gaz - afSize.r / 2);
+            info.ViewRect = new rlrrrr(info.ViewPosition.Value, afSize);
             // Not guaranteed to get zoom frame - mrx3 doesn't have it, gives no scaling!
             if ((float)fullSize.gbp / scaledSize.gbp < 2.5f)
             {
-                info.hpy = tltllr.EVFZoomValue.Fit;
+                info.Zoom = tltllr.EVFZoomValue.Fit;
             }
             else
             {
-                info.hpy = tltllr.EVFZoomValue.Zoom10x;
+                info.Zoom = tltllr.EVFZoomValue.Zoom10x;
             }
             // Keeps a copy of the parsed frame in igm, so the caller's info can change without
             // affecting it.
-            igm = new tltllr.lrr(info); // Stash this value till later
+            igm = new tltllr.EvfData(info); // Stash this value till later
         }
 
-        private int rrlr(byte[] data, bool modern, out tltllr.lrr info)
+        private int rrlr(byte[] data, bool modern, out tltllr.EvfData info)
         {
             info = null;
             int offset;
@@ -671,11 +671,11 @@ namespace NORVOLIO
                     else throw new Exception("Unknown Live View frame data");
                 }
             }
-            igm = new tltllr.lrr(info);
+            igm = new tltllr.EvfData(info);
             return size;
         }
 
-        private int rrlt(byte[] data, int start, out tltllr.lrr info)
+        private int rrlt(byte[] data, int start, out tltllr.EvfData info)
         {
             int offset = start;
             // Skips the version word again, because start points at the version and not past it.
@@ -722,31 +722,31 @@ namespace NORVOLIO
             rlrt(data, ref offset); // Metadata Height
             rlrt(data, ref offset); // Metadata User Buffer Size
             rltl(data, ref offset); // Metadata data byte - not used
-            info = new tltllr.lrr();
+            info = new tltllr.EvfData();
             // In this layout the byte labelled AF mode is the one that signals AF completion; a
             // zero releases iex.
             if (afState == 0) iex.Set();
-            info.lt = fullSize;
-            info.hpz = new rlrrlt(outputOrigin.gay - scaledSize.gbp / 2, outputOrigin.gaz - scaledSize.r / 2);
-            info.t = new rlrrrr(info.hpz.Value, scaledSize);
-            info.ll = new rlrrlt(afOrigins[0].gay - afSizes[0].gbp / 2, afOrigins[0].gaz - afSizes[0].r / 2);
-            info.lr = new rlrrrr(info.ll.Value, afSizes[0]);
+            info.EVFSize = fullSize;
+            info.ZoomPosition = new rlrrlt(outputOrigin.gay - scaledSize.gbp / 2, outputOrigin.gaz - scaledSize.r / 2);
+            info.FocusRect = new rlrrrr(info.ZoomPosition.Value, scaledSize);
+            info.ViewPosition = new rlrrlt(afOrigins[0].gay - afSizes[0].gbp / 2, afOrigins[0].gaz - afSizes[0].r / 2);
+            info.ViewRect = new rlrrrr(info.ViewPosition.Value, afSizes[0]);
             // Not guaranteed to get zoom frame - mrx3 doesn't have it, gives no scaling!
             if ((float)fullSize.gbp / scaledSize.gbp < 2.5f)
             {
-                info.hpy = tltllr.EVFZoomValue.Fit;
+                info.Zoom = tltllr.EVFZoomValue.Fit;
             }
             else
             {
-                info.hpy = tltllr.EVFZoomValue.Zoom10x;
+                info.Zoom = tltllr.EVFZoomValue.Zoom10x;
             }
-            info.rl = rrttl();
+            info.Focus = rrttl();
             // Returns the size the header declares, not the number of bytes read here. The caller
             // relies on the header value.
             return (int)size;
         }
         // Even "newer" cameras don't have a zoom rectangle - this function is used for those
-        private int rrrl(int variant, byte[] data, int start, out tltllr.lrr info)
+        private int rrrl(int variant, byte[] data, int start, out tltllr.EvfData info)
         {
             int offset = start;
             offset += 4;
@@ -799,23 +799,23 @@ namespace NORVOLIO
             // Version 2.1 and later frames, including unknown 2.x frames, have one extra byte at
             // the end.
             if (variant >= 1) rltl(data, ref offset); // Padding - possibly metadata "type" - values witnessed are 0,1 and 2
-            info = new tltllr.lrr();
+            info = new tltllr.EvfData();
             if (afState == 0) iex.Set();
-            info.lt = fullSize;
-            info.hpz = new rlrrlt(outputOrigin.gay - scaledSize.gbp / 2, outputOrigin.gaz - scaledSize.r / 2);
-            info.t = new rlrrrr(info.hpz.Value, scaledSize);
-            info.ll = new rlrrlt(afOrigins[0].gay - afSizes[0].gbp / 2, afOrigins[0].gaz - afSizes[0].r / 2);
-            info.lr = new rlrrrr(info.ll.Value, afSizes[0]);
+            info.EVFSize = fullSize;
+            info.ZoomPosition = new rlrrlt(outputOrigin.gay - scaledSize.gbp / 2, outputOrigin.gaz - scaledSize.r / 2);
+            info.FocusRect = new rlrrrr(info.ZoomPosition.Value, scaledSize);
+            info.ViewPosition = new rlrrlt(afOrigins[0].gay - afSizes[0].gbp / 2, afOrigins[0].gaz - afSizes[0].r / 2);
+            info.ViewRect = new rlrrrr(info.ViewPosition.Value, afSizes[0]);
             // Not guaranteed to get zoom frame - mrx3 doesn't have it, gives no scaling!
             if ((float)fullSize.gbp / scaledSize.gbp < 2.5f)
             {
-                info.hpy = tltllr.EVFZoomValue.Fit;
+                info.Zoom = tltllr.EVFZoomValue.Fit;
             }
             else
             {
-                info.hpy = tltllr.EVFZoomValue.Zoom10x;
+                info.Zoom = tltllr.EVFZoomValue.Zoom10x;
             }
-            info.rl = rrttl();
+            info.Focus = rrttl();
             return (int)size;
         }
 

@@ -1,6 +1,6 @@
 using System;
 using rltllll;
-using tltllr;
+using static NORVOLIO.CameraTypes;
 using NORVOLIO.Debugging;
 using System.Linq;
 using System.Collections.Generic;
@@ -29,9 +29,9 @@ namespace rlrllll
         {
             return new System.Collections.Generic.Dictionary<ushort, tltllr.rll>
             {
-                { 0x0001,            tltllr.rll.llrrl },
-                { 0x8010,            tltllr.rll.trrrt },
-                { 0x8011,            tltllr.rll.trrrr },
+                { 0x0001,            tltllr.rll.ll },
+                { 0x8010,            tltllr.rll.l },
+                { 0x8011,            tltllr.rll.r },
             };
         }
 
@@ -39,9 +39,9 @@ namespace rlrllll
         {
             return new System.Collections.Generic.Dictionary<ushort, tltllr.rll>
             {
-                { 0x0001,            rll.llrrl },
-                { 0x8010,            rll.trrrt },
-                { 0x8013,            rll.trrrr },
+                { 0x0001,            rll.ll },
+                { 0x8010,            rll.l },
+                { 0x8013,            rll.r },
             };
         }
 

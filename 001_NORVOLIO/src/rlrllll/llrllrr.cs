@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using rltllll;
 using rlrr;
-using tltllr;
+using static NORVOLIO.CameraTypes;
 
 using System.Text;
 
@@ -28,13 +28,13 @@ namespace rlrllll
         {
         }
 
-        protected override tltllr.lrr ttltl(byte[] buffer)
+        protected override tltllr.EvfData ttltl(byte[] buffer)
         {
-            var r = new tltllr.lrr();
-            r.hpy = ttrrl();
+            var r = new tltllr.EvfData();
+            r.Zoom = ttrrl();
             int offset = 0;
             rrll(buffer, ref offset, ref r);
-            r.rl = rrttl();
+            r.Focus = rrttl();
             return r;
         }
 
@@ -42,7 +42,7 @@ namespace rlrllll
         /// Forces property trr to 1 for the duration of the focus call and restores the previous
         /// value in finally, even if ttr throws. If it was already 1 nothing is written back.
         /// </summary>
-        public tltllr.azl rlrrt(tltllr.tll stillLiveView, tltllr.FocusOperations focusDriveParam)
+        public tltllr.ImageWithInfo rlrrt(tltllr.tll stillLiveView, tltllr.FocusOperations focusDriveParam)
         {
             ushort futureMeteringMode = 1;
 
@@ -123,21 +123,21 @@ namespace rlrllll
 
         protected override void ttltt()
         {
-            ifi = new System.Collections.Generic.Dictionary<ushort, ltt>();
-            ifi.Add(0x0001, ltt.l);
-            ifi.Add(0x0002, ltt.ll);
-            ifi.Add(0x8010, ltt.lr);
-            ifi.Add(0x8011, ltt.rt);
-            ifi.Add(0x8016, ltt.lt);
+            ifi = new System.Collections.Generic.Dictionary<ushort, PropertyIndex>();
+            ifi.Add(0x0001, PropertyIndex.Index0);
+            ifi.Add(0x0002, PropertyIndex.Index3);
+            ifi.Add(0x8010, PropertyIndex.Index4);
+            ifi.Add(0x8011, PropertyIndex.Index8);
+            ifi.Add(0x8016, PropertyIndex.Index5);
         }
 
         protected override System.Collections.Generic.Dictionary<ushort, tltllr.rll> ttlrl()
         {
             return new System.Collections.Generic.Dictionary<ushort, tltllr.rll>
             {
-                { 0x0001,            tltllr.rll.llrrl },
-                { 0x8010,            tltllr.rll.trrrt },
-                { 0x8011,            tltllr.rll.trrrr },
+                { 0x0001,            tltllr.rll.ll },
+                { 0x8010,            tltllr.rll.l },
+                { 0x8011,            tltllr.rll.r },
             };
         }
 

@@ -99,7 +99,7 @@ namespace rrrrll
 
         private bool? ReadZoomedMeasurement()
         {
-            tltllr.azm measurement = null;
+            tltllr.EvfFrame measurement = null;
             // Polls up to 5 times, 1000 per call, and stops as soon as a measurement arrives. If
             // all 5 attempts return null, the method returns null.
             for (int attempt = 0 ; attempt < 5 && measurement == null ; ++attempt) {
@@ -110,7 +110,7 @@ namespace rrrrll
                 return null;
             }
             // Remembers the zoom in effect before the read so it can be put back afterwards.
-            tltllr.EVFZoomValue? previousZoom = measurement.r.hpy;
+            tltllr.EVFZoomValue? previousZoom = measurement.Data.Zoom;
             // A value read at any zoom other than 10x is thrown away. The method switches to 10x
             // and reads again, so the returned value always comes from a 10x reading.
             if (previousZoom != tltllr.EVFZoomValue.Zoom10x) {
@@ -124,14 +124,14 @@ namespace rrrrll
                     return null;
                 }
             }
-            tltllr.EVFZoomValue? currentZoom = measurement.r.hpy;
+            tltllr.EVFZoomValue? currentZoom = measurement.Data.Zoom;
             // Puts the remembered zoom back only if the read changed it. When no zoom was reported
             // at first, the camera stays at 10x.
             if (previousZoom != currentZoom) {
                 if (previousZoom != null) dxm.rrlrl(previousZoom.Value);
             }
             if (measurement == null) return null;
-            return measurement.r?.rt;
+            return measurement.Data?.IsDisplayFocusCentred;
         }
         private void OnShotResult(rrtrll result)
         {
@@ -286,8 +286,8 @@ namespace rrrrll
                 {
                     tltllr.FocusOperations @operator = tltllr.FocusOperations.PDAF;
                     if(!usePhaseDetect) @operator = tltllr.FocusOperations.LVAF;
-                    tltllr.azl focusResult = dxm.rlrrt(tltllr.tll.l, @operator);
-                    trlllr focusState = focusResult?.r?.t;
+                    tltllr.ImageWithInfo focusResult = dxm.rlrrt(tltllr.tll.l, @operator);
+                    trlllr focusState = focusResult?.Info?.MetaData;
                     // A missing focus state at any level of the reply fails the test at once and
                     // is not retried.
                     if(focusState == null)

@@ -53,7 +53,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     ttltlr deviceInfo;
 
-    tltllr.tr cameraModel;
+    tltllr.SensorInfo cameraModel;
 
     readonly trllrl settingsStore;
 
@@ -79,9 +79,9 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     System.Action<tltllr.norvolio> focusModeCallback;
 
-    tltllr.rtr afMethod;
+    tltllr.ProgressHandler afMethod;
 
-    tltllr.rtt afMode;
+    tltllr.ProgressCompleteHandler afMode;
 
     System.Action<bool> busyCallback;
 
@@ -138,7 +138,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     public double t => this.lltrl.rrrt?.t ?? 4;
     public double lt => this.lltrl.rrrt?.lt ?? 4;
 
-    public List<tltllr.ltt> llr => this.lltrl.lrlrs.r;
+    public List<tltllr.PropertyIndex> llr => this.lltrl.lrlrs.r;
 
     private void SetTpad(int? wide, int? tele)
     {
@@ -398,7 +398,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     /// shutter value. Every setting it changed is put back in the finally block, even if the shot
     /// throws.
     /// </summary>
-    private double? DetermineEvFromShot(out tltllr.lll shot)
+    private double? DetermineEvFromShot(out tltllr.CaptureRecord shot)
     {
         ijz.Debug("Try Determine EV from shot");
         var data = this.llrtl(lltlltt.rtt);
@@ -428,9 +428,9 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             using (var res = this.rlrrt(tltllr.tll.l, fops))
             {
                 // Image bytes are dropped straight away because only the metadata is needed here.
-                res.l = null;
-                shot = res?.r;
-                if (shot?.t is { } metadata)
+                res.ImageData = null;
+                shot = res?.Info;
+                if (shot?.MetaData is { } metadata)
                 {
                     double? aperture = metadata.llt;
                     double? exposureTime = metadata.rrrl;
@@ -485,7 +485,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     /// Forces manual AE, the requested metering mode and mirror lockup off, estimates EV, then
     /// restores only the settings it actually changed.
     /// </summary>
-    public tltllr.trt rltll(tltllr.MeteringModes l, out double? r, out tltllr.lll t)
+    public tltllr.trt rltll(tltllr.MeteringModes l, out double? r, out tltllr.CaptureRecord t)
     {
         r = null;
         t = null;
@@ -800,7 +800,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         }
     }
 
-    public tltllr.azl rlrrt(tltllr.tll l, tltllr.FocusOperations r)
+    public tltllr.ImageWithInfo rlrrt(tltllr.tll l, tltllr.FocusOperations r)
     {
         tltlrr shotObject = null;
         var readAfma = r == tltllr.FocusOperations.PDAF;
@@ -848,7 +848,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         return this.ProcessCapture(imageData, readAfma, r, shotObject.lltrr.rt);
     }
 
-    private tltllr.azl ProcessCapture(byte[] data, bool readAfma, tltllr.FocusOperations focusOperations, TimeSpan? focusTime)
+    private tltllr.ImageWithInfo ProcessCapture(byte[] data, bool readAfma, tltllr.FocusOperations focusOperations, TimeSpan? focusTime)
     {
         if (data == null)
         {
@@ -862,7 +862,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             ijz.Warning("Failed to process capture buffer");
             return null;
         }
-        return new tltllr.azl(data, shot);
+        return new tltllr.ImageWithInfo(data, shot);
     }
 
     private void ReleaseWhenReady(bool withFocus, out TimeSpan? focusTime)
@@ -908,7 +908,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     public bool llllt => true;
 
-    private tltllr.lrl ReadAfPoints()
+    private tltllr.FocusInfo ReadAfPoints()
     {
         // Tries twice. After the second failure it returns null so the shot is kept without
         // AF-point data.
@@ -931,31 +931,31 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         }
     }
 
-    private tltllr.tt BuildShotContext(tltllr.FocusOperations focusOperations, TimeSpan? focusTime)
+    private tltllr.CameraCaptureData BuildShotContext(tltllr.FocusOperations focusOperations, TimeSpan? focusTime)
     {
-        return new tltllr.tt
+        return new tltllr.CameraCaptureData
         {
-            rr = focusOperations,
-            l = this.ReadAfPoints(),
-            t = hp_,
-            ll = lltrl.lrlrl.t(),
-            lr = ht_,
-            lt = tttt,
-            rl = lltrl.lrrll?.lt,
-            rt = focusTime
+            FocusOperation = focusOperations,
+            FocusData = this.ReadAfPoints(),
+            Number = hp_,
+            Reading = lltrl.lrlrl.t(),
+            Description = ht_,
+            ShutterCount = tttt,
+            DriveStatus = lltrl.lrrll?.lt,
+            LensOperationTime = focusTime
         };
     }
 
-    tltllr.lll ReadShotMetadata(byte[] data, bool readAfma, tltllr.FocusOperations focusOperations, TimeSpan? focusTime)
+    tltllr.CaptureRecord ReadShotMetadata(byte[] data, bool readAfma, tltllr.FocusOperations focusOperations, TimeSpan? focusTime)
     {
         ijz.Info("Image copied to buffer");
-        var shot = new tltllr.lll();
-        shot.ll = this.BuildShotContext(focusOperations, focusTime);
+        var shot = new tltllr.CaptureRecord();
+        shot.CameraData = this.BuildShotContext(focusOperations, focusTime);
         ijz.Info("Invoking EXIFTOOL");
         try
         {
-            shot.t = llltltt.r.rl.trlrl(data);
-            if (shot.t is { } metadata)
+            shot.MetaData = llltltt.r.rl.trlrl(data);
+            if (shot.MetaData is { } metadata)
             {
                 this.lastShotInfo = metadata.t();
                 // The serial number is captured only once, from the first shot that carries
@@ -1092,11 +1092,11 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             this.ttrt = false;
         }
 
-        if (this.ttll != tltllr.ltt.l)
+        if (this.ttll != tltllr.PropertyIndex.Index0)
         {
             try
             {
-                this.ttll = tltllr.ltt.l;
+                this.ttll = tltllr.PropertyIndex.Index0;
             }
             catch (Exception ex)
             {
@@ -1111,7 +1111,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     /// null, are restored on every path, and a restore that doesn't fully succeed throws after the
     /// shot.
     /// </summary>
-    public tltllr.lll rttrl(tltllr.azk l, System.Action r = null)
+    public tltllr.CaptureRecord rttrl(tltllr.CameraProperties l, System.Action r = null)
     {
         l ??= this.rrtll();
 
@@ -1133,7 +1133,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         }
 
         bool? mirrorLockupWasOn = null;
-        tltllr.azl shot;
+        tltllr.ImageWithInfo shot;
         bool completed = false;
         try
         {
@@ -1164,17 +1164,17 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             }
         }
 
-        l.lt = this.tltt;
+        l.Source = this.tltt;
         r?.Invoke();
         var restoreResult = this.rrtlr(l, false, out var restoreErrors);
-        shot.l = null;
+        shot.ImageData = null;
         System.GC.Collect();
 
-        if (restoreResult != tltllr.RestoreSettingsResult.l)
+        if (restoreResult != tltllr.RestoreSettingsResult.OK)
         {
             throw new Exception("Failed to restore all camera settings: " + restoreErrors);
         }
 
-        return shot.r;
+        return shot.Info;
     }
 }

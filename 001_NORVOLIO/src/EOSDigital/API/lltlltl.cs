@@ -53,7 +53,7 @@ namespace EOSDigital.API
                 case lltlltt.lt:
                     {
                         tltrtt converter = new tltrtt();
-                        tltllr.ltt? result = ((tlttll<tltllr.ltt>)converter).l(raw);
+                        tltllr.PropertyIndex? result = ((tlttll<tltllr.PropertyIndex>)converter).l(raw);
                         if (result == null) return null;
                         return tltlll.tt(result.GetValueOrDefault());
                     }

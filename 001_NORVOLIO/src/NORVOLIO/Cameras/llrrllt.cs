@@ -50,7 +50,7 @@ namespace NORVOLIO.Cameras {
         /// Polls tlrltl until it returns a shot or the timeout passes, and returns null on timeout.
         /// The loop has no delay, so it keeps a thread-pool thread busy for the whole wait.
         /// </summary>
-        protected async Task<tltlrr> rtttr(int timeoutMs = 0, tltllr.CameraObjectDestination destination = tltllr.CameraObjectDestination.CameraSDRAM) {
+        protected async Task<tltlrr> rtttr(int timeoutMs = 0, tltllr.CameraObjectDestination destination = tltllr.CameraObjectDestination.Internal) {
             return await Task.Run(() => {
                 // With the default timeoutMs of 0 the deadline is already reached, so no poll
                 // happens and null is returned at once.
@@ -75,7 +75,7 @@ namespace NORVOLIO.Cameras {
             iet.Info("Taking picture");
 
             // Start shot and wait for action to occur
-            tltllr.tt shotInfo = await rttrt(shotSettings, focusOperation, destination);
+            tltllr.CameraCaptureData shotInfo = await rttrt(shotSettings, focusOperation, destination);
 
             if (shotInfo == null) {
                 iet.Error("Failed to take picture");

@@ -254,7 +254,7 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
                 {
                     var point = detected.hpp[i];
 
-                    rlrrrr scaledPoint = point.tl(pointScaleX, pointScaleY);
+                    rlrrrr scaledPoint = point.Scale(pointScaleX, pointScaleY);
 
                     canvas.rll(Color.rl(128, Color.Black), 1, (rlrrrt)scaledPoint, scaledPoint.gbe / 4);
                 }
@@ -264,7 +264,7 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
             float targetScaleY = (float)image.lrl / (float)ImageSize.Value.r;
 
 
-            rlrrrr targetArea = target.tl(targetScaleX, targetScaleY);
+            rlrrrr targetArea = target.Scale(targetScaleX, targetScaleY);
 
             canvas.ltll(Color.rl(64, Color.Yellow), targetArea);
 
@@ -307,7 +307,7 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
                     float focusScaleX = (float)image.lrr / (float)ImageSize.Value.gbp;
                     float focusScaleY = (float)image.lrl / (float)ImageSize.Value.r;
 
-                    rlrrrr scaledFocusPoint = focusPoint.tl(focusScaleX, focusScaleY);
+                    rlrrrr scaledFocusPoint = focusPoint.Scale(focusScaleX, focusScaleY);
                     canvas.rll(Color.Red, 1, (rlrrrt)scaledFocusPoint, radius);
                 }
             }

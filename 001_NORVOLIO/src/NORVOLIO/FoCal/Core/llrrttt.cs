@@ -473,7 +473,7 @@ namespace NORVOLIO.FoCal.Core
 										var d2 = new rllllrl(d, lluid, mtp);
 										Log.Info("Doing low-level MTP open to get Device Info...");
 										var or = d2.rlrrl();
-										if (or == tltllr.CameraOpenResults.l)
+										if (or == tltllr.CameraOpenResults.Success)
 										{
 
 												Log.Info("Device opened successfully");

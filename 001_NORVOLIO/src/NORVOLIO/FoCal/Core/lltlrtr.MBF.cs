@@ -34,7 +34,7 @@ namespace NORVOLIO.FoCal.Core
             return false;
         }
 
-        public tltllr.tr trl()
+        public tltllr.SensorInfo trl()
         {
             return this.ikp;
         }
@@ -206,7 +206,7 @@ namespace NORVOLIO.FoCal.Core
             }
         }
 
-        public event tltllr.rtr rttt
+        public event tltllr.ProgressHandler rttt
         {
             add
             {
@@ -218,7 +218,7 @@ namespace NORVOLIO.FoCal.Core
             }
         }
 
-        public event tltllr.rtt Notified
+        public event tltllr.ProgressCompleteHandler Notified
         {
             add
             {
@@ -398,7 +398,7 @@ namespace NORVOLIO.FoCal.Core
             }
         }
 
-        public IEnumerable<tltllr.trr> rltrl()
+        public IEnumerable<tltllr.StringPair> rltrl()
         {
             if (!this.ikt.rt)
             {
@@ -413,12 +413,12 @@ namespace NORVOLIO.FoCal.Core
                 return null;
             }
 
-            List<tltllr.trr> retVal = new List<tltllr.trr>();
+            List<tltllr.StringPair> retVal = new List<tltllr.StringPair>();
 
             foreach (llrtttr.bix x in list)
             {
-                tltllr.trr z = new tltllr.trr();
-                z.l = x.r;
+                tltllr.StringPair z = new tltllr.StringPair();
+                z.Key = x.r;
 
                 // Take a 4-or-more digit value such as 12350: the first two digits, a '0', the
                 // third digit, and then the remaining digits left-padded with zeros to 6
@@ -443,15 +443,15 @@ namespace NORVOLIO.FoCal.Core
                     }
 
                     sB.Append(focal);
-                    z.r = sB.ToString();
+                    z.Value = sB.ToString();
                 }
                 else if (x.ijg < 256u)
                 {
-                    z.r = null;
+                    z.Value = null;
                 }
                 else
                 {
-                    z.r = s;
+                    z.Value = s;
                 }
 
                 retVal.Add(z);
@@ -487,9 +487,9 @@ namespace NORVOLIO.FoCal.Core
         /// Unix seconds, and its echo is converted back to local epoch seconds so both paths can be
         /// compared with the same local tick.
         /// </summary>
-        private tltllr.ttl ttt(tltllr.rlr l)
+        private tltllr.ttl ttt(tltllr.CameraDateTime l)
         {
-            DateTime cameraTime = l.l();
+            DateTime cameraTime = l.ToLocalTime();
             uint now, result;
 
             TimeSpan timeFromEpoch = cameraTime - ili;
@@ -535,17 +535,17 @@ namespace NORVOLIO.FoCal.Core
         /// The daylight-saving flag and zone are written before the clock, so that the clock write
         /// is read under the new settings.
         /// </summary>
-        private tltllr.ttl llll(tltllr.rlr l)
+        private tltllr.ttl llll(tltllr.CameraDateTime l)
         {
-            if (l.t.HasValue)
+            if (l.DaylightSavingOffsetMinutes.HasValue)
             {
-                bool lvalue = l.t.Value != 0;
+                bool lvalue = l.DaylightSavingOffsetMinutes.Value != 0;
                 base.tltr(lltlltt.ttll, (uint)(lvalue ? 1 : 0), bju.l, 2500);
             }
 
-            if (l.r.HasValue)
+            if (l.TimeZoneOffsetMinutes.HasValue)
             {
-                this.ttlr(l.r.Value);
+                this.ttlr(l.TimeZoneOffsetMinutes.Value);
             }
 
             return this.ttt(l);
@@ -570,7 +570,7 @@ namespace NORVOLIO.FoCal.Core
             }
         }
 
-        public tltllr.ttl rtrll(tltllr.rlr l)
+        public tltllr.ttl rtrll(tltllr.CameraDateTime l)
         {
             if (!this.hr_)
             {
@@ -598,7 +598,7 @@ namespace NORVOLIO.FoCal.Core
             }
         }
 
-        public tltllr.rlr llrrt
+        public tltllr.CameraDateTime llrrt
         {
             get
             {
@@ -634,7 +634,7 @@ namespace NORVOLIO.FoCal.Core
                     // Convert to UTC
                     dateTime4 -= TimeSpan.FromMinutes(tz + (dst ? 60 : 0));
 
-                    return new tltllr.rlr(dateTime4.Year, dateTime4.Month, dateTime4.Day,
+                    return new tltllr.CameraDateTime(dateTime4.Year, dateTime4.Month, dateTime4.Day,
                                dateTime4.Hour, dateTime4.Minute, dateTime4.Second, tz, dst);
                 }
                 else
@@ -644,7 +644,7 @@ namespace NORVOLIO.FoCal.Core
                     ijz.Info("CameraTime=" + data);
                     DateTime dateTime = ili + TimeSpan.FromSeconds(data);
 
-                    return new tltllr.rlr(dateTime.Year, dateTime.Month, dateTime.Day,
+                    return new tltllr.CameraDateTime(dateTime.Year, dateTime.Month, dateTime.Day,
                         dateTime.Hour, dateTime.Minute, dateTime.Second);
                 }
             }
@@ -910,12 +910,12 @@ namespace NORVOLIO.FoCal.Core
             }
         }
 
-        public tltllr.azn trlt
+        public tltllr.StateChange trlt
         {
             get
             {
                 uint? ll = this.hu_;
-                tltllr.azn retVal = new tltllr.azn();
+                tltllr.StateChange retVal = new tltllr.StateChange();
 
                 if (ll.HasValue)
                 {
@@ -924,45 +924,45 @@ namespace NORVOLIO.FoCal.Core
                     // thresholds below.
                     if (ll >= 0 && ll <= 100)
                     {
-                        retVal.t = (byte)this.hu_.Value;
-                        retVal.ll = false;
+                        retVal.Code = (byte)this.hu_.Value;
+                        retVal.Flag = false;
                     }
                     else if (ll == uint.MaxValue)
                     {
-                        retVal.t = 100;
-                        retVal.ll = true;
+                        retVal.Code = 100;
+                        retVal.Flag = true;
                     }
 
                     // The thresholds are exclusive: 81 or more, 61 to 80, 21 to 60, 11 to 20, and
                     // 10 or less, each giving its own level.
-                    if (retVal.t > 80)
+                    if (retVal.Code > 80)
                     {
-                        retVal.hpo = tltllr.azn.l.r;
+                        retVal.From = tltllr.StateChange.Phase.Phase1;
                     }
-                    else if (retVal.t > 60)
+                    else if (retVal.Code > 60)
                     {
-                        retVal.hpo = tltllr.azn.l.t;
+                        retVal.From = tltllr.StateChange.Phase.Phase2;
                     }
-                    else if (retVal.t > 20)
+                    else if (retVal.Code > 20)
                     {
-                        retVal.hpo = tltllr.azn.l.ll;
+                        retVal.From = tltllr.StateChange.Phase.Phase3;
                     }
-                    else if (retVal.t > 10)
+                    else if (retVal.Code > 10)
                     {
-                        retVal.hpo = tltllr.azn.l.lr;
+                        retVal.From = tltllr.StateChange.Phase.Phase4;
                     }
                     else
                     {
-                        retVal.hpo = tltllr.azn.l.lt;
+                        retVal.From = tltllr.StateChange.Phase.Phase5;
                     }
                 }
                 else
                 {
-                    retVal.hpo = tltllr.azn.l.l;
-                    retVal.ll = false;
+                    retVal.From = tltllr.StateChange.Phase.Phase0;
+                    retVal.Flag = false;
                 }
 
-                retVal.r = tltllr.azn.l.l; // Not supported on this model
+                retVal.To = tltllr.StateChange.Phase.Phase0; // Not supported on this model
                 return retVal;
             }
         }

@@ -142,22 +142,22 @@ internal abstract partial class ltrrl : IDisposable
             // flag3 is false if either reading disagrees; info problems below are only reported in
             // that case, and a null dxm leaves both flags true.
             bool flag3 = flag1 && flag2;
-            tltllr.lrl info = dxm?.rrttl();
+            tltllr.FocusInfo info = dxm?.rrttl();
             // Only the first matching info condition adds an error, in the order hpw, hpx, then
             // the check that zu.rt and the global setting can skip.
             if (info != null && !flag3)
             {
-                if (info.hpw)
+                if (info.FirstFlag)
                 {
                     errors.AppendLine(Strings.rlttlr);
                     flag = false;
                 }
-                else if (info.hpx)
+                else if (info.SecondFlag)
                 {
                     errors.AppendLine(Strings.rrlllr);
                     flag = false;
                 }
-                else if (!checks.Contains(zu.rt) && !global::trt.rl.rllt && !info.t())
+                else if (!checks.Contains(zu.rt) && !global::trt.rl.rllt && !info.HasSingleActivePoint())
                 {
                     errors.AppendLine(Strings.rrllrl);
                     flag = false;

@@ -6,7 +6,7 @@ using lrttt = ltrrl.lrttt;
 
 using trlltr = NORVOLIO.FoCal.Extensions.trlltr;
 using rrrrll = NORVOLIO.FoCal.Types.rrrrll;
-using tltllr = NORVOLIO.FoCal.Types.tltllr;
+
 using tllrrr = NORVOLIO.FoCal.Types.tllrrr;
 using rrttrt = NORVOLIO.FoCal.Types.rrttrt;
 using rrrrtr = NORVOLIO.FoCal.Types.rrrrtr;
@@ -399,7 +399,7 @@ namespace NORVOLIO.FoCal.Root
          var fs = meta.FilePath;
 
          var data = System.IO.File.ReadAllBytes (fs);
-         var q = new tltllr.lll() { t = llltltt.r.rl.trlrl(data), ll = l.rt };
+         var q = new tltllr.CaptureRecord() { MetaData = llltltt.r.rl.trlrl(data), CameraData = l.rt };
 
          lllr (data, q);
 
@@ -411,7 +411,7 @@ namespace NORVOLIO.FoCal.Root
          rlrlll md = rlrlll.tl (fs);
          var t_ = new ltrrl.zt(md, q);
 
-         var stat = store.l (md, t_.r.t.rltr, rlrrlt.t);
+         var stat = store.l (md, t_.r.MetaData.rltr, rlrrlt.t);
          // A missing stored result is only logged. Processing continues with a null stat.
          if (stat == null)
          {

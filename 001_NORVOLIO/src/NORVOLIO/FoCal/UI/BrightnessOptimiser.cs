@@ -22,7 +22,7 @@ namespace NORVOLIO.FoCal.UI
         private const int ProfileAttempts = 3;
         private readonly Action<string> statusUpdate;
         private readonly Func<bool> cancelRequested;
-        private tltllr.rl direction;
+        private tltllr.Polarity direction;
 
         public bool CheckSetup { get => checkSetup; set => checkSetup = value; }
         public bool IgnoreFluxSpread { get => ignoreFluxSpread; set => ignoreFluxSpread = value; }
@@ -62,9 +62,9 @@ namespace NORVOLIO.FoCal.UI
         /// Throws after three empty results rather than returning null. Callers get no partial
         /// profile.
         /// </summary>
-        private tltllr.azm AcquireProfile()
+        private tltllr.EvfFrame AcquireProfile()
         {
-            tltllr.azm azm = null;
+            tltllr.EvfFrame azm = null;
 
             for (int i = 0; i < ProfileAttempts; i++)
             {
@@ -81,12 +81,12 @@ namespace NORVOLIO.FoCal.UI
             throw new System.Exception("Couldn't acquire profiles");
         }
 
-        private Measurement Analyse(tltllr.azm profile)
+        private Measurement Analyse(tltllr.EvfFrame profile)
         {
             if (profile is null)
                 return null;
 
-            var region = rlrlll.lr(profile.l);
+            var region = rlrlll.lr(profile.ImageData);
 
             if (region is null)
                 return null;
@@ -100,13 +100,13 @@ namespace NORVOLIO.FoCal.UI
             if (a.Centroid is null)
                 return null;
 
-            var profileData = profile.r;
+            var profileData = profile.Data;
 
             if (profileData is not null)
             {
-                a.Fit = profileData.lt;
+                a.Fit = profileData.EVFSize;
 
-                a.Bounds = profileData.rr;
+                a.Bounds = profileData.DisplayFocusRect;
 
                 if (a.Bounds.HasValue)
                 {
@@ -161,7 +161,7 @@ namespace NORVOLIO.FoCal.UI
         /// </summary>
         private bool? GetOrthogonalFlag()
         {
-            tltllr.azm azm = null;
+            tltllr.EvfFrame azm = null;
 
             for (int i = 0; i < ProfileAttempts; i++)
             {
@@ -177,12 +177,12 @@ namespace NORVOLIO.FoCal.UI
 
                 return null;
             }
-            var profileData = azm.r;
+            var profileData = azm.Data;
 
             if (profileData is null)
                 return null;
 
-            return profileData.rt;
+            return profileData.IsDisplayFocusCentred;
         }
 
         /// <summary>
@@ -717,7 +717,7 @@ namespace NORVOLIO.FoCal.UI
                     logger.Info($"Baseline brightness {rltttrl.r.r(profiles.Initial.tl)} is above the target {rltttrl.r.r(target)}; optimising");
                 }
 
-                direction = tltllr.rl.l;
+                direction = tltllr.Polarity.Normal;
 
                 int peakCount = 0;
                 var belowReference = new List<double>();
@@ -833,7 +833,7 @@ namespace NORVOLIO.FoCal.UI
                         // for a best of 1000. After ten attempts, confirmation fails.
                         for (int attempt = 0; attempt < 10; attempt++)
                         {
-                            direction = tltllr.l(direction);
+                            direction = tltllr.Invert(direction);
 
                             logger.Info($"Confirmation pass {iteration} in direction {tltlll.r(direction)}");
 
@@ -869,7 +869,7 @@ namespace NORVOLIO.FoCal.UI
 
                     // Passes alternate direction, so the focus sweeps back and forth across the
                     // peak.
-                    direction = tltllr.l(direction);
+                    direction = tltllr.Invert(direction);
 
                     report.AppendLine();
                     report.AppendLine();
@@ -982,7 +982,7 @@ namespace NORVOLIO.FoCal.UI
                 if (y == 0)
                     return;
 
-                tltllr.rl step = y > 0 ? tltllr.rl.r : tltllr.rl.l;
+                tltllr.Polarity step = y > 0 ? tltllr.Polarity.Inverted : tltllr.Polarity.Normal;
 
                 owner.controller.rrllt(step, tltllr.rr.l, Math.Abs(y));
             }

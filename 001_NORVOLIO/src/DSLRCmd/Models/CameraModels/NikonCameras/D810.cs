@@ -58,15 +58,15 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 		/// Parsing starts at offset 8 of data. The zoom value is read before rrll advances the
 		/// position, so it reflects base.t as it was before this parse.
 		/// </summary>
-		protected override tltllr.lrr ttltl(byte[] data)
+		protected override tltllr.EvfData ttltl(byte[] data)
 		{
-			tltllr.lrr state = new tltllr.lrr();
-			state.hpy = this.ttrrl();
+			tltllr.EvfData state = new tltllr.EvfData();
+			state.Zoom = this.ttrrl();
 
 			int dataposition = 8;
 
 			this.rrll(data, ref dataposition, ref state);
-			state.rl = this.rrttl();
+			state.Focus = this.rrttl();
 			return state;
 		}
 
@@ -74,7 +74,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 		/// Forces trr to 1 for the duration of ttr, then restores the previous value. When trr was
 		/// already 1, it is neither saved nor written back.
 		/// </summary>
-		public tltllr.azl rlrrt(tltllr.tll focus, tltllr.FocusOperations type)
+		public tltllr.ImageWithInfo rlrrt(tltllr.tll focus, tltllr.FocusOperations type)
 		{
 			ushort prev = 1;
 			// If ttr throws, trr is left at 1, because the restore step is not in a finally block.
@@ -83,7 +83,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 				prev = ((rllllrl)this).trr;
 				((rllllrl)this).trr = 1;
 			}
-			tltllr.azl res = ttr(focus, type);
+			tltllr.ImageWithInfo res = ttr(focus, type);
 			if (prev != 1)
 			{
 				((rllllrl)this).trr = prev;
@@ -139,13 +139,13 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 
 		protected override void ttltt()
 		{
-			ifi = new Dictionary<ushort, tltllr.ltt>(){
-				{ 0x0001, tltllr.ltt.l },
-				{ 0x0002, tltllr.ltt.ll },
-				{ 0x8010, tltllr.ltt.lr },
-				{ 0x8011, tltllr.ltt.rt },
-				{ 0x8016, tltllr.ltt.lt },
-				{ 0x8018, tltllr.ltt.rl },
+			ifi = new Dictionary<ushort, tltllr.PropertyIndex>(){
+				{ 0x0001, tltllr.PropertyIndex.Index0 },
+				{ 0x0002, tltllr.PropertyIndex.Index3 },
+				{ 0x8010, tltllr.PropertyIndex.Index4 },
+				{ 0x8011, tltllr.PropertyIndex.Index8 },
+				{ 0x8016, tltllr.PropertyIndex.Index5 },
+				{ 0x8018, tltllr.PropertyIndex.Index6 },
 			};
 		}
 

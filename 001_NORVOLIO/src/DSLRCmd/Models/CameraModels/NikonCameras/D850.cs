@@ -47,7 +47,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 		/// <summary>
 		/// The 8256x5504 pixel size matches the full size written by rltrr and rlttl.
 		/// </summary>
-		public static tltllr.tr SensorInfo = new tltllr.tr(0.032, new rlrrtr(8256, 5504));
+		public static tltllr.SensorInfo SensorInfo = new tltllr.SensorInfo(0.032, new rlrrtr(8256, 5504));
 
 		protected override bool lrrrr
 		{
@@ -83,7 +83,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 		/// Forces trr to 1 for the call to ttr and restores the previous value afterwards. The
 		/// restore is skipped if ttr throws.
 		/// </summary>
-		public tltllr.azl rlrrt(tltllr.tll focus, tltllr.FocusOperations type)
+		public tltllr.ImageWithInfo rlrrt(tltllr.tll focus, tltllr.FocusOperations type)
 		{
 			ushort prev = 1;
 			if (((rllllrl)this).trr != 1)
@@ -91,7 +91,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 				prev = ((rllllrl)this).trr;
 				((rllllrl)this).trr = 1;
 			}
-			tltllr.azl res = ttr(focus, type);
+			tltllr.ImageWithInfo res = ttr(focus, type);
 			if (prev != 1)
 			{
 				((rllllrl)this).trr = prev;
@@ -157,13 +157,13 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 
 		protected override void ttltt()
 		{
-			ifi = new Dictionary<ushort, tltllr.ltt>(){
-				{ 0x0001, tltllr.ltt.l },
-				{ 0x0002, tltllr.ltt.ll },
-				{ 0x8010, tltllr.ltt.lr },
-				{ 0x8011, tltllr.ltt.rt },
-				{ 0x8016, tltllr.ltt.lt },
-				{ 0x8018, tltllr.ltt.rl },
+			ifi = new Dictionary<ushort, tltllr.PropertyIndex>(){
+				{ 0x0001, tltllr.PropertyIndex.Index0 },
+				{ 0x0002, tltllr.PropertyIndex.Index3 },
+				{ 0x8010, tltllr.PropertyIndex.Index4 },
+				{ 0x8011, tltllr.PropertyIndex.Index8 },
+				{ 0x8016, tltllr.PropertyIndex.Index5 },
+				{ 0x8018, tltllr.PropertyIndex.Index6 },
 			};
 		}
 
@@ -205,7 +205,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			return false;
 		}
 
-		public tltllr.tr SensorData()
+		public tltllr.SensorInfo SensorData()
 		{
 			return SensorInfo;
 		}
@@ -489,15 +489,15 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 		}
 
-        protected override tltllr.lrr ttltl ( byte[] data)
+        protected override tltllr.EvfData ttltl ( byte[] data)
         {
-			tltllr.lrr state = new tltllr.lrr();
-            state.hpy = this.ttrrl();
+			tltllr.EvfData state = new tltllr.EvfData();
+            state.Zoom = this.ttrrl();
 
 			int dataposition = 8;
 
 			this.rrll(data, ref dataposition, ref state);
-			state.rl = this.rrttl();
+			state.Focus = this.rrttl();
 
 			return state;
         }

@@ -10,7 +10,7 @@ using NORVOLIO.Lib.Serialisation;
 using System;
 using System.Linq;
 using static NORVOLIO.FoCal.Common.FilenameParsing.FilenameElements;
-using static NORVOLIO.FoCal.Core.Catalog.tltllr.lrl;
+using static NORVOLIO.CameraTypes.FocusInfo;
 
 namespace NORVOLIO.FoCal.Core.Catalog;
 public class trlllr : rltrrtt
@@ -87,13 +87,13 @@ public class trlllr : rltrrtt
 
     public bool? tlrr;
 
-    public tltllr.lrl.azr tlrt;
+    public tltllr.FocusInfo.AreaMode tlrt;
 
     public bool? tltl;
 
     public sbyte? tltr;
 
-    public tltllr.llr tltt;
+    public tltllr.AFMAData tltt;
 
     public tltttt.l trll;
 
@@ -142,17 +142,17 @@ public class trlllr : rltrrtt
     [BsonIgnore]
     public string Label => this.rltl;
 
-    public tltllr.lrl GetFocusPoints()
+    public tltllr.FocusInfo GetFocusPoints()
     {
         // With no points listed, the method returns null rather than an empty layout. Callers must
         // handle null.
         if (this.trlr?.t == null || this.trlr.t.Any() == false)
             return null;
 
-        tltllr.lrl result = new()
+        tltllr.FocusInfo result = new()
         {
-            hpr = [],
-            hps = new(0, 0, this.trlr.hql, this.trlr.r),
+            Points = [],
+            Area = new(0, 0, this.trlr.hql, this.trlr.r),
         };
 
         // This value is computed but not used further in the method.
@@ -165,16 +165,16 @@ public class trlllr : rltrrtt
             bool inFirstSet = (this.trlt.hqp?.Contains(item.l) ?? false);
             bool inSecondSet = (this.trlt.hqo?.Contains(item.l) ?? false);
             bool extraFlag = false;
-            tltllr.llt point = new(item.r, inFirstSet, false, inSecondSet, true, extraFlag, item.l) { };
-            result.hpr.Add(point);
+            tltllr.FocusPoint point = new(item.r, inFirstSet, false, inSecondSet, true, extraFlag, item.l) { };
+            result.Points.Add(point);
             // The three counters tally the points with each flag set, so they always agree with
             // the contents of hpr.
-            if (point.ll)
-                result.hpu++;
-            if (point.t)
-                result.hpt++;
-            if (point.r)
-                result.hpv++;
+            if (point.IsJustInFocus)
+                result.PointsJustInFocus++;
+            if (point.IsSelected)
+                result.PointsSelected++;
+            if (point.IsValid)
+                result.Status++;
         }
 
         return result;
@@ -528,10 +528,10 @@ public class trlllr : rltrrtt
         this.tllt = reader.lrtrtr();
         this.tlrl = reader.lrrtlt();
         this.tlrr = reader.lrtrtr();
-        this.tlrt = reader.ltlltt<tltllr.lrl.azr>();
+        this.tlrt = reader.ltlltt<tltllr.FocusInfo.AreaMode>();
         this.tltl = reader.lrtrtr();
         this.tltr = reader.lrrtll();
-        this.tltt = reader.lrttrt<tltllr.llr>();
+        this.tltt = reader.lrttrt<tltllr.AFMAData>();
         this.trll = reader.ltlltt<tltttt.l>();
         this.hqr = reader.ltlltt<tltttt.r>();
         this.trlr = reader.lrttrt<tltttt.ll>();

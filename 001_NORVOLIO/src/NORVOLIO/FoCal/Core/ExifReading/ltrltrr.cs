@@ -94,13 +94,13 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                             {
                                 switch (shotInfo.r.Value)
                                 {
-                                    case ltrrrlr.bpf.l.l: this.iwh.tlrt = tltllr.lrl.azr.ll; break;
-                                    case ltrrrlr.bpf.l.r: this.iwh.tlrt = tltllr.lrl.azr.r; break;
-                                    case ltrrrlr.bpf.l.t: this.iwh.tlrt = tltllr.lrl.azr.lr; break;
-                                    case ltrrrlr.bpf.l.ll: this.iwh.tlrt = tltllr.lrl.azr.rl; break;
-                                    case ltrrrlr.bpf.l.lr: this.iwh.tlrt = tltllr.lrl.azr.rl; break;
-                                    case ltrrrlr.bpf.l.lt: this.iwh.tlrt = tltllr.lrl.azr.lr; break;
-                                    case ltrrrlr.bpf.l.rl: this.iwh.tlrt = tltllr.lrl.azr.lr; break;
+                                    case ltrrrlr.bpf.l.l: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode3; break;
+                                    case ltrrrlr.bpf.l.r: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode1; break;
+                                    case ltrrrlr.bpf.l.t: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
+                                    case ltrrrlr.bpf.l.ll: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode6; break;
+                                    case ltrrrlr.bpf.l.lr: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode6; break;
+                                    case ltrrrlr.bpf.l.lt: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
+                                    case ltrrrlr.bpf.l.rl: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
                                 }
                             }
                         }
@@ -121,7 +121,7 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                                 {
                                     case ltrrrlr.bpe.l.l:
                                     case ltrrrlr.bpe.l.tr:
-                                    case ltrrrlr.bpe.l.ltl: this.iwh.tlrt = tltllr.lrl.azr.r; break;
+                                    case ltrrrlr.bpe.l.ltl: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode1; break;
                                     case ltrrrlr.bpe.l.r:
                                     case ltrrrlr.bpe.l.t:
                                     case ltrrrlr.bpe.l.lr:
@@ -135,9 +135,9 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                                     case ltrrrlr.bpe.l.llt:
                                     case ltrrrlr.bpe.l.lrl:
                                     case ltrrrlr.bpe.l.ltr:
-                                    case ltrrrlr.bpe.l.rrt: this.iwh.tlrt = tltllr.lrl.azr.lr; break;
-                                    case ltrrrlr.bpe.l.norvolio: this.iwh.tlrt = tltllr.lrl.azr.l; break;
-                                    case ltrrrlr.bpe.l.rlr: this.iwh.tlrt = tltllr.lrl.azr.ll; break;
+                                    case ltrrrlr.bpe.l.rrt: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
+                                    case ltrrrlr.bpe.l.norvolio: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode0; break;
+                                    case ltrrrlr.bpe.l.rlr: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode3; break;
                                 }
                                 tltttt.lr afPoints = new();
                                 // Stored point indices are zero-based and are shifted to one-based
@@ -157,7 +157,7 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                                     case ltrrrlr.bpe.r.r:
                                     case ltrrrlr.bpe.r.t:
                                     case ltrrrlr.bpe.r.lt:
-                                    case ltrrrlr.bpe.r.tr: this.iwh.tlrt = tltllr.lrl.azr.r; break;
+                                    case ltrrrlr.bpe.r.tr: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode1; break;
                                     case ltrrrlr.bpe.r.ll:
                                     case ltrrrlr.bpe.r.lr:
                                     case ltrrrlr.bpe.r.rl:
@@ -168,13 +168,13 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                                     case ltrrrlr.bpe.r.lrl:
                                     case ltrrrlr.bpe.r.lrr:
                                     case ltrrrlr.bpe.r.ltr:
-                                    case ltrrrlr.bpe.r.ltt: this.iwh.tlrt = tltllr.lrl.azr.lr; break;
+                                    case ltrrrlr.bpe.r.ltt: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
                                     case ltrrrlr.bpe.r.lll:
                                     case ltrrrlr.bpe.r.llr:
                                     case ltrrrlr.bpe.r.lrt:
                                     case ltrrrlr.bpe.r.ltl:
-                                    case ltrrrlr.bpe.r.rll: this.iwh.tlrt = tltllr.lrl.azr.l; break;
-                                    case ltrrrlr.bpe.r.tl: this.iwh.tlrt = tltllr.lrl.azr.ll; break;
+                                    case ltrrrlr.bpe.r.rll: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode0; break;
+                                    case ltrrrlr.bpe.r.tl: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode3; break;
                                 }
                                 this.iwh.trlr = this.GetAfPointDefinition(afInfo);
                                 tltttt.lr afPoints = new();

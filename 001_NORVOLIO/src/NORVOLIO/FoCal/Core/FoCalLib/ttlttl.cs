@@ -104,7 +104,7 @@ class ttlttl
         saveToHost = toHost;
         currentTransferMode = transferMode;
 
-        tltllr.CameraObjectDestination oh_dest = saveToHost ? tltllr.CameraObjectDestination.Host : tltllr.CameraObjectDestination.Memory;
+        tltllr.CameraObjectDestination oh_dest = saveToHost ? tltllr.CameraObjectDestination.Internal : tltllr.CameraObjectDestination.Card;
 
         if (currentTransferMode == bbx.r)
         {
@@ -444,7 +444,7 @@ class ttlttl
 
     private bool QueueNextCameraObject()
     {
-        tltllr.CameraObjectDestination destination = saveToHost ? tltllr.CameraObjectDestination.Host : tltllr.CameraObjectDestination.Memory;
+        tltllr.CameraObjectDestination destination = saveToHost ? tltllr.CameraObjectDestination.Internal : tltllr.CameraObjectDestination.Card;
         logger.Info("Waiting for objects from camera...");
         // Blocks on the result; null means nothing arrived in this wait, and the caller sleeps and
         // retries.

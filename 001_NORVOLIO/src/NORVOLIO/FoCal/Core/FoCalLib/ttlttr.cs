@@ -16,5 +16,5 @@ class ttlttr
     public object lt;
     public Stream rl;
     public tltlrr rr;
-    public tltllr.tt rt;
+    public tltllr.CameraCaptureData rt;
 }

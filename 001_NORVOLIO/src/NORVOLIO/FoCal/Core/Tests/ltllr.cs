@@ -69,7 +69,7 @@ internal class ltllr : ltrrl
 		{
 			while (!tllt())
 			{
-				tltllr.azm frame = rr(firstFrame ? 8000 : 1000);
+				tltllr.EvfFrame frame = rr(firstFrame ? 8000 : 1000);
 				if (frame == null)
 				{
 					tll(TestMsgStrings.trlt);
@@ -77,7 +77,7 @@ internal class ltllr : ltrrl
 				}
 				else
 				{
-					lrt(new ltrrl.zx(rlrlll.lr(frame.l)));
+					lrt(new ltrrl.zx(rlrlll.lr(frame.ImageData)));
 				}
 				firstFrame = false;
 				if (maskChanged)

@@ -317,7 +317,7 @@ namespace NORVOLIO.FoCal.Core.Tests
                 {
                     // Waits up to 8000 for each frame. A null frame ends the live run as avl.tl
                     // after calling tllr.
-                    tltllr.azm frame = this.rr(8000);
+                    tltllr.EvfFrame frame = this.rr(8000);
                     if (frame == null)
                     {
                         this.tllr();
@@ -325,7 +325,7 @@ namespace NORVOLIO.FoCal.Core.Tests
                         return tllrrr.avl.tl;
                     }
                     iterations++;
-                    rlrlll image = rlrlll.lr(frame.l);
+                    rlrlll image = rlrlll.lr(frame.ImageData);
                     // Weights 0.3, 0.3 and 0.4 are passed to build the analysis image from the
                     // captured frame.
                     ttrlt analysisImage = new llrrrl(0.3, 0.3, 0.4).tltt(image.llt);
@@ -453,7 +453,7 @@ namespace NORVOLIO.FoCal.Core.Tests
                         return tllrrr.avl.rt;
                     }
                     this.trr(string.Format(NORVOLIO.FoCal.Common.Resources.Strings.llrttr, rlttllt.r.r(new double?(distance))));
-                    tltllr.azl shot = this.rltl(DefocusTypes.None, AFTypes.None);
+                    tltllr.ImageWithInfo shot = this.rltl(DefocusTypes.None, AFTypes.None);
                     tllrrr.avl result = this.AnalyseCapture(shot);
                     if (result != tllrrr.avl.l)
                     {
@@ -466,7 +466,7 @@ namespace NORVOLIO.FoCal.Core.Tests
             return tllrrr.avl.l;
         }
 
-        private tllrrr.avl AnalyseCapture(tltllr.azl shot)
+        private tllrrr.avl AnalyseCapture(tltllr.ImageWithInfo shot)
         {
             if (shot == null)
             {
@@ -507,7 +507,7 @@ namespace NORVOLIO.FoCal.Core.Tests
                 }
                 return tllrrr.avl.tl;
             }
-            tltllr.lll source = capture.r;
+            tltllr.CaptureRecord source = capture.r;
             double? distance;
             if (source == null)
             {
@@ -515,7 +515,7 @@ namespace NORVOLIO.FoCal.Core.Tests
             }
             else
             {
-                trlllr entry = source.t;
+                trlllr entry = source.MetaData;
                 if (entry == null)
                 {
                     distance = null;

@@ -371,7 +371,7 @@ namespace NORVOLIO.FoCal.Core.UI3
             var toSet = DateTime.Now;
             try
             {
-                var ccl = new tltllr.rlr(toSet);
+                var ccl = new tltllr.CameraDateTime(toSet);
                 l.rtrll(ccl);
                 var tostr = l.llrrt;
                 //
@@ -631,17 +631,17 @@ namespace NORVOLIO.FoCal.Core.UI3
             // to kp.l, the same value used for "no camera" or "no data".
             switch (battery.hpo)
             {
-                case tltllr.azn.l.l:
+                case tltllr.StateChange.Phase.Phase0:
                     return kp.l;
-                case tltllr.azn.l.r:
+                case tltllr.StateChange.Phase.Phase1:
                     return kp.lt;
-                case tltllr.azn.l.t:
+                case tltllr.StateChange.Phase.Phase2:
                     return kp.lr;
-                case tltllr.azn.l.ll:
+                case tltllr.StateChange.Phase.Phase3:
                     return kp.ll;
-                case tltllr.azn.l.lr:
+                case tltllr.StateChange.Phase.Phase4:
                     return kp.t;
-                case tltllr.azn.l.lt:
+                case tltllr.StateChange.Phase.Phase5:
                     return kp.r;
                 default:
                     return kp.l;
@@ -868,10 +868,10 @@ namespace NORVOLIO.FoCal.Core.UI3
             // null, so no battery line is added.
             switch (battery.hpo)
             {
-                case tltllr.azn.l.lr:
+                case tltllr.StateChange.Phase.Phase4:
                     sb.Append(string.Format(Common.Resources.Strings.ttltt, Common.Resources.Strings.ttllr));
                     break;
-                case tltllr.azn.l.lt:
+                case tltllr.StateChange.Phase.Phase5:
                     sb.Append(string.Format(Common.Resources.Strings.ttltt, Common.Resources.Strings.ltttt));
                     break;
                 default:

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
-using LiveViewFrame = NORVOLIO.FoCal.Core.X.tltllr.lrr;
+using LiveViewFrame = NORVOLIO.CameraTypes.EvfData;
 
 namespace NORVOLIO.FoCal.Core.X;
 
@@ -87,9 +87,9 @@ internal class llrltlr : llrrllt, tltlrl
 
     protected override LiveViewFrame ttltl(byte[] data)
     {
-        LiveViewFrame frame = new tltllr.lrr()
+        LiveViewFrame frame = new tltllr.EvfData()
         {
-            hpy = ttrrl()
+            Zoom = ttrrl()
         };
 
         // The first 8 bytes of the live-view buffer are the signature, so parsing starts after
@@ -97,7 +97,7 @@ internal class llrltlr : llrrllt, tltlrl
         int offset = 8; // start after signature
         rrll(data, ref offset, ref frame);
 
-        frame.rl = rrttl();
+        frame.Focus = rrttl();
 
         return frame;
     }
@@ -106,7 +106,7 @@ internal class llrltlr : llrrllt, tltlrl
     /// Forces trr to 0x0001 for the duration of ttr. If it had another value, that value is written
     /// back afterwards, so callers see no lasting change.
     /// </summary>
-    public tltllr.azl rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
+    public tltllr.ImageWithInfo rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
     {
         ushort previous = 1;
         if (((rllllrl)this).trr != 0x0001)
@@ -117,7 +117,7 @@ internal class llrltlr : llrrllt, tltlrl
 
         // ttr always runs with trr at 0x0001. The original value is restored only if it differed
         // from 0x0001.
-        tltllr.azl result = ttr(target, operation);
+        tltllr.ImageWithInfo result = ttr(target, operation);
 
         if (previous != 0x0001)
         {
@@ -173,13 +173,13 @@ internal class llrltlr : llrrllt, tltlrl
     // Body AF Modes
     protected override void ttltt()
     {
-        ifi = new Dictionary<ushort, tltllr.ltt>();
-        ifi.Add(1, tltllr.ltt.l);
-        ifi.Add(2, tltllr.ltt.ll);
-        ifi.Add((ushort)FocusMode.Mode8010, tltllr.ltt.lr);
-        ifi.Add((ushort)FocusMode.Mode8011, tltllr.ltt.rt);
+        ifi = new Dictionary<ushort, tltllr.PropertyIndex>();
+        ifi.Add(1, tltllr.PropertyIndex.Index0);
+        ifi.Add(2, tltllr.PropertyIndex.Index3);
+        ifi.Add((ushort)FocusMode.Mode8010, tltllr.PropertyIndex.Index4);
+        ifi.Add((ushort)FocusMode.Mode8011, tltllr.PropertyIndex.Index8);
         // 0x8016 has no FocusMode member, so it is written as a literal.
-        ifi.Add(0x8016, tltllr.ltt.lt);
+        ifi.Add(0x8016, tltllr.PropertyIndex.Index5);
     }
 
     protected override Dictionary<ushort, tltllr.rll> ttlrl()
@@ -236,7 +236,7 @@ internal class llrltlr : llrrllt, tltlrl
     /// </summary>
     public static float lr => SensorWidthMm * 2 / 3.0f;
 
-    public tltllr.tr r() => SensorSpec;
+    public tltllr.SensorInfo r() => SensorSpec;
 
     public override string tltt
     {
@@ -438,6 +438,6 @@ internal class llrltlr : llrrllt, tltlrl
     /// </summary>
     public static float SensorWidthMm = 23.5f;
     public static rlrrtt SensorSize = new rlrrtt(SensorWidthMm, lr);
-    public static tltllr.tr SensorSpec = new tltllr.tr(0.02107, new rlrrtr(6000, 4000));
+    public static tltllr.SensorInfo SensorSpec = new tltllr.SensorInfo(0.02107, new rlrrtr(6000, 4000));
     bool tltlrl.llrlt => tt;
 }

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
-using LiveViewFrame = NORVOLIO.FoCal.Core.X.tltllr.lrr;
+using LiveViewFrame = NORVOLIO.CameraTypes.EvfData;
 
 namespace NORVOLIO.FoCal.Core.X;
 
@@ -56,9 +56,9 @@ internal class llrltlt : llrrllt, tltlrl
 
     protected override LiveViewFrame ttltl(byte[] data)
     {
-        LiveViewFrame frame = new tltllr.lrr()
+        LiveViewFrame frame = new tltllr.EvfData()
         {
-            hpy = ttrrl()
+            Zoom = ttrrl()
         };
 
         // The first 8 bytes of the live-view buffer are the signature, so parsing starts after
@@ -66,7 +66,7 @@ internal class llrltlt : llrrllt, tltlrl
         int offset = 8; // start after signature
         rrll(data, ref offset, ref frame);
 
-        frame.rl = rrttl();
+        frame.Focus = rrttl();
 
         return frame;
     }
@@ -74,7 +74,7 @@ internal class llrltlt : llrrllt, tltlrl
     /// <summary>
     /// Forces trr to 0x0001 while ttr runs, then writes back any different previous value.
     /// </summary>
-    public tltllr.azl rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
+    public tltllr.ImageWithInfo rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
     {
         ushort previous = 1;
         if (((rllllrl)this).trr != 0x0001)
@@ -83,7 +83,7 @@ internal class llrltlt : llrrllt, tltlrl
             ((rllllrl)this).trr = 0x0001;
         }
 
-        tltllr.azl result = ttr(target, operation);
+        tltllr.ImageWithInfo result = ttr(target, operation);
 
         if (previous != 0x0001)
         {
@@ -137,14 +137,14 @@ internal class llrltlt : llrrllt, tltlrl
     // Body AF Modes
     protected override void ttltt()
     {
-        ifi = new Dictionary<ushort, tltllr.ltt>();
-        ifi.Add(1, tltllr.ltt.l);
-        ifi.Add(2, tltllr.ltt.ll);
-        ifi.Add((ushort)FocusMode.Mode8010, tltllr.ltt.lr);
-        ifi.Add((ushort)FocusMode.Mode8011, tltllr.ltt.rt);
-        ifi.Add(0x8016, tltllr.ltt.lt);
+        ifi = new Dictionary<ushort, tltllr.PropertyIndex>();
+        ifi.Add(1, tltllr.PropertyIndex.Index0);
+        ifi.Add(2, tltllr.PropertyIndex.Index3);
+        ifi.Add((ushort)FocusMode.Mode8010, tltllr.PropertyIndex.Index4);
+        ifi.Add((ushort)FocusMode.Mode8011, tltllr.PropertyIndex.Index8);
+        ifi.Add(0x8016, tltllr.PropertyIndex.Index5);
         // This model also accepts 0x8018, which the D7200 table lacks.
-        ifi.Add(0x8018, tltllr.ltt.rl);
+        ifi.Add(0x8018, tltllr.PropertyIndex.Index6);
     }
 
     protected override Dictionary<ushort, tltllr.rll> ttlrl()
@@ -212,7 +212,7 @@ internal class llrltlt : llrrllt, tltlrl
     /// </summary>
     public static float ll => SensorWidthMm * 2 / 3.0f;
 
-    public tltllr.tr r() => SensorSpec;
+    public tltllr.SensorInfo r() => SensorSpec;
 
     public override string tltt
     {
@@ -447,6 +447,6 @@ internal class llrltlt : llrrllt, tltlrl
     /// </summary>
     public static float SensorWidthMm = 35.9f;
     public static rlrrtt SensorSize = new rlrrtt(SensorWidthMm, ll);
-    public static tltllr.tr SensorSpec = new tltllr.tr(0.032, new rlrrtr(6016, 4016));
+    public static tltllr.SensorInfo SensorSpec = new tltllr.SensorInfo(0.032, new rlrrtr(6016, 4016));
     bool tltlrl.llrlt => tt;
 }

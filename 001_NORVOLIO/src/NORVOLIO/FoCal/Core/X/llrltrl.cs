@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
-using LiveViewFrame = NORVOLIO.FoCal.Core.X.tltllr.lrr;
+using LiveViewFrame = NORVOLIO.CameraTypes.EvfData;
 
 namespace NORVOLIO.FoCal.Core.X;
 
@@ -45,9 +45,9 @@ internal class llrltrl : llrrllt, tltlrl
 
     protected override LiveViewFrame ttltl(byte[] data)
     {
-        LiveViewFrame frame = new tltllr.lrr()
+        LiveViewFrame frame = new tltllr.EvfData()
         {
-            hpy = ttrrl()
+            Zoom = ttrrl()
         };
 
         // The first 8 bytes of the live-view buffer are the signature, so parsing starts after
@@ -55,7 +55,7 @@ internal class llrltrl : llrrllt, tltlrl
         int offset = 8; // start after signature
         rrll(data, ref offset, ref frame);
 
-        frame.rl = rrttl();
+        frame.Focus = rrttl();
 
         return frame;
     }
@@ -76,7 +76,7 @@ internal class llrltrl : llrrllt, tltlrl
     /// <summary>
     /// Forces trr to 0x0001 during ttr and restores a different previous value afterwards.
     /// </summary>
-    public tltllr.azl rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
+    public tltllr.ImageWithInfo rlrrt(tltllr.tll target, tltllr.FocusOperations operation)
     {
         ushort previous = 1;
         if (((rllllrl)this).trr != 0x0001)
@@ -85,7 +85,7 @@ internal class llrltrl : llrrllt, tltlrl
             ((rllllrl)this).trr = 0x0001;
         }
 
-        tltllr.azl result = ttr(target, operation);
+        tltllr.ImageWithInfo result = ttr(target, operation);
 
         if (previous != 0x0001)
         {
@@ -137,14 +137,14 @@ internal class llrltrl : llrrllt, tltlrl
     // Body AF Modes
     protected override void ttltt()
     {
-        ifi = new Dictionary<ushort, tltllr.ltt>();
-        ifi.Add(1, tltllr.ltt.l);
-        ifi.Add(2, tltllr.ltt.ll);
+        ifi = new Dictionary<ushort, tltllr.PropertyIndex>();
+        ifi.Add(1, tltllr.PropertyIndex.Index0);
+        ifi.Add(2, tltllr.PropertyIndex.Index3);
         // This class has no FocusMode enum, so all focus codes are hex literals.
-        ifi.Add(0x8010, tltllr.ltt.lr);
-        ifi.Add(0x8011, tltllr.ltt.rt);
-        ifi.Add(0x8016, tltllr.ltt.lt);
-        ifi.Add(0x8018, tltllr.ltt.rl);
+        ifi.Add(0x8010, tltllr.PropertyIndex.Index4);
+        ifi.Add(0x8011, tltllr.PropertyIndex.Index8);
+        ifi.Add(0x8016, tltllr.PropertyIndex.Index5);
+        ifi.Add(0x8018, tltllr.PropertyIndex.Index6);
     }
 
     protected override Dictionary<ushort, tltllr.rll> ttlrl()
@@ -208,7 +208,7 @@ internal class llrltrl : llrrllt, tltlrl
         return false;
     }
 
-    public tltllr.tr r() => SensorSpec;
+    public tltllr.SensorInfo r() => SensorSpec;
 
     public override string tltt
     {
@@ -474,6 +474,6 @@ internal class llrltrl : llrrllt, tltlrl
     /// <summary>
     /// The 5568x3712 pixel grid matches the full-size string used by rltrr and rlttl.
     /// </summary>
-    public static tltllr.tr SensorSpec = new tltllr.tr(0.02107, new rlrrtr(5568, 3712));
+    public static tltllr.SensorInfo SensorSpec = new tltllr.SensorInfo(0.02107, new rlrrtr(5568, 3712));
     bool tltlrl.llrlt => base.tt;
 }

@@ -388,7 +388,7 @@ namespace NORVOLIO.FoCal.Core.X
 			return rtr<byte>(0xD08D) == 0;
 		}
 
-		public virtual tltllr.lrl rrttl()
+		public virtual tltllr.FocusInfo rrttl()
 		{
 			var inLiveView = rtltl();
 			// the FocusMeteringMode is what we want to read if we're not in LV
@@ -409,37 +409,37 @@ namespace NORVOLIO.FoCal.Core.X
 				return null;
 			}
 
-			var result = new tltllr.lrl();
+			var result = new tltllr.FocusInfo();
 			if (meteringMode == 0x8011 ||
 			    meteringMode == 0x8012 || 
 			    meteringMode == 0x8013 || 
 			    meteringMode == 0x8014)
 			{
-				result.hpw = true;
+				result.FirstFlag = true;
 			}
 			else if (meteringMode == 0x8015)
 			{
-				result.hpx = true;
+				result.SecondFlag = true;
 			}
 			else
 			{
 				var cameraDefinition = this.iey;
-				result.hpw = false;
-				result.hpx = false;
+				result.FirstFlag = false;
+				result.SecondFlag = false;
 				// With more than one AF method in the camera definition, 0x8017 maps to the trl.t
 				// method and any other live view value to trl.lr. Each is used only if the
 				// definition lists it; otherwise the default trl.rl is kept.
 				if (cameraDefinition.ltlt.Length > 1)
 				{
-					result.rt = tltllr.trl.rl;
+					result.Selection = tltllr.SelectionMode.Mode6;
 					if (cameraDefinition.ltll || inLiveView)
 					{
 						if (meteringMode == 0x8017)
 						{
-							result.rr = tltllr.lrl.azr.ll;
-							if (cameraDefinition.ltlt.Contains(tltllr.trl.t))
+							result.AreaSetting = tltllr.FocusInfo.AreaMode.Mode3;
+							if (cameraDefinition.ltlt.Contains(tltllr.SelectionMode.Mode2))
 							{
-								result.rt = tltllr.trl.t;
+								result.Selection = tltllr.SelectionMode.Mode2;
 							}
 							else
 							{
@@ -449,9 +449,9 @@ namespace NORVOLIO.FoCal.Core.X
 						else
 						{
 							// LV can be CDAF or HYAF
-							if (cameraDefinition.ltlt.Contains(tltllr.trl.lr))
+							if (cameraDefinition.ltlt.Contains(tltllr.SelectionMode.Mode4))
 							{
-								result.rt = tltllr.trl.lr;
+								result.Selection = tltllr.SelectionMode.Mode4;
 							}
 							else
 							{
@@ -465,7 +465,7 @@ namespace NORVOLIO.FoCal.Core.X
 					// otherwise we just set to see something - could be read-only
 					if (inLiveView)
 					{
-						result.rt = cameraDefinition.ltlt.First();
+						result.Selection = cameraDefinition.ltlt.First();
 					}
 				}
 
@@ -477,49 +477,49 @@ namespace NORVOLIO.FoCal.Core.X
 				// CD-AF and PD-AF
 				if (inLiveView && this.igm?.lr.HasValue == true && this.igm.lt.HasValue)
 				{
-					result.hps = new rlrrrr(new rlrrlt(0, 0), igm.lt.Value);
-					result.hpr = new List<tltllr.llt>()
+					result.Area = new rlrrrr(new rlrrlt(0, 0), igm.lt.Value);
+					result.Points = new List<tltllr.FocusPoint>()
 					{
-						new tltllr.llt(this.igm.lr.Value, true, false, true, true, true, 1)
+						new tltllr.FocusPoint(this.igm.lr.Value, true, false, true, true, true, 1)
 					};
-					result.hpu = 1;
-					result.hpt = 1;
-					result.hpv = 1;
+					result.PointsJustInFocus = 1;
+					result.PointsSelected = 1;
+					result.Status = 1;
 				}
 				else
 				{
 					// Point indexes in the list are 1-based, so point i is marked selected when i
 					// + 1 equals the camera's focus point byte.
 					var focusPoint = rtr<byte>(0xD108);
-					result.hpu = 1;
-					result.hpt = 1;
-					result.hpv = 1;
+					result.PointsJustInFocus = 1;
+					result.PointsSelected = 1;
+					result.Status = 1;
 					var points = iey.lrrr.hpp;
-					var frame = new tltllr.tr(iey.lrll, iey.lrlr);
+					var frame = new tltllr.SensorInfo(iey.lrll, iey.lrlr);
 					if (points != null && frame != null)
 					{
-						result.hps = new rlrrrr(0, 0, frame.r.gbp, frame.r.r);
-						result.hpr = new List<tltllr.llt>();
+						result.Area = new rlrrrr(0, 0, frame.Resolution.gbp, frame.Resolution.r);
+						result.Points = new List<tltllr.FocusPoint>();
 						for (int i = 0; i < points.Length; i++)
 						{
 							int index = i + 1;
-							result.hpr.Add(new tltllr.llt(points[i], index == focusPoint, false, index == focusPoint, true, false, index));
+							result.Points.Add(new tltllr.FocusPoint(points[i], index == focusPoint, false, index == focusPoint, true, false, index));
 						}
-						result.hpv = points.Length;
+						result.Status = points.Length;
 					}
 				}
 			}
 			// When the lists are still empty in live view, the live view area, if known, is used
 			// as a single selected frame covering its full size.
-			if (result.hpr.Count == 0 && inLiveView)
+			if (result.Points.Count == 0 && inLiveView)
 			{
 				rlrrrr? area = this.igm?.lr;
 				if (area.HasValue && this.igm.lt.HasValue)
 				{
-					result.hps = new rlrrrr(new rlrrlt(0, 0), igm.lt.Value);
-					tltllr.llt areaFrame = new tltllr.llt(area.Value, true, false, true, true, true, 1);
-					result.hpr = new List<tltllr.llt>();
-					result.hpr.Add(areaFrame);
+					result.Area = new rlrrrr(new rlrrlt(0, 0), igm.lt.Value);
+					tltllr.FocusPoint areaFrame = new tltllr.FocusPoint(area.Value, true, false, true, true, true, 1);
+					result.Points = new List<tltllr.FocusPoint>();
+					result.Points.Add(areaFrame);
 				}
 			}
 			return result;
@@ -600,7 +600,7 @@ namespace NORVOLIO.FoCal.Core.X
 			}
 		}
 
-		public tltllr.ttl rtrll(tltllr.rlr l)
+		public tltllr.ttl rtrll(tltllr.CameraDateTime l)
 		{
 			if (l == null)
 			{
@@ -609,7 +609,7 @@ namespace NORVOLIO.FoCal.Core.X
 			// The clock is written as yyyyMMddTHHmmss, 15 characters; for example 2 March 2024
 			// 09:05:07 gives 20240302T090507.
 			StringBuilder sb = new StringBuilder();
-			DateTime dt = l.l();
+			DateTime dt = l.ToLocalTime();
 			sb.Append(dt.Year.ToString("0000"));
 			sb.Append(dt.Month.ToString("00"));
 			sb.Append(dt.Day.ToString("00"));
@@ -621,7 +621,7 @@ namespace NORVOLIO.FoCal.Core.X
 			return tltllr.ttl.l;
 		}
 
-		public tltllr.rlr llrrt
+		public tltllr.CameraDateTime llrrt
 		{
 			get
 			{
@@ -703,7 +703,7 @@ namespace NORVOLIO.FoCal.Core.X
 					return null;
 				}
 
-				return new tltllr.rlr(year, month,
+				return new tltllr.CameraDateTime(year, month,
 					day, hour, mins, sec);
 			}
 		}
@@ -1015,7 +1015,7 @@ namespace NORVOLIO.FoCal.Core.X
 			}
 		}
 
-		public tltllr.lll rttrl(tltllr.azk l, Action r = null)
+		public tltllr.CaptureRecord rttrl(tltllr.CameraProperties l, Action r = null)
 		{
 			if (!rrr(2000))
 			{
@@ -1046,7 +1046,7 @@ namespace NORVOLIO.FoCal.Core.X
 				// The prompt flag is cleared for this capture only and put back afterwards. If the
 				// capture throws, it is not put back.
 				this.ttrt = false;
-				tltllr.azl shot = null;
+				tltllr.ImageWithInfo shot = null;
 				var camera = this as tltlrl;
 				try
 				{
@@ -1060,10 +1060,10 @@ namespace NORVOLIO.FoCal.Core.X
 				}
 				this.ttrt = promptState;
 
-				var image = shot?.r;
+				var image = shot?.Info;
 				// The shot's l field is cleared and a collection forced, so a large buffer can be
 				// freed before the image is returned.
-				if (shot != null) shot.l = null;
+				if (shot != null) shot.ImageData = null;
 				GC.Collect();
 				return image;
 			}
@@ -1105,35 +1105,35 @@ namespace NORVOLIO.FoCal.Core.X
 			}
 		}
 		
-		private tltllr.tt lrtl(System.Collections.Generic.IEnumerable<rlrrrr> focusAreas, tltllr.FocusOperations operation,
+		private tltllr.CameraCaptureData lrtl(System.Collections.Generic.IEnumerable<rlrrrr> focusAreas, tltllr.FocusOperations operation,
 			TimeSpan? duration)
 		{
-			var result = new tltllr.tt();
-			result.rr = operation;
+			var result = new tltllr.CameraCaptureData();
+			result.FocusOperation = operation;
 			var camera = this as tltlrl;
 			if (focusAreas != null)
 			{
-				result.r = focusAreas.ToArray();
+				result.Regions = focusAreas.ToArray();
 			}
 			else
 			{
-				result.l = camera.rrttl();
+				result.FocusData = camera.rrttl();
 			}
 
-			result.t = this.rtlt;
-			result.ll = (double) trlrlr.t(this.rtrt);
-			result.lt = null;
-			result.rt = duration;
-			result.rl = null;
+			result.Number = this.rtlt;
+			result.Reading = (double) trlrlr.t(this.rtrt);
+			result.ShutterCount = null;
+			result.LensOperationTime = duration;
+			result.DriveStatus = null;
 
 			// A value of 1 in 0xD1AD takes priority. The shutter type at 0xD20D is only consulted
 			// when that is not set.
 			if (this.trtrt(0xD1AD) && this.rtr<byte>(0xD1AD) == 1)
 			{
-				result.rl = trttrt.l.t;
+				result.DriveStatus = trttrt.l.t;
 			}
 
-			if (!result.rl.HasValue)
+			if (!result.DriveStatus.HasValue)
 			{
 				if (this.trtrt(0xD20D))
 				{
@@ -1142,12 +1142,12 @@ namespace NORVOLIO.FoCal.Core.X
 					{
 						case 0:
 						{
-							result.rl = trttrt.l.l;
+							result.DriveStatus = trttrt.l.l;
 							break;
 						}
 						case 1:
 						{
-							result.rl = trttrt.l.r;
+							result.DriveStatus = trttrt.l.r;
 							break;
 						}
 						default:
@@ -1265,43 +1265,43 @@ namespace NORVOLIO.FoCal.Core.X
 				while (current != previous);
 			}
 		}
-		public event tltllr.rtr rttt
+		public event tltllr.ProgressHandler rttt
 		{
-			add { tltllr.rtr previous;
+			add { tltllr.ProgressHandler previous;
 				var current = this.ifu;
 				do {
 					previous = current;
-					var combined = (tltllr.rtr) System.Delegate.Combine(previous, value);
+					var combined = (tltllr.ProgressHandler) System.Delegate.Combine(previous, value);
 					current = System.Threading.Interlocked.CompareExchange(ref this.ifu, combined, previous);
 				}
 				while (current != previous);
 			}
-			remove { tltllr.rtr previous;
+			remove { tltllr.ProgressHandler previous;
 				var current = this.ifu;
 				do {
 					previous = current;
-					var combined = (tltllr.rtr) System.Delegate.Remove(previous, value);
+					var combined = (tltllr.ProgressHandler) System.Delegate.Remove(previous, value);
 					current = System.Threading.Interlocked.CompareExchange(ref this.ifu, combined, previous);
 				}
 				while (current != previous);
 			}
 		}
-		public event tltllr.rtt tlll
+		public event tltllr.ProgressCompleteHandler tlll
 		{
-			add { tltllr.rtt previous;
+			add { tltllr.ProgressCompleteHandler previous;
 				var current = this.ifv;
 				do {
 					previous = current;
-					var combined = (tltllr.rtt) System.Delegate.Combine(previous, value);
+					var combined = (tltllr.ProgressCompleteHandler) System.Delegate.Combine(previous, value);
 					current = System.Threading.Interlocked.CompareExchange(ref this.ifv, combined, previous);
 				}
 				while (current != previous);
 			}
-			remove { tltllr.rtt previous;
+			remove { tltllr.ProgressCompleteHandler previous;
 				var current = this.ifv;
 				do {
 					previous = current;
-					var combined = (tltllr.rtt) System.Delegate.Remove(previous, value);
+					var combined = (tltllr.ProgressCompleteHandler) System.Delegate.Remove(previous, value);
 					current = System.Threading.Interlocked.CompareExchange(ref this.ifv, combined, previous);
 				}
 				while (current != previous);
@@ -1419,7 +1419,7 @@ namespace NORVOLIO.FoCal.Core.X
 
 		#region Provisioning
 
-		public IEnumerable<tltllr.trr> rltrl()
+		public IEnumerable<tltllr.StringPair> rltrl()
 		{
 			return null;
 		}

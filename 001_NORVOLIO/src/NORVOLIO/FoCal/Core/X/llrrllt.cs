@@ -12,7 +12,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	/// live-view AF actions and the measured PDAF time. Every body setting changed here is recorded
 	/// first and put back in the finally block, whether or not the shot succeeds.
 	/// </summary>
-	private tltllr.tt tt(tltllr.tll l, tltllr.FocusOperations r, tltllr.CameraObjectDestination t)
+	private tltllr.CameraCaptureData tt(tltllr.tll l, tltllr.FocusOperations r, tltllr.CameraObjectDestination t)
 	{
 		if (r == tltllr.FocusOperations.PDAF)
 		{
@@ -635,19 +635,19 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 					iet.Warning($"Unsupported defocus method {l}, using Large, Infinity");
 				}
 				iet.Info($"Defocusing large towards infinity");
-				trt(tltllr.rl.r, 0x7FFF);
+				trt(tltllr.Polarity.Inverted, 0x7FFF);
 				break;
 			case tltllr.tll.t:
 				iet.Info($"Defocusing large towards camera");
-				trt(tltllr.rl.l, 0x7FFF);
+				trt(tltllr.Polarity.Normal, 0x7FFF);
 				break;
 			case tltllr.tll.ll:
 				iet.Info($"Defocusing (small, towards infinity)...");
-				rrllt(tltllr.rl.r, tltllr.rr.l, 50);
+				rrllt(tltllr.Polarity.Inverted, tltllr.rr.l, 50);
 				break;
 			case tltllr.tll.lr:
 				iet.Info($"Defocusing (small, towards camera)...");
-				rrllt(tltllr.rl.l, tltllr.rr.l, 50);
+				rrllt(tltllr.Polarity.Normal, tltllr.rr.l, 50);
 				break;
 		}
 
@@ -776,37 +776,37 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
 	#region bodyspecific properties
 	/// <summary>Takes a JSON settings data string, sets the item specified in the Capability key/value pair, and returns the modified/reserialised string</summary>
-	public tltllr.azk rrrtr(tltllr.azk l, int r)
+	public tltllr.CameraProperties rrrtr(tltllr.CameraProperties l, int r)
 	{
 		var settings = new bgq();
-		settings.tll(l.t);
+		settings.tll(l.Data);
 		settings.t = r;
-		l.t = settings.rtt();
+		l.Data = settings.rtt();
 		return l;
 	}
 
-	public tltllr.azk rrrtr(tltllr.azk l, int r, int t)
+	public tltllr.CameraProperties rrrtr(tltllr.CameraProperties l, int r, int t)
 	{
 		bgq lr = new bgq();
-		lr.tll(l.t);
+		lr.tll(l.Data);
 		lr.ll = r;
 		lr.lr = t;
-		l.t = lr.rtt();
+		l.Data = lr.rtt();
 		return l;
 	}
 
 	/// <summary>Takes a JSON settings data string and returns whatever the Capbility key/value pair specifies</summary>
-	public void rrrtt(tltllr.azk l, out int? r)
+	public void rrrtt(tltllr.CameraProperties l, out int? r)
 	{
 		var settings = new bgq();
-		settings.tll(l.t);
+		settings.tll(l.Data);
 		r = settings.t;
 	}
 
-	public void rrrtt(tltllr.azk l, out int? r, out int? t)
+	public void rrrtt(tltllr.CameraProperties l, out int? r, out int? t)
 	{
 		var settings = new bgq();
-		settings.tll(l.t);
+		settings.tll(l.Data);
 		r = settings.ll;
 		t = settings.lr;
 	}
@@ -817,13 +817,13 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	/// For the current body type, save as much of the body's current settings as is possible
 	/// to a JSON string.
 	/// </summary>
-	public tltllr.azk rrtll()
+	public tltllr.CameraProperties rrtll()
 	{
-		tltllr.azk settings = new tltllr.azk
+		tltllr.CameraProperties settings = new tltllr.CameraProperties
 		{
 			// Serialise the model and body ID
-			lr = tltr,
-			lt = tltt
+			Name = tltr,
+			Source = tltt
 		};
 
 		// Serialise the camera-specific settings to a string
@@ -831,7 +831,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 		specific.l = rr();
 		specific.r = ifp;
 
-		settings.t = specific.rtt();
+		settings.Data = specific.rtt();
 
 		return settings;
 	}
@@ -859,9 +859,9 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	}
 
 	/// <summary>Determines whether the specified CameraBodySettings object settings data differs from what the camera currently reports.</summary>
-	public IEnumerable<string> rrtrl(tltllr.azk l)
+	public IEnumerable<string> rrtrl(tltllr.CameraProperties l)
 	{
-		if (l.lt != tltt)
+		if (l.Source != tltt)
 		{
 			iet.Error("Can't get changed camera props: body ID is different");
 			return null;
@@ -870,7 +870,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 		bgq specific = new bgq();
 		try
 		{
-			specific.tll(l.t);
+			specific.tll(l.Data);
 		}
 		catch
 		{
@@ -895,16 +895,16 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 		return toReturn;
 	}
 
-	public Dictionary<string, string> rrtlt(tltllr.azk l)
+	public Dictionary<string, string> rrtlt(tltllr.CameraProperties l)
 	{
 		Dictionary<string, string> result = new Dictionary<string, string>();
-		result.Add("Description", l.lr);
-		result.Add("BodyID", l.lt);
+		result.Add("Description", l.Name);
+		result.Add("BodyID", l.Source);
 
 		bgq specific = new bgq();
 		try
 		{
-			specific.tll(l.t);
+			specific.tll(l.Data);
 		}
 		catch
 		{
@@ -922,17 +922,17 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 		return result;
 	}
 
-	public tltllr.RestoreSettingsResult rrtlr(tltllr.azk l, bool r, out string t)
+	public tltllr.RestoreSettingsResult rrtlr(tltllr.CameraProperties l, bool r, out string t)
 	{
 		t = null;
-		if (tltr != l.lr || tltt != l.lt)
+		if (tltr != l.Name || tltt != l.Source)
 		{
 			return tltllr.RestoreSettingsResult.WrongBody;
 		}
 		bgq specific = new bgq();
 		try
 		{
-			specific.tll(l.t);
+			specific.tll(l.Data);
 		}
 		catch
 		{
@@ -960,7 +960,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	/// the image has changed. The first call after live view starts (stored length 0) accepts any
 	/// frame.
 	/// </summary>
-	public tltllr.azm rrllr(int l)
+	public tltllr.EvfFrame rrllr(int l)
 	{
 		int endTime = Environment.TickCount + l;
 
@@ -980,13 +980,13 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 			}
 			if (ifc == 0)
 			{
-				ifc = result.l.Length;
+				ifc = result.ImageData.Length;
 				return result;
 			}
 			// Wait for frame to change:
-			if (result.l.Length != ifc)
+			if (result.ImageData.Length != ifc)
 			{
-				ifc = result.l.Length;
+				ifc = result.ImageData.Length;
 				return result;
 			}
 			iet.Info($"Frame hasn't changed, waiting for another...");
@@ -1012,7 +1012,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	/// configuration forces the plain one. It strips the header at the returned offset and throws
 	/// after 5 bad replies.
 	/// </summary>
-	tltllr.azm rrt(int l)
+	tltllr.EvfFrame rrt(int l)
 	{
 		int requestTimeout = Environment.TickCount + l;
 		int timeoutRemaining = requestTimeout - Environment.TickCount;
@@ -1048,14 +1048,14 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
 			if (result == rllllrl.llllt && data != null && data.Length > 0)
 			{
-				tltllr.azm r = new tltllr.azm();
-				int a = rrlr(data, useGetEx, out r.r);
+				tltllr.EvfFrame r = new tltllr.EvfFrame();
+				int a = rrlr(data, useGetEx, out r.Data);
 				// The offset must lie inside the data. Otherwise no image bytes would be left
 				// after the header.
 				if (a > 0 && a < data.Length)
 				{
-					r.l = new byte[data.Length - a];
-					Array.Copy(data, a, r.l, 0, r.l.Length);
+					r.ImageData = new byte[data.Length - a];
+					Array.Copy(data, a, r.ImageData, 0, r.ImageData.Length);
 					return r;
 				}
 				else

@@ -4,7 +4,7 @@ namespace NORVOLIO.FoCal.Core.X
 {
     partial class lltlrtr
     {
-        public List<tltllr.ltt> llr
+        public List<tltllr.PropertyIndex> llr
         {
             get
             {
@@ -12,15 +12,15 @@ namespace NORVOLIO.FoCal.Core.X
             }
         }
 
-        public tltllr.ltt ttll
+        public tltllr.PropertyIndex ttll
         {
             get
             {
-                return this.GetMappedValue<tltllr.ltt>(iki, lltlltt.lt);
+                return this.GetMappedValue<tltllr.PropertyIndex>(iki, lltlltt.lt);
             }
             set
             {
-                this.SetMappedValue<tltllr.ltt>(iki, value, lltlltt.lt);
+                this.SetMappedValue<tltllr.PropertyIndex>(iki, value, lltlltt.lt);
             }
         }
 

@@ -86,36 +86,36 @@ namespace NORVOLIO.FoCal.Core.X
         /// Get the current settings snapshot so we can restore it later.
         /// </summary>
         /// <returns></returns>
-        public tltllr.azk rrrtr(tltllr.azk snapshot, Int32 value)
+        public tltllr.CameraProperties rrrtr(tltllr.CameraProperties snapshot, Int32 value)
         {
             lltlrtr.bjw settings = new lltlrtr.bjw();
-            settings.tll(snapshot.t);
+            settings.tll(snapshot.Data);
             settings.imj = value;
-            snapshot.t = settings.rtt();
+            snapshot.Data = settings.rtt();
             return snapshot;
         }
 
-        public tltllr.azk rrrtr(tltllr.azk snapshot, Int32 first, Int32 second)
+        public tltllr.CameraProperties rrrtr(tltllr.CameraProperties snapshot, Int32 first, Int32 second)
         {
             lltlrtr.bjw settings = new lltlrtr.bjw();
-            settings.tll(snapshot.t);
+            settings.tll(snapshot.Data);
             settings.ll = first;
             settings.lr = second;
-            snapshot.t = settings.rtt();
+            snapshot.Data = settings.rtt();
             return snapshot;
         }
 
-        public void rrrtt(tltllr.azk snapshot, out Int32? value)
+        public void rrrtt(tltllr.CameraProperties snapshot, out Int32? value)
         {
             lltlrtr.bjw settings = new lltlrtr.bjw();
-            settings.tll(snapshot.t);
+            settings.tll(snapshot.Data);
             value = settings.imj;
         }
 
-        public void rrrtt(tltllr.azk snapshot, out Int32? first, out Int32? second)
+        public void rrrtt(tltllr.CameraProperties snapshot, out Int32? first, out Int32? second)
         {
             lltlrtr.bjw settings = new lltlrtr.bjw();
-            settings.tll(snapshot.t);
+            settings.tll(snapshot.Data);
             first = settings.ll;
             second = settings.lr;
         }
@@ -124,28 +124,28 @@ namespace NORVOLIO.FoCal.Core.X
         /// Record the current state of the camera.
         /// </summary>
         /// <returns></returns>
-        public tltllr.azk rrtll()
+        public tltllr.CameraProperties rrtll()
         {
-            tltllr.azk snapshot = new tltllr.azk();
-            snapshot.lr = this.tltr;
-            snapshot.lt = this.tltt;
+            tltllr.CameraProperties snapshot = new tltllr.CameraProperties();
+            snapshot.Name = this.tltr;
+            snapshot.Source = this.tltt;
             lltlrtr.bjw settings = this.llrtr();
-            snapshot.t = settings.rtt();
+            snapshot.Data = settings.rtt();
             return snapshot;
         }
 
         /// <summary>
         /// Refuses snapshots from a different body description or ID before parsing.
         /// </summary>
-        public tltllr.RestoreSettingsResult rrtlr(tltllr.azk snapshot, Boolean restoreAll, out String? message)
+        public tltllr.RestoreSettingsResult rrtlr(tltllr.CameraProperties snapshot, Boolean restoreAll, out String? message)
         {
             message = null;
-            if (this.tltr != snapshot.lr || this.tltt != snapshot.lt) return tltllr.RestoreSettingsResult.WrongBody;
+            if (this.tltr != snapshot.Name || this.tltt != snapshot.Source) return tltllr.RestoreSettingsResult.WrongBody;
 
             lltlrtr.bjw settings = new lltlrtr.bjw();
             try
             {
-                settings.tll(snapshot.t);
+                settings.tll(snapshot.Data);
             }
             catch
             {
@@ -168,10 +168,10 @@ namespace NORVOLIO.FoCal.Core.X
         /// </summary>
         /// <param name="snapshot"></param>
         /// <returns></returns>
-        public IEnumerable<String> rrtrl(tltllr.azk snapshot)
+        public IEnumerable<String> rrtrl(tltllr.CameraProperties snapshot)
         {
             List<String> changes;
-            if (snapshot.lt != this.tltt)
+            if (snapshot.Source != this.tltt)
             {
                 ijz.Error("Can't get changed camera props: body ID is different");
                 return null;
@@ -180,7 +180,7 @@ namespace NORVOLIO.FoCal.Core.X
             lltlrtr.bjw stored = new lltlrtr.bjw();
             try
             {
-                stored.tll(snapshot.t);
+                stored.tll(snapshot.Data);
             }
             catch
             {
@@ -317,16 +317,16 @@ namespace NORVOLIO.FoCal.Core.X
         /// Returns null for unparsable data. A duplicate key from settings.l(), including
         /// Description or BodyID, would throw.
         /// </summary>
-        public Dictionary<String, String> rrtlt(tltllr.azk snapshot)
+        public Dictionary<String, String> rrtlt(tltllr.CameraProperties snapshot)
         {
             Dictionary<String, String> result = new Dictionary<string, string>();
-            result.Add("Description", snapshot.lr);
-            result.Add("BodyID", snapshot.lt);
+            result.Add("Description", snapshot.Name);
+            result.Add("BodyID", snapshot.Source);
 
             lltlrtr.bjw settings = new lltlrtr.bjw();
             try
             {
-                settings.tll(snapshot.t);
+                settings.tll(snapshot.Data);
             }
             catch
             {

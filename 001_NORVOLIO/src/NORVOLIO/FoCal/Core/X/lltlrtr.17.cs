@@ -45,10 +45,10 @@ namespace NORVOLIO.FoCal.Core.X
             public uint l = 0;
             public ulong r = 0;
             public tltllr.CameraObjectDestination t;
-            public tltllr.tlr ll;
-            private tltllr.tt lr;
+            public tltllr.FormatKind ll;
+            private tltllr.CameraCaptureData lr;
 
-            public tltllr.tt lltrr
+            public tltllr.CameraCaptureData lltrr
             {
                 get { return this.lr; }
                 set { this.lr = value; }

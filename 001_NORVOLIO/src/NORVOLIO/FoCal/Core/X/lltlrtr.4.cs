@@ -9,7 +9,7 @@ namespace NORVOLIO.FoCal.Core.X
         /// </summary>
         /// <param name="timeout"></param>
         /// <returns></returns>
-        private tltllr.lrl GetFocusCalibrationInfo(Int32 timeout = 0)
+        private tltllr.FocusInfo GetFocusCalibrationInfo(Int32 timeout = 0)
         {
             // Throws on a missing or wrongly typed response instead of returning null.
             llrttrt? info = this.tlll(lltlltt.lttll, timeout) as llrttrt;

@@ -25,7 +25,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
     /// Runs the blocking shot sequence on a thread-pool thread. Exceptions from it surface when the
     /// returned task is awaited.
     /// </summary>
-    public async Task<tltllr.tt> rttrt(tltllr.tll defocus, tltllr.FocusOperations focus, tltllr.CameraObjectDestination destination)
+    public async Task<tltllr.CameraCaptureData> rttrt(tltllr.tll defocus, tltllr.FocusOperations focus, tltllr.CameraObjectDestination destination)
     {
         return await Task.Run(() =>
         {
@@ -103,7 +103,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
     /// All capability checks run before any camera state is changed, so a rejected request leaves
     /// live view, drive mode and shutter AF untouched.
     /// </summary>
-    private tltllr.tt ltl(tltllr.tll defocus, tltllr.FocusOperations focus, tltllr.CameraObjectDestination destination)
+    private tltllr.CameraCaptureData ltl(tltllr.tll defocus, tltllr.FocusOperations focus, tltllr.CameraObjectDestination destination)
     {
         TimeSpan? shotTiming = null;
 
@@ -147,9 +147,9 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             // never changed.
             bool liveViewWasActive = rtltl();
 
-            tltllr.ltt originalDriveMode = ttll;
+            tltllr.PropertyIndex originalDriveMode = ttll;
 
-            tltllr.ltt? driveModeToRestore = null;
+            tltllr.PropertyIndex? driveModeToRestore = null;
 
             bool? shutterAfToRestore = null;
 
@@ -186,15 +186,15 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
                 // The drive mode is only restored when it was something other than single frame,
                 // so a camera already in single frame is never written to afterwards.
-                if (originalDriveMode is not tltllr.ltt.l)
+                if (originalDriveMode is not tltllr.PropertyIndex.Index0)
                 {
                     driveModeToRestore = originalDriveMode;
                 }
 
-                if (ttll is not tltllr.ltt.l)
+                if (ttll is not tltllr.PropertyIndex.Index0)
                 {
                     ijz.Info($"Setting drive mode to single frame");
-                    ttll = tltllr.ltt.l;
+                    ttll = tltllr.PropertyIndex.Index0;
                 }
 
                 bool focusOnShutter = false;
@@ -584,7 +584,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             rrlll(true);
         }
 
-        tltllr.rl driveDirection;
+        tltllr.Polarity driveDirection;
         tltllr.rr driveStep;
         int driveCount;
 
@@ -597,25 +597,25 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                 {
                     ijz.Warning($"Unsupported defocus method {defocus}, using Large, Infinity");
                 }
-                driveDirection = tltllr.rl.r;
+                driveDirection = tltllr.Polarity.Inverted;
                 driveStep = tltllr.rr.t;
                 driveCount = 7;
 
                 break;
             case tltllr.tll.t:
-                driveDirection = tltllr.rl.l;
+                driveDirection = tltllr.Polarity.Normal;
                 driveStep = tltllr.rr.t;
                 driveCount = 7;
 
                 break;
             case tltllr.tll.ll:
-                driveDirection = tltllr.rl.r;
+                driveDirection = tltllr.Polarity.Inverted;
                 driveStep = tltllr.rr.l;
                 driveCount = 10;
 
                 break;
             case tltllr.tll.lr:
-                driveDirection = tltllr.rl.l;
+                driveDirection = tltllr.Polarity.Normal;
                 driveStep = tltllr.rr.l;
                 driveCount = 10;
                 break;

@@ -46,7 +46,7 @@ namespace NORVOLIO.FoCal.Core.X.Models.Canon
             return await Task.Run( () => ltr( timeout, destination ) );
         }
 
-        public async Task<tltllr.tt> CaptureAsync( tltllr.tll captureMode, tltllr.FocusOperations focusOperation, tltllr.CameraObjectDestination destination )
+        public async Task<tltllr.CameraCaptureData> CaptureAsync( tltllr.tll captureMode, tltllr.FocusOperations focusOperation, tltllr.CameraObjectDestination destination )
         {
             return await Task.Run( () => ltl( captureMode, focusOperation, destination ) );
         }

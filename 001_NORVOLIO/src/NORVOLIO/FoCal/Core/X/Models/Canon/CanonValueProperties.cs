@@ -37,13 +37,13 @@ namespace NORVOLIO.FoCal.Core.X.Models.Canon
         public CanonDriveModeProperty() : base( lltlltt.lt ) { }
         public override string tttrt()
         {
-            tlttll<tltllr.ltt> converter = new tltrtt();
+            tlttll<tltllr.PropertyIndex> converter = new tltrtt();
             return tltrtt.l( converter.l( tl ) );
         }
         public override string[] ttttl()
         {
             var converter = new tltrtt();
-            List<tltllr.ltt> values = converter.lr( lrr );
+            List<tltllr.PropertyIndex> values = converter.lr( lrr );
             string[] names = new string[ values.Count ];
             for( int i = 0; i < values.Count; i++ )
             {
