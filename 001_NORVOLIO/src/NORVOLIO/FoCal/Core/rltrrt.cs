@@ -136,8 +136,8 @@ namespace NORVOLIO.FoCal.Core
 			public class ant       // Rendering AttriBuTes
 			{
 				public bool? l = null;         // Enabled - means Values can be shown on output
-				public Drawing.Color? r = null;     // Column Text Colour
-				public Drawing.Color? t = null;          // Column Paint Colour
+				public NORVOLIO.Drawing.Color? r = null;     // Column Text Colour
+				public NORVOLIO.Drawing.Color? t = null;          // Column Paint Colour
 			}
 		}
 

@@ -8,7 +8,7 @@ namespace NORVOLIO.FoCal.Core
 		public string l;
 		public string r;
 		public string t;
-		public Drawing.Color ll;
+		public NORVOLIO.Drawing.Color ll;
 
 		/// <summary>
 		/// Rows without an explicit colour default to black and have no note.
@@ -18,7 +18,7 @@ namespace NORVOLIO.FoCal.Core
 			this.l = title;
 			this.r = value;
 			this.t = null;
-			this.ll = Drawing.Color.Black;
+			this.ll = NORVOLIO.Drawing.Color.Black;
 		}
 
 		public rltrtl(string title, string value, string note)
@@ -26,21 +26,21 @@ namespace NORVOLIO.FoCal.Core
 			this.l = title;
 			this.r = value;
 			this.t = note;
-			this.ll = Drawing.Color.Black;
+			this.ll = NORVOLIO.Drawing.Color.Black;
 		}
 
 		/// <summary>
 		/// A null colour falls back to black, so the field always holds a colour.
 		/// </summary>
-		public rltrtl(string title, string value, Drawing.Color? colour)
+		public rltrtl(string title, string value, NORVOLIO.Drawing.Color? colour)
 		{
 			this.l = title;
 			this.r = value;
-			this.ll = colour ?? Drawing.Color.Black;
+			this.ll = colour ?? NORVOLIO.Drawing.Color.Black;
 			this.t = null;
 		}
 
-		public rltrtl(string title, string value, string note, Drawing.Color colour)
+		public rltrtl(string title, string value, string note, NORVOLIO.Drawing.Color colour)
 		{
 			this.l = title;
 			this.r = value;
