@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using NORVOLIO.Debugging;
+using System.Drawing;
 
 internal abstract partial class EOSCameraPropertyBaseImpl : EOSCameraProperty, IOMPropertyAccess
 {

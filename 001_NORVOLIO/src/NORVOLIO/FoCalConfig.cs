@@ -1,4 +1,5 @@
 using NORVOLIO.Debugging;
+using System.Drawing;
 using System;
 using System.IO;
 using System.Net;
