@@ -6,7 +6,6 @@ using NORVOLIO.Drawing.Imaging;
 using StructLayoutAttribute = System.Runtime.InteropServices.StructLayoutAttribute;
 using static NORVOLIO.Maths.Maths;
 using DllImportAttribute = System.Runtime.InteropServices.DllImportAttribute;
-using LibraryImportAttribute = System.Runtime.InteropServices.LibraryImportAttribute;
 
 namespace NORVOLIO
 {

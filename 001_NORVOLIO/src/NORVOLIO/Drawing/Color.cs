@@ -3,7 +3,7 @@ namespace NORVOLIO.Drawing;
 /// <summary>
 /// An ARGB colour (8 bits a channel), the program's own in place of System.Drawing.Color.
 /// </summary>
-internal readonly struct Color : IEquatable<Color>
+public readonly struct Color : IEquatable<Color>
 {
     private readonly uint argb;
 

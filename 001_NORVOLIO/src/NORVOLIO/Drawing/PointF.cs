@@ -3,7 +3,7 @@ namespace NORVOLIO.Drawing;
 /// <summary>
 /// A point with float coordinates, the program's own in place of System.Drawing.PointF.
 /// </summary>
-internal struct PointF
+public struct PointF
 {
     public float X;
     public float Y;

@@ -4,7 +4,7 @@ namespace NORVOLIO.Drawing.Imaging;
 /// Layout of a bitmap's pixels; the values are those of System.Drawing.Imaging.PixelFormat
 /// (bits per pixel in the second byte).
 /// </summary>
-internal enum PixelFormat
+public enum PixelFormat
 {
     Format8bppIndexed = 0x00030803,
     Format16bppGrayScale = 0x00101004,
