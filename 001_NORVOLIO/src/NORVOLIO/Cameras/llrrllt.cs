@@ -216,11 +216,6 @@ namespace NORVOLIO.Cameras {
 
     internal abstract partial class llrrllt {
 
-        protected enum CameraModes : byte {
-            CameraMode = 0x00,
-            HostMode = 0x01,
-        }
-
         protected enum bgm : uint {
             l = 0x1D005,
         }
