@@ -1,7 +1,6 @@
 using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
-using NORVOLIO.Cameras.MTP.ptpip;
 using NORVOLIO.Cameras.PTPIP;
 using NORVOLIO.Debugging;
 using NORVOLIO.MTP;

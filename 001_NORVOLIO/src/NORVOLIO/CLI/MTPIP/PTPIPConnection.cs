@@ -291,7 +291,7 @@ namespace NORVOLIO.CLI.MTPIP
         // download keeps going as long as some packet arrives every 5 s.
         while (!transaction.completed.Wait(this.timeout))
         {
-          long idle = Environment.TickCount64 - Math.Max(transaction.lastActivity, command.lastReceiveTick);
+          long idle = Environment.TickCount - Math.Max(transaction.lastActivity, command.lastReceiveTick);
           if (idle >= this.timeout)
           {
             logger.Warning($"PTP/IP operation 0x{operation.commandCode:X4} (TID {operation.tid}) timed out: nothing for {idle} ms, {transaction.dataReceived} of {transaction.dataExpected} data bytes received");

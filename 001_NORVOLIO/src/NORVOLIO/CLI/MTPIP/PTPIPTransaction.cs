@@ -47,7 +47,7 @@ namespace NORVOLIO.CLI.MTPIP
     }
 
     private readonly ManualResetEventSlim done = new ManualResetEventSlim(false);
-    private long _lastActivity = Environment.TickCount64;
+    private long _lastActivity = Environment.TickCount;
 
     /// <summary>
     /// Tick count of the last activity (transaction start or data progress) in this transaction
@@ -57,7 +57,7 @@ namespace NORVOLIO.CLI.MTPIP
     /// <summary>
     /// Record activity (e.g. data progress) of this transaction
     /// </summary>
-    private void Touch() => Interlocked.Exchange(ref _lastActivity, Environment.TickCount64);
+    private void Touch() => Interlocked.Exchange(ref _lastActivity, Environment.TickCount);
 
     public void Start_Data_Packet(int totalLength)
     {
