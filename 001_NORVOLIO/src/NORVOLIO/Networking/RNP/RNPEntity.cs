@@ -153,7 +153,7 @@ class RNPEntity : IDisposable
 
         // 8 is MAGIC + LENGTH, 4 is END MARKER
         var length = BitConverter.ToInt32( header, 4 );
-        if ( length < 0 || length > Array.MaxLength )
+        if ( length < 0 || length > 0x7FFFFFC7 )
         {
             log.Info( $"Invalid packet length received ({length}).  Retrying..." );
             Resync();
@@ -221,7 +221,7 @@ class RNPEntity : IDisposable
 
         RNPPacket packet = null;
         try {
-            packet = RNPPacket.FromBytes( state.Buffer );
+            packet = RNPPacket.Parse( state.Buffer );
         } catch ( Exception ex )
         {
             log.Error($"Exception constructing RNP packet: {ex}");
