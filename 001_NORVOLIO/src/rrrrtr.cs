@@ -1,3 +1,4 @@
+global using rrrrtr = ChartStateConfig;
 using NORVOLIO;
 using NORVOLIO.Drawing;
 using NORVOLIO.FoCal.Common;
@@ -89,4 +90,13 @@ internal class ChartStateConfig
     /// Has this measurement been processed
     /// </summary>
     public bool Processed { get { return _processed; } set { _processed = value; } }
+
+    // The same members under the short names the tests and entries call.
+    public rrrltt rl => Owner;
+    protected void l(rrrltt owner) => SetOwner(owner);
+    public object rr { get => Data; set => Data = value; }
+    public int rlrr { get => SelectableHeaderValue; protected set => SelectableHeaderValue = value; }
+    public System.DateTime? ll { get => LastActivated; set => LastActivated = value; }
+    public System.DateTime? lr { get => LastUpdated; set => LastUpdated = value; }
+    public bool rlrt { get => Processed; set => Processed = value; }
 }

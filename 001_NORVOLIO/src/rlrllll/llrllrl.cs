@@ -1,5 +1,6 @@
+global using llrllrl = rlrllll.llrllrl;
 using System;
-using rltllll;
+using static rltllll;
 using tltllr;
 using NORVOLIO.Debugging;
 using System.Linq;

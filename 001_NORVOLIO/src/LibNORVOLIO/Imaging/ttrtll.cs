@@ -1,3 +1,4 @@
+global using ttrtll = LibNORVOLIO.Imaging.ttrtll;
 using LibNORVOLIO.Formats.Nikon;
 using LibNORVOLIO.Generic;
 using LibNORVOLIO.Imaging.Nikon;

@@ -1,3 +1,4 @@
+global using rltrrt = NORVOLIO.FoCal.Core.rltrrt;
 using System;
 using System.Collections.Generic;
 

@@ -1,3 +1,4 @@
+global using rrrrlt = NORVOLIO.FoCal.Report.rrrrlt;
 using System;
 using System.Collections.Generic;
 using System.Text;

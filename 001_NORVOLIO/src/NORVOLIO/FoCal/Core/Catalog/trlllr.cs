@@ -1,3 +1,4 @@
+global using trlllr = NORVOLIO.FoCal.Core.Catalog.trlllr;
 using LiteDB;
 using NORVOLIO.Debugging;
 using NORVOLIO.GCI.Common.Cameras;

@@ -1,3 +1,4 @@
+global using rrtttl = NORVOLIO.FoCal.Core.Vibration.rrtttl;
 using System;
 using System.Collections.Generic;
 using System.Linq;

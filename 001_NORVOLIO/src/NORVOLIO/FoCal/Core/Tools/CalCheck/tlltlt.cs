@@ -1,3 +1,4 @@
+global using tlltlt = NORVOLIO.FoCal.Core.Tools.CalCheck.tlltlt;
 using NORVOLIO.FoCal.Core.Analysis;
 using System.Linq;
 using static NORVOLIO.FoCal.Core.Analysis.rrtrlt;

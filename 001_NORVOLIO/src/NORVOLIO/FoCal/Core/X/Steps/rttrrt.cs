@@ -1,3 +1,4 @@
+global using rttrrt = NORVOLIO.FoCal.Core.X.Steps.rttrrt;
 using System;
 using System.Collections.Generic;
 using System.Linq;
