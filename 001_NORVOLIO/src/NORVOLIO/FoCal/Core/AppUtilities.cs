@@ -266,7 +266,7 @@ namespace NORVOLIO.FoCal.Core
 
             // This is reached only when initialisation produced no message. The config load state
             // then decides whether a notice is shown.
-            switch (rlrtrl.rr.tl)
+            switch (rlrtrl.rr.State)
             {
                 case rlrtrl.anc.r:
                     return new InitResult(UIMsgStrings.rrltr, true);
