@@ -1,6 +1,5 @@
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCal.Common;
-using NORVOLIO.FoCal.Core.Utils;
 using NORVOLIO.GUI;
 using System;
 using System.Collections.Concurrent;
@@ -16,7 +15,6 @@ using System.IO.Pipes;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Text.Json;
-using NORVOLIO.FoCal.Common.Browser;
 using NORVOLIO.Debugging;
 
 namespace NORVOLIO.FoCal.Core.UI3

@@ -1,8 +1,5 @@
 using System;
 using NORVOLIO.Debugging;
-using NORVOLIO.FoCal.Core.TLS;
-using NORVOLIO.FoCal.Core.Print;
-using NORVOLIO.HardCode;
 
 namespace NORVOLIO.FoCal.Core.UI3
 {
@@ -17,14 +14,14 @@ namespace NORVOLIO.FoCal.Core.UI3
         /// </summary>
         private static Lazy<int> httpServePort { get; } = new Lazy<int>(() =>
         {
-            int res = Utilities.GetNextTCPPort();
+            int res = PortHelper.GetFreePort();
             log.Info($"HTTP serving on {res}");
             return res;
         });
 
         private static Lazy<int> wsPort { get; } = new Lazy<int>(() =>
         {
-            int res = Utilities.GetNextTCPPort();
+            int res = PortHelper.GetFreePort();
             log.Info($"WS serving on {res}");
             return res;
         });
