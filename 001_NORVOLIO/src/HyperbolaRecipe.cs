@@ -1248,12 +1248,12 @@ internal class HyperbolaRecipe : rrrrlr
 			HistoryPoint label_point = label_points[label_points.Length - (i + 1)];
 			if (label_point != null)
 			{
-				label_positions.l(label_point.Position);
-				label_peaks.l(label_point.Peak);
+				label_positions.Add(label_point.Position);
+				label_peaks.Add(label_point.Peak);
 			}
 		}
 
-		if (label_peaks.r < 3 || label_positions.r < 3)
+		if (label_peaks.Count < 3 || label_positions.Count < 3)
 		{
 			logger.WriteText2("FAP::HRC", "Some data is null - not enough data");
 			return null;
@@ -1263,12 +1263,12 @@ internal class HyperbolaRecipe : rrrrlr
 		logger.Info("QMAX: " + label_peaks.ToString());
 		// The quick result is accepted only when the three peaks vary little relative to their
 		// level, and the three positions vary by less than 2.
-		double label_prr = label_peaks.t / label_peaks.lr;
+		double label_prr = label_peaks.Range / label_peaks.Max;
 		logger.Info("PRR=" + label_prr.ToString());
 
-		if (label_prr < 0.15 && label_positions.t < 2)
+		if (label_prr < 0.15 && label_positions.Range < 2)
 		{
-			return new QuickResult(label_positions.lt, label_positions.t);
+			return new QuickResult(label_positions.Mean, label_positions.Range);
 		}
 		return null;
 	}

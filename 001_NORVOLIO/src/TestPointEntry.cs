@@ -1,3 +1,4 @@
+global using rrtrll = TestPointEntry;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -1235,12 +1236,12 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
             {
                 if (item.gnv != null && item.gnv.llll.HasValue)
                 {
-                    stats.l(item.gnv.llll.Value);
+                    stats.Add(item.gnv.llll.Value);
                 }
             }
         }
 
-        if (stats.r != 0)
+        if (stats.Count != 0)
         {
             return stats;
         }
@@ -1264,12 +1265,12 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
                 {
                     // The absolute value is taken, so the statistics describe the size of the
                     // value regardless of sign, unlike lrl, which keeps the sign.
-                    stats.l(Math.Abs(item.gnv.llll.Value));
+                    stats.Add(Math.Abs(item.gnv.llll.Value));
                 }
             }
         }
 
-        if (stats.r == 0)
+        if (stats.Count == 0)
         {
             return null;
         }
@@ -1291,12 +1292,12 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
             {
                 if (item.gnv != null && item.gnv.ttl.HasValue)
                 {
-                    stats.l(Math.Abs(item.gnv.ttl.Value));
+                    stats.Add(Math.Abs(item.gnv.ttl.Value));
                 }
             }
         }
 
-        if (stats.r == 0)
+        if (stats.Count == 0)
         {
             return null;
         }
@@ -1318,12 +1319,12 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
             {
                 if (item.gnv != null && item.gnv.ttr.HasValue)
                 {
-                    stats.l(Math.Abs(item.gnv.ttr.Value));
+                    stats.Add(Math.Abs(item.gnv.ttr.Value));
                 }
             }
         }
 
-        if (stats.r == 0)
+        if (stats.Count == 0)
         {
             return null;
         }
@@ -1345,12 +1346,12 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
             {
                 if (item.gnv != null && item.gnv.ttt.HasValue)
                 {
-                    stats.l(Math.Abs(item.gnv.ttt.Value));
+                    stats.Add(Math.Abs(item.gnv.ttt.Value));
                 }
             }
         }
 
-        if (stats.r == 0)
+        if (stats.Count == 0)
         {
             return null;
         }
@@ -1370,10 +1371,10 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
         {
             if (item != null && (includeJpeg || !item.rlrt) && item.gom.HasValue)
             {
-                stats.l(item.gom.Value.TotalMilliseconds);
+                stats.Add(item.gom.Value.TotalMilliseconds);
             }
         }
-        if (stats.r == 0)
+        if (stats.Count == 0)
         {
             return null;
         }
@@ -1422,11 +1423,11 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
             int? trackingValue = item?.gnw?.r;
             if (trackingValue.HasValue)
             {
-                stats.l(trackingValue.Value);
+                stats.Add(trackingValue.Value);
             }
         }
 
-        if (stats.r == 0)
+        if (stats.Count == 0)
         {
             return null;
         }
@@ -1447,11 +1448,11 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
             double? value = item?.gnv?.rt;
             if (value.HasValue)
             {
-                stats.l(value.Value);
+                stats.Add(value.Value);
             }
         }
 
-        if (stats.r == 0)
+        if (stats.Count == 0)
         {
             return null;
         }
@@ -1481,13 +1482,13 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
 
                 if (item?.gnv != null && item.gnv.rl.HasValue)
                 {
-                    temperatures.l(item.gnv.rl.Value);
+                    temperatures.Add(item.gnv.rl.Value);
                 }
             }
 
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append(cameraName);
-            if (temperatures != null && temperatures.r > 0)
+            if (temperatures != null && temperatures.Count > 0)
             {
                 stringBuilder.Append(", Cam Temp: ");
                 stringBuilder.Append(temperatures!.r("0", "C"));
@@ -1521,7 +1522,7 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
                 {
                     // The focal length is added for every entry with exposure data. The
                     // includeJpeg flag is not applied here.
-                    focalLengths.l(item.gnv.lr);
+                    focalLengths.Add(item.gnv.lr);
                 }
             }
 

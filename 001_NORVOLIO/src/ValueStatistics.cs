@@ -1,3 +1,4 @@
+global using ltttlll = ValueStatistics;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -199,13 +199,13 @@ internal abstract class rrrrlr
                 if (nnn.HasValue)
                 {
                     double dDelta = Math.Abs(nnn.Value - dMudda.Value);
-                    rttt.l(dDelta);
+                    rttt.Add(dDelta);
                 }
             }
         }
 
         // Return null if no data
-        if (rttt.r == 0) return null;
+        if (rttt.Count == 0) return null;
         return rttt;
     }
 
@@ -220,12 +220,12 @@ internal abstract class rrrrlr
         {
             if (t != null)
             {
-                if (t.gom.HasValue) rttt.l(t.gom.Value.TotalMilliseconds);
+                if (t.gom.HasValue) rttt.Add(t.gom.Value.TotalMilliseconds);
             }
         }
 
         // Return null if no data
-        if (rttt.r == 0) return null;
+        if (rttt.Count == 0) return null;
         return rttt;
     }
 

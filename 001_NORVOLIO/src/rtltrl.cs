@@ -25,7 +25,7 @@ internal class rtltrl : rtlrrr {
         return compared.l(rtrt);
     }
     protected override double? rllrt(ltttlll value)
-        => value?.rl;
+        => value?.Median;
     /// <summary>
     /// The fraction is shown as a percentage with one decimal, scaled by 100.
     /// </summary>

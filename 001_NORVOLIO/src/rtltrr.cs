@@ -3,7 +3,7 @@ internal abstract class rtltrr : rtlrrr {
         : base(scale, name) {
     }
     protected override double? rllrt(ltttlll value)
-        => value?.rl;
+        => value?.Median;
     protected override string rlltl(ltttlll value)
         => value?.t("0.0", "%", 100.0);
     /// <summary>

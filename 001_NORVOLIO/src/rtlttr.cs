@@ -5,7 +5,7 @@ internal class rtlttr : rtlrrr {
         : base(scale, Strings.lrtrrt) {
     }
     protected override double? rllrt(ltttlll value)
-        => value?.rl;
+        => value?.Median;
     protected override string rlltl(ltttlll value)
         => value?.t("0.0", "%", 100.0);
     public override string rtll

@@ -5,7 +5,7 @@ internal class rtlttt : rtlrrr {
         : base(scale, Strings.rtrrr) {
     }
     protected override double? rllrt(ltttlll value)
-        => value?.rl;
+        => value?.Median;
     /// <summary>
     /// Shown in pixels with no scaling, unlike the percentage rows.
     /// </summary>

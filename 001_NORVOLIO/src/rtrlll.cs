@@ -5,12 +5,12 @@ internal class rtrlll : rtlrrr {
         : base(scale, Strings.rll) {
     }
     protected override double? rllrt(ltttlll value)
-        => value?.rl;
+        => value?.Median;
     /// <summary>
     /// Shown in milliseconds, rounded to whole numbers.
     /// </summary>
     protected override string rlltl(ltttlll value)
-        => value?.ll("0", "mS", 1.0);
+        => value?.FormatMedianWithRange("0", "mS", 1.0);
     public override string rtll
         => rtrl + " is a measure of the total time between when the camera is asked to take a shot and when it confirms the shot has been taken. This will be representative of the time taken to perform any autofocus and then to actually take the shot itself.";
     public override string rlltr()

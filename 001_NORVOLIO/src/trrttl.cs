@@ -946,12 +946,12 @@ internal abstract class trtrtr<t> : trtrtl where t : struct , System.IEquatable<
 
     public override trtrrt trtrl(trtrtl.bbh l)
     {
-        return this.lr<t>(this.lrrlr, l);
+        return this.Encode<t>(this.lrrlr, l);
     }
 
     public override string trtrr(trtrrt l)
     {
-        return this.lt<t>(this.lrrlr, l);
+        return this.Describe<t>(this.lrrlr, l);
     }
 }
 public abstract class trtrtt : ttlllt<double>
@@ -1043,12 +1043,12 @@ internal class trttlr<t> : trttll where t : struct, System.IEquatable<t>
 
     public override trtrrt trtrl(trttll.bbi l)
     {
-        return this.lr<t>(this.lrrlr, l);
+        return this.Encode<t>(this.lrrlr, l);
     }
 
     public override string trtrr(trtrrt l)
     {
-        return this.lt<t>(this.lrrlr, l);
+        return this.Describe<t>(this.lrrlr, l);
     }
 }
 public abstract class trttlt : ttlllt<trttlt.bbj>
@@ -1116,11 +1116,11 @@ internal abstract class trttrl<t> : trttlt where t : struct , System.IEquatable<
 
     public override trtrrt trtrl(trttlt.bbj l)
     {
-        return this.lr<t>(this.lrrlr, l);
+        return this.Encode<t>(this.lrrlr, l);
     }
 
     public override string trtrr(trtrrt l)
     {
-        return this.lt<t>(this.lrrlr, l);
+        return this.Describe<t>(this.lrrlr, l);
     }
 }

@@ -335,9 +335,9 @@ namespace NORVOLIO.FoCal.Charts
                 var stats = rrtrll.lrl(value);
                 // A group with no statistics, or a zero count, gets neither a median line nor any
                 // points.
-                if (stats != null && stats.r > 0)
+                if (stats != null && stats.Count > 0)
                 {
-                    var median = stats.rl;
+                    var median = stats.Median;
                     // The median line uses the same ×100 scaling as the points so both sit on one
                     // scale.
                     chart.rtt.ll.rr.Add(MedianLine(key, median * 100, rltttlr.ll.r(median), "Median Astig Factor (" + rltttlr.ll.r(median) + ")", groups.Count));
@@ -896,10 +896,10 @@ namespace NORVOLIO.FoCal.Charts
                 var ls = "L" + key.l();
 
                 var stats = rrtrll.ltt(value, false);
-                if (stats != null && stats.r > 0)
+                if (stats != null && stats.Count > 0)
                 {
                     anyData = true;
-                    var median = stats.rl;
+                    var median = stats.Median;
                     chart.rtt.ll.rr.Add(MedianLine(key, median, rltttll.ll.r(median), $"Median {Strings.rll} ({rltttll.ll.r(median)})", groups.Count));
                     for (int i = 0; i < value.Count; i++)
                     {

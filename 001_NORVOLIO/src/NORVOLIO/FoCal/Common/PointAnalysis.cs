@@ -474,11 +474,11 @@ namespace NORVOLIO.FoCal.Common
                     }
                     // Returns null for fewer than two points, or when either statistic is 0, which
                     // avoids a division by zero.
-                    if (statistics.lr == 0 || statistics.lt == 0)
+                    if (statistics.Max == 0 || statistics.Mean == 0)
                     {
                         return null;
                     }
-                    return (statistics.lt / statistics.lr);
+                    return (statistics.Mean / statistics.Max);
                 }
             }
             return (null);

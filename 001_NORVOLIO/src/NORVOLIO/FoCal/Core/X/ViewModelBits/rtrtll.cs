@@ -24,13 +24,13 @@ namespace NORVOLIO.FoCal.Core.X.ViewModelBits
 			}
 		}
 
-		protected override double? rllrt(arw? l) => l?.t?.lt;
+		protected override double? rllrt(arw? l) => l?.t?.Mean;
 
 		/// <summary>
 		/// Stored values are divided by 1000 before formatting. rr must be set before this runs,
 		/// since it is dereferenced without a null check.
 		/// </summary>
-		protected override string rlltl(arw? l) => rtrtll.l(rr!.t.ll / 1000d, rr!.t.lr / 1000d);
+		protected override string rlltl(arw? l) => rtrtll.l(rr!.t.Min / 1000d, rr!.t.Max / 1000d);
 
 		internal static string l(double l, double r)
 		{
@@ -53,7 +53,7 @@ namespace NORVOLIO.FoCal.Core.X.ViewModelBits
 
 			StringBuilder a = new StringBuilder();
 
-			a.Append(l(rr.t.ll / 1000d, rr.t.lr / 1000d));
+			a.Append(l(rr.t.Min / 1000d, rr.t.Max / 1000d));
 
 			// The l state adds no suffix; r and t append their own label in brackets.
 			if (rr.ll == arw.l.r)
