@@ -5,7 +5,6 @@ using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common.Algorithms;
 using NORVOLIO.FoCal.Common.Helpers;
 using NORVOLIO.FoCal.Common.Resources;
-using NORVOLIO.FoCal.Common.ViewModels.ViewModelBits;
 using NORVOLIO.FoCalDB;
 
 namespace NORVOLIO.FoCal.Core.X.CalibrationResultBits
