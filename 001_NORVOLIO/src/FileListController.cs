@@ -560,12 +560,12 @@ internal class FileListController {
                 this.ShotAfma.cme = rlttlll.t.r(source.tltr);
                 if (source.tltt != null) {
                     StringBuilder sb = new StringBuilder();
-                    sb.Append(rlttlll.t.r(source.tltt.r));
+                    sb.Append(rlttlll.t.r(source.tltt.Actual));
                     sb.Append(" (");
                     sb.Append("Wide:");
-                    sb.Append(rlttlll.t.r(source.tltt.t));
+                    sb.Append(rlttlll.t.r(source.tltt.Wide));
                     sb.Append(" Tele:");
-                    sb.Append(rlttlll.t.r(source.tltt.ll));
+                    sb.Append(rlttlll.t.r(source.tltt.Tele));
                     sb.Append(" )");
                     this.AfmaDetails.cme = sb.ToString();
                 } else {

@@ -377,33 +377,33 @@ internal class ltrltrr : ltrlrtt, ltrltrl
         Log.Info($"AFFT raw bytes: mode={mode}, index={index}, wide={wide}, tele={tele}");
 
         info.tltt = new();
-        info.tltt.ll = tele;
-        info.tltt.t = wide;
+        info.tltt.Tele = tele;
+        info.tltt.Wide = wide;
 
         switch (mode)
         {
             case 0:
-                info.tltt.l = tltllr.AFMAModes.Disabled;
+                info.tltt.Mode = tltllr.AFMAModes.Disabled;
                 info.tltl = false;
                 break;
             case 1:
-                info.tltt.l = tltllr.AFMAModes.AllBySameAmount;
+                info.tltt.Mode = tltllr.AFMAModes.AllBySameAmount;
                 info.tltl = true;
                 break;
             case 2:
-                info.tltt.l = tltllr.AFMAModes.AdjustByLens;
+                info.tltt.Mode = tltllr.AFMAModes.AdjustByLens;
                 // Mode 2 applies the wide value at both ends, so the tele value read from the
                 // bytes is discarded.
-                info.tltt.ll = info.tltt.t;
+                info.tltt.Tele = info.tltt.Wide;
                 info.tltl = true;
                 break;
             case 3:
-                info.tltt.l = tltllr.AFMAModes.AdjustByLens;
+                info.tltt.Mode = tltllr.AFMAModes.AdjustByLens;
                 info.tltl = true;
                 break;
             default:
                 Log.Warning($"Unknown AF Fine Tune mode: {mode}");
-                info.tltt.l = tltllr.AFMAModes.Unknown;
+                info.tltt.Mode = tltllr.AFMAModes.Unknown;
                 info.tltl = null;
                 break;
         }
@@ -411,17 +411,17 @@ internal class ltrltrr : ltrlrtt, ltrltrl
         // The checks are chained, so the first one that applies decides. A single tune value used
         // at both ends becomes the shot tune directly; otherwise it is interpolated at the shot's
         // focal length.
-        if (info.tltt.l == tltllr.AFMAModes.AllBySameAmount)
+        if (info.tltt.Mode == tltllr.AFMAModes.AllBySameAmount)
         {
-            info.tltt.r = info.tltt.t;
-            info.tltt.ll = info.tltt.t;
+            info.tltt.Actual = info.tltt.Wide;
+            info.tltt.Tele = info.tltt.Wide;
 
-            info.tltr = info.tltt.t;
+            info.tltr = info.tltt.Wide;
         }
-        else if (info.tltt.t == info.tltt.ll)
+        else if (info.tltt.Wide == info.tltt.Tele)
         {
-            info.tltt.r = info.tltt.t;
-            info.tltr = info.tltt.t;
+            info.tltt.Actual = info.tltt.Wide;
+            info.tltr = info.tltt.Wide;
         }
         else if (info.rltr != null && info.rltt != null && info.rrll != null)
         {
@@ -437,14 +437,14 @@ internal class ltrltrr : ltrlrtt, ltrltrl
 
             Log.Info($"Calculated actual AFMA is {interpolated}");
 
-            info.tltt.r = actualTune;
+            info.tltt.Actual = actualTune;
 
             info.tltr = actualTune;
         }
         else
         {
             Log.Info("Unable to deteremine shot AFFT");
-            info.tltt.r = null;
+            info.tltt.Actual = null;
             info.tltr = null;
         }
     }

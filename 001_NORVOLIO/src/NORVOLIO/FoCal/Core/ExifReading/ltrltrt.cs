@@ -141,12 +141,12 @@ internal class ltrltrt : ltrlrtt, ltrltrl
 
                     info.tltt = new()
                     {
-                        r = (sbyte)afTuneValues[0],
-                        ll = (sbyte)afTuneValues[1],
-                        t = (sbyte)afTuneValues[2],
-                        l = tltllr.AFMAModes.AdjustByLens,
+                        Actual = (sbyte)afTuneValues[0],
+                        Tele = (sbyte)afTuneValues[1],
+                        Wide = (sbyte)afTuneValues[2],
+                        Mode = tltllr.AFMAModes.AdjustByLens,
                     };
-                    info.tltr = info.tltt.r;
+                    info.tltr = info.tltt.Actual;
                 }
             }
             else
