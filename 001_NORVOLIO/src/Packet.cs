@@ -18,6 +18,7 @@ internal abstract class Packet
         Response,
         Unsolicited = 99,
         Exception = 100,
+        NORVOLIO_RPC_REQ = Command,
     }
 
     /// <summary>

@@ -23,10 +23,10 @@ internal class rlrtttr : rlrtrrr
     /// <summary>
     /// The request has no payload, so there is nothing to write or read.
     /// </summary>
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     { }
 
-    protected override void lrlttt(BinaryReader reader)
+    protected override void DeserialiseCommand(BinaryReader reader)
     { }
 
     private int protocolVersion;
@@ -97,31 +97,31 @@ internal class rlrtttr : rlrtrrr
         set { hardwareId = value; }
     }
 
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
         // The layout version byte is chosen by whether a hardware id exists: 3 adds it at the end,
         // 2 leaves it out.
-        if (lt is not null) { tl.Write((byte)3); }
-        else { tl.Write((byte)2); }
+        if (lt is not null) { Writer.Write((byte)3); }
+        else { Writer.Write((byte)2); }
 
         // The literal 3 is written as an int, so it fills four bytes.
-        tl.Write(3); // Serialised RNP Version
-        base.ll(r);
+        Writer.Write(3); // Serialised RNP Version
+        base.WriteString(r);
         // These are int fields, so each part takes four bytes even though SetVersion only takes
         // bytes.
-        tl.Write(major);
-        tl.Write(minor);
-        tl.Write(patch);
-        base.ll(ll);
-        base.ll(lr);
+        Writer.Write(major);
+        Writer.Write(minor);
+        Writer.Write(patch);
+        base.WriteString(ll);
+        base.WriteString(lr);
 
         if (lt is not null)
         {
-            tl.Write(lt.Value);
+            Writer.Write(lt.Value);
         }
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
         byte version = reader.ReadByte();
 
@@ -133,12 +133,12 @@ internal class rlrtttr : rlrtrrr
         // Any protocol version other than 4 is rejected here, before the rest of the reply is
         // read.
         if (this.l != 4) throw new rlrtrlr();
-        r = base.t();
+        r = base.ReadString();
         major = reader.ReadInt32();
         minor = reader.ReadInt32();
         patch = reader.ReadInt32();
-        ll = base.t();
-        lr = base.t();
+        ll = base.ReadString();
+        lr = base.ReadString();
         // Under layout 2 the hardware id is left as it was, which for a new object is null.
         if (version == 3)
         {

@@ -18,7 +18,7 @@ internal class rlrtttt : rlrtrrr
         : base(Commands.GetSysInfo, reader)
     { }
 
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
     }
 
@@ -192,13 +192,13 @@ internal class rlrtttt : rlrtrrr
         set { memoryStats = value; }
     }
 
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
-        base.tl.Write(l); // Platform Vendor ID
-        base.tl.Write(r); // Chip ID
+        base.Writer.Write(l); // Platform Vendor ID
+        base.Writer.Write(r); // Chip ID
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
         byte version = reader.ReadByte();
 
@@ -234,7 +234,7 @@ internal class rlrtttt : rlrtrrr
             uint rawTemperature = reader.ReadUInt32(); // Temperature
             // The raw value is in hundredths, e.g. 2350 becomes 23.5.
             this.ltl = (float)rawTemperature / 100;
-            this.ltr = base.t();
+            this.ltr = base.ReadString();
         }
 
 

@@ -30,14 +30,14 @@ internal class rltlllt : rlrtrrr
     /// <summary>
     /// The name is written as a string and read back the same way in the matching method below.
     /// </summary>
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
-        ll(deviceName);
+        WriteString(deviceName);
     }
 
-    protected override void lrlttt(BinaryReader reader)
+    protected override void DeserialiseCommand(BinaryReader reader)
     {
-        deviceName = t();
+        deviceName = ReadString();
     }
 
     private int result;
@@ -47,12 +47,12 @@ internal class rltlllt : rlrtrrr
         set { result = value; }
     }
 
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
-        tl.Write(result);
+        Writer.Write(result);
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
         result = reader.ReadInt32();
     }

@@ -14,7 +14,7 @@ internal class rltllrr : rlrtrrr
         : base(Commands.Restart, reader)
     { }
 
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
     }
 
@@ -25,12 +25,12 @@ internal class rltllrr : rlrtrrr
         set { response = value; }
     }
 
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
-        tl.Write(l);
+        Writer.Write(l);
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
         this.l = reader.ReadUInt32();
     }

@@ -4,7 +4,7 @@ using NORVOLIO.Debugging;
 using NORVOLIO.Networking.RNP;
 
 /// <summary>
-/// Status frame that can only be read through lrrlrl; every other path logs and throws.
+/// Status frame that can only be read through DeserialiseUnsolicited; every other path logs and throws.
 /// </summary>
 internal class rltllrt : rlrtrrr
 {
@@ -23,13 +23,13 @@ internal class rltllrt : rlrtrrr
         : base(Commands.RUDIStatus, reader)
     { }
 
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
         Log.Critical("Cannot serialise RUDI Status frame");
         throw new Exception("Serialisation not supported");
     }
 
-    protected override void lrlttt(BinaryReader reader)
+    protected override void DeserialiseCommand(BinaryReader reader)
     {
     }
 
@@ -38,13 +38,13 @@ internal class rltllrt : rlrtrrr
         return $"{{{lttl},{lttr},{lttt}}}";
     }
 
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
         Log.Critical("Cannot serialise RUDI Status frame");
         throw new Exception("Serialisation not supported");
     }
 
-    protected override void lrrlrl(BinaryReader reader)
+    protected override void DeserialiseUnsolicited(BinaryReader reader)
     {
         // Only layout 1 is accepted; anything else stops before the fields are read.
         if (reader.ReadByte() != 1)
@@ -55,10 +55,10 @@ internal class rltllrt : rlrtrrr
         // Two ints followed by a string, in this order.
         lttl = reader.ReadInt32();
         lttr = reader.ReadInt32();
-        lttt = t();
+        lttt = ReadString();
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
         Log.Critical("Cannot deserialise RUDI Status frame");
         throw new Exception("Deserialisation not supported");

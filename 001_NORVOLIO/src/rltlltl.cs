@@ -26,10 +26,10 @@ internal class rltlltl : rlrtrrr
         set { time = value; }
     }
 
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
         // The time is written as four bytes.
-        tl.Write(l);
+        Writer.Write(l);
     }
 
     private int result;
@@ -39,12 +39,12 @@ internal class rltlltl : rlrtrrr
         set { result = value; }
     }
 
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
-        tl.Write(r);
+        Writer.Write(r);
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
         r = reader.ReadInt32();
     }

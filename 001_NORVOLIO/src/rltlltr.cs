@@ -25,12 +25,12 @@ internal class rltlltr : rlrtrrr
         set { firmware = value; }
     }
 
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
         // The length is written as a four byte int ahead of the raw bytes, and a null image throws
         // here.
-        tl.Write(l.Length);
-        tl.Write(l);
+        Writer.Write(l.Length);
+        Writer.Write(l);
     }
 
     private uint result;
@@ -40,12 +40,12 @@ internal class rltlltr : rlrtrrr
         set { result = value; }
     }
 
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
-        tl.Write(r);
+        Writer.Write(r);
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
         r = reader.ReadUInt32();
     }

@@ -16,19 +16,19 @@ internal class rltlltt : rlrtrrr
         : base(Commands.USB_Exit, reader)
     { }
 
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
     }
 
-    protected override void lrlttt(BinaryReader reader)
+    protected override void DeserialiseCommand(BinaryReader reader)
     {
     }
 
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
     }
 }

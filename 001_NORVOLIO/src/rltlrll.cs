@@ -26,12 +26,12 @@ internal class rltlrll : rlrtrrr
         private set { deviceList = value; }
     }
 
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
-        tl.Write(l);
+        Writer.Write(l);
     }
 
-    protected override void lrlttt(BinaryReader reader)
+    protected override void DeserialiseCommand(BinaryReader reader)
     {
     }
 
@@ -45,11 +45,11 @@ internal class rltlrll : rlrtrrr
     /// <summary>
     /// The reply is neither written nor read, so r keeps its default of zero.
     /// </summary>
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
     }
 }

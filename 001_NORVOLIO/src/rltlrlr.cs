@@ -23,12 +23,12 @@ internal class rltlrlr : rlrtrrr
         private set { deviceIndex = value; }
     }
 
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
-        tl.Write(l);
+        Writer.Write(l);
     }
 
-    protected override void lrlttt(BinaryReader reader)
+    protected override void DeserialiseCommand(BinaryReader reader)
     {
     }
 
@@ -46,7 +46,7 @@ internal class rltlrlr : rlrtrrr
         private set { descriptor = value; }
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
         r = reader.ReadInt32();
         // The descriptor is length-prefixed; ReadBytes returns fewer bytes if the stream ends

@@ -16,11 +16,11 @@ internal class rltlrlt : rlrtrrr
         : base(Commands.USB_GetDeviceList, reader)
     { }
 
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
     }
 
-    protected override void lrlttt(BinaryReader reader)
+    protected override void DeserialiseCommand(BinaryReader reader)
     {
     }
 
@@ -31,12 +31,12 @@ internal class rltlrlt : rlrtrrr
         private set { deviceList = value; }
     }
 
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
-        tl.Write(l);
+        Writer.Write(l);
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
         // This handle is what the free-list message sends back.
         this.l = reader.ReadInt32();

@@ -16,11 +16,11 @@ internal class rltlrrl : rlrtrrr
         : base(Commands.USB_Init, reader)
     { }
 
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
     }
 
-    protected override void lrlttt(BinaryReader reader)
+    protected override void DeserialiseCommand(BinaryReader reader)
     {
     }
 
@@ -31,12 +31,12 @@ internal class rltlrrl : rlrtrrr
         private set { result = value; }
     }
 
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
-        tl.Write(l);
+        Writer.Write(l);
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
         this.l = reader.ReadInt32();
     }

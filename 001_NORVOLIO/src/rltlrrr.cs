@@ -14,7 +14,7 @@ internal class rltlrrr : rlrtrrr
         : base(Commands.WIFI_Commit, reader)
     { }
 
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
     }
 
@@ -25,12 +25,12 @@ internal class rltlrrr : rlrtrrr
         set { response = value; }
     }
 
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
-        tl.Write(l);
+        Writer.Write(l);
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
         this.l = reader.ReadUInt32();
     }

@@ -14,11 +14,11 @@ internal class rltlrrt : rlrtrrr
         : base(Commands.WIFI_GetChannel, reader)
     { }
 
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
     }
 
-    protected override void lrlttt(BinaryReader reader)
+    protected override void DeserialiseCommand(BinaryReader reader)
     {
     }
 
@@ -29,12 +29,12 @@ internal class rltlrrt : rlrtrrr
         set { channel = value; }
     }
 
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
-        tl.Write(l);
+        Writer.Write(l);
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
         this.l = reader.ReadInt32();
     }
@@ -54,11 +54,11 @@ internal class rltlrtl : rlrtrrr
         : base(Commands.WIFI_GetCountry, reader)
     { }
 
-    protected override void lrlttr()
+    protected override void SerialiseCommand()
     {
     }
 
-    protected override void lrlttt(BinaryReader reader)
+    protected override void DeserialiseCommand(BinaryReader reader)
     {
     }
 
@@ -69,14 +69,14 @@ internal class rltlrtl : rlrtrrr
         set { country = value; }
     }
 
-    protected override void lrrlll()
+    protected override void SerialiseResponse()
     {
         // Written and read with the same string routine, so both sides share one encoding.
-        ll(l);
+        WriteString(l);
     }
 
-    protected override void lrrllr(BinaryReader reader)
+    protected override void DeserialiseResponse(BinaryReader reader)
     {
-        this.l = t();
+        this.l = ReadString();
     }
 }

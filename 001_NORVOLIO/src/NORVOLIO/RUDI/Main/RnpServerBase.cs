@@ -39,11 +39,11 @@ internal abstract class RnpServerBase : rlrtrrl
 			return null;
 		}
 		// Only Command packets are handed to the subclass; any other type gets a null response.
-		if (packet.tt == rlrtrrr.PacketType.Command)
+		if (packet.Type == rlrtrrr.PacketType.Command)
 		{
 			return HandleCommand(packet);
 		}
-		Log.WriteText2("RNPServer::PR", "WARNING: Unhandled packet type: " + packet.tt);
+		Log.WriteText2("RNPServer::PR", "WARNING: Unhandled packet type: " + packet.Type);
 		return null;
 	}
 }
