@@ -1,8 +1,6 @@
 using MTP.Types;
 using NORVOLIO.Cameras.Settings;
-using NORVOLIO.Cameras.Settings.Value.Types;
 using NORVOLIO.Utilities;
-using static NORVOLIO.Cameras.Settings.PropertyAttributes;
 using SettingGroups = NORVOLIO.Cameras.Settings.Groups;
 
 internal partial class tttltr : ttrtll

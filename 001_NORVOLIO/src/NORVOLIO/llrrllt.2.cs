@@ -8,7 +8,6 @@ using NORVOLIO.Cameras;
 using NORVOLIO.Cameras.Focusing;
 using NORVOLIO.Cameras.Images;
 using NORVOLIO.Cameras.Settings;
-using NORVOLIO.Cameras.Settings.Definitions;
 using NORVOLIO.Debugging;
 
 internal abstract partial class llrrllt : ttltrr, tltlrt

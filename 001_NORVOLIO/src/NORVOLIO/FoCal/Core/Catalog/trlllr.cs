@@ -1,8 +1,6 @@
 using LiteDB;
 using NORVOLIO.Debugging;
 using NORVOLIO.GCI.Common.Cameras;
-using NORVOLIO.GCI.Common.Metadata.Serialisation;
-using NORVOLIO.GCI.Common.Metadata.Serialisation.Writers;
 using NORVOLIO.FoCal.Common.FilenameParsing;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.Lib;

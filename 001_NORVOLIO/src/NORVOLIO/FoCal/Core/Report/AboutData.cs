@@ -14,7 +14,6 @@ using NORVOLIO.FoCal.Core.Resources;
 using NORVOLIO.FoCal.Core.UI3;
 using NORVOLIO.FoCal.Core.Web;
 using NORVOLIO.FoCal.Network;
-using NORVOLIO.GCI.API.Dto;
 using NORVOLIO.GCI.Common.Cameras;
 namespace NORVOLIO.FoCal.Core.Report
 {

@@ -1,6 +1,5 @@
 using NORVOLIO.Debugging;
 using NORVOLIO.GCI.Common.Cameras;
-using NORVOLIO.GCI.Common.Lenses;
 
 namespace NORVOLIO.GCI.Common.LensName2;
 
