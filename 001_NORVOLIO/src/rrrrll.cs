@@ -1,3 +1,5 @@
+// A test record (header, results by test type, summary) is also called TestRecord.
+global using TestRecord = rrrrll;
 using System;
 using System.Collections.Generic;
 using NORVOLIO.Debugging;

@@ -150,8 +150,8 @@ namespace NORVOLIO.FoCalDB
             {
                 return camValue; 
             }
-            logger.Warning("Manufacturer mismatch: c=" + camValue.ToOutputString() + ", m=" + metaValue.ToOutputString() + ".");
-            logger.Warning("Resolving to " + camValue.ToOutputString());
+            logger.Warning("Manufacturer mismatch: c=" + camValue.ToDisplayName() + ", m=" + metaValue.ToDisplayName() + ".");
+            logger.Warning("Resolving to " + camValue.ToDisplayName());
             return camValue;
         }
 

@@ -1,3 +1,5 @@
+global using trltlr = NORVOLIO.GCI.Common.LensName2.LensIdentification;
+global using LIDIinfo = NORVOLIO.GCI.Common.LensName2.LensIdentification;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -277,6 +279,19 @@ public class LensIdentification : rltrrtl
     public LensIdentification()
     {
     }
+
+    // The same fields and lookups under the names other files use for this class.
+    public string htr { get => CameraLensId; set => CameraLensId = value; }
+    public string hts { get => CameraLensName; set => CameraLensName = value; }
+    public string htu { get => MetaLensName; set => MetaLensName = value; }
+    public string lidiPanelLabel { get => CameraLensId; set => CameraLensId = value; }
+    public string lidiPackedId { get => CameraLensName; set => CameraLensName = value; }
+    public string lidiAssemblyLabel { get => MetaLensId; set => MetaLensId = value; }
+    public string lidiUid { get => MetaLensName; set => MetaLensName = value; }
+    public static LensIdentification l(trlllr metadata) => FromMetadata(metadata);
+    public static LensIdentification r(trlllr metadata, tltlrl camera) => FromMetadataAndCamera(metadata, camera);
+    public System.String lr(System.Nullable<trltrl> manufacturer) => GetLensName(manufacturer);
+    public System.Nullable<uint> lt(System.Nullable<trltrl> manufacturer) => GetSerialNumber(manufacturer);
 
     /// <summary>
     /// Field order must match tll; a change to the layout needs a new Version.

@@ -20,7 +20,7 @@ internal class ThirdPartyMount
             case Manufacturers.Sony:  return LensMounts.E;
             
             default:
-                Log.Warning("Can't determine 3rd party mount for camera brand " + ttlrll.l(manufacturer));
+                Log.Warning("Can't determine 3rd party mount for camera brand " + manufacturer.ToDisplayName());
                 return null;
         }
     }
