@@ -1,4 +1,3 @@
-using MTP.Types;
 using NORVOLIO.Cameras.Settings;
 using NORVOLIO.Cameras.Settings.Value.Types;
 using NORVOLIO.Utilities;

@@ -1,7 +1,6 @@
 using NORVOLIO.FoCal.Core;
 using NORVOLIO.FoCal.Core.Resources;
 using NORVOLIO.Configuration;
-using NORVOLIO.Devices.FF;
 using NORVOLIO.FileManagement;
 using NORVOLIO.FoCal.Core.Contracts;
 using System;

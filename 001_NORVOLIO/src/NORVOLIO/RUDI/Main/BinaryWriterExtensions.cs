@@ -1,5 +1,4 @@
 using NORVOLIO.Firmware.Model;
-using NORVOLIO.Networking.Packets;
 using System;
 using System.IO;
 

@@ -1,6 +1,5 @@
 using System.Net;
 using System.Net.Sockets;
-using NORVOLIO.Networking.Packets;
 using NORVOLIO.Debugging;
 
 namespace NORVOLIO.RUDI.Main;

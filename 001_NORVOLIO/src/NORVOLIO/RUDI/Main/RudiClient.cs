@@ -1,4 +1,3 @@
-using NORVOLIO.Networking.Packets;
 using System;
 using System.Net;
 using System.Net.Sockets;

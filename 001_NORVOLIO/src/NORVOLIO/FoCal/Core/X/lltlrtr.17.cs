@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
-using NORVOLIO.Camera;
 using NORVOLIO.Canon;
 using NORVOLIO.Debugging;
 using SharpCompress.Readers.Zip;

@@ -7,8 +7,6 @@ using NORVOLIO;
 using NORVOLIO.Debugging;
 using NORVOLIO.Extensions;
 using NORVOLIO.MTP;
-using NORVOLIO.MTP.Containers;
-using NORVOLIO.MTP.Containers.ObjectInfo;
 
 namespace NORVOLIO.FoCal.Core.X
 {
