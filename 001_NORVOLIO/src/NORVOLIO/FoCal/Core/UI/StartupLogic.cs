@@ -8,8 +8,6 @@ using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Core;
 using NORVOLIO.FoCal.Common;
 using NORVOLIO.FoCal.Common.Resources;
-using NORVOLIO.FoCal.Core.Camera;
-using NORVOLIO.FoCal.Core.Camera.Providers.CanonWiFi;
 using NORVOLIO.FoCal.Core.Resources;
 using NORVOLIO.FoCal.Core.Update;
 using NORVOLIO.GUI;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using NORVOLIO.FoCal.Common.Resources;
-using NORVOLIO.FoCal.Common.Camera;
 using NORVOLIO.FoCal.Common.ViewModels.ViewModelBits;
 
 namespace NORVOLIO.FoCal.Core.X.ViewModelBits
