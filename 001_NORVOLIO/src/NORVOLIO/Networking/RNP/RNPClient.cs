@@ -86,7 +86,7 @@ class RNPClient : RNPEntity, IDisposable
 
             if ( response is not null && response.Type == RNPPacket.PacketType.Exception )
             {
-                throw ( response as RNPExceptionPkt ).Exception;
+                throw ( response as RNPExceptionPkt ).l;
             }
 
             return response;
