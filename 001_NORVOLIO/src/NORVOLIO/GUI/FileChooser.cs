@@ -111,7 +111,7 @@ public class FileChooser
 
 		sb.Append(filename);
 
-		string suggestedFilename = FilenameUtilities.Sanitize(sb.ToString(), false);
+		string suggestedFilename = rlrtlt.l(sb.ToString(), false);
 		
 		Config config = new Config();
 		config.ChooserType = Types.SaveFileChooser;
