@@ -1,5 +1,5 @@
 using NORVOLIO.FoCal.Core.UI3;
-using rrrr;
+using static rrrr;
 using System.Runtime.CompilerServices;
 using NORVOLIO.Debugging;
 using NORVOLIO.GUI;

@@ -2,7 +2,7 @@ using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.GUI;
 using NORVOLIO.FoCal.Core.UI3;
-using rrrr;
+using static rrrr;
 
 /// <summary>
 /// Adapts the message box interface to the prompt call, translating buttons, icons and results both

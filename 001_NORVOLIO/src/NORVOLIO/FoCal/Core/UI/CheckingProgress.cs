@@ -50,9 +50,9 @@ namespace NORVOLIO.FoCal.Core.UI
             {
                 // Index may equal _steps.Length, one past the last step; that value is the "done"
                 // state used by Complete.
-                _index = Math.Clamp(index, 0, _steps.Length);
+                _index = Math.Min(Math.Max(index, 0), _steps.Length);
                 // Progress is kept to 0..1, so 1.7 becomes 1 and -0.2 becomes 0.
-                _stepProgress = Math.Clamp(progress, 0, 1);
+                _stepProgress = Math.Min(Math.Max(progress, 0), 1);
             }
             _onStateChanged();
         }

@@ -40,6 +40,20 @@ namespace NORVOLIO.FoCal.Core.UI3
     }
 
     /// <summary>
+    /// Pages the shell's menu can route the web UI to (rrrr.rlrl).
+    /// </summary>
+    public enum Pages
+    {
+        Home,
+        Start,
+        Comms,
+        Settings,
+        About,
+        License,
+        Help
+    }
+
+    /// <summary>
     /// Events the core sends to the page; the page gets the number (rrrr.r).
     /// </summary>
     public enum EventTypes
