@@ -236,7 +236,7 @@ internal class PtpIpChannel : IDisposable
         }
         catch (Exception ex)
         {
-            Log.Exception(ex, $"Exception handling PTP/IP packet {packet.l}");
+            Log.Exception(ex, $"Exception handling PTP/IP packet {packet.lrt}");
         }
     }
 
