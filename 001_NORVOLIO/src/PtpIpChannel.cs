@@ -43,8 +43,8 @@ internal class PtpIpChannel : IDisposable
     private long packetsReceived = 0;
     private int probesAnswered = 0;
 
-    private long lastPacketTicks = Environment.TickCount64;
-    private long lastDataTicks = Environment.TickCount64;
+    private long lastPacketTicks = Environment.TickCount;
+    private long lastDataTicks = Environment.TickCount;
     public long LastDataTicks => Interlocked.Read(ref lastDataTicks);
 
     public void Dispose()
@@ -74,7 +74,7 @@ internal class PtpIpChannel : IDisposable
         {
             // On timeout the connect attempt is left running and no receive thread is started; the
             // caller sees false.
-            if (!client.ConnectAsync(endPoint).Wait(timeoutMs))
+            if (!client.ConnectAsync(endPoint.Address, endPoint.Port).Wait(timeoutMs))
             {
                 Log.Warning($"PTP/IP {channelName} channel: connecting to {endPoint} timed out after {timeoutMs} ms");
                 return false;
@@ -134,7 +134,7 @@ internal class PtpIpChannel : IDisposable
                     reason = $"closed by the camera part way through a {length} byte packet";
                     break;
                 }
-                Interlocked.Exchange(ref lastPacketTicks, Environment.TickCount64);
+                Interlocked.Exchange(ref lastPacketTicks, Environment.TickCount);
                 Interlocked.Increment(ref packetsReceived);
                 HandlePacket(body);
             }
@@ -157,7 +157,7 @@ internal class PtpIpChannel : IDisposable
 
     private string Statistics()
     {
-        long now = Environment.TickCount64;
+        long now = Environment.TickCount;
         return $"{Interlocked.Read(ref packetsReceived)} packets, {Interlocked.Read(ref bytesReceived)} bytes received, " +
             $"{now - Interlocked.Read(ref lastPacketTicks)} ms since the last packet, {now - LastDataTicks} ms since the last data, " +
             $"{probesAnswered} probe requests answered";
@@ -191,7 +191,7 @@ internal class PtpIpChannel : IDisposable
             Interlocked.Add(ref bytesReceived, read);
             if (receivingPayload)
             {
-                Interlocked.Exchange(ref lastDataTicks, Environment.TickCount64);
+                Interlocked.Exchange(ref lastDataTicks, Environment.TickCount);
             }
         }
         return true;

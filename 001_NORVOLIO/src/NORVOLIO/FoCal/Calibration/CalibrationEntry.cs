@@ -437,6 +437,12 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
     {
     }
 
+    // The record, value and thumbnail under the names the interfaces use.
+    byte[] rltrrtl.rtt() => Serialize();
+    void rltrrtl.tll(byte[] data) => Deserialize(data);
+    double rrrtll.rllrl(rlrltt l) => GetValueAt(l);
+    rlrlll rrrtll.rllrr(int width) => RenderThumbnail(width);
+
     /// <summary>
     /// The write order must match the version 13 read in Deserialize field for field. Any change to
     /// the order or the fields needs a new DataVersion and a matching case there, or stored entries
