@@ -1,6 +1,5 @@
 using System.Net;
 using System.Net.Sockets;
-using NORVOLIO.Networking.Packets;
 using NORVOLIO.Debugging;
 
 namespace NORVOLIO.RUDI.Main;
@@ -39,11 +38,11 @@ internal abstract class RnpServerBase : rlrtrrl
 			return null;
 		}
 		// Only Command packets are handed to the subclass; any other type gets a null response.
-		if (packet.tt == rlrtrrr.PacketType.Command)
+		if (packet.Type == rlrtrrr.PacketType.Command)
 		{
 			return HandleCommand(packet);
 		}
-		Log.WriteText2("RNPServer::PR", "WARNING: Unhandled packet type: " + packet.tt);
+		Log.WriteText2("RNPServer::PR", "WARNING: Unhandled packet type: " + packet.Type);
 		return null;
 	}
 }
