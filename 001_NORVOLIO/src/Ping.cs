@@ -1,5 +1,11 @@
+global using AdapterName = string;
 using System.Net;
 using System.Net.NetworkInformation;
+
+// Which adapters a query lists; the query names none yet.
+enum AdapterOption
+{
+}
 
 class NetworkAdapterQuery
 {
