@@ -75,7 +75,7 @@ internal class lltrl : rrrt
     internal static bool cu_ { get => s_running; private set => s_running = value; }
 
     private static lltll[] NewSteps()
-        => lttrl.eav.Select(type => new lltll { l = type, r = KindOf(type), t = ltrtt.l }).ToArray();
+        => AfMeasurementHelpers.DefaultModes.Select(type => new lltll { l = type, r = KindOf(type), t = ltrtt.l }).ToArray();
 
     private static rlll KindOf(ltrtr type) => type switch { ltrtr.r => rlll.r, ltrtr.t => rlll.t, ltrtr.ll => rlll.ll, _ => rlll.l };
 
@@ -141,8 +141,8 @@ internal class lltrl : rrrt
         }
 
         DateTime run = DateTime.UtcNow;
-        string session = lttrl.lr(run);
-        lttlt ctx = new lttlt();
+        string session = AfMeasurementHelpers.CreateId(run);
+        AfMeasurement ctx = new AfMeasurement();
         cu_ = true;
         stopRequested = false;
         Update(() =>
@@ -155,9 +155,9 @@ internal class lltrl : rrrt
         });
         Log.Info($"Kit Check session {session} starting on {rrrr.lrrt.lrrr?.tltr}");
 
-        for (int step = 0; step < lttrl.eav.Length; step++)
+        for (int step = 0; step < AfMeasurementHelpers.DefaultModes.Length; step++)
         {
-            ltrtr type = lttrl.eav[step];
+            ltrtr type = AfMeasurementHelpers.DefaultModes[step];
             if (stopRequested)
                 break;
             rrtl test = type switch
@@ -176,7 +176,7 @@ internal class lltrl : rrrt
             // length of this step and cleared straight after, so that it never reaches a test
             // started outside Kit Check.
             if (test.v_ is ltllt p)
-                p.ll = ctx.l;
+                p.ll = ctx.Best;
             // Every step after the first runs with eh_ set, marking it as part of a sequence that
             // is already under way.
             var (status, result) = RunTest(test, args, step > 0);
@@ -189,9 +189,9 @@ internal class lltrl : rrrt
             if (type == ltrtr.r)
                 CaptureContext((ltltl)test.v_, ctx);
             // A focus check is built only when AF Consistency finished with the success status;
-            // otherwise ctx.l stays as it was and Aperture Sharpness gets whatever it holds.
+            // otherwise ctx.Best stays as it was and Aperture Sharpness gets whatever it holds.
             if (type == ltrtr.t && status == ltrtt.t)
-                ctx.l = BuildFocusCheck((ltlrt)test.v_, (lrtlt)args);
+                ctx.Best = BuildFocusCheck((ltlrt)test.v_, (lrtlt)args);
             Log.Info($"Kit Check step {type}: {status}"
                 + (result != null ? $", result {result}" : ", no result saved"));
             lltlr stepSummary = result == null ? null : BuildSummary(session, rrllt.r.rtll(result.Value)?.Item2);
@@ -222,7 +222,7 @@ internal class lltrl : rrrt
             currentStep = ltrtr.l;
             // The overall state is derived from the final status of every step, after the leftover
             // rows have been relabelled.
-            state = lttrl.ll(steps.Select(row => row.t));
+            state = AfMeasurementHelpers.CombineModes(steps.Select(row => row.t));
         });
         // cu_ is cleared here as well as in RunSafe's finally block, so the running flag drops
         // before the completion handling below.
@@ -234,7 +234,7 @@ internal class lltrl : rrrt
         rrtl.ltrl();
     }
 
-    private static rrtrlt BuildArgs(ltrtr type, rrtl test, lttlt ctx)
+    private static rrtrlt BuildArgs(ltrtr type, rrtl test, AfMeasurement ctx)
     {
         if (type == ltrtr.r)
         {
@@ -247,11 +247,11 @@ internal class lltrl : rrrt
             return new lrtlt
             {
                 lrrt = rrtrlt.aqk.l,
-                tt = ctx.rt == default || ctx.rt == NORVOLIO.FoCalDB.AFTypes.LiveViewAF ? ctx.rt : qc.tt,
+                tt = ctx.AfType == default || ctx.AfType == NORVOLIO.FoCalDB.AFTypes.LiveViewAF ? ctx.AfType : qc.tt,
                 llr = false,
                 dtv = rrtrlt.DefocusDirections.Both,
-                llt = ctx.rr,
-                rll = lttrl.r(ctx)
+                llt = ctx.ValueD,
+                rll = AfMeasurementHelpers.GetSelectedPoints(ctx)
             };
         }
         return new lrtll { lrrt = rrtrlt.aqk.l };
@@ -285,7 +285,7 @@ internal class lltrl : rrrt
             uint? index = runner.ej_ ? runner.norvolio?.ghz?.rlr : default;
             // The status is read from the runner only when the finish event fired; if the wait
             // ended for another reason, the step counts as the failure status.
-            return (done.IsSet ? lttrl.t(runner.llr) : ltrtt.ll, index);
+            return (done.IsSet ? AfMeasurementHelpers.ToMode(runner.llr) : ltrtt.ll, index);
         }
         finally
         {
@@ -299,18 +299,18 @@ internal class lltrl : rrrt
         }
     }
 
-    private static lttlr BuildFocusCheck(ltlrt afQc, lrtlt args)
+    private static AfPointScore BuildFocusCheck(ltlrt afQc, lrtlt args)
     {
         rttrtt check = afQc.l()?.l();
         rrtrll last = afQc.r?.lr?.LastOrDefault(shot => shot != null && !shot.rlrt);
-        lttlr ctx = check == null ? null : lttlr.t(check.hbj, check.hbl, last, args.tt, ltlrt.r(args));
+        AfPointScore ctx = check == null ? null : AfPointScore.Create(check.hbj, check.hbl, last, args.tt, ltlrt.r(args));
         Log.Info(ctx == null
             ? "Kit Check: no focus check before Aperture Sharpness (AF Consistency gave no typical sharpness)"
-            : $"Kit Check focus check: typical Q {check.hbj:0}, spread {check.hbl:P1}, target {ctx.eat:0}, last AF Consistency shot {ctx.eau:0} at f/{ctx.lt:0.0#}");
+            : $"Kit Check focus check: typical Q {check.hbj:0}, spread {check.hbl:P1}, target {ctx.Score:0}, last AF Consistency shot {ctx.Measure:0} at f/{ctx.PointValue:0.0#}");
         return ctx;
     }
 
-    private static void CaptureContext(ltltl calibration, lttlt ctx)
+    private static void CaptureContext(ltltl calibration, AfMeasurement ctx)
     {
         // The context is filled only when llr still holds its default value; otherwise ctx keeps
         // the values it had before.
@@ -318,26 +318,26 @@ internal class lltrl : rrrt
             return;
         rttltr values = calibration.ll();
         tllrlt table = calibration.r?.t;
-        ctx.r = calibration.lr;
-        ctx.ll = calibration.dvv;
-        ctx.lr = table?.r;
-        ctx.lt = values?.rl;
-        ctx.t = values?.tl()?.gnv?.tlr;
-        ctx.rl = !calibration.ltl;
-        ctx.rr = calibration.r?.hez?.LastOrDefault()?.gnv?.gop;
-        ctx.tl = calibration.eg_.ToList();
-        // If reading the focus mode throws, ctx.rt stays at its default, and BuildArgs then uses
+        ctx.PointId = calibration.lr;
+        ctx.ValueA = calibration.dvv;
+        ctx.ValueB = table?.r;
+        ctx.ValueC = values?.rl;
+        ctx.AltPointId = values?.tl()?.gnv?.tlr;
+        ctx.IsValid = !calibration.ltl;
+        ctx.ValueD = calibration.r?.hez?.LastOrDefault()?.gnv?.gop;
+        ctx.Points = calibration.eg_.ToList();
+        // If reading the focus mode throws, ctx.AfType stays at its default, and BuildArgs then uses
         // that default for AF Consistency.
         try
         {
-            ctx.rt = calibration.lr();
+            ctx.AfType = calibration.lr();
         }
         catch (Exception ex)
         {
             Log.Exception(ex, "Kit Check: couldn't read the calibration's focus mode");
         }
-        Log.Info($"Kit Check context: result {ctx.r} (x0 {ctx.ll:0.00}, w {ctx.lr:0.0}, from {ctx.t}), " +
-            $"applied={ctx.rl}, AF spread ±{ctx.lt:0.0}, f/{ctx.rr:0.0}, {ctx.rt}, {ctx.tl.Count} check shot(s)");
+        Log.Info($"Kit Check context: result {ctx.PointId} (x0 {ctx.ValueA:0.00}, w {ctx.ValueB:0.0}, from {ctx.AltPointId}), " +
+            $"applied={ctx.IsValid}, AF spread ±{ctx.ValueC:0.0}, f/{ctx.ValueD:0.0}, {ctx.AfType}, {ctx.Points.Count} check shot(s)");
     }
 
     private lltlr GetSummary(uint index)
@@ -407,7 +407,7 @@ internal class lltrl : rrrt
             // A result with no practical-outcome value falls back to tllrrr.avl.ltr when the step
             // status is derived.
             tllrrr.avl practical = body.tr?.ghb?.ll ?? tllrrr.avl.ltr;
-            stepRows.Add(new lltll { l = typ, r = KindOf(typ), t = lttrl.t(practical), ll = index, lr = body.tr?.tlr()?.ggz });
+            stepRows.Add(new lltll { l = typ, r = KindOf(typ), t = AfMeasurementHelpers.ToMode(practical), ll = index, lr = body.tr?.tlr()?.ggz });
             // A failure while reading one result's values is logged and skipped, so the rest of
             // the summary is still built from the other results.
             try
