@@ -1,6 +1,6 @@
 using System;
 
-/// <summary>Marks a UI member that is sent as JSON null when it has no value, rather than left out.</summary>
+/// <summary>Marks a UI member whose value may be null (JsonNullableAttribute is the same marker).</summary>
 [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property, AllowMultiple = false)]
 internal class rrlrlrl : Attribute
 {
