@@ -145,12 +145,12 @@ internal class FileManager : rrrt {
         rrllrrl<FileManager>.l<Input>(Input.StartTransfer, x => x.StartTransfer),
         rrllrrl<FileManager>.l<Input>(Input.CancelTransfer, x => x.CancelTransfer)};
     private static readonly rrllrtr[] outputs = {
-        rrlltrl<FileManager, StorageInfo[]>.l<Output>(Output.StorageInfos, x => x.GetStorageInfos, null, new HashSet<rrlltlt> { rrlltlt.r }),
-        rrlltrl<FileManager, bool>.l<Output>(Output.DriverAvailable, x => x.IsDriverAvailable, null, null),
-        rrlltrl<FileManager, uint[]>.l<Output>(Output.SelectedHandles, x => x.GetSelectedHandles, null, new HashSet<rrlltlt> { rrlltlt.r }),
+        SimplePropertyBinding<FileManager, StorageInfo[]>.Create<Output>(Output.StorageInfos, x => x.GetStorageInfos, null, new HashSet<rrlltlt> { rrlltlt.r }),
+        SimplePropertyBinding<FileManager, bool>.Create<Output>(Output.DriverAvailable, x => x.IsDriverAvailable, null, null),
+        SimplePropertyBinding<FileManager, uint[]>.Create<Output>(Output.SelectedHandles, x => x.GetSelectedHandles, null, new HashSet<rrlltlt> { rrlltlt.r }),
         CreateOutput<int>(Output.TransferOption, () => trt.rl.ttr, value => trt.rl.ttr = value),
-        rrlltrl<FileManager, ObjectInfo[]>.l<Output>(Output.AllObjects, x => x.GetAllObjects, null, new HashSet<rrlltlt> { rrlltlt.r }),
-        rrlltrl<FileManager, ObjectCounters>.l<Output>(Output.ObjectCounters, x => x.GetObjectCounters, null, new HashSet<rrlltlt> { rrlltlt.r })};
+        SimplePropertyBinding<FileManager, ObjectInfo[]>.Create<Output>(Output.AllObjects, x => x.GetAllObjects, null, new HashSet<rrlltlt> { rrlltlt.r }),
+        SimplePropertyBinding<FileManager, ObjectCounters>.Create<Output>(Output.ObjectCounters, x => x.GetObjectCounters, null, new HashSet<rrlltlt> { rrlltlt.r })};
 
     void Transfer() {
         CancellationToken token = transferCancellation.Token;
@@ -345,7 +345,7 @@ internal class FileManager : rrrt {
     /// FileManager instance.
     /// </summary>
     private static rrllrtr CreateOutput<T>(Output slot, Func<T> getter, Func<T, T> setter)
-        => rrlltrl<FileManager, T>.l<Output>(slot, _ => getter, _ => setter, null);
+        => SimplePropertyBinding<FileManager, T>.Create<Output>(slot, _ => getter, _ => setter, null);
     #endregion cameraMethods
     #region Objects
     private ObjectCounters GetObjectCounters() {

@@ -72,17 +72,17 @@ internal class HistoryManageController : rrrt
     {
         get;
     } = [
-        rrlltrl<HistoryManageController, CameraInfo[]>.l<Query>(Query.Cameras,
+        SimplePropertyBinding<HistoryManageController, CameraInfo[]>.Create<Query>(Query.Cameras,
             static controller => controller.GetCameras),
-        rrlltrl<HistoryManageController, LensInfo[]>.l<Query>(Query.Lenses,
+        SimplePropertyBinding<HistoryManageController, LensInfo[]>.Create<Query>(Query.Lenses,
             static controller => controller.GetLenses),
-        rrlltrl<HistoryManageController, bool>.l<Query>(Query.Enabled,
+        SimplePropertyBinding<HistoryManageController, bool>.Create<Query>(Query.Enabled,
             static controller => controller.GetEnabled),
-        rrlltrl<HistoryManageController, SessionInfo>.l<Query>(Query.Session,
+        SimplePropertyBinding<HistoryManageController, SessionInfo>.Create<Query>(Query.Session,
             static controller => controller.GetSession),
-        rrlltrl<HistoryManageController, VisitInfo[]>.l<Query>(Query.Visits,
+        SimplePropertyBinding<HistoryManageController, VisitInfo[]>.Create<Query>(Query.Visits,
             static controller => controller.GetVisits),
-        rrlltrl<HistoryManageController, bool>.l<Query>(Query.Available,
+        SimplePropertyBinding<HistoryManageController, bool>.Create<Query>(Query.Available,
             static controller => static () => IsAvailable && lltrr.tl()),
     ];
 

@@ -41,7 +41,7 @@ internal class SimplePropertyBinding<TController, TValue> : rrllrtr
         this.options = options;
     }
 
-    public static SimplePropertyBinding<TController, TValue> Create<TEnum>(TEnum id, System.Func<TController, System.Func<TValue>> getter, System.Func<TController, System.Func<TValue, TValue>> setter, HashSet<rrlltlt> options = null) where TEnum : Enum
+    public static SimplePropertyBinding<TController, TValue> Create<TEnum>(TEnum id, System.Func<TController, System.Func<TValue>> getter, System.Func<TController, System.Func<TValue, TValue>> setter = null, HashSet<rrlltlt> options = null) where TEnum : Enum
     {
         int value = System.Convert.ToInt32(id);
         string name = null;

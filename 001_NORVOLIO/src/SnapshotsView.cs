@@ -73,22 +73,22 @@ internal class SnapshotsView : rrrt
 
     private static readonly rrllrtr[] PropertyTable =
         [
-            rrlltrl<SnapshotsView, SnapshotSummary>.l<Properties>(Properties.CurrentSummary, x => x.GetCurrentSummary, null, new HashSet<rrlltlt> { rrlltlt.r }),
-            rrlltrl<SnapshotsView, UISetting[]>.l<Properties>(Properties.Settings, x => x.GetAllSettings, null, new HashSet<rrlltlt> { rrlltlt.r }),
-            rrlltrl<SnapshotsView, CameraSummary>.l<Properties>(Properties.CameraSummary, x => x.GetCameraSummary, null, new HashSet<rrlltlt> { rrlltlt.r }),
-            rrlltrl<SnapshotsView, int>.l<Properties>(Properties.SnapshotCount, x => x.GetSnapshotCount, null, null),
-            rrlltrl<SnapshotsView, SnapshotSummary[]>.l<Properties>(Properties.Summaries, x => x.GetSummaries, null, new HashSet<rrlltlt> { rrlltlt.r }),
-            rrlltrl<SnapshotsView, bool?>.l<Properties>(Properties.IsModified, x => x.GetIsModified, null, null),
-            rrlltrl<SnapshotsView, SnapshotSource>.l<Properties>(Properties.Source, x => x.GetSnapshotSource, null, null),
-            rrlltrl<SnapshotsView, bool>.l<Properties>(Properties.Favourite, x => x.GetFavourite, x => x.SetFavourite, null),
-            rrlltrl<SnapshotsView, bool>.l<Properties>(Properties.Locked, x => x.GetLocked, x => x.SetLocked, null),
-            rrlltrl<SnapshotsView, ApplyResults>.l<Properties>(Properties.ApplyResults, x => x.GetApplyResults, null, new HashSet<rrlltlt> { rrlltlt.r }),
-            rrlltrl<SnapshotsView, bool>.l<Properties>(Properties.ShowSnapshots, x => x.GetShowSnapshots, null, null),
-            rrlltrl<SnapshotsView, string>.l<Properties>(Properties.DecoderInfo, x => x.GetDecoderInfo, null, new HashSet<rrlltlt> { rrlltlt.r }),
-            rrlltrl<SnapshotsView, bool>.l<Properties>(Properties.Monitoring, x => x.GetMonitoring, x => x.SetMonitoring, null),
-            rrlltrl<SnapshotsView, bool>.l<Properties>(Properties.DatabaseIsNew, x => x.GetDatabaseIsNew, null, null),
-            rrlltrl<SnapshotsView, long?>.l<Properties>(Properties.DatabaseSize, x => x.GetDatabaseSize, null, null),
-            rrlltrl<SnapshotsView, CameraSupport[]>.l<Properties>(Properties.SupportedCameras, x => x.GetSupportedCameras, null, null),
+            SimplePropertyBinding<SnapshotsView, SnapshotSummary>.Create<Properties>(Properties.CurrentSummary, x => x.GetCurrentSummary, null, new HashSet<rrlltlt> { rrlltlt.r }),
+            SimplePropertyBinding<SnapshotsView, UISetting[]>.Create<Properties>(Properties.Settings, x => x.GetAllSettings, null, new HashSet<rrlltlt> { rrlltlt.r }),
+            SimplePropertyBinding<SnapshotsView, CameraSummary>.Create<Properties>(Properties.CameraSummary, x => x.GetCameraSummary, null, new HashSet<rrlltlt> { rrlltlt.r }),
+            SimplePropertyBinding<SnapshotsView, int>.Create<Properties>(Properties.SnapshotCount, x => x.GetSnapshotCount, null, null),
+            SimplePropertyBinding<SnapshotsView, SnapshotSummary[]>.Create<Properties>(Properties.Summaries, x => x.GetSummaries, null, new HashSet<rrlltlt> { rrlltlt.r }),
+            SimplePropertyBinding<SnapshotsView, bool?>.Create<Properties>(Properties.IsModified, x => x.GetIsModified, null, null),
+            SimplePropertyBinding<SnapshotsView, SnapshotSource>.Create<Properties>(Properties.Source, x => x.GetSnapshotSource, null, null),
+            SimplePropertyBinding<SnapshotsView, bool>.Create<Properties>(Properties.Favourite, x => x.GetFavourite, x => x.SetFavourite, null),
+            SimplePropertyBinding<SnapshotsView, bool>.Create<Properties>(Properties.Locked, x => x.GetLocked, x => x.SetLocked, null),
+            SimplePropertyBinding<SnapshotsView, ApplyResults>.Create<Properties>(Properties.ApplyResults, x => x.GetApplyResults, null, new HashSet<rrlltlt> { rrlltlt.r }),
+            SimplePropertyBinding<SnapshotsView, bool>.Create<Properties>(Properties.ShowSnapshots, x => x.GetShowSnapshots, null, null),
+            SimplePropertyBinding<SnapshotsView, string>.Create<Properties>(Properties.DecoderInfo, x => x.GetDecoderInfo, null, new HashSet<rrlltlt> { rrlltlt.r }),
+            SimplePropertyBinding<SnapshotsView, bool>.Create<Properties>(Properties.Monitoring, x => x.GetMonitoring, x => x.SetMonitoring, null),
+            SimplePropertyBinding<SnapshotsView, bool>.Create<Properties>(Properties.DatabaseIsNew, x => x.GetDatabaseIsNew, null, null),
+            SimplePropertyBinding<SnapshotsView, long?>.Create<Properties>(Properties.DatabaseSize, x => x.GetDatabaseSize, null, null),
+            SimplePropertyBinding<SnapshotsView, CameraSupport[]>.Create<Properties>(Properties.SupportedCameras, x => x.GetSupportedCameras, null, null),
         ];
 
     private static readonly rttr[] YesNoButtons =

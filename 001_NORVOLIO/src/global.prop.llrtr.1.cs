@@ -276,7 +276,7 @@ internal class HistoryReportController : rrrt
 
     private static readonly rrllrtr[] s_Parameters = new rrllrtr[]
     {
-        rrlltrl<HistoryReportController, bool>.l<Properties>(Properties.CanSendReports, x => x.Can_CorrectionReport, null, null),
+        SimplePropertyBinding<HistoryReportController, bool>.Create<Properties>(Properties.CanSendReports, x => x.Can_CorrectionReport, null, null),
     };
 
     [rrlrllr(t = Area)]

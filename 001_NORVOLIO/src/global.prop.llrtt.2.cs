@@ -267,9 +267,9 @@ internal class ImageInfoController : rrtl
         global::rrrt.lt<ImageInfoController, PropertyIds>(PropertyIds.Lens, x => x._lensInfo),
         global::rrrt.ll<ImageInfoController, lrrtr.yh, PropertyIds>(PropertyIds.LensList, x => x._lensInfo),
         global::rrrt.lr<ImageInfoController, lrrtr.yh, PropertyIds>(PropertyIds.LensTable, x => x._lensInfo),
-        rrlltrl<ImageInfoController, lrrtl.yf[]>.l<PropertyIds>(PropertyIds.FileDetails, x => x.GetFileDetails, null, null),
-        rrlltrl<ImageInfoController, string>.l<PropertyIds>(PropertyIds.Preview, x => x.GetPreviewImage, null, new HashSet<rrlltlt> { rrlltlt.r }),
-        rrlltrl<ImageInfoController, string>.l<PropertyIds>(PropertyIds.Correction, x => x.GetCorrectionUrl, null, new HashSet<rrlltlt> { rrlltlt.r }),
+        SimplePropertyBinding<ImageInfoController, lrrtl.yf[]>.Create<PropertyIds>(PropertyIds.FileDetails, x => x.GetFileDetails, null, null),
+        SimplePropertyBinding<ImageInfoController, string>.Create<PropertyIds>(PropertyIds.Preview, x => x.GetPreviewImage, null, new HashSet<rrlltlt> { rrlltlt.r }),
+        SimplePropertyBinding<ImageInfoController, string>.Create<PropertyIds>(PropertyIds.Correction, x => x.GetCorrectionUrl, null, new HashSet<rrlltlt> { rrlltlt.r }),
     };
 
     #region Methods.Resource

@@ -118,7 +118,7 @@ internal partial class hj : rrtl
     /// instance, so it needs a panel to be present.
     /// </summary>
     private static rrllrtr Bind<T>(Setting key, Func<lrtlt, T> get, Action<lrtlt, T> set) {
-        return rrlltrl<hj, T>.l<Setting>(key,
+        return SimplePropertyBinding<hj, T>.Create<Setting>(key,
             owner => () => get(owner.Panel.ll),
             owner => value => { set(owner.Panel.ll, value); return value; },
             new HashSet<rrlltlt> { rrlltlt.ll });
@@ -469,21 +469,21 @@ internal partial class hj : rrtl
     private static readonly rrllrtl[] resultBindings = new rrllrtl[0];
     private static readonly rrllrtr[] settingBindings = new rrllrtr[]
     {
-        rrlltrl<hj, FocusMode>.l<Setting>(Setting.FocusMode, owner => owner.CurrentFocusMode, owner => owner.SetFocusMode, new HashSet<rrlltlt> { rrlltlt.ll }),
-        rrlltrl<hj, rrtt[]>.l<Setting>(Setting.FocusModes, owner => owner.FocusModeOptions, null, null),
+        SimplePropertyBinding<hj, FocusMode>.Create<Setting>(Setting.FocusMode, owner => owner.CurrentFocusMode, owner => owner.SetFocusMode, new HashSet<rrlltlt> { rrlltlt.ll }),
+        SimplePropertyBinding<hj, rrtt[]>.Create<Setting>(Setting.FocusModes, owner => owner.FocusModeOptions, null, null),
         Bind<int>(Setting.ShotCount, s => s.lll, (s, value) => s.lll = value),
         Bind<double?>(Setting.Aperture, s => s.llt, (s, value) => s.llt = value),
-        rrlltrl<hj, double?[]>.l<Setting>(Setting.Apertures, owner => owner.tllt, null, null),
+        SimplePropertyBinding<hj, double?[]>.Create<Setting>(Setting.Apertures, owner => owner.tllt, null, null),
         Bind<rrtrlt.aql>(Setting.Level, s => s.lrr, (s, value) => s.lrr = value),
         Bind<rrtrlt.DefocusDirections>(Setting.DefocusDirection, s => s.dtv, (s, value) => s.dtv = value),
-        rrlltrl<hj, ShotRow[]>.l<Setting>(Setting.Shots, owner => owner.ShotRows, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
+        SimplePropertyBinding<hj, ShotRow[]>.Create<Setting>(Setting.Shots, owner => owner.ShotRows, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
         Bind<bool>(Setting.Flag9, s => s.rt, (s, value) => s.rt = value),
         Bind<bool>(Setting.Flag10, s => s.tl, (s, value) => s.tl = value),
         Bind<bool>(Setting.AutoShotCount, s => s.lrt, (s, value) => s.lrt = value),
         Bind<tllllr>(Setting.SpreadMode, s => s.ltl, (s, value) => s.ltl = value),
-        rrlltrl<hj, bool>.l<Setting>(Setting.Supported, owner => owner.HasCameraSupport, null, null),
-        rrlltrl<hj, Report>.l<Setting>(Setting.Report, owner => owner.BuildReport, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
-        rrlltrl<hj, ResultTable>.l<Setting>(Setting.Table, owner => owner.CurrentTable, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
+        SimplePropertyBinding<hj, bool>.Create<Setting>(Setting.Supported, owner => owner.HasCameraSupport, null, null),
+        SimplePropertyBinding<hj, Report>.Create<Setting>(Setting.Report, owner => owner.BuildReport, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
+        SimplePropertyBinding<hj, ResultTable>.Create<Setting>(Setting.Table, owner => owner.CurrentTable, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
     };
 
     private class SettingsSummary : lrrtl

@@ -83,7 +83,7 @@ internal partial class llllt: rrtl
     {
         // l is the owning test; each delegate looks up LiveRun.tl at call time, not when the entry
         // is built.
-        return rrlltrl<llllt, t>.l(w,
+        return SimplePropertyBinding<llllt, t>.Create(w,
                                    l => () => @get(l.LiveRun.tl),
                                    l => v =>
                                         {
@@ -101,7 +101,7 @@ internal partial class llllt: rrtl
         r(gw.r,
           s => s.llt,
           (s, v) => s.llt = v),
-        rrlltrl<llllt, double?[]>.l(gw.t,
+        SimplePropertyBinding<llllt, double?[]>.Create(gw.t,
                                     l => l.tllt,
                                     null,
                                     null),
@@ -111,19 +111,19 @@ internal partial class llllt: rrtl
         r(gw.lr,
           s => s.hpf,
           (s, v) => s.hpf = v),
-        rrlltrl<llllt, Summary>.l(gw.lt,
+        SimplePropertyBinding<llllt, Summary>.Create(gw.lt,
                                   l => l.BuildResult,
                                   null,
                                   new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
-        rrlltrl<llllt, gz[]>.l(gw.rl,
+        SimplePropertyBinding<llllt, gz[]>.Create(gw.rl,
                                l => l.GetShotResults,
                                null,
                                new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
-        rrlltrl<llllt, lrrt>.l(gw.rt,
+        SimplePropertyBinding<llllt, lrrt>.Create(gw.rt,
                                l => () => global::lrtl.ll(l.ab_),
                                null,
                                new HashSet<rrlltlt> { rrlltlt.t }),
-        rrlltrl<llllt, AFCheckMethods>.l(gw.tl,
+        SimplePropertyBinding<llllt, AFCheckMethods>.Create(gw.tl,
                                          l => () => global::lrtl.l(l.ab_),
                                          l => v =>
                                               {
@@ -133,7 +133,7 @@ internal partial class llllt: rrtl
                                                   return v;
                                               },
                                          new HashSet<rrlltlt> { rrlltlt.t }),
-        rrlltrl<llllt, lrtr>.l(gw.rr,
+        SimplePropertyBinding<llllt, lrtr>.Create(gw.rr,
                                l => () => l.LiveRun?.rr(),
                                null,
                                new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t })

@@ -41,14 +41,14 @@ internal partial class lllrt : rrtl
 	{
 		Statistic<int>(jj.r, t => t.lll, (t, v) => t.lll = v, false),
 		Statistic<double?>(jj.t, t => t.llt, (t, v) => t.llt = v, true),
-		rrlltrl<lllrt, double?[]>.l<jj>(jj.ll, me => me.tllt, null, null),
+		SimplePropertyBinding<lllrt, double?[]>.Create<jj>(jj.ll, me => me.tllt, null, null),
 		Statistic<rrtrlt.aql>(jj.lr, t => t.lrr, (t, v) => t.lrr = v, true),
 		Statistic<rrtrlt.DefocusDirections>(jj.lt, t => t.hgu, (t, v) => t.hgu = v, true),
 		Statistic<int>(jj.rl, t => t.ltll, (t, v) => t.ltll = v, true),
-		rrlltrl<lllrt, jk>.l<jj>(jj.rr, me => me.GetPreviousAfma, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
-		rrlltrl<lllrt, jn[]>.l<jj>(jj.rt, me => me.GetPositionResults, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
-		rrlltrl<lllrt, jl>.l<jj>(jj.tl, me => me.GetApiResult, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
-		rrlltrl<lllrt, lrtr>.l<jj>(jj.tr, me => () => me.TestUi?.rl(), null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t })
+		SimplePropertyBinding<lllrt, jk>.Create<jj>(jj.rr, me => me.GetPreviousAfma, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
+		SimplePropertyBinding<lllrt, jn[]>.Create<jj>(jj.rt, me => me.GetPositionResults, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
+		SimplePropertyBinding<lllrt, jl>.Create<jj>(jj.tl, me => me.GetApiResult, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
+		SimplePropertyBinding<lllrt, lrtr>.Create<jj>(jj.tr, me => () => me.TestUi?.rl(), null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t })
 	};
 
 	internal static bool rr<t>()
@@ -190,7 +190,7 @@ internal partial class lllrt : rrtl
 
 	private static rrllrtr Statistic<T>(jj key, Func<tlltlr, T> read, Action<tlltlr, T> write, bool readOnly)
 	{
-		return rrlltrl<lllrt, T>.l<jj>(key,
+		return SimplePropertyBinding<lllrt, T>.Create<jj>(key,
 			me => () => read(me.TestUi.t), // read
 			me => v => // write
 			{

@@ -21,17 +21,17 @@ internal partial class llltl : rrtl {
         GlobalSetting<double>(SettingKey.GlobalLevel, () => global::trt.rl.rltl, value => global::trt.rl.rltl = value),
         GlobalSetting<int>(SettingKey.GlobalCount, () => global::trt.rl.tllr, value => global::trt.rl.tllr = value),
         RunnerSetting<double?>(SettingKey.TargetValue, settings => settings.llt, (settings, value) => settings.llt = value, true),
-        rrlltrl<llltl, double?[]>.l<SettingKey>(SettingKey.TargetHistory, test => test.tllt, null, null),
+        SimplePropertyBinding<llltl, double?[]>.Create<SettingKey>(SettingKey.TargetHistory, test => test.tllt, null, null),
         RunnerSetting<rrtrlt.aql>(SettingKey.Mode, settings => settings.lrr, (settings, value) => settings.lrr = value, true),
         RunnerSetting<rrtrlt.DefocusDirections>(SettingKey.DefocusDirection, settings => settings.dtw, (settings, value) => settings.dtw = value, true),
         RunnerSetting<bool>(SettingKey.Toggle, settings => settings.norvolio, (settings, value) => settings.norvolio = value, true),
         RunnerSetting<rrtrlt.aqm>(SettingKey.AfMethod, settings => settings.rtr, (settings, value) => settings.rtr = value, true),
-        rrlltrl<llltl, rrtt[]>.l<SettingKey>(SettingKey.AfMethodChoices, test => test.GetFocusOperationChoices, null, new HashSet<rrlltlt> { rrlltlt.r }),
-        rrlltrl<llltl, HistoryItem[]>.l<SettingKey>(SettingKey.History, test => test.GetHistoryItems, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
+        SimplePropertyBinding<llltl, rrtt[]>.Create<SettingKey>(SettingKey.AfMethodChoices, test => test.GetFocusOperationChoices, null, new HashSet<rrlltlt> { rrlltlt.r }),
+        SimplePropertyBinding<llltl, HistoryItem[]>.Create<SettingKey>(SettingKey.History, test => test.GetHistoryItems, null, new HashSet<rrlltlt> { rrlltlt.r, rrlltlt.t }),
         RunnerSetting<bool>(SettingKey.OptionOne, settings => settings.rt, (settings, value) => settings.rt = value, true),
         RunnerSetting<bool>(SettingKey.OptionTwo, settings => settings.tl, (settings, value) => settings.tl = value, true),
-        rrlltrl<llltl, int?>.l<SettingKey>(SettingKey.BeforeCalibration, test => test.GetBeforeCalibrationValue, null, new HashSet<rrlltlt> { rrlltlt.t }),
-        rrlltrl<llltl, int?>.l<SettingKey>(SettingKey.RoundedResult, test => test.GetRoundedResult, null, new HashSet<rrlltlt> { rrlltlt.t })
+        SimplePropertyBinding<llltl, int?>.Create<SettingKey>(SettingKey.BeforeCalibration, test => test.GetBeforeCalibrationValue, null, new HashSet<rrlltlt> { rrlltlt.t }),
+        SimplePropertyBinding<llltl, int?>.Create<SettingKey>(SettingKey.RoundedResult, test => test.GetRoundedResult, null, new HashSet<rrlltlt> { rrlltlt.t })
     };
 
     protected override rrrrll.TestTypes[] tll => new[] { rrrrll.TestTypes.FullyAuto };
@@ -266,7 +266,7 @@ internal partial class llltl : rrtl {
     /// global value.
     /// </summary>
     private static rrllrtr GlobalSetting<T>(SettingKey key, Func<T> get, Func<T, T> set) {
-        return rrlltrl<llltl, T>.l<SettingKey>(key, test => get, test => set, null);
+        return SimplePropertyBinding<llltl, T>.Create<SettingKey>(key, test => get, test => set, null);
     }
 
     /// <summary>
@@ -275,7 +275,7 @@ internal partial class llltl : rrtl {
     /// only the auto constructor path guarantees.
     /// </summary>
     private static rrllrtr RunnerSetting<T>(SettingKey key, Func<lrtrl, T> get, Action<lrtrl, T> set, bool restricted) {
-        return rrlltrl<llltl, T>.l<SettingKey>(
+        return SimplePropertyBinding<llltl, T>.Create<SettingKey>(
             key,
             test => () => get(test.Runner.t),
             test => value => {

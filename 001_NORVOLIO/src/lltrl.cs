@@ -19,8 +19,8 @@ internal class lltrl : rrrt
 
     private static readonly rrllrtr[] Getters = new rrllrtr[]
     {
-        rrlltrl<lltrl, lltlt>.l(qq.r, kit => kit.GetStatus),
-        rrlltrl<lltrl, trtr>.l(qq.t, kit => kit.r)
+        SimplePropertyBinding<lltrl, lltlt>.Create(qq.r, kit => kit.GetStatus),
+        SimplePropertyBinding<lltrl, trtr>.Create(qq.t, kit => kit.r)
     };
 
     private static bool s_running;

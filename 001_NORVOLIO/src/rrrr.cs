@@ -389,18 +389,18 @@ internal class rrrr : rrlrltt
     /// </summary>
     private static readonly rrllrtr[] properties = new rrllrtr[]
     {
-        rrlltrl<rrrr, ApplicationStates>.l<dv>(dv.r, (app) => { return () => app.ltrr; }, null, null),
-        rrlltrl<rrrr, tlrt>.l<dv>(dv.t, (app) => { return app.GetSystemInfo; }, null, null),
-        rrlltrl<rrrr, eb?>.l<dv>(dv.ll, (app) => { return app.GetModalType; }, null, null),
-        rrlltrl<rrrr, object>.l<dv>(dv.lr, (app) => { return app.GetModalDefinition; }, null, new HashSet<rrlltlt>() { rrlltlt.r }),
-        rrlltrl<rrrr, ee[]>.l<dv>(dv.lt, (app) => { return app.GetAlerts; }, null, new HashSet<rrlltlt>() { rrlltlt.r }),
-        rrlltrl<rrrr, bool>.l<dv>(dv.rl, (app) => { return app.IsCameraMeasuring; }, null, null),
-        rrlltrl<rrrr, dy>.l<dv>(dv.rr, (app) => { return app.GetRunningTest; }, null, new HashSet<rrlltlt>() { rrlltlt.r }),
-        rrlltrl<rrrr, trtr[]>.l<dv>(dv.rt, (app) => { return app.GetFileModeTests; }, null, null),
-        rrlltrl<rrrr, string>.l<dv>(dv.tl, (app) => { return app.GetUISettings; }, (app) => { return app.SetUISettings; }, null),
-        rrlltrl<rrrr, int>.l<dv>(dv.tr, (app) => { return app.GetServePort; }, null, null),
-        rrlltrl<rrrr, string>.l<dv>(dv.tt, (app) => { return app.GetLocalIpAddress; }, null, null),
-        rrlltrl<rrrr, ttrl>.l<dv>(dv.lll, (app) => { return app.GetTimeInfo; }, null, new HashSet<rrlltlt>() { rrlltlt.r })
+        SimplePropertyBinding<rrrr, ApplicationStates>.Create<dv>(dv.r, (app) => { return () => app.ltrr; }, null, null),
+        SimplePropertyBinding<rrrr, tlrt>.Create<dv>(dv.t, (app) => { return app.GetSystemInfo; }, null, null),
+        SimplePropertyBinding<rrrr, eb?>.Create<dv>(dv.ll, (app) => { return app.GetModalType; }, null, null),
+        SimplePropertyBinding<rrrr, object>.Create<dv>(dv.lr, (app) => { return app.GetModalDefinition; }, null, new HashSet<rrlltlt>() { rrlltlt.r }),
+        SimplePropertyBinding<rrrr, ee[]>.Create<dv>(dv.lt, (app) => { return app.GetAlerts; }, null, new HashSet<rrlltlt>() { rrlltlt.r }),
+        SimplePropertyBinding<rrrr, bool>.Create<dv>(dv.rl, (app) => { return app.IsCameraMeasuring; }, null, null),
+        SimplePropertyBinding<rrrr, dy>.Create<dv>(dv.rr, (app) => { return app.GetRunningTest; }, null, new HashSet<rrlltlt>() { rrlltlt.r }),
+        SimplePropertyBinding<rrrr, trtr[]>.Create<dv>(dv.rt, (app) => { return app.GetFileModeTests; }, null, null),
+        SimplePropertyBinding<rrrr, string>.Create<dv>(dv.tl, (app) => { return app.GetUISettings; }, (app) => { return app.SetUISettings; }, null),
+        SimplePropertyBinding<rrrr, int>.Create<dv>(dv.tr, (app) => { return app.GetServePort; }, null, null),
+        SimplePropertyBinding<rrrr, string>.Create<dv>(dv.tt, (app) => { return app.GetLocalIpAddress; }, null, null),
+        SimplePropertyBinding<rrrr, ttrl>.Create<dv>(dv.lll, (app) => { return app.GetTimeInfo; }, null, new HashSet<rrlltlt>() { rrlltlt.r })
     };
 
     /// <summary>

@@ -1,3 +1,4 @@
+global using tllrrr = NORVOLIO.FoCal.Core.tllrrr;
 using LiteDB;
 using System.Collections.Generic;
 

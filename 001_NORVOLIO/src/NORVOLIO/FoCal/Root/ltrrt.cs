@@ -7,7 +7,7 @@ using lrttt = ltrrl.lrttt;
 using trlltr = NORVOLIO.FoCal.Extensions.trlltr;
 using rrrrll = NORVOLIO.FoCal.Types.rrrrll;
 
-using tllrrr = NORVOLIO.FoCal.Types.tllrrr;
+
 using rrttrt = NORVOLIO.FoCal.Types.rrttrt;
 using rrrrtr = NORVOLIO.FoCal.Types.rrrrtr;
 using rlrlll = NORVOLIO.FoCal.Types.rlrlll;

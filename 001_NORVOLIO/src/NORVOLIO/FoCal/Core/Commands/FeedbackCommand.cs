@@ -54,8 +54,8 @@ namespace NORVOLIO.FoCal.Core.Commands
         private static readonly rrllrtl[] inputs = new rrllrtl[0];
         private static readonly rrllrtr[] outputs = new rrllrtr[]
         {
-            rrlltrl<FeedbackCommand, string>.l<mk>(mk.r, new Func<FeedbackCommand, Func<string>>(static x => x.GetInfoText), null, null),
-            rrlltrl<FeedbackCommand, string>.l<mk>(mk.t, new Func<FeedbackCommand, Func<string>>(static x => x.GetFeedbackUrl), null, null)
+            SimplePropertyBinding<FeedbackCommand, string>.Create<mk>(mk.r, new Func<FeedbackCommand, Func<string>>(static x => x.GetInfoText), null, null),
+            SimplePropertyBinding<FeedbackCommand, string>.Create<mk>(mk.t, new Func<FeedbackCommand, Func<string>>(static x => x.GetFeedbackUrl), null, null)
         };
 
         private string GetInfoText()

@@ -570,7 +570,7 @@ internal partial class llttt : rrtl
     /// </summary>
     private static rrllrtr CreateSetting<T>(tf key, Func<lrtrt, T> getter, Action<lrtrt, T> setter)
     {
-        return rrlltrl<llttt, T>.l<tf>(
+        return SimplePropertyBinding<llttt, T>.Create<tf>(
             key,
             test => () => getter(test.TestSettings.t),
             test => value =>
@@ -599,18 +599,18 @@ internal partial class llttt : rrtl
         CreateSetting(tf.lr, s => s.tll, (s, v) => s.tll = v),
         CreateSetting(tf.lt, s => s.tlr, (s, v) => s.tlr = v),
         CreateSetting(tf.rl, s => s.tlt, (s, v) => s.tlt = v),
-        rrlltrl<llttt, double[]>.l<tf>(tf.rr, test => test.GetApertureOptions, null, null),
+        SimplePropertyBinding<llttt, double[]>.Create<tf>(tf.rr, test => test.GetApertureOptions, null, null),
         CreateSetting(tf.rt, s => s.lrr, (s, v) => s.lrr = v),
         CreateSetting(tf.tl, s => s.dtx, (s, v) => s.dtx = v),
         CreateSetting(tf.tr, s => s.norvolio, (s, v) => s.norvolio = v),
         CreateSetting(tf.tt, s => s.trl, (s, v) => s.trl = v),
-        rrlltrl<llttt, bool>.l<tf>(tf.lll, test => test.IsFeatureSupported, null, null),
+        SimplePropertyBinding<llttt, bool>.Create<tf>(tf.lll, test => test.IsFeatureSupported, null, null),
         CreateSetting(tf.llr, s => s.llr, (s, v) => s.llr = v),
-        rrlltrl<llttt, string>.l<tf>(tf.llt, test => test.GetCapabilityWarning, null, new HashSet<rrlltlt>() { rrlltlt.r }),
+        SimplePropertyBinding<llttt, string>.Create<tf>(tf.llt, test => test.GetCapabilityWarning, null, new HashSet<rrlltlt>() { rrlltlt.r }),
         CreateSetting(tf.lrl, s => s.trr, (s, v) => s.trr = v),
-        rrlltrl<llttt, string>.l<tf>(tf.lrr, test => test.GetConnectionWarning, null, new HashSet<rrlltlt>() { rrlltlt.r }),
-        rrlltrl<llttt, ResultSummary[]>.l<tf>(tf.ltl, test => test.GetResultSummaries, null, new HashSet<rrlltlt>() { rrlltlt.r, rrlltlt.t }),
-        rrlltrl<llttt, bool>.l<tf>(tf.lrt, test => test.HasMultiData, null, new HashSet<rrlltlt>() { rrlltlt.t }),
+        SimplePropertyBinding<llttt, string>.Create<tf>(tf.lrr, test => test.GetConnectionWarning, null, new HashSet<rrlltlt>() { rrlltlt.r }),
+        SimplePropertyBinding<llttt, ResultSummary[]>.Create<tf>(tf.ltl, test => test.GetResultSummaries, null, new HashSet<rrlltlt>() { rrlltlt.r, rrlltlt.t }),
+        SimplePropertyBinding<llttt, bool>.Create<tf>(tf.lrt, test => test.HasMultiData, null, new HashSet<rrlltlt>() { rrlltlt.t }),
     ];
 
     #endregion
