@@ -1,3 +1,4 @@
+global using llrttlt = NORVOLIO.FoCal.Core.llrttlt;
 using System;
 using System.Threading;
 using NORVOLIO.GCI.Common;
