@@ -1084,7 +1084,7 @@ internal class HyperbolaRecipe : rrrrlr
 		// initialiser is never used.
 		result.FitOffset = new rtlllr(rtltlr.r(this.HyperbolaTest.ghd?.ghz?.ltl?.tlr ?? false));
 		rrrtrr label_i = label_decoder?.rrt?.lr(label_region, out label_lens_data_select);
-		if (rttrtt.l(label_i)) { rtltlr.lt(label_i, false, result.FitOffset); }
+		if (rttrtt.IsReferenceUsable(label_i)) { rtltlr.lt(label_i, false, result.FitOffset); }
 		result.FitOffset.rr = this.FitOffset;
 
 		List<rrtrll> label_best95_prc_offset = rttlrt.l(this.HyperbolaTest.t, 0.95);
@@ -1112,7 +1112,7 @@ internal class HyperbolaRecipe : rrrrlr
 
 			var label_peak_res = label_decoder?.r(label_best)?.lr(label_region, out label_lens_data_select);
 
-			if (rttrtt.l(label_peak_res))
+			if (rttrtt.IsReferenceUsable(label_peak_res))
 			{
 				rtltlr.rr(label_peak_res, false, result.AfSpread);
 			}

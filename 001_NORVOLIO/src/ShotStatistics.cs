@@ -1,3 +1,4 @@
+global using rttrtt = ShotStatistics;
 using NORVOLIO.FoCalDB;
 
 using System;

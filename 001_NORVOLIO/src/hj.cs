@@ -162,17 +162,17 @@ internal partial class hj : rrtl
         // With no far result, the report carries only the header fields set above.
         if (far == null) return res;
 
-        res.ShotCount = far.hbg;
-        res.TypicalShotCount = far.hbh;
+        res.ShotCount = far.ShotCount;
+        res.TypicalShotCount = far.MainCount;
         res.DataSetCount = Analysis.lrr;
         res.FromNear = Analysis.rr;
         // A non-finite typical Q, such as NaN or infinity, is stored as null, so the serialised
         // report never holds a non-numeric double.
-        res.TypicalQ = double.IsFinite(far.hbj) ? far.hbj : null;
-        res.Spread = far.hbl;
-        res.MissedCount = far.hbk;
-        res.NoiseFloor = far.hbm;
-        res.SpreadWithoutNoise = far.hbn;
+        res.TypicalQ = double.IsFinite(far.TypicalQuality) ? far.TypicalQuality : null;
+        res.Spread = far.Spread;
+        res.MissedCount = far.MissedCount;
+        res.NoiseFloor = far.Noise;
+        res.SpreadWithoutNoise = far.SpreadWithoutNoise;
 
         rttrrl lookup = Analysis.ll();
         FocalLengthRegion region;
@@ -182,17 +182,17 @@ internal partial class hj : rrtl
         rrrtrr missRange = lookup?.r(kit.ll, res.FromNear)?.lr(kit.rr, out region);
         // The quartiles are copied only when rttrtt.l accepts the range. Otherwise they stay null,
         // while IsVariable and MissesFlagged are still worked out from the range as it is.
-        if (rttrtt.l(spreadRange))
+        if (rttrtt.IsReferenceUsable(spreadRange))
         {
             res.KitSpreadQ1 = spreadRange.gma;
             res.KitSpreadQ3 = spreadRange.gmc;
         }
-        if (rttrtt.l(missRange))
+        if (rttrtt.IsReferenceUsable(missRange))
         {
             res.KitMissRateQ3 = missRange.gmc;
         }
         res.IsVariable = far.r(spreadRange);
-        res.MissesFlagged = far.ll(missRange);
+        res.MissesFlagged = far.IsMissedAbove(missRange);
 
         rttrtt near = Analysis.r();
         if (near != null)
@@ -201,14 +201,14 @@ internal partial class hj : rrtl
             rrrtrr nearMissRange = lookup?.r(kit.ll, true)?.lr(kit.rr, out region);
             res.Near = new NearReport
             {
-                ShotCount = near.hbg,
-                TypicalQ = double.IsFinite(near.hbj) ? near.hbj : null,
-                Spread = near.hbl,
-                MissedCount = near.hbk,
+                ShotCount = near.ShotCount,
+                TypicalQ = double.IsFinite(near.TypicalQuality) ? near.TypicalQuality : null,
+                Spread = near.Spread,
+                MissedCount = near.MissedCount,
                 IsVariable = near.r(nearSpreadRange),
-                MissesFlagged = near.ll(nearMissRange),
-                KitData = rttrtt.l(nearSpreadRange),
-                VsFar = rttrtt.tt(far, near),
+                MissesFlagged = near.IsMissedAbove(nearMissRange),
+                KitData = rttrtt.IsReferenceUsable(nearSpreadRange),
+                VsFar = rttrtt.RelativeQualityChange(far, near),
             };
         }
         return res;
@@ -349,7 +349,7 @@ internal partial class hj : rrtl
                                   where q.gnv?.gop > 0d
                                   select q.gnv.gop;
                     data.ltr = width;
-                    data.ltt = spreads.Any() ? rttrtt.lrl(spreads) : null;
+                    data.ltt = spreads.Any() ? rttrtt.Median(spreads) : null;
 
                     log.Info($"AF spread mode: curve width {width:0.0} at f/{data.ltt:0.0} " +
                              $"from the Fully Auto of {p.ghz.ggi:o} ({p.ghz.rlr})");
@@ -613,9 +613,9 @@ internal partial class hj : rrtl
 
         internal static string SpreadText(rttrtt spread)
         {
-            if (spread != null && spread.hbl.HasValue)
+            if (spread != null && spread.Spread.HasValue)
             {
-                return "±" + rltttlr.ll.r(spread.hbl.Value);
+                return "±" + rltttlr.ll.r(spread.Spread.Value);
             }
             return "-";
         }
@@ -624,7 +624,7 @@ internal partial class hj : rrtl
         {
             if (spread != null)
             {
-                return string.Format(Strings.rtltrl, spread.hbk, spread.hbg);
+                return string.Format(Strings.rtltrl, spread.MissedCount, spread.ShotCount);
             }
             return "-";
         }
@@ -665,7 +665,7 @@ internal partial class hj : rrtl
             if (result?.ttr != null)
             {
                 ShowPerRegion<rttrtt>(ResultRow.TypicalQ, result.ttr,
-                    spread => spread != null && double.IsFinite(spread.hbj) ? rlttrtl.r.r((int)Math.Round(spread.hbj)) : "-",
+                    spread => spread != null && double.IsFinite(spread.TypicalQuality) ? rlttrtl.r.r((int)Math.Round(spread.TypicalQuality)) : "-",
                     Strings.rtltll);
                 ShowPerRegion<rttrtt>(ResultRow.Variation, result.ttr, SpreadText, Strings.rtltlr);
                 ShowPerRegion<rttrtt>(ResultRow.Missed, result.ttr, MissedText, Strings.rtltlt);

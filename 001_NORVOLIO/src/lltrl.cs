@@ -303,10 +303,10 @@ internal class lltrl : rrrt
     {
         rttrtt check = afQc.l()?.l();
         rrtrll last = afQc.r?.lr?.LastOrDefault(shot => shot != null && !shot.rlrt);
-        lttlr ctx = check == null ? null : lttlr.t(check.hbj, check.hbl, last, args.tt, ltlrt.r(args));
+        lttlr ctx = check == null ? null : lttlr.t(check.TypicalQuality, check.Spread, last, args.tt, ltlrt.r(args));
         Log.Info(ctx == null
             ? "Kit Check: no focus check before Aperture Sharpness (AF Consistency gave no typical sharpness)"
-            : $"Kit Check focus check: typical Q {check.hbj:0}, spread {check.hbl:P1}, target {ctx.eat:0}, last AF Consistency shot {ctx.eau:0} at f/{ctx.lt:0.0#}");
+            : $"Kit Check focus check: typical Q {check.TypicalQuality:0}, spread {check.Spread:P1}, target {ctx.eat:0}, last AF Consistency shot {ctx.eau:0} at f/{ctx.lt:0.0#}");
         return ctx;
     }
 
@@ -429,15 +429,15 @@ internal class lltrl : rrrt
                         {
                             rttrtt check = sharpness.l();
                             built.llr = sharpness.lll(rlrltt.l, false);
-                            built.llt = check?.hbl;
-                            built.lrl = check?.hbg;
-                            built.lrr = check?.hbk;
+                            built.llt = check?.Spread;
+                            built.lrl = check?.ShotCount;
+                            built.lrr = check?.MissedCount;
                             rttrrr direction = sharpness.r;
                             rttrrl profile = sharpness.ll();
                             bool magenta = sharpness.rr;
                             rrrtrr block1m = profile?.l(direction.ll, magenta)?.lr(direction.rr, out _);
                             rrrtrr blockf = profile?.r(direction.ll, magenta)?.lr(direction.rr, out _);
-                            if (rttrtt.l(block1m))
+                            if (rttrtt.IsReferenceUsable(block1m))
                             {
                                 built.lrt = block1m.gma;
                                 built.ltl = block1m.gmc;
@@ -445,7 +445,7 @@ internal class lltrl : rrrt
                             if (check != null)
                             {
                                 built.ltr = check.r(block1m);
-                                built.ltt = check.ll(blockf);
+                                built.ltt = check.IsMissedAbove(blockf);
                             }
                             rttrtt baseline = sharpness.r();
                             // The comparison fields are filled only when a baseline exists; their
@@ -455,10 +455,10 @@ internal class lltrl : rrrt
                             {
                                 rrrtrr steel1m = profile?.l(direction.ll, true)?.lr(direction.rr, out _);
                                 rrrtrr steelf = profile?.r(direction.ll, true)?.lr(direction.rr, out _);
-                                built.rll = baseline.hbl;
+                                built.rll = baseline.Spread;
                                 built.rlr = baseline.r(steel1m);
-                                built.rlt = baseline.ll(steelf);
-                                built.rrl = rttrtt.tt(check, baseline);
+                                built.rlt = baseline.IsMissedAbove(steelf);
+                                built.rrl = rttrtt.RelativeQualityChange(check, baseline);
                             }
                             break;
                         }

@@ -39,7 +39,7 @@ internal partial class ltlrt : ltrrl {
     // Returns the first defocus type that rttrtt.lr rejects, or the first type if every type
     // passes. An empty list throws because of First.
     var defocusTypes = System.Linq.Enumerable.ToList(ltrrl.ttrr(l.lrr, l.dtv));
-    return System.Linq.Enumerable.FirstOrDefault(defocusTypes, type => !rttrtt.lr((byte)type), System.Linq.Enumerable.First(defocusTypes));
+    return System.Linq.Enumerable.FirstOrDefault(defocusTypes, type => !rttrtt.IsNearCode((byte)type), System.Linq.Enumerable.First(defocusTypes));
   }
 
   private void SetTestInfo(AFTypes afType, int shotCount) {
@@ -362,7 +362,7 @@ internal partial class ltlrt : ltrrl {
       System.Threading.Thread.Sleep(50);
     }
 
-    var summary = rttrtt.lll(System.Linq.Enumerable.ToList(this.r.lr), this.ll.tt);
+    var summary = rttrtt.AnalyzeWithSetSpread(System.Linq.Enumerable.ToList(this.r.lr), this.ll.tt);
     logger.Info(rrlrrlt.l(3953) + expectedShotCount + rrlrrlt.l(3881) + this.r.lr.Count + rrlrrlt.l(3878) + summary);
     return summary;
   }

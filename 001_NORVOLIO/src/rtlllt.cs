@@ -20,9 +20,9 @@ internal class rtlllt : rtlltt<rttrtt> {
         : base(new MissScale(settings), Strings.rtltlt) {
     }
     protected override double? rllrt(rttrtt result)
-        => result?.lrl;
+        => result?.MissedFraction;
     protected override string rlltl(rttrtt result)
-        => result != null ? string.Format(Strings.rtltrl, result.hbk, result.hbg) : "-";
+        => result != null ? string.Format(Strings.rtltrl, result.MissedCount, result.ShotCount) : "-";
     public override string rtll
         => rtrl + " counts the shots that came out clearly less sharp than the rest: the AF landed somewhere else. They aren't counted in the shot-to-shot variation. An occasional miss is normal; FoCal flags misses when they happen more often than usual.";
     public override string rlltr()
@@ -44,17 +44,17 @@ internal class rtlllt : rtlltt<rttrtt> {
             if (result == null) {
                 return null;
             }
-            if (result.hbk == 0) {
+            if (result.MissedCount == 0) {
                 return 100;
             }
-            if (result.ll(settings)) {
+            if (result.IsMissedAbove(settings)) {
                 // Severity runs linearly from 0.10 to 0.50 of lrl and is clamped. For example,
                 // 0.30 gives 0.5, which gives 19.
-                double severity = Math.Clamp((result.lrl - 0.10) / (0.50 - 0.10), 0.0, 1.0);
+                double severity = Math.Clamp((result.MissedFraction - 0.10) / (0.50 - 0.10), 0.0, 1.0);
                 return (int)(39 * (1.0 - severity));
             }
             // Unflagged results stay above the flagged band, which tops out at 39.
-            return result.hbk == 1 ? 80 : 55;
+            return result.MissedCount == 1 ? 80 : 55;
         }
     }
 }

@@ -73,7 +73,7 @@ internal sealed class PSRadial
 
         var keyed = data.GroupBy(shot => shot.AFMA).OrderBy(by => by.Key).ToList();
 
-        var classes = keyed.Select(by => (by.Key, by.Count(), Math.Log(rttrtt.lrl(by.Select(shot => shot.Q))))).ToList();
+        var classes = keyed.Select(by => (by.Key, by.Count(), Math.Log(rttrtt.Median(by.Select(shot => shot.Q))))).ToList();
 
         // Fitted is true only when the best-focus position was searched for rather than supplied.
         summary.Fitted = !x0.HasValue;
@@ -81,7 +81,7 @@ internal sealed class PSRadial
 
         // Horizontal/vertical log-ratio spread from in-band shots estimates measurement noise;
         // halving splits it between the two readings.
-        var ratioSpread = rttrtt.llt(keyed
+        var ratioSpread = rttrtt.PairwiseSpread(keyed
             .Where(by => InBand((by.Key - summary.X0) / scale, by.Count()))
             .SelectMany(by => by
                 .Where(shot => shot.QH > 0 && shot.QV > 0)
@@ -98,7 +98,7 @@ internal sealed class PSRadial
             {
                 FocusPosition = by.Key,
                 Count = by.Count(),
-                MedianThq = rttrtt.lrl(by.Select(shot => shot.Q)),
+                MedianThq = rttrtt.Median(by.Select(shot => shot.Q)),
                 U = u,
                 Slope = Math.Abs(u) / (scale * (1 + u * u)),
                 Spread = PairwiseSpread(by.Select(shot => Math.Log(shot.Q)).ToList()),
@@ -154,7 +154,7 @@ internal sealed class PSRadial
             return null;
         }
 
-        return rttrtt.lrl(differences) / MEDIAN_PAIR_DIFFERENCE;
+        return rttrtt.Median(differences) / MEDIAN_PAIR_DIFFERENCE;
     }
 
     /// <summary>

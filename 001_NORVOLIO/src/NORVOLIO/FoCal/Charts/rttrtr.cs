@@ -570,8 +570,8 @@ namespace NORVOLIO.FoCal.Charts
                 {
                     // Null shots are dropped from each prefix, but i still counts them, so x stays
                     // the position in the full series.
-                    var result = rttrtt.rl(group.Value.Take(i).Where(b => b != null), group.Key.gzp);
-                    var cumulative = result?.hbl;
+                    var result = rttrtt.Analyze(group.Value.Take(i).Where(b => b != null), group.Key.gzp);
+                    var cumulative = result?.Spread;
                     if (cumulative != null)
                     {
                         var v = (double) cumulative;

@@ -47,7 +47,7 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 
 			// The far stats are cached only when the result is non-null, so a null result is
 			// recomputed on later calls.
-			return farStats ?? (farStats = rttrtt.rr(r.t, r.ll));
+			return farStats ?? (farStats = rttrtt.AnalyzeMain(r.t, r.ll));
 		}
 
 		public rttrtt NearStats()
@@ -61,14 +61,14 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 			// answer. Testing nearStats for null would recompute it on every call.
 			if (!nearStatsComputed)
 			{
-				nearStats = rttrtt.rt(r.t, r.ll);
+				nearStats = rttrtt.AnalyzeNear(r.t, r.ll);
 				nearStatsComputed = true;
 			}
 
 			return nearStats;
 		}
 
-		public bool rr => r?.t != null && rttrtt.tl(r.t, r.ll);
+		public bool rr => r?.t != null && rttrtt.IsAllMainNear(r.t, r.ll);
 
 		private auc CurrentGroupKey
 		{
@@ -79,7 +79,7 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 				// Keeps only shots of the current AF type whose direction, as classified by
 				// rttrtt.lr, matches the direction from rr.
 				var defocusTypes = ShotsOfType(r.ll)
-					.Where(shot => rttrtt.lr(shot.gnz) == farFirst)
+					.Where(shot => rttrtt.IsNearCode(shot.gnz) == farFirst)
 					.Select(static shot => shot.gnz)
 					.Distinct()
 					.ToList();
@@ -143,7 +143,7 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 
 			string text = near == null ? ttl(far, false) : $"From far: {ttl(far, true)}; from near: " + ttl(near, true);
 
-			double? difference = rttrtt.tt(far, near);
+			double? difference = rttrtt.RelativeQualityChange(far, near);
 
 			// Differences smaller than 0.03 in magnitude are left out of the text. A positive
 			// difference reads as "sharper", for example 0.05 gives "typically … sharper".
@@ -408,7 +408,7 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 				labelled.ll = lrt(CurrentGroupKey);
 			}
 
-			summary.ll.rr = stats?.hbl;
+			summary.ll.rr = stats?.Spread;
 			summary.lr.rr = stats;
 			summary.l.rr = ShotConsistency(rlrltt.l, false);
 			summary.r.rr = rrtrll.lrr(r.t, false);
@@ -841,13 +841,13 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 
 		internal static string ttl(rttrtt stats, bool lowerFirst)
 		{
-			string text = stats.hbl == null
+			string text = stats.Spread == null
 				? "Variation not measured"
-				: $"{(stats.lrr ? "More variable than most" : "Consistent")} (±{rltttlr.ll.r(stats.hbl.Value)})";
+				: $"{(stats.IsSpreadHigh ? "More variable than most" : "Consistent")} (±{rltttlr.ll.r(stats.Spread.Value)})";
 
-			if (stats.hbk > 0)
+			if (stats.MissedCount > 0)
 			{
-				text += $", {stats.hbk} of {stats.hbg} shots missed focus";
+				text += $", {stats.MissedCount} of {stats.ShotCount} shots missed focus";
 			}
 
 			if (!lowerFirst)
@@ -867,12 +867,12 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 		{
 			int issues = 0;
 
-			if (stats.lrr)
+			if (stats.IsSpreadHigh)
 			{
 				issues++;
 			}
 
-			if (stats.lrt)
+			if (stats.HasManyMisses)
 			{
 				issues++;
 			}
@@ -887,7 +887,7 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 
 		private rttrtt StatsOfGroup(List<rrtrll> shots)
 		{
-			return rttrtt.rl(shots, r.ll);
+			return rttrtt.Analyze(shots, r.ll);
 		}
 
 		private double ScoreOf(rrtrll shot)
