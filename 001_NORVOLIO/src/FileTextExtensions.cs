@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 /// </summary>
 internal static class FileTextExtensions {
     public static string ReadAllText(this rllrtrl file) {
-	    using (var stream = file.lrlltt()) {
+	    using (var stream = file.ReadMessageAsync(CancellationToken.None).Result) {
 		    // A null stream yields a null result, not an empty string, so callers can tell the two
 		    // apart.
 		    if (stream == null) {
@@ -22,14 +22,14 @@ internal static class FileTextExtensions {
 	    }
     }
     public static void WriteAllText(this rllrtrl file, string text) {
-	    using (var stream = file.lrlrlr(rllrlrr.l)) {
+	    using (var stream = file.CreateMessageWriter(rllrlrr.Text)) {
 		    using (var writer = new StreamWriter(stream, System.Text.Encoding.UTF8)) {
 			    writer.Write(text);
 		    }
 	    }
     }
     public static async Task<string> ReadAllTextAsync(this rllrtrl file, CancellationToken cancellationToken) {
-		var stream = await file.lrlrll(cancellationToken).ConfigureAwait(false);
+		var stream = await file.ReadMessageAsync(cancellationToken).ConfigureAwait(false);
 	    // Disposing happens after the await so the stream is closed on every return path,
 	    // including the null one.
 	    using (stream) {
@@ -43,13 +43,13 @@ internal static class FileTextExtensions {
 	    }
     }
     public static async Task WriteAllTextAsync(this rllrtrl file, string text, CancellationToken cancellationToken) {
-	    using (var stream = file.lrlrlr(rllrlrr.l)) {
+	    using (var stream = file.CreateMessageWriter(rllrlrr.Text)) {
 		    using (var writer = new StreamWriter(stream, System.Text.Encoding.UTF8)) {
 			    writer.Write(text);
-			    // Flushing before lrlltl ensures the writer's buffered text has reached the stream
+			    // Flushing before CloseAsync ensures the writer's buffered text has reached the stream
 			    // first.
 			    await writer.FlushAsync().ConfigureAwait(false);
-			    await stream.lrlltl(cancellationToken).ConfigureAwait(false);
+			    await stream.CloseAsync().ConfigureAwait(false);
 		    }
 	    }
     }

@@ -1,0 +1,1 @@
+global using rllrtrl = vtortola.WebSockets.WebSocket;
