@@ -1,3 +1,6 @@
+// Files that import NORVOLIO.GCI.Common name this namespace as LensName2.
+global using LensName2 = NORVOLIO.GCI.Common.LensName2;
+
 namespace NORVOLIO.GCI.Common.LensName2;
 
 /// <summary>

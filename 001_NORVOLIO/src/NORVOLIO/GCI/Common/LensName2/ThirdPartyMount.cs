@@ -1,3 +1,5 @@
+// Other files call the default third-party mount table DefaultMounts.
+global using DefaultMounts = NORVOLIO.GCI.Common.LensName2.ThirdPartyMount;
 using NORVOLIO.Debugging;
 using NORVOLIO.GCI.Common.Cameras;
 

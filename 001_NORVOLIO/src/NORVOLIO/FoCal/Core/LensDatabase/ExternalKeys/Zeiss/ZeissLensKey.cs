@@ -123,7 +123,7 @@ internal class ZeissLensKey : IExternalLensKey
 		// A token such as "2/50" or "50/2" gives aperture and focal length; a decimal comma is
 		// read as a point, and the last such token wins.
 		foreach (string token in tokens) {
-			string[] parts = token.Split('/', StringSplitOptions.None);
+			string[] parts = token.Split(new[] { '/' }, StringSplitOptions.None);
 			if (parts.Length != 2)
 				continue;
 
