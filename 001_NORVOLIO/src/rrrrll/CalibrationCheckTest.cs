@@ -1,8 +1,9 @@
+// The calibration check test; other files call it ltlrl.
+global using ltlrl = NORVOLIO.FoCal.Core.Tests.CalibrationCheckTest;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using RRRI = rrrr.lrrt;
 using NORVOLIO.FoCal.Core;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common.Resources;
@@ -11,7 +12,7 @@ using NORVOLIO.FoCal.Core.UI3;
 using NORVOLIO.GCI.Common.Cameras;
 using NORVOLIO.FoCalDB;
 
-namespace rrrrll
+namespace NORVOLIO.FoCal.Core.Tests
 {
     internal class CalibrationCheckTest : ltrrl
     {
@@ -185,7 +186,7 @@ namespace rrrrll
             // prompt is open, and then set back. Stop ends the test and any other answer
             // continues.
             base.tt.rrttr(true, false);
-            rrrr.ec answer = RRRI.rrtl(Strings.llllrt, Strings.ttlrl, global::ltrt.t, rttr.ltt, false);
+            rrrr.ec answer = rrrr.lrrt.rrtl(Strings.llllrt, Strings.ttlrl, global::ltrt.t, rttr.ltt, false);
             base.tt.rrttr(false, false);
             if (answer.l == ButtonMeanings.Stop)
                 return false;
@@ -203,7 +204,7 @@ namespace rrrrll
                 {
                     // Retry asks the caller to redo the step. Any other answer breaks out of the
                     // switch to the stop return at the end.
-                    if(RRRI.rrtl(Strings.rtrl + "inconsistent state during Confirmation shot " +
+                    if(rrrr.lrrt.rrtl(Strings.rtrl + "inconsistent state during Confirmation shot " +
                         Strings.rrrrlr, Strings.rltrt, global::ltrt.t, rttr.rll, false).l == ButtonMeanings.Retry)
                         return tllrrr.avl.ltr;
                     break;
@@ -227,7 +228,7 @@ namespace rrrrll
                 }
                 case tllrl.ahi.lt:
                 {
-                    if(RRRI.rrtl(Strings.rtrr + "use regular cameralink process " + Strings.rtrt +
+                    if(rrrr.lrrt.rrtl(Strings.rtrr + "use regular cameralink process " + Strings.rtrt +
                             " press " + Strings.rrrrlr, Strings.rltrt, global::ltrt.t, rttr.rll, false).l != ButtonMeanings.Retry)
                     { 
                         log.Info(@"FC: Trigerring X never showed up, but operator cancelled the test. Camera and capture mode standard code is retried");
@@ -311,7 +312,7 @@ namespace rrrrll
             // In that case the operator is told and the test ends.
             if (!confirm && !(usePhaseDetect && useLiveView))
             {
-                RRRI.rtll(NORVOLIO.FoCal.Core.Resources.TestMsgStrings.ltt, NORVOLIO.FoCal.Core.Resources.TestMsgStrings.lrrlr);
+                rrrr.lrrt.rtll(NORVOLIO.FoCal.Core.Resources.TestMsgStrings.ltt, NORVOLIO.FoCal.Core.Resources.TestMsgStrings.lrrlr);
                 return tllrrr.avl.ltl;
             }
 
