@@ -16,7 +16,7 @@ namespace NORVOLIO.FoCal.Core
         private const int DefaultCount = 10;
         private const int CurrentVersion = 4;
         public System.Collections.Generic.IEnumerable<trlllr> ll;
-        public NORVOLIO.FoCalDB.trlrrr lr;
+        public trlrrr lr;
         public NORVOLIO.FoCalDB.AFTypes tt = NORVOLIO.FoCalDB.AFTypes.Unknown;
         public int lll = DefaultCount;
         public bool llr;

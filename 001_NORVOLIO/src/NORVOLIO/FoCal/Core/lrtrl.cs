@@ -15,7 +15,7 @@ namespace NORVOLIO.FoCal.Core
     {
         private const int CurrentVersion = 3;
         public System.Collections.Generic.IEnumerable<trlllr> ll;
-        public NORVOLIO.FoCalDB.trlrrr lr;
+        public trlrrr lr;
         public int? rlt;
         public DefocusDirections dtw = DefocusDirections.TowardsInfinity;
         public double? llt;

@@ -13,7 +13,7 @@ namespace NORVOLIO.FoCal.Core
     {
         private const int CurrentVersion = 2;
         public System.Collections.Generic.IEnumerable<trlllr> ll;
-        public NORVOLIO.FoCalDB.trlrrr lr;
+        public trlrrr lr;
         public bool rt;
         public bool tl;
         public lrtrr()
