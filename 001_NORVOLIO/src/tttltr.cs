@@ -1,4 +1,3 @@
-using MTP.Types;
 using NORVOLIO.Cameras.Settings;
 using NORVOLIO.Utilities;
 using SettingGroups = NORVOLIO.Cameras.Settings.Groups;
