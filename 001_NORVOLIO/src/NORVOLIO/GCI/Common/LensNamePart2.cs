@@ -1,3 +1,5 @@
+// Other files call this lens name parser trlttl.
+global using trlttl = NORVOLIO.GCI.Common.LensNamePart2;
 using NORVOLIO.Debugging;
 using NORVOLIO.GCI.Common.LensName2;
 using NORVOLIO.Utils;
@@ -36,6 +38,21 @@ internal class LensNamePart2 {
 	public bool IsFixedAperture => RecordedAVMin.HasValue && RecordedAVMax.HasValue && RecordedAVMin.Value == RecordedAVMax.Value;
 
 	public bool? DetailsFlag => LensDetails?.Flag;
+
+	// The same values and lookups under the names other files use for this class.
+	public static LensNamePart2 rt(string name) => Parse(name);
+	public float? hua => RecordedFLMin;
+	public float? hub => RecordedFLMax;
+	public float? huc => RecordedAVMin;
+	public float? hud => RecordedAVMax;
+	public LensNameDetails huj => LensDetails;
+	public float? ltr => FLMin;
+	public float? ltt => FLMax;
+	public float? rll => AVMin;
+	public float? rlr => AVMax;
+	public bool lrl => IsKnown;
+	public bool l(Cameras.Manufacturers cameraManufacturer, out LensMounts mount) => TryGetMount(cameraManufacturer, out mount);
+	public bool lr(LensNamePart2 other, bool compareTC = false) => Matches(other, compareTC);
 
 	public bool TryGetMount(Cameras.Manufacturers cameraManufacturer, out LensMounts mount) {
 		LensMounts? found = LensDetails?.GetMount(cameraManufacturer);
