@@ -1,3 +1,6 @@
+// Other files name this camera identity rrlltt (outside this namespace) and NormalizedCameraInfo.
+global using rrlltt = NORVOLIO.FoCal.Core.X.rrlltt;
+global using NormalizedCameraInfo = NORVOLIO.FoCal.Core.X.rrlltt;
 using NORVOLIO.GCI.Common.Cameras;
 using System.Diagnostics.CodeAnalysis;
 
@@ -11,6 +14,19 @@ public class rrlltt
     public string? ID;
     public trltlr type;
     public string? cameraDisplay;
+
+    // The same fields under the names other files use for this class.
+    public NORVOLIO.GCI.Common.Cameras.Manufacturers Manufacturer { get => cma; set => cma = value; }
+    public string? Model { get => md; set => md = value; }
+    public string? SerialNumber { get => sn; set => sn = value; }
+    public string? FirmwareVersion { get => ID; set => ID = value; }
+    public trltlr Sensor { get => type; set => type = value; }
+    public string? UalaSetId { get => cameraDisplay; set => cameraDisplay = value; }
+    public string? r { get => md; set => md = value; }
+    public string? t { get => sn; set => sn = value; }
+    public string? ll { get => ID; set => ID = value; }
+    public trltlr lr { get => type; set => type = value; }
+    public string? lt { get => cameraDisplay; set => cameraDisplay = value; }
 
     /// <summary>
     /// A null or empty string adds 0, so null and "" hash the same; cma is not in the hash.
