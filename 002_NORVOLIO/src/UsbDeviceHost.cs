@@ -218,7 +218,7 @@ internal sealed partial class UsbDeviceHost : IMTP
             // with no handle.
             t.ContinueWith((completed) =>
             {
-                if (completed.IsCompletedSuccessfully && GetInstanceHandle(device) == 0)
+                if (completed.Status == TaskStatus.RanToCompletion && GetInstanceHandle(device) == 0)
                 {
                     logger.Warning(StringTable.Lookup(23639));
                     try

@@ -24,7 +24,6 @@ internal static class AppStartup
         // ahead of any form construction.
         WinForms.Application.EnableVisualStyles();
         WinForms.Application.SetCompatibleTextRenderingDefault(false);
-        WinForms.Application.SetHighDpiMode(HighDpiMode.SystemAware);
     }
 }
 
