@@ -1,6 +1,5 @@
 using NORVOLIO.Debugging;
 using NORVOLIO.GCI.Common.Cameras;
-using NORVOLIO.GCI.Common.Lenses;
 
 namespace NORVOLIO.GCI.Common.LensName2;
 
@@ -21,7 +20,7 @@ internal class ThirdPartyMount
             case Manufacturers.Sony:  return LensMounts.E;
             
             default:
-                Log.Warning("Can't determine 3rd party mount for camera brand " + ttlrll.l(manufacturer));
+                Log.Warning("Can't determine 3rd party mount for camera brand " + manufacturer.ToDisplayName());
                 return null;
         }
     }
