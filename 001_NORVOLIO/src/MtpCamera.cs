@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using NORVOLIO.MTP;
+using NORVOLIO.Cameras.MTP;
 using NORVOLIO;
 using NORVOLIO.Debugging;
 using System.Text.RegularExpressions;
@@ -200,7 +201,7 @@ internal class MtpCamera
     /// Known operation codes print by name. Any other code falls back to its hex form, so vendor
     /// codes still log readably.
     /// </summary>
-    protected static readonly rlllrlt<OperationCodes> OperationFormatter = new rlllrlt<OperationCodes>(OperationNames, code => code.ToString("X"));
+    protected static readonly EnumNameMap<OperationCodes> OperationFormatter = new EnumNameMap<OperationCodes>(OperationNames, code => code.ToString("X"));
     /// <summary>
     /// This single lock guards the three Execute* paths, Open and Close. Open calls GetDeviceInfo
     /// while already holding the lock, which works only because Monitor locks are re-entrant for
@@ -480,7 +481,7 @@ internal class MtpCamera
     /// MTP device.
     /// </summary>
     /// <returns>An array containing the storage IDs.</returns>
-    /// <exception cref="rlllltt"></exception>
+    /// <exception cref="MtpTransferException"></exception>
     public uint[] GetStorageIds(out uint responseCode)
     {
         byte[] data;
@@ -488,7 +489,7 @@ internal class MtpCamera
         // callers must handle both.
         uint rv = ExecuteRead(0x1004, null, out data, out responseCode);
         if (rv != 0)
-            throw new rlllltt("Failed to get data");
+            throw new MtpTransferException("Failed to get data");
         if (responseCode == ResponseOk)
         {
             var reader = new rlllllr(data);
@@ -499,15 +500,15 @@ internal class MtpCamera
     }
 
 
-    public rlllrll GetStorageInfo(uint storageId, out uint responseCode)
+    public MtpStorageInfo GetStorageInfo(uint storageId, out uint responseCode)
     {
         byte[] data;
         uint rv = ExecuteRead(0x1005, new uint[]{storageId}, out data, out responseCode);
         if (rv != 0)
-            throw new rlllltt("Failed to get data");
+            throw new MtpTransferException("Failed to get data");
         if (responseCode == ResponseOk)
         {
-            return new rlllrll(data);
+            return new MtpStorageInfo(data);
         }
         log.Warning("Response code is not OK");
         return null;
@@ -520,7 +521,7 @@ internal class MtpCamera
         // is why the overload that keeps response parameters is used.
         uint rv = ExecuteNoData(0x1006, new uint[]{storageId, format, parent}, out responseCode, out var responseParams);
         if (rv != 0)
-            throw new rlllltt("Failed to get data");
+            throw new MtpTransferException("Failed to get data");
         if (responseCode == ResponseOk)
         {
             // A successful reply without a parameter yields null rather than 0, so "no answer"
@@ -542,7 +543,7 @@ internal class MtpCamera
         byte[] data;
         uint rv = ExecuteRead(0x1007, new uint[]{storageId, format, parent}, out data, out responseCode);
         if (rv != 0)
-            throw new rlllltt("Failed to get data");
+            throw new MtpTransferException("Failed to get data");
         if (responseCode == ResponseOk)
         {
             var reader = new rlllllr(data);
@@ -582,7 +583,7 @@ internal class MtpCamera
                     {
                         isOpen = false;
                         transport.CloseDevice(deviceHandle);
-                        throw new rlllltt("Cannot read device information");
+                        throw new MtpTransferException("Cannot read device information");
                     }
                     return true;
                 }
@@ -687,7 +688,7 @@ internal class MtpCamera
         // either now or on an earlier open.
         foreach (ushort operation in DeviceInfo.OperationsSupported)
         {
-            sb.AppendLine(OperationFormatter.r((OperationCodes)operation));
+            sb.AppendLine(OperationFormatter.GetName((OperationCodes)operation));
         }
         log.Info(sb.ToString());
         return tltllr.CameraOpenResults.Success;
@@ -756,7 +757,7 @@ internal class MtpCamera
     /// </summary>
     /// <param name="code">the property code</param>
     /// <returns>null if the operation fails</returns>
-    public virtual rlllltr GetDevicePropDesc(uint code)
+    public virtual DevicePropertyDescriptor GetDevicePropDesc(uint code)
     {
         byte[] data = null;
         uint responseCode = 0;
@@ -790,11 +791,11 @@ internal class MtpCamera
             log.Warning($"No prop desc data for 0x{code:X}, rc={responseCode:X4}, rv={result}");
             return null;
         }
-        return rlllltr.lll(data, rlllltr.brd.l);
+        return DevicePropertyDescriptor.Parse(data, DevicePropertyDescriptor.PropertyCodeSize.Bits16);
     }
 
 
-    public rllllrt GetObjectInfo(uint handle)
+    public MtpObjectInfo GetObjectInfo(uint handle)
     {
         byte[] data;
         uint responseCode = 0;
@@ -806,7 +807,7 @@ internal class MtpCamera
             log.Warning($"No object info data, rc={responseCode:X4}, rv={rv}");
             return null;
         }
-        var info = new rllllrt(data);
+        var info = new MtpObjectInfo(data);
         return info;
     }
 
@@ -911,11 +912,11 @@ internal class MtpCamera
         if (IsPropertySupported(code))
         {
             var desc = GetDevicePropDesc(code);
-            // A supported property whose description cannot be read throws rllllrr instead of
+            // A supported property whose description cannot be read throws MtpException instead of
             // returning a default.
             if(desc == null)
-                throw new rllllrr();
-            return desc.r<T>();
+                throw new MtpException();
+            return desc.GetCurrentValue<T>();
         }
         else
         {
@@ -939,19 +940,19 @@ internal class MtpCamera
                 log.Warning($"No description for property {code:X4} - returning false for CanWrite");
                 return false;
             }
-            return desc.ll;
+            return desc.IsWritable;
         }
         return false;
     }
 
-    protected rlllltr.brc<T> GetPropertyRange<T>(uint code)
+    protected DevicePropertyDescriptor.RangeForm<T> GetPropertyRange<T>(uint code)
     {
         if (IsPropertySupported(code))
         {
             var desc = GetDevicePropDesc(code);
             if(desc == null)
-                throw new rllllrr();
-            return desc.tr<T>();
+                throw new MtpException();
+            return desc.GetRange<T>();
         }
         else
         {
@@ -967,8 +968,8 @@ internal class MtpCamera
         {
             var desc = GetDevicePropDesc(code);
             if(desc == null)
-                throw new rllllrr();
-            return desc.rt<T>();
+                throw new MtpException();
+            return desc.GetEnumValues<T>();
         }
         else
         {
@@ -1003,7 +1004,7 @@ internal class MtpCamera
 
     // Battery Level
     public byte BatteryLevel => GetPropertyValue<byte>(0x5001);
-    public rlllltr.brc<byte> BatteryLevelRange => GetPropertyRange<byte>(0x5001);
+    public DevicePropertyDescriptor.RangeForm<byte> BatteryLevelRange => GetPropertyRange<byte>(0x5001);
 
     // Image Size
     public string ImageSize
@@ -1055,7 +1056,7 @@ internal class MtpCamera
 
     // Focal Length
     public uint FocalLength => GetPropertyValue<uint>(0x5008);
-    public rlllltr.brc<uint> FocalLengthRange => GetPropertyRange<uint>(0x5008);
+    public DevicePropertyDescriptor.RangeForm<uint> FocalLengthRange => GetPropertyRange<uint>(0x5008);
 
     // Focus Mode
     protected ushort FocusMode
