@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using NORVOLIO.GUI.FileChooser;
+using static NORVOLIO.GUI.FileChooser;
 
 internal sealed class DialogRunner
 {
@@ -30,7 +30,7 @@ internal sealed class DialogRunner
     owner.BringToFront();
     switch (config.ChooserType)
     {
-      case Types.OpenFile:
+      case Types.OpenFileChooser:
         using (OpenFileDialog openDialog = new OpenFileDialog())
         {
           openDialog.Multiselect = config.Multiselect;
@@ -41,7 +41,7 @@ internal sealed class DialogRunner
           if (openDialog.ShowDialog(owner) != DialogResult.OK) return null;
           return openDialog.FileNames;
         }
-      case Types.OpenFolder:
+      case Types.FolderChooser:
         using (FolderBrowserDialog folderDialog = new FolderBrowserDialog())
         {
           // An empty starting path is skipped so the dialog keeps its own default folder.
@@ -51,7 +51,7 @@ internal sealed class DialogRunner
           if (folderDialog.ShowDialog(owner) != DialogResult.OK) return null;
           return new string[] { folderDialog.SelectedPath };
         }
-      case Types.SaveFile:
+      case Types.SaveFileChooser:
         using (SaveFileDialog saveDialog = new SaveFileDialog())
         {
           saveDialog.FileName = config.InitialPath;

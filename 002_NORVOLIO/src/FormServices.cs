@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using NORVOLIO.GUI.FileChooser;
+using static NORVOLIO.GUI.FileChooser;
 
 internal sealed class FormServices
 {

@@ -3,7 +3,7 @@ using Microsoft.Web.WebView2.WinForms;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Core;
 using NORVOLIO.FoCal.Core.UI3;
-using NORVOLIO.GUI.FileChooser;
+using static NORVOLIO.GUI.FileChooser;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -90,8 +90,8 @@ static class Program
 
 		// Only the last message survives when both the reload and the upgrade step produce one.
 		if (possibleSettingsMessage != null) logger.Warning(possibleSettingsMessage);
-		CommandLineOptions config = new CommandLineOptions(args);
-		if (config.ShowHelp)
+		NORVOLIO.FoCal.Desktop.CommandLineProcessor config = new NORVOLIO.FoCal.Desktop.CommandLineProcessor(args);
+		if (config.DontLoadConfig)
 		{
 			MessageBox.Show("Please tell NORVOLIO that they still need to make this case work.  Options:\n"
 			                + "Assume lessons are in the current exe location OR look in the Windows Registry. "
@@ -101,7 +101,7 @@ static class Program
 		}
 
 		bool clean = false;
-		if (config.ShowVersion)
+		if (config.ResetSettings)
 		{
 			if (MessageBox.Show("Your lessons need to be found in your registry.  Would you like to reset Windows Registry settings?",
 				    "Reset Registry", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
@@ -110,7 +110,7 @@ static class Program
 			}
 		}
 
-		int? port = config.Timeout;
+		int? port = config.UIPort;
 		if (port.HasValue)
 		{
 			UI3MainInterface.SetUI("http://localhost", port.Value);
@@ -120,8 +120,8 @@ static class Program
 		// the settings class.
 		AppUtilities.InitResult initResult = AppUtilities.InitUI3(
 			new UiPlatformUtilities(ResetSettings),
-			config.ShowHelp, clean,
-			config.Name);
+			config.DontLoadConfig, clean,
+			config.LogDir);
 		if (!initResult.OKToRun)
 		{
 			MessageBox.Show("FoCal failed to initialize the UI module. " + initResult.Message, "Error",
@@ -140,7 +140,7 @@ static class Program
 		Application.ApplicationExit += Application_ApplicationExit;
 
 		AppStartup.Initialize();
-		Application.Run(new MainForm(config.FilePath, false));
+		Application.Run(new MainForm(config.SingleExistingFile, false));
 
 		// Reached only after the main form closes; Exit(0) ends any remaining foreground threads.
 		logger.Info("done");
