@@ -1,31 +1,36 @@
-namespace NORVOLIO.FoCal.Core.Services;
+using System;
 
-/// <summary>The markers module classes use (imported with using static).</summary>
-internal static class Attributes
+namespace NORVOLIO.FoCal.Core.Services
 {
-	/// <summary>Names the UI view a module serves (rrlrlll).</summary>
-	internal class ModuleAttribute : rrlrlll
-	{
-		public ModuleAttribute(string l) : base(l)
-		{
-		}
-	}
+    /// <summary>
+    /// Marks for a module's parts (Extra.Update): the module and its name, the enums naming its
+    /// interface and globals, and classes sent as JSON with the JSON name of each field.
+    /// </summary>
+    public static class Attributes
+    {
+        [AttributeUsage(AttributeTargets.Class)]
+        public sealed class ModuleAttribute : Attribute
+        {
+            public ModuleAttribute(string name) { Name = name; }
+            public string Name { get; }
+        }
 
-	/// <summary>A UI id enum of a module (UiEnumAttribute).</summary>
-	internal class EnumModuleAttribute : UiEnumAttribute
-	{
-	}
+        [AttributeUsage(AttributeTargets.Enum)]
+        public sealed class EnumModuleAttribute : Attribute
+        {
+            public string Name { get; set; }
+        }
 
-	/// <summary>A UI data class (SerializableTypeAttribute).</summary>
-	internal class JsonObjectAttribute : SerializableTypeAttribute
-	{
-	}
+        [AttributeUsage(AttributeTargets.Class)]
+        public sealed class JsonObjectAttribute : Attribute
+        {
+        }
 
-	/// <summary>The JSON member name a UI field is exchanged under (rltrttl).</summary>
-	internal class JsonAttribute : rltrttl
-	{
-		public JsonAttribute(string l) : base(l)
-		{
-		}
-	}
+        [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property)]
+        public sealed class JsonAttribute : Attribute
+        {
+            public JsonAttribute(string name) { Name = name; }
+            public string Name { get; }
+        }
+    }
 }
