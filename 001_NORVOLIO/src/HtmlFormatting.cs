@@ -8,12 +8,12 @@ internal static class HtmlFormatting
     /// <summary>
     /// Styles with no CSS class give null, which appends nothing inside the class attribute.
     /// </summary>
-    private static string CssClass(rlrltl.anb style) => style switch {
-        rlrltl.anb.l => "text-info",
-        rlrltl.anb.r => "text-success",
-        rlrltl.anb.t => "text-warning",
-        rlrltl.anb.ll => "text-danger",
-        rlrltl.anb.lr => "text-typical",
+    private static string CssClass(rlrltl.StyleKind style) => style switch {
+        rlrltl.StyleKind.Undefined => "text-info",
+        rlrltl.StyleKind.Font => "text-success",
+        rlrltl.StyleKind.Size => "text-warning",
+        rlrltl.StyleKind.Color => "text-danger",
+        rlrltl.StyleKind.Background => "text-typical",
         _ => null,
     };
 
@@ -24,7 +24,7 @@ internal static class HtmlFormatting
     {
         StringBuilder stringBuilder = new StringBuilder();
         // Newlines become "<br>" before wrapping, so the breaks sit inside any styling span.
-        string text = source?.rl?.Replace(Environment.NewLine, "<br>");
+        string text = source?.Text?.Replace(Environment.NewLine, "<br>");
         if (text == null)
         {
             return null;
@@ -32,10 +32,10 @@ internal static class HtmlFormatting
         bool hasSpan = false;
         // All styles go into one class attribute separated by spaces, leaving a trailing space
         // before the closing quote.
-        if (source.tt.Any())
+        if (source.Styles.Any())
         {
             stringBuilder.Append("<span class='");
-            foreach (rlrltl.anb item in source.tt)
+            foreach (rlrltl.StyleKind item in source.Styles)
             {
                 stringBuilder.Append(CssClass(item));
                 stringBuilder.Append(" ");

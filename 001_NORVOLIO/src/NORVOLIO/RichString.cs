@@ -1,3 +1,4 @@
+global using rlrltl = NORVOLIO.RichString;
 using System;
 using System.Collections.Generic;
 

@@ -796,9 +796,9 @@ namespace NORVOLIO.FoCal.Core
             // than a blank cell.
             if (setting.tl == lrllr.uk.r && string.IsNullOrEmpty(value))
             {
-                formattableText.rl = UIMsgStrings.ltlll;
-                formattableText.rt = true;
-                formattableText.tl = NORVOLIO.Drawing.Color.Gray;
+                formattableText.Text = UIMsgStrings.ltlll;
+                formattableText.Italic = true;
+                formattableText.Foreground = NORVOLIO.Drawing.Color.Gray;
             }
 
             return formattableText;

@@ -73,17 +73,17 @@ internal class rrllrt
             if (l.Value < r.gma)
             {
                 ret = (rlrltl)"Below Normal";
-                ret.l(t ? rlrltl.anb.t : rlrltl.anb.r);
+                ret.AddStyle(t ? rlrltl.StyleKind.Size : rlrltl.StyleKind.Font);
             }
             else if (l.Value > r.gmc)
             {
                 ret = (rlrltl)"Above Normal";
-                ret.l(t ? rlrltl.anb.r : rlrltl.anb.t);
+                ret.AddStyle(t ? rlrltl.StyleKind.Font : rlrltl.StyleKind.Size);
             }
             else
             {
                 ret = (rlrltl)"Within Normal Limits";
-                ret.l(rlrltl.anb.r);
+                ret.AddStyle(rlrltl.StyleKind.Font);
             }
             return ret;
         }
@@ -101,15 +101,15 @@ internal class rrllrt
             // anb.lr.
             if (position < 0.25)
             {
-                ret.l(t ? rlrltl.anb.t : rlrltl.anb.r);
+                ret.AddStyle(t ? rlrltl.StyleKind.Size : rlrltl.StyleKind.Font);
             }
             else if (position > 0.75)
             {
-                ret.l(t ? rlrltl.anb.r : rlrltl.anb.t);
+                ret.AddStyle(t ? rlrltl.StyleKind.Font : rlrltl.StyleKind.Size);
             }
             else
             {
-                ret.l(rlrltl.anb.lr);
+                ret.AddStyle(rlrltl.StyleKind.Background);
             }
         }
 
@@ -121,13 +121,13 @@ internal class rrllrt
         switch (l)
         {
             case rrltrr.DataQuality.Excellent:
-                return new rlrltl("Excellent", rlrltl.anb.r);
+                return new rlrltl("Excellent", rlrltl.StyleKind.Font);
             case rrltrr.DataQuality.High:
-                return new rlrltl("High", rlrltl.anb.r);
+                return new rlrltl("High", rlrltl.StyleKind.Font);
             case rrltrr.DataQuality.Acceptable:
-                return new rlrltl("Acceptable", rlrltl.anb.t);
+                return new rlrltl("Acceptable", rlrltl.StyleKind.Size);
             case rrltrr.DataQuality.Low:
-                return new rlrltl("Low", rlrltl.anb.ll);
+                return new rlrltl("Low", rlrltl.StyleKind.Color);
             case rrltrr.DataQuality.NoData:
                 return new rlrltl("No Data");
             default:
