@@ -1,4 +1,5 @@
 global using rlrltl = NORVOLIO.RichString;
+global using HtmlString = NORVOLIO.RichString;
 using System;
 using System.Collections.Generic;
 
