@@ -1,4 +1,5 @@
 #nullable disable
+global using rrllttr = EncryptedArchive;
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -63,7 +64,7 @@ internal class EncryptedArchive : IDisposable
     private static readonly Logger Log = LogManager.GetCurrentClassLogger();
 
     public EncryptedArchive(System.IO.Stream stream) {
-        ArgumentNullException.ThrowIfNull(stream, "stream");
+        if (stream == null) throw new ArgumentNullException("stream");
         uint num = EncryptedArchive.ComputeSeed(stream);
         System.Security.Cryptography.CryptoStream cryptoStream = new System.Security.Cryptography.CryptoStream(stream, new XorChainTransform(num, false), System.Security.Cryptography.CryptoStreamMode.Read);
         this.archive = new System.IO.Compression.ZipArchive(cryptoStream);

@@ -27,7 +27,7 @@ internal class rrrr : rrlrltt
     private const string ControllerName = "App";
     private static readonly Logger log = LogManager.GetCurrentClassLogger();
 
-    public static lttttrl<ds> cfd = new lttttrl<ds>(() => { return new ds(); });
+    public static NORVOLIO.LazyValue<ds> cfd = new NORVOLIO.LazyValue<ds>(() => { return new ds(); });
     internal lrlrt o_ { get; private set; }
 
     public tltlrl lrrr { get { return o_?.llr; } }
@@ -237,7 +237,7 @@ internal class rrrr : rrlrltt
         Assembly asm = typeof(rrrr).Assembly;
         // The embedded archive is used only when both external UI sources are null. Otherwise the
         // UI is served from elsewhere and no archive is loaded.
-        bool internalUI = rltlll.rrr == null && cfd.ll.t == null;
+        bool internalUI = rltlll.rrr == null && cfd.Value.t == null;
         if (internalUI)
         {
             Stream uistrm = asm.GetManifestResourceStream("NORVOLIO.FoCal.Core.UI3.UI3Archive.desktop.ui3");
@@ -261,7 +261,7 @@ internal class rrrr : rrlrltt
     private UI ui;
     private byte[] ReadArchiveFile(string path)
     {
-        return uiArchive.t(path);
+        return uiArchive.ReadFile(path);
     }
     private string savedText;
     public string ltlr

@@ -213,7 +213,7 @@ namespace NORVOLIO.FoCal.Core
                 Log.Info($"Not loading config");
             }
             
-            rrrr.cfd.ll.l();
+            rrrr.cfd.Value.l();
 
             // Logging starts after the config is loaded, so the config can set the log directory
             // and the enabled flag.

@@ -38,7 +38,7 @@ namespace NORVOLIO.FoCal.Core.UI3
         /// A configured connect port wins over the serve port, so the browser may connect through a
         /// different port than the server listens on.
         /// </summary>
-        public static int HTTP_CONNECT_PORT => rrrr.cfd.ll.t ?? rltlll.rrr ?? HTTP_SERVE_PORT;
+        public static int HTTP_CONNECT_PORT => rrrr.cfd.Value.t ?? rltlll.rrr ?? HTTP_SERVE_PORT;
 
         public static bool IsDefaultPort => HTTP_CONNECT_PORT == HTTP_SERVE_PORT;
 
@@ -58,7 +58,7 @@ namespace NORVOLIO.FoCal.Core.UI3
         public UI(JavascriptServer jss) : base(HTTP_SERVE_PORT, jss)
         {
             
-            string ip = rrrr.cfd.ll.ll ?? "127.0.0.1";
+            string ip = rrrr.cfd.Value.ll ?? "127.0.0.1";
             // The page is told its client type through the ct query parameter; no websocket port
             // is passed in this mode.
             URL = $"http://{ip}:{HTTP_CONNECT_PORT}/{indexPage}?ct={Transport.ClientTypeID}";
@@ -75,7 +75,7 @@ namespace NORVOLIO.FoCal.Core.UI3
         {
             usingWebsockets = true;
             
-            string ip = rrrr.cfd.ll.ll ?? "127.0.0.1";
+            string ip = rrrr.cfd.Value.ll ?? "127.0.0.1";
             // The page is told which port to open its websocket on, since WS_PORT is picked at run
             // time.
             URL = $"http://{ip}:{HTTP_CONNECT_PORT}/{indexPage}?ct={Transport.ClientTypeID}&p={WS_PORT}";

@@ -56,9 +56,9 @@ namespace NORVOLIO.FoCal.Core.UI3
             // Empty host and zero port mean "keep the current setting", so callers can change one
             // without the other.
             if (!string.IsNullOrEmpty(host))
-                rrrr.cfd.ll.ll = host;
+                rrrr.cfd.Value.ll = host;
             if (port != 0)
-                rrrr.cfd.ll.t = port;
+                rrrr.cfd.Value.t = port;
         }
 
         public static bool IsUIUrl(string host, int port)
