@@ -492,7 +492,7 @@ internal class MtpCamera
         if (responseCode == ResponseOk)
         {
             var reader = new rlllllr(data);
-            return reader.lrl();
+            return reader.ReadUInt32Array();
         }
         log.Warning("Response code is not OK");
         return null;
@@ -546,7 +546,7 @@ internal class MtpCamera
         if (responseCode == ResponseOk)
         {
             var reader = new rlllllr(data);
-            return reader.lrl();
+            return reader.ReadUInt32Array();
         }
         log.Warning("Response code is not OK");
         return null;

@@ -142,10 +142,10 @@ internal class PictureControlData
 	{
 		Version = (hasClarity ? PictureControlVersion.V2 : PictureControlVersion.V1);
 		rlllllr reader = new rlllllr(l);
-		baseControl = (PictureControlBase)reader.t();
-		isMonochrome = reader.t() == 1;
-		reservedFlag = reader.t() == 1;
-		byte[] nameBytes = reader.ltt(20);
+		baseControl = (PictureControlBase)reader.ReadByte();
+		isMonochrome = reader.ReadByte() == 1;
+		reservedFlag = reader.ReadByte() == 1;
+		byte[] nameBytes = reader.ReadBytes(20);
 		global::System.Text.StringBuilder stringBuilder = new global::System.Text.StringBuilder();
 		byte[] bytes = nameBytes;
 		// The name field is a fixed 20 bytes and ends at the first zero byte. Each byte becomes
@@ -163,34 +163,34 @@ internal class PictureControlData
 		// be read before anything after the name.
 		if (isMonochrome)
 		{
-			filterEffect = (FilterEffect)reader.t();
-			toning = (Toning)reader.t();
-			toningDensity = reader.ll();
+			filterEffect = (FilterEffect)reader.ReadByte();
+			toning = (Toning)reader.ReadByte();
+			toningDensity = reader.ReadSByte();
 			// This byte is read only to move past it; its value is dropped.
-			reader.t();
-			sharpening = reader.ll();
-			contrast = reader.ll();
-			brightness = reader.ll();
+			reader.ReadByte();
+			sharpening = reader.ReadSByte();
+			contrast = reader.ReadSByte();
+			brightness = reader.ReadSByte();
 			if (hasClarity)
 			{
-				clarity = reader.ll();
+				clarity = reader.ReadSByte();
 			}
-			customCurve = reader.t() == 1;
+			customCurve = reader.ReadByte() == 1;
 		}
 		else
 		{
-			quickAdjustEnabled = reader.t() == 1;
-			quickAdjust = reader.ll();
-			saturation = reader.ll();
-			hue = reader.ll();
-			sharpening = reader.ll();
-			contrast = reader.ll();
-			brightness = reader.ll();
+			quickAdjustEnabled = reader.ReadByte() == 1;
+			quickAdjust = reader.ReadSByte();
+			saturation = reader.ReadSByte();
+			hue = reader.ReadSByte();
+			sharpening = reader.ReadSByte();
+			contrast = reader.ReadSByte();
+			brightness = reader.ReadSByte();
 			if (hasClarity)
 			{
-				clarity = reader.ll();
+				clarity = reader.ReadSByte();
 			}
-			customCurve = reader.t() == 1;
+			customCurve = reader.ReadByte() == 1;
 		}
 	}
 
@@ -200,8 +200,8 @@ internal class PictureControlData
 		rlllllr reader = new rlllllr(l);
 		// V3 reads the base style with a different reader call from V1/V2, and it has no
 		// monochrome flag. Every field is always read in one fixed order.
-		baseControl = (PictureControlBase)reader.lr();
-		byte[] nameBytes = reader.ltt(20);
+		baseControl = (PictureControlBase)reader.ReadUInt16();
+		byte[] nameBytes = reader.ReadBytes(20);
 		global::System.Text.StringBuilder stringBuilder = new global::System.Text.StringBuilder();
 		byte[] bytes = nameBytes;
 		foreach (byte b in bytes)
@@ -213,20 +213,20 @@ internal class PictureControlData
 			stringBuilder.Append((char)b);
 		}
 		name = stringBuilder.ToString();
-		applyLevel = reader.t();
-		quickSharpEnabled = reader.t() == 1;
-		quickSharp = reader.ll();
-		sharpening = reader.ll();
-		midRangeSharpening = reader.ll();
-		clarity = reader.ll();
-		contrast = reader.ll();
-		brightness = reader.ll();
-		saturation = reader.ll();
-		hue = reader.ll();
-		filterEffect = (FilterEffect)reader.t();
-		toning = (Toning)reader.t();
-		toningDensity = reader.ll();
-		customCurve = reader.t() == 1;
+		applyLevel = reader.ReadByte();
+		quickSharpEnabled = reader.ReadByte() == 1;
+		quickSharp = reader.ReadSByte();
+		sharpening = reader.ReadSByte();
+		midRangeSharpening = reader.ReadSByte();
+		clarity = reader.ReadSByte();
+		contrast = reader.ReadSByte();
+		brightness = reader.ReadSByte();
+		saturation = reader.ReadSByte();
+		hue = reader.ReadSByte();
+		filterEffect = (FilterEffect)reader.ReadByte();
+		toning = (Toning)reader.ReadByte();
+		toningDensity = reader.ReadSByte();
+		customCurve = reader.ReadByte() == 1;
 	}
 
 	/// <summary>

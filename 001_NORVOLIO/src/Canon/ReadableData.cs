@@ -1,3 +1,4 @@
+global using rlllllr = Canon.ReadableData;
 using System;
 using System.Collections.Generic;
 using System.Text;

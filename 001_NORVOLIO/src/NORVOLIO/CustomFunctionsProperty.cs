@@ -99,10 +99,10 @@ namespace NORVOLIO
 						block.RawData.CopyTo(array, 0);
 						rlllllr reader = new rlllllr(array)
 						{
-							lt = num
+							Position = num
 						};
-						uint num2 = reader.rl();
-						uint num3 = reader.rl();
+						uint num2 = reader.ReadUInt32();
+						uint num3 = reader.ReadUInt32();
 						// The count must match exactly, so the payload keeps its size; for example
 						// a function with 3 values needs a 3-element array.
 						if (num2 != id || (long)num3 != (long)values.Length)
@@ -162,8 +162,8 @@ namespace NORVOLIO
 		public override void tttrr(byte[] data)
 		{
 			rlllllr reader = new rlllllr(data);
-			uint num = reader.rl();
-			uint num2 = reader.rl();
+			uint num = reader.ReadUInt32();
+			uint num2 = reader.ReadUInt32();
 			// Bit 1 of the first description word marks the property as read-only.
 			this.rl = ((num & 2U) == 0U);
 			if (num == 7U && num2 == 0U)
@@ -227,7 +227,7 @@ namespace NORVOLIO
 					stringBuilder.Clear();
 					for (int j = 0; j < this.RawData.Length / 4; j++)
 					{
-						stringBuilder.Append(dumpReader.rl().ToString("X") + " ");
+						stringBuilder.Append(dumpReader.ReadUInt32().ToString("X") + " ");
 					}
 					CustomFunctionsProperty.log.Info("U32: " + stringBuilder.ToString());
 				}
@@ -238,58 +238,58 @@ namespace NORVOLIO
 					throw new ArgumentException("Invalid length for CFN data");
 				}
 				rlllllr reader = new rlllllr(this.RawData);
-				uint totalSize = reader.rl();
+				uint totalSize = reader.ReadUInt32();
 				if ((long)totalSize != (long)this.RawData.Length)
 				{
 					CustomFunctionsProperty.log.Error("Complete Data Size is specified as " + totalSize.ToString() + " but only " + this.RawData.Length.ToString() + " bytes in data.");
 					throw new ArgumentException("Invalid data");
 				}
-				uint messageCount = reader.rl();
+				uint messageCount = reader.ReadUInt32();
 				this.Values = new Dictionary<uint, uint[]>();
 				this.Offsets = new Dictionary<uint, int>();
 				for (int k = 0; k < messageCount; k++)
 				{
-					uint messageId = reader.rl();
+					uint messageId = reader.ReadUInt32();
 					if (lltlrtr.rlt(lltlrtr.DebugLevels.CustomFunctions))
 					{
 						CustomFunctionsProperty.log.Info("CFn Message ID is " + messageId.ToString());
 					}
 					// Only the last message id parsed is kept, and that id keys the block.
 					this.MessageId = messageId;
-					uint messageSize = reader.rl();
-					if (reader.lr < (long)(messageSize - 4U))
+					uint messageSize = reader.ReadUInt32();
+					if (reader.ReadUInt16 < (long)(messageSize - 4U))
 					{
-						CustomFunctionsProperty.log.WriteText2("CMV_CFN", "ERROR: Remaining expected data size is  " + messageSize.ToString() + " but only " + reader.lr.ToString() + " bytes left.");
+						CustomFunctionsProperty.log.WriteText2("CMV_CFN", "ERROR: Remaining expected data size is  " + messageSize.ToString() + " but only " + reader.Remaining.ToString() + " bytes left.");
 						throw new ArgumentException("Invalid data");
 					}
-					uint entryCount = reader.rl();
+					uint entryCount = reader.ReadUInt32();
 					if (lltlrtr.rlt(lltlrtr.DebugLevels.CustomFunctions))
 					{
 						CustomFunctionsProperty.log.WriteText2("CMV_CFN", "Message entry count is " + entryCount.ToString());
 					}
 					for (int l = 0; l < entryCount; l++)
 					{
-						if (reader.lr < 8)
+						if (reader.ReadUInt16 < 8)
 						{
-							CustomFunctionsProperty.log.WriteText2("CMV_CFN", "ERROR: Need at least 8 bytes for CFn data parsing but only " + reader.lr.ToString() + " left!");
+							CustomFunctionsProperty.log.WriteText2("CMV_CFN", "ERROR: Need at least 8 bytes for CFn data parsing but only " + reader.Remaining.ToString() + " left!");
 							throw new InvalidOperationException("Not enough CFN data remaning");
 						}
-						uint functionId = reader.rl();
+						uint functionId = reader.ReadUInt32();
 						// Stores the position of the function id word, 4 bytes back after reading
 						// it, for use by BuildSetData.
-						this.Offsets.Add(functionId, reader.lt - 4);
-						uint valueCount = reader.rl();
+						this.Offsets.Add(functionId, reader.Position - 4);
+						uint valueCount = reader.ReadUInt32();
 						// Value count times 4 must fit in the remaining bytes, or parsing stops
 						// with an exception.
-						if (reader.lr < (long)(valueCount * 4U))
+						if (reader.ReadUInt16 < (long)(valueCount * 4U))
 						{
-							CustomFunctionsProperty.log.WriteText2("CMV_CFN", "ERROR: CFn[" + lltlrrt.rr(functionId) + "], length=" + valueCount.ToString() + ", but only " + reader.lr.ToString() + " bytes left!");
+							CustomFunctionsProperty.log.WriteText2("CMV_CFN", "ERROR: CFn[" + lltlrrt.rr(functionId) + "], length=" + valueCount.ToString() + ", but only " + reader.Remaining.ToString() + " bytes left!");
 							throw new InvalidOperationException("Not enough CFN data remaning");
 						}
 						uint[] values = new uint[valueCount];
 						for (int m = 0; m < valueCount; m++)
 						{
-							values[m] = reader.rl();
+							values[m] = reader.ReadUInt32();
 						}
 						this.Values.Add(functionId, values);
 						if (lltlrtr.rlt(lltlrtr.DebugLevels.CustomFunctions))
@@ -309,7 +309,7 @@ namespace NORVOLIO
 						}
 						// Parsing stops early once the data is used up, even if the entry count
 						// asks for more.
-						if (reader.lr == 0)
+						if (reader.Remaining == 0)
 						{
 							break;
 						}

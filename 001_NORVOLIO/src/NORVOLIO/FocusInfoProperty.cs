@@ -33,8 +33,8 @@ namespace NORVOLIO
 		public override void tttrr(byte[] data)
 		{
 			rlllllr reader = new rlllllr(data);
-			uint num = reader.rl();
-			uint num2 = reader.rl();
+			uint num = reader.ReadUInt32();
+			uint num2 = reader.ReadUInt32();
 			this.rl = ((num & 2U) == 0U);
 			if (num == 7U && num2 == 0U)
 			{
@@ -47,7 +47,7 @@ namespace NORVOLIO
 		private tltllr.FocusInfo Parse(byte[] data)
 		{
 			rlllllr reader = new rlllllr(data);
-			uint num = reader.rl();
+			uint num = reader.ReadUInt32();
 			if ((long)data.Length != (long)num)
 			{
 				throw new Exception("Invalid FI data");
@@ -67,15 +67,15 @@ namespace NORVOLIO
 		public byte[] BuildSelectionData(int focusPoint)
 		{
 			rlllllr reader = new rlllllr(this.rawData);
-			uint num = reader.rl();
+			uint num = reader.ReadUInt32();
 			if ((long)this.rawData.Length != (long)num)
 			{
 				throw new Exception("Invalid length");
 			}
-			reader.lr();
-			reader.lr();
-			int num2 = (int)reader.lr();
-			reader.lr();
+			reader.ReadUInt16();
+			reader.ReadUInt16();
+			int num2 = (int)reader.ReadUInt16();
+			reader.ReadUInt16();
 			// The bitmap starts after a 20-byte header plus two 4-byte words per point; with 45
 			// points that is 20 + 360 = 380.
 			int num3 = 20 + num2 * 2 * 4;

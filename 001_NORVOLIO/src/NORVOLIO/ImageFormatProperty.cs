@@ -107,14 +107,14 @@ namespace NORVOLIO
 		public override void tttrr(byte[] data)
 		{
 			rlllllr reader = new rlllllr(data);
-			uint num = reader.rl();
+			uint num = reader.ReadUInt32();
 			this.rl = ((num & 2U) == 0U);
 			// Only description type 3, a list of allowed values, is accepted.
 			if (num != 3U)
 			{
 				throw new Exception("Incorrect description for property type (" + lltlltl.l(base.tl) + ")");
 			}
-			uint num2 = reader.rl();
+			uint num2 = reader.ReadUInt32();
 			this.availableFormats = new List<ImageFormatProperty.ImageFormat>();
 			for (int i = 0; i < num2; i++)
 			{
@@ -158,18 +158,18 @@ namespace NORVOLIO
 			public static ImageFormatProperty.ImageFormat Read(rlllllr reader)
 			{
 				ImageFormatProperty.ImageFormat format = new ImageFormatProperty.ImageFormat();
-				int start = reader.lt;
-				uint num = reader.rl();
+				int start = reader.Position;
+				uint num = reader.ReadUInt32();
 				format.Entries = new ImageFormatProperty.ImageFormatEntry[num];
 				for (int i = 0; i < num; i++)
 				{
 					format.Entries[i] = ImageFormatProperty.ImageFormatEntry.Read(reader);
 				}
-				int length = reader.lt - start;
+				int length = reader.Position - start;
 				// Rewinding and reading again leaves the reader at the end of the format, so the
 				// next read starts in the right place.
-				reader.lt = start;
-				format.Raw = reader.ltt(length);
+				reader.Position = start;
+				format.Raw = reader.ReadBytes(length);
 				return format;
 			}
 
@@ -196,12 +196,12 @@ namespace NORVOLIO
 			{
 				// Each entry starts with its own size, which must be 16: the size word plus three
 				// 4-byte fields.
-				if (reader.rl() != 16U)
+				if (reader.ReadUInt32() != 16U)
 				{
 					throw new Exception("Unknown IFD");
 				}
 				ImageFormatProperty.ImageFormatEntry entry = new ImageFormatProperty.ImageFormatEntry();
-				uint num = reader.rl();
+				uint num = reader.ReadUInt32();
 				// Values outside the enums below are rejected instead of being stored as unnamed
 				// numbers.
 				if (!Enum.IsDefined(typeof(ImageFormatProperty.ImageFormatEntry.ImageTypes), num))
@@ -209,13 +209,13 @@ namespace NORVOLIO
 					throw new ArgumentException("Unknown image type for IFD");
 				}
 				entry.ImageType = (ImageFormatProperty.ImageFormatEntry.ImageTypes)num;
-				uint num2 = reader.rl();
+				uint num2 = reader.ReadUInt32();
 				if (!Enum.IsDefined(typeof(ImageFormatProperty.ImageFormatEntry.ImageSizes), num2))
 				{
 					throw new ArgumentException("Unknown image size for IFD");
 				}
 				entry.ImageSize = (ImageFormatProperty.ImageFormatEntry.ImageSizes)num2;
-				uint num3 = reader.rl();
+				uint num3 = reader.ReadUInt32();
 				if (!Enum.IsDefined(typeof(ImageFormatProperty.ImageFormatEntry.ImageCompressions), num3))
 				{
 					throw new ArgumentException("Unknown image compression for IFD (" + num3.ToString() + ")");

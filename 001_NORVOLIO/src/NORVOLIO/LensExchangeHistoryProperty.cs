@@ -29,18 +29,18 @@ namespace NORVOLIO
 		{
 			LensExchangeHistoryProperty.log.Debug(rrllltl.t(data));
 			rlllllr reader = new rlllllr(data);
-			uint num = reader.rl();
+			uint num = reader.ReadUInt32();
 			if ((long)data.Length != (long)num)
 			{
 				LensExchangeHistoryProperty.log.Error(string.Format("Unexpected length for Lens Exchange History.  Reported is {0}, but data is {1}", num, data.Length));
 				throw new Exception("Invalid LEH data length");
 			}
 			// The second header word is skipped.
-			reader.rl();
+			reader.ReadUInt32();
 			this.entries = new List<LensExchangeHistoryProperty.LensEntry>();
 			while (true)
 			{
-				if (reader.lr == 0)
+				if (reader.Remaining == 0)
 				{
 					LensExchangeHistoryProperty.log.Debug("Reached end of LHE stream");
 					break;
@@ -60,8 +60,8 @@ namespace NORVOLIO
 		public override void tttrr(byte[] data)
 		{
 			rlllllr reader = new rlllllr(data);
-			uint num = reader.rl();
-			uint num2 = reader.rl();
+			uint num = reader.ReadUInt32();
+			uint num2 = reader.ReadUInt32();
 			this.rl = ((num & 2U) == 0U);
 			if (num == 1U && num2 == 0U)
 			{
@@ -97,11 +97,11 @@ namespace NORVOLIO
 			public static LensExchangeHistoryProperty.LensEntry Read(rlllllr reader)
 			{
 				LensExchangeHistoryProperty.LensEntry entry = new LensExchangeHistoryProperty.LensEntry();
-				entry.SerialNumber = reader.rl();
+				entry.SerialNumber = reader.ReadUInt32();
 				// The name is a fixed 64-byte field; a shorter tail leaves Name null.
-				if (reader.lr >= 64)
+				if (reader.Remaining >= 64)
 				{
-					entry.Name = llrttlt.ll(reader.ltt(64));
+					entry.Name = llrttlt.ll(reader.ReadBytes(64));
 				}
 				else
 				{

@@ -31,8 +31,8 @@ namespace NORVOLIO
 		public override void tttrr(byte[] data)
 		{
 			rlllllr reader = new rlllllr(data);
-			uint num = reader.rl();
-			uint num2 = reader.rl();
+			uint num = reader.ReadUInt32();
+			uint num2 = reader.ReadUInt32();
 			this.rl = ((num & 2U) == 0U);
 			// Only description type 1 with no listed values is accepted; anything else throws.
 			if (num == 1U && num2 == 0U)

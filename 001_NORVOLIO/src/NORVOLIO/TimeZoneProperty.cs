@@ -37,36 +37,36 @@ namespace NORVOLIO
 		public override void tttrl(byte[] data)
 		{
 			rlllllr reader = new rlllllr(data);
-			uint num = reader.rl();
+			uint num = reader.ReadUInt32();
 			if ((long)data.Length != (long)num)
 			{
 				throw new Exception("Unexpected data for TZ");
 			}
-			this.timeZoneId = reader.rl();
+			this.timeZoneId = reader.ReadUInt32();
 			// The offset is read as a signed value, so zones west of UTC have negative minutes.
-			this.offsetMinutes = reader.rr();
+			this.offsetMinutes = reader.ReadInt32();
 			base.l(true);
 		}
 
 		public override void tttrr(byte[] data)
 		{
 			rlllllr reader = new rlllllr(data);
-			uint num = reader.rl();
+			uint num = reader.ReadUInt32();
 			this.rl = ((num & 2U) == 0U);
 			if (num != 3U)
 			{
 				throw new Exception("Incorrect description for property type (" + lltlltl.l(this.tl) + ")");
 			}
-			uint num2 = reader.rl();
+			uint num2 = reader.ReadUInt32();
 			// Each entry is exactly 12 bytes, so the remaining data must be count times 12.
-			if (reader.lr != (long)(num2 * 12U))
+			if (reader.Remaining != (long)(num2 * 12U))
 			{
 				throw new Exception("Unexpected data length for property type (" + lltlltl.l(this.tl) + ")");
 			}
 			this.timeZoneEntries = new List<byte[]>();
 			for (int i = 0; i < num2; i++)
 			{
-				this.timeZoneEntries.Add(reader.ltt(12));
+				this.timeZoneEntries.Add(reader.ReadBytes(12));
 			}
 			base.r();
 		}
@@ -123,14 +123,14 @@ namespace NORVOLIO
 			{
 				rlllllr reader = new rlllllr(data);
 				// The first word of each entry is its own length, which must be 12.
-				if (reader.rl() != 12U)
+				if (reader.ReadUInt32() != 12U)
 				{
 					throw new Exception("Unknown length for TimeInfo");
 				}
 				return new TimeZoneProperty.TimeZoneEntry
 				{
-					ZoneId = reader.rl(),
-					OffsetMinutes = reader.rr()
+					ZoneId = reader.ReadUInt32(),
+					OffsetMinutes = reader.ReadInt32()
 				};
 			}
 

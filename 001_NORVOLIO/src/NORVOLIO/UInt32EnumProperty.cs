@@ -41,18 +41,18 @@ namespace NORVOLIO
 		public override void tttrr(byte[] data)
 		{
 			rlllllr reader = new rlllllr(data);
-			uint num = reader.rl();
+			uint num = reader.ReadUInt32();
 			this.rl = ((num & 2U) == 0U);
 			switch (num)
 			{
 			case 1U:
 			case 3U:
 			{
-				uint num2 = reader.rl();
+				uint num2 = reader.ReadUInt32();
 				this.allowedValues = new uint[num2];
 				for (int i = 0; i < num2; i++)
 				{
-					this.allowedValues[i] = reader.rl();
+					this.allowedValues[i] = reader.ReadUInt32();
 				}
 				// A writable property with an empty list is made read-only, as no value could be
 				// chosen.

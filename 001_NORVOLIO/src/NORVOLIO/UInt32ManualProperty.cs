@@ -40,10 +40,10 @@ namespace NORVOLIO
 		public override void tttrr(byte[] data)
 		{
 			rlllllr reader = new rlllllr(data);
-			uint num = reader.rl();
+			uint num = reader.ReadUInt32();
 			this.rl = ((num & 2U) == 0U);
 			// Only an empty description list is accepted; the manual values are kept either way.
-			if (reader.rl() != 0U)
+			if (reader.ReadUInt32() != 0U)
 			{
 				throw new Exception("Unhandled description for property type (" + lltlltl.l(base.tl) + ")");
 			}

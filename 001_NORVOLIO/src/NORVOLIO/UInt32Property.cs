@@ -32,8 +32,8 @@ namespace NORVOLIO
 		public override void tttrr(byte[] data)
 		{
 			rlllllr reader = new rlllllr(data);
-			uint num = reader.rl();
-			uint num2 = reader.rl();
+			uint num = reader.ReadUInt32();
+			uint num2 = reader.ReadUInt32();
 			this.rl = ((num & 2U) == 0U);
 			if (num == 1U && num2 == 0U)
 			{

@@ -303,13 +303,13 @@ namespace NORVOLIO
             if (responseCode == rllllrl.llllt)
             {
                 rlllllr reader = new rlllllr(data);
-                uint count = reader.lr();
+                uint count = reader.ReadUInt16();
                 events = new List<bgu>();
                 // The count comes from the camera. If it is larger than the data, the reader runs
                 // past the end and the exception is counted by the event loop as a failed poll.
                 for (int index = 0; index < count; index++)
                 {
-                    bgu evt = new bgu { l = reader.lr(), r = reader.rl() };
+                    bgu evt = new bgu { l = reader.ReadUInt16(), r = reader.ReadUInt32() };
                     events.Add(evt);
                 }
             }

@@ -56,7 +56,7 @@ namespace EOSDigital.API
         public override void tttrr(byte[] description)
         {
             rlllllr reader = new rlllllr(description);
-            uint form = reader.rl();
+            uint form = reader.ReadUInt32();
             // Bit 1 of the form word clears this flag, so forms 1 and 2 set it and form 3 clears
             // it.
             this.rl = ((form & 2) == 0);
@@ -66,13 +66,13 @@ namespace EOSDigital.API
             {
                 case 1:
                 case 3:
-                    uint count = reader.rl();
+                    uint count = reader.ReadUInt32();
                     // The count comes straight from the data, so a large or corrupt count
                     // allocates that many entries before the reader runs out.
                     this.lrr = new uint[count];
                     for (int i = 0; i < count; i++)
                     {
-                        this.lrr[i] = reader.rl();
+                        this.lrr[i] = reader.ReadUInt32();
                     }
                     this.r();
                     break;

@@ -140,7 +140,7 @@ class DevicePropertyDescriptor : rltrrtt
 	{
 		try
 		{
-			return new rlllllr(CurrentValueData).rrl(DataType);
+			return new rlllllr(CurrentValueData).ReadData(DataType);
 		}
 		catch
 		{
@@ -152,7 +152,7 @@ class DevicePropertyDescriptor : rltrrtt
 	{
 		try
 		{
-			return new rlllllr(FactoryDefaultData).rrl(DataType);
+			return new rlllllr(FactoryDefaultData).ReadData(DataType);
 		}
 		catch
 		{
@@ -170,7 +170,7 @@ class DevicePropertyDescriptor : rltrrtt
 	{
 		try
 		{
-			return new rlllllr(data).rrl(valueType)?.ToString() ?? "null";
+			return new rlllllr(data).ReadData(valueType)?.ToString() ?? "null";
 		}
 		catch
 		{
@@ -182,7 +182,7 @@ class DevicePropertyDescriptor : rltrrtt
 	{
 		try
 		{
-			return (T)new rlllllr(data).rrl(valueType);
+			return (T)new rlllllr(data).ReadData(valueType);
 		}
 		catch
 		{
@@ -353,43 +353,43 @@ class DevicePropertyDescriptor : rltrrtt
 	{
 		codeSize = size;
 		// Captures the raw buffer before reading so serialisation can replay it unchanged.
-		rawData = reader.ll;
+		rawData = reader.Data;
 		switch (size)
 		{
 		case PropertyCodeSize.Bits16:
-			PropertyCode = reader.lr();
+			PropertyCode = reader.ReadUInt16();
 			break;
 		case PropertyCodeSize.Bits32:
-			PropertyCode = reader.rl();
+			PropertyCode = reader.ReadUInt32();
 			break;
 		default:
 			throw new Exception("Invalid property code size");
 		}
-		DataType = reader.lr();
-		IsWritable = reader.t() == 1;
-		factoryDefaultData = reader.rlr(DataType);
+		DataType = reader.ReadUInt16();
+		IsWritable = reader.ReadByte() == 1;
+		factoryDefaultData = reader.ReadRawData(DataType);
 		rlllllr valueReader = new rlllllr(factoryDefaultData);
-		factoryDefault = valueReader.rrl(DataType);
-		currentValueData = reader.rlr(DataType);
+		factoryDefault = valueReader.ReadData(DataType);
+		currentValueData = reader.ReadRawData(DataType);
 		valueReader = new rlllllr(currentValueData);
-		currentValue = valueReader.rrl(DataType);
-		formFlag = reader.t();
+		currentValue = valueReader.ReadData(DataType);
+		formFlag = reader.ReadByte();
 		int num = formFlag;
 		if (num == 1)
 		{
 			range = default(RangeForm<object>);
 			// A range needs three more values; with fewer remaining, all three fall back to 0 and
 			// nothing is read.
-			if (reader.lr >= 3)
+			if (reader.Remaining >= 3)
 			{
-				range.Minimum = reader.rrl(DataType);
-				range.Maximum = reader.rrl(DataType);
-				range.Step = reader.rrl(DataType);
+				range.Minimum = reader.ReadData(DataType);
+				range.Maximum = reader.ReadData(DataType);
+				range.Step = reader.ReadData(DataType);
 			}
 			else
 			{
 				log.Warning("Missing info for Range type.  Setting all fields to 0");
-				log.Info(rrllltl.l(reader.ll));
+				log.Info(rrllltl.l(reader.Data));
 				// These zeros are boxed ints, so a typed GetRange cast can fail for other data
 				// types.
 				range.Maximum = (range.Minimum = 0);
@@ -402,23 +402,23 @@ class DevicePropertyDescriptor : rltrrtt
 			enumValues = [];
 			// Two remaining units are needed for the 16-bit count; one or none leaves the list
 			// empty.
-			if (reader.lr >= 2)
+			if (reader.Remaining >= 2)
 			{
-				int count = reader.lr();
+				int count = reader.ReadUInt16();
 				for (int i = 0; i < count; i++)
 				{
-					enumValues.Add(reader.rrl(DataType));
+					enumValues.Add(reader.ReadData(DataType));
 				}
 			}
-			else if (reader.lr == 1)
+			else if (reader.Remaining == 1)
 			{
 				log.Error("Incorrect count for Enum property description - assuming no entries");
-				log.Info(rrllltl.l(reader.ll));
+				log.Info(rrllltl.l(reader.Data));
 			}
 			else
 			{
 				log.Warning("Missing count for Enum property description - assuming no entries");
-				log.Info(rrllltl.l(reader.ll));
+				log.Info(rrllltl.l(reader.Data));
 			}
 		}
 	}

@@ -99,27 +99,27 @@ class MtpObjectInfo
 		{
 			// Fields are read in the fixed order of the object info dataset; reordering any read
 			// shifts every later field.
-			storageId = reader.rl();
-			objectFormat = reader.lr();
-			protectionStatus = reader.lr();
-			objectCompressedSize = reader.rl();
-			thumbFormat = reader.lr();
-			thumbCompressedSize = reader.rl();
-			thumbPixWidth = reader.rl();
-			thumbPixHeight = reader.rl();
-			imagePixWidth = reader.rl();
-			imagePixHeight = reader.rl();
-			imageBitDepth = reader.rl();
-			parentObject = reader.rl();
-			associationType = reader.lr();
-			associationDesc = reader.rl();
-			sequenceNumber = reader.rl();
+			storageId = reader.ReadUInt32();
+			objectFormat = reader.ReadUInt16();
+			protectionStatus = reader.ReadUInt16();
+			objectCompressedSize = reader.ReadUInt32();
+			thumbFormat = reader.ReadUInt16();
+			thumbCompressedSize = reader.ReadUInt32();
+			thumbPixWidth = reader.ReadUInt32();
+			thumbPixHeight = reader.ReadUInt32();
+			imagePixWidth = reader.ReadUInt32();
+			imagePixHeight = reader.ReadUInt32();
+			imageBitDepth = reader.ReadUInt32();
+			parentObject = reader.ReadUInt32();
+			associationType = reader.ReadUInt16();
+			associationDesc = reader.ReadUInt32();
+			sequenceNumber = reader.ReadUInt32();
 			// Strings are read with the type code 65535, which the reader decodes as a string,
 			// hence the cast.
-			filename = (string)reader.rrl(65535);
-			captureDate = (string)reader.rrl(65535);
-			modificationDate = (string)reader.rrl(65535);
-			keywords = reader.t();
+			filename = (string)reader.ReadData(65535);
+			captureDate = (string)reader.ReadData(65535);
+			modificationDate = (string)reader.ReadData(65535);
+			keywords = reader.ReadByte();
 		}
 		catch (Exception ex)
 		{

@@ -42,15 +42,15 @@ class MtpStorageInfo
 	public MtpStorageInfo(byte[] data)
 	{
 		rlllllr reader = new rlllllr(data);
-		storageType = reader.lr();
-		filesystemType = reader.lr();
-		accessCapability = reader.lr();
+		storageType = reader.ReadUInt16();
+		filesystemType = reader.ReadUInt16();
+		accessCapability = reader.ReadUInt16();
 		// Capacity and free bytes are 64-bit, unlike the other counts.
-		maxCapacity = reader.rt();
-		freeSpaceInBytes = reader.rt();
-		freeSpaceInImages = reader.rl();
-		storageDescription = reader.ltr();
-		volumeLabel = reader.ltr();
+		maxCapacity = reader.ReadUInt64();
+		freeSpaceInBytes = reader.ReadUInt64();
+		freeSpaceInImages = reader.ReadUInt32();
+		storageDescription = reader.ReadString();
+		volumeLabel = reader.ReadString();
 	}
 
 	public override string ToString()

@@ -48,8 +48,8 @@ namespace NORVOLIO.FoCal.Core
             }
             Log.Info(stringBuilder.ToString());
             rlllllr rlllllr = new rlllllr(l);
-            uint num = rlllllr.rl();
-            uint num2 = rlllllr.rl();
+            uint num = rlllllr.ReadUInt32();
+            uint num2 = rlllllr.ReadUInt32();
             // The flag is set before the format check, so it changes even when the format is
             // rejected. For example, flags 7 have bit 2 set, so rl becomes false.
             rl = (num & 2) == 0;

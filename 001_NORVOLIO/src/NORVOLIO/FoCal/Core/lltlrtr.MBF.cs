@@ -373,7 +373,7 @@ namespace NORVOLIO.FoCal.Core
                 }
 
                 rlllllr reader = new rlllllr(data);
-                List<uint> result = reader.rrr<uint>(6);
+                List<uint> result = reader.ReadDataList<uint>(6);
                 bool card = false;
 
                 foreach (uint code in result)
@@ -1180,10 +1180,10 @@ namespace NORVOLIO.FoCal.Core
 
             // Each event record starts with a 4-byte length (which counts these 8 header bytes)
             // and a 4-byte event code, so fewer than 8 remaining bytes cannot hold another record.
-            while (reader.lr >= 8)
+            while (reader.Remaining >= 8)
             {
-                uint rtLength = reader.rl();
-                uint eventCode = reader.rl();
+                uint rtLength = reader.ReadUInt32();
+                uint eventCode = reader.ReadUInt32();
 
                 // A record of length 8 with code 0 ends the block; anything after it is not read.
                 if (rtLength == 8 && eventCode == 0)
@@ -1194,14 +1194,14 @@ namespace NORVOLIO.FoCal.Core
                 // A length under 8 or one that runs past the buffer means the rest cannot be
                 // framed, so parsing stops instead of reading out of bounds. Events decoded before
                 // this point are still returned.
-                if (rtLength < 8 || rtLength - 8 > reader.lr)
+                if (rtLength < 8 || rtLength - 8 > reader.Remaining)
                 {
-                    ijz.Warning($"Bad event record (length {rtLength}, type 0x{eventCode:X}, {reader.lr} bytes left) - ignoring the rest of this event block");
+                    ijz.Warning($"Bad event record (length {rtLength}, type 0x{eventCode:X}, {reader.Remaining} bytes left) - ignoring the rest of this event block");
                     break;
                 }
 
                 // Example: a record length of 20 leaves a 12-byte payload after the header.
-                byte[] rtReal = reader.ltt((int)rtLength - 8);
+                byte[] rtReal = reader.ReadBytes((int)rtLength - 8);
 
                 if (rlt(DebugLevels.Events))
                 {

@@ -185,15 +185,15 @@ namespace NORVOLIO.FoCal.Core.X
                 // fields this event does not keep. The parent value comes after the compressed
                 // size, not beside the ID.
                 var reader = new rlllllr(data);
-                this.r = reader.rl();
-                this.t = reader.rl();
-                this.lr = reader.lr();
-                reader.lr();
-                reader.rl();
-                reader.rl();
-                this.lt = reader.rl();
-                reader.rl();
-                this.ll = reader.rl();
+                this.r = reader.ReadUInt32();
+                this.t = reader.ReadUInt32();
+                this.lr = reader.ReadUInt16();
+                reader.ReadUInt16();
+                reader.ReadUInt32();
+                reader.ReadUInt32();
+                this.lt = reader.ReadUInt32();
+                reader.ReadUInt32();
+                this.ll = reader.ReadUInt32();
                 builder = new StringBuilder();
 
                 // The filename is a zero-terminated run of single bytes, each widened directly to
@@ -201,7 +201,7 @@ namespace NORVOLIO.FoCal.Core.X
                 // zero byte.
                 while (true)
                 {
-                    byte character = reader.t();
+                    byte character = reader.ReadByte();
 
                     if (character == 0)
                         break;
@@ -256,20 +256,20 @@ namespace NORVOLIO.FoCal.Core.X
                 // The layout differs from the 32-bit event: the compressed size is read as a
                 // 64-bit value, and two extra 32-bit fields follow it before the filename.
                 var reader = new rlllllr(data);
-                this.r = reader.rl();
-                this.t = reader.rl();
-                this.lr = reader.lr();
-                this.rr = reader.lr();
-                this.rt = reader.rl();
-                this.tl = reader.rl();
-                this.lt = reader.rt();
-                this.tr = reader.rl();
-                this.tt = reader.rl();
+                this.r = reader.ReadUInt32();
+                this.t = reader.ReadUInt32();
+                this.lr = reader.ReadUInt16();
+                this.rr = reader.ReadUInt16();
+                this.rt = reader.ReadUInt32();
+                this.tl = reader.ReadUInt32();
+                this.lt = reader.ReadUInt64();
+                this.tr = reader.ReadUInt32();
+                this.tt = reader.ReadUInt32();
                 builder = new StringBuilder();
 
                 while (true)
                 {
-                    byte character = reader.t();
+                    byte character = reader.ReadByte();
                     if (character == 0)
                         break;
 
@@ -319,16 +319,16 @@ namespace NORVOLIO.FoCal.Core.X
                 var reader = new rlllllr(data);
                 // In this event the format comes before the storage ID, the reverse of the
                 // object-added layouts, and one 32-bit field is skipped before the filename.
-                this.r = reader.rl();
-                this.lr = reader.rl();
-                this.t = reader.rl();
-                this.lt = reader.rl();
-                reader.rl();
+                this.r = reader.ReadUInt32();
+                this.lr = reader.ReadUInt32();
+                this.t = reader.ReadUInt32();
+                this.lt = reader.ReadUInt32();
+                reader.ReadUInt32();
                 var nameBuilder = new StringBuilder();
 
                 while (true)
                 {
-                    byte character = reader.t();
+                    byte character = reader.ReadByte();
 
                     if (character == 0)
                         break;
@@ -355,7 +355,7 @@ namespace NORVOLIO.FoCal.Core.X
                 // The first 32-bit value is a declared length that is compared against the whole
                 // buffer; only a buffer four bytes shorter than it is decoded, an exact match is
                 // logged as unhandled, and any other size is logged as an error.
-                uint length = reader.rl();
+                uint length = reader.ReadUInt32();
                 if (data.Length == length)
                 {
                     lltlrtr.ijz.Warning("Unhandled length for OLC Info");
@@ -365,7 +365,7 @@ namespace NORVOLIO.FoCal.Core.X
                     // Each low bit of the flags word marks one changed group: 1 state, 2 shutter
                     // speed, 4 aperture, 8 ISO. More than one bit may be set at once, so each is
                     // tested on its own.
-                    ushort flags = reader.lr();
+                    ushort flags = reader.ReadUInt16();
                     builder.AppendLine();
                     if ((flags & 1) != 0)
                     {
@@ -420,7 +420,7 @@ namespace NORVOLIO.FoCal.Core.X
             public bjn(uint eventCode, byte[] data) : base(eventCode)
             {
                 var reader = new rlllllr(data);
-                this.lll = reader.rl();
+                this.lll = reader.ReadUInt32();
 
                 if (lltlrtr.rlt(DebugLevels.Events))
                 {
@@ -429,7 +429,7 @@ namespace NORVOLIO.FoCal.Core.X
 
                 // The remaining byte count is passed in, so the property value takes every byte
                 // after the property ID, whatever its length.
-                this.llr = reader.ltt(reader.lr);
+                this.llr = reader.ReadBytes(reader.Remaining);
             }
 
             public override string ToString()
@@ -462,7 +462,7 @@ namespace NORVOLIO.FoCal.Core.X
 
                 lltlrtr.ijz.Info(rrllltl.t(data));
                 var reader = new rlllllr(data);
-                this.llt = reader.rl();
+                this.llt = reader.ReadUInt32();
             }
 
             public override string ToString()
@@ -490,14 +490,14 @@ namespace NORVOLIO.FoCal.Core.X
                 // Fails fast on short input: the reader's remaining count must cover two 32-bit
                 // fields and four rectangle values, 24 bytes in all, so four 32-bit values per
                 // rectangle are assumed.
-                if (reader.lr < 24)
+                if (reader.ReadUInt16 < 24)
                     throw new System.Exception("Invalid data for LVFP");
 
                 // Field order is fixed by the payload: two 32-bit values, then the rectangle's
                 // four components, read in the order they are passed to the constructor.
-                this.l = reader.rl();
-                this.r = reader.rl();
-                this.t = new rlrrrr(reader.rr(), reader.rr(), reader.rr(), reader.rr());
+                this.l = reader.ReadUInt32();
+                this.r = reader.ReadUInt32();
+                this.t = new rlrrrr(reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32());
             }
 
             public override string ToString()

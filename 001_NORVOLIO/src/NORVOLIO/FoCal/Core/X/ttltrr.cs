@@ -87,7 +87,7 @@ namespace NORVOLIO.FoCal.Core.X
                         var expVCCount = (vcInformation.Length - 4) / 2;
                         Log.Info($"Expected VC Entry Count = {expVCCount}");
 
-                        uint vcCount = reader.rl();
+                        uint vcCount = reader.ReadUInt32();
                         Log.Info($"VC Entry Count={vcCount}");
                         var sb = new StringBuilder();
                         sb.AppendLine($"Vendor code list (16-bit):");
@@ -98,7 +98,7 @@ namespace NORVOLIO.FoCal.Core.X
                         // and the catch below turns that into rlllltt.
                         for (int i = 0; i < vcCount; i++)
                         {
-                            ushort vc = reader.lr();
+                            ushort vc = reader.ReadUInt16();
                             jgv.Add(vc);
                             sb.AppendLine($"0x{vc:X4}");
                         }
@@ -166,7 +166,7 @@ namespace NORVOLIO.FoCal.Core.X
                         var expVCCount = (vcInformation.Length - 4) / 4;
                         Log.Info($"Expected VC Entry Count = {expVCCount}");
 
-                        uint vcCount = reader.rl();
+                        uint vcCount = reader.ReadUInt32();
                         Log.Info($"VC Entry Count={vcCount}");
                         var sb = new StringBuilder();
                         sb.AppendLine($"Vendor code list (32-bit):");
@@ -174,7 +174,7 @@ namespace NORVOLIO.FoCal.Core.X
 
                         for (uint i = 0; i < vcCount; i++)
                         {
-                            uint vc = reader.rl();
+                            uint vc = reader.ReadUInt32();
                             vendorPropCodes32.Add(vc);
                             sb.AppendLine($"0x{vc:X8}");
                         }
@@ -204,7 +204,7 @@ namespace NORVOLIO.FoCal.Core.X
                         var expVCCount = (opCodeInformation.Length - 4) / 4;
                         Log.Info($"Expected OpCode Entry Count = {expVCCount}");
 
-                        uint vcCount = reader.rl();
+                        uint vcCount = reader.ReadUInt32();
                         Log.Info($"OpCode Entry Count={vcCount}");
                         var sb = new StringBuilder();
                         sb.AppendLine($"Vendor OpCode list (32-bit):");
@@ -212,7 +212,7 @@ namespace NORVOLIO.FoCal.Core.X
 
                         for (uint i = 0; i < vcCount; i++)
                         {
-                            uint vc = reader.rl();
+                            uint vc = reader.ReadUInt32();
                             vendorOpCodes32.Add(vc);
                             sb.AppendLine($"0x{vc:X8}");
                         }
