@@ -848,41 +848,41 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
   return (byte[])this.GetPropertyValueObject(property, timeout);
  }
 
- private System.Collections.Generic.List<llrtttl.biu> GetImageFormats(lltlltt property, int timeout = 0) {
+ private System.Collections.Generic.List<llrtttl.ImageFormat> GetImageFormats(lltlltt property, int timeout = 0) {
   llrtttl imageFormats = this.GetPropertyValueObject(property, timeout) as llrtttl;
   if (imageFormats == null)
    throw new System.Exception("Invalid IF data");
 
-  return imageFormats.r;
+  return imageFormats.AvailableFormats;
  }
 
- private System.Collections.Generic.IEnumerable<llrtttl.biu> FilterJpegFormats(System.Collections.Generic.List<llrtttl.biu> formats)
+ private System.Collections.Generic.IEnumerable<llrtttl.ImageFormat> FilterJpegFormats(System.Collections.Generic.List<llrtttl.ImageFormat> formats)
  {
   // Keeps the JPEG entries and orders them by size and then compression using the two comparers;
   // GetBestJpegFormat takes the first entry and GetSmallestJpegFormat the last.
-  return System.Linq.Enumerable.ThenBy<llrtttl.biu, llrtttl.biv.ImageCompressions>(System.Linq.Enumerable.OrderBy<llrtttl.biu, llrtttl.biv.ImageSizes>(System.Linq.Enumerable.Where<llrtttl.biu>(formats, (EosDevice.bkc.imn ?? (EosDevice.bkc.imn = new System.Func<llrtttl.biu, bool>(EosDevice.bkc.iml.r)))), EosDevice.bkc.imo ?? (EosDevice.bkc.imo = new System.Func<llrtttl.biu, llrtttl.biv.ImageSizes>(EosDevice.bkc.iml.t)), new llrtttl.biv.biw()), EosDevice.bkc.imp ?? (EosDevice.bkc.imp = new System.Func<llrtttl.biu, llrtttl.biv.ImageCompressions>(EosDevice.bkc.iml.ll)), new llrtttl.biv.r());
+  return System.Linq.Enumerable.ThenBy<llrtttl.ImageFormat, llrtttl.ImageFormatEntry.ImageCompressions>(System.Linq.Enumerable.OrderBy<llrtttl.ImageFormat, llrtttl.ImageFormatEntry.ImageSizes>(System.Linq.Enumerable.Where<llrtttl.ImageFormat>(formats, (EosDevice.bkc.imn ?? (EosDevice.bkc.imn = new System.Func<llrtttl.ImageFormat, bool>(EosDevice.bkc.iml.r)))), EosDevice.bkc.imo ?? (EosDevice.bkc.imo = new System.Func<llrtttl.ImageFormat, llrtttl.ImageFormatEntry.ImageSizes>(EosDevice.bkc.iml.t)), new llrtttl.ImageFormatEntry.ImageSizeComparer()), EosDevice.bkc.imp ?? (EosDevice.bkc.imp = new System.Func<llrtttl.ImageFormat, llrtttl.ImageFormatEntry.ImageCompressions>(EosDevice.bkc.iml.ll)), new llrtttl.ImageFormatEntry.ImageCompressionComparer());
  }
 
-    private llrtttl.biu GetBestJpegFormat(lltlltt property, int timeout = 0) {
-        System.Collections.Generic.List<llrtttl.biu> formats = this.GetImageFormats(property, timeout);
-        System.Collections.Generic.IEnumerable<llrtttl.biu> source = this.FilterJpegFormats(formats);
-        if (!System.Linq.Enumerable.Any<llrtttl.biu>(source)) {
+    private llrtttl.ImageFormat GetBestJpegFormat(lltlltt property, int timeout = 0) {
+        System.Collections.Generic.List<llrtttl.ImageFormat> formats = this.GetImageFormats(property, timeout);
+        System.Collections.Generic.IEnumerable<llrtttl.ImageFormat> source = this.FilterJpegFormats(formats);
+        if (!System.Linq.Enumerable.Any<llrtttl.ImageFormat>(source)) {
             this.ThrowNoJpegFormat();
         }
-        llrtttl.biu best = System.Linq.Enumerable.First<llrtttl.biu>(source);
+        llrtttl.ImageFormat best = System.Linq.Enumerable.First<llrtttl.ImageFormat>(source);
         ijz.Info("Selecting best JPEG IFO as: " + ((best != null) ? best.ToString() : null));
         return best;
     }
 
-    private llrtttl.biu GetSmallestJpegFormat(lltlltt property, int timeout = 0)
+    private llrtttl.ImageFormat GetSmallestJpegFormat(lltlltt property, int timeout = 0)
  {
-  System.Collections.Generic.List<llrtttl.biu> formats = this.GetImageFormats(property, timeout);
-  System.Collections.Generic.IEnumerable<llrtttl.biu> source = this.FilterJpegFormats(formats);
-  if (!System.Linq.Enumerable.Any<llrtttl.biu>(source))
+  System.Collections.Generic.List<llrtttl.ImageFormat> formats = this.GetImageFormats(property, timeout);
+  System.Collections.Generic.IEnumerable<llrtttl.ImageFormat> source = this.FilterJpegFormats(formats);
+  if (!System.Linq.Enumerable.Any<llrtttl.ImageFormat>(source))
   {
    this.ThrowNoJpegFormat();
   }
-  llrtttl.biu smallest = System.Linq.Enumerable.Last<llrtttl.biu>(source);
+  llrtttl.ImageFormat smallest = System.Linq.Enumerable.Last<llrtttl.ImageFormat>(source);
   ijz.Info("Selecting smallest JPEG IFO as: " + ((smallest != null) ? smallest.ToString() : null));
   return smallest;
  }
@@ -920,10 +920,10 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
   }
  }
 
-    private llrtttl.biu GetBestRawFormat(lltlltt property, int timeout = 0)
+    private llrtttl.ImageFormat GetBestRawFormat(lltlltt property, int timeout = 0)
  {
   // First throws InvalidOperationException when the camera offers no raw formats.
-  llrtttl.biu best = System.Linq.Enumerable.First<llrtttl.biu>(System.Linq.Enumerable.ThenBy<llrtttl.biu, llrtttl.biv.ImageCompressions>(System.Linq.Enumerable.OrderBy<llrtttl.biu, llrtttl.biv.ImageSizes>(System.Linq.Enumerable.Where<llrtttl.biu>(this.GetImageFormats(property, timeout), (EosDevice.bkc.imq ?? (EosDevice.bkc.imq = new System.Func<llrtttl.biu, bool>(EosDevice.bkc.iml.lr)))), EosDevice.bkc.imr ?? (EosDevice.bkc.imr = new System.Func<llrtttl.biu, llrtttl.biv.ImageSizes>(EosDevice.bkc.iml.lt)), new llrtttl.biv.biw()), EosDevice.bkc.ims ?? (EosDevice.bkc.ims = new System.Func<llrtttl.biu, llrtttl.biv.ImageCompressions>(EosDevice.bkc.iml.rl)), new llrtttl.biv.r()));
+  llrtttl.ImageFormat best = System.Linq.Enumerable.First<llrtttl.ImageFormat>(System.Linq.Enumerable.ThenBy<llrtttl.ImageFormat, llrtttl.ImageFormatEntry.ImageCompressions>(System.Linq.Enumerable.OrderBy<llrtttl.ImageFormat, llrtttl.ImageFormatEntry.ImageSizes>(System.Linq.Enumerable.Where<llrtttl.ImageFormat>(this.GetImageFormats(property, timeout), (EosDevice.bkc.imq ?? (EosDevice.bkc.imq = new System.Func<llrtttl.ImageFormat, bool>(EosDevice.bkc.iml.lr)))), EosDevice.bkc.imr ?? (EosDevice.bkc.imr = new System.Func<llrtttl.ImageFormat, llrtttl.ImageFormatEntry.ImageSizes>(EosDevice.bkc.iml.lt)), new llrtttl.ImageFormatEntry.ImageSizeComparer()), EosDevice.bkc.ims ?? (EosDevice.bkc.ims = new System.Func<llrtttl.ImageFormat, llrtttl.ImageFormatEntry.ImageCompressions>(EosDevice.bkc.iml.rl)), new llrtttl.ImageFormatEntry.ImageCompressionComparer()));
   ijz.Info("Selecting best Raw IFO as: " + ((best != null) ? best.ToString() : null));
   return best;
  }
@@ -934,14 +934,14 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
   if (imageFormats == null)
    throw new System.Exception("Invalid IF data");
 
-  llrtttl.biu current = imageFormats.l ?? throw new System.Exception("No current IFO");
+  llrtttl.ImageFormat current = imageFormats.l ?? throw new System.Exception("No current IFO");
 
-        llrtttl.biu best = this.GetBestRawFormat(property, timeout);
+        llrtttl.ImageFormat best = this.GetBestRawFormat(property, timeout);
   // A format counts as selected only when its raw bytes match byte for byte.
-  return System.MemoryExtensions.SequenceEqual<byte>(current.r, best.r);
+  return System.MemoryExtensions.SequenceEqual<byte>(current.Raw, best.Raw);
  }
 
-    private void SetImageFormat(lltlltt property, llrtttl.biu format, int timeout = 0) {
+    private void SetImageFormat(lltlltt property, llrtttl.ImageFormat format, int timeout = 0) {
         llrtttl imageFormats = this.GetPropertyValueObject(property, timeout) as llrtttl;
         if (imageFormats == null) {
             throw new System.Exception("Invalid IF data");

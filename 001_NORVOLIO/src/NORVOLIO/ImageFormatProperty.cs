@@ -1,3 +1,4 @@
+global using llrtttl = NORVOLIO.ImageFormatProperty;
 using NORVOLIO;
 using NORVOLIO.Debugging;
 using System;
