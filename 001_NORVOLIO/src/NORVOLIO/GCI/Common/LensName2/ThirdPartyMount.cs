@@ -1,6 +1,7 @@
+// Other files call the default third-party mount table DefaultMounts.
+global using DefaultMounts = NORVOLIO.GCI.Common.LensName2.ThirdPartyMount;
 using NORVOLIO.Debugging;
 using NORVOLIO.GCI.Common.Cameras;
-using NORVOLIO.GCI.Common.Lenses;
 
 namespace NORVOLIO.GCI.Common.LensName2;
 
@@ -21,7 +22,7 @@ internal class ThirdPartyMount
             case Manufacturers.Sony:  return LensMounts.E;
             
             default:
-                Log.Warning("Can't determine 3rd party mount for camera brand " + ttlrll.l(manufacturer));
+                Log.Warning("Can't determine 3rd party mount for camera brand " + manufacturer.ToDisplayName());
                 return null;
         }
     }
