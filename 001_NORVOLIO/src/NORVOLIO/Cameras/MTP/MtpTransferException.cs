@@ -1,3 +1,4 @@
+global using rlllltt = NORVOLIO.Cameras.MTP.MtpTransferException;
 using System;
 
 namespace NORVOLIO.Cameras.MTP;
