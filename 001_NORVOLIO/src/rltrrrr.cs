@@ -2,7 +2,7 @@
 /// Reads a record written through rltrrrt; rltrrrl is the implementation. Disposing releases the
 /// record.
 /// </summary>
-internal interface rltrrrr : IDisposable
+public interface rltrrrr : IDisposable
 {
 	byte lrrrtl();
 	byte? lrrrtr();

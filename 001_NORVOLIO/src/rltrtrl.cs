@@ -1,0 +1,1 @@
+global using rltrtrl = NORVOLIO.FoCal.Core.X.rrlllr;
