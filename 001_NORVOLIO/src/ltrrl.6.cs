@@ -413,7 +413,7 @@
 
             if (type == rrtrlt.aql.r || type == rrtrlt.aql.l)
             {
-                types.Add(DefocusTypes.lll);
+                types.Add(DefocusTypes.None);
                 return types;
             }
 
@@ -422,16 +422,16 @@
                 switch (direction)
                 {
                     case rrtrlt.DefocusDirections.TowardsInfinity:
-                        types.Add(DefocusTypes.llr);
+                        types.Add(DefocusTypes.MinimumDefocus_Far);
                         break;
 
                     case rrtrlt.DefocusDirections.TowardsCamera:
-                        types.Add(DefocusTypes.llt);
+                        types.Add(DefocusTypes.MinimumDefocus_Near);
                         break;
 
                     case rrtrlt.DefocusDirections.Both:
-                        types.Add(DefocusTypes.llt);
-                        types.Add(DefocusTypes.llr);
+                        types.Add(DefocusTypes.MinimumDefocus_Near);
+                        types.Add(DefocusTypes.MinimumDefocus_Far);
                         break;
 
                     default:
@@ -445,16 +445,16 @@
             switch (direction)
             {
                 case rrtrlt.DefocusDirections.TowardsInfinity:
-                    types.Add(DefocusTypes.tr);
+                    types.Add(DefocusTypes.MaximumDefocus_Far);
                     break;
 
                 case rrtrlt.DefocusDirections.TowardsCamera:
-                    types.Add(DefocusTypes.trl);
+                    types.Add(DefocusTypes.MaximumDefocus_Near);
                     break;
 
                 case rrtrlt.DefocusDirections.Both:
-                    types.Add(DefocusTypes.trl);
-                    types.Add(DefocusTypes.tr);
+                    types.Add(DefocusTypes.MaximumDefocus_Near);
+                    types.Add(DefocusTypes.MaximumDefocus_Far);
                     break;
 
                 default:
