@@ -1124,3 +1124,47 @@ internal abstract class trttrl<t> : trttlt where t : struct , System.IEquatable<
         return this.Describe<t>(this.lrrlr, l);
     }
 }
+
+/// <summary>
+/// The lens id database: one lookup table per lens-name table kind (Canon, Nikon, Nikon Z, Sony,
+/// Olympus, Pentax), with the data's build date and version. Read and write order must match.
+/// </summary>
+internal class trtllr : rltrrtt
+{
+    public DateTime ttrl;
+    public int ttrr;
+    public trtllt ttrt;
+    public trtllt tttl;
+    public trtllt tttr;
+    public trtllt tttt;
+    public trtllt lllll;
+    public trtllt llllr;
+
+    public trtllr() : base(1, true)
+    {
+    }
+
+    protected override void DoSerialisation(rltrrrt writer)
+    {
+        writer.lrrltl(this.ttrl);
+        writer.lrrltl(this.ttrr);
+        writer.lrrrll(this.ttrt);
+        writer.lrrrll(this.tttl);
+        writer.lrrrll(this.tttr);
+        writer.lrrrll(this.tttt);
+        writer.lrrrll(this.lllll);
+        writer.lrrrll(this.llllr);
+    }
+
+    protected override void DoDeserialisation(rltrrrr reader)
+    {
+        this.ttrl = reader.lrtrtt();
+        this.ttrr = reader.lrrttr();
+        this.ttrt = reader.lrttrt<trtllt>();
+        this.tttl = reader.lrttrt<trtllt>();
+        this.tttr = reader.lrttrt<trtllt>();
+        this.tttt = reader.lrttrt<trtllt>();
+        this.lllll = reader.lrttrt<trtllt>();
+        this.llllr = reader.lrttrt<trtllt>();
+    }
+}

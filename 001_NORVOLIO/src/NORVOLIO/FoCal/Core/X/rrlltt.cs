@@ -6,7 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace NORVOLIO.FoCal.Core.X;
 
-public class rrlltt
+internal class rrlltt
 {
     public NORVOLIO.GCI.Common.Cameras.Manufacturers cma;
     public string? md;

@@ -1,5 +1,6 @@
 global using trltlr = NORVOLIO.GCI.Common.LensName2.LensIdentification;
 global using LIDIinfo = NORVOLIO.GCI.Common.LensName2.LensIdentification;
+global using trlrtt = NORVOLIO.GCI.Common.LensName2.LensIdDatabase;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -118,6 +119,10 @@ internal class LensIdDatabase
         return true;
     }
 
+    // The same database under the names other files use for this class.
+    public static void r() => Initialise();
+    public static trtllr t => Current;
+
     //--- Constructors   -------------------------------------------------
     public LensIdDatabase()
     {
@@ -128,7 +133,7 @@ internal class LensIdDatabase
 /// Lens id and name as reported by the camera and by image metadata, kept side by side so they can
 /// be compared and resolved to database records.
 /// </summary>
-public class LensIdentification : rltrrtl
+internal class LensIdentification : rltrrtl
 {
     //--- Members --------------------------------------------------------
     public string CameraLensId;
