@@ -1,6 +1,7 @@
 // Stand-in for Windows Portable Devices (WPD: the PortableDeviceApi / PortableDeviceTypes COM
 // classes), the Windows API MediaDevice reaches USB cameras through. WPD is Windows-only and not on
-// this machine, so the device manager here finds no portable devices and a device cannot be opened;
+// this machine. Here the device manager lists one device, a plain stand-in PTP camera
+// (StandInCamera, below), and PortableDevice runs the MTP vendor-extension commands against it;
 // the property store (IPortableDeviceValues) is a working in-memory one. Only the members the
 // program calls, under the names it calls them; the comments give the WPD method each one stands for.
 using System.Runtime.InteropServices;
@@ -148,14 +149,13 @@ public class NativePropertyBag : IContentSource
 }
 
 /// <summary>
-/// PortableDeviceManager. WPD keeps the list of connected portable devices; there is no WPD here,
-/// so the list is always empty and no id names a device.
+/// PortableDeviceManager: lists the one device on this machine, the stand-in camera.
 /// </summary>
 public class DeviceFactory : IDeviceFactory, IDeviceBinder
 {
     private string[] deviceIds = new string[0];
 
-    public void rrtl() => deviceIds = new string[0];
+    public void rrtl() => deviceIds = new[] { StandInCamera.DeviceId };
 
     public void rrrt(string[] ids, ref uint count)
     {
@@ -165,31 +165,387 @@ public class DeviceFactory : IDeviceFactory, IDeviceBinder
         count = (uint)deviceIds.Length;
     }
 
-    public void rrtt(string deviceId, StringBuilder name, ref uint length) => throw NoDevice(deviceId);
-    public void rrtr(string deviceId, StringBuilder description, ref uint length) => throw NoDevice(deviceId);
-    public void rtll(string deviceId, StringBuilder manufacturer, ref uint length) => throw NoDevice(deviceId);
+    public void rrtt(string deviceId, StringBuilder name, ref uint length) => Copy(deviceId, StandInCamera.Model, name, ref length);
+    public void rrtr(string deviceId, StringBuilder description, ref uint length) => Copy(deviceId, StandInCamera.Description, description, ref length);
+    public void rtll(string deviceId, StringBuilder manufacturer, ref uint length) => Copy(deviceId, StandInCamera.Manufacturer, manufacturer, ref length);
+
+    private static void Copy(string deviceId, string text, StringBuilder target, ref uint length)
+    {
+        if (deviceId != StandInCamera.DeviceId)
+            throw NoDevice(deviceId);
+        target.Clear().Append(text);
+        length = (uint)text.Length + 1;
+    }
 
     internal static COMException NoDevice(string deviceId)
-        => new COMException($"No portable device '{deviceId}' (Windows Portable Devices is not on this machine)", unchecked((int)0x80070490));
+        => new COMException($"No portable device '{deviceId}'", unchecked((int)0x80070490));
 }
 
 /// <summary>
-/// PortableDevice: a device connection. Open fails because no portable device exists here, so
-/// every call that needs an open device reports E_WPD_DEVICE_NOT_OPEN.
+/// PortableDevice: a connection to a device. SendCommand carries the MTP vendor-extension commands:
+/// an operation without data, or one whose data phase is read or written in chunks under a
+/// transfer context and finished with EndDataTransfer.
 /// </summary>
 public class NullDeviceManager : IPropertyCallback
 {
+    private static readonly Guid CommonCommand = new Guid("F0422A9C-5DC8-4440-B5BD-5DF28835658A");
+    private static readonly Guid MtpExtension = new Guid("4D545058-1A2E-4106-A357-771E0819FC56");
+    private static PropertyKey Common(uint pid) => new PropertyKey(CommonCommand, pid);
+    private static PropertyKey Mtp(uint pid) => new PropertyKey(MtpExtension, pid);
+
+    private StandInCamera camera;
+    private readonly Dictionary<string, Transfer> transfers = new Dictionary<string, Transfer>();
+    private int nextContext;
+
+    private sealed class Transfer
+    {
+        public ushort Operation;
+        public uint[] Parameters;
+        public MemoryStream Data;
+        public bool Write;
+        public ushort ResponseCode;
+        public uint[] ResponseParameters;
+    }
+
     private static COMException NotOpen() => new COMException("The device is not open", unchecked((int)0x80420003));
 
-    public void lrt(string deviceId, IContentSource clientInfo) => throw DeviceFactory.NoDevice(deviceId);
-    public void ltl(uint flags, IContentSource parameters, out IContentSource results) => throw NotOpen();
-    public void ltr(out IChannelBase content) => throw NotOpen();
-    public void ltt(out IObjectLocator capabilities) => throw NotOpen();
-    public void llrt(uint flags, IPortableDeviceEventCallback callback, IContentSource parameters, out string cookie) => throw NotOpen();
-    public void lltl(string cookie) => throw NotOpen();
+    public void lrt(string deviceId, IContentSource clientInfo)
+    {
+        if (deviceId != StandInCamera.DeviceId)
+            throw DeviceFactory.NoDevice(deviceId);
+        camera = new StandInCamera();
+    }
 
-    // Closing a connection that never opened leaves nothing to release.
     public void llrr()
     {
+        camera = null;
+        transfers.Clear();
+    }
+
+    public void ltr(out IChannelBase content) => content = camera != null ? new DeviceContent() : throw NotOpen();
+    public void ltt(out IObjectLocator capabilities) => capabilities = camera != null ? new DeviceCapabilities() : throw NotOpen();
+
+    /// <summary>PortableDeviceCapabilities.</summary>
+    private sealed class DeviceCapabilities : IObjectLocator
+    {
+    }
+
+    /// <summary>
+    /// PortableDeviceContent: the device's objects. The stand-in has only the device object, so
+    /// every object id names it.
+    /// </summary>
+    private sealed class DeviceContent : IChannelBase, IStateSnapshot
+    {
+        private static readonly Guid DeviceProperties = new Guid("26D4979A-E643-4626-9E2B-736DC0C92FDC");
+
+        public void lttt(out IStateSnapshot properties) => properties = this;
+
+        public void rtrt(string objectId, object keys, out IContentSource values)
+        {
+            values = new NativePropertyBag();
+            PropertyKey key = new PropertyKey(DeviceProperties, 7);
+            values.llltt(ref key, StandInCamera.Manufacturer);
+            key = new PropertyKey(DeviceProperties, 8);
+            values.llltt(ref key, StandInCamera.Model);
+            key = new PropertyKey(DeviceProperties, 12);
+            values.llltt(ref key, StandInCamera.Model);
+        }
+    }
+
+    // The stand-in raises no events, so a subscription only needs a cookie to hand back.
+    public void llrt(uint flags, IPortableDeviceEventCallback callback, IContentSource parameters, out string cookie)
+    {
+        if (camera == null)
+            throw NotOpen();
+        cookie = Guid.NewGuid().ToString("B");
+    }
+
+    public void lltl(string cookie)
+    {
+        if (camera == null)
+            throw NotOpen();
+    }
+
+    public void ltl(uint flags, IContentSource parameters, out IContentSource results)
+    {
+        if (camera == null)
+            throw NotOpen();
+        PropertyKey key = Common(1002);
+        parameters.llltr(ref key, out PropVariantData commandId);
+        NativePropertyBag bag = new NativePropertyBag();
+        results = bag;
+        switch (commandId.uintValue)
+        {
+            case 12:    // execute without data phase
+            case 13:    // execute with data to read
+            case 14:    // execute with data to write
+                Transfer transfer = new Transfer
+                {
+                    Operation = (ushort)GetUInt(parameters, Mtp(1001)),
+                    Parameters = GetArray(parameters, Mtp(1002)),
+                    Data = new MemoryStream(),
+                    Write = commandId.uintValue == 14,
+                };
+                if (commandId.uintValue == 12)
+                {
+                    Run(transfer);
+                    SetResponse(bag, transfer);
+                    break;
+                }
+                if (!transfer.Write)
+                    Run(transfer);
+                string context = (++nextContext).ToString();
+                transfers[context] = transfer;
+                key = Mtp(1006);
+                bag.llltt(ref key, context);
+                if (!transfer.Write)
+                {
+                    Set(bag, Mtp(1007), (uint)transfer.Data.Length);
+                    Set(bag, Mtp(1013), 0x100000u);
+                }
+                break;
+            case 15:    // read data
+            {
+                Transfer read = Find(parameters);
+                byte[] chunk = new byte[Math.Min(GetUInt(parameters, Mtp(1008)), Remaining(read))];
+                read.Data.Read(chunk, 0, chunk.Length);
+                SetBuffer(bag, Mtp(1012), chunk);
+                Set(bag, Mtp(1009), (uint)chunk.Length);
+                break;
+            }
+            case 16:    // write data
+            {
+                Transfer write = Find(parameters);
+                key = Mtp(1012);
+                parameters.lrlrr(ref key, out IntPtr buffer, out uint length);
+                byte[] chunk = new byte[length];
+                Marshal.Copy(buffer, chunk, 0, (int)length);
+                Marshal.FreeHGlobal(buffer);
+                write.Data.Write(chunk, 0, chunk.Length);
+                Set(bag, Mtp(1011), length);
+                break;
+            }
+            case 17:    // end data transfer
+            {
+                Transfer end = Find(parameters);
+                key = Mtp(1006);
+                parameters.llrll(ref key, out string context2);
+                transfers.Remove(context2);
+                if (end.Write)
+                {
+                    end.Data.Position = 0;
+                    Run(end);
+                }
+                SetResponse(bag, end);
+                break;
+            }
+            default:
+                throw new COMException("Command not supported", unchecked((int)0x80070032));
+        }
+        SetInt(bag, Common(1003), 0);
+    }
+
+    private static long Remaining(Transfer transfer) => transfer.Data.Length - transfer.Data.Position;
+
+    private void Run(Transfer transfer)
+    {
+        byte[] dataOut = transfer.Write ? transfer.Data.ToArray() : null;
+        transfer.ResponseCode = camera.Execute(transfer.Operation, transfer.Parameters, dataOut, out byte[] dataIn, out transfer.ResponseParameters);
+        transfer.Data = new MemoryStream(dataIn ?? new byte[0]);
+    }
+
+    private Transfer Find(IContentSource parameters)
+    {
+        PropertyKey key = Mtp(1006);
+        parameters.llrll(ref key, out string context);
+        if (!transfers.TryGetValue(context, out Transfer transfer))
+            throw new COMException($"No transfer '{context}'", unchecked((int)0x80070057));
+        return transfer;
+    }
+
+    private static void SetResponse(NativePropertyBag bag, Transfer transfer)
+    {
+        Set(bag, Mtp(1003), (uint)transfer.ResponseCode);
+        PropertyKey key = Mtp(1004);
+        bag.lrltr(ref key, transfer.ResponseParameters.Select(p => new PropVariantData { vt = 19, uintValue = p }).ToArray());
+    }
+
+    private static uint GetUInt(IContentSource values, PropertyKey key)
+    {
+        values.llltr(ref key, out PropVariantData data);
+        return data.vt == 21 ? (uint)data.ulongValue : data.uintValue;
+    }
+
+    private static uint[] GetArray(IContentSource values, PropertyKey key)
+    {
+        values.lrltt(ref key, out PropVariantData[] items);
+        return items.Select(item => item.uintValue).ToArray();
+    }
+
+    private static void Set(NativePropertyBag bag, PropertyKey key, uint value) => bag.llrlr(ref key, value);
+
+    private static void SetInt(NativePropertyBag bag, PropertyKey key, int value)
+    {
+        PropVariantData data = new PropVariantData { vt = 3, intValue = value };
+        bag.llltl(ref key, ref data);
+    }
+
+    private static void SetBuffer(NativePropertyBag bag, PropertyKey key, byte[] data)
+    {
+        IntPtr buffer = Marshal.AllocHGlobal(Math.Max(data.Length, 1));
+        Marshal.Copy(data, 0, buffer, data.Length);
+        bag.lrlrl(ref key, buffer, (uint)data.Length);
+        Marshal.FreeHGlobal(buffer);
+    }
+}
+
+/// <summary>
+/// The plain stand-in camera: a PTP responder with a session, one empty storage list and a small
+/// set of device properties it describes, reports and lets the host change where writable.
+/// </summary>
+internal sealed class StandInCamera
+{
+    public const string DeviceId = @"\\?\usb#vid_0000&pid_0000#standin#{6ac27878-a6fa-4155-ba85-f98f491d4f33}";
+    public const string Manufacturer = "NORVOLIO";
+    public const string Model = "Stand-in camera";
+    public const string Description = "Stand-in PTP camera";
+
+    private const ushort OK = 0x2001, GeneralError = 0x2002, SessionNotOpen = 0x2003, OperationNotSupported = 0x2005,
+        ParameterNotSupported = 0x2006, PropertyNotSupported = 0x200A, InvalidPropertyValue = 0x201C, SessionAlreadyOpen = 0x201E,
+        AccessDenied = 0x200F;
+
+    private static readonly ushort[] Operations = { 0x1001, 0x1002, 0x1003, 0x1004, 0x1014, 0x1015, 0x1016 };
+
+    private sealed class Property
+    {
+        public ushort DataType;     // 2 = UINT8, 4 = UINT16
+        public bool Writable;
+        public uint FactoryDefault;
+        public uint Value;
+        public uint Minimum, Maximum, Step;
+    }
+
+    // Battery level (read-only, 0..100 %) and F-number (in 1/100, writable in 1/10 stops' steps of 10).
+    private readonly Dictionary<ushort, Property> properties = new Dictionary<ushort, Property>
+    {
+        { 0x5001, new Property { DataType = 2, FactoryDefault = 100, Value = 100, Minimum = 0, Maximum = 100, Step = 1 } },
+        { 0x5007, new Property { DataType = 4, Writable = true, FactoryDefault = 560, Value = 560, Minimum = 280, Maximum = 2200, Step = 10 } },
+    };
+
+    private uint session;
+
+    public ushort Execute(ushort operation, uint[] parameters, byte[] dataOut, out byte[] dataIn, out uint[] responseParameters)
+    {
+        dataIn = null;
+        responseParameters = new uint[0];
+        uint first = parameters.Length > 0 ? parameters[0] : 0;
+        switch (operation)
+        {
+            case 0x1001:
+                dataIn = DeviceInfo();
+                return OK;
+            case 0x1002:
+                if (first == 0)
+                    return ParameterNotSupported;
+                if (session != 0)
+                {
+                    responseParameters = new[] { session };
+                    return SessionAlreadyOpen;
+                }
+                session = first;
+                return OK;
+        }
+        if (session == 0)
+            return SessionNotOpen;
+        switch (operation)
+        {
+            case 0x1003:
+                session = 0;
+                return OK;
+            case 0x1004:
+                dataIn = BitConverter.GetBytes(0u);
+                return OK;
+            case 0x1014:
+            case 0x1015:
+                if (!properties.TryGetValue((ushort)first, out Property read))
+                    return PropertyNotSupported;
+                dataIn = operation == 0x1015 ? Encode(read, read.Value) : Describe((ushort)first, read);
+                return OK;
+            case 0x1016:
+                if (!properties.TryGetValue((ushort)first, out Property write))
+                    return PropertyNotSupported;
+                if (!write.Writable)
+                    return AccessDenied;
+                if (dataOut == null || dataOut.Length != Size(write))
+                    return InvalidPropertyValue;
+                uint value = write.DataType == 2 ? dataOut[0] : BitConverter.ToUInt16(dataOut, 0);
+                if (value < write.Minimum || value > write.Maximum || (value - write.Minimum) % write.Step != 0)
+                    return InvalidPropertyValue;
+                write.Value = value;
+                return OK;
+            default:
+                return Array.IndexOf(Operations, operation) < 0 ? OperationNotSupported : GeneralError;
+        }
+    }
+
+    private static int Size(Property property) => property.DataType == 2 ? 1 : 2;
+
+    private static byte[] Encode(Property property, uint value)
+        => property.DataType == 2 ? new[] { (byte)value } : BitConverter.GetBytes((ushort)value);
+
+    private static byte[] Describe(ushort code, Property property)
+    {
+        MemoryStream stream = new MemoryStream();
+        BinaryWriter writer = new BinaryWriter(stream);
+        writer.Write(code);
+        writer.Write(property.DataType);
+        writer.Write((byte)(property.Writable ? 1 : 0));
+        writer.Write(Encode(property, property.FactoryDefault));
+        writer.Write(Encode(property, property.Value));
+        writer.Write((byte)1);      // range form
+        writer.Write(Encode(property, property.Minimum));
+        writer.Write(Encode(property, property.Maximum));
+        writer.Write(Encode(property, property.Step));
+        return stream.ToArray();
+    }
+
+    private byte[] DeviceInfo()
+    {
+        MemoryStream stream = new MemoryStream();
+        BinaryWriter writer = new BinaryWriter(stream);
+        writer.Write((ushort)100);          // standard version 1.00
+        writer.Write(0u);                   // vendor extension id
+        writer.Write((ushort)0);            // vendor extension version
+        WriteString(writer, "");            // vendor extension description
+        writer.Write((ushort)0);            // functional mode
+        WriteArray(writer, Operations);
+        WriteArray(writer, new ushort[0]);  // events
+        WriteArray(writer, properties.Keys.ToArray());
+        WriteArray(writer, new ushort[0]);  // capture formats
+        WriteArray(writer, new ushort[0]);  // image formats
+        WriteString(writer, Manufacturer);
+        WriteString(writer, Model);
+        WriteString(writer, "1.0");
+        WriteString(writer, "0000000001");
+        return stream.ToArray();
+    }
+
+    private static void WriteArray(BinaryWriter writer, ushort[] values)
+    {
+        writer.Write((uint)values.Length);
+        foreach (ushort value in values)
+            writer.Write(value);
+    }
+
+    // PTP string: character count including the terminator, then UTF-16; empty is a single 0.
+    private static void WriteString(BinaryWriter writer, string text)
+    {
+        if (text.Length == 0)
+        {
+            writer.Write((byte)0);
+            return;
+        }
+        writer.Write((byte)(text.Length + 1));
+        writer.Write(Encoding.Unicode.GetBytes(text + "\0"));
     }
 }
