@@ -6,8 +6,6 @@ using System.Reflection.PortableExecutable;
 using System.Text;
 using System.Text.Json.Serialization;
 using System.Threading;
-using static NORVOLIO.CanonSDK;
-using static NORVOLIO.CanonSDK_util;
 
 namespace NORVOLIO.FoCal.Core.X
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading;
 using NORVOLIO.Debugging;
-using static NORVOLIO.CanonSDK;
 
 namespace NORVOLIO.FoCal.Core.X
 {
