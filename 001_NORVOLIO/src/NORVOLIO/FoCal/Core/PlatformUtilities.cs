@@ -22,6 +22,17 @@ namespace NORVOLIO.FoCal.Core
         public string SerialNumber;
     }
 
+    /// <summary>
+    /// A camera connection the platform itself provides (beside the MTP transports): it is
+    /// initialised once at startup and then lists the cameras it can reach.
+    /// </summary>
+    public interface ICameraInterface
+    {
+        bool Init();
+        bool IsInitialised { get; }
+        IEnumerable<ExternalCameraDef> GetCameras();
+    }
+
     public abstract class PlatformUtilities
     {
         public abstract IQRCodeScanner QRCodeScanner { get; }
