@@ -9,5 +9,5 @@ internal static class EncodingRegistration
     /// if this has not been done already.
     /// </summary>
     [System.Runtime.CompilerServices.ModuleInitializer]
-    internal static void Register() => Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+    internal static void Register() => System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
 }
