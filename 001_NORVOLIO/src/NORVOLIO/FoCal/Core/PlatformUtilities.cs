@@ -235,7 +235,7 @@ namespace NORVOLIO.FoCal.Core
             // into place.
             if (!File.Exists(path))
             {
-                File.Move(temporaryPath, path, true);
+                File.Move(temporaryPath, path);
                 return;
             }
 
@@ -259,7 +259,7 @@ namespace NORVOLIO.FoCal.Core
                 {
                     File.Copy(path, backupPath, true);
                 }
-                File.Move(temporaryPath, path, true);
+                File.Delete(path); File.Move(temporaryPath, path);
             }
         }
 
@@ -346,7 +346,7 @@ namespace NORVOLIO.FoCal.Core
             string corrupt = path + ".corrupt-" + DateTime.UtcNow.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
             try
             {
-                File.Move(path, corrupt, true);
+                File.Delete(corrupt); File.Move(path, corrupt);
                 Log.Warning("Moved unreadable settings file aside: " + corrupt);
             }
             catch (Exception ex)
