@@ -31,7 +31,7 @@ internal class ProgressTracker {
             if (r is null) return null;
             // This is the share of the estimated span already elapsed, so a 100 s span with 25 s
             // left gives 75.
-            return (float) ((1d - r.Value / l.Value) * 100d);
+            return (float) ((1d - r.Value.Ticks / (double)l.Value.Ticks) * 100d);
         }
     }
 
@@ -142,7 +142,7 @@ internal class ProgressTracker {
             durations.Add(l);
 
             // A median of 2 s with 5 steps left estimates 10 s.
-            Estimate = MedianDuration * Remaining;
+            Estimate = TimeSpan.FromTicks(MedianDuration.Ticks * Remaining);
 
             tracker.Recalculate();
         }
