@@ -245,7 +245,7 @@ internal class lrlrt
 
     private static bool AddToLicenseWithRetry(string bodyId)
     {
-        rr.z response;
+        LicenceActivation.ActivationResult response;
         while (true)
         {
             log.Info("Adding " + bodyId + " to license...");
@@ -259,10 +259,10 @@ internal class lrlrt
             }
             // Only an explicit true counts as success. A false or null flag falls through to the
             // failure prompt and goes round again.
-            if (response.bwo == true)
+            if (response.Success == true)
                 break;
-            log.Error("Failed to add camera to license: " + response.r);
-            string msg = string.Format(Strings.trtl, response.r);
+            log.Error("Failed to add camera to license: " + response.Message);
+            string msg = string.Format(Strings.trtl, response.Message);
             if (rrrr.lrrt.rrtl(msg, Strings.trtrl, ltrt.t, rttr.lrt, false).l == ButtonMeanings.No)
             {
                 DeferLicensing(bodyId);
@@ -1535,7 +1535,7 @@ internal class lrlrt
     /// Adds a single camera model (without serial) to the licensed camera list
     /// </summary>
     /// <param name="model">Camera model (without serial)</param>
-    internal static rr.z lrrt(string model)
+    internal static LicenceActivation.ActivationResult lrrt(string model)
     {
         if (string.IsNullOrEmpty(model))
         {
@@ -1544,7 +1544,7 @@ internal class lrlrt
         log.Info("Adding " + model + " to license.");
         // Blocks on the async licence request until it completes. LicenseUpdate is raised whatever
         // the response.
-        rr.z response = global::rr.tt(trt.rl.trlr, trt.rl.lll, model).Result;
+        LicenceActivation.ActivationResult response = LicenceActivation.AddItemAsync(trt.rl.trlr, trt.rl.lll, model).Result;
         rrrr.lrrt.r(EventTypes.LicenseUpdate, null);
         return response;
     }

@@ -222,21 +222,21 @@ internal class rl
     {
         // When this check returns a result, its bwo decides the outcome and no licence request is
         // made; the error text is shown only when bwo is false.
-        global::rr.z check = await global::rr.rl(trt.rl.trlr, trt.rl.lll, null);
+        LicenceActivation.ActivationResult check = await LicenceActivation.RefreshAsync(trt.rl.trlr, trt.rl.lll, null);
         if (check != null)
         {
-            if (!check.bwo)
+            if (!check.Success)
             {
-                this.ShowMessage(check.r, LicenceStrings.tl, GUIDefs.MsgBoxButtons.OK, GUIDefs.MsgBoxIcon.Error);
+                this.ShowMessage(check.Message, LicenceStrings.tl, GUIDefs.MsgBoxButtons.OK, GUIDefs.MsgBoxIcon.Error);
             }
-            return check.bwo;
+            return check.Success;
         }
 
         rt.aq info = null;
         try
         {
             logger.Info("Calling SyncGetLicenseInfo...");
-            info = await global::rr.l(trt.rl.trlr, trt.rl.lll);
+            info = await LicenceActivation.QueryLicenceAsync(trt.rl.trlr, trt.rl.lll);
         }
         catch (Exception ex)
         {
@@ -259,7 +259,7 @@ internal class rl
             logger.Info("Calling SyncUpdateLicenseInfo...");
             // The update request is built entirely from fields of the licence just fetched, so it
             // must follow that fetch.
-            updated = await global::rr.r(info.r, info.rl, info.ll, info.t, info.lr, info.lt);
+            updated = await LicenceActivation.UpdateLicenceAsync(info.r, info.rl, info.ll, info.t, info.lr, info.lt);
         }
         catch (Exception ex)
         {
@@ -305,7 +305,7 @@ internal class rl
         try
         {
             logger.Info("Calling SyncGetLicenseInfo...");
-            rt.aq info = await global::rr.l(trt.rl.trlr, trt.rl.lll);
+            rt.aq info = await LicenceActivation.QueryLicenceAsync(trt.rl.trlr, trt.rl.lll);
             if (info == null)
             {
                 logger.Error("No response");

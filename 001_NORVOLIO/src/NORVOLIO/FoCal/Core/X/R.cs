@@ -1,3 +1,4 @@
+global using rrtt = NORVOLIO.FoCal.Core.X.IdDescription;
 using NORVOLIO.Attributes;
 using NORVOLIO.FoCalDB;
 using System;
@@ -661,14 +662,14 @@ namespace NORVOLIO.FoCal.Core.X
       };
     }
 
-    public static SettingResult From(rr.z result)
+    public static SettingResult From(LicenceActivation.ActivationResult result)
     {
       return new SettingResult()
       {
-        Result = result.bwo,
-        Message = result.r,
-        RestartRequired = result.t,
-        NoChange = result.ll
+        Result = result.Success,
+        Message = result.Message,
+        RestartRequired = result.HasWarning,
+        NoChange = result.HasNotice
       };
     }
   }
