@@ -43,7 +43,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
     {
         #region Validate and byte[] check
 
-        if (!directory.l(tagId))
+        if (!directory.ContainsTag(tagId))
         {
             return false;
         }
@@ -74,7 +74,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
 
     public void lltlrt(llttrrr directory)
     {
-        string tag = directory.lrrtt;
+        string tag = directory.Name;
         if (tag == "Casio Makernote")
         {
             // The Casio-named block is handled only when it is this concrete directory type.
@@ -98,13 +98,13 @@ internal class ltrlttl : ltrlrtt, ltrltrl
     private void ParseLensMakernote(llttrrr directory, trlllr info)
     {
         ParseCommon(directory, info);
-        if (directory.l(553))
+        if (directory.ContainsTag(553))
         {
             info.rltl = llttrtl.rtt(directory, 553);
         }
         // The string serial wins; the numeric fifth entry is only a fallback when no string serial
         // was found.
-        if (String.IsNullOrEmpty(info.rltl) && directory.l(533))
+        if (String.IsNullOrEmpty(info.rltl) && directory.ContainsTag(533))
         {
             int[] serialData = llttrtl.rlr(directory, 533);
             if (serialData != null && serialData.Length >= 5)
@@ -115,7 +115,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
                 info.rltl = serial.ToString();
             }
         }
-        if (directory.l(63))
+        if (directory.ContainsTag(63))
         {
             byte[] lensType = llttrtl.rlt(directory, 63);
             if (lensType != null)
@@ -149,7 +149,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
     private void ParseMakernoteA(llttrrr directory, trlllr info)
     {
         ParseCommon(directory, info);
-        if (directory.l(533))
+        if (directory.ContainsTag(533))
         {
             int[] serialData = llttrtl.rlr(directory, 533);
             if (serialData != null && serialData.Length >= 5)
@@ -158,7 +158,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
                 info.rltl = serial.ToString();
             }
         }
-        if (directory.l(63))
+        if (directory.ContainsTag(63))
         {
             byte[] lensType = llttrtl.rlt(directory, 63);
             // Only a three-byte lens type is accepted here, and only its first two bytes are kept.
@@ -167,7 +167,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
                 info.rtll = new byte[] { lensType[0], lensType[1] };
             }
         }
-        if (directory.l(519))
+        if (directory.ContainsTag(519))
         {
             byte[] lensData = llttrtl.rlt(directory, 519);
             // Bits 4–6 of the byte give the widest aperture, inverted: code 0 gives 5 + 7/2 = 8.5,
@@ -204,11 +204,11 @@ internal class ltrlttl : ltrlrtt, ltrltrl
     private void ParseMakernote5(llttrrr directory, trlllr info)
     {
         ParseCommon(directory, info);
-        if (directory.l(553))
+        if (directory.ContainsTag(553))
         {
             info.rltl = llttrtl.rtt(directory, 553);
         }
-        if (directory.l(63))
+        if (directory.ContainsTag(63))
         {
             byte[] lensType = llttrtl.rlt(directory, 63);
             // This block only accepts a four-byte lens type.
@@ -217,7 +217,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
                 info.rtll = new byte[] { lensType[0], lensType[1] };
             }
         }
-        if (directory.l(519))
+        if (directory.ContainsTag(519))
         {
             byte[] lensData = llttrtl.rlt(directory, 519);
             // Same layout as the other block, with aperture at byte 15 and focal length at byte
@@ -249,11 +249,11 @@ internal class ltrlttl : ltrlrtt, ltrltrl
 
     private void ParseCommon(llttrrr directory, trlllr info)
     {
-        if (directory.l(71))
+        if (directory.ContainsTag(71))
         {
             info.rttt = (int)llttrtl.l(directory, 71);
         }
-        if (directory.l(93))
+        if (directory.ContainsTag(93))
         {
             byte[] shutterData = llttrtl.rlt(directory, 93);
             byte[] dateData = llttrtl.rlt(directory, 6);
@@ -281,7 +281,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
                 info.tlll = (int)shutterCount;
             }
         }
-        if (directory.l(114))
+        if (directory.ContainsTag(114))
         {
             // The cast to sbyte keeps the value within -128 to 127.
             info.tltr = (sbyte)llttrtl.t(directory, 114);
@@ -290,7 +290,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
                 info.tltl = true;
             }
         }
-        if (directory.l(13))
+        if (directory.ContainsTag(13))
         {
             // Recognised modes return at once; any other value falls through to the default mode.
             switch (llttrtl.t(directory, 13))

@@ -28,18 +28,18 @@ internal class ltrltrr : ltrlrtt, ltrltrl
     /// </summary>
     public void lltlrt(llttrrr directory)
     {
-        foreach (llttttr entry in directory.tl)
+        foreach (MetadataExtractor.Tag entry in directory.Tags)
         {
-            switch (entry.t)
+            switch (entry.Type)
             {
                 case 0xB9:
-                    ll(llttrtl.rlt(directory, entry.t), ref this.iwh);
+                    ll(llttrtl.rlt(directory, entry.Type), ref this.iwh);
                     break;
                 case 0x98:
                     {
                         // Lens data only fills fields that are still null, so values already set
                         // by tags read earlier in this directory take priority.
-                        ltrrrlr.bpg lensData = ltrrlrl.t<ltrrrlr.bpg>(directory, entry.t);
+                        ltrrrlr.bpg lensData = ltrrlrl.t<ltrrrlr.bpg>(directory, entry.Type);
 
                         this.SetIfMissing<int>(ref this.iwh.rtlr, lensData.lr);
                         this.SetIfMissing<double>(ref this.iwh.rtlt, lensData.lt);
@@ -52,9 +52,9 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                         this.SetIfMissing<double>(ref this.iwh.llrl, lensData.lll);
                     }
                     break;
-                case 0x1d: this.iwh.rltl = directory.rr(entry.t); break;
-                case 0xa0: this.iwh.rltl = directory.rr(entry.t); break;
-                // Reads tag 0x83 by its fixed id rather than through entry.t; both are the same
+                case 0x1d: this.iwh.rltl = directory.GetString(entry.Type); break;
+                case 0xa0: this.iwh.rltl = directory.GetString(entry.Type); break;
+                // Reads tag 0x83 by its fixed id rather than through entry.Type; both are the same
                 // value inside this case.
                 case 0x83: this.iwh.rrtt = (int)llttrtl.l(directory, 0x83); break;
                 case 0x84:
@@ -72,7 +72,7 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                 case 0x8b:
                     // Assumes at least four bytes; a null or shorter array throws before any
                     // check. Example: bytes 1, 12, 6 give 1 * 12 / 6 = 2 stops.
-                    byte[] stops = llttrtl.rlt(directory, entry.t);
+                    byte[] stops = llttrtl.rlt(directory, entry.Type);
                     if (stops[3] != 0) Log.Warning("Unexpected value for Stops array");
                     byte numerator = stops[0];
                     byte multiplier = stops[1];
@@ -83,10 +83,10 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                     if (this.iwh.rtlt.HasValue) Log.Warning($"Overwriting lens F stops ({this.iwh.rtlt.Value}) with value from LensStops tag ({fStops})");
                     this.iwh.rtlt = fStops;
                     break;
-                case 0xA7: this.iwh.tlll = (int?)ltrrlrl.r<uint>(directory, entry.t); break;
+                case 0xA7: this.iwh.tlll = (int?)ltrrlrl.r<uint>(directory, entry.Type); break;
                 case 0x91:
                     {
-                        ltrrrlr.bpf shotInfo = ltrrlrl.t<ltrrrlr.bpf>(directory, entry.t);
+                        ltrrrlr.bpf shotInfo = ltrrlrl.t<ltrrrlr.bpf>(directory, entry.Type);
                         if (shotInfo != null)
                         {
                             this.shotState.t = shotInfo.ixu;
@@ -108,7 +108,7 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                     break;
                 case 0xB7:
                     {
-                        ltrrrlr.bpe afInfo = ltrrlrl.t<ltrrrlr.bpe>(directory, entry.t);
+                        ltrrrlr.bpe afInfo = ltrrlrl.t<ltrrrlr.bpe>(directory, entry.Type);
 
                         if (afInfo != null && afInfo.ixs != null)
                         {
@@ -205,17 +205,17 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                     break;
                 case 0x1f:
                     {
-                        ltrrrlr.bpd vrInfo = ltrrlrl.t<ltrrrlr.bpd>(directory, entry.t);
+                        ltrrrlr.bpd vrInfo = ltrrlrl.t<ltrrrlr.bpd>(directory, entry.Type);
 
                         if (vrInfo != null) this.iwh.tlrr = vrInfo.ixq;
                     }
                     break;
-                case 0x37: this.iwh.tllr = (int?)ltrrlrl.r<uint>(directory, entry.t); break;
+                case 0x37: this.iwh.tllr = (int?)ltrrlrl.r<uint>(directory, entry.Type); break;
                 case 0x07:
                     this.iwh.hqr = tltttt.r.rl;
                     // The mode defaults to rl when the tag is present but empty; text that is
                     // present but unrecognised maps to l.
-                    string focusMode = llttrtl.rtt(directory, entry.t);
+                    string focusMode = llttrtl.rtt(directory, entry.Type);
                     if (!string.IsNullOrEmpty(focusMode))
                     {
                         focusMode = focusMode.Trim().ToUpper();

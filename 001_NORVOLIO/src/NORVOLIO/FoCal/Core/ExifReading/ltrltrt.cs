@@ -14,7 +14,7 @@ internal class ltrltrt : ltrlrtt, ltrltrl
 
     public void lltlrt(llttrrr directory)
     {
-        string directoryName = directory.lrrtt;
+        string directoryName = directory.Name;
         switch (directoryName)
         {
             case "Olympus Equipment":
@@ -69,7 +69,7 @@ internal class ltrltrt : ltrlrtt, ltrltrl
             }
         }
 
-        if (directory.l(0x0201))
+        if (directory.ContainsTag(0x0201))
         {
             info.rtll = ltrltrt.ToLensTypeBytes(llttrtl.rlt(directory, 0x0201));
         }
@@ -122,7 +122,7 @@ internal class ltrltrt : ltrlrtt, ltrltrl
             if (afTuneEnabled != 0)
             {
                 info.tltl = true;
-                if (directory.l(0x0307))
+                if (directory.ContainsTag(0x0307))
                 {
                     // The array holds three values, read in the order r, ll, t; any other length
                     // is logged and leaves the tune unset. The tune is only read when the enabled
