@@ -843,7 +843,7 @@ internal class trtrlt<t> : trtrrt, System.IEquatable<trtrrt> where t : System.IE
         return result;
     }
 }
-public abstract class trtrtl : ttlllt<trtrtl.bbh>
+internal abstract class trtrtl : ttlllt<trtrtl.bbh>
 {
     public trtrtl(trtrrr source, string name) : base(source, name)
     {
@@ -954,7 +954,7 @@ internal abstract class trtrtr<t> : trtrtl where t : struct , System.IEquatable<
         return this.Describe<t>(this.lrrlr, l);
     }
 }
-public abstract class trtrtt : ttlllt<double>
+internal abstract class trtrtt : ttlllt<double>
 {
     private readonly Func<bool> condition;
 
@@ -1051,7 +1051,7 @@ internal class trttlr<t> : trttll where t : struct, System.IEquatable<t>
         return this.Describe<t>(this.lrrlr, l);
     }
 }
-public abstract class trttlt : ttlllt<trttlt.bbj>
+internal abstract class trttlt : ttlllt<trttlt.bbj>
 {
     public trttlt(trtrrr source, string name) : base(source, name)
     {
