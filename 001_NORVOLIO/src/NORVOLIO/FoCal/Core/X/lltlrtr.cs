@@ -1,3 +1,4 @@
+global using lltlrtr = NORVOLIO.FoCal.Core.X.lltlrtr;
 namespace NORVOLIO.FoCal.Core.X;
 
 #nullable enable
