@@ -1,3 +1,4 @@
+global using ttltrl = NORVOLIO.MtpCameraBase;
 using NORVOLIO.Debugging;
 using NORVOLIO.MTP;
 

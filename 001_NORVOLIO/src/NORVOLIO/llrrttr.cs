@@ -146,8 +146,8 @@ internal static class llrrttr
             _mdns = new llrrtrl(OnServiceFound, OnServiceDropped);
             // The handler is unsubscribed and then subscribed again, so calling this repeatedly
             // leaves exactly one subscription.
-            _client.l -= OnClientDisconnected;
-            _client.l += OnClientDisconnected;
+            _client.ClientDisconnected -= OnClientDisconnected;
+            _client.ClientDisconnected += OnClientDisconnected;
             return;
         }
 
@@ -168,12 +168,12 @@ internal static class llrrttr
         _ipAddress = ipAddress;
         _clientId = clientId;
         _client = new llltttt();
-        _client.rt = true;
+        _client.staysConnected = true;
         Log.Info($"Nikon WiFi: host name {Environment.MachineName}, GUID {clientId}");
         if (ipAddress == null)
         {
             Log.Info("Starting mDNS");
-            _client.l += OnClientDisconnected;
+            _client.ClientDisconnected += OnClientDisconnected;
             _mdns = new llrrtrl(OnServiceFound, OnServiceDropped);
         }
         else
@@ -225,8 +225,8 @@ internal static class llrrttr
         _searcherCancellation = new CancellationTokenSource();
         // Removing the handler before adding it means repeated starts never leave a duplicate
         // subscription, which would otherwise run OnClientDisconnected twice per drop.
-        _client.l -= OnClientDisconnected;
-        _client.l += OnClientDisconnected;
+        _client.ClientDisconnected -= OnClientDisconnected;
+        _client.ClientDisconnected += OnClientDisconnected;
         _searcherTask = Task.Run(SearchLoop, _searcherCancellation.Token);
     }
 
@@ -239,7 +239,7 @@ internal static class llrrttr
         // client subscribed to OnClientDisconnected.
         llltttt previous = _client;
         _client = new llltttt();
-        _client.rt = true;
+        _client.staysConnected = true;
         if (previous != null)
         {
             previous.l -= OnClientDisconnected;
@@ -257,7 +257,7 @@ internal static class llrrttr
             }
         }
 
-        _client.l += OnClientDisconnected;
+        _client.ClientDisconnected += OnClientDisconnected;
     }
 
     /// <summary>Stops the background searcher.</summary>
@@ -277,7 +277,7 @@ internal static class llrrttr
         }
 
         // StartSearcher adds this handler back, so stop and start always come in pairs.
-        _client.l -= OnClientDisconnected;
+        _client.ClientDisconnected -= OnClientDisconnected;
     }
 
     /// <summary>Stops the searcher and releases its resources.</summary>

@@ -1,3 +1,4 @@
+global using llltttt = NORVOLIO.CLI.MTPIP.MtpipApi;
 using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
