@@ -19,6 +19,19 @@ internal static class rltlll
     public static bool? rll => rlrtrl.rr.lrr(nameof(rll));
     // Named device size preset for the UI window.
     public static string rlt => rlrtrl.rr.tl(nameof(rlt));
+    // UI window size "width x height" when no preset (rlt) is named.
+    public static rlrrtr? rlr
+    {
+        get
+        {
+            string[] parts = rlrtrl.rr.tl(nameof(rlr))?.Split('x', 'X', ',');
+            if (parts?.Length == 2 && int.TryParse(parts[0].Trim(), out int width) && int.TryParse(parts[1].Trim(), out int height))
+            {
+                return new rlrrtr(width, height);
+            }
+            return null;
+        }
+    }
     // Sample data package read from here in place of the download address.
     public static string ltt => rlrtrl.rr.tl(nameof(ltt));
     // Log frames are also sent to this TCP endpoint ("address:port").
