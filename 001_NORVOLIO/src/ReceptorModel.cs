@@ -49,7 +49,7 @@ internal static class tlrrrt
     {
         config ??= tlrrrr.lr;
         (double, double)[] valid = points?
-            .Where(p => double.IsFinite(p.Item1) && double.IsFinite(p.Item2) && p.Item2 > 0.0)
+            .Where(p => !double.IsInfinity(p.Item1) && !double.IsNaN(p.Item1) && !double.IsInfinity(p.Item2) && !double.IsNaN(p.Item2) && p.Item2 > 0.0)
             .ToArray() ?? System.Array.Empty<(double, double)>();
         var result = new tlrrrl
         {
@@ -138,7 +138,7 @@ internal static class tlrrrt
         result.tt = parameters[2] <= config.lt + 1e-9 || parameters[2] >= config.rl - 1e-9;
         result.lr = rt(finalNormal, finalResiduals, finalWeights, 1);
         result.lt = rt(finalNormal, finalResiduals, finalWeights, 0);
-        result.l = double.IsFinite(result.r) && double.IsFinite(result.t);
+        result.l = !double.IsInfinity(result.r) && !double.IsNaN(result.r) && !double.IsInfinity(result.t) && !double.IsNaN(result.t);
         return result;
     }
 
@@ -177,8 +177,8 @@ internal static class tlrrrt
         return
         [
             parameters[0],
-            System.Math.Clamp(parameters[1], -config.rr, config.rr),
-            System.Math.Clamp(parameters[2], config.lt, config.rl)
+            System.Math.Min(System.Math.Max(parameters[1], -config.rr), config.rr),
+            System.Math.Min(System.Math.Max(parameters[2], config.lt), config.rl)
         ];
     }
 
@@ -310,8 +310,8 @@ internal static class tlrrrt
             width = config.rt;
         }
 
-        peakHz = System.Math.Clamp(double.IsFinite(peakHz) ? peakHz : 0.0, -config.rr, config.rr);
-        width = System.Math.Clamp(double.IsFinite(width) ? width : config.rt, config.lt, config.rl);
+        peakHz = System.Math.Min(System.Math.Max(!double.IsInfinity(peakHz) && !double.IsNaN(peakHz) ? peakHz : 0.0, -config.rr), config.rr);
+        width = System.Math.Min(System.Math.Max(!double.IsInfinity(width) && !double.IsNaN(width) ? width : config.rt, config.lt), config.rl);
 
         double newSse = 0.0;
         for (var i2 = 0; i2 < xs.Length; i2++)
@@ -384,7 +384,7 @@ internal static class tlrrrt
             array2[num4] = array[num4, 3] / array[num4, num4];
         }
 
-        return array2.All(double.IsFinite)
+        return array2.All(v => !double.IsNaN(v) && !double.IsInfinity(v))
             ? array2
             : null;
     }
