@@ -21,6 +21,10 @@ namespace NORVOLIO.Text.Formatting
             return string.Format(FormattingStrings.RangeEx, from, to);
         }
 
+        public string r(T? value) => FormatValue(value);
+
+        public string t(T? min, T? max) => FormatRange(min, max);
+
         public string FormatValue(T? value)
         {
             if (!value.HasValue)

@@ -1,5 +1,5 @@
 using System;
-using static NORVOLIO.FoCal.Core.X.ViewModelBits.rltttlr;
+using static rltttlr;
 using static NORVOLIO.FoCal.Core.X.ViewModelBits.rlllrl;
 using Strings = NORVOLIO.FoCal.Common.Resources.Strings;
 
