@@ -20,11 +20,11 @@ class ApertureTestProcessor
     /// </summary>
     public bool Load()
     {
-        var query = new tll
+        var query = new NORVOLIO.FoCal.Core.TestQuery
         {
-            tt = true,
-            r = _settings.l,
-            t = _settings.r,
+            Flag1 = true,
+            Name = _settings.l,
+            Model = _settings.r,
         };
         _tests = rrllt.t.lllt(query);
         if (_tests == null || !_tests.Any())

@@ -35,11 +35,11 @@ internal class rtlrl
     /// </summary>
     private void r(rrlrr group)
     {
-        tll query = new tll
+        NORVOLIO.FoCal.Core.TestQuery query = new NORVOLIO.FoCal.Core.TestQuery
         {
-            r = group.l,
-            t = group.r,
-            lt = new System.Nullable<rrrrll.TestTypes>((rrrrll.TestTypes)2)
+            Name = group.l,
+            Model = group.r,
+            TestType = new System.Nullable<rrrrll.TestTypes>((rrrrll.TestTypes)2)
         };
         System.Collections.Generic.IEnumerable<uint> ids = rrllt.t.lllr(query);
         System.Collections.Generic.List<rtltl> lines = new System.Collections.Generic.List<rtltl>();
