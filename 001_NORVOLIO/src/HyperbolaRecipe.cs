@@ -1479,10 +1479,10 @@ internal class HyperbolaRecipe : rrrrlr
 		}
 
 		ltrttt label_fit = new ltrttt(label_points, 1, false);
-		if (label_fit.ltl && label_fit.ltt[0] != 0)
+		if (label_fit.IsFitted && label_fit.Coefficients[0] != 0)
 		{
-			double label_slope = label_fit.ltt[0];
-			double label_crossing = -label_fit.ltt[1] / label_slope;
+			double label_slope = label_fit.Coefficients[0];
+			double label_crossing = -label_fit.Coefficients[1] / label_slope;
 			if (label_mean_error.HasValue)
 			{
 				LineFit result = new LineFit(label_fit);
@@ -1843,9 +1843,9 @@ internal class HyperbolaRecipe : rrrrlr
 		/// <returns></returns>
 		public float? Scale(double l)
 		{
-			if (fit != null && fit.ltl)
+			if (fit != null && fit.IsFitted)
 			{
-				double m = fit.ltt[0];
+				double m = fit.Coefficients[0];
 				if (m != 0)
 				{
 					return (float)(l / m);
@@ -1862,7 +1862,7 @@ internal class HyperbolaRecipe : rrrrlr
 		/// <returns></returns>
 		public float? Evaluate(float l)
 		{
-			return fit.lt(l);
+			return fit.Evaluate(l);
 		}
 
 		/// <summary>
@@ -1887,10 +1887,10 @@ internal class HyperbolaRecipe : rrrrlr
 		/// <returns></returns>
 		public double? InverseSlope()
 		{
-			if (fit != null && fit.ltl)
+			if (fit != null && fit.IsFitted)
 			{
 				// If the slope is zero, this returns infinity rather than null.
-				return 1.0 / fit.ltt[0];
+				return 1.0 / fit.Coefficients[0];
 			}
 			return null;
 		}

@@ -299,7 +299,7 @@ internal class ltrrtr : rltrrtl
             ltrttt interpolator = new(points, interpolation, false);
             // A failed interpolator is logged and still stored, so the remaining rows are
             // processed.
-            if (!interpolator.ltl)
+            if (!interpolator.IsFitted)
                 logger.Error(rrlrrlt.l(25388) + row);
             rowInterpolators.TryAdd(row, interpolator);
         }
@@ -314,17 +314,17 @@ internal class ltrrtr : rltrrtl
             {
                 // Entries come from a concurrent dictionary whose enumeration order is not
                 // defined, so the points are not guaranteed to be sorted by row.
-                points.Add(new rlrrrl(entry.Key, entry.Value.lt(x)));
+                points.Add(new rlrrrl(entry.Key, entry.Value.Evaluate(x)));
             }
 
             ltrttt interpolator = new(points, interpolation, false);
-            if (!interpolator.ltl)
+            if (!interpolator.IsFitted)
                 logger.Error(rrlrrlt.l(25582) + x);
             // Only grid positions where the interpolator returns a value are stored, so the grid
             // may have holes.
             for (int y = 0; y < owner.lr.r; y += step)
             {
-                double? value = interpolator.lt(y);
+                double? value = interpolator.Evaluate(y);
                 if (value.HasValue)
                 {
                     values.TryAdd(new rlrrlt(x, y), value.Value);

@@ -578,13 +578,13 @@ internal class rtrttl : rrrrlr
             }
 
             ltrttt generic = new ltrttt(points, 6, false);
-            if (generic.ltl)
+            if (generic.IsFitted)
             {
                 System.Collections.Generic.SortedDictionary<double, double> value = new System.Collections.Generic.SortedDictionary<double, double>();
                 foreach (var kv in l)
                 {
                     double aperture = System.Math.Log(kv.Key, 2);
-                    value.Add(kv.Key, generic.lt((float)aperture));
+                    value.Add(kv.Key, generic.Evaluate((float)aperture));
                 }
 
                 return value;

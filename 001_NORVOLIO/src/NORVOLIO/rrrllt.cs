@@ -557,12 +557,12 @@ namespace NORVOLIO
                     }
                 }
                 ltrttt fit = new ltrttt(lst, 5, false);
-                if (fit.ltl)
+                if (fit.IsFitted)
                 {
                     double peak;
                     double peakX;
 
-                    bool found = fit.tl(out peak, out peakX);
+                    bool found = fit.FindMaximum(out peak, out peakX);
                     if (found)
                     {
                         Log.Info("Y=" + rows[row] + ": Peak is " + peak + " at X=" + peakX);
@@ -655,9 +655,9 @@ namespace NORVOLIO
             double rowPeak;
 
             double rowPeakX;
-            if (fit.ltl)
+            if (fit.IsFitted)
             {
-                bool found = fit.tl(out rowPeak, out rowPeakX);
+                bool found = fit.FindMaximum(out rowPeak, out rowPeakX);
                 if (found)
                 {
                     Log.Info("Y=" + rowPeak + ", xOfPeak=" + rowPeakX);
@@ -682,10 +682,10 @@ namespace NORVOLIO
                     }
                 }
                 fit = new ltrttt(lst, 3, false);
-                if (fit.ltl)
+                if (fit.IsFitted)
                 {
                     // Throws if the first row fit found no peak, since peakX is then null.
-                    float yOfPeak = fit.lt(peakX.Value);
+                    float yOfPeak = fit.Evaluate(peakX.Value);
                     Log.Info("y at peak X=" + yOfPeak);
                     peakValues.Add(new rlrrrl(y, yOfPeak));
                 }
@@ -694,10 +694,10 @@ namespace NORVOLIO
             // fit this data and get fractional row number at peak
             fit = new ltrttt(peakValues, 3, false);
             float? peakY = null;
-            if (fit.ltl)
+            if (fit.IsFitted)
             {
                 double peak, peakRow;
-                fit.tl(out peak, out peakRow);
+                fit.FindMaximum(out peak, out peakRow);
                 peakY = (float)peakRow;
                 Log.Info("Peak is " + peakX.Value + ", "+ peakY.ToString());
             }
@@ -731,9 +731,9 @@ namespace NORVOLIO
                     }
                 }
                 ltrttt fit = new ltrttt(points, 1, false);
-                if (fit.ltl)
+                if (fit.IsFitted)
                 {
-                    lst.Add((float)fit.ltt[0]);
+                    lst.Add((float)fit.Coefficients[0]);
                 }
             }
             lst.Sort();
@@ -757,9 +757,9 @@ namespace NORVOLIO
                     }
                 }
                 ltrttt fit = new ltrttt(points, 1, false);
-                if (fit.ltl)
+                if (fit.IsFitted)
                 {
-                    lst2.Add((float)fit.ltt[0]);
+                    lst2.Add((float)fit.Coefficients[0]);
                 }
             }
             lst2.Sort();

@@ -1,3 +1,4 @@
+global using ltrttt = NORVOLIO.FoCal.Core.X.PolynomialFit;
 using System;
 using System.Collections.Generic;
 using System.Linq;
