@@ -70,4 +70,31 @@ namespace NORVOLIO.FoCal.Core
 			NORVOLIOStream
 		}
 	}
+
+	/// <summary>
+	/// A versioned binary record that is either being written or being read: the values a
+	/// record type puts in and takes out, and the finished bytes.
+	/// </summary>
+	internal interface rltttr : System.IDisposable
+	{
+		void lrrtl(int v);
+
+		void lrrtl(float v);
+
+		byte[] lrrrt(bool destroy);
+
+		double lrtrl();
+
+		float lrtrr();
+
+		bool lrtrt();
+
+		int lrttr();
+
+		t ltrll<t>() where t : struct, rltttt;
+
+		System.Collections.Generic.List<t> ltrrl<t>() where t : class, rltttt, new();
+
+		rlttll ltrrt();
+	}
 }

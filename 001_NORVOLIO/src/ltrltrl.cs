@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks a reader of a maker's EXIF maker notes.
+/// </summary>
+internal interface ltrltrl
+{
+}
