@@ -107,7 +107,7 @@ internal sealed class tlrtll
 
     public int rt(double nominal, Random random, out int offset)
     {
-        int num = (int)Math.Round(Math.Clamp(double.IsNaN(nominal) ? 0.0 : nominal, -20, 20));
+        int num = (int)Math.Round(Math.Min(Math.Max(double.IsNaN(nominal) ? 0.0 : nominal, -20), 20));
         if (rrr <= 0)
         {
             offset = 0;
