@@ -7,8 +7,13 @@ using NORVOLIO.GCI.Common.LensName2;
 /// <summary>
 /// Canon lens name features parsed from an upper-case token list.
 /// </summary>
-internal class trlttt : trllrr
+internal class trlttt : trllrr, NORVOLIO.GCI.Common.LensNameDetails
 {
+    // The same features as LensNameDetails, which the lens name parser reads.
+    NORVOLIO.GCI.Common.LensName2.LensMounts? NORVOLIO.GCI.Common.LensNameDetails.GetMount(Manufacturers manufacturer) => trltl(manufacturer);
+    bool NORVOLIO.GCI.Common.LensNameDetails.Flag => lrllr;
+    bool NORVOLIO.GCI.Common.LensNameDetails.Matches(NORVOLIO.GCI.Common.LensNameDetails other) => trlrt(other as trllrr);
+
     private static readonly Logger log = LogManager.GetCurrentClassLogger();
     private static readonly Dictionary<bax, string> designationNames = new Dictionary<bax, string>()
     {

@@ -6,8 +6,13 @@ using NORVOLIO.GCI.Common.LensName2;
 /// <summary>
 /// Exakta lens features, recognised by the first token "EXAKTA".
 /// </summary>
-internal class trrllr : trllrr
+internal class trrllr : trllrr, NORVOLIO.GCI.Common.LensNameDetails
 {
+    // The same features as LensNameDetails, which the lens name parser reads.
+    NORVOLIO.GCI.Common.LensName2.LensMounts? NORVOLIO.GCI.Common.LensNameDetails.GetMount(Manufacturers manufacturer) => trltl(manufacturer);
+    bool NORVOLIO.GCI.Common.LensNameDetails.Flag => lrllr;
+    bool NORVOLIO.GCI.Common.LensNameDetails.Matches(NORVOLIO.GCI.Common.LensNameDetails other) => trlrt(other as trllrr);
+
     public bool hvi = false;
     public bool hvj = false;
 

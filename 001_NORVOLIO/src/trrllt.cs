@@ -5,8 +5,13 @@ using NORVOLIO.GCI.Common.LensName2;
 /// <summary>
 /// Irix lenses carry no features, so any two compare equal.
 /// </summary>
-internal class trrllt : trllrr
+internal class trrllt : trllrr, NORVOLIO.GCI.Common.LensNameDetails
 {
+    // The same features as LensNameDetails, which the lens name parser reads.
+    NORVOLIO.GCI.Common.LensName2.LensMounts? NORVOLIO.GCI.Common.LensNameDetails.GetMount(Manufacturers manufacturer) => trltl(manufacturer);
+    bool NORVOLIO.GCI.Common.LensNameDetails.Flag => lrllr;
+    bool NORVOLIO.GCI.Common.LensNameDetails.Matches(NORVOLIO.GCI.Common.LensNameDetails other) => trlrt(other as trllrr);
+
     public bool lrllr { get { return false; } }
     public System.Nullable<NORVOLIO.GCI.Common.LensName2.LensMounts> trltl(NORVOLIO.GCI.Common.Cameras.Manufacturers l) { return trrlrl.l(l); }
 

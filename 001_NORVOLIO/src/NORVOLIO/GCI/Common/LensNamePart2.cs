@@ -214,7 +214,7 @@ internal class LensNamePart2 {
 		}
 
 		string nameUpper = name.Trim().ToUpper();
-		if (GCI.Common.LensName2.Canon.Parser.IsCanon(nameUpper)) {
+		if (global::trlttt.l(nameUpper)) {
 			int? end = null;
 			int index;
 			// Checked longest first so "USM EXT" is kept whole rather than cut after "USM"; 7 and
@@ -294,7 +294,7 @@ internal class LensNamePart2 {
 
 		ParseAndStripFL(ref nameNorm);
 		ParseAndStripAV(ref nameNorm);
-		string[] nameNormSplit = nameNorm.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		string[] nameNormSplit = nameNorm.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		nameNormSplit = nameNormSplit.Select(x => x.Trim()).ToArray();
 
 		// first determine manufacturer
@@ -302,21 +302,21 @@ internal class LensNamePart2 {
 
 		switch (Manufacturer) {
 		case Manufacturers.Canon:
-			LensDetails = GCI.Common.LensName2.Canon.Parser.ParseMount(nameNormSplit);
+			LensDetails = global::trlttt.lr(nameNormSplit);
 			break;
 
 		case Manufacturers.Sigma:
-			LensDetails = GCI.Common.LensName2.Sigma.Parser.Parse(nameNormSplit);
+			LensDetails = SigmaDesignations.Parse(nameNormSplit);
 			break;
 
 		case Manufacturers.Tamron:
-			LensDetails = GCI.Common.LensName2.Tamron.Parser.Parse(nameNormSplit);
+			LensDetails = TamronDesignations.Parse(nameNormSplit);
 			break;
 
 		case Manufacturers.Zeiss:
-			GCI.Common.LensName2.Zeiss.ParserZeiss lensMountCZ = GCI.Common.LensName2.Zeiss.ParserZeiss.Parse(nameNormSplit);
+			FoCal.Core.LensDatabase.ExternalKeys.Zeiss.ZeissLensKey lensMountCZ = FoCal.Core.LensDatabase.ExternalKeys.Zeiss.ZeissLensKey.Parse(nameNormSplit);
 			LensDetails = lensMountCZ;
-			if (lensMountCZ.MaxAperture.HasValue && lensMountCZ.FocalLength.HasValue) {
+			if (lensMountCZ.Aperture.HasValue && lensMountCZ.FocalLength.HasValue) {
 				// add fl to lnp name
 				if (RecordedFLMin == null && RecordedFLMax == null) {
 					RecordedFLMin = RecordedFLMax = lensMountCZ.FocalLength;
@@ -327,10 +327,10 @@ internal class LensNamePart2 {
 				}
 
 				if (RecordedAVMin == null && RecordedAVMax == null) {
-					RecordedAVMax = RecordedAVMin = lensMountCZ.MaxAperture;
+					RecordedAVMax = RecordedAVMin = lensMountCZ.Aperture;
 				} else {
-					if (lensMountCZ.MaxAperture != RecordedAVMin || lensMountCZ.MaxAperture != RecordedAVMax) {
-						Logger.Warning($"WARNING: Zeiss has AV ({lensMountCZ.MaxAperture}) but so does LNP ({RecordedAVMin},{RecordedAVMax}) for {name}");
+					if (lensMountCZ.Aperture != RecordedAVMin || lensMountCZ.Aperture != RecordedAVMax) {
+						Logger.Warning($"WARNING: Zeiss has AV ({lensMountCZ.Aperture}) but so does LNP ({RecordedAVMin},{RecordedAVMax}) for {name}");
 					}
 				}
 			}
@@ -338,59 +338,59 @@ internal class LensNamePart2 {
 			break;
 
 		case Manufacturers.Cosina:
-			LensDetails = GCI.Common.LensName2.Jaldelor.ParserCosina.Parse(nameNormSplit);
+			LensDetails = global::trrlll.l(nameNormSplit);
 			break;
 
 		case Manufacturers.Jaldelor:
-			LensDetails = GCI.Common.LensName2.Jaldelor.Parser.Parse(nameNormSplit);
+			LensDetails = FoCal.Core.LensDatabase.ExternalKeys.Voigt.JaldelorLensKey.Parse(nameNormSplit);
 			break;
 
 		case Manufacturers.Tokina:
-			LensDetails = GCI.Common.LensName2.Tokina.Parser.Parse(nameNormSplit);
+			LensDetails = FoCal.Core.LensDatabase.ExternalKeys.SigmaTokina.TokinaLensKey.Parse(nameNormSplit);
 			break;
 
 		case Manufacturers.Irix:
-			LensDetails = GCI.Common.LensName2.Irix.Parser.Parse(nameNormSplit);
+			LensDetails = global::trrllt.l(nameNormSplit);
 			break;
 
 		case Manufacturers.Samyang:
-			LensDetails = GCI.Common.LensName2.Samyang.Parser.Parse(nameNormSplit);
+			LensDetails = SamyangDesignations.Parse(nameNormSplit);
 			break;
 
 		case Manufacturers.Rokinon:
-			LensDetails = GCI.Common.LensName2.Rokinon.Parser.Parse(nameNormSplit);
+			LensDetails = RokinonDesignations.Parse(nameNormSplit);
 			break;
 
 		case Manufacturers.Yongnuo:
-			LensDetails = GCI.Common.LensName2.Yongnuo.Parser.Parse(nameNormSplit);
+			LensDetails = FoCal.Core.LensDatabase.ExternalKeys.Yongnuo.YongnuoLensKey.Parse(nameNormSplit);
 			break;
 
 		case Manufacturers.Nikon:
-			LensDetails = GCI.Common.LensName2.Nikon.Parser.Parse(nameNormSplit);
+			LensDetails = NikonDesignations.Parse(nameNormSplit);
 			break;
 
 		case Manufacturers.Soligor:
-			LensDetails = GCI.Common.LensName2.Soligor.Parser.Parse(nameNormSplit);
+			LensDetails = SoligorDesignations.Parse(nameNormSplit);
 			break;
 
 		case Manufacturers.Promaster:
-			LensDetails = GCI.Common.LensName2.Promaster.Parser.Parse(nameNormSplit);
+			LensDetails = PromasterDesignations.Parse(nameNormSplit);
 			break;
 
 		case Manufacturers.Exakta:
-			LensDetails = GCI.Common.LensName2.Exakta.Parser.Parse(nameNormSplit);
+			LensDetails = global::trrllr.r(nameNormSplit);
 			break;
 
 		case Manufacturers.Loreo:
-			LensDetails = GCI.Common.LensName2.Loreo.Parser.Parse(nameNormSplit);
+			LensDetails = LoreoDesignations.Parse(nameNormSplit);
 			break;
 
 		case Manufacturers.Viltrox:
-			LensDetails = GCI.Common.LensName2.Viltrox.Parser.Parse(nameNormSplit);
+			LensDetails = FoCal.Core.LensDatabase.ExternalKeys.Viltrox.ViltroxLensKey.Parse(nameNormSplit);
 			break;
 
 		case Manufacturers.Sony:
-			LensDetails = GCI.Common.LensName2.Sony.Parser.Parse(nameNormSplit);
+			LensDetails = SonyDesignations.Parse(nameNormSplit);
 			break;
 		}
 	}
@@ -406,7 +406,7 @@ internal class LensNamePart2 {
 
 		HashSet<Manufacturers> manufs = new();
 
-		if (GCI.Common.LensName2.Sigma.Parser.HandlesCamera(input)) {
+		if (SigmaDesignations.Matches(input)) {
 			manufs.Add(Manufacturers.Sigma);
 		} else if (input.Contains("TAMRON")) {
 			manufs.Add(Manufacturers.Tamron);
@@ -430,22 +430,22 @@ internal class LensNamePart2 {
 			manufs.Add(Manufacturers.Soligor);
 		} else if (input.Contains("SONY")) {
 			manufs.Add(Manufacturers.Sony);
-		} else if (GCI.Common.LensName2.Promaster.Parser.HandlesCamera(input)) {
+		} else if (PromasterDesignations.Matches(input)) {
 			manufs.Add(Manufacturers.Promaster);
-		} else if (GCI.Common.LensName2.Exakta.Parser.HandlesCamera(input)) {
+		} else if (global::trrllr.l(input)) {
 			manufs.Add(Manufacturers.Exakta);
-		} else if (GCI.Common.LensName2.Loreo.Parser.HandlesCamera(input)) {
+		} else if (LoreoDesignations.Matches(input)) {
 			manufs.Add(Manufacturers.Loreo);
-		} else if (GCI.Common.LensName2.Viltrox.Parser.HandlesCamera(input)) {
+		} else if (FoCal.Core.LensDatabase.ExternalKeys.Viltrox.ViltroxLensKey.IsViltrox(input)) {
 			manufs.Add(Manufacturers.Viltrox);
 		}
 
 		if (manufs.Count == 0) {
-			if (GCI.Common.LensName2.Nikon.Parser.HandlesCamera(input)) {
+			if (NikonDesignations.Matches(input)) {
 				manufs.Add(Manufacturers.Nikon);
 			}
 
-			if (GCI.Common.LensName2.Canon.Parser.IsCanon(input)) {
+			if (global::trlttt.ll(input)) {
 				manufs.Add(Manufacturers.Canon);
 			}
 		}

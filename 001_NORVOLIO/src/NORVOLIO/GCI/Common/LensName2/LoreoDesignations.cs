@@ -6,8 +6,13 @@ using NORVOLIO.GCI.Common.Cameras;
 /// Flags read from a lens name whose first token is "LOREO"; it never reports stabilisation and
 /// takes its mount from the camera brand.
 /// </summary>
-internal class LoreoDesignations : trllrr
+internal class LoreoDesignations : trllrr, LensNameDetails
 {
+    // The same features as LensNameDetails, which the lens name parser reads.
+    LensMounts? LensNameDetails.GetMount(Manufacturers manufacturer) => trltl(manufacturer);
+    bool LensNameDetails.Flag => lrllr;
+    bool LensNameDetails.Matches(LensNameDetails other) => trlrt(other as trllrr);
+
     public bool Is3D = false;
     public bool LensInACap = false;
 

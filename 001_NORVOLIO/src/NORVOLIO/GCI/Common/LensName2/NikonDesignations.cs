@@ -7,8 +7,13 @@ namespace NORVOLIO.GCI.Common.LensName2;
 /// Nikon flags are found by a NIKKOR or FSA-L2 token anywhere, or by SERIES together with E, not
 /// only by the first token.
 /// </summary>
-internal class NikonDesignations : trllrr
+internal class NikonDesignations : trllrr, LensNameDetails
 {
+	// The same features as LensNameDetails, which the lens name parser reads.
+	LensMounts? LensNameDetails.GetMount(Manufacturers manufacturer) => trltl(manufacturer);
+	bool LensNameDetails.Flag => lrllr;
+	bool LensNameDetails.Matches(LensNameDetails other) => trlrt(other as trllrr);
+
 	public bool Af = false;
 	public bool AfS = false;
 	public bool AfI = false; // AF-I

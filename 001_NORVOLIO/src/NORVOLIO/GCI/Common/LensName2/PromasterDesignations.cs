@@ -5,8 +5,13 @@ using NORVOLIO.GCI.Common.Cameras;
 /// <summary>
 /// Flags for names whose first token is "PROMASTER"; only the Spectrum marking is read.
 /// </summary>
-internal class PromasterDesignations : trllrr
+internal class PromasterDesignations : trllrr, LensNameDetails
 {
+	// The same features as LensNameDetails, which the lens name parser reads.
+	LensMounts? LensNameDetails.GetMount(Manufacturers manufacturer) => trltl(manufacturer);
+	bool LensNameDetails.Flag => lrllr;
+	bool LensNameDetails.Matches(LensNameDetails other) => trlrt(other as trllrr);
+
 	public bool Spectrum = false;
 
 	public bool lrllr

@@ -7,8 +7,13 @@ namespace NORVOLIO.GCI.Common.LensName2;
 /// <summary>
 /// Rokinon flags; the first token must be "ROKINON", and an empty token array throws on the index.
 /// </summary>
-internal class RokinonDesignations : trllrr
+internal class RokinonDesignations : trllrr, LensNameDetails
 {
+	// The same features as LensNameDetails, which the lens name parser reads.
+	LensMounts? LensNameDetails.GetMount(Manufacturers manufacturer) => trltl(manufacturer);
+	bool LensNameDetails.Flag => lrllr;
+	bool LensNameDetails.Matches(LensNameDetails other) => trlrt(other as trllrr);
+
 	public bool Af = false;
 	public bool Ef = false;
 	public bool Sp = false;

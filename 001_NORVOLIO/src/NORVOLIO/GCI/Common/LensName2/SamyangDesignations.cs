@@ -6,8 +6,13 @@ using NORVOLIO.GCI.Common.Cameras;
 /// Samyang flags, read only when the first token is "SAMYANG"; every marking is an exact token
 /// match.
 /// </summary>
-internal class SamyangDesignations : trllrr
+internal class SamyangDesignations : trllrr, LensNameDetails
 {
+	// The same features as LensNameDetails, which the lens name parser reads.
+	LensMounts? LensNameDetails.GetMount(Manufacturers manufacturer) => trltl(manufacturer);
+	bool LensNameDetails.Flag => lrllr;
+	bool LensNameDetails.Matches(LensNameDetails other) => trlrt(other as trllrr);
+
 	public bool Af = false;
 	public bool Ef = false;
 	public bool Ae = false;

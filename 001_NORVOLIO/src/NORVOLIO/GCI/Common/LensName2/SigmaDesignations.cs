@@ -6,8 +6,13 @@ namespace NORVOLIO.GCI.Common.LensName2;
 /// <summary>
 /// Sigma flags, including the Art, Contemporary or Sport line and a three-digit year code.
 /// </summary>
-internal class SigmaDesignations : trllrr
+internal class SigmaDesignations : trllrr, LensNameDetails
 {
+	// The same features as LensNameDetails, which the lens name parser reads.
+	LensMounts? LensNameDetails.GetMount(Manufacturers manufacturer) => trltl(manufacturer);
+	bool LensNameDetails.Flag => lrllr;
+	bool LensNameDetails.Matches(LensNameDetails other) => trlrt(other as trllrr);
+
 	static Logger Log = LogManager.GetCurrentClassLogger();
 
 	public enum NewDesignations

@@ -5,8 +5,13 @@ namespace NORVOLIO.GCI.Common.LensName2;
 /// <summary>
 /// Soligor flags, read when the first token is "SOLIGOR".
 /// </summary>
-internal class SoligorDesignations : trllrr
+internal class SoligorDesignations : trllrr, LensNameDetails
 {
+	// The same features as LensNameDetails, which the lens name parser reads.
+	LensMounts? LensNameDetails.GetMount(Manufacturers manufacturer) => trltl(manufacturer);
+	bool LensNameDetails.Flag => lrllr;
+	bool LensNameDetails.Matches(LensNameDetails other) => trlrt(other as trllrr);
+
 	public bool Af;
 	public bool Zoom;
 	public bool Macro;

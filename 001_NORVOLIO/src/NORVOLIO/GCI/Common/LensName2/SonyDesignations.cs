@@ -6,8 +6,13 @@ using NORVOLIO.GCI.Common.Cameras;
 /// Sony flags; Parse accepts any tokens and always returns an object, so callers must decide
 /// whether the lens is Sony.
 /// </summary>
-internal class SonyDesignations : trllrr
+internal class SonyDesignations : trllrr, LensNameDetails
 {
+	// The same features as LensNameDetails, which the lens name parser reads.
+	LensMounts? LensNameDetails.GetMount(Manufacturers manufacturer) => trltl(manufacturer);
+	bool LensNameDetails.Flag => lrllr;
+	bool LensNameDetails.Matches(LensNameDetails other) => trlrt(other as trllrr);
+
 	public bool Oss = false;
 	public bool Gm = false;
 	public bool G = false;

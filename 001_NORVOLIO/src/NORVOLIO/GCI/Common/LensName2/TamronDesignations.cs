@@ -5,8 +5,13 @@ namespace NORVOLIO.GCI.Common.LensName2;
 /// <summary>
 /// Tamron flags, read only when the first token is "TAMRON"; an empty array throws.
 /// </summary>
-internal class TamronDesignations : trllrr
+internal class TamronDesignations : trllrr, LensNameDetails
 {
+	// The same features as LensNameDetails, which the lens name parser reads.
+	LensMounts? LensNameDetails.GetMount(Manufacturers manufacturer) => trltl(manufacturer);
+	bool LensNameDetails.Flag => lrllr;
+	bool LensNameDetails.Matches(LensNameDetails other) => trlrt(other as trllrr);
+
 	public bool Sp = false;
 	public bool Af = false;
 	public bool Ld = false;

@@ -1,5 +1,6 @@
-// Other files call the default third-party mount table DefaultMounts.
+// Other files call the default third-party mount table DefaultMounts or trrlrl.
 global using DefaultMounts = NORVOLIO.GCI.Common.LensName2.ThirdPartyMount;
+global using trrlrl = NORVOLIO.GCI.Common.LensName2.ThirdPartyMount;
 using NORVOLIO.Debugging;
 using NORVOLIO.GCI.Common.Cameras;
 
@@ -26,4 +27,6 @@ internal class ThirdPartyMount
                 return null;
         }
     }
+
+    public static LensMounts? l(Manufacturers manufacturer) => ForManufacturer(manufacturer);
 }

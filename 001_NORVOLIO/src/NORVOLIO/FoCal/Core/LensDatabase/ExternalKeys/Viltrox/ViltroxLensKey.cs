@@ -13,6 +13,10 @@ internal class ViltroxLensKey : IExternalLensKey
 
 	public bool RequiresExactMatch => false;
 
+	// The same flag and match as LensNameDetails, which the lens name parser reads.
+	bool NORVOLIO.GCI.Common.LensNameDetails.Flag => RequiresExactMatch;
+	bool NORVOLIO.GCI.Common.LensNameDetails.Matches(NORVOLIO.GCI.Common.LensNameDetails other) => Matches(other as IExternalLensKey);
+
 	/// <summary>
 	/// A Z token overrides the manufacturer's default mount.
 	/// </summary>

@@ -12,6 +12,10 @@ internal class YongnuoLensKey : IExternalLensKey
 
 	public bool RequiresExactMatch => false;
 
+	// The same flag and match as LensNameDetails, which the lens name parser reads.
+	bool NORVOLIO.GCI.Common.LensNameDetails.Flag => RequiresExactMatch;
+	bool NORVOLIO.GCI.Common.LensNameDetails.Matches(NORVOLIO.GCI.Common.LensNameDetails other) => Matches(other as IExternalLensKey);
+
 	public LensName2.LensMounts? GetMount(Manufacturers manufacturer) {
 		return DefaultMounts.ForManufacturer(manufacturer);
 	}
