@@ -1,3 +1,6 @@
+// Other files derive from this scoring base under the name trrtlr.
+global using trrtlr = NORVOLIO.FoCal.Core.LensDatabase.ExternalKeys.LensIdScoring;
+
 namespace NORVOLIO.FoCal.Core.LensDatabase.ExternalKeys;
 
 internal class LensIdScoring
@@ -36,4 +39,9 @@ internal class LensIdScoring
 
 		return 0f;
 	}
+
+	// The same scores under the names other files use.
+	protected float l(byte first, byte second) => FocalScore(first, second);
+
+	protected float r(byte first, byte second) => ApertureScore(first, second);
 }
