@@ -1,4 +1,6 @@
 global using ttrtll = LibNORVOLIO.Imaging.ttrtll;
+global using CameraPropertyTable = LibNORVOLIO.Imaging.ttrtll;
+global using NikonPropertyTable = LibNORVOLIO.Imaging.ttrtll;
 using LibNORVOLIO.Formats.Nikon;
 using LibNORVOLIO.Generic;
 using LibNORVOLIO.Imaging.Nikon;
