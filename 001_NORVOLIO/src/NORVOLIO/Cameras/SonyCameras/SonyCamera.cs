@@ -1,6 +1,6 @@
 using NORVOLIO;
 using NORVOLIO.Cameras;
-using static NORVOLIO.Cameras.Settings;
+using NORVOLIO.Cameras.Settings;
 using static NORVOLIO.Cameras.SonyCameras.SonyCameraFlags;
 
 namespace NORVOLIO.Cameras.SonyCameras;
