@@ -493,7 +493,7 @@ internal class MtpCamera
         if (responseCode == ResponseOk)
         {
             var reader = new rlllllr(data);
-            return reader.lrl();
+            return reader.ReadUInt32Array();
         }
         log.Warning("Response code is not OK");
         return null;
@@ -547,7 +547,7 @@ internal class MtpCamera
         if (responseCode == ResponseOk)
         {
             var reader = new rlllllr(data);
-            return reader.lrl();
+            return reader.ReadUInt32Array();
         }
         log.Warning("Response code is not OK");
         return null;
