@@ -3,7 +3,7 @@
 /// </summary>
 public abstract class rltrrtt : rltrtll
 {
-	protected rltrrtt(byte version, bool option = true) : base(version, option)
+	protected rltrrtt(byte version, bool forceImplementation = true) : base(version, forceImplementation)
 	{
 	}
 

@@ -1,3 +1,4 @@
+global using rrllltl = NORVOLIO.Text.ExtensionMethods;
 using System;
 using System.Text;
 
@@ -31,6 +32,10 @@ namespace NORVOLIO.Text
             }
             return hex.ToString();
         }
+
+        public static string l(byte[] value, int maxLength = 0) => ToHex(value, maxLength);
+
+        public static string t(byte[] value) => ToProperHex(value);
 
         public static string ToCArray(byte[] value, string myvar)
         {

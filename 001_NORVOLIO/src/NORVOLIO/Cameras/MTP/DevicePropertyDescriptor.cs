@@ -300,46 +300,46 @@ class DevicePropertyDescriptor : rltrrtt
 	/// </summary>
 	private byte[] BuildData()
 	{
-		rlllllt writer = new rlllllt();
+		Canon.WritableData writer = new Canon.WritableData();
 		// The property code width must match the size the descriptor was loaded with; 16-bit codes
 		// drop the upper half.
 		switch (codeSize)
 		{
 		case PropertyCodeSize.Bits16:
-			writer.lt((ushort)PropertyCode);
+			writer.WriteUInt16((ushort)PropertyCode);
 			break;
 		case PropertyCodeSize.Bits32:
-			writer.rr(PropertyCode);
+			writer.WriteUInt32(PropertyCode);
 			break;
 		default:
 			throw new Exception("Invalid property code size");
 		}
-		writer.lt(DataType);
-		writer.ll((byte)(IsWritable ? 1u : 0u));
-		writer.rtr(DataType, factoryDefault);
-		writer.rtr(DataType, currentValue);
-		writer.ll((byte)formFlag);
+		writer.WriteUInt16(DataType);
+		writer.WriteByte((byte)(IsWritable ? 1u : 0u));
+		writer.Write(DataType, factoryDefault);
+		writer.Write(DataType, currentValue);
+		writer.WriteByte((byte)formFlag);
 		int num = formFlag;
 		if (num == 0)
 		{
-			return writer.r();
+			return writer.ToArray();
 		}
 		if (num == 1)
 		{
-			writer.rtr(DataType, range.Minimum);
-			writer.rtr(DataType, range.Maximum);
-			writer.rtr(DataType, range.Step);
+			writer.Write(DataType, range.Minimum);
+			writer.Write(DataType, range.Maximum);
+			writer.Write(DataType, range.Step);
 		}
 		else if (num == 2)
 		{
 			// The enumeration count is written as 16 bits, so more than 65535 entries would wrap.
-			writer.lt((ushort)enumValues.Count);
+			writer.WriteUInt16((ushort)enumValues.Count);
 			foreach (object item in enumValues)
 			{
-				writer.rtr(DataType, item);
+				writer.Write(DataType, item);
 			}
 		}
-		return writer.r();
+		return writer.ToArray();
 	}
 
 	private void Rebuild()
