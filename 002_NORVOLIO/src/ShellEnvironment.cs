@@ -206,7 +206,7 @@ internal sealed class ShellEnvironment
     internal static Lazy<string> FormattedLabel = new(() => $"{6}{StringTable.Lookup(21446)}{1}{StringTable.Lookup(21446)}{11}{StringTable.Lookup(21446)}{StringTable.Lookup(20702)}");
 
     // 目录 - 程序所在
-    internal static readonly Lazy<string> AssemblyDirectory = new(() => { Uri uri = new(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase)); return uri.LocalPath; });
+    internal static readonly Lazy<string> AssemblyDirectory = new(() => { Uri uri = new(Assembly.GetExecutingAssembly().CodeBase); return Path.GetDirectoryName(uri.LocalPath); });
 
     // 默认值
     internal static Lazy<string> DefaultValue = new(() => StringTable.Lookup(20265));
