@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-internal class tttltl : ttrtll
+internal partial class tttltl : ttrtll
 {
     static tttltl()
     {
