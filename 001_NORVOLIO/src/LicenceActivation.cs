@@ -162,8 +162,8 @@ internal partial class LicenceActivation
         if (response.l == t.i.t)
         {
             llt.l().rtt(out DateTime lastChecked);
-            DateTime? versionDate = lll.tl(NORVOLIO.FoCal.Core.PlatformUtilities.Instance.GetAppVersionPlusOSIDString(false));
-            if (lll.rt(trt.rl.rr, lastChecked, versionDate))
+            DateTime? versionDate = LicenceKey.ParseBuildDate(NORVOLIO.FoCal.Core.PlatformUtilities.Instance.GetAppVersionPlusOSIDString(false));
+            if (LicenceKey.IsCoveredWithoutKey(trt.rl.rr, lastChecked, versionDate))
             {
                 return null;
             }
@@ -180,7 +180,7 @@ internal partial class LicenceActivation
         (List<string>, string)? update = selectUpdate?.Invoke(response.r);
         // When lll.r holds for the licence, the requested change is dropped and the licence is
         // stored unchanged. No second request is made.
-        if (update != null && lll.r(response.r.l))
+        if (update != null && LicenceKey.IsStandardKey(response.r.l))
         {
             Log.Info(rrlrrlt.l(11687));
             update = null;

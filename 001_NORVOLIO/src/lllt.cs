@@ -74,7 +74,7 @@ internal class lllt : rrlrtl
 		{
 			// Returns null unless the check on rtr passes, so callers never see a value that
 			// failed it.
-			if (!global::lll.l(trt.rl.rtr))
+			if (!LicenceKey.IsKeyFormat(trt.rl.rtr))
 			{
 				return null;
 			}

@@ -193,7 +193,7 @@ internal class trt
 	{
 		// Accepted keys leave the legacy pair untouched. Only the v6 pair is read while a v6 key
 		// exists.
-		if (global::lll.l(key))
+		if (LicenceKey.IsKeyFormat(key))
 		{
 			this.rtt = name;
 			this.rtr = key;
@@ -217,7 +217,7 @@ internal class trt
 	private void MigrateV6Licence()
 	{
 		string legacyKey = this.rrrr;
-		if (!global::lll.l(legacyKey))
+		if (!LicenceKey.IsKeyFormat(legacyKey))
 		{
 			return;
 		}
