@@ -37,6 +37,7 @@ namespace NORVOLIO.Debugging
 			}
 		}
 
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Logger GetCurrentClassLogger(string name = null)
 		{
 			return new Logger(name ?? StackFrameNames.GetFrameClassName(new StackFrame(1, false)));

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 
 namespace NORVOLIO.Debugging
@@ -65,8 +66,8 @@ namespace NORVOLIO.Debugging
 			{
 				return;
 			}
-			// Frame 0 is Write, 1 the level method (Info, Error, ...), 2 the caller.
-			var method = new StackFrame(2, false).GetMethod();
+			// The caller is the first frame outside this class (the level methods may be inlined).
+			var method = new StackTrace(1, false).GetFrames()?.Select(f => f.GetMethod()).FirstOrDefault(m => m?.DeclaringType != typeof(Logger));
 			LogManager.Render(new LogFrame(type, name, method?.Name, tag, method?.GetParameters(), message));
 		}
 	}
