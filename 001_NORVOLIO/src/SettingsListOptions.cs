@@ -1,3 +1,4 @@
+global using rllll = SettingsListOptions;
 using NORVOLIO;
 using System.Collections.Generic;
 

@@ -48,7 +48,7 @@ internal class SnapshotsView : rrrt
             rrllrrr<SnapshotsView, string[]>.l<Actions>(Actions.DisableWrite, x => x.DisableWrite, rrlrltt.t),
             rrllrlt<SnapshotsView, string, UISetting>.l<Actions>(Actions.GetSetting, x => x.GetSetting, rrlrltt.r),
             rrllrlt<SnapshotsView, string[], UISetting[]>.l<Actions>(Actions.GetSettings, x => x.GetSettings, rrlrltt.t),
-            rrllrlt<SnapshotsView, rllll, bool>.l<Actions>(Actions.ExportPdf, x => x.ExportPdf, rllll.l),
+            rrllrlt<SnapshotsView, rllll, bool>.l<Actions>(Actions.ExportPdf, x => x.ExportPdf, rllll.FromObject),
             rrllrlr<SnapshotsView, bool>.l<Actions>(Actions.ExportSnapshot, x => x.ExportSnapshot),
             rrllrlr<SnapshotsView, bool>.l<Actions>(Actions.ImportSnapshot, x => x.ImportSnapshot),
             rrllrlr<SnapshotsView, bool>.l<Actions>(Actions.ApplyToCamera, x => x.ApplyToCamera),
@@ -741,7 +741,7 @@ internal class SnapshotsView : rrrt
 
         string _suggested = SuggestFileName(CurrentSnapshot, "pdf");
         NORVOLIO.GUI.FileChooser _chooser = new(rrrr.lrrt.lrtt.ShowFileChooser);
-        string _path = _chooser.SuggestAndGetSave(CurrentSnapshot.l.CreateTimeUTC, UIMsgStrings.rrrtr, options.ecj, _suggested, PdfFilter);
+        string _path = _chooser.SuggestAndGetSave(CurrentSnapshot.l.CreateTimeUTC, UIMsgStrings.rrrtr, options.PrependTime, _suggested, PdfFilter);
 
         if (string.IsNullOrEmpty(_path))
         {

@@ -498,7 +498,7 @@ namespace NORVOLIO.FoCal.Core
             float[] columnWidths;
             // With the t preference, a third column shows snapshot values. This must match the
             // Cells[3] access in AddSettingsToSection.
-            if (this._preferences.t)
+            if (this._preferences.ShowDefault)
             {
                 columnWidths = new float[] { 6f, 5f, 5f };
             }
@@ -544,7 +544,7 @@ namespace NORVOLIO.FoCal.Core
             AddHeaderCell(1, UIMsgStrings.ltrrl);
             AddHeaderCell(2, UIMsgStrings.ltrtl);
 
-            if (this._preferences.t)
+            if (this._preferences.ShowDefault)
             {
                 AddHeaderCell(3, UIMsgStrings.ltllr);
             }
@@ -571,7 +571,7 @@ namespace NORVOLIO.FoCal.Core
 
             // With descriptions shown, each row is taller, so fewer rows are expected per page.
             // The count is used both for the early page break and for the header row's KeepWith.
-            int numberOnPage = this._preferences.lr ? 17 : 25;
+            int numberOnPage = this._preferences.ShowOutline ? 17 : 25;
 
             // A group too long for the rest of the current page starts on a new page, so its
             // heading doesn't sit apart from the rows.
@@ -630,7 +630,7 @@ namespace NORVOLIO.FoCal.Core
                 paragraph.AddText(setting.dlg);
                 nameLines = GetNumberOfLinesForText(setting.dlg, table.Columns[1].Width.Centimeter);
 
-                if (this._preferences.lr)
+                if (this._preferences.ShowOutline)
                 {
                     paragraph.AddLineBreak();
                     paragraph.AddFormattedText(setting.lr, TextFormat.Italic);
@@ -656,7 +656,7 @@ namespace NORVOLIO.FoCal.Core
                 string defaultValue = (string)this.GetTextForMode(setting, s => s.lt);
                 defaultLines += AddCellEntry(defaultValue, false);
 
-                if (this._preferences.t)
+                if (this._preferences.ShowDefault)
                 {
                     cell = row.Cells[3];
 
@@ -669,7 +669,7 @@ namespace NORVOLIO.FoCal.Core
 
                     // When the ll preference is on and setting.tt is set, the snapshot cell is
                     // left empty instead of repeating a value.
-                    if (!this._preferences.ll || !setting.tt)
+                    if (!this._preferences.OnlyShowDefaultIfChanged || !setting.tt)
                     {
                         snapshotValue = (string)this.GetTextForMode(setting, s => s.rr);
                     }
@@ -703,7 +703,7 @@ namespace NORVOLIO.FoCal.Core
                         // preference rr is on and the value is non-empty.
                         if (setting.dlf == "53512")
                         {
-                            if (this._preferences.rr)
+                            if (this._preferences.ShowGraphics)
                             {
                                 // The snapshot column uses rt and the default column uses rl, so
                                 // each cell shows its own image.
@@ -733,7 +733,7 @@ namespace NORVOLIO.FoCal.Core
                                 }
                             }
                         }
-                        else if ((setting.tl is lrllr.uk.t or lrllr.uk.l or lrllr.uk.ll) && this._preferences.rr)
+                        else if ((setting.tl is lrllr.uk.t or lrllr.uk.l or lrllr.uk.ll) && this._preferences.ShowGraphics)
                         {
                             rlllr focusArea = new rlllr(setting, isSnapshotValue);
                             rlrlll focusAreaImage = focusArea.l(480);
@@ -816,7 +816,7 @@ namespace NORVOLIO.FoCal.Core
                 return false;
             }
 
-            if (!this._preferences.r && setting.tt)
+            if (!this._preferences.ShowUnchanged && setting.tt)
             {
                 return false;
             }
@@ -831,12 +831,12 @@ namespace NORVOLIO.FoCal.Core
                 return false;
             }
 
-            if (!this._preferences.lt && setting.rlr)
+            if (!this._preferences.ShowReadOnly && setting.rlr)
             {
                 return false;
             }
 
-            if (!this._preferences.rl && setting.tr)
+            if (!this._preferences.ShowMovie && setting.tr)
             {
                 return false;
             }
