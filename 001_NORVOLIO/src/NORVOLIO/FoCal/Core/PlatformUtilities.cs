@@ -22,6 +22,17 @@ namespace NORVOLIO.FoCal.Core
         public string SerialNumber;
     }
 
+    /// <summary>
+    /// A camera connection the platform itself provides (beside the MTP transports): it is
+    /// initialised once at startup and then lists the cameras it can reach.
+    /// </summary>
+    public interface ICameraInterface
+    {
+        bool Init();
+        bool IsInitialised { get; }
+        IEnumerable<ExternalCameraDef> GetCameras();
+    }
+
     public abstract class PlatformUtilities
     {
         public abstract IQRCodeScanner QRCodeScanner { get; }
@@ -235,7 +246,7 @@ namespace NORVOLIO.FoCal.Core
             // into place.
             if (!File.Exists(path))
             {
-                File.Move(temporaryPath, path, true);
+                File.Move(temporaryPath, path);
                 return;
             }
 
@@ -259,7 +270,7 @@ namespace NORVOLIO.FoCal.Core
                 {
                     File.Copy(path, backupPath, true);
                 }
-                File.Move(temporaryPath, path, true);
+                File.Delete(path); File.Move(temporaryPath, path);
             }
         }
 
@@ -346,7 +357,7 @@ namespace NORVOLIO.FoCal.Core
             string corrupt = path + ".corrupt-" + DateTime.UtcNow.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
             try
             {
-                File.Move(path, corrupt, true);
+                File.Delete(corrupt); File.Move(path, corrupt);
                 Log.Warning("Moved unreadable settings file aside: " + corrupt);
             }
             catch (Exception ex)
