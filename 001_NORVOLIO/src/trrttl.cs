@@ -843,6 +843,159 @@ internal class trtrlt<t> : trtrrt, System.IEquatable<trtrrt> where t : System.IE
         return result;
     }
 }
+/// <summary>
+/// Base of the value interpreters: reads and writes one camera setting through its accessor and
+/// turns the raw codes into values of type T and back. Subclasses say how a code maps to a value,
+/// either in code or through a table of ttllll rows.
+/// </summary>
+internal abstract class ttlllt<T> where T : struct
+{
+    private readonly trtrrr source;
+    private readonly string name;
+
+    public ttlllt(trtrrr source, string name)
+    {
+        this.source = source;
+        this.name = name;
+    }
+
+    public abstract T? trtlt(trtrrt l);
+
+    public abstract trtrrt trtrl(T l);
+
+    public virtual string trtrr(trtrrt l)
+    {
+        T? value = this.trtlt(l);
+        return value?.ToString();
+    }
+
+    /// <summary>
+    /// The raw value the camera holds now.
+    /// </summary>
+    public trtrrt lr
+    {
+        get
+        {
+            return this.source.trrtr();
+        }
+        set
+        {
+            if (!this.rt)
+            {
+                throw new Exception("Cannot write to " + this.name + " property");
+            }
+            this.source.trrtt(value);
+        }
+    }
+
+    /// <summary>
+    /// The current value; null when the raw value has no meaning here.
+    /// </summary>
+    public T? lt
+    {
+        get
+        {
+            return this.trtlt(this.lr);
+        }
+        set
+        {
+            if (value == null)
+            {
+                throw new ArgumentNullException(nameof(value), "A " + this.name + " value must be supplied");
+            }
+            this.lr = this.trtrl(value.Value);
+        }
+    }
+
+    /// <summary>
+    /// The values the camera offers now; raw values with no meaning here are left out.
+    /// </summary>
+    public IEnumerable<T> tr
+    {
+        get
+        {
+            trtrrt[] values = this.source.trtll();
+            if (values == null)
+            {
+                return Enumerable.Empty<T>();
+            }
+            return values.Select(v => this.trtlt(v)).Where(v => v.HasValue).Select(v => v.Value).ToList();
+        }
+    }
+
+    /// <summary>
+    /// The setting exists on this camera.
+    /// </summary>
+    public bool rr
+    {
+        get
+        {
+            return this.source.trtlr() != ttlllr.r;
+        }
+    }
+
+    /// <summary>
+    /// The setting can be written now.
+    /// </summary>
+    public bool rt
+    {
+        get
+        {
+            return this.source.trtlr() == ttlllr.t;
+        }
+    }
+
+    /// <summary>
+    /// The setting exists and its current raw value means something here.
+    /// </summary>
+    public bool rl()
+    {
+        return this.rr && this.lt.HasValue;
+    }
+
+    protected T? ll<TRaw>(ttllll<TRaw, T>[] table, trtrrt l) where TRaw : struct, IEquatable<TRaw>
+    {
+        if (table == null || !(l is trtrlt<TRaw> raw))
+        {
+            return null;
+        }
+        foreach (ttllll<TRaw, T> row in table)
+        {
+            if (row.l.Equals(raw.r))
+            {
+                return row.r;
+            }
+        }
+        return null;
+    }
+
+    protected trtrrt Encode<TRaw>(ttllll<TRaw, T>[] table, T l) where TRaw : struct, IEquatable<TRaw>
+    {
+        foreach (ttllll<TRaw, T> row in table ?? new ttllll<TRaw, T>[0])
+        {
+            if (row.r.Equals(l))
+            {
+                return new trtrlt<TRaw>(row.l);
+            }
+        }
+        throw new Exception("No " + this.name + " code for " + l);
+    }
+
+    protected string Describe<TRaw>(ttllll<TRaw, T>[] table, trtrrt l) where TRaw : struct, IEquatable<TRaw>
+    {
+        if (table != null && l is trtrlt<TRaw> raw)
+        {
+            foreach (ttllll<TRaw, T> row in table)
+            {
+                if (row.l.Equals(raw.r))
+                {
+                    return row.t;
+                }
+            }
+        }
+        return "Unknown";
+    }
+}
 internal abstract class trtrtl : ttlllt<trtrtl.bbh>
 {
     public trtrtl(trtrrr source, string name) : base(source, name)
@@ -1115,6 +1268,46 @@ internal abstract class trttrl<t> : trttlt where t : struct , System.IEquatable<
     }
 
     public override trtrrt trtrl(trttlt.bbj l)
+    {
+        return this.Encode<t>(this.lrrlr, l);
+    }
+
+    public override string trtrr(trtrrt l)
+    {
+        return this.Describe<t>(this.lrrlr, l);
+    }
+}
+/// <summary>
+/// Interpreter of the shutter type setting (mechanical, electronic first curtain, electronic).
+/// </summary>
+internal abstract class trttrt : ttlllt<trttrt.l>
+{
+    public trttrt(trtrrr source, string name) : base(source, name)
+    {
+    }
+
+    public enum l
+    {
+        l,
+        r,
+        t,
+        ll
+    }
+}
+internal abstract class trtttl<t> : trttrt where t : struct, System.IEquatable<t>
+{
+    protected abstract ttllll<t, trttrt.l>[] lrrlr { get; }
+
+    public trtttl(trtrrr source, string name) : base(source, name)
+    {
+    }
+
+    public override trttrt.l? trtlt(trtrrt l)
+    {
+        return this.ll<t>(this.lrrlr, l);
+    }
+
+    public override trtrrt trtrl(trttrt.l l)
     {
         return this.Encode<t>(this.lrrlr, l);
     }
