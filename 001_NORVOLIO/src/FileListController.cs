@@ -490,7 +490,7 @@ internal class FileListController {
             }
 
             if (getValue(source.l) != null) {
-                cell.cmf = lttr.tr;
+                cell.Attr = lttr.tr;
             }
         }
 
@@ -514,14 +514,14 @@ internal class FileListController {
                 cameraText.Append(camera.ltt);
             } else {
                 cameraText.Append(source.rlrt);
-                this.Camera.cmf = lttr.t;
+                this.Camera.Attr = lttr.t;
                 this.Camera.lr = Strings.rlrtrr;
             }
             // Text in parentheses is only added when some camera text exists.
             if (cameraText.Length > 0 && !string.IsNullOrEmpty(source.lr)) {
                 cameraText.Append($" ({source.lr})");
             }
-            this.Camera.cme = cameraText.ToString();
+            this.Camera.Text = cameraText.ToString();
 
             //fileTable.data.lens
             var lens = new StringBuilder();
@@ -557,7 +557,7 @@ internal class FileListController {
             }
             // Only the value true shows AFMA values. False and null both show the lrlttr text.
             if (source.tltl == true) {
-                this.ShotAfma.cme = rlttlll.t.r(source.tltr);
+                this.ShotAfma.Text = rlttlll.t.r(source.tltr);
                 if (source.tltt != null) {
                     StringBuilder sb = new StringBuilder();
                     sb.Append(rlttlll.t.r(source.tltt.Actual));
@@ -567,14 +567,14 @@ internal class FileListController {
                     sb.Append(" Tele:");
                     sb.Append(rlttlll.t.r(source.tltt.Tele));
                     sb.Append(" )");
-                    this.AfmaDetails.cme = sb.ToString();
+                    this.AfmaDetails.Text = sb.ToString();
                 } else {
-                    this.AfmaDetails.cme = rlttlll.t.r(source.tltr);
+                    this.AfmaDetails.Text = rlttlll.t.r(source.tltr);
                 }
             }
             else {
-                this.ShotAfma.cme = Strings.lrlttr;
-                this.AfmaDetails.cme = Strings.lrlttr;
+                this.ShotAfma.Text = Strings.lrlttr;
+                this.AfmaDetails.Text = Strings.lrlttr;
             }
 
             //fileTable.data.fileType

@@ -506,10 +506,10 @@ internal partial class hj : rrtl
         {
             var focus = new tttr((string)null, Strings.rrlrr);
             FocusMode mode = hj.ModeOf(settings);
-            focus.cme = hj.FocusModeName(mode);
+            focus.Text = hj.FocusModeName(mode);
             if (mode == FocusMode.None)
             {
-                focus.cmf = global::lttr.t;
+                focus.Attr = global::lttr.t;
             }
             Show(SettingsRow.FocusMode, focus);
 
@@ -520,40 +520,40 @@ internal partial class hj : rrtl
             bool autoCount = settings.lrt && settings.ltl == tllllr.l;
             // The format is given the numbers 6 and 20 as the two ends of the automatic shot-count
             // range.
-            shots.cme = autoCount ? string.Format(Strings.rtlrll, 6, 20) : settings.lll.ToString();
+            shots.Text = autoCount ? string.Format(Strings.rtlrll, 6, 20) : settings.lll.ToString();
             Show(SettingsRow.ShotCount, shots);
 
             var spreadMode = new tttr((string)null, Strings.rtlrlr);
-            spreadMode.cme = settings.ltl == tllllr.r ? Strings.rtlrrl : Strings.rtlrlt;
+            spreadMode.Text = settings.ltl == tllllr.r ? Strings.rtlrrl : Strings.rtlrlt;
             Show(SettingsRow.SpreadMode, spreadMode);
 
             var aperture = new tttr((string)null, Strings.llrt);
             if (!settings.llt.HasValue)
             {
-                aperture.cme = NORVOLIO.FoCal.Core.Resources.UIMsgStrings.tlltr;
+                aperture.Text = NORVOLIO.FoCal.Core.Resources.UIMsgStrings.tlltr;
             }
             else
             {
-                aperture.cme = rlttllt.r.r(settings.llt);
+                aperture.Text = rlttllt.r.r(settings.llt);
                 // The chosen aperture is flagged unless it is within 0.05 of the widest one. For
                 // example, 2.8 chosen with 2.8 widest is not flagged, while 4.0 chosen with 2.8
                 // widest is.
                 if (!(widestAperture.HasValue && Math.Abs(settings.llt.Value - widestAperture.Value) < 0.05))
                 {
-                    aperture.cmf = global::lttr.t;
+                    aperture.Attr = global::lttr.t;
                 }
             }
             Show(SettingsRow.Aperture, aperture);
 
             var direction = new tttr((string)null, Strings.lrtll);
-            direction.cme = rrtrlr.l(settings.dtv);
+            direction.Text = rrtrlr.l(settings.dtv);
             Show(SettingsRow.DefocusDirection, direction);
 
             var level = new tttr((string)null, Strings.lrrtt);
-            level.cme = rrtrlr.r(settings.lrr);
+            level.Text = rrtrlr.r(settings.lrr);
             if (settings.lrr == rrtrlt.aql.r)
             {
-                level.cmf = global::lttr.t;
+                level.Attr = global::lttr.t;
             }
             Show(SettingsRow.Level, level);
         }
@@ -587,7 +587,7 @@ internal partial class hj : rrtl
 
         internal static tttr PerRegion<T>(rttrrt.atx<T> values, Func<T, string> format, string title)
         {
-            tttr cell = global::tttr.l(title);
+            tttr cell = tttr.FromDescription(title);
             // A missing map gives a cell with just the title. A single region is shown as a plain
             // value with no region label. Two or more regions give one "region: value" line per
             // region.
@@ -598,7 +598,7 @@ internal partial class hj : rrtl
             if (count == 1)
             {
                 var only = values.r.First();
-                return global::tttr.t<T>(only.Value, format, title);
+                return tttr.FromValue<T>(only.Value, format, title);
             }
 
             var text = new StringBuilder();
@@ -607,7 +607,7 @@ internal partial class hj : rrtl
                 text.Append($"{pair.Key.tlll}: ");
                 text.AppendLine(format(pair.Value.ggz));
             }
-            cell.cme = text.ToString();
+            cell.Text = text.ToString();
             return cell;
         }
 
@@ -651,7 +651,7 @@ internal partial class hj : rrtl
                 {
                     return new tttr("-", (string)null);
                 }
-                return global::tttr.t<T>(value, format, null);
+                return tttr.FromValue<T>(value, format, null);
             }));
         }
 
@@ -660,8 +660,8 @@ internal partial class hj : rrtl
             if (result == null) return;
 
             Show(ResultRow.Summary, new tttr(result.l?.r(), Strings.rllrtr, global::lttt.ll));
-            Show(ResultRow.SecondCount, global::tttr.t<int>(result?.trt, count => rlttrtl.r.r(count), Strings.llrtrt));
-            Show(ResultRow.FirstCount, global::tttr.t<int>(result?.t, count => rlttrtl.r.r(count), Strings.lttlrl));
+            Show(ResultRow.SecondCount, tttr.FromValue<int>(result?.trt, count => rlttrtl.r.r(count), Strings.llrtrt));
+            Show(ResultRow.FirstCount, tttr.FromValue<int>(result?.t, count => rlttrtl.r.r(count), Strings.lttlrl));
             if (result?.ttr != null)
             {
                 ShowPerRegion<rttrtt>(ResultRow.TypicalQ, result.ttr,
@@ -681,11 +681,11 @@ internal partial class hj : rrtl
             {
                 ShowPerRegion<ltttlll>(ResultRow.Adjustment, result?.trr, this.rr, Strings.rll);
             }
-            Show(ResultRow.FirstNote, global::tttr.ll(result?.llr));
-            Show(ResultRow.SecondNote, global::tttr.ll(result?.llt));
-            Show(ResultRow.ThirdNote, global::tttr.ll(result?.lrl));
-            Show(ResultRow.FourthNote, global::tttr.ll(result?.lrr));
-            Show(ResultRow.FifthNote, global::tttr.ll(result?.lrt));
+            Show(ResultRow.FirstNote, tttr.FromScore(result?.llr));
+            Show(ResultRow.SecondNote, tttr.FromScore(result?.llt));
+            Show(ResultRow.ThirdNote, tttr.FromScore(result?.lrl));
+            Show(ResultRow.FourthNote, tttr.FromScore(result?.lrr));
+            Show(ResultRow.FifthNote, tttr.FromScore(result?.lrt));
         }
 
         [rrlrllr(t = "AFCResult")]

@@ -439,7 +439,7 @@ internal partial class llllt: rrtl
                                CommonStrings.lrrtt);
             // Only the rrtrlt.aql.r setting is drawn with the lttr.t style.
             if (Settings.lrr == rrtrlt.aql.r)
-                key.cmf = global::lttr.t;
+                key.Attr = global::lttr.t;
             l(gr.t,
               key);
         }
@@ -467,7 +467,7 @@ internal partial class llllt: rrtl
 
         private void r(gt g, rtrtlt value)
         {
-            l(g, global::tttr.ll(value));
+            l(g, tttr.FromScore(value));
         }
 
         // ReSharper disable once CognitiveComplexity
@@ -597,9 +597,9 @@ internal partial class llllt: rrtl
             // rt is handed whatever the cast gives, including null when the data is of another
             // type.
             var info = tlrtlr.rt(s.tr?.rlll as tlrtlr);
-            res.afma = global::tttr.ll(info.tllr);
-            res.band = global::tttr.ll(info.rlrl);
-            res.confidence = global::tttr.ll(info.rltl);
+            res.afma = tttr.FromScore(info.tllr);
+            res.band = tttr.FromScore(info.rlrl);
+            res.confidence = tttr.FromScore(info.rltl);
 
             return res;
         }

@@ -584,10 +584,10 @@ internal partial class lllrt : rrtl
 			if (legacy)
 			{
 				var a = new tttr((string)null, Strings.rlltlr);
-				a.cme = settings.lll.ToString();
+				a.Text = settings.lll.ToString();
 				// Values of lll below 5 are highlighted.
 				if (settings.lll < 5)
-					a.cmf = global::lttr.t;
+					a.Attr = global::lttr.t;
 				Add(je.r, a);
 			}
 
@@ -597,19 +597,19 @@ internal partial class lllrt : rrtl
 				switch (settings.ltll)
 				{
 					case -1:
-						b.cme = Strings.lrtl;
+						b.Text = Strings.lrtl;
 						break;
 					case 0:
-						b.cme = Strings.lrltrl;
+						b.Text = Strings.lrltrl;
 						break;
 					case 1:
-						b.cme = Strings.lttrr;
+						b.Text = Strings.lttrr;
 						break;
 					case 2:
-						b.cme = Strings.lttrl;
+						b.Text = Strings.lttrl;
 						break;
 					default:
-						b.cme = settings.ltll.ToString();
+						b.Text = settings.ltll.ToString();
 						break;
 				}
 				Add(je.ll, b);
@@ -618,23 +618,23 @@ internal partial class lllrt : rrtl
 			var e = new tttr((string)null, Strings.llrt);
 			if (!settings.llt.HasValue)
 			{
-				e.cme = UIMsgStrings.tlltr;
+				e.Text = UIMsgStrings.tlltr;
 			}
 			else
 			{
-				e.cme = rlttllt.r.r(settings.llt);
-				e.cmf = global::lttr.t;
+				e.Text = rlttllt.r.r(settings.llt);
+				e.Attr = global::lttr.t;
 			}
 			Add(je.rl, e);
 
 			var o = new tttr((string)null, Strings.lrtll);
-			o.cme = rrtrlr.l(settings.hgu);
+			o.Text = rrtrlr.l(settings.hgu);
 			Add(je.lt, o);
 
 			var s = new tttr((string)null, Strings.lrrtt);
-			s.cme = rrtrlr.r(settings.lrr);
+			s.Text = rrtrlr.r(settings.lrr);
 			if (settings.lrr == rrtrlt.aql.r)
-				s.cmf = global::lttr.t;
+				s.Attr = global::lttr.t;
 			Add(je.lr, s);
 		}
 
@@ -666,13 +666,13 @@ internal partial class lllrt : rrtl
 
 		private void AddResult(jg key, rtrtlt value)
 		{
-			Add(key, global::tttr.ll(value));
+			Add(key, tttr.FromScore(value));
 		}
 
 		private void AddIfSet(jg key, rtrtlt value)
 		{
 			if (value.rtrr.HasValue)
-				Add(key, global::tttr.ll(value));
+				Add(key, tttr.FromScore(value));
 		}
 
 		public ResultReport(tllrtt.awl results, bool warnOnly)
@@ -884,13 +884,13 @@ internal partial class lllrt : rrtl
 			var sb = tllrtt.rrl(tb.rlll as tllrtt);
 			if (sb?.rllt != null)
 			{
-				@this.lll = global::tttr.ll(sb.rlrl);
-				@this.lt = global::tttr.ll(sb.rltl);
+				@this.lll = tttr.FromScore(sb.rlrl);
+				@this.lt = tttr.FromScore(sb.rltl);
 			}
 			else
 			{
-				@this.lll = global::tttr.ll(sb?.lrrr);
-				@this.lt = global::tttr.ll(sb?.tlt);
+				@this.lll = tttr.FromScore(sb?.lrrr);
+				@this.lt = tttr.FromScore(sb?.tlt);
 			}
 			return @this;
 		}

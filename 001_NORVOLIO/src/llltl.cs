@@ -566,10 +566,10 @@ internal partial class llltl : rrtl {
             // With no target value set, the row shows placeholder text and keeps the default
             // style.
             if (!settings.llt.HasValue) {
-                target.cme = NORVOLIO.FoCal.Core.Resources.UIMsgStrings.tlltr;
+                target.Text = NORVOLIO.FoCal.Core.Resources.UIMsgStrings.tlltr;
             } else {
-                target.cme = rlttllt.r.r(settings.llt);
-                target.cmf = global::lttr.t;
+                target.Text = rlttllt.r.r(settings.llt);
+                target.Attr = global::lttr.t;
             }
             AddRow(SettingsRow.TargetValue, target);
 
@@ -584,37 +584,37 @@ internal partial class llltl : rrtl {
             // one end set, the other end is filled with the placeholder inside the formatted
             // range.
             if (!settings.rlt.HasValue && !settings.rrl.HasValue) {
-                range.cme = Strings.lrtl;
+                range.Text = Strings.lrtl;
             } else {
-                range.cme = string.Format(NORVOLIO.FoCal.Core.Resources.UIMsgStrings.rlrrl, start, end);
-                range.cmf = global::lttr.t;
+                range.Text = string.Format(NORVOLIO.FoCal.Core.Resources.UIMsgStrings.rlrrl, start, end);
+                range.Attr = global::lttr.t;
             }
             AddRow(SettingsRow.Range, range);
 
             tttr firstOverride = new tttr((string)null, Strings.ltttrr);
-            firstOverride.cme = settings.rrr.HasValue ? settings.rrr.ToString() : "Auto";
+            firstOverride.Text = settings.rrr.HasValue ? settings.rrr.ToString() : "Auto";
             AddRow(SettingsRow.FirstOverride, firstOverride);
 
             tttr secondOverride = new tttr((string)null, Strings.lttlrl);
-            secondOverride.cme = settings.rrt.HasValue ? settings.rrt.ToString() : "Auto";
+            secondOverride.Text = settings.rrt.HasValue ? settings.rrt.ToString() : "Auto";
             AddRow(SettingsRow.SecondOverride, secondOverride);
 
             tttr toggle = new tttr((string)null, Strings.ltlllt);
-            toggle.cme = settings.norvolio ? Strings.rrrrrr : Strings.lrlrlr;
+            toggle.Text = settings.norvolio ? Strings.rrrrrr : Strings.lrlrlr;
             AddRow(SettingsRow.Toggle, toggle);
 
             tttr afMethod = new tttr((string)null, Strings.tllt);
-            afMethod.cme = rrtrlr.t(settings.rtr);
+            afMethod.Text = rrtrlr.t(settings.rtr);
             AddRow(SettingsRow.AfMethod, afMethod);
 
             tttr defocusDirection = new tttr((string)null, Strings.lrtll);
-            defocusDirection.cme = rrtrlr.l(settings.dtw);
+            defocusDirection.Text = rrtrlr.l(settings.dtw);
             AddRow(SettingsRow.DefocusDirection, defocusDirection);
 
             tttr mode = new tttr((string)null, Strings.lrrtt);
-            mode.cme = rrtrlr.r(settings.lrr);
+            mode.Text = rrtrlr.r(settings.lrr);
             if (settings.lrr == rrtrlt.aql.r) {
-                mode.cmf = global::lttr.t;
+                mode.Attr = global::lttr.t;
             }
             AddRow(SettingsRow.Mode, mode);
         }
@@ -667,18 +667,18 @@ internal partial class llltl : rrtl {
             // Detail18, and then stops, so none of the later rows appear.
             if (style == ResultStyle.Special) {
                 AddRow(ResultRow.AfmaResult, new tttr(Strings.rrtlrt, result.norvolio?.rtrl ?? defaultText, global::lttr.t));
-                AddRow(ResultRow.Detail18, global::tttr.ll(result.lrr));
+                AddRow(ResultRow.Detail18, tttr.FromScore(result.lrr));
                 return;
             }
 
-            AddRow(ResultRow.AfmaResult, global::tttr.ll(result.norvolio));
+            AddRow(ResultRow.AfmaResult, tttr.FromScore(result.norvolio));
 
             // Chooses between the Precision row (20) and the PrecisionFallback row (5); exactly
             // one of them is added.
             if (result.trl.rr.HasValue) {
-                AddRow(ResultRow.Precision, global::tttr.ll(result.trl));
+                AddRow(ResultRow.Precision, tttr.FromScore(result.trl));
             } else {
-                AddRow(ResultRow.PrecisionFallback, global::tttr.ll(result.tlt));
+                AddRow(ResultRow.PrecisionFallback, tttr.FromScore(result.tlt));
             }
 
             if (versionTwoNote != null) {
@@ -709,21 +709,21 @@ internal partial class llltl : rrtl {
                 AddRow(ResultRow.Debug, new tttr(debugText, "Debug"));
             }
 
-            AddRow(ResultRow.Improvement, global::tttr.ll(result.rtr));
-            AddRow(ResultRow.Detail07, global::tttr.ll(result.rtt));
-            AddRow(ResultRow.Detail02, global::tttr.ll(result.t));
-            AddRow(ResultRow.Detail03, global::tttr.ll(result.rrt));
-            AddRow(ResultRow.Detail09, global::tttr.ll(result.rt));
-            AddRow(ResultRow.Detail10, global::tttr.ll(result.tl));
-            AddRow(ResultRow.Detail11, global::tttr.ll(result.tr));
-            AddRow(ResultRow.Detail12, global::tttr.ll(result.tt));
-            AddRow(ResultRow.Detail13, global::tttr.ll(result.lll));
-            AddRow(ResultRow.Detail14, global::tttr.ll(result.trr));
-            AddRow(ResultRow.Detail15, global::tttr.ll(result.llr));
-            AddRow(ResultRow.Detail16, global::tttr.ll(result.llt));
-            AddRow(ResultRow.Detail17, global::tttr.ll(result.lrl));
-            AddRow(ResultRow.Detail18, global::tttr.ll(result.lrr));
-            AddRow(ResultRow.Detail19, global::tttr.ll(result.lrt));
+            AddRow(ResultRow.Improvement, tttr.FromScore(result.rtr));
+            AddRow(ResultRow.Detail07, tttr.FromScore(result.rtt));
+            AddRow(ResultRow.Detail02, tttr.FromScore(result.t));
+            AddRow(ResultRow.Detail03, tttr.FromScore(result.rrt));
+            AddRow(ResultRow.Detail09, tttr.FromScore(result.rt));
+            AddRow(ResultRow.Detail10, tttr.FromScore(result.tl));
+            AddRow(ResultRow.Detail11, tttr.FromScore(result.tr));
+            AddRow(ResultRow.Detail12, tttr.FromScore(result.tt));
+            AddRow(ResultRow.Detail13, tttr.FromScore(result.lll));
+            AddRow(ResultRow.Detail14, tttr.FromScore(result.trr));
+            AddRow(ResultRow.Detail15, tttr.FromScore(result.llr));
+            AddRow(ResultRow.Detail16, tttr.FromScore(result.llt));
+            AddRow(ResultRow.Detail17, tttr.FromScore(result.lrl));
+            AddRow(ResultRow.Detail18, tttr.FromScore(result.lrr));
+            AddRow(ResultRow.Detail19, tttr.FromScore(result.lrt));
         }
 
         [rrlrllr(t = "FAResult")]
@@ -790,7 +790,7 @@ internal partial class llltl : rrtl {
             // An absent or mistyped test.tr gives null data, and every field then shows empty.
             rttltr.atd data = rttltr.rtr((test.tr as rttltl).rlll as rttltr);
 
-            item.AfmaResult = global::tttr.ll(data?.norvolio);
+            item.AfmaResult = tttr.FromScore(data?.norvolio);
 
             double? repeatability = data?.tlr?.rr;
             // NaN and infinite values show "-". Example: 0.34 shows as "±0.3".
@@ -800,7 +800,7 @@ internal partial class llltl : rrtl {
                 item.AfRepeatability = new tttr("-", Strings.rrtltt);
             }
 
-            item.Improvement = global::tttr.ll(data?.rtr);
+            item.Improvement = tttr.FromScore(data?.rtr);
             item.Precision = PrecisionItem(data?.trl?.rr);
             return item;
         }

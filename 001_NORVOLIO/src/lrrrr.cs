@@ -22,9 +22,9 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
     private void ApplySpec(ref lrrrr.xw data, trllrl spec) {
         // The warning check reads the firmware row's text. Both callers fill that row before
         // calling this method, so moving ApplySpec earlier would check an empty value.
-        string warning = global::lr.t(spec, data.rrt.cme);
+        string warning = global::lr.t(spec, data.rrt.Text);
         if (!string.IsNullOrEmpty(warning)) {
-            data.rrt.cmf = lttr.r;
+            data.rrt.Attr = lttr.r;
             data.rrt.lr =
                 string.Format(NORVOLIO.FoCal.Common.Resources.Strings.rltltl,
                               warning);
@@ -114,7 +114,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
                 string link = lrrrr.r(spec?.rr, mount);
                 if (!string.IsNullOrEmpty(link)) {
                     // The model row switches to link style only when a non-empty link exists.
-                    data.rrl.cmf = lttr.tl;
+                    data.rrl.Attr = lttr.tl;
                     data.rrl.lt = link;
                 }
             }
@@ -145,20 +145,20 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
         lrlrt.xa status = lrlrt.lrtl(device);
         if (status != null) {
             row
-                .cme =
+                .Text =
                     status.l();
             // The status flag selects which of the two row styles is applied.
             if (status.ll) {
-                row.cmf = lttr.t;
+                row.Attr = lttr.t;
             }
             else {
-                row.cmf = lttr.l;
+                row.Attr = lttr.l;
             }
         }
         else {
             // Without a status, the row text is cleared so an earlier device's status does not
             // stay visible.
-            row.cme = null;
+            row.Text = null;
         }
     }
 
@@ -214,17 +214,17 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
         // A null state, or a value not listed here, leaves the row's style unchanged.
         switch (state?.From) {
         case tltllr.StateChange.Phase.Phase1:
-            result.rtr.cmf = NORVOLIO.FoCal.Core.lttr.lt;
+            result.rtr.Attr = NORVOLIO.FoCal.Core.lttr.lt;
             break;
         case tltllr.StateChange.Phase.Phase2:
         case tltllr.StateChange.Phase.Phase3:
-            result.rtr.cmf = NORVOLIO.FoCal.Core.lttr.rl;
+            result.rtr.Attr = NORVOLIO.FoCal.Core.lttr.rl;
             break;
         case tltllr.StateChange.Phase.Phase4:
-            result.rtr.cmf = NORVOLIO.FoCal.Core.lttr.t;
+            result.rtr.Attr = NORVOLIO.FoCal.Core.lttr.t;
             break;
         case tltllr.StateChange.Phase.Phase5:
-            result.rtr.cmf = NORVOLIO.FoCal.Core.lttr.ll;
+            result.rtr.Attr = NORVOLIO.FoCal.Core.lttr.ll;
             break;
         }
         this
@@ -248,7 +248,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
                            current,
                            null);
             if (device.lltrl.lrlrl.t) {
-                result.tlt.cmf = NORVOLIO.FoCal.Core.lttr.t;
+                result.tlt.Attr = NORVOLIO.FoCal.Core.lttr.t;
                 result.tlt.lr = UIMsgStrings.llttt;
             }
         }
@@ -267,7 +267,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
             // The same warning is applied whenever the primary flag is set, so it shows whether
             // the current value or only the range was present.
             if (device.lltrl.lrlrl.t) {
-                result.tlt.cmf = NORVOLIO.FoCal.Core.lttr.t;
+                result.tlt.Attr = NORVOLIO.FoCal.Core.lttr.t;
                 result.tlt.lr = UIMsgStrings.llttt;
             }
         }
@@ -295,7 +295,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
                            range,
                            null);
             if (device.lltrl.lrlrr.r) {
-                result.tlt.cmf = NORVOLIO.FoCal.Core.lttr.t;
+                result.tlt.Attr = NORVOLIO.FoCal.Core.lttr.t;
                 result.tlt.lr = UIMsgStrings.llttt;
             }
         }
@@ -338,7 +338,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
             }
             // The row is only filled when entries is not null. An empty sequence yields an empty
             // string.
-            result.lltr.cme = text.ToString();
+            result.lltr.Text = text.ToString();
         }
         bool? flag
             = device.lltlr;
@@ -346,7 +346,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
         if (flag.HasValue) {
             result
                 .lltt
-                .cme =
+                .Text =
                     flag.Value ? NORVOLIO.FoCal.Common.Resources.Strings.rrrrrr : NORVOLIO.FoCal.Common.Resources.Strings.lrlrlr;
         }
         // This must be assigned before ApplySpec, which uses it to resolve the lens mount.
@@ -372,15 +372,15 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
         if (spec != null) {
             result
                 .rrl
-                .cme =
+                .Text =
                     spec.ltt;
         }
         else {
             result
                 .rrl
-                .cme =
+                .Text =
                     record.rlrt;
-            result.rrl.cmf = NORVOLIO.FoCal.Core.lttr.t;
+            result.rrl.Attr = NORVOLIO.FoCal.Core.lttr.t;
             result.rrl.lr = NORVOLIO.FoCal.Common.Resources.Strings.rlrtrr;
         }
         this

@@ -973,7 +973,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                     // report before the flag is cleared.
                     if (p?.r != null)
                     {
-                        sectionCameraProperties.Add(p.r.cmd, p.r.cme);
+                        sectionCameraProperties.Add(p.r.cmd, p.r.Text);
                     }
                 }
                 rltrrt.ll cameraProperties = new rltrrt.ll();
@@ -992,7 +992,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                     {
                         // The same rule applies here: null entries are skipped, and a duplicate
                         // property name throws from Add.
-                        sectionLensProperties.Add(p.r.cmd, p.r.cme);
+                        sectionLensProperties.Add(p.r.cmd, p.r.Text);
                     }
                 }
                 rltrrt.ll lensProperties = new rltrrt.ll();

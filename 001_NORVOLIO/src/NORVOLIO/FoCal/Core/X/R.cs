@@ -1,3 +1,4 @@
+global using tttr = NORVOLIO.FoCal.Core.X.DisplayValue;
 using NORVOLIO.Attributes;
 using NORVOLIO.FoCalDB;
 using System;

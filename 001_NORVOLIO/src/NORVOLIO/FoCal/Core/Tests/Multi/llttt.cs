@@ -116,27 +116,27 @@ internal partial class llttt : rrtl
         protected override void tr()
         {
             var countItem = new tttr(null, Strings.lltltt);
-            countItem.cme = this.settings.rtt.ToString();
+            countItem.Text = this.settings.rtt.ToString();
             // Fewer than 5 shots is flagged with the lttr.t style; the same threshold applies to
             // the repeat count below.
             if (this.settings.rtt < 5)
             {
-                countItem.cmf = global::lttr.t;
+                countItem.Attr = global::lttr.t;
             }
 
             AddItem(tb.r, countItem);
 
             var repeatItem = new tttr(null, Strings.ltt);
-            repeatItem.cme = this.settings.tll.ToString();
+            repeatItem.Text = this.settings.tll.ToString();
             if (this.settings.tll < 5)
             {
-                repeatItem.cmf = global::lttr.t;
+                repeatItem.Attr = global::lttr.t;
             }
 
             AddItem(tb.ll, repeatItem);
 
             var extendedItem = new tttr(null, Strings.ltr);
-            extendedItem.cme = this.settings.trl ? Strings.ltl : Strings.trtrt;
+            extendedItem.Text = this.settings.trl ? Strings.ltl : Strings.trtrt;
             AddItem(tb.tl, extendedItem);
 
             if (this.settings.trl)
@@ -148,12 +148,12 @@ internal partial class llttt : rrtl
                 // the formatted pair is flagged.
                 if (this.settings.rlt == null && this.settings.rrl == null)
                 {
-                    offsetItem.cme = Strings.lrtl;
+                    offsetItem.Text = Strings.lrtl;
                 }
                 else
                 {
-                    offsetItem.cme = string.Format(UIMsgStrings.rlrrl, firstValue, secondValue);
-                    offsetItem.cmf = global::lttr.t;
+                    offsetItem.Text = string.Format(UIMsgStrings.rlrrl, firstValue, secondValue);
+                    offsetItem.Attr = global::lttr.t;
                 }
 
                 AddItem(tb.t, offsetItem);
@@ -162,26 +162,26 @@ internal partial class llttt : rrtl
             if (this.settings.trl)
             {
                 var optionItem = new tttr(null, Strings.llrtrr);
-                optionItem.cme = this.settings.llr ? Strings.rrrrrr : Strings.lrlrlr;
+                optionItem.Text = this.settings.llr ? Strings.rrrrrr : Strings.lrlrlr;
                 AddItem(tb.tr, optionItem);
             }
 
             if (!this.settings.trl)
             {
                 var fallbackItem = new tttr(null, Strings.llrttl);
-                fallbackItem.cme = this.settings.trr ? Strings.rrrrrr : Strings.lrlrlr;
+                fallbackItem.Text = this.settings.trr ? Strings.rrrrrr : Strings.lrlrlr;
                 AddItem(tb.tt, fallbackItem);
             }
 
             var flagItem = new tttr(null, Strings.ltlllt);
-            flagItem.cme = this.settings.norvolio ? Strings.rrrrrr : Strings.lrlrlr;
+            flagItem.Text = this.settings.norvolio ? Strings.rrrrrr : Strings.lrlrlr;
             AddItem(tb.lr, flagItem);
 
             var apertureToggleItem = new tttr(null, Strings.ltrltl);
-            apertureToggleItem.cme = this.settings.tlr ? Strings.rrrrrr : Strings.lrlrlr;
+            apertureToggleItem.Text = this.settings.tlr ? Strings.rrrrrr : Strings.lrlrlr;
             if (!this.settings.tlr)
             {
-                apertureToggleItem.cmf = global::lttr.t;
+                apertureToggleItem.Attr = global::lttr.t;
             }
 
             AddItem(tb.lt, apertureToggleItem);
@@ -191,25 +191,25 @@ internal partial class llttt : rrtl
             if (this.settings.tlr)
             {
                 var apertureItem = new tttr(null, Strings.lrllrl);
-                apertureItem.cme = rlttllt.r.r(this.settings.tlt);
+                apertureItem.Text = rlttllt.r.r(this.settings.tlt);
                 if (this.settings.tlt < 16)
                 {
-                    apertureItem.cmf = global::lttr.t;
+                    apertureItem.Attr = global::lttr.t;
                 }
 
                 AddItem(tb.rl, apertureItem);
             }
 
             var directionItem = new tttr(null, Strings.lrtll);
-            directionItem.cme = rrtrlr.l(this.settings.dtx);
+            directionItem.Text = rrtrlr.l(this.settings.dtx);
             AddItem(tb.rr, directionItem);
 
             var modeItem = new tttr(null, Strings.lrrtt);
-            modeItem.cme = rrtrlr.r(this.settings.lrr);
+            modeItem.Text = rrtrlr.r(this.settings.lrr);
             // Selecting mode aql.r flags the row.
             if (this.settings.lrr == rrtrlt.aql.r)
             {
-                modeItem.cmf = global::lttr.t;
+                modeItem.Attr = global::lttr.t;
             }
 
             AddItem(tb.rt, modeItem);
@@ -242,37 +242,37 @@ internal partial class llttt : rrtl
             }
 
             AddItem(td.r, new tttr(this.results.l?.r(), Strings.rllrtr, global::lttt.ll));
-            AddItem(td.t, global::tttr.ll(this.results?.t));
-            AddItem(td.ll, global::tttr.ll(this.results?.ltl));
-            AddItem(td.rr, global::tttr.ll(this.results?.rlr));
-            AddItem(td.lr, global::tttr.ll(this.results?.ltr));
+            AddItem(td.t, tttr.FromScore(this.results?.t));
+            AddItem(td.ll, tttr.FromScore(this.results?.ltl));
+            AddItem(td.rr, tttr.FromScore(this.results?.rlr));
+            AddItem(td.lr, tttr.FromScore(this.results?.ltr));
             // These rows and the pair below exist only for extended results, so a non-extended
             // report leaves those row positions empty.
             if (this.extended)
             {
-                AddItem(td.lt, global::tttr.ll(this.results?.ltt));
-                AddItem(td.rl, global::tttr.ll(this.results?.rll));
+                AddItem(td.lt, tttr.FromScore(this.results?.ltt));
+                AddItem(td.rl, tttr.FromScore(this.results?.rll));
             }
 
-            AddItem(td.rt, global::tttr.ll(this.results?.rlt));
+            AddItem(td.rt, tttr.FromScore(this.results?.rlt));
             if (this.extended)
             {
-                AddItem(td.tl, global::tttr.ll(this.results?.rrl));
-                AddItem(td.tr, global::tttr.ll(this.results?.rrr));
+                AddItem(td.tl, tttr.FromScore(this.results?.rrl));
+                AddItem(td.tr, tttr.FromScore(this.results?.rrr));
             }
 
             // Null was already ruled out above, so these rows read the fields without the
             // null-conditional operator.
-            AddItem(td.tt, global::tttr.ll(this.results.rt));
-            AddItem(td.lll, global::tttr.ll(this.results.tl));
-            AddItem(td.llr, global::tttr.ll(this.results.tr));
-            AddItem(td.llt, global::tttr.ll(this.results.tt));
-            AddItem(td.lrl, global::tttr.ll(this.results.lll));
-            AddItem(td.lrr, global::tttr.ll(this.results.llr));
-            AddItem(td.lrt, global::tttr.ll(this.results.llt));
-            AddItem(td.ltl, global::tttr.ll(this.results.lrl));
-            AddItem(td.ltr, global::tttr.ll(this.results.lrr));
-            AddItem(td.ltt, global::tttr.ll(this.results.lrt));
+            AddItem(td.tt, tttr.FromScore(this.results.rt));
+            AddItem(td.lll, tttr.FromScore(this.results.tl));
+            AddItem(td.llr, tttr.FromScore(this.results.tr));
+            AddItem(td.llt, tttr.FromScore(this.results.tt));
+            AddItem(td.lrl, tttr.FromScore(this.results.lll));
+            AddItem(td.lrr, tttr.FromScore(this.results.llr));
+            AddItem(td.lrt, tttr.FromScore(this.results.llt));
+            AddItem(td.ltl, tttr.FromScore(this.results.lrl));
+            AddItem(td.ltr, tttr.FromScore(this.results.lrr));
+            AddItem(td.ltt, tttr.FromScore(this.results.lrt));
         }
 
         [rrlrllr(t = "MultiResult")]

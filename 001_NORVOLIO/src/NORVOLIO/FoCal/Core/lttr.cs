@@ -1,3 +1,7 @@
+global using lttr = NORVOLIO.FoCal.Core.lttr;
+
+namespace NORVOLIO.FoCal.Core;
+
 /// <summary>
 /// How a displayed value is marked (DisplayValue.Attr): l is neutral; r info, t warning and ll
 /// danger; lt excellent, rl good, rr acceptable and rt poor. The numbers follow the order of the
