@@ -59,11 +59,6 @@ namespace NORVOLIO.Text.Formatting
             return from;
         }
 
-        // The same two calls under the names most files use.
-        public string r(T? value) => this.FormatValue(value);
-
-        public string t(T? min, T? max) => this.FormatRange(min, max);
-
         /// <summary>
         /// Every item is followed by a space, so the result has a trailing space and an empty
         /// sequence gives an empty string; null items cannot occur because T is a struct.
