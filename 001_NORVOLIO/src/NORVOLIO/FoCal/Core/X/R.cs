@@ -1,3 +1,4 @@
+global using tttr = NORVOLIO.FoCal.Core.X.DisplayValue;
 global using rrtt = NORVOLIO.FoCal.Core.X.IdDescription;
 using NORVOLIO.Attributes;
 using NORVOLIO.FoCalDB;
