@@ -848,12 +848,12 @@ internal class trtrlt<t> : trtrrt, System.IEquatable<trtrrt> where t : System.IE
 /// turns the raw codes into values of type T and back. Subclasses say how a code maps to a value,
 /// either in code or through a table of ttllll rows.
 /// </summary>
-internal abstract class ttlllt<T> where T : struct
+public abstract class ttlllt<T> where T : struct
 {
     private readonly trtrrr source;
     private readonly string name;
 
-    public ttlllt(trtrrr source, string name)
+    private protected ttlllt(trtrrr source, string name)
     {
         this.source = source;
         this.name = name;
@@ -953,7 +953,7 @@ internal abstract class ttlllt<T> where T : struct
         return this.rr && this.lt.HasValue;
     }
 
-    protected T? ll<TRaw>(ttllll<TRaw, T>[] table, trtrrt l) where TRaw : struct, IEquatable<TRaw>
+    private protected T? ll<TRaw>(ttllll<TRaw, T>[] table, trtrrt l) where TRaw : struct, IEquatable<TRaw>
     {
         if (table == null || !(l is trtrlt<TRaw> raw))
         {
@@ -969,7 +969,7 @@ internal abstract class ttlllt<T> where T : struct
         return null;
     }
 
-    protected trtrrt Encode<TRaw>(ttllll<TRaw, T>[] table, T l) where TRaw : struct, IEquatable<TRaw>
+    private protected trtrrt Encode<TRaw>(ttllll<TRaw, T>[] table, T l) where TRaw : struct, IEquatable<TRaw>
     {
         foreach (ttllll<TRaw, T> row in table ?? new ttllll<TRaw, T>[0])
         {
@@ -981,7 +981,7 @@ internal abstract class ttlllt<T> where T : struct
         throw new Exception("No " + this.name + " code for " + l);
     }
 
-    protected string Describe<TRaw>(ttllll<TRaw, T>[] table, trtrrt l) where TRaw : struct, IEquatable<TRaw>
+    private protected string Describe<TRaw>(ttllll<TRaw, T>[] table, trtrrt l) where TRaw : struct, IEquatable<TRaw>
     {
         if (table != null && l is trtrlt<TRaw> raw)
         {
@@ -1280,9 +1280,9 @@ internal abstract class trttrl<t> : trttlt where t : struct , System.IEquatable<
 /// <summary>
 /// Interpreter of the shutter type setting (mechanical, electronic first curtain, electronic).
 /// </summary>
-internal abstract class trttrt : ttlllt<trttrt.l>
+public abstract class trttrt : ttlllt<trttrt.l>
 {
-    public trttrt(trtrrr source, string name) : base(source, name)
+    private protected trttrt(trtrrr source, string name) : base(source, name)
     {
     }
 
