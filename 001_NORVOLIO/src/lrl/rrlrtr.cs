@@ -1,7 +1,6 @@
 using lrl;
 using lrr;
 using llr;
-using llt;
 using NORVOLIO.Debugging;
 using System;
 using System.Collections.Generic;

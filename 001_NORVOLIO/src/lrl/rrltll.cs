@@ -1,5 +1,4 @@
 using lrr;
-using lrt;
 
 namespace lrl;
 

@@ -1,5 +1,4 @@
 using lrr;
-using lrt;
 using NORVOLIO.Debugging;
 using System.Security.Cryptography;
 
