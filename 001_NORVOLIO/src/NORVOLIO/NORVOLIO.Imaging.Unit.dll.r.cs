@@ -417,5 +417,7 @@ bitmap = Codec.lrrlt(ms);
 }
 public rlrlll()
 {}
+byte[] rltrrtl.rtt() => ToPrivateData();
+void rltrrtl.tll(byte[] l) => LoadPrivateData(l);
 }
 }
