@@ -54,19 +54,19 @@ internal class lltrl : rrrt
     internal trtr r()
     {
         trtr setup = TargetSetupView.rtrl();
-        trtr result = new trtr(rlll.tt, setup.r)
+        trtr result = new trtr(rlll.tt, setup.Supported)
         {
-            t = setup.t,
-            ll = setup.ll,
-            lr = rltllr.r(rltllr.anh.ttrt)
+            Reason = setup.Reason,
+            ReasonCode = setup.ReasonCode,
+            HelpUrl = rltllr.r(rltllr.anh.ttrt)
         };
         // Even when setup reports itself as available, a status other than rrlr.r together with
         // the failed license check turns the result into unavailable.
-        if (setup.ll != rrlr.r && !ttl.r(rltrlr.rlt))
+        if (setup.ReasonCode != rrlr.r && !ttl.r(rltrlr.rlt))
         {
-            result.r = false;
-            result.t = NORVOLIO.FoCal.Common.Resources.Strings.rlltlt;
-            result.ll = rrlr.lt;
+            result.Supported = false;
+            result.Reason = NORVOLIO.FoCal.Common.Resources.Strings.rlltlt;
+            result.ReasonCode = rrlr.lt;
         }
 
         return result;
