@@ -1401,7 +1401,7 @@ internal class SnapshotsView : rrrt
         rrtr[] _entries = _resultsSource.trl();
         if (_entries != null && _entries.Any())
         {
-            if (_entries.Count(x => x.tl) > 0)
+            if (_entries.Count(x => x.CanSnapshot) > 0)
                 return true;
         }
 

@@ -1,3 +1,4 @@
+global using rrtr = NORVOLIO.FoCal.Core.X.CameraInfo;
 global using trtr = NORVOLIO.FoCal.Core.X.SupportTestResult;
 global using rrtt = NORVOLIO.FoCal.Core.X.IdDescription;
 using NORVOLIO.Attributes;
