@@ -1,9 +1,6 @@
-<<<<<<< HEAD
 global using tttr = NORVOLIO.FoCal.Core.X.DisplayValue;
-=======
 global using rrtr = NORVOLIO.FoCal.Core.X.CameraInfo;
 global using trtr = NORVOLIO.FoCal.Core.X.SupportTestResult;
->>>>>>> h8
 global using rrtt = NORVOLIO.FoCal.Core.X.IdDescription;
 using NORVOLIO.Attributes;
 using NORVOLIO.FoCalDB;
