@@ -1,3 +1,6 @@
+global using MetadataDirectory = MetadataExtractor.Directory;
+using MetadataExtractor;
+
 /// <summary>
 /// Holds the four Adobe JPEG tags, numbered 0 to 3, with their display names and descriptor.
 /// </summary>
@@ -19,7 +22,9 @@ internal class AdobeJpegDirectory : MetadataDirectory
     /// <summary>
     /// The descriptor is given this directory so it can read the tag values it formats.
     /// </summary>
-    public AdobeJpegDirectory() : base(TagNames) => SetDescriptor(new AdobeJpegDescriptor(this));
+    public AdobeJpegDirectory() => SetDescriptor(new AdobeJpegDescriptor(this));
+
+    protected override bool TryGetTagName(int tagType, out string tagName) => TagNames.TryGetValue(tagType, out tagName);
 
     public override string Name => "Adobe JPEG";
 }

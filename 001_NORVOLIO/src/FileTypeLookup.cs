@@ -1,3 +1,5 @@
+using MetadataExtractor.Util;
+
 internal static class FileTypeLookup
 {
     /// <summary>
@@ -8,7 +10,7 @@ internal static class FileTypeLookup
     {
         if (string.IsNullOrEmpty(extension)) return FileType.Unknown;
         if (extension.Equals("CR3", StringComparison.OrdinalIgnoreCase)) return FileType.Crx;
-        foreach (var fileType in Enum.GetValues<FileType>()) if (!FileTypeExtensions.GetName(fileType).Equals(extension, StringComparison.OrdinalIgnoreCase) && !(FileTypeExtensions.GetAllExtensions(fileType)?.Contains(extension, StringComparer.OrdinalIgnoreCase) ?? false)) continue;
+        foreach (var fileType in (FileType[])Enum.GetValues(typeof(FileType))) if (!FileTypeExtensions.GetName(fileType).Equals(extension, StringComparison.OrdinalIgnoreCase) && !(FileTypeExtensions.GetAllExtensions(fileType)?.Contains(extension, StringComparer.OrdinalIgnoreCase) ?? false)) continue;
         else return fileType;
         return FileType.Unknown;
     }

@@ -16,7 +16,7 @@ internal class HtmlCell {
     /// The image markup is produced once, here, at the given pixel size.
     /// </summary>
     public HtmlCell(ImageSource image, int size, string attributes = null) {
-        this.content = (HtmlString)HtmlRenderer.t(false, image, size);
+        this.content = (HtmlString)HtmlFormatting.ImageTag(false, image, size);
         this.attributes = attributes;
     }
 }

@@ -1,3 +1,4 @@
+global using ImageSource = rlrlll;
 using System;
 using System.IO;
 using System.Linq;

@@ -37,7 +37,7 @@ internal class HtmlRow {
             }
             stringBuilder.Append(">");
             if (item.Content != null) {
-                stringBuilder.Append(HtmlRenderer.r(item.Content));
+                stringBuilder.Append(HtmlFormatting.FormatText(item.Content));
             }
             stringBuilder.Append("</");
             stringBuilder.Append(cellTag);

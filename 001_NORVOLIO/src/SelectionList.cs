@@ -53,10 +53,10 @@ internal class SelectionList {
 			HtmlRow row = new HtmlRow();
 			ImageSource stateIcon = item.Selected ? selectedIcon : defaultIcon;
 			string tag = BuildHref(i);
-			string stateImage = HtmlRenderer.t(false, stateIcon, 16);
+			string stateImage = HtmlFormatting.ImageTag(false, stateIcon, 16);
 			row.AddCell(new HtmlCell((HtmlString)$"<a href='{tag}'>{stateImage}</a>", sel));
 			if (item.Icon != null) {
-				string icon = HtmlRenderer.t(false, item.Icon, 16);
+				string icon = HtmlFormatting.ImageTag(false, item.Icon, 16);
 				row.AddCell(new HtmlCell((HtmlString)$"<a href='{tag}'>{icon}</a>", sel));
 			}
 			row.AddCell(new HtmlCell((HtmlString)$"<a href='{tag}' style='text-decoration:none;'>{item.Title}</a>", sel + " width=90%"));

@@ -1,4 +1,4 @@
-using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource;
+using static MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource;
 using System.Collections.Generic;
 namespace NORVOLIO
 {
