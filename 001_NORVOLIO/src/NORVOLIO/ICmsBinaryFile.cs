@@ -1,3 +1,4 @@
+using NORVOLIO.FoCal.Core;
 using System;
 
 namespace NORVOLIO;

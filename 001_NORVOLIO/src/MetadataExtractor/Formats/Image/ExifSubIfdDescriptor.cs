@@ -1,4 +1,5 @@
 using MetadataExtractor.Formats.Exif;
+using MetadataExtractor.Util;
 using System;
 using System.Globalization;
 
