@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCalDB;
 using NORVOLIO.FoCal.Common.Configuration;
-using NORVOLIO.FoCal.Common.Connection.Profiles;
 
 namespace NORVOLIO.FoCal.Core
 {

@@ -1,7 +1,6 @@
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCalDB;
 using NORVOLIO.FoCal.Common.Configuration;
-using NORVOLIO.FoCal.Common.Connection.Profiles;
 
 namespace NORVOLIO.FoCal.Core
 {
