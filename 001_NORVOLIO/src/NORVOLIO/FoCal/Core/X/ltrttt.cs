@@ -560,9 +560,9 @@ internal class WeibullFit
 /// </summary>
 internal sealed class SpanHelper
 {
-    internal static ReadOnlySpan<TTo> AsReadOnlySpan<TFrom, TTo>(in TFrom source, int length)
+    internal static unsafe ReadOnlySpan<TTo> AsReadOnlySpan<TFrom, TTo>(in TFrom source, int length)
     {
-        return MemoryMarshal.CreateReadOnlySpan<TTo>(ref Unsafe.As<TFrom, TTo>(ref Unsafe.AsRef<TFrom>(in source)), length);
+        return new ReadOnlySpan<TTo>(Unsafe.AsPointer(ref Unsafe.As<TFrom, TTo>(ref Unsafe.AsRef<TFrom>(in source))), length);
     }
     internal static ref TTo ElementAt<TFrom, TTo>(ref TFrom source, int index)
     {
