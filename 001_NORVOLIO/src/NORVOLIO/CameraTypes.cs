@@ -149,7 +149,7 @@ namespace NORVOLIO
             {
                 // Camera data takes precedence, and metadata focus is used only when camera data
                 // is missing or has no focus data.
-                get { return CameraData?.FocusData ?? MetaData?.l(); }
+                get { return CameraData?.FocusData ?? MetaData?.GetFocusPoints(); }
             }
 
             public CaptureRecord() { }
@@ -172,7 +172,7 @@ namespace NORVOLIO
                 s.lrrrll(MetaData);
                 s.lrrrll(CameraData);
 
-                return s.lrrlrt();
+                return s.lrrlrt(true);
             }
 
             public void tll(byte[] data)
@@ -385,7 +385,7 @@ namespace NORVOLIO
                 writer.lrrrrt(this.AreaSetting);
                 writer.lrrrrt(this.Selection);
 
-                return writer.lrrlrt();
+                return writer.lrrlrt(true);
             }
 
             public void tll(byte[] data)
@@ -571,7 +571,7 @@ namespace NORVOLIO
                 writer.lrrltl(this.IsLive);
                 writer.lrrltl(this.IAC);
 
-                return writer.lrrlrt();
+                return writer.lrrlrt(true);
             }
 
             public void tll(byte[] data)
@@ -1410,7 +1410,7 @@ namespace NORVOLIO
 
                 writer.lrrltl(LensOperationTime);
 
-                return writer.lrrlrt();
+                return writer.lrrlrt(true);
             }
 
             public void tll(byte[] data)
@@ -1783,7 +1783,7 @@ namespace NORVOLIO
                 writer.lrrltl(this.Wide);
                 writer.lrrltl(this.Tele);
 
-                return writer.lrrlrt();
+                return writer.lrrlrt(true);
             }
 
             public void tll(byte[] data)
