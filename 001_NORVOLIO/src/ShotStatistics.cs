@@ -19,7 +19,7 @@ internal sealed class ShotStatistics
                     double quality = result.rllrl(rlrltt.l);
                     // Zero, negative, NaN and infinite qualities are dropped here because
                     // FromShots takes their logarithm.
-                    if (quality > 0 && double.IsFinite(quality))
+                    if (quality > 0 && !(double.IsNaN(quality) || double.IsInfinity(quality)))
                     {
                         (byte?, byte?) key = (result.goa, result.gnz);
                         // Set numbers are dense and follow first appearance of each (type, code)
@@ -196,7 +196,7 @@ internal sealed class ShotStatistics
     public bool IsSpreadHigh => Spread >= SpreadThreshold;
     public bool HasManyMisses => MissedCount >= MinimumMissed && MissedFraction >= MissedFractionThreshold;
 
-    public static bool IsReferenceUsable(rrrtrr reference) => reference is not null && reference.rr >= MinimumReferenceCount && double.IsFinite(reference.gmc);
+    public static bool IsReferenceUsable(rrrtrr reference) => reference is not null && reference.rr >= MinimumReferenceCount && !(double.IsNaN(reference.gmc) || double.IsInfinity(reference.gmc));
 
     /// <summary>
     /// Values are compared in rounded thousandths, so 0.0304 does not count as above a reference of

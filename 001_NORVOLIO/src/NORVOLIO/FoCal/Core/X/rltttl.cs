@@ -1,3 +1,4 @@
+global using rltttl = NORVOLIO.FoCal.Core.X.rltttl;
 using System;
 using System.IO;
 
