@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using static NORVOLIO.CameraTypes;
 
 /// <summary>
 /// Nikon DSLR Controller base class

@@ -510,7 +510,7 @@ internal abstract partial class EOSCameraPropertyBaseImpl : EOSCameraProperty, I
         {
             this.ShutterButtonHalfPress = false;
             logger.Info("1D3/1Ds3 PDAF: focusing by taking a shot (no half-press support)");
-            using (this.MovieLikeTakePicture(CameraStoragePartition.CompactFlashCard, FocusOperations.PDAF))
+            using (this.MovieLikeTakePicture(CameraStoragePartition.CompactFlashCard, CameraTypes.FocusOperations.PDAF))
             {
             }
 
@@ -1337,13 +1337,13 @@ internal abstract partial class EOSCameraPropertyBaseImpl : EOSCameraProperty, I
                     switch (blobData[0])
                     {
                         case 1:
-                            output.zoomValue = EVFZoomValue.Fit;
+                            output.zoomValue = CameraTypes.EVFZoomValue.Fit;
                             break;
                         case 5:
-                            output.zoomValue = EVFZoomValue.Zoom5x;
+                            output.zoomValue = CameraTypes.EVFZoomValue.Zoom5x;
                             break;
                         case 10:
-                            output.zoomValue = EVFZoomValue.Zoom10x;
+                            output.zoomValue = CameraTypes.EVFZoomValue.Zoom10x;
                             break;
                     }
 
@@ -1385,12 +1385,12 @@ internal abstract partial class EOSCameraPropertyBaseImpl : EOSCameraProperty, I
         {
             switch (output.zoomValue.Value)
             {
-                case EVFZoomValue.Zoom5x:
+                case CameraTypes.EVFZoomValue.Zoom5x:
                     output.zoomRect = new Rectangle(output.focusAreaSize.Value.x0, output.focusAreaSize.Value.y0,
                         liveViewSize.Width / 5, liveViewSize.Height / 5);
 
                     break;
-                case EVFZoomValue.Zoom10x:
+                case CameraTypes.EVFZoomValue.Zoom10x:
                     output.zoomRect = new Rectangle(output.focusAreaSize.Value.x0, output.focusAreaSize.Value.y0,
                         liveViewSize.Width / 10, liveViewSize.Height / 10);
 
