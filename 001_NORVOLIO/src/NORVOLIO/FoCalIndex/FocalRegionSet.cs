@@ -82,7 +82,7 @@ namespace NORVOLIO.FoCalIndex
                 default:
                     // Unknown and undefined regions are logged and dropped rather than thrown,
                     // unlike GetOrCreate.
-                    logger.Critical("Ignoring set for " + rrrrtl.l(region) + ".");
+                    logger.Critical("Ignoring set for " + region.ToString() + ".");
                     return;
             }
         }
