@@ -214,7 +214,7 @@ internal class FileListController {
                 foreach (var camera in names) {
                     sb.AppendLine($"- {camera}");
                 }
-                rrrr.lrrt.rrtl(string.Format(Strings.llllll, sb.ToString()), Strings.rlrtlr, ltrt.t, rttr.llt, false);
+                rrrr.lrrt.rrtl(string.Format(Strings.llllll, sb.ToString()), Strings.rlrtlr, ltrt.t, rttr.OkOnly, false);
             }
             // In this mode the user is warned about unknown cameras, but every merged file is
             // kept.
@@ -227,7 +227,7 @@ internal class FileListController {
                 foreach (var camera in names) {
                     sb.AppendLine($"- {camera}");
                 }
-                rrrr.lrrt.rrtl(string.Format(Strings.ttttt, sb.ToString()), Strings.rltllr, ltrt.t, rttr.llt, false);
+                rrrr.lrrt.rrtl(string.Format(Strings.ttttt, sb.ToString()), Strings.rltllr, ltrt.t, rttr.OkOnly, false);
             }
             // In this mode only supported files are kept. Files with unknown or unsupported
             // cameras are dropped after the warning, including ones that were already in the list.
@@ -239,7 +239,7 @@ internal class FileListController {
             var issues = checker.t();
             if (issues != null) {
                 var message = string.Format(Strings.rltrrr, string.Join(", ", issues), rltllr.r(rltllr.anh.llrrr));
-                rrrr.lrrt.rrtl(message, Strings.rltrrl, ltrt.r, rttr.llt, false);
+                rrrr.lrrt.rrtl(message, Strings.rltrrl, ltrt.r, rttr.OkOnly, false);
             }
             // AnalysisResult only changes when this option is on. Otherwise it keeps whatever the
             // previous run left.

@@ -15,18 +15,18 @@ internal class PromptMsgBox : IMsgBox
 		switch (buttons)
 		{
 			case GUIDefs.MsgBoxButtons.OK:
-				return rttr.llt;
+				return rttr.OkOnly;
 			case GUIDefs.MsgBoxButtons.OKCancel:
-				return rttr.lrr;
+				return rttr.OkCancel;
 			case GUIDefs.MsgBoxButtons.YesNo:
-				return rttr.lrt;
+				return rttr.YesNo;
 			case GUIDefs.MsgBoxButtons.YesNoCancel:
-				return rttr.ltr;
+				return rttr.YesNoCancel;
 			default:
 				Log.Error("Unhandled button set: " + buttons.ToString());
 				// An unknown button set logs an error and falls back to the single-button set used
 				// for OK.
-				return rttr.llt;
+				return rttr.OkOnly;
 		}
 	}
 	
@@ -92,22 +92,22 @@ internal class PromptMsgBox : IMsgBox
 	public void WriteDebugMsg(string message)
 	{
 		// Debug messages use a fixed caption rather than a resource string.
-		lrrt.rrtl(message, "Debug", ltrt.rl, rttr.llt, false);
+		lrrt.rrtl(message, "Debug", ltrt.rl, rttr.OkOnly, false);
 	}
 	
 	public void WriteErrorMsg(string message)
 	{
-		lrrt.rrtl(message, Strings.ltrtl, ltrt.r, rttr.llt, false);
+		lrrt.rrtl(message, Strings.ltrtl, ltrt.r, rttr.OkOnly, false);
 	}
 	
 	public void WriteInfoMsg(string message)
 	{
-		lrrt.rrtl(message, Strings.rtttl, ltrt.ll, rttr.llt, false);
+		lrrt.rrtl(message, Strings.rtttl, ltrt.ll, rttr.OkOnly, false);
 	}
 	
 	public void WriteWarningMsg(string message)
 	{
-		lrrt.rrtl(message, Strings.rrltrl, ltrt.t, rttr.llt, false);
+		lrrt.rrtl(message, Strings.rrltrl, ltrt.t, rttr.OkOnly, false);
 	}
 	
 	private static readonly Logger Log = LogManager.GetCurrentClassLogger();

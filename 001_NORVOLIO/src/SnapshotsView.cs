@@ -511,7 +511,7 @@ internal class SnapshotsView : rrrt
                 }
 
                 string _message = string.Format(Strings.rltlrt, _sb) + Environment.NewLine;
-                if (rrrr.lrrt.rrtl(_message, Strings.rltlrr, global::ltrt.t, rttr.ltt, false).l != ButtonMeanings.Continue)
+                if (rrrr.lrrt.rrtl(_message, Strings.rltlrr, global::ltrt.t, rttr.StopContinue, false).l != ButtonMeanings.Continue)
                     return;
             }
 
@@ -945,7 +945,7 @@ internal class SnapshotsView : rrrt
     {
         bool? _modified = _loaded?.IsModified;
         return !_modified.GetValueOrDefault() ||
-               rrrr.lrrt.rrtl(Strings.lttrrr, Strings.rltlll, global::ltrt.t, rttr.lrt, false).l == ButtonMeanings.Yes;
+               rrrr.lrrt.rrtl(Strings.lttrrr, Strings.rltlll, global::ltrt.t, rttr.YesNo, false).l == ButtonMeanings.Yes;
     }
 
     private bool IsLimited(string usid)

@@ -149,7 +149,7 @@ internal class lrlrt
         if (!temp.Contains(info))
         {
             log.Error("Camera no longer exists in camera list");
-            rrrr.lrrt.rrtl(Strings.trtt, Strings.trtr, ltrt.r, rttr.llt, false);
+            rrrr.lrrt.rrtl(Strings.trtt, Strings.trtr, ltrt.r, rttr.OkOnly, false);
             return;
         }
         this.ec_ = id;
@@ -159,7 +159,7 @@ internal class lrlrt
             conflictingApp = "ConflictingApp.exe";
         if (!string.IsNullOrEmpty(conflictingApp))
         {
-            var dgr = rrrr.lrrt.rrtl(string.Format(Strings.ttrtt, conflictingApp), Strings.lltrt, ltrt.r, rttr.ltt, false);
+            var dgr = rrrr.lrrt.rrtl(string.Format(Strings.ttrtt, conflictingApp), Strings.lltrt, ltrt.r, rttr.StopContinue, false);
             if (dgr.l == ButtonMeanings.Stop)
             {
                 this.SetState(ww.t, null);
@@ -263,7 +263,7 @@ internal class lrlrt
                 break;
             log.Error("Failed to add camera to license: " + response.Message);
             string msg = string.Format(Strings.trtl, response.Message);
-            if (rrrr.lrrt.rrtl(msg, Strings.trtrl, ltrt.t, rttr.lrt, false).l == ButtonMeanings.No)
+            if (rrrr.lrrt.rrtl(msg, Strings.trtrl, ltrt.t, rttr.YesNo, false).l == ButtonMeanings.No)
             {
                 DeferLicensing(bodyId);
                 return false;
@@ -399,7 +399,7 @@ internal class lrlrt
                 {
                     string failText = Strings.trrrr;
                     this.SetState(ww.lr, failText);
-                    var dgr = rrrr.lrrt.rrtl(Strings.lttrrl, Strings.ltrtl, ltrt.r, rttr.rll, false);
+                    var dgr = rrrr.lrrt.rrtl(Strings.lttrrl, Strings.ltrtl, ltrt.r, rttr.RetryCancel, false);
                     if (dgr.l == ButtonMeanings.Retry)
                     {
                         continue;
@@ -750,7 +750,7 @@ internal class lrlrt
                                     string.Format(Strings.llrrll, bodyid, positionText),
                                     string.Format(Strings.rrt, bodyid),
                                     ltrt.t,
-                                    rttr.llt,
+                                    rttr.OkOnly,
                                     false);
                                 this.llr.rrttr(false, false);
                             }

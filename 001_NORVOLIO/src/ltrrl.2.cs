@@ -89,7 +89,7 @@ internal abstract partial class ltrrl : IDisposable
             string.Format(NORVOLIO.FoCal.Common.Resources.Strings.tttrl, tllrrr.l(error)),
             NORVOLIO.FoCal.Common.Resources.Strings.rlllt,
             global::ltrt.r,
-            global::rttr.llt,
+            rttr.OkOnly,
             false);
         return succeeded;
     }
@@ -266,7 +266,7 @@ internal abstract partial class ltrrl : IDisposable
                     NORVOLIO.FoCal.Common.Resources.Strings.rtrlt,
                     NORVOLIO.FoCal.Common.Resources.Strings.ltrtl,
                     global::ltrt.r,
-                    global::rttr.lrt,
+                    rttr.YesNo,
                     false).l;
 
                 if (buttonMeanings == ButtonMeanings.No)

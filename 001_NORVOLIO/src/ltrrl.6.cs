@@ -578,7 +578,7 @@
             else
                 message = string.Format(CommonStrings.lltlrt, formatted);
 
-            if (global::rrrr.lrrt.rrtl(message, CommonStrings.lltlrr, global::ltrt.t, global::rttr.ltt, false).l == ButtonMeanings.Stop)
+            if (global::rrrr.lrrt.rrtl(message, CommonStrings.lltlrr, global::ltrt.t, rttr.StopContinue, false).l == ButtonMeanings.Stop)
             {
                 dyf = true;
                 return false;

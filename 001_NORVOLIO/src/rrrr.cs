@@ -1123,7 +1123,7 @@ internal class rrrr : rrlrltt
         }
         if (!string.IsNullOrEmpty(message))
         {
-            rrtl(message, NORVOLIO.FoCal.Common.Resources.Strings.ltttrl, global::ltrt.ll, global::rttr.llt, false);
+            rrtl(message, NORVOLIO.FoCal.Common.Resources.Strings.ltttrl, global::ltrt.ll, rttr.OkOnly, false);
         }
     }
 
@@ -1825,7 +1825,7 @@ internal class rrrr : rrlrltt
     internal ec rrtr(string message, string title, ltrt level, bool stopOnFinish)
     {
         ed speech = stopOnFinish ? ed.r : ed.t;
-        return ShowMessageModal(message, title, level, global::rttr.llt, speech, false);
+        return ShowMessageModal(message, title, level, rttr.OkOnly, speech, false);
     }
 
     /// <summary>
@@ -1841,17 +1841,17 @@ internal class rrrr : rrlrltt
 
     internal ec rtll(string message, string title)
     {
-        var result = rrtl(message, title, global::ltrt.r, global::rttr.llt);
+        var result = rrtl(message, title, global::ltrt.r, rttr.OkOnly);
         return result;
     }
     internal ec rtlr(string message, string title)
     {
-        var result = rrtl(message, title, global::ltrt.t, global::rttr.llt);
+        var result = rrtl(message, title, global::ltrt.t, rttr.OkOnly);
         return result;
     }
     internal ec rtlt(string message, string title)
     {
-        return rrtl(message, title, global::ltrt.ll, global::rttr.llt);
+        return rrtl(message, title, global::ltrt.ll, rttr.OkOnly);
     }
 
     /// <summary>

@@ -186,7 +186,7 @@ namespace NORVOLIO.FoCal.Core.Tests
             // prompt is open, and then set back. Stop ends the test and any other answer
             // continues.
             base.tt.rrttr(true, false);
-            rrrr.ec answer = rrrr.lrrt.rrtl(Strings.llllrt, Strings.ttlrl, global::ltrt.t, rttr.ltt, false);
+            rrrr.ec answer = rrrr.lrrt.rrtl(Strings.llllrt, Strings.ttlrl, global::ltrt.t, rttr.StopContinue, false);
             base.tt.rrttr(false, false);
             if (answer.l == ButtonMeanings.Stop)
                 return false;
@@ -205,7 +205,7 @@ namespace NORVOLIO.FoCal.Core.Tests
                     // Retry asks the caller to redo the step. Any other answer breaks out of the
                     // switch to the stop return at the end.
                     if(rrrr.lrrt.rrtl(Strings.rtrl + "inconsistent state during Confirmation shot " +
-                        Strings.rrrrlr, Strings.rltrt, global::ltrt.t, rttr.rll, false).l == ButtonMeanings.Retry)
+                        Strings.rrrrlr, Strings.rltrt, global::ltrt.t, rttr.RetryCancel, false).l == ButtonMeanings.Retry)
                         return tllrrr.avl.ltr;
                     break;
                 }
@@ -229,7 +229,7 @@ namespace NORVOLIO.FoCal.Core.Tests
                 case tllrl.ahi.lt:
                 {
                     if(rrrr.lrrt.rrtl(Strings.rtrr + "use regular cameralink process " + Strings.rtrt +
-                            " press " + Strings.rrrrlr, Strings.rltrt, global::ltrt.t, rttr.rll, false).l != ButtonMeanings.Retry)
+                            " press " + Strings.rrrrlr, Strings.rltrt, global::ltrt.t, rttr.RetryCancel, false).l != ButtonMeanings.Retry)
                     { 
                         log.Info(@"FC: Trigerring X never showed up, but operator cancelled the test. Camera and capture mode standard code is retried");
                         return tllrrr.avl.rt;

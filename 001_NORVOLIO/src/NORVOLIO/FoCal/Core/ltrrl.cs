@@ -45,7 +45,7 @@ internal abstract partial class ltrrl : IDisposable
                 {
                     // Continuing here only logs and sets dyx; the same flag makes the close-test
                     // check further down skip closing a test left open in this state.
-                    if (global::rrrr.lrrt.rrtl(Strings.llltrl, Strings.ttlrr, global::ltrt.lr, global::rttr.ltt, false).l != ButtonMeanings.Continue)
+                    if (global::rrrr.lrrt.rrtl(Strings.llltrl, Strings.ttlrr, global::ltrt.lr, rttr.StopContinue, false).l != ButtonMeanings.Continue)
                     {
                         flag = false;
                     }
@@ -298,7 +298,7 @@ internal abstract partial class ltrrl : IDisposable
                 if (flag)
                 {
                     string message = string.Format(Strings.rltttt, errors) + Environment.NewLine;
-                    if (global::rrrr.lrrt.rrtl(message, Strings.rllttt, global::ltrt.t, global::rttr.ltt, false).l != ButtonMeanings.Continue)
+                    if (global::rrrr.lrrt.rrtl(message, Strings.rllttt, global::ltrt.t, rttr.StopContinue, false).l != ButtonMeanings.Continue)
                         flag = false;
                 }
                 else
@@ -319,7 +319,7 @@ internal abstract partial class ltrrl : IDisposable
                         {
                             dxm.rrttr(true, false);
                             string message = string.Format(Strings.rltttr, warnings) + Environment.NewLine;
-                            global::rrrr.ec result = global::rrrr.lrrt.rrtl(message, Strings.rllttt, global::ltrt.ll, global::rttr.ltt, true);
+                            global::rrrr.ec result = global::rrrr.lrrt.rrtl(message, Strings.rllttt, global::ltrt.ll, rttr.StopContinue, true);
                             // The dialog's r value is the operator's "stop showing warnings"
                             // choice; storing its inverse turns off warning prompts for later
                             // runs.

@@ -49,7 +49,7 @@ namespace NORVOLIO.FoCal.Core.UI3
             // its checks.
             if (llrr() && lllt && !global::ttl.r(rltrlr.rlt))
             {
-                global::rrrr.lrrt.rrtl(NORVOLIO.FoCal.Common.Resources.Strings.lllttr, NORVOLIO.FoCal.Common.Resources.Strings.ltlrlr, global::ltrt.r, global::rttr.llt, false);
+                global::rrrr.lrrt.rrtl(NORVOLIO.FoCal.Common.Resources.Strings.lllttr, NORVOLIO.FoCal.Common.Resources.Strings.ltlrlr, global::ltrt.r, rttr.OkOnly, false);
                 dxw = tllrrr.avl.llr;
             }
 
@@ -443,8 +443,8 @@ namespace NORVOLIO.FoCal.Core.UI3
                 global::rrrr.lrrt.ltrr(global::rrrr.SpeechPhrases.ReviewScreen);
                 var stopButton = new rttr(TestMsgStrings.rrrtl, ButtonMeanings.Stop, global::lttl.ll);
                 rttr[] buttons = offerYes
-                    ? new rttr[] { global::rttr.tr, new rttr(TestMsgStrings.rrrtr, ButtonMeanings.Yes, global::lttl.t), stopButton }
-                    : new rttr[] { global::rttr.tr, stopButton };
+                    ? new rttr[] { rttr.Continue, new rttr(TestMsgStrings.rrrtr, ButtonMeanings.Yes, global::lttl.t), stopButton }
+                    : new rttr[] { rttr.Continue, stopButton };
                 var answer = global::rrrr.lrrt.rrtl(message + rrlrrlt.l(29311) + (offerYes ? TestMsgStrings.rrltt : TestMsgStrings.rrltr),
                     TestMsgStrings.rrltl, global::ltrt.t, buttons, false);
                 dxm.rrttr(false, false);

@@ -459,7 +459,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                     {
                         rrrr.lrrt.rrtl(
                             string.Format(Common.Resources.Strings.ttrll, camera.ltt, camera.rt),
-                            Common.Resources.Strings.tltl, ltrt.ll, rttr.llt, false
+                            Common.Resources.Strings.tltl, ltrt.ll, rttr.OkOnly, false
                         );
                     }
                     else
@@ -467,7 +467,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                         rrrr.lrrt.rrtl
                             (
                                 string.Format(Common.Resources.Strings.ttrlr, camera.ltt, rltllr.r(rltllr.anh.rll)),
-                                Common.Resources.Strings.tltl, ltrt.t, rttr.llt, false
+                                Common.Resources.Strings.tltl, ltrt.t, rttr.OkOnly, false
                             );
                         return;
                     }
@@ -1035,7 +1035,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                 }
             } while (!string.IsNullOrEmpty(error)
                 && rrrr.lrrt.rrtl(string.Format(Common.Resources.Strings.ltllrr, error), Common.Resources.Strings.ltrtr,
-                    ltrt.r, rttr.lrt, false).l != ButtonMeanings.No);
+                    ltrt.r, rttr.YesNo, false).l != ButtonMeanings.No);
             //
             if (success && global::trt.rl.rlrr)
             {

@@ -1,5 +1,6 @@
 global using tttr = NORVOLIO.FoCal.Core.X.DisplayValue;
 global using rrtt = NORVOLIO.FoCal.Core.X.IdDescription;
+global using rttr = NORVOLIO.FoCal.Core.X.DialogButton;
 using NORVOLIO.Attributes;
 using NORVOLIO.FoCalDB;
 using System;
