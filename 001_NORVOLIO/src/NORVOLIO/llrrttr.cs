@@ -242,7 +242,7 @@ internal static class llrrttr
         _client.staysConnected = true;
         if (previous != null)
         {
-            previous.l -= OnClientDisconnected;
+            previous.ClientDisconnected -= OnClientDisconnected;
         }
 
         if (previous != null && terminatePrevious)
