@@ -1,3 +1,4 @@
+global using llrrlrl = llrrrtt;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -24,7 +25,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 	protected sealed override bool lrrrr => true;
 
 	public llrrrtt(lllrtrt device, string modelName)
-		: base(device, 384, hdt: true, modelName)
+		: base(device, 384, true, modelName)
 	{
 	}
 
