@@ -238,7 +238,7 @@ internal class FileListController {
             var checker = new lrrrl(files, null);
             var issues = checker.t();
             if (issues != null) {
-                var message = string.Format(Strings.rltrrr, string.Join(", ", issues), rltllr.r(rltllr.anh.llrrr));
+                var message = string.Format(Strings.rltrrr, string.Join(", ", issues), rltllr.GetHelpURL(rltllr.Code.TOPIC_1600));
                 rrrr.lrrt.rrtl(message, Strings.rltrrl, ltrt.r, rttr.llt, false);
             }
             // AnalysisResult only changes when this option is on. Otherwise it keeps whatever the

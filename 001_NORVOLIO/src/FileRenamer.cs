@@ -176,7 +176,7 @@ class FileRenamer : rrtl {
         return cjr.tt(abilityProperties);
     }
 
-    protected override System.Nullable<rltllr.anh> tlr => rltllr.anh.ttrl;
+    protected override System.Nullable<rltllr.Code> tlr => rltllr.Code.TOPIC_1150;
 
     protected override bool tlt => false;
 

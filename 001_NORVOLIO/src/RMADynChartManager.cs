@@ -467,7 +467,7 @@ internal abstract class RMADynChartManager
         d.llrr(border, warningColour, noColour, border[0], border[2], NORVOLIO.Drawing.Color.Black, 0);
     }
 
-    public System.Nullable<rltllr.anh> GetDefaultElement(ChartKey key)
+    public System.Nullable<rltllr.Code> GetDefaultElement(ChartKey key)
     {
         foreach (ChartDescriptor d in this.AllPanels)
         {
@@ -811,7 +811,7 @@ internal abstract class RMADynChartManager
         public string Title;
 
         /// <summary>If this panel has no children, always draw this element</summary>
-        public System.Nullable<rltllr.anh> DefaultElement;
+        public System.Nullable<rltllr.Code> DefaultElement;
 
         /// <summary>Filter bucket</summary>
         public string FilterStr;
@@ -827,7 +827,7 @@ internal abstract class RMADynChartManager
         /// <param name="sub_charts">Children descriptors</param>
         /// <param name="default_element">Element drawn by default</param>
         /// <param name="filter">Filter bucket extension</param>
-        public ChartDescriptor(int chart_type, string title, ChartDescriptor[] sub_charts, System.Nullable<rltllr.anh> default_element, string filter)
+        public ChartDescriptor(int chart_type, string title, ChartDescriptor[] sub_charts, System.Nullable<rltllr.Code> default_element, string filter)
         {
             this.ChartType = chart_type;
             this.Title = title;

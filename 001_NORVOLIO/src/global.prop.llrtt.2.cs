@@ -62,7 +62,7 @@ internal class ImageInfoController : rrtl
     protected override rrtt[] rtt => throw new NotSupportedException();
     protected override rlrlll ttrr(int index) => throw new NotSupportedException();
     protected override trrr ttrl() => null;
-    protected override rltllr.anh? tlr => rltllr.anh.ttrl;
+    protected override rltllr.Code? tlr => rltllr.Code.TOPIC_1150;
     protected override bool tlt => false;
     protected override bool trr => false;
     protected override bool trt => false;

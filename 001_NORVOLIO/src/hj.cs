@@ -444,7 +444,7 @@ internal partial class hj : rrtl
         return rows.ToArray();
     }
 
-    protected override rltllr.anh? tlr => rltllr.anh.rltt;
+    protected override rltllr.Code? tlr => rltllr.Code.TOPIC_0750;
 
     protected override bool tlt => true;
 

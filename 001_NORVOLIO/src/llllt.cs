@@ -334,7 +334,7 @@ internal partial class llllt: rrtl
         }
     }
 
-    protected override rltllr.anh? tlr { get; } = rltllr.anh.rttt;
+    protected override rltllr.Code? tlr { get; } = rltllr.Code.TOPIC_0A50;
 
     protected override bool tlt => false;
 

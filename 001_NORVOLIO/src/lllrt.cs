@@ -435,9 +435,9 @@ internal partial class lllrt : rrtl
 		return rrtr<jn>(jn.l)?.ToArray();
 	}
 
-	protected override rltllr.anh? tlr
+	protected override rltllr.Code? tlr
 	{
-		get {	return rltllr.anh.rttt;	}
+		get {	return rltllr.Code.TOPIC_0A50;	}
 	}
 
 	protected override bool tlt

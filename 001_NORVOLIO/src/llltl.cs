@@ -487,7 +487,7 @@ internal partial class llltl : rrtl {
         }
     }
 
-    protected override rltllr.anh? tlr => rltllr.anh.lrlt;
+    protected override rltllr.Code? tlr => rltllr.Code.TOPIC_0550;
 
     protected override bool tlt => false;
 

@@ -58,7 +58,7 @@ internal class lltrl : rrrt
         {
             Reason = setup.Reason,
             ReasonCode = setup.ReasonCode,
-            HelpUrl = rltllr.r(rltllr.anh.ttrt)
+            HelpUrl = rltllr.GetHelpURL(rltllr.Code.TOPIC_1450)
         };
         // Even when setup reports itself as available, a status other than rrlr.r together with
         // the failed license check turns the result into unavailable.

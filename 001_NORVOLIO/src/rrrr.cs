@@ -943,7 +943,7 @@ internal class rrrr : rrlrltt
         }
         else if (!llrlt.rr(201))
         {
-            trrr(lttl.r, NORVOLIO.FoCal.Common.Resources.Strings.rrrllr, rltllr.r(rltllr.anh.lltrl), NORVOLIO.FoCal.Common.Resources.Strings.trr, true, () =>
+            trrr(lttl.r, NORVOLIO.FoCal.Common.Resources.Strings.rrrllr, rltllr.GetHelpURL(rltllr.Code.TOPIC_2120), NORVOLIO.FoCal.Common.Resources.Strings.trr, true, () =>
             {
                 log.Info("WiFi Info Alert Closed");
                 llrlt.rl(201);
@@ -989,11 +989,11 @@ internal class rrrr : rrlrltt
                     if (days < 30 && days >= 0)
                     {
                         string text = days == 0 ? NORVOLIO.FoCal.Common.Resources.Strings.rrrrtt : string.Format(NORVOLIO.FoCal.Common.Resources.Strings.rrrrtr, days);
-                        trrr(lttl.t, text, rltllr.r(rltllr.anh.llttl), NORVOLIO.FoCal.Common.Resources.Strings.ltlllr, false, null);
+                        trrr(lttl.t, text, rltllr.GetHelpURL(rltllr.Code.TOPIC_2200), NORVOLIO.FoCal.Common.Resources.Strings.ltlllr, false, null);
                     }
                     else if (days < 0)
                     {
-                        trrr(lttl.ll, string.Format(NORVOLIO.FoCal.Common.Resources.Strings.rrrtll, supportExpiry.Value.ToString("D")), rltllr.r(rltllr.anh.llttl), NORVOLIO.FoCal.Common.Resources.Strings.trltl, false, null);
+                        trrr(lttl.ll, string.Format(NORVOLIO.FoCal.Common.Resources.Strings.rrrtll, supportExpiry.Value.ToString("D")), rltllr.GetHelpURL(rltllr.Code.TOPIC_2200), NORVOLIO.FoCal.Common.Resources.Strings.trltl, false, null);
                     }
                 }
                 else
@@ -1304,7 +1304,7 @@ internal class rrrr : rrlrltt
         info.ltt = trt.rl.ltlr;
         var channel = global::lltt.r(trt.rl.rlll);
         info.rrl = global::lltt.lt.llr(channel);
-        info.rrr = rltllr.gce;
+        info.rrr = rltllr.StaticHelpBaseURL;
         info.tlt = rlrrr.tr;
         info.trl = rlrrr.tl;
         info.trr = rlrrr.tt;

@@ -1,3 +1,4 @@
+global using rltllr = NORVOLIO.HelpAccess;
 using NORVOLIO.Debugging;
 using System;
 

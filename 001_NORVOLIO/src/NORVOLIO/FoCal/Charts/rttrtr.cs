@@ -79,20 +79,20 @@ namespace NORVOLIO.FoCal.Charts
                 // enum order: capture time comes third.
                 var charts = new List<apc>
                 {
-                    new apc((int) aug.l , Strings.lrtlrt, (String) null, rltllr.anh.lttt, ChartInfo.rr),
-                    new apc((int) aug.r , Strings.ltltll, (String) null, rltllr.anh.rlll, ChartInfo.rt),
-                    new apc((int) aug.rt, Strings.rll   , (String) null, rltllr.anh.rltl, ChartInfo.lt),
-                    new apc((int) aug.t , Strings.lrrr  , (String) null, rltllr.anh.rllr, ChartInfo.lll),
-                    new apc((int) aug.ll, Strings.lrtrrt, (String) null, rltllr.anh.rlrr, ChartInfo.lllr),
-                    new apc((int) aug.lr, Strings.lrtrrr, (String) null, rltllr.anh.rlrt, ChartInfo.llll),
-                    new apc((int) aug.lt, Strings.rtrrr , (String) null, rltllr.anh.rllt, ChartInfo.tll),
-                    new apc((int) aug.rl, Strings.rtrrt , (String) null, rltllr.anh.rltr, ChartInfo.tlr)
+                    new apc((int) aug.l , Strings.lrtlrt, (String) null, rltllr.Code.TOPIC_0700, ChartInfo.rr),
+                    new apc((int) aug.r , Strings.ltltll, (String) null, rltllr.Code.TOPIC_0701, ChartInfo.rt),
+                    new apc((int) aug.rt, Strings.rll   , (String) null, rltllr.Code.TOPIC_0707, ChartInfo.lt),
+                    new apc((int) aug.t , Strings.lrrr  , (String) null, rltllr.Code.TOPIC_0702, ChartInfo.lll),
+                    new apc((int) aug.ll, Strings.lrtrrt, (String) null, rltllr.Code.TOPIC_0705, ChartInfo.lllr),
+                    new apc((int) aug.lr, Strings.lrtrrr, (String) null, rltllr.Code.TOPIC_0706, ChartInfo.llll),
+                    new apc((int) aug.lt, Strings.rtrrr , (String) null, rltllr.Code.TOPIC_0703, ChartInfo.tll),
+                    new apc((int) aug.rl, Strings.rtrrt , (String) null, rltllr.Code.TOPIC_0708, ChartInfo.tlr)
                 };
 
                 // The dual-pixel chart is only offered when the source flags it.
                 if (this.source.tr)
                 {
-                    charts.Add(new apc((int) aug.rr, Strings.ltlrr, (String) null, rltllr.anh.rlrl, ChartInfo.rl));
+                    charts.Add(new apc((int) aug.rr, Strings.ltlrr, (String) null, rltllr.Code.TOPIC_0704, ChartInfo.rl));
                 }
 
                 return charts.ToArray();

@@ -15,7 +15,7 @@ namespace NORVOLIO.FoCal.Core
         private double? tdThreshold;
         private double? tdExposure;
 
-        protected override rltllr.anh? Category => rltllr.anh.tlt;
+        protected override rltllr.Code? Category => rltllr.Code.TOPIC_0461;
 
         public TDCheck()
         {
@@ -156,7 +156,7 @@ namespace NORVOLIO.FoCal.Core
         private ZAxisCheckState zAxisState;
         private TPCheckState state = TPCheckState.Pending;
 
-        protected override rltllr.anh? Category => rltllr.anh.tlr;
+        protected override rltllr.Code? Category => rltllr.Code.TOPIC_0460;
 
         /// <summary>
         /// Maps the surface and z-axis combination to a message. Level/Level and any unmatched case

@@ -143,12 +143,12 @@ class rtttrt : rrrrrt {
 
         get {
             return [
-				new apc(0, Strings.rtlrrt, null, rltllr.anh.rrlt, ChartInfo.ltr),
-                new apc(1, Strings.rtlrtl, null, rltllr.anh.rrrl, ChartInfo.ltt),
-                new apc(2, Strings.rtlrtr, null, rltllr.anh.rrrr, ChartInfo.rll),
-                new apc(3, Strings.rtlrrr, null, rltllr.anh.rrrt, ChartInfo.rlr),
-                new apc(4, Strings.ltltt, null, rltllr.anh.rrtl, ChartInfo.rlt),
-				new apc(5, Strings.rtlrtt, null, rltllr.anh.rrtr, ChartInfo.rrl),
+				new apc(0, Strings.rtlrrt, null, rltllr.Code.TOPIC_0800, ChartInfo.ltr),
+                new apc(1, Strings.rtlrtl, null, rltllr.Code.TOPIC_0801, ChartInfo.ltt),
+                new apc(2, Strings.rtlrtr, null, rltllr.Code.TOPIC_0802, ChartInfo.rll),
+                new apc(3, Strings.rtlrrr, null, rltllr.Code.TOPIC_0803, ChartInfo.rlr),
+                new apc(4, Strings.ltltt, null, rltllr.Code.TOPIC_0804, ChartInfo.rlt),
+				new apc(5, Strings.rtlrtt, null, rltllr.Code.TOPIC_0805, ChartInfo.rrl),
 			];
         }
     }

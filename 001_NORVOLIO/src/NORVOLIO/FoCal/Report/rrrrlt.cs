@@ -363,11 +363,11 @@ namespace NORVOLIO.FoCal.Report
                 text.AppendLine();
             }
 
-            rltllr.anh? help = visualiser.lrt(chart);
+            rltllr.Code? help = visualiser.lrt(chart);
             if (help != null)
             {
                 text.Append("For detailed information about how to interpret this chart, please see: ");
-                text.Append(rltllr.r(help.Value));
+                text.Append(rltllr.GetHelpURL(help.Value));
             }
 
             rltrrt.ll section = new rltrrt.ll

@@ -60,7 +60,7 @@ namespace NORVOLIO.FoCal.Core.Commands
 
         private string GetInfoText()
         {
-            return rltllr.t;
+            return rltllr.GPSHelpURL;
         }
 
         /// <summary>

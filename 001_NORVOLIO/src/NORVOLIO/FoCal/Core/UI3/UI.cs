@@ -28,7 +28,7 @@ namespace NORVOLIO.FoCal.Core.UI3
 
         static UI()
         {
-            rltllr.l("http://help.example/help61");
+            rltllr.SetHelpBaseURL("http://help.example/help61");
         }
 
         public static int HTTP_SERVE_PORT => httpServePort.Value;

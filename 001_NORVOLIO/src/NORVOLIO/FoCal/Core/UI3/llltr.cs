@@ -466,7 +466,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                     {
                         rrrr.lrrt.rrtl
                             (
-                                string.Format(Common.Resources.Strings.ttrlr, camera.ltt, rltllr.r(rltllr.anh.rll)),
+                                string.Format(Common.Resources.Strings.ttrlr, camera.ltt, rltllr.GetHelpURL(rltllr.Code.TOPIC_0150)),
                                 Common.Resources.Strings.tltl, ltrt.t, rttr.llt, false
                             );
                         return;
@@ -852,7 +852,7 @@ namespace NORVOLIO.FoCal.Core.UI3
             // null.
             if (ccl.rtrlr() == Manufacturers.Nikon && !ccl.lltrl.lrlrt.rl())
             {
-                return string.Format(Common.Resources.Strings.lllrll, rltllr.r(rltllr.anh.lltlt));
+                return string.Format(Common.Resources.Strings.lllrll, rltllr.GetHelpURL(rltllr.Code.TOPIC_2110));
             }
             return null;
         }

@@ -456,7 +456,7 @@ internal partial class llttt : rrtl
         return null;
     }
 
-    protected override rltllr.anh? tlr => rltllr.anh.trtt;
+    protected override rltllr.Code? tlr => rltllr.Code.TOPIC_1050;
 
     protected override bool tlt => true;
 
