@@ -9,6 +9,7 @@ using static NORVOLIO.FoCal.Core._3._0.QD;
 using LiteDB;
 using NORVOLIO.FoCalDB;
 using NORVOLIO.FoCal.Core._3._0.Fit;
+using NORVOLIO.FoCalIndex;
 
 namespace NORVOLIO.FoCal.Core._3._0
 {
@@ -30,12 +31,12 @@ namespace NORVOLIO.FoCal.Core._3._0
 
         private const int version = 3;
 
-        public static QD Extract(LabelledValue<QD> data, NORVOLIO.FoCalDB.FocalLengthRegion fl)
+        public static QD Extract(FocalRegionSet<QD> data, NORVOLIO.FoCalDB.FocalLengthRegion fl)
         {
             QD selected;
             FocalLengthRegion FocalLengthUsed;
 
-            selected = data.Get(fl, out FocalLengthUsed);
+            selected = data.GetBest(fl, out FocalLengthUsed);
 
             // Falls back to combined data when the region was not found separately or has fewer
             // than 20 samples.

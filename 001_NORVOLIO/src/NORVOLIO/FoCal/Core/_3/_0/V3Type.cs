@@ -4,7 +4,7 @@ using NORVOLIO.FoCalDB;
 
 namespace NORVOLIO.FoCal.Core._3._0
 {
-    class V3Type<t> : LabelledData<List<t>>
+    class V3Type<t> : NORVOLIO.FoCalIndex.CreatableFocalRegionSet<List<t>>
     {
         private static readonly Debugging.Logger logger = Debugging.LogManager.GetCurrentClassLogger();
 
@@ -13,7 +13,7 @@ namespace NORVOLIO.FoCal.Core._3._0
         /// </summary>
         public void PreAppend(NORVOLIO.FoCalDB.FocalLengthRegion fl,t val)
         {
-            this.GetGroup(fl).Add(val);
+            this.GetOrCreate(fl).Add(val);
         }
         public void Append(NORVOLIO.FoCalDB.FocalLengthRegion fl, t val)
         {
