@@ -1,3 +1,4 @@
+using ImageSource = NORVOLIO.rlrlll;
 internal class HtmlCell {
     private HtmlString content;
     private string attributes;

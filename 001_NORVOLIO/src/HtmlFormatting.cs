@@ -1,4 +1,3 @@
-global using ImageSource = rlrlll;
 using System;
 using System.IO;
 using System.Linq;

@@ -1,3 +1,4 @@
+using ImageSource = NORVOLIO.rlrlll;
 using System;
 using System.Collections.Generic;
 using NORVOLIO.Drawing;
