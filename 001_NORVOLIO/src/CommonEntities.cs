@@ -1,4 +1,5 @@
 using PhotoNet.Common;
+using Margins = System.Drawing.Printing.Margins;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
