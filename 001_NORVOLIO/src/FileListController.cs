@@ -238,13 +238,8 @@ internal class FileListController {
             var checker = new lrrrl(files, null);
             var issues = checker.t();
             if (issues != null) {
-<<<<<<< HEAD
-                var message = string.Format(Strings.rltrrr, string.Join(", ", issues), rltllr.r(rltllr.anh.llrrr));
-                rrrr.lrrt.rrtl(message, Strings.rltrrl, ltrt.r, rttr.OkOnly, false);
-=======
                 var message = string.Format(Strings.rltrrr, string.Join(", ", issues), rltllr.GetHelpURL(rltllr.Code.TOPIC_1600));
-                rrrr.lrrt.rrtl(message, Strings.rltrrl, ltrt.r, rttr.llt, false);
->>>>>>> h8
+                rrrr.lrrt.rrtl(message, Strings.rltrrl, ltrt.r, rttr.OkOnly, false);
             }
             // AnalysisResult only changes when this option is on. Otherwise it keeps whatever the
             // previous run left.

@@ -466,13 +466,8 @@ namespace NORVOLIO.FoCal.Core.UI3
                     {
                         rrrr.lrrt.rrtl
                             (
-<<<<<<< HEAD
-                                string.Format(Common.Resources.Strings.ttrlr, camera.ltt, rltllr.r(rltllr.anh.rll)),
-                                Common.Resources.Strings.tltl, ltrt.t, rttr.OkOnly, false
-=======
                                 string.Format(Common.Resources.Strings.ttrlr, camera.ltt, rltllr.GetHelpURL(rltllr.Code.TOPIC_0150)),
-                                Common.Resources.Strings.tltl, ltrt.t, rttr.llt, false
->>>>>>> h8
+                                Common.Resources.Strings.tltl, ltrt.t, rttr.OkOnly, false
                             );
                         return;
                     }
