@@ -1107,6 +1107,15 @@ internal abstract class trtrtr<t> : trtrtl where t : struct , System.IEquatable<
         return this.Describe<t>(this.lrrlr, l);
     }
 }
+/// <summary>
+/// Base of the exposure-mode interpreters: 16-bit mode codes mapped through each camera's table.
+/// </summary>
+internal abstract class llllrrt : trtrtr<ushort>
+{
+    public llllrrt(trtrrr camera) : base(camera, "Exposure Mode")
+    {
+    }
+}
 internal abstract class trtrtt : ttlllt<double>
 {
     private readonly Func<bool> condition;
