@@ -924,6 +924,17 @@ public abstract class ttlllt<T> where T : struct
     }
 
     /// <summary>
+    /// The raw values the camera offers now.
+    /// </summary>
+    public trtrrt[] tl
+    {
+        get
+        {
+            return this.source.trtll();
+        }
+    }
+
+    /// <summary>
     /// The setting exists on this camera.
     /// </summary>
     public bool rr
@@ -1180,6 +1191,54 @@ internal abstract class trtrtt : ttlllt<double>
     }
 
     private static readonly NORVOLIO.Debugging.Logger Log = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger();
+}
+/// <summary>
+/// Base of the shutter speed interpreter (values in seconds). r says whether the camera limits the
+/// speeds it offers; SetFastest picks the shortest speed offered (twin: ShutterSpeedVF).
+/// </summary>
+internal abstract class trttrr : ttlllt<double>
+{
+    private readonly Func<bool> condition;
+
+    public bool r
+    {
+        get
+        {
+            return condition();
+        }
+    }
+
+    public trttrr(trtrrr source, Func<bool> condition, string name) : base(source, name)
+    {
+        this.condition = condition;
+    }
+
+    public bool l(trtrrt value)
+    {
+        double? speed = this.trtlt(value);
+        return speed != null && speed.Value != 0;
+    }
+
+    public override string trtrr(trtrrt value)
+    {
+        double? speed = this.trtlt(value);
+        // Zero means an unknown speed; null is formatted by rlttttt.
+        if (speed != null && speed.Value == 0)
+        {
+            return "Unknown";
+        }
+        return rlttttt.r.r(speed);
+    }
+
+    public void SetFastest()
+    {
+        IEnumerable<double> speeds = this.tr;
+        if (speeds == null || !speeds.Any())
+        {
+            throw new Exception("Cannot set fastest shutter speed");
+        }
+        this.lt = speeds.Min();
+    }
 }
 
 internal class trttlr<t> : trttll where t : struct, System.IEquatable<t>

@@ -1064,12 +1064,12 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         if (this.lltrl.lrlrr.rt)
         {
             ijz.Info("Setting fastest shutter speed");
-            this.lltrl.lrlrr.r();
+            this.lltrl.lrlrr.SetFastest();
         }
         else if (this.SwitchToManualMode())
         {
             ijz.Info("Setting fastest shutter speed");
-            this.lltrl.lrlrr.r();
+            this.lltrl.lrlrr.SetFastest();
         }
         else
         {

@@ -1038,7 +1038,7 @@ namespace NORVOLIO.FoCal.Core.X
 			lltrl.lrlrt.rr();
 			try
 			{
-				lltrl.lrlrr.r();
+				lltrl.lrlrr.SetFastest();
 				((tltlrl) this).rltrt();
 
 				// don't prompt next time if limited LV
