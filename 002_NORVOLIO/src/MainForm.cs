@@ -206,27 +206,27 @@ internal sealed class MainForm : Form, IUI3Delegate
 
 		// An empty rectangle means no placement was saved, so the centred 1234x961 default is
 		// kept.
-		if (Settings.Instance.WindowPosition != Rectangle.Empty)
+		if (WinUI.Properties.Settings.Instance.WindowPosition != Rectangle.Empty)
 		{
 			// The saved bounds are reused whenever they overlap any screen's working area, even
 			// partly.
-			bool visable = CheckIfOnScreen(Settings.Instance.WindowPosition);
+			bool visable = CheckIfOnScreen(WinUI.Properties.Settings.Instance.WindowPosition);
 			if (visable)
 			{
 				_logger.Debug($"Position is true");
 				StartPosition = FormStartPosition.Manual;
-				DesktopBounds = Settings.Instance.WindowPosition;
-				base.WindowState = Settings.Instance.WindowState;
+				DesktopBounds = WinUI.Properties.Settings.Instance.WindowPosition;
+				base.WindowState = WinUI.Properties.Settings.Instance.WindowState;
 				_logger.Debug($"Window is: {WindowState}, location : {StartPosition}, desktopBounds: {DesktopBounds}");
 				return;
 			}
 		}
 		_logger.Debug($"Position is false");
 		StartPosition = FormStartPosition.CenterScreen;
-		var ui3s = Settings.Instance.WindowPosition;
+		var ui3s = WinUI.Properties.Settings.Instance.WindowPosition;
 		if (ui3s.Size != Size.Empty)
 		{
-			ui3s = Settings.Instance.WindowPosition;
+			ui3s = WinUI.Properties.Settings.Instance.WindowPosition;
 			// The form is centred but keeps the saved size. MinimumSize raises anything smaller,
 			// so a saved 900x700 opens at 1000x800.
 			Size = ui3s.Size;
@@ -258,12 +258,12 @@ internal sealed class MainForm : Form, IUI3Delegate
 
 		if (ws == FormWindowState.Normal || ws == FormWindowState.Maximized)
 		{
-			Settings.Instance.WindowState = WindowState;
+			WinUI.Properties.Settings.Instance.WindowState = WindowState;
 		}
 		else
 		{
 			// A minimized window is saved as Normal so the next start never opens minimized.
-			Settings.Instance.WindowState = FormWindowState.Normal;
+			WinUI.Properties.Settings.Instance.WindowState = FormWindowState.Normal;
 		}
 
 		// The form is hidden first, so switching back to Normal to read the restored DesktopBounds
@@ -271,8 +271,8 @@ internal sealed class MainForm : Form, IUI3Delegate
 		Visible = false;
 
 		WindowState = FormWindowState.Normal;
-		Settings.Instance.WindowPosition = DesktopBounds;
-		Settings.Instance.Save();
+		WinUI.Properties.Settings.Instance.WindowPosition = DesktopBounds;
+		WinUI.Properties.Settings.Instance.Save();
 
 		_logger.Info("Program ended, exiting");
 		DeviceMonitor.Unregister();
