@@ -13,132 +13,130 @@ using System.Drawing;
 using NORVOLIO.Extensions;
 using NORVOLIO.Converters;
 
-namespace tlrtttl;
+namespace NORVOLIO.FoCal.Core.X;
 
 abstract partial class lltlrtr : ttltrl, tltlrl
 {
     const int DefaultHoldMs = 200;
 
-    System.Threading.ManualResetEvent readyEvent;
+    System.Threading.ManualResetEvent ijw;
 
     const int LongTimeoutMs = 90000;
 
-    object syncRoot;
+    object ijy;
 
-    readonly trtltr transport;
+    readonly trtltr ika;
 
-    int transferCounter;
+    int ikb;
 
-    uint transactionId;
+    uint ikd;
 
     const int ShutterHoldMs = 200;
 
     const int PropertyTimeoutMs = 2500;
 
-    tlttrl propertyReader;
+    tlttrl ikg;
 
-    tltrtl propertyWriter;
+    tltrtl ikh;
 
-    tltrtt eventReader;
+    tltrtt iki;
 
-    tlttrr objectReader;
+    tlttrr ikj;
 
-    tlttlt storageReader;
+    tlttlt ikk;
 
-    lltlrtl primaryChannel;
+    lltlrtl ikl;
 
-    lltlrtl secondaryChannel;
+    lltlrtl ikm;
 
-    readonly string deviceId;
+    readonly string ikn;
 
-    ttltlr deviceInfo;
+    ttltlr iko;
 
-    tltllr.SensorInfo cameraModel;
+    tltllr.SensorInfo ikp;
 
-    readonly trllrl settingsStore;
+    readonly trllrl ikq;
 
-    uint sessionId;
+    uint ikr;
 
-    bjd connectionState;
+    bjd ikt;
 
-    System.Threading.Tasks.Task backgroundTask;
+    System.Threading.Tasks.Task iku;
 
-    System.Threading.ManualResetEvent stopEvent;
+    System.Threading.ManualResetEvent ikv;
 
-    System.Nullable<uint> lastObjectHandle;
+    System.Nullable<uint> ikw;
 
-    System.Nullable<uint> pendingObjectHandle;
+    System.Nullable<uint> ikx;
 
-    int retryCount;
+    int iky;
 
-    System.Nullable<uint> storageId;
+    System.Nullable<uint> ikz;
 
-    bool downloadCancelled;
+    bool ila;
 
-    System.Nullable<bool> useLiveView;
+    System.Nullable<bool> ilc;
 
-    System.Action<tltllr.norvolio> focusModeCallback;
+    System.Action<tltllr.norvolio> ild;
 
-    tltllr.ProgressHandler afMethod;
+    tltllr.ProgressHandler ile;
 
-    tltllr.ProgressCompleteHandler afMode;
+    tltllr.ProgressCompleteHandler ilf;
 
-    System.Action<bool> busyCallback;
+    System.Action<bool> ilg;
 
-    lllrtrr imageProcessor;
+    lllrtrr ilh;
 
     protected System.Collections.Generic.Dictionary<string, string> stringProperties;
 
-    bool isInitialised;
+    bool ilj;
 
-    bool trackSerialNumber;
+    bool ilk;
 
-    string serialNumber;
+    string ill;
 
-    trlrtr lastShotInfo;
+    trlrtr ilm;
 
-    System.Threading.ManualResetEvent liveViewEvent;
+    System.Threading.ManualResetEvent iln;
 
-    System.DateTime lastEventTime;
+    System.DateTime ilo;
 
-    System.Threading.ManualResetEvent captureCompleteEvent;
+    System.Threading.ManualResetEvent ilp;
 
-    readonly System.Threading.AutoResetEvent objectAddedEvent;
+    readonly System.Threading.AutoResetEvent ilq;
 
     const int MaxAttempts = 30;
 
     const int MaxShortAttempts = 6;
 
-    int pollCount = 0;
+    int ilt = 0;
 
-    System.Collections.Concurrent.ConcurrentDictionary<lltlltt, System.Threading.ManualResetEvent> propertyChangedEvents;
+    System.Collections.Concurrent.ConcurrentDictionary<lltlltt, System.Threading.ManualResetEvent> ilu;
 
-    BlockingCollection<bjk> commandQueue;
+    BlockingCollection<bjk> ilv;
 
-    BlockingCollection<bjh> eventQueue;
+    BlockingCollection<bjh> ilw;
 
-    bool abortRequested;
+    bool ilx;
 
-    bjq liveViewState;
+    bjq ily;
 
-    System.DateTime lastShotTime;
+    System.DateTime ilz;
 
-    System.Nullable<uint> cachedPropertyA;
+    System.Nullable<uint> ima;
 
-    System.Nullable<uint> cachedPropertyB;
+    System.Nullable<uint> imb;
 
-    LiveViewFocusResults liveViewFocusResults;
+    LiveViewFocusResults imc;
 
-    int frameCounter = 0;
+    int imd = 0;
 
-    int errorCounter = 0;
+    int ime = 0;
 
-    llrttlr focusController;
+    llrttlr imf;
 
     public double t => this.lltrl.rrrt?.t ?? 4;
     public double lt => this.lltrl.rrrt?.lt ?? 4;
-
-    public List<tltllr.PropertyIndex> llr => this.lltrl.lrlrs.r;
 
     private void SetTpad(int? wide, int? tele)
     {
@@ -582,6 +580,16 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     }
     
     /// <summary>
+    /// The press PressShutter sends: l half (focus only), r full (take the shot).
+    /// </summary>
+    private enum bja { l, r }
+
+    /// <summary>
+    /// What PressShutter reports: l the press went through, r the camera failed to focus.
+    /// </summary>
+    private enum bjb { l, r }
+
+    /// <summary>
     /// holdMs is the time the button stays pressed before release. halfPressMs applies only to a
     /// full press (bja.r). focusTime is set only when the camera reports a successful focus.
     /// </summary>
@@ -903,8 +911,6 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             }
         }
     }
-
-    public int llllr { get; set; } = 200;
 
     public bool llllt => true;
 

@@ -1,3 +1,4 @@
+global using EOSDigital.API;
 namespace EOSDigital.API
 {
 	internal class lltlrrl

@@ -337,7 +337,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                     {
                         ijz.Info($"Delaying {lllll}mS...");
                         Task.Delay(lllll).Wait();
-                        lt(bja.r, focusOnShutter, 200, out TimeSpan? _);
+                        PressShutter(bja.r, focusOnShutter, 200, out TimeSpan? _);
                     }
 
                     ijz.Info("Waiting for shot to complete...");
