@@ -1,9 +1,10 @@
+global using CanonCamera = NORVOLIO.FoCal.Core.X.lltlrtr;
 using System;
 using System.IO;
 using System.Threading.Tasks;
-namespace NORVOLIO.FoCal.Core.X.Models.Canon
+namespace NORVOLIO.FoCal.Core.X
 {
-    internal abstract partial class CanonCamera : ttltrl, tltlrl
+    internal abstract partial class lltlrtr : ttltrl, tltlrl
     {
         /// <summary>
         /// Rejects a null shot or one not of type bjc with an exception rather than returning
