@@ -459,15 +459,15 @@ namespace NORVOLIO.FoCal.Core.UI3
                     {
                         rrrr.lrrt.rrtl(
                             string.Format(Common.Resources.Strings.ttrll, camera.ltt, camera.rt),
-                            Common.Resources.Strings.tltl, ltrt.ll, rttr.llt, false
+                            Common.Resources.Strings.tltl, ltrt.ll, rttr.OkOnly, false
                         );
                     }
                     else
                     {
                         rrrr.lrrt.rrtl
                             (
-                                string.Format(Common.Resources.Strings.ttrlr, camera.ltt, rltllr.r(rltllr.anh.rll)),
-                                Common.Resources.Strings.tltl, ltrt.t, rttr.llt, false
+                                string.Format(Common.Resources.Strings.ttrlr, camera.ltt, rltllr.GetHelpURL(rltllr.Code.TOPIC_0150)),
+                                Common.Resources.Strings.tltl, ltrt.t, rttr.OkOnly, false
                             );
                         return;
                     }
@@ -852,7 +852,7 @@ namespace NORVOLIO.FoCal.Core.UI3
             // null.
             if (ccl.rtrlr() == Manufacturers.Nikon && !ccl.lltrl.lrlrt.rl())
             {
-                return string.Format(Common.Resources.Strings.lllrll, rltllr.r(rltllr.anh.lltlt));
+                return string.Format(Common.Resources.Strings.lllrll, rltllr.GetHelpURL(rltllr.Code.TOPIC_2110));
             }
             return null;
         }
@@ -1035,7 +1035,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                 }
             } while (!string.IsNullOrEmpty(error)
                 && rrrr.lrrt.rrtl(string.Format(Common.Resources.Strings.ltllrr, error), Common.Resources.Strings.ltrtr,
-                    ltrt.r, rttr.lrt, false).l != ButtonMeanings.No);
+                    ltrt.r, rttr.YesNo, false).l != ButtonMeanings.No);
             //
             if (success && global::trt.rl.rlrr)
             {

@@ -2,6 +2,7 @@ global using tttr = NORVOLIO.FoCal.Core.X.DisplayValue;
 global using rrtr = NORVOLIO.FoCal.Core.X.CameraInfo;
 global using trtr = NORVOLIO.FoCal.Core.X.SupportTestResult;
 global using rrtt = NORVOLIO.FoCal.Core.X.IdDescription;
+global using rttr = NORVOLIO.FoCal.Core.X.DialogButton;
 using NORVOLIO.Attributes;
 using NORVOLIO.FoCalDB;
 using System;
