@@ -1,3 +1,4 @@
+global using lttlltr = NORVOLIO.FoCal.Core.X.RawImage;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -125,7 +126,7 @@ namespace NORVOLIO.FoCal
                 ReportProgress("Processing image...");
 
                 // Convert input to RGB to suit UI
-                result.r = ToBitmap(data, width, height, pattern);
+                result.Image = ToBitmap(data, width, height, pattern);
             });
 
             if (extractRaw) rawTask = Task.Run(() =>
@@ -140,7 +141,7 @@ namespace NORVOLIO.FoCal
 
                 data = ExtractRaw16(lrttt, imageIndex, out width, out height);
 
-                result.l = new lttlrtr() { l = data, r = width, t = height };
+                result.Meta = new lttlrtr() { l = data, r = width, t = height };
                 _log.Info("Very Raw Extracted");
             });
 

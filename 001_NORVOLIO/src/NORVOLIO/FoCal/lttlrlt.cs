@@ -206,7 +206,7 @@ namespace NORVOLIO.FoCal
             {
                 // The raw data is captured before image.lr and Normalise run, and Normalise
                 // rewrites the R/G/B arrays in place.
-                result.l = new lttlrtr()
+                result.Meta = new lttlrtr()
                 {
                     l = _reader.iyq.jdh.ll,
                     r = (int)image.jdh.lt.jdl,
@@ -226,7 +226,7 @@ namespace NORVOLIO.FoCal
 
                 Normalise(true);
 
-                result.r = CreateBitmap();
+                result.Image = CreateBitmap();
             }
 
             return result;
