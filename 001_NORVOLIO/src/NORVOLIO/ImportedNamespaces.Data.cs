@@ -2,3 +2,4 @@
 // declaring them lets the using directives resolve.
 namespace NORVOLIO.FoCalCore { }
 namespace NORVOLIO.FoCal.Common.Connection.Profiles { }
+namespace NORVOLIO.FoCal.Core.Function.Test { }
