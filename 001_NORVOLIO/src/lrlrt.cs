@@ -179,11 +179,11 @@ internal class lrlrt
             }
             this.SetState(ww.ll, Strings.llttl);
         }
-        lrllt.rrr();
+        lrllt.ResetState();
 
         // Make sure we clear the VR test data
         int tid = rrrr.lrrt.ttl(ViewTypes.VRTest);
-        (rrrr.lrrt.llrl(tid) as lrlrr).t();
+        (rrrr.lrrt.llrl(tid) as lrlrr).ResetMeasuredEV();
 
         this.ClearCachedHelpers();  // Make sure we're not using data from a previous camera
 

@@ -1,3 +1,4 @@
+global using llttr = NORVOLIO.FoCal.Core.MultiFileTests;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+global using lrlrr = NORVOLIO.FoCal.Core.X.StabilisationTest;
 using System;
 using System.Collections.Generic;
 using System.Linq;

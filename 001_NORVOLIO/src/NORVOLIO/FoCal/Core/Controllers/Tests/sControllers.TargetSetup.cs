@@ -1,3 +1,4 @@
+global using lrllt = NORVOLIO.FoCal.Core.Controllers.Tests.TargetSetup;
 using System;
 using System.Collections.Generic;
 using System.Linq;

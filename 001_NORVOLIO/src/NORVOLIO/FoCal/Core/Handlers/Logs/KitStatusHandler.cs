@@ -1,3 +1,4 @@
+global using lltrr = NORVOLIO.FoCal.Core.Handlers.Logs.KitStatusHandler;
 using System;
 using System.Collections.Generic;
 using System.Linq;
