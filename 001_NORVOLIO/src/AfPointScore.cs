@@ -26,7 +26,7 @@ internal sealed class AfPointScore
     public static bool IsAtLeast(double value, double minimum)
     {
         // NaN and infinities fail even when the minimum is negative infinity.
-        return (double.IsFinite(value) ? 0 : 1) == 0 && value >= minimum;
+        return (!double.IsNaN(value) && !double.IsInfinity(value) ? 0 : 1) == 0 && value >= minimum;
     }
 
     /// <summary>
@@ -36,7 +36,7 @@ internal sealed class AfPointScore
     {
         int u;
         // Zero, negative, NaN or infinite values, or a null point, give null instead of a score.
-        if (double.IsFinite(value) && value != 0)
+        if (!double.IsNaN(value) && !double.IsInfinity(value) && value != 0)
         {
             u = value <= 0d || point == null ? 1 : 0;
         }

@@ -166,7 +166,7 @@ class CurveFit
         }
         // Validity here depends only on the given parameters, not on R², using the same height
         // limit of 4000 as Fit.
-        fit.isValid = double.IsFinite(center) && double.IsFinite(peak) && double.IsFinite(width) && peak > 0.0 && peak < 4000.0 && width > 0.0;
+        fit.isValid = !double.IsNaN(center) && !double.IsInfinity(center) && !double.IsNaN(peak) && !double.IsInfinity(peak) && !double.IsNaN(width) && !double.IsInfinity(width) && peak > 0.0 && peak < 4000.0 && width > 0.0;
         return fit;
     }
     private void Fit(List<rlrrrl> data, int start, int end, double? floor)

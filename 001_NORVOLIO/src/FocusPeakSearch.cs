@@ -53,7 +53,7 @@ internal sealed class FocusPeakSearch {
         int pointCount = Math.Max(count, 2);
         double step = (double)(max - min) / (double)(pointCount - 1);
         for (int i = 0; i < pointCount; i++) {
-            int position = Math.Clamp((int)Math.Round(min + i * step), min, max);
+            int position = Math.Min(Math.Max((int)Math.Round(min + i * step), min), max);
             if (!positions.Contains(position))
                 positions.Add(position);
         }
@@ -161,9 +161,9 @@ internal sealed class FocusPeakSearch {
 
         int offset = settings.BracketOffset(fit.Width);
         // The center is clamped because the fit may place the peak outside the current range.
-        int center = Math.Clamp(RoundToInt(fit.Center), lowerLimit, upperLimit);
-        int low = Math.Clamp(center - offset, lowerLimit, upperLimit);
-        int high = Math.Clamp(center + offset, lowerLimit, upperLimit);
+        int center = Math.Min(Math.Max(RoundToInt(fit.Center), lowerLimit), upperLimit);
+        int low = Math.Min(Math.Max(center - offset, lowerLimit), upperLimit);
+        int high = Math.Min(Math.Max(center + offset, lowerLimit), upperLimit);
         var (nearer, farther) = OrderByProximity(low, high, LastPosition);
         Log.Info($"Peak at {fit.Center}, width {fit.Width} (bracket distance {settings.BracketDistance(fit.Width)}), offset {offset}, center {center}, sampling {settings.SamplesPerBracket} x {nearer} and {settings.SamplesPerBracket} x {farther}");
 
@@ -187,7 +187,7 @@ internal sealed class FocusPeakSearch {
 
             fit = latest;
             // A NaN or infinite residual never counts as converged.
-            bool converged = double.IsFinite(fit.Residual) && fit.Residual < settings.ConvergenceThreshold;
+            bool converged = !double.IsNaN(fit.Residual) && !double.IsInfinity(fit.Residual) && fit.Residual < settings.ConvergenceThreshold;
             int peak = RoundToInt(fit.Center);
             Log.Info($"Fit: {fit}, {(converged ? "converged" : "not converged")}");
             // A peak outside the adjustment range or at the edge cannot be improved by more
@@ -373,7 +373,7 @@ internal sealed class FocusPeakSearch {
             if (lowerLimit > upperLimit)
                 continue;
 
-            int midpoint = Math.Clamp((int)Math.Round((last.Position + nearest) / 2d, MidpointRounding.AwayFromZero), lowerLimit, upperLimit);
+            int midpoint = Math.Min(Math.Max((int)Math.Round((last.Position + nearest) / 2d, MidpointRounding.AwayFromZero), lowerLimit), upperLimit);
             // A midpoint that rounds onto the nearest point would only repeat an existing
             // position.
             if (midpoint == nearest)

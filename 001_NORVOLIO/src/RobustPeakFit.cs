@@ -201,7 +201,7 @@ internal sealed class RobustPeakFit
     /// One stop is a factor of sqrt(2) in diameter, so doubling the diameter adds 2 stops:
     /// ToStops(4) = 4, ToStops(8) = 6.
     /// </summary>
-    public static double ToStops(double value) => 2.0 * Math.Log2(value);
+    public static double ToStops(double value) => 2.0 * Math.Log(value, 2);
 
     static double FromStops(double stops) => Math.Pow(2.0, stops / 2.0);
 
@@ -219,7 +219,7 @@ internal sealed class RobustPeakFit
         }
         // Inputs outside the measured range are clamped to its ends, so the polynomial is never
         // extrapolated.
-        var d = Math.Clamp(ToStops(diameter), ToStops(MinimumDiameter), ToStops(MaximumDiameter));
+        var d = Math.Min(Math.Max(ToStops(diameter), ToStops(MinimumDiameter)), ToStops(MaximumDiameter));
         return Math.Exp(EvaluateLog(d));
     }
 
@@ -306,7 +306,7 @@ internal sealed class RobustPeakFit
     {
         // Non-finite and non-positive pairs are dropped, because both coordinates are
         // log-transformed.
-        var valid = (input == null ? [] : input.Where(p => double.IsFinite(p.Diameter) && p.Diameter > 0.0 && double.IsFinite(p.Thickness) && p.Thickness > 0.0).ToArray());
+        var valid = (input == null ? [] : input.Where(p => !double.IsNaN(p.Diameter) && !double.IsInfinity(p.Diameter) && p.Diameter > 0.0 && !double.IsNaN(p.Thickness) && !double.IsInfinity(p.Thickness) && p.Thickness > 0.0).ToArray());
         var fit = new RobustPeakFit
         {
             Samples = valid

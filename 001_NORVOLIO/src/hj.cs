@@ -168,7 +168,7 @@ internal partial class hj : rrtl
         res.FromNear = Analysis.rr;
         // A non-finite typical Q, such as NaN or infinity, is stored as null, so the serialised
         // report never holds a non-numeric double.
-        res.TypicalQ = double.IsFinite(far.TypicalQuality) ? far.TypicalQuality : null;
+        res.TypicalQ = !double.IsNaN(far.TypicalQuality) && !double.IsInfinity(far.TypicalQuality) ? far.TypicalQuality : null;
         res.Spread = far.Spread;
         res.MissedCount = far.MissedCount;
         res.NoiseFloor = far.Noise;
@@ -202,7 +202,7 @@ internal partial class hj : rrtl
             res.Near = new NearReport
             {
                 ShotCount = near.ShotCount,
-                TypicalQ = double.IsFinite(near.TypicalQuality) ? near.TypicalQuality : null,
+                TypicalQ = !double.IsNaN(near.TypicalQuality) && !double.IsInfinity(near.TypicalQuality) ? near.TypicalQuality : null,
                 Spread = near.Spread,
                 MissedCount = near.MissedCount,
                 IsVariable = near.r(nearSpreadRange),
@@ -665,7 +665,7 @@ internal partial class hj : rrtl
             if (result?.ttr != null)
             {
                 ShowPerRegion<rttrtt>(ResultRow.TypicalQ, result.ttr,
-                    spread => spread != null && double.IsFinite(spread.TypicalQuality) ? rlttrtl.r.r((int)Math.Round(spread.TypicalQuality)) : "-",
+                    spread => spread != null && !double.IsNaN(spread.TypicalQuality) && !double.IsInfinity(spread.TypicalQuality) ? rlttrtl.r.r((int)Math.Round(spread.TypicalQuality)) : "-",
                     Strings.rtltll);
                 ShowPerRegion<rttrtt>(ResultRow.Variation, result.ttr, SpreadText, Strings.rtltlr);
                 ShowPerRegion<rttrtt>(ResultRow.Missed, result.ttr, MissedText, Strings.rtltlt);

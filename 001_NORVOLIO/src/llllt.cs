@@ -190,7 +190,7 @@ internal partial class llllt: rrtl
                             band     = nf ? tlrrtl.lr : res.lr,
                             noFit = nf,
                             direction = res.lt,
-                            sharpness = double.IsFinite(res.ll)
+                            sharpness = !double.IsNaN(res.ll) && !double.IsInfinity(res.ll)
                                                ? res.ll
                                                : default(double?),
                             confidence = res.rl,

@@ -246,7 +246,7 @@ internal partial class lllrt : rrtl
 			l = gb.ll,
 			r = a.tl,
 			t = a.tr,
-			ll = double.IsFinite(a.rt) ? a.rt : null, // sharpnessLost
+			ll = !double.IsNaN(a.rt) && !double.IsInfinity(a.rt) ? a.rt : null, // sharpnessLost
 			lr = a.tt,
 			lt = gb.r?.lll,
 			rl = gb.t?.rt ?? true,

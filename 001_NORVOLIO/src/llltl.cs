@@ -794,7 +794,7 @@ internal partial class llltl : rrtl {
 
             double? repeatability = data?.tlr?.rr;
             // NaN and infinite values show "-". Example: 0.34 shows as "±0.3".
-            if (repeatability.HasValue && double.IsFinite(repeatability.Value)) {
+            if (repeatability.HasValue && !double.IsNaN(repeatability.Value) && !double.IsInfinity(repeatability.Value)) {
                 item.AfRepeatability = new tttr("±" + repeatability.Value.ToString("0.0"), Strings.rrtltt);
             } else {
                 item.AfRepeatability = new tttr("-", Strings.rrtltt);

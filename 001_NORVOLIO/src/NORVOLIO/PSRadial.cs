@@ -58,7 +58,7 @@ internal sealed class PSRadial
 
         // Drops shots whose quality is zero, negative or non-finite, since the log of Q is taken
         // later.
-        var data = shots?.Where(shot => shot.Q > 0 && double.IsFinite(shot.Q) && double.IsFinite(shot.AFMA)).ToList() ?? new List<Shot>();
+        var data = shots?.Where(shot => shot.Q > 0 && !double.IsNaN(shot.Q) && !double.IsInfinity(shot.Q) && !double.IsNaN(shot.AFMA) && !double.IsInfinity(shot.AFMA)).ToList() ?? new List<Shot>();
 
         if (data.Count == 0 || !(scale > 0))
         {

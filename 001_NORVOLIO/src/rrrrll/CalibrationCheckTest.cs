@@ -819,7 +819,7 @@ namespace NORVOLIO.FoCal.Core.Tests
         /// <summary>
         /// NaN and both infinities become null, and every other value passes through.
         /// </summary>
-        internal static double? FiniteOrNull(double value) => double.IsFinite(value) ? value : null;
+        internal static double? FiniteOrNull(double value) => !double.IsNaN(value) && !double.IsInfinity(value) ? value : null;
 
         private enum CorrectionMode
         {

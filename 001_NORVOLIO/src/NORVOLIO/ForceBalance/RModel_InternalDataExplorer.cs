@@ -67,7 +67,7 @@ internal class ForceBalanceRow
                 ModelVersion = current.ll,
                 State = state.tl,
                 Outcome = state.tr,
-                Estimate = double.IsFinite(state.rt) ? state.rt : null,
+                Estimate = !double.IsNaN(state.rt) && !double.IsInfinity(state.rt) ? state.rt : null,
                 Quality = state.tt,
                 Id = record.ghz.rlr,
                 Timestamp = record.ghz.ggi,

@@ -520,7 +520,7 @@ internal class tllrtt : rrrrlr
             result.CalCheckDetail.rr = calCheck.tr;
             // A non-finite score (NaN or infinity) is stored as null, so it is shown as missing
             // rather than as a number.
-            result.CalCheckScore.rr = double.IsFinite(calCheck.rt) ? calCheck.rt : null;
+            result.CalCheckScore.rr = !double.IsNaN(calCheck.rt) && !double.IsInfinity(calCheck.rt) ? calCheck.rt : null;
             result.CalCheckGrade.rr = calCheck.tt;
         } else if (this.BestMeasurements.Count >= MinimumMeasurements) {
             result.Performance.rr = this.BestMeasurements.Performance;
@@ -949,10 +949,10 @@ internal class tllrtt : rrrrlr
                 // Each variation maps linearly to a 0–1 score that falls to 0 at 10 units. The
                 // difference between the two is scored the same way, and the product is returned.
                 // For example, variations of 1 and 2 give 0.9 × 0.8 × 0.9 = 0.648.
-                var bQcAcc = Math.Clamp(1.0 - (bQc / 10), 0, 1);
-                var bQnAcc = Math.Clamp(1.0 - (bQn / 10), 0, 1);
-                var bQcnDiff = Math.Clamp(1.0 - (Math.Abs(bQc - bQn) / 10),
-                                          0, 1);
+                var bQcAcc = Math.Min(Math.Max(1.0 - (bQc / 10), 0), 1);
+                var bQnAcc = Math.Min(Math.Max(1.0 - (bQn / 10), 0), 1);
+                var bQcnDiff = Math.Min(Math.Max(1.0 - (Math.Abs(bQc - bQn) / 10),
+                                          0), 1);
 
                 return bQcAcc * bQnAcc * bQcnDiff;
             }

@@ -64,7 +64,7 @@ internal class rttrr
         var reading = device.rttr();
         // Also rejects NaN, because a comparison with NaN is false. Failures add flag rr but are
         // not recorded as samples.
-        if (!reading.HasValue || !(reading.Value > 0d) || !double.IsFinite(reading.Value))
+        if (!reading.HasValue || !(reading.Value > 0d) || (double.IsNaN(reading.Value) || double.IsInfinity(reading.Value)))
         {
             result.rl |= tllttr.rr;
             return double.NaN;
@@ -110,17 +110,17 @@ internal class rttrr
             {
                 previous = this.ReadSample(kind, true);
             }
-            double tolerance = settings.llll * this.noise * double.Sqrt(2);
+            double tolerance = settings.llll * this.noise * Math.Sqrt(2);
             var reads = settings.ttr;
             while (true)
             {
                 var current = this.ReadSample(kind, true);
                 // Comparing the log of the ratio keeps the test scale-free. A NaN on either side
                 // counts as unstable, so a failed read never settles the level.
-                var stable = double.IsFinite(current) && double.IsFinite(previous) && double.Abs(double.Log(current / previous)) <= tolerance;
+                var stable = !double.IsNaN(current) && !double.IsInfinity(current) && !double.IsNaN(previous) && !double.IsInfinity(previous) && Math.Abs(Math.Log(current / previous)) <= tolerance;
                 if (stable || reads >= settings.ttt)
                 {
-                    if (!double.IsFinite(current))
+                    if (double.IsNaN(current) || double.IsInfinity(current))
                     { break; }
                     // The settling read is recorded as transient when it is taken. Here it is
                     // re-marked as a regular sample because it also becomes the first value in the
@@ -138,7 +138,7 @@ internal class rttrr
         for (var attempts = 0; samples.Count < count && attempts < count * 3; attempts++)
         {
             var value = this.ReadSample(kind, false);
-            if (double.IsFinite(value))
+            if (!double.IsNaN(value) && !double.IsInfinity(value))
             { samples.Add(value); }
         }
         return samples.Count > 0 ? Median(samples) : double.NaN;
@@ -171,10 +171,10 @@ internal class rttrr
         // The reference is read without settling. Every reference sample feeds both this median
         // and the noise estimate.
         var reference = this.ReadLevel(tllttl.r, settings.trt, false);
-        var logs = result.t.Where(sample => sample.l == tllttl.r).Select(sample => double.Log(sample.t)).ToList();
+        var logs = result.t.Where(sample => sample.l == tllttl.r).Select(sample => Math.Log(sample.t)).ToList();
         // With fewer than three good reference logs, the MAD noise estimate is unreliable, so the
         // run ends with no reference stored.
-        if (!double.IsFinite(reference) || logs.Count < 3)
+        if ((double.IsNaN(reference) || double.IsInfinity(reference)) || logs.Count < 3)
         {
             log.Warning(rrlrrlt.l(13391));
             return;
@@ -183,7 +183,7 @@ internal class rttrr
         // 1.4826 × MAD matches the standard deviation for normally distributed scatter. Example:
         // logs 0.00, 0.01, 0.03 give a center of 0.01, deviations of 0.01, 0, 0.02, a MAD of 0.01
         // and a noise of about 0.0148, unless the floor is higher.
-        this.noise = double.Max(1.4826 * Median(logs.Select(value => double.Abs(value - center))), settings.lrrl);
+        this.noise = Math.Max(1.4826 * Median(logs.Select(value => Math.Abs(value - center))), settings.lrrl);
         this.result.rr = reference;
         this.result.ll = 1;
 
@@ -191,11 +191,11 @@ internal class rttrr
         // Threshold scales the noise by the standard error of the difference between two medians.
         // A median of n samples has a variance of about 1.57 σ²/n, so the two terms use the probe
         // count and the reference count.
-        var threshold = settings.llrl * this.noise * double.Sqrt(1.57 / settings.ttl + 1.57 / settings.trt);
+        var threshold = settings.llrl * this.noise * Math.Sqrt(1.57 / settings.ttl + 1.57 / settings.trt);
         for (var probe = 0; probe < settings.lllt && direction == 0; probe++)
         {
             this.Step(settings.lllr);
-            var change = double.Log(this.ReadLevel(tllttl.t, settings.ttl) / reference);
+            var change = Math.Log(this.ReadLevel(tllttl.t, settings.ttl) / reference);
             if (change > threshold)
             { direction = 1; }
             else if (change < -threshold)
@@ -219,7 +219,7 @@ internal class rttrr
             var current = this.ReadLevel(tllttl.ll, 1);
             // Back-off stops only after two consecutive good readings are at or below the limit. A
             // single dip can come from noise.
-            if (double.IsFinite(current) && current <= limit && double.IsFinite(previous) && previous <= limit)
+            if (!double.IsNaN(current) && !double.IsInfinity(current) && current <= limit && !double.IsNaN(previous) && !double.IsInfinity(previous) && previous <= limit)
             { break; }
             previous = current;
         }
@@ -227,7 +227,7 @@ internal class rttrr
         var span = Math.Abs(this.position - start);
         // Step size is the span divided by lltl, rounded and kept in the range 1..lltr. For
         // example, a span of 17 with lltl 4 gives 4.
-        this.result.lt = Math.Clamp((int)Math.Round((double)span / settings.lltl), 1, settings.lltr);
+        this.result.lt = Math.Min(Math.Max((int)Math.Round((double)span / settings.lltl), 1), settings.lltr);
         // Overshoots by lltt steps and then returns one step at a time. Every return step
         // approaches from the scan direction, which keeps slack in the mechanism out of the scan.
         this.Step(-direction * settings.lltt);
@@ -245,7 +245,7 @@ internal class rttrr
         while (true)
         {
             var level = this.ReadLevel(tllttl.lt, settings.ttl);
-            if (double.IsFinite(level))
+            if (!double.IsNaN(level) && !double.IsInfinity(level))
             {
                 if (level > best)
                 { best = level; bestIndex = index; drops = 0; }

@@ -214,7 +214,7 @@ internal class ltlll : ltrrl
 
 	private static double? FiniteOrNull(double value)
 	{
-		if (!double.IsFinite(value))
+		if (double.IsNaN(value) || double.IsInfinity(value))
 		{
 			return null;
 		}

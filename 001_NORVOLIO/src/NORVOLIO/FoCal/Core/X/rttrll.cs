@@ -242,10 +242,10 @@ internal sealed class rttrll {
 	/// the base, so with base 15 it becomes 7.5..30; for example 100 gives 30.
 	/// </summary>
 	public double r(double l) {
-		if(!double.IsFinite(l)) {
+		if(double.IsNaN(l) || double.IsInfinity(l)) {
 			return this.norvolio;
 		}
-		return Math.Clamp(l, this.norvolio / 2.0, this.norvolio * 2.0);
+		return Math.Min(Math.Max(l, this.norvolio / 2.0), this.norvolio * 2.0);
 	}
 
 	/// <summary>

@@ -415,7 +415,7 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
             // The mean of the four corner values. A NaN or infinite mean is reported as null, not
             // as a number.
             double average = (corners.l + corners.r + corners.t + corners.ll) / 4;
-            double? result = double.IsFinite(average) ? average : null;
+            double? result = !double.IsNaN(average) && !double.IsInfinity(average) ? average : null;
 
             return result;
         } catch (Exception ex) {
