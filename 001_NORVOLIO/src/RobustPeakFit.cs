@@ -299,7 +299,7 @@ internal sealed class RobustPeakFit
         {
             return nearest;
         }
-        return measuredValues.MaxBy(Evaluate);
+        return measuredValues.OrderByDescending(Evaluate).First();
     }
 
     public static RobustPeakFit Fit(IEnumerable<(double Diameter, double Thickness)>? input)

@@ -263,8 +263,8 @@ internal partial class llllt: rrtl
 
         // On a tie, MaxBy and MinBy return the first shot that has the extreme value.
         return max
-                   ? shots.MaxBy(static s => s.rllrl(rlrltt.l))
-                   : shots.MinBy(static s => s.rllrl(rlrltt.l));
+                   ? shots.OrderByDescending(static s => s.rllrl(rlrltt.l)).First()
+                   : shots.OrderBy(static s => s.rllrl(rlrltt.l)).First();
     }
 
     protected override rtll trtr(int           id)

@@ -1,5 +1,4 @@
 using NORVOLIO.Debugging;
-using norvolio.ImageClasses;
 using System.Linq;
 using System.Text;
 

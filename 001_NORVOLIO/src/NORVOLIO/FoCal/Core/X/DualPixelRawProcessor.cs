@@ -1,7 +1,4 @@
 using NORVOLIO.Debugging;
-using norvolio.ImageClasses;
-using norvolio.MathUtilities;
-using norvolio.MathUtilities.Analysis.Curve;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,5 +1,4 @@
 using NORVOLIO.Debugging;
-using norvolio.FileFormats;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

@@ -1,6 +1,4 @@
 using NORVOLIO.Debugging;
-using norvolio.FileFormats;
-using Norvolio.Tools;
 using System;
 using System.Drawing.Imaging;
 

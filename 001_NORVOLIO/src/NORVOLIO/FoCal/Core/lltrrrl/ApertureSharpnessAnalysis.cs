@@ -480,7 +480,7 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
             bestAperture = curve.rt(apertures, TestData.tl);
             // The worst aperture is the in-range aperture with the lowest curve value. It is null
             // when no apertures are in range.
-            worstAperture = apertures.Length == 0 ? null : apertures.MinBy(aperture => curve.ll(aperture));
+            worstAperture = apertures.Length == 0 ? null : apertures.OrderBy(aperture => curve.ll(aperture)).First();
             bestSharpness = curve.rtt;
             // Without a wide-open shot, the curve is read at its own rrt.
             wideOpenSharpness = curve.ll(wideOpenShot?.gnv?.gop ?? curve.rrt);
