@@ -1,4 +1,5 @@
 using NORVOLIO.Debugging;
+using norvolio.ImageClasses;
 using System.Linq;
 using System.Text;
 

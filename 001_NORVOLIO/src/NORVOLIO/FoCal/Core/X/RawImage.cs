@@ -1,4 +1,5 @@
 using NORVOLIO.Debugging;
+using norvolio.FileFormats;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

@@ -1,4 +1,6 @@
 using NORVOLIO.Debugging;
+using norvolio.FileFormats;
+using Norvolio.Tools;
 using System;
 using System.Drawing.Imaging;
 
