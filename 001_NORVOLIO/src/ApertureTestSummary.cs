@@ -6,31 +6,31 @@ using System.Linq;
 /// Summary of one aperture test: measured sharpness averaged per aperture, plus an optional fitted
 /// curve with its peak.
 /// </summary>
-class ApertureTestSummary
+class rrttl
 {
     private static readonly Logger _Logger = LogManager.GetCurrentClassLogger();
 
-    public uint TestId;
-    public DateTime TestDate;
-    public string DeviceName;
-    public string Label;
-    public string Detail;
-    public double MetricA, MetricB, MetricC;
-    public DataPoint[] FittedPoints;
-    public DataPoint[] MeasuredPoints;
-    public double? FitFirst, FitSecond, PeakPosition, PeakValue;
+    public uint ese;
+    public DateTime esf;
+    public string ll;
+    public string lr;
+    public string lt;
+    public double rl, rr, rt;
+    public afg[] tr;
+    public afg[] tl;
+    public double? tt, lll, llr, llt;
 
     /// <summary>
     /// Returns 0 rather than throwing when there are no fitted points.
     /// </summary>
     public double FirstFittedValue =>
-        (FittedPoints == null || FittedPoints.Length == 0) ? 0 : FittedPoints[0].Y;
+        (tr == null || tr.Length == 0) ? 0 : tr[0].r;
 
-    public DataPoint? PeakPoint
+    public afg? lrr
     {
         get
         {
-            if (FittedPoints == null || FittedPoints.Length == 0)
+            if (tr == null || tr.Length == 0)
             {
                 return null;
             }
@@ -38,31 +38,31 @@ class ApertureTestSummary
             // With a stored peak, X snaps to the fitted point nearest the peak after both go
             // through tlrltl.l, while Y keeps the stored peak value, so the result may not lie on
             // the curve.
-            if (PeakPosition.HasValue && PeakValue.HasValue)
+            if (llr.HasValue && llt.HasValue)
             {
-                var target = tlrltl.l(PeakPosition.Value);
-                var nearest = FittedPoints
-                    .OrderBy(point => Math.Abs(tlrltl.l(point.X) - target))
+                var target = tlrltl.l(llr.Value);
+                var nearest = tr
+                    .OrderBy(point => Math.Abs(tlrltl.l(point.l) - target))
                     .First();
 
-                return new DataPoint
+                return new afg
                 {
-                    X = nearest.X,
-                    Y = PeakValue.Value
+                    l = nearest.l,
+                    r = llt.Value
                 };
             }
             else
             {
                 // Without a stored peak, the highest fitted point wins; ties keep the earliest
                 // because only a strictly greater Y replaces it.
-                var best = FittedPoints[0];
+                var best = tr[0];
                 for (var index = 1;
-                    index < FittedPoints.Length;
+                    index < tr.Length;
                     index++)
                 {
-                    if (FittedPoints[index].Y > best.Y)
+                    if (tr[index].r > best.r)
                     {
-                        best = FittedPoints[index];
+                        best = tr[index];
                     }
                 }
                 return best;
@@ -77,25 +77,25 @@ class ApertureTestSummary
     /// </summary>
     public double? FindFalloffPosition(double ratio = 0.85)
     {
-        if (FittedPoints == null || FittedPoints.Length == 0)
+        if (tr == null || tr.Length == 0)
         {
             return null;
         }
-        var peak = PeakPoint;
+        var peak = lrr;
         if (peak == null)
         {
             return null;
         }
-        var limit = peak.Y * ratio;
-        var points = FittedPoints;
+        var limit = peak.r * ratio;
+        var points = tr;
         var index = 0;
         while (index < points.Length)
         {
             var point = points[index];
             // Points at or left of the peak never count, so a dip before the peak is ignored.
-            if (point.X > peak.X && point.Y < limit)
+            if (point.l > peak.l && point.r < limit)
             {
-                return point.X;
+                return point.l;
             }
             index++;
         }
@@ -106,7 +106,7 @@ class ApertureTestSummary
     /// Returns null when the test has no header, no data of the expected type, a nonzero
     /// data.ghb.ll, or no positive readings.
     /// </summary>
-    public static ApertureTestSummary? FromTest(rrrrll test)
+    public static rrttl? r(rrrrll test)
     {
         if (test?.ghz == null)
         {
@@ -147,14 +147,14 @@ class ApertureTestSummary
                     return null;
                 }
 
-                return new DataPoint
+                return new afg
                 {
-                    X = group.Key,
-                    Y = values.Average()
+                    l = group.Key,
+                    r = values.Average()
                 };
             })
             .Where(point => point != null)
-            .OrderBy(point => point.X)
+            .OrderBy(point => point.l)
             .ToArray();
 
         if (measured.Length == 0)
@@ -187,10 +187,10 @@ class ApertureTestSummary
                 if (positions.Length > 0)
                 {
                     fitted = positions
-                        .Select(position => new DataPoint
+                        .Select(position => new afg
                         {
-                            X = Math.Round(position, 2),
-                            Y = fit.ll(position)
+                            l = Math.Round(position, 2),
+                            r = fit.ll(position)
                         })
                         .ToArray();
 
@@ -205,28 +205,28 @@ class ApertureTestSummary
             }
         }
 
-        return new ApertureTestSummary
+        return new rrttl
         {
-            MetricA = metricA,
-            MetricB = metricB,
-            MetricC = metricC,
-            TestId = test.ghz.rlr,
-            TestDate = test.ghz.ggi,
-            DeviceName = test.ghz.ltl?.rr,
-            Label = test.ghz.lrr,
-            Detail = test.ghz.ltt,
-            FittedPoints = fitted,
-            MeasuredPoints = measured,
-            FitFirst = fitFirst,
-            FitSecond = fitSecond,
-            PeakPosition = peakPosition,
-            PeakValue = peakValue
+            rl = metricA,
+            rr = metricB,
+            rt = metricC,
+            ese = test.ghz.rlr,
+            esf = test.ghz.ggi,
+            ll = test.ghz.ltl?.rr,
+            lr = test.ghz.lrr,
+            lt = test.ghz.ltt,
+            tr = fitted,
+            tl = measured,
+            tt = fitFirst,
+            lll = fitSecond,
+            llr = peakPosition,
+            llt = peakValue
         };
     }
 
-    public class DataPoint
+    public class afg
     {
-        public double X;
-        public double Y;
+        public double l;
+        public double r;
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using rrttl;
+using static rrttl;
 
 internal static class rtrll {
 	public const int eur = 3;
