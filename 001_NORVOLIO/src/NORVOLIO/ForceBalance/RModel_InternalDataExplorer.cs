@@ -1,3 +1,4 @@
+global using rtrtt = NORVOLIO.ForceBalance.ForceBalanceRow;
 using System.Collections.Generic;
 using System.Linq;
 using NORVOLIO.Data;
@@ -20,32 +21,32 @@ internal sealed class MeasurementEntry
 
 internal class ForceBalanceRow
 {
-    public uint Id;
-    public System.DateTime Timestamp;
-    public string Camera;
-    public string Lens;
-    public string Firmware;
-    public double Value1;
-    public double Value2;
-    public double Value3;
-    public double? LegacyValue1;
-    public double? LegacyValue2;
-    public double? LegacyValue3;
-    public tlrrtl State;
-    public tlrrtr Outcome;
-    public double? Estimate;
-    public tlrrtt Quality;
+    public uint eyk;
+    public System.DateTime r;
+    public string t;
+    public string ll;
+    public string lr;
+    public double lt;
+    public double rl;
+    public double rr;
+    public double? rt;
+    public double? tl;
+    public double? tr;
+    public tlrrtl lll;
+    public tlrrtr llr;
+    public double? llt;
+    public tlrrtt lrl;
     /// <summary>
     /// Model state counts only for version 2 or later and when State holds a non-default value.
     /// </summary>
-    public bool HasModelState => this.ModelVersion >= 2 && this.State != default;
+    public bool lrr => this.tt >= 2 && this.lll != default;
 
     /// <summary>
     /// Rows below version 2, or whose State is tlrrtl.r, take the legacy values instead.
     /// </summary>
-    public bool UsesLegacyModel => this.ModelVersion < 2 || this.State == tlrrtl.r;
+    public bool lrt => this.tt < 2 || this.lll == tlrrtl.r;
 
-    public static ForceBalanceRow FromRecord(rrrrll record)
+    public static ForceBalanceRow l(rrrrll record)
     {
         // A record without ghz has no identity or timestamp, so no row is built.
         if (record?.ghz is null)
@@ -64,43 +65,43 @@ internal class ForceBalanceRow
             tlltrl state = current.r();
             return new ForceBalanceRow
             {
-                ModelVersion = current.ll,
-                State = state.tl,
-                Outcome = state.tr,
-                Estimate = !double.IsNaN(state.rt) && !double.IsInfinity(state.rt) ? state.rt : null,
-                Quality = state.tt,
-                Id = record.ghz.rlr,
-                Timestamp = record.ghz.ggi,
-                Camera = record.ghz.ltl?.rr,
-                Lens = record.ghz.lrr,
-                Firmware = record.ghz.ltt,
-                Value1 = first,
-                Value2 = second,
-                Value3 = third
+                tt = current.ll,
+                lll = state.tl,
+                llr = state.tr,
+                llt = !double.IsNaN(state.rt) && !double.IsInfinity(state.rt) ? state.rt : null,
+                lrl = state.tt,
+                eyk = record.ghz.rlr,
+                r = record.ghz.ggi,
+                t = record.ghz.ltl?.rr,
+                ll = record.ghz.lrr,
+                lr = record.ghz.ltt,
+                lt = first,
+                rl = second,
+                rr = third
             };
         }
         // A model of another type leaves legacy null, and all three legacy values end up null.
         tllrtt.awl legacy = model is tllrtt fallback ? fallback.rlt() : null;
         return new ForceBalanceRow
         {
-            LegacyValue1 = legacy?.lttt?.rr,
-            LegacyValue2 = legacy?.lttl?.rr,
-            LegacyValue3 = legacy?.lttr?.rr,
-            Id = record.ghz.rlr,
-            Timestamp = record.ghz.ggi,
-            Camera = record.ghz.ltl?.rr,
-            Lens = record.ghz.lrr,
-            Firmware = record.ghz.ltt,
-            Value1 = first,
-            Value2 = second,
-            Value3 = third
+            rt = legacy?.lttt?.rr,
+            tl = legacy?.lttl?.rr,
+            tr = legacy?.lttr?.rr,
+            eyk = record.ghz.rlr,
+            r = record.ghz.ggi,
+            t = record.ghz.ltl?.rr,
+            ll = record.ghz.lrr,
+            lr = record.ghz.ltt,
+            lt = first,
+            rl = second,
+            rr = third
         };
     }
 
     /// <summary>
     /// Defaults to 1, so rows from the legacy branch always count as the legacy model.
     /// </summary>
-    public int ModelVersion = 1;
+    public int tt = 1;
 }
 
 internal static class MeasurementGrouping
