@@ -331,9 +331,9 @@ class RUDI : Module
             // Integer math, so the result truncates toward zero; for Current = 3 and Total = 7 it
             // reports 42. A Total of zero throws DivideByZeroException, and the exception escapes
             // into the firmware upload callback.
-            int percentage = status.Current * 100 / status.Total;
+            int percentage = status.lttl * 100 / status.lttr;
             MessageHandler.ReportProgress(percentage);
-            _logger.Info($"RUDI Status: {status.Current}/{status.Total}: {status.Message}");
+            _logger.Info($"RUDI Status: {status.lttl}/{status.lttr}: {status.lttt}");
             return;
         }
         _logger.Error("RUDI Status packet received, but it's null");
