@@ -1035,7 +1035,7 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
    throw new System.Exception("Invalid CFN data");
   }
 
-  return customFunctions.ll(function);
+  return customFunctions.Contains(function);
  }
 
  private uint[] GetCustomFunctionValues(uint function, int timeout = 0) {
@@ -1044,6 +1044,6 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
    throw new System.Exception("Invalid CFN data");
   }
 
-  return customFunctions.t(function);
+  return customFunctions.GetValues(function);
  }
 }

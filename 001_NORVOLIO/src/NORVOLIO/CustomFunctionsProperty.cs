@@ -1,3 +1,4 @@
+global using llrttrr = NORVOLIO.CustomFunctionsProperty;
 using NORVOLIO;
 using NORVOLIO.Debugging;
 using System;

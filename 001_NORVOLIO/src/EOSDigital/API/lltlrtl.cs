@@ -25,18 +25,18 @@ namespace EOSDigital.API
 			// are stored under 0xd1e0 in the main table.
 			if (code == (uint)(0xd1e0) && data.Length > 8)
 			{
-				llrttrr.bit entry = new llrttrr.bit(data);
+				llrttrr.CustomFunctionBlock entry = new llrttrr.CustomFunctionBlock(data);
 				if (entry != null)
 				{
-                    if (!extendedProperties.ContainsKey(entry.r))
+                    if (!extendedProperties.ContainsKey(entry.MessageId))
                     {
-                        extendedProperties.Add(entry.r, data);
+                        extendedProperties.Add(entry.MessageId, data);
                     }
                     else
                     {
                         // A repeated code replaces the earlier data, so each table keeps only the
                         // latest payload per key.
-                        extendedProperties[entry.r] = data;
+                        extendedProperties[entry.MessageId] = data;
                     }
                 }
 			}

@@ -19,7 +19,7 @@ namespace NORVOLIO.FoCal.Core.X
             object data = this.tlll(lltlltt.lltrt, 2500);
             llrttrr? customFunctions = data as llrttrr;
             if (customFunctions == null) throw new Exception("Failed to update SBHP");
-            Byte[] payload = customFunctions.lr(AFPointSet, values);
+            Byte[] payload = customFunctions.BuildSetData(AFPointSet, values);
 
             // The update event is obtained before the write, so a notification that arrives during
             // SetPropertyData is not missed.
