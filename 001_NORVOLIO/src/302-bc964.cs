@@ -200,12 +200,12 @@ internal class TwoIntegerMessage : rltrrtt
     /// fills them; the 1 passed to the base matches Version.
     /// </summary>
     public TwoIntegerMessage()
-        : base(1, bodyCaptureEnabled: true)
+        : base(1, forceImplementation: true)
     {
     }
 
     public TwoIntegerMessage(int first, int second)
-        : base(1, bodyCaptureEnabled: true)
+        : base(1, forceImplementation: true)
     {
         First = first;
         Second = second;
@@ -246,12 +246,12 @@ internal class StringArrayMessage : rltrrtt
     }
 
     public StringArrayMessage()
-        : base(1, bodyCaptureEnabled: true)
+        : base(1, forceImplementation: true)
     {
     }
 
     public StringArrayMessage(string[] values)
-        : base(1, bodyCaptureEnabled: true)
+        : base(1, forceImplementation: true)
     {
         Values = values;
     }
@@ -332,12 +332,12 @@ internal class FourStringMessage : rltrrtt
     }
 
     public FourStringMessage()
-        : base(1, bodyCaptureEnabled: true)
+        : base(1, forceImplementation: true)
     {
     }
 
     public FourStringMessage(string first, string second, string third, string fourth)
-        : base(1, bodyCaptureEnabled: true)
+        : base(1, forceImplementation: true)
     {
         First = first;
         Second = second;
@@ -371,7 +371,7 @@ internal class EmptyMessageA : rltrrtt
     private const int Version = 1;
 
     public EmptyMessageA()
-        : base(1, bodyCaptureEnabled: true)
+        : base(1, forceImplementation: true)
     {
     }
 
@@ -434,7 +434,7 @@ internal class TextAndTwoIntegersMessage : rltrrtt
     }
 
     public TextAndTwoIntegersMessage(string text, int first, int second)
-        : base(1, bodyCaptureEnabled: true)
+        : base(1, forceImplementation: true)
     {
         Text = text;
         First = first;
@@ -442,7 +442,7 @@ internal class TextAndTwoIntegersMessage : rltrrtt
     }
 
     public TextAndTwoIntegersMessage()
-        : base(1, bodyCaptureEnabled: true)
+        : base(1, forceImplementation: true)
     {
     }
 
@@ -470,7 +470,7 @@ internal class EmptyMessageB : rltrrtt
     private const int Version = 1;
 
     public EmptyMessageB()
-        : base(1, bodyCaptureEnabled: true)
+        : base(1, forceImplementation: true)
     {
     }
 
@@ -586,12 +586,12 @@ internal class CodeDataMessage : rltrrtt
     }
 
     public CodeDataMessage()
-        : base(1, bodyCaptureEnabled: true)
+        : base(1, forceImplementation: true)
     {
     }
 
     public CodeDataMessage(int id, ushort code, uint[] parameters, uint[] secondParameters, uint value, byte[] data, uint secondValue)
-        : base(1, bodyCaptureEnabled: true)
+        : base(1, forceImplementation: true)
     {
         Id = id;
         Code = code;
