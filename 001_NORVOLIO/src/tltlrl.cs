@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+
+// A connected camera as the tests, views and controllers use it; the camera classes (llrrllt, lltlrtr and
+// their models, over the common base ttltrl) implement it. Members as the camera classes declare them;
+// those typed with the camera types (tltllr, trllrl, ttllrt, trtrrl) join when those types build.
+internal interface tltlrl
+{
+	bool llrlt { get; }
+	string tltt { get; }
+	string tlrl { get; }
+	string llltl { get; }
+	string tttr { get; }
+	string tltr { get; }
+	int trtl { get; }
+	int llrll { get; set; }
+	bool llrtl { get; }
+	bool tltl { get; }
+	bool lllrl { get; }
+	bool lltll { get; }
+	bool? trll { get; }
+	uint? tttt { get; }
+
+	event Action<bool> llltt;
+
+	void rlrrr();
+	bool rrrrr();
+	bool rrltt();
+	bool rtlrt();
+	bool rtltl();
+	bool rtlrl();
+	bool rtlrr(bool l);
+	bool rtrtt(bool l);
+	bool rrttr(bool l, bool r);
+	bool rlrlt(object l);
+	void rltrt();
+	void rlrtl();
+	void tlr();
+	void rrlll(bool l);
+	trlrtr rltlr();
+	string rltlt();
+	IEnumerable<rlrrrr> rlrtr();
+	NORVOLIO.GCI.Common.Cameras.Manufacturers rtrlr();
+}
