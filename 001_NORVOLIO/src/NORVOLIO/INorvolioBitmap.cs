@@ -9,7 +9,15 @@ internal interface INorvolioBitmap : IDisposable
 {
     int Width { get; }
     int Height { get; }
+    int ltlt { get; }
+    int ltrl { get; }
     void Save(Stream stream);
     void SavePng(Stream stream);
     PixelData ToPixelData();
+    /// <summary>The pixels copied out as the image classes hold them.</summary>
+    ttrlt lrltl();
+    /// <summary>Writes PNG.</summary>
+    void lrltr(Stream l);
+    /// <summary>Writes JPEG.</summary>
+    void lrltt(Stream l);
 }

@@ -9,7 +9,7 @@ using DllImportAttribute = System.Runtime.InteropServices.DllImportAttribute;
 
 namespace NORVOLIO
 {
-public class rlrlll: IDisposable, rltrrtl
+internal class rlrlll: IDisposable, rltrrtl
 {public rlrlll(int l,int r)
 {bitmap=ttrlt.lr(l,r,NORVOLIO.Drawing.Imaging.PixelFormat.Format32bppArgb);}
 public rlrlll(rlrrtr l)

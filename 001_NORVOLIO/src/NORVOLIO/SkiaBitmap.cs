@@ -98,6 +98,18 @@ internal class SkiaBitmap : INorvolioBitmap, IDisposable
         return SKImage.FromPixels(pixmap);
     }
     public SKBitmap GetNativeHandle() => _bitmap;
+    public int ltlt => Width;
+    public int ltrl => Height;
+    internal static SKImageInfo l(int width, int height) => MakeImageInfo(width, height);
+    public SKCanvas t() => CreateCanvas();
+    public SKImage ll() => ToSKImage();
+    public void lrltr(Stream l) => SavePng(l);
+    public void lrltt(Stream l) => Save(l);
+    public ttrlt lrltl()
+    {
+        using var pixels = ToPixelData();
+        return SkiaRenderer.ToImage(pixels);
+    }
 
     public void Dispose()
     {

@@ -226,6 +226,50 @@ internal class SkiaRenderer : INorvolioRenderer
         }
     }
 
+    public static bool l() => ValidateSkiaVersion();
+    public static string lt => VersionString;
+
+    /// <inheritdoc />
+    public INorvolioBitmap lrrlr(ttrlt l)
+    {
+        if (l.tr != PixelFormat.Format32bppArgb)
+            throw new ArgumentException("Only Format32bppArgb images can be wrapped: " + l.tr);
+
+        var iBitmap = new SKBitmap();
+        if (!iBitmap.InstallPixels(SkiaBitmap.MakeImageInfo(l.rr, l.rt), l.rl, l.tl))
+        {
+            iBitmap.Dispose();
+            throw new Exception("Failed to install pixel data into SKBitmap");
+        }
+        // Shares l's memory, as WrapBitmap does: l must outlive the bitmap.
+        return new SkiaBitmap(iBitmap, l);
+    }
+    /// <inheritdoc />
+    public INorvolioBitmap lrrll(ttrlt l)
+    {
+        using var pixels = PixelData.Create(l.rr, l.rt, l.tr);
+        CopyRows(l.rl, l.tl, pixels.Pointer, pixels.Stride, l.rt);
+        return ConvertBitmap(pixels);
+    }
+    /// <inheritdoc />
+    public ttrlt lrrlt(Stream l)
+    {
+        using var pixels = LoadBitmap(l);
+        return ToImage(pixels);
+    }
+    internal static ttrlt ToImage(PixelData pixels)
+    {
+        var image = ttrlt.lr(pixels.Width, pixels.Height, pixels.Format);
+        CopyRows(pixels.Pointer, pixels.Stride, image.rl, image.tl, pixels.Height);
+        return image;
+    }
+    private static unsafe void CopyRows(IntPtr source, int sourceStride, IntPtr target, int targetStride, int rows)
+    {
+        int length = Math.Min(sourceStride, targetStride);
+        for (int y = 0; y < rows; y++)
+            Buffer.MemoryCopy((byte*)source + y * sourceStride, (byte*)target + y * targetStride, targetStride, length);
+    }
+
     private readonly object _lock = new();
     #endregion
 }
