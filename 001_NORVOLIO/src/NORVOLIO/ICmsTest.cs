@@ -1,4 +1,5 @@
 namespace NORVOLIO;
+using NORVOLIO.FoCal.Core.Rgb;
 
 internal interface ICmsTest
 {

@@ -19,9 +19,8 @@ using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
 
-namespace NORVOLIO.FoCal.Core
-{
-    internal abstract partial class CameraEnvironmentBase : IDisposable
+using NORVOLIO.FoCal.Core;
+    internal abstract partial class ltrrl : IDisposable
     {
         /// <summary>
         /// Used to indicate success or failure of attempt to acquire a shot
@@ -294,7 +293,7 @@ namespace NORVOLIO.FoCal.Core
                 rlrrlt spot = spots[index];
                 int x = spot.gay;
                 int y = spot.gaz;
-                CameraEnvironmentBase.dxi.Info("Kaminsky testing; Stage spot randomizer " + spot.ToString());
+                ltrrl.dxi.Info("Kaminsky testing; Stage spot randomizer " + spot.ToString());
                 // A spot at (0, 0) is skipped unless measureOrigin is set, but it still counts
                 // toward completed and progress below.
                 if (measureOrigin || x != 0 || y != 0)
@@ -433,4 +432,3 @@ namespace NORVOLIO.FoCal.Core
             return TestMsgStrings.lrrtr;
         }
     }
-}

@@ -6,7 +6,7 @@ using NORVOLIO.FoCal.Core.Resources;
 using NORVOLIO.FoCal.Core.UI3;
 using Strings = NORVOLIO.FoCal.Common.Resources.Strings;
 
-namespace NORVOLIO.FoCal.Core;
+using NORVOLIO.FoCal.Core;
 
 internal abstract partial class ltrrl : IDisposable
 {
