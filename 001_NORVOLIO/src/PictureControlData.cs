@@ -1,3 +1,4 @@
+using NORVOLIO.FoCal.Core.FoCalLib;
 internal class PictureControlData
 {
 	internal enum PictureControlVersion
