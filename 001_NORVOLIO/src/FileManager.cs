@@ -1,3 +1,4 @@
+global using llrll = FileManager;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+global using llrlr = FileRenamer;
 using System;
 using System.IO;
 using System.Linq;

@@ -1,3 +1,4 @@
+global using llrtl = HistoryManageController;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,3 +1,4 @@
+global using llrlt = Settings;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+global using llrtr = HistoryReportController;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+global using llrtt = ImageInfoController;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,3 +1,4 @@
+global using lrlrl = Extra.Update;
 using System;
 using System.Collections.Generic;
 using NORVOLIO.Debugging;

@@ -1,3 +1,4 @@
+global using llrrl = NORVOLIO.FoCal.Core.Commands.FeedbackCommand;
 using System;
 using System.Text;
 using NORVOLIO.Debugging;

@@ -1,3 +1,4 @@
+global using lltrt = NORVOLIO.FoCal.Core.Implementations.License;
 using System;
 using System.Collections.Generic;
 using System.Linq;

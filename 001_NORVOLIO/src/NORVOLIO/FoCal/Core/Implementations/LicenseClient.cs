@@ -1,3 +1,4 @@
+global using llttl = NORVOLIO.FoCal.Core.Implementations.LicenseClient;
 using NORVOLIO.Debugging;
 
 namespace NORVOLIO.FoCal.Core.Implementations;

@@ -1,3 +1,4 @@
+global using llllr = NORVOLIO.FoCal.Core.Report.AboutData;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
