@@ -1,19 +1,20 @@
+global using lltlt = TestResultInfo;
 [rrlrltl]
 internal class TestResultInfo
 	{
 		[rltrttl("state", false)]
-		public lttll State;
+		public lttll l;
 
 		/// <summary>
 		/// Holds every step, while currentStep names the one in progress.
 		/// </summary>
 		[rltrttl("steps", false)]
-		public TestStepInfo[] Steps;
+		public TestStepInfo[] r;
 
 		[rltrttl("currentStep", false)]
-		public ltrtr CurrentStep;
+		public ltrtr t;
 
 		[rltrttl("summary", false)]
 		[rrlrlrl]
-		public TestSessionInfo? Summary;
+		public TestSessionInfo? ll;
 	}

@@ -1,119 +1,120 @@
+global using lltlr = TestSessionInfo;
 [rrlrltl]
 internal class TestSessionInfo
 	{
 		[rltrttl("session", false)]
-		public string? SessionId;
+		public string? l;
 
 		[rltrttl("timestamp", false)]
-		public string? Timestamp;
+		public string? r;
 
 		[rltrttl("camera", false)]
-		public string? Camera;
+		public string? t;
 
 		[rltrttl("lens", false)]
-		public string? Lens;
+		public string? ll;
 
 		[rltrttl("afmaSettingName", false)]
-		public string? AfmaSettingName;
+		public string? lr;
 
 		/// <summary>
 		/// Null by default rather than empty; readers must handle a session with no steps array.
 		/// </summary>
 		[rltrttl("steps", false)]
-		public TestStepInfo[] Steps = null;
+		public TestStepInfo[] lt = null;
 
 		/// <summary>
 		/// Nullable numbers stay null when a session stopped before that value was measured, which
 		/// is different from a measured zero.
 		/// </summary>
 		[rltrttl("afmaBefore", false)]
-		public int? AfmaBefore;
+		public int? rl;
 
 		[rltrttl("afmaResult", false)]
-		public int? AfmaResult;
+		public int? rr;
 
 		[rltrttl("afmaEnd", false)]
 		[rrlrlrl]
-		public string? AfmaEnd;
+		public string? rt;
 
 		[rltrttl("afmaOtherEnd", false)]
-		public int? AfmaOtherEnd;
+		public int? tl;
 
 		[rltrttl("afSpread", false)]
-		public double? AfSpread;
+		public double? tr;
 
 		[rltrttl("calImprovement", false)]
-		public double? CalImprovement;
+		public double? tt;
 
 		[rltrttl("calPrecision", false)]
 		[rrlrlrl]
-		public string? CalPrecision;
+		public string? lll;
 
 		[rltrttl("cof", false)]
-		public double? Cof;
+		public double? llr;
 
 		[rltrttl("sharpnessSpread", false)]
-		public double? SharpnessSpread;
+		public double? llt;
 
 		[rltrttl("afcShots", false)]
-		public int? AfcShots;
+		public int? lrl;
 
 		[rltrttl("afcMissed", false)]
-		public int? AfcMissed;
+		public int? lrr;
 
 		[rltrttl("afcKitSpreadQ1", false)]
-		public double? AfcKitSpreadQ1;
+		public double? lrt;
 
 		[rltrttl("afcKitSpreadQ3", false)]
-		public double? AfcKitSpreadQ3;
+		public double? ltl;
 
 		/// <summary>
 		/// Plain bools default to false, so a flag that was never set and one set to false look the
 		/// same to readers.
 		/// </summary>
 		[rltrttl("afcVariable", false)]
-		public bool AfcVariable;
+		public bool ltr;
 
 		[rltrttl("afcMissesFlagged", false)]
-		public bool AfcMissesFlagged;
+		public bool ltt;
 
 		[rltrttl("afcNearSpread", false)]
-		public double? AfcNearSpread;
+		public double? rll;
 
 		[rltrttl("afcNearVariable", false)]
-		public bool AfcNearVariable;
+		public bool rlr;
 
 		[rltrttl("afcNearMissesFlagged", false)]
-		public bool AfcNearMissesFlagged;
+		public bool rlt;
 
 		[rltrttl("afcNearVsFar", false)]
-		public double? AfcNearVsFar;
+		public double? rrl;
 
 		[rltrttl("bestAperture", false)]
-		public double? BestAperture;
+		public double? rrr;
 
 		[rltrttl("sharpestFrom", false)]
-		public double? SharpestFrom;
+		public double? rrt;
 
 		[rltrttl("sharpestTo", false)]
-		public double? SharpestTo;
+		public double? norvolio;
 
 		[rltrttl("focusNotConfirmed", false)]
-		public bool FocusNotConfirmed;
+		public bool rtr;
 
 		[rltrttl("wideAperture", false)]
-		public double? WideAperture;
+		public double? rtt;
 
 		[rltrttl("wideChange", false)]
-		public double? WideChange;
+		public double? tll;
 
 		[rltrttl("avsHasComparison", false)]
-		public bool AvsHasComparison;
+		public bool tlr;
 
 		[rltrttl("avsCompareNote", false)]
 		[rrlrlrl]
-		public string? AvsCompareNote;
+		public string? tlt;
 
 		[rltrttl("avsFocusWarning", false)]
-		public bool AvsFocusWarning;
+		public bool trl;
 	}

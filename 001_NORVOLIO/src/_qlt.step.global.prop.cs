@@ -1,3 +1,4 @@
+global using lltll = TestStepInfo;
 [rrlrltl]
 internal class TestStepInfo
 	{
@@ -6,20 +7,20 @@ internal class TestStepInfo
 		/// changing a key is not.
 		/// </summary>
 		[rltrttl("step", false)]
-		public ltrtr Step;
+		public ltrtr l;
 
 		[rltrttl("testType", false)]
-		public rlll TestType;
+		public rlll r;
 
 		[rltrttl("state", false)]
-		public ltrtt State;
+		public ltrtt t;
 
 		[rltrttl("utid", false)]
-		public uint? Utid;
+		public uint? ll;
 
 		[rltrttl("summary", false)]
 		[rrlrlrl]
-		public string? Summary;
+		public string? lr;
 
 		public TestStepInfo() { }
 	}
