@@ -1,4 +1,4 @@
-internal class ValueTable {
+internal partial class ValueTable {
 
     private bool centred;
     private System.Collections.Generic.List<rlrltl> columns = new();

@@ -2,7 +2,7 @@
 /// A fixed table of unsigned values. Its contents are read by index elsewhere, so entries must not
 /// be reordered or removed.
 /// </summary>
-internal class ValueTable
+internal partial class ValueTable
 {
     /// <summary>
     /// The field is public and mutable, so any writer changes the values for every reader.

@@ -1,0 +1,2 @@
+// the write side of a web-socket message, read side being rllrrtl (WebSocketServer.cs)
+global using rllrrtt = vtortola.WebSockets.WebSocketMessageWriteStream;
