@@ -246,7 +246,7 @@ internal partial class lllrt : rrtl
 			l = gb.ll,
 			r = a.tl,
 			t = a.tr,
-			ll = double.IsFinite(a.rt) ? a.rt : null, // sharpnessLost
+			ll = !double.IsNaN(a.rt) && !double.IsInfinity(a.rt) ? a.rt : null, // sharpnessLost
 			lr = a.tt,
 			lt = gb.r?.lll,
 			rl = gb.t?.rt ?? true,
@@ -285,7 +285,7 @@ internal partial class lllrt : rrtl
 	{
 		// The dialog is skipped when lrllt.rl is set; otherwise the change is applied only when
 		// the user confirms.
-		if (lrllt.rl || this.lr(Strings.llrltl, false))
+		if (lrllt.ZoomApplied || this.lr(Strings.llrltl, false))
 		{
 			this.TestUi.t.lrrt = rrtrlt.aqk.l;
 			this.TestUi.llrl();

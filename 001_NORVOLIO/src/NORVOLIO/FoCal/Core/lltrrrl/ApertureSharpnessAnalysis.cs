@@ -415,7 +415,7 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
             // The mean of the four corner values. A NaN or infinite mean is reported as null, not
             // as a number.
             double average = (corners.l + corners.r + corners.t + corners.ll) / 4;
-            double? result = double.IsFinite(average) ? average : null;
+            double? result = !double.IsNaN(average) && !double.IsInfinity(average) ? average : null;
 
             return result;
         } catch (Exception ex) {
@@ -480,7 +480,7 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
             bestAperture = curve.rt(apertures, TestData.tl);
             // The worst aperture is the in-range aperture with the lowest curve value. It is null
             // when no apertures are in range.
-            worstAperture = apertures.Length == 0 ? null : apertures.MinBy(aperture => curve.ll(aperture));
+            worstAperture = apertures.Length == 0 ? null : apertures.OrderBy(aperture => curve.ll(aperture)).First();
             bestSharpness = curve.rtt;
             // Without a wide-open shot, the curve is read at its own rrt.
             wideOpenSharpness = curve.ll(wideOpenShot?.gnv?.gop ?? curve.rrt);
