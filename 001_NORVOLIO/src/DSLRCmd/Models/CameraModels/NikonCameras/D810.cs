@@ -1,6 +1,4 @@
-using DSLRCmd.Models.CameraModels.NikonCameras.NikonLenses;
-using DSLRCmd.Models.Lenses;
-using DSLRCmd.Models.Triggers;
+global using llrlttt = DSLRCmd.Models.CameraModels.NikonCameras.D810;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;

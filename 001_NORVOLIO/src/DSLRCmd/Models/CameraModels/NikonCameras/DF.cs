@@ -1,6 +1,4 @@
-using DSLRCmd.Models.CameraModels.NikonCameras.NikonLenses;
-using DSLRCmd.Models.Lenses;
-using DSLRCmd.Models.Triggers;
+global using llrrllr = DSLRCmd.Models.CameraModels.NikonCameras.DF;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
