@@ -16,11 +16,6 @@ namespace Tmds.MDns
 
     public class ServiceAnnouncement
     {
-        public string Instance { get; set; }
-        public string Type { get; set; }
-        public string Domain { get; set; }
-        public string Hostname { get; set; }
-        public ushort Port { get; set; }
         public IList<IPAddress> Addresses { get; set; }
         public IList<string> Txt { get; set; }
     }
@@ -45,7 +40,6 @@ namespace Tmds.MDns
         {
             public DomainName Name;
             public string Host;
-            public ushort Port;
             public List<string> Txt = new List<string>();
             public bool Queried;
             public ServiceAnnouncement Announced;
@@ -116,7 +110,6 @@ namespace Tmds.MDns
                             break;
                         case SRVRecord srv when instances.TryGetValue(srv.Name.ToString(), out instance):
                             instance.Host = srv.Target.ToString();
-                            instance.Port = srv.Port;
                             break;
                         case TXTRecord txt when instances.TryGetValue(txt.Name.ToString(), out instance):
                             instance.Txt = txt.Strings.ToList();
@@ -144,11 +137,6 @@ namespace Tmds.MDns
                     }
                     instance.Announced = new ServiceAnnouncement
                     {
-                        Instance = instance.Name.Labels[0],
-                        Type = serviceType,
-                        Domain = "local",
-                        Hostname = instance.Host,
-                        Port = instance.Port,
                         Addresses = addresses.ToList(),
                         Txt = instance.Txt
                     };
