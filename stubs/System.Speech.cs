@@ -7,10 +7,8 @@ namespace System.Speech.Synthesis
 {
     public enum VoiceGender
     {
-        NotSet,
-        Male,
-        Female,
-        Neutral
+        Male = 1,
+        Female = 2
     }
 
     public sealed class SpeechSynthesizer
