@@ -3,10 +3,10 @@ using System.Collections.Generic;
 
 internal class GridMarkerRenderer
 {
-    private readonly lrllr.uj item;
+    private readonly lrllr.UISetting item;
     private readonly bool useAlternateValue;
 
-    public GridMarkerRenderer(lrllr.uj e, bool ed)
+    public GridMarkerRenderer(lrllr.UISetting e, bool ed)
     {
         item = e;
         useAlternateValue = ed;
@@ -17,11 +17,11 @@ internal class GridMarkerRenderer
     /// </summary>
     public rlrlll Render(int size)
     {
-        switch (item.tl)
+        switch (item.SpecialType)
         {
-            case lrllr.uk.t:
+            case lrllr.SpecialTypes.TypeB:
                 return RenderSquare(size);
-            case lrllr.uk.lr:
+            case lrllr.SpecialTypes.TypeD:
                 return RenderStrip(size);
             default:
                 return null;
@@ -74,7 +74,7 @@ internal class GridMarkerRenderer
                 float x = column * step;
                 canvas.lrll(Color.Black, columnLineWidth, x, 0, x, size);
             }
-            long? position = useAlternateValue ? item.rt : item.rl;
+            long? position = useAlternateValue ? item.DefaultValueNumeric : item.CurrentValueNumeric;
             if (position != null)
             {
                 // Only the row comes from the value here; the marker always sits on the middle
@@ -130,7 +130,7 @@ internal class GridMarkerRenderer
                 canvas.lrll(Color.Black, gridLineWidth, 0, offset, size, offset);
                 canvas.lrll(Color.Black, gridLineWidth, offset, 0, offset, size);
             }
-            long? position = useAlternateValue ? item.rt : item.rl;
+            long? position = useAlternateValue ? item.DefaultValueNumeric : item.CurrentValueNumeric;
             if (position != null)
             {
                 int value = (int)position!;

@@ -78,7 +78,7 @@ internal class SettingsMapper
             var usid = setting.USID;
             var text = catalog.tllrt(usid);
             var group = catalog.tlrll(usid);
-            var targetInfo = lrllr.uj.r(setting, catalog, false, false);
+            var targetInfo = lrllr.UISetting.Create(setting, catalog, false, false);
             // Target settings that are missing or skipped produce no result entry at all.
             if (targetInfo == null || IsSkipped(targetInfo))
             {
@@ -94,7 +94,7 @@ internal class SettingsMapper
                 continue;
             }
 
-            var sourceInfo = lrllr.uj.r(sourceSetting, sourceCatalog);
+            var sourceInfo = lrllr.UISetting.Create(sourceSetting, sourceCatalog, false, false);
             if (sourceInfo == null)
             {
                 // Unlike the missing case, a source setting with no info is dropped silently.
@@ -104,7 +104,7 @@ internal class SettingsMapper
             // The write flag is copied from the source before any status is decided, so even
             // unsupported or mismatched entries take it.
             setting.EnabledForWrite = sourceSetting.EnabledForWrite;
-            if (!sourceInfo.ltr)
+            if (!sourceInfo.EnabledForWrite)
             {
                 list.Add(new MapResult(usid, text, group, MapStatus.Unsupported));
                 continue;
@@ -131,16 +131,16 @@ internal class SettingsMapper
 
             // Mismatched read-only status blocks mapping. Source read-only is reported in
             // preference to destination read-only.
-            if (sourceInfo.rlr != targetInfo.rlr)
+            if (sourceInfo.CannotSet != targetInfo.CannotSet)
             {
                 log.Warning(text3 + " - Read only status mismatch");
-                if (sourceInfo.rlr)
+                if (sourceInfo.CannotSet)
                 {
                     list.Add(new MapResult(usid, text, group, MapStatus.SourceReadOnly));
                     continue;
                 }
 
-                if (targetInfo.rlr)
+                if (targetInfo.CannotSet)
                 {
                     list.Add(new MapResult(usid, text, group, MapStatus.DestinationReadOnly));
                     continue;
@@ -149,10 +149,10 @@ internal class SettingsMapper
 
             // match is 1 for a perfect match, 0 for none, and anything in between for a partial
             // match with matchedValue as the closest candidate.
-            var match = catalog.trlll(setting, sourceInfo.lt, sourceInfo.rl, out var matchedValue);
+            var match = catalog.trlll(setting, sourceInfo.CurrentValue, sourceInfo.CurrentValueNumeric, out var matchedValue);
             if (match == 1f)
             {
-                log.Success($"{text3}: Perfect match for {sourceInfo.lt} with {matchedValue}");
+                log.Success($"{text3}: Perfect match for {sourceInfo.CurrentValue} with {matchedValue}");
                 var mapped = catalog.tltll(setting, matchedValue);
                 // Identical bytes are reported as Unchanged, so Mapped means the data really
                 // changed.
@@ -164,16 +164,16 @@ internal class SettingsMapper
 
                 setting.Data = mapped.Data;
                 var text4 = catalog.tlrrt(mapped);
-                list.Add(new MapResult(usid, text, group, MapStatus.Mapped, sourceInfo.lt, text4));
+                list.Add(new MapResult(usid, text, group, MapStatus.Mapped, sourceInfo.CurrentValue, text4));
             }
             else if (match == 0f)
             {
-                log.Error($"{text3}: No match for {sourceInfo.lt}");
-                list.Add(new MapResult(usid, text, group, MapStatus.NoMatch, sourceInfo.lt));
+                log.Error($"{text3}: No match for {sourceInfo.CurrentValue}");
+                list.Add(new MapResult(usid, text, group, MapStatus.NoMatch, sourceInfo.CurrentValue));
             }
             else
             {
-                log.Warning($"{text3}: Partial match {match} for {sourceInfo.lt} with {matchedValue}");
+                log.Warning($"{text3}: Partial match {match} for {sourceInfo.CurrentValue} with {matchedValue}");
                 // Partial matches are still written when the catalog can build the value.
                 // Otherwise the setting is left as it was.
                 var partial = catalog.tltll(setting, matchedValue);
@@ -181,11 +181,11 @@ internal class SettingsMapper
                 {
                     setting.Data = partial.Data;
                     var text5 = catalog.tlrrt(partial);
-                    list.Add(new MapResult(usid, text, group, MapStatus.PartialMatch, sourceInfo.lt, text5));
+                    list.Add(new MapResult(usid, text, group, MapStatus.PartialMatch, sourceInfo.CurrentValue, text5));
                 }
                 else
                 {
-                    list.Add(new MapResult(usid, text, group, MapStatus.PartialMatchFailed, sourceInfo.lt));
+                    list.Add(new MapResult(usid, text, group, MapStatus.PartialMatchFailed, sourceInfo.CurrentValue));
                 }
             }
         }
@@ -194,19 +194,19 @@ internal class SettingsMapper
     }
 
     // A setting that is read only or flagged as not to be mapped is skipped.
-    internal static bool IsSkipped(lrllr.uj info)
+    internal static bool IsSkipped(lrllr.UISetting info)
     {
         // Any one of the three flags is enough to skip the setting.
-        if (info.rlr)
+        if (info.CannotSet)
         {
             return true;
         }
 
-        if (info.lll)
+        if (info.Internal)
         {
             return true;
         }
 
-        return info.llr;
+        return info.IsAction;
     }
 }

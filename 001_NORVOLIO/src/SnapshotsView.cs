@@ -1,3 +1,4 @@
+global using lrllr = SnapshotsView;
 using System;
 using System.Collections.Generic;
 using System.IO;

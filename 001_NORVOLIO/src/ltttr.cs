@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using lrllr;
+using static SnapshotsView;
 using System.Linq;
 using System.Text;
 using NORVOLIO.Cameras.Settings;
@@ -109,15 +109,15 @@ internal class ltttr : lttrt
     /// A setting is kept only if it is non-null, has lrl or lrr set, and lll is clear. tt excludes
     /// it only when excludeFlagged is true.
     /// </summary>
-    private bool ShouldInclude(uj setting, bool excludeFlagged)
+    private bool ShouldInclude(UISetting setting, bool excludeFlagged)
     {
         if (setting == null)
             return false;
-        if (excludeFlagged && setting.tt)
+        if (excludeFlagged && setting.IsFactoryDefaultValue)
             return false;
-        if (!setting.lrl && !setting.lrr)
+        if (!setting.CanSet && !setting.SetConditional)
             return false;
-        if (setting.lll)
+        if (setting.Internal)
             return false;
         return true;
     }
@@ -128,14 +128,14 @@ internal class ltttr : lttrt
         bool excludeFlagged = false;
         // GroupBy keeps the order in which each ll key first appears in the capture, so headings
         // follow capture order rather than being sorted.
-        foreach (var group in from setting in capture.t.Select(entity => uj.r(entity, decoder, false, false)) where ShouldInclude(setting, excludeFlagged) group setting by setting.ll)
+        foreach (var group in from setting in capture.t.Select(entity => UISetting.Create(entity, decoder, false, false)) where ShouldInclude(setting, excludeFlagged) group setting by setting.Group)
         {
             WriteHeading(2, group.Key.ToString());
             using (var table = new HtmlTable(writer))
             {
                 foreach (var setting in group)
                 {
-                    table.AddRow([setting.dlg, setting.lt]);
+                    table.AddRow([setting.Name, setting.CurrentValue]);
                 }
             }
         }

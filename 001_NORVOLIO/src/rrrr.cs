@@ -1488,7 +1488,7 @@ internal class rrrr : rrlrltt
                 rtll(UIMsgStrings.rtrrt, UIMsgStrings.rtltt);
                 return;
             }
-            lrllr.rtt(path);
+            lrllr.ImportFile(path);
             pendingAssociatedFile = null;
         }).ContinueWith((task) =>
         {

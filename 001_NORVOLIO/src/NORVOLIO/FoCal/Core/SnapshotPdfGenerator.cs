@@ -452,15 +452,15 @@ namespace NORVOLIO.FoCal.Core
                 }
             }
 
-            Dictionary<NORVOLIO.Cameras.Settings.Groups, lrllr.uj[]> formattedSettings = [];
+            Dictionary<NORVOLIO.Cameras.Settings.Groups, lrllr.UISetting[]> formattedSettings = [];
             foreach (KeyValuePair<NORVOLIO.Cameras.Settings.Groups, NORVOLIO.Cameras.Settings.SettingEntity[]> pair in settingsFiltered)
             {
                 NORVOLIO.Cameras.Settings.Groups group = pair.Key;
                 NORVOLIO.Cameras.Settings.SettingEntity[] groupSettings = pair.Value;
-                List<lrllr.uj> addList = [];
+                List<lrllr.UISetting> addList = [];
                 foreach (NORVOLIO.Cameras.Settings.SettingEntity settingEntity in groupSettings)
                 {
-                    lrllr.uj formattedSetting = lrllr.uj.r(settingEntity, this._crs, false, false);
+                    lrllr.UISetting formattedSetting = lrllr.UISetting.Create(settingEntity, this._crs, false, false);
 
                     if (formattedSetting != null && this.ShouldAddSetting(formattedSetting))
                     {
@@ -475,7 +475,7 @@ namespace NORVOLIO.FoCal.Core
                 }
             }
 
-            foreach (KeyValuePair<NORVOLIO.Cameras.Settings.Groups, lrllr.uj[]> pair in formattedSettings)
+            foreach (KeyValuePair<NORVOLIO.Cameras.Settings.Groups, lrllr.UISetting[]> pair in formattedSettings)
             {
                 this.AddSettingsToSection(section, pair.Value, tltrll.l(pair.Key), null);
             }
@@ -563,7 +563,7 @@ namespace NORVOLIO.FoCal.Core
             }
         }
 
-        private void AddSettingsToSection(Section section, IEnumerable<lrllr.uj> settings, string heading, string subHeading)
+        private void AddSettingsToSection(Section section, IEnumerable<lrllr.UISetting> settings, string heading, string subHeading)
         {
             Paragraph paragraph;
             Cell cell;
@@ -584,7 +584,7 @@ namespace NORVOLIO.FoCal.Core
 
             int currentNo = 0;
             int totalTextLines = 0;
-            foreach (lrllr.uj setting in settings)
+            foreach (lrllr.UISetting setting in settings)
             {
                 // This is a manual page break that uses the estimated line budget. When the
                 // running total passes 330, a fresh table with column headers but no heading is
@@ -604,7 +604,7 @@ namespace NORVOLIO.FoCal.Core
                 row.TopPadding = Unit.FromPoint(2);
                 row.BottomPadding = Unit.FromPoint(2);
 
-                if (setting.rlr)
+                if (setting.CannotSet)
                 {
                     cell = row.Cells[0];
                     cell.VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
@@ -627,17 +627,17 @@ namespace NORVOLIO.FoCal.Core
 
                 paragraph = new Paragraph();
                 paragraph.Style = "SettingsTable";
-                paragraph.AddText(setting.dlg);
-                nameLines = GetNumberOfLinesForText(setting.dlg, table.Columns[1].Width.Centimeter);
+                paragraph.AddText(setting.Name);
+                nameLines = GetNumberOfLinesForText(setting.Name, table.Columns[1].Width.Centimeter);
 
                 if (this._preferences.ShowOutline)
                 {
                     paragraph.AddLineBreak();
-                    paragraph.AddFormattedText(setting.lr, TextFormat.Italic);
-                    nameLines += GetNumberOfLinesForText(setting.lr, table.Columns[1].Width.Centimeter);
+                    paragraph.AddFormattedText(setting.Outline, TextFormat.Italic);
+                    nameLines += GetNumberOfLinesForText(setting.Outline, table.Columns[1].Width.Centimeter);
                 }
 
-                if (!setting.ltr || setting.rlr)
+                if (!setting.EnabledForWrite || setting.CannotSet)
                 {
                     paragraph.Format.Font.Color = this.GreyColour;
                 }
@@ -653,7 +653,7 @@ namespace NORVOLIO.FoCal.Core
                 // The value always goes to column 2. AddCellEntry also measures its lines against
                 // column 2's width for the snapshot column, which is narrower (5 cm vs 6 cm), so
                 // snapshot wrapping is slightly underestimated.
-                string defaultValue = (string)this.GetTextForMode(setting, s => s.lt);
+                string defaultValue = (string)this.GetTextForMode(setting, s => s.CurrentValue);
                 defaultLines += AddCellEntry(defaultValue, false);
 
                 if (this._preferences.ShowDefault)
@@ -667,11 +667,11 @@ namespace NORVOLIO.FoCal.Core
 
                     string snapshotValue = "";
 
-                    // When the ll preference is on and setting.tt is set, the snapshot cell is
+                    // When the ll preference is on and setting.IsFactoryDefaultValue is set, the snapshot cell is
                     // left empty instead of repeating a value.
-                    if (!this._preferences.OnlyShowDefaultIfChanged || !setting.tt)
+                    if (!this._preferences.OnlyShowDefaultIfChanged || !setting.IsFactoryDefaultValue)
                     {
-                        snapshotValue = (string)this.GetTextForMode(setting, s => s.rr);
+                        snapshotValue = (string)this.GetTextForMode(setting, s => s.DefaultValue);
                     }
 
                     snapshotLines = AddCellEntry(snapshotValue, true);
@@ -707,7 +707,7 @@ namespace NORVOLIO.FoCal.Core
                             {
                                 // The snapshot column uses rt and the default column uses rl, so
                                 // each cell shows its own image.
-                                long? resourceId = isSnapshotValue ? setting.rt : setting.rl;
+                                long? resourceId = isSnapshotValue ? setting.DefaultValueNumeric : setting.CurrentValueNumeric;
 
                                 if (resourceId.HasValue)
                                 {
@@ -733,7 +733,7 @@ namespace NORVOLIO.FoCal.Core
                                 }
                             }
                         }
-                        else if ((setting.tl is lrllr.uk.t or lrllr.uk.l or lrllr.uk.ll) && this._preferences.ShowGraphics)
+                        else if ((setting.SpecialType is lrllr.SpecialTypes.TypeB or lrllr.SpecialTypes.None or lrllr.SpecialTypes.TypeC) && this._preferences.ShowGraphics)
                         {
                             rlllr focusArea = new rlllr(setting, isSnapshotValue);
                             rlrlll focusAreaImage = focusArea.l(480);
@@ -748,14 +748,14 @@ namespace NORVOLIO.FoCal.Core
                     // followed by its value or placeholder.
                     paragraph.AddText(value);
 
-                    if (!setting.tt)
+                    if (!setting.IsFactoryDefaultValue)
                     {
                         paragraph.Format.Font.Bold = true;
                     }
 
                     // Greyed here under the same condition as the name cell, so the whole row
                     // reads as one state.
-                    if (!setting.ltr || setting.rlr)
+                    if (!setting.EnabledForWrite || setting.CannotSet)
                     {
                         paragraph.Format.Font.Color = this.GreyColour;
                     }
@@ -773,7 +773,7 @@ namespace NORVOLIO.FoCal.Core
             table.Rows[0].KeepWith = Math.Min(table.Rows.Count - 1, numberOnPage);
         }
 
-        private rlrltl GetTextForMode(lrllr.uj setting, Func<lrllr.uj, string> valueSelector)
+        private rlrltl GetTextForMode(lrllr.UISetting setting, Func<lrllr.UISetting, string> valueSelector)
         {
             string value = valueSelector(setting);
 
@@ -794,7 +794,7 @@ namespace NORVOLIO.FoCal.Core
 
             // For this setting kind, an empty value is shown as a grey italic placeholder rather
             // than a blank cell.
-            if (setting.tl == lrllr.uk.r && string.IsNullOrEmpty(value))
+            if (setting.SpecialType == lrllr.SpecialTypes.TypeA && string.IsNullOrEmpty(value))
             {
                 formattableText.Text = UIMsgStrings.ltlll;
                 formattableText.Italic = true;
@@ -809,34 +809,34 @@ namespace NORVOLIO.FoCal.Core
         /// settings are excluded only when the matching preference is off. lll and llr settings are
         /// always excluded.
         /// </summary>
-        private bool ShouldAddSetting(lrllr.uj setting)
+        private bool ShouldAddSetting(lrllr.UISetting setting)
         {
             if (setting == null)
             {
                 return false;
             }
 
-            if (!this._preferences.ShowUnchanged && setting.tt)
+            if (!this._preferences.ShowUnchanged && setting.IsFactoryDefaultValue)
             {
                 return false;
             }
 
-            if (setting.lll)
+            if (setting.Internal)
             {
                 return false;
             }
 
-            if (setting.llr)
+            if (setting.IsAction)
             {
                 return false;
             }
 
-            if (!this._preferences.ShowReadOnly && setting.rlr)
+            if (!this._preferences.ShowReadOnly && setting.CannotSet)
             {
                 return false;
             }
 
-            if (!this._preferences.ShowMovie && setting.tr)
+            if (!this._preferences.ShowMovie && setting.Movie)
             {
                 return false;
             }
