@@ -35,39 +35,39 @@ namespace EOSDigital.API
                 case lltlltt.l:
                     {
                         tltrtr converter = new tltrtr();
-                        double? result = converter.l(raw);
+                        double? result = converter.ToValue(raw);
                         return rlttllt.r.r(result);
                     }
                 case lltlltt.r:
                     {
                         tlttrt converter = new tlttrt();
-                        double? result = converter.l(raw);
+                        double? result = converter.ToValue(raw);
                         return rlttttt.r.r(result);
                     }
                 case lltlltt.t:
                     {
                         tlttrl converter = new tlttrl();
-                        int? result = converter.l(raw);
+                        int? result = converter.ToValue(raw);
                         return rlttrtr.r.r(result);
                     }
                 case lltlltt.lt:
                     {
                         tltrtt converter = new tltrtt();
-                        tltllr.PropertyIndex? result = ((tlttll<tltllr.PropertyIndex>)converter).l(raw);
+                        tltllr.PropertyIndex? result = converter.ToValue(raw);
                         if (result == null) return null;
                         return tltlll.tt(result.GetValueOrDefault());
                     }
                 case lltlltt.rl:
                     {
                         tlttrr converter = new tlttrr();
-                        tltllr.MeteringModes? result = ((tlttll<tltllr.MeteringModes>)converter).l(raw);
+                        tltllr.MeteringModes? result = converter.ToValue(raw);
                         if (result == null) return null;
                         return tltlll.tr(result.GetValueOrDefault());
                     }
                 case lltlltt.ll:
                     {
                         tlttlt converter = new tlttlt();
-                        return rlttrll.rl.r(converter.l(raw));
+                        return rlttrll.rl.r(converter.ToValue(raw));
                     }
                 // Unsupported codes are logged and still return null rather than throwing, so a
                 // restore keeps going.

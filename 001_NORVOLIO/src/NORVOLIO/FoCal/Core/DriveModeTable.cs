@@ -1,3 +1,4 @@
+global using tltrtt = NORVOLIO.FoCal.Core.DriveModeTable;
 using NORVOLIO;
 using NORVOLIO.FoCal;
 using System;

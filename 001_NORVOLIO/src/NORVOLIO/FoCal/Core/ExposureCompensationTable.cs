@@ -1,3 +1,4 @@
+global using tlttlt = NORVOLIO.FoCal.Core.ExposureCompensationTable;
 using NORVOLIO;
 using NORVOLIO.FoCal;
 

@@ -1,3 +1,4 @@
+global using tlttrl = NORVOLIO.FoCal.Core.IsoTable;
 using NORVOLIO;
 using NORVOLIO.FoCal;
 

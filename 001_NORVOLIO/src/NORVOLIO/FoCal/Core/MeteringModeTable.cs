@@ -1,3 +1,4 @@
+global using tlttrr = NORVOLIO.FoCal.Core.MeteringModeTable;
 using NORVOLIO;
 using NORVOLIO.FoCal;
 

@@ -1,3 +1,4 @@
+global using tlttrt = NORVOLIO.FoCal.Core.ShutterSpeedTable;
 using System;
 
 namespace NORVOLIO.FoCal.Core

@@ -9,7 +9,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             get
             {
-                return ikj.lr(this.tltl(lltlltt.rl));
+                return ikj.ToValues(this.tltl(lltlltt.rl));
             }
         }
 

@@ -9,7 +9,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             get
             {
-                return ikh.lr(this.tltl(lltlltt.rr));
+                return ikh.ToValues(this.tltl(lltlltt.rr));
             }
         }
 

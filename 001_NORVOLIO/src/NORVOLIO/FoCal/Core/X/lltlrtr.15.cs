@@ -51,7 +51,7 @@ namespace NORVOLIO.FoCal.Core.X
 
                 if (allowNearest && restoredValue.HasValue && restoredValue.Value != value)
                 {
-                    if (property == lltlltt.l && !new tltrtr().l(value).HasValue)
+                    if (property == lltlltt.l && !new tltrtr().ToValue(value).HasValue)
                     {
                         ijz.Info($"Saved aperture 0x{value:X} isn't a standard value - restored to nearest 0x{restoredValue.Value:X}");
                     }

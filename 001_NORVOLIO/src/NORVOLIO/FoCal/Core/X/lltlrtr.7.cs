@@ -9,10 +9,10 @@ namespace NORVOLIO.FoCal.Core.X
         /// <summary>
         /// An unmapped raw value throws instead of returning a default.
         /// </summary>
-        internal T GetMappedValue<T>(tlttll<T> converter, lltlltt property) where T : struct
+        internal T GetMappedValue<T>(CameraValueTable<T> converter, lltlltt property) where T : struct
         {
             UInt32 rawValue = this.tlrt(property, 0);
-            T? value = converter.l(rawValue);
+            T? value = converter.ToValue(rawValue);
             if (value.HasValue == false)
             {
                 ijz.Warning("Unknown real value for data " + rawValue + " on prop " + lltlltl.l(property));
@@ -24,9 +24,9 @@ namespace NORVOLIO.FoCal.Core.X
         /// <summary>
         /// The write uses match mode bju.l and a 2.5 s timeout.
         /// </summary>
-        private void SetMappedValue<T>(tlttll<T> converter, T value, lltlltt property) where T : struct
+        private void SetMappedValue<T>(CameraValueTable<T> converter, T value, lltlltt property) where T : struct
         {
-            UInt32? rawValue = converter.r(value);
+            UInt32? rawValue = converter.ToRawValue(value);
             if (rawValue.HasValue == false)
             {
                 ijz.Warning("Unknown camera value for real value " + value.ToString() + " on prop " + lltlltl.l(property));

@@ -13,7 +13,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             get
             {
-                return ikg.lr(this.tltl(lltlltt.t));
+                return ikg.ToValues(this.tltl(lltlltt.t));
             }
         }
 

@@ -9,7 +9,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             get
             {
-                return ikk.lr(this.tltl(lltlltt.ll));
+                return ikk.ToValues(this.tltl(lltlltt.ll));
             }
         }
 

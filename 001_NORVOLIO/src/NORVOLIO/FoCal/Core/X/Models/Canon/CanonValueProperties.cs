@@ -13,19 +13,19 @@ namespace NORVOLIO.FoCal.Core.X.Models.Canon
         {
             // The converter turns the raw value into an enum member, and the static l on the same
             // type gives that member its display text.
-            tlttll<tltllr.ltr> converter = new tltrrt();
-            return tltrrt.l( converter.l( tl ) );
+            CameraValueTable<tltllr.ltr> converter = new tltrrt();
+            return tltrrt.GetDisplayName( converter.ToValue( tl ) );
         }
         public override string[] ttttl()
         {
             var converter = new tltrrt();
             // The name array has the same length as the converted list and keeps its order, so
             // when lrr is empty ttttl returns an empty array.
-            List<tltllr.ltr> values = converter.lr( lrr );
+            List<tltllr.ltr> values = converter.ToValues( lrr );
             string[] names = new string[ values.Count ];
             for( int i = 0; i < values.Count; i++ )
             {
-                names[ i ] = tltrrt.l( values[ i ] );
+                names[ i ] = tltrrt.GetDisplayName( values[ i ] );
             }
             return names;
         }
@@ -37,17 +37,17 @@ namespace NORVOLIO.FoCal.Core.X.Models.Canon
         public CanonDriveModeProperty() : base( lltlltt.lt ) { }
         public override string tttrt()
         {
-            tlttll<tltllr.PropertyIndex> converter = new tltrtt();
-            return tltrtt.l( converter.l( tl ) );
+            CameraValueTable<tltllr.PropertyIndex> converter = new tltrtt();
+            return tltrtt.GetDisplayName( converter.ToValue( tl ) );
         }
         public override string[] ttttl()
         {
             var converter = new tltrtt();
-            List<tltllr.PropertyIndex> values = converter.lr( lrr );
+            List<tltllr.PropertyIndex> values = converter.ToValues( lrr );
             string[] names = new string[ values.Count ];
             for( int i = 0; i < values.Count; i++ )
             {
-                names[ i ] = tltrtt.l( values[ i ] );
+                names[ i ] = tltrtt.GetDisplayName( values[ i ] );
             }
             return names;
         }
@@ -59,17 +59,17 @@ namespace NORVOLIO.FoCal.Core.X.Models.Canon
         public CanonSelectionProperty() : base( lltlltt.rr ) { }
         public override string tttrt()
         {
-            tlttll<tltllr.rll> converter = new tltrtl();
-            return tltrtl.l( converter.l( tl ) );
+            CameraValueTable<tltllr.rll> converter = new tltrtl();
+            return tltrtl.GetDisplayName( converter.ToValue( tl ) );
         }
         public override string[] ttttl()
         {
             var converter = new tltrtl();
-            List<tltllr.rll> values = converter.lr( lrr );
+            List<tltllr.rll> values = converter.ToValues( lrr );
             string[] names = new string[ values.Count ];
             for( int i = 0; i < values.Count; i++ )
             {
-                names[ i ] = tltrtl.l( values[ i ] );
+                names[ i ] = tltrtl.GetDisplayName( values[ i ] );
             }
             return names;
         }
@@ -95,17 +95,17 @@ namespace NORVOLIO.FoCal.Core.X.Models.Canon
         public CanonMeteringModeProperty() : base( lltlltt.rl ) { }
         public override string tttrt()
         {
-            tlttll<tltllr.MeteringModes> converter = new tlttrr();
-            return tlttrr.l( converter.l( tl ) );
+            CameraValueTable<tltllr.MeteringModes> converter = new tlttrr();
+            return tlttrr.GetDisplayName( converter.ToValue( tl ) );
         }
         public override string[] ttttl()
         {
             var converter = new tlttrr();
-            List<tltllr.MeteringModes> values = converter.lr( lrr );
+            List<tltllr.MeteringModes> values = converter.ToValues( lrr );
             string[] names = new string[ values.Count ];
             for( int i = 0; i < values.Count; i++ )
             {
-                names[ i ] = tlttrr.l( values[ i ] );
+                names[ i ] = tlttrr.GetDisplayName( values[ i ] );
             }
             return names;
         }
@@ -122,12 +122,12 @@ namespace NORVOLIO.FoCal.Core.X.Models.Canon
         public override string tttrt()
         {
             var converter = new tlttrt();
-            return rlttttt.r.r( converter.l( tl ) );
+            return rlttttt.r.r( converter.ToValue( tl ) );
         }
         public override string[] ttttl()
         {
             var converter = new tlttrt();
-            List<double> values = converter.lr( lrr );
+            List<double> values = converter.ToValues( lrr );
             string[] names = new string[ values.Count ];
             for( int i = 0; i < values.Count; i++ )
             {
