@@ -190,7 +190,7 @@ internal partial class llllt: rrtl
                             band     = nf ? tlrrtl.lr : res.lr,
                             noFit = nf,
                             direction = res.lt,
-                            sharpness = double.IsFinite(res.ll)
+                            sharpness = !double.IsNaN(res.ll) && !double.IsInfinity(res.ll)
                                                ? res.ll
                                                : default(double?),
                             confidence = res.rl,
@@ -218,7 +218,7 @@ internal partial class llllt: rrtl
     {
         // If lrllt.rl is false, the user must confirm through lr before the live run starts;
         // declining leaves the settings untouched.
-        if(!lrllt.rl && !lr(CommonStrings.llrltl, false))
+        if(!lrllt.ZoomApplied && !lr(CommonStrings.llrltl, false))
             return;
 
         // The mode is set before llrl is called so the run starts with it.
@@ -263,8 +263,8 @@ internal partial class llllt: rrtl
 
         // On a tie, MaxBy and MinBy return the first shot that has the extreme value.
         return max
-                   ? shots.MaxBy(static s => s.rllrl(rlrltt.l))
-                   : shots.MinBy(static s => s.rllrl(rlrltt.l));
+                   ? shots.OrderByDescending(static s => s.rllrl(rlrltt.l)).First()
+                   : shots.OrderBy(static s => s.rllrl(rlrltt.l)).First();
     }
 
     protected override rtll trtr(int           id)
