@@ -6,7 +6,7 @@ namespace BeltaTor.Logitech.Firmware.F710.Updater.Framework.Components
     /// Per-image override entry matched by file name; null fields leave the recorded value
     /// untouched.
     /// </summary>
-    public class SonyProtocol : BinarySerializable
+    public class SonyProtocol : rltrtll
     {
         [UserMetaDataConfig("filenames", false)]
         public string[] Filenames;
@@ -74,97 +74,97 @@ namespace BeltaTor.Logitech.Firmware.F710.Updater.Framework.Components
         /// <summary>
         /// Write order must match the read order in Load exactly; new fields go at the end.
         /// </summary>
-        protected override void DoSerialisation(BinarySerializer r)
+        protected override void DoSerialisation(rltrrrt r)
         {
-            r.Write(Filename);
-            r.Write(Aperture);
-            r.Write(ShutterSpeed);
-            r.Write(ISO);
-            r.Write(FocalLength);
-            r.Write(MinFocalLength);
-            r.Write(MaxFocalLength);
-            r.Write(LensSerialNumber);
-            r.Write(FocusDistance);
-            r.Write(StabilisationActive);
-            r.Write(AFMAActive);
-            r.Write(ShotAFMA);
+            r.lrrltl(Filename);
+            r.lrrltl(Aperture);
+            r.lrrltl(ShutterSpeed);
+            r.lrrltl(ISO);
+            r.lrrltl(FocalLength);
+            r.lrrltl(MinFocalLength);
+            r.lrrltl(MaxFocalLength);
+            r.lrrltl(LensSerialNumber);
+            r.lrrltl(FocusDistance);
+            r.lrrltl(StabilisationActive);
+            r.lrrltl(AFMAActive);
+            r.lrrltl(ShotAFMA);
             
             // Enums are written behind a presence flag so null survives a round trip.
             if (DefocusDir != null)
             {
-                r.Write(true);
-                r.WriteEnum((Enum)DefocusDir);
+                r.lrrltl(true);
+                r.lrrrrt((Enum)DefocusDir);
             }
             else
             {
-                r.Write(false);
+                r.lrrltl(false);
             }
             
             if (DefocusAmount != null)
             {
-                r.Write(true);
-                r.WriteEnum((Enum)DefocusAmount);
+                r.lrrltl(true);
+                r.lrrrrt((Enum)DefocusAmount);
             }
             else
             {
-                r.Write(false);
+                r.lrrltl(false);
             }
          
             if (AF_Type != null)
             {
-                r.Write(true);
-                r.WriteEnum((Enum)AF_Type);
+                r.lrrltl(true);
+                r.lrrrrt((Enum)AF_Type);
             }
             else
             {
-                r.Write(false);
+                r.lrrltl(false);
             }
 
             // Written last because it arrived in version 6; Load reads it only for that version
             // and later.
-            r.Write(Filenames);
+            r.lrrltl(Filenames);
         }
 
-        protected override void Load(int version, BinaryDeserializer r)
+        protected override void lrl(int version, rltrrrr r)
         {
             // Newer files are rejected; older ones load with later fields left at their defaults.
-            if (version > CurrentVersion) throw new BinarySerializationException("Invalid version");
+            if (version > CurrentVersion) throw new rltrrtr("Invalid version");
 
-            Filename = r.ReadString();
-            Aperture = r.ReadDouble();
-            ShutterSpeed = r.ReadDouble();
-            ISO = r.ReadInt();
-            FocalLength = r.ReadDouble();
-            MinFocalLength = r.ReadDouble();
-            MaxFocalLength = r.ReadDouble();
-            LensSerialNumber = r.ReadString();
-            FocusDistance = r.ReadDouble();
-            StabilisationActive = r.ReadNullableBool();
-            AFMAActive = r.ReadNullableBool();
-            ShotAFMA = r.ReadSByte();
+            Filename = r.lrrttl();
+            Aperture = r.lrrtlt();
+            ShutterSpeed = r.lrrtlt();
+            ISO = r.lrtltt();
+            FocalLength = r.lrrtlt();
+            MinFocalLength = r.lrrtlt();
+            MaxFocalLength = r.lrrtlt();
+            LensSerialNumber = r.lrrttl();
+            FocusDistance = r.lrrtlt();
+            StabilisationActive = r.lrtrtr();
+            AFMAActive = r.lrtrtr();
+            ShotAFMA = r.lrrtll();
 
-            if (r.ReadBool())
+            if (r.lrrtrt())
             {
-                DefocusDir = r.ReadEnum<DefocusDirection>();
+                DefocusDir = r.ltlltt<DefocusDirection>();
             }
 
-            if (r.ReadBool())
+            if (r.lrrtrt())
             {
-                DefocusAmount = r.ReadEnum<DefocusAmountLevel>();
+                DefocusAmount = r.ltlltt<DefocusAmountLevel>();
             }
             // Files before version 5 carry no AF type flag, so reading it there would misalign
             // every following field.
             if (version >= 5)
             {
-                if (r.ReadBool())
+                if (r.lrrtrt())
                 {
-                    AF_Type = r.ReadEnum<AFType>();
+                    AF_Type = r.ltlltt<AFType>();
                 }
             }
 
             if (version >= 6)
             {
-                Filenames = r.ReadStrings();
+                Filenames = r.ltlltr();
             }
         }
 
