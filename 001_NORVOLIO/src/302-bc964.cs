@@ -634,6 +634,17 @@ internal class CodeDataMessage : rltrrtt
     }
 }
 
+/// <summary>
+/// A per-message WebSocket extension: ltllt is its name as negotiated, lltttr answers a client's
+/// request with the extension to announce and the context that handles its messages.
+/// </summary>
+internal interface rlllttr
+{
+    string ltllt { get; }
+
+    bool lltttr(rllrrlt request, out WebSocketExtension extension, out rlllttt handler);
+}
+
 internal sealed class PerMessageDeflateFactory : rlllttr
 {
     /// <summary>
