@@ -914,6 +914,12 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     public bool llllt => true;
 
+    /// <summary>
+    /// Help text shown when setting AF Microadjustment fails; null for a model with no such advice
+    /// (the models that have one override it).
+    /// </summary>
+    public virtual string rtrlt() => null;
+
     private tltllr.FocusInfo ReadAfPoints()
     {
         // Tries twice. After the second failure it returns null so the shot is kept without
