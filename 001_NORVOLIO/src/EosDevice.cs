@@ -1,7 +1,10 @@
+global using EosDevice = NORVOLIO.FoCal.Core.X.lltlrtr;
 using System;
 using System.Threading;
 
-internal abstract partial class EosDevice : ttltrl, tltlrl
+namespace NORVOLIO.FoCal.Core.X;
+
+internal abstract partial class lltlrtr : ttltrl, tltlrl
 {
  public int Index
  {

@@ -135,9 +135,6 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     llrttlr imf;
 
-    public double t => this.lltrl.rrrt?.t ?? 4;
-    public double lt => this.lltrl.rrrt?.lt ?? 4;
-
     private void SetTpad(int? wide, int? tele)
     {
         if (!lllrl)
@@ -590,6 +587,30 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     private enum bjb { l, r }
 
     /// <summary>
+    /// Where ZoomToRectangle puts the zoom window: l centred on the focus square, r top left,
+    /// t top right, ll bottom left, lr bottom right, lt worked out from the focus point.
+    /// </summary>
+    internal enum bjt { l, r, t, ll, lr, lt }
+
+    /// <summary>
+    /// How SetUIntProperty writes a value: l the camera must report it back exactly, r only its low
+    /// byte has to match, t 0 is allowed outside the description, ll the value read back is taken
+    /// unchecked, lr the first write goes with its flag off, lt the nearest allowed value is used,
+    /// rl forced (read-only and a missing description ignored, nothing checked).
+    /// </summary>
+    internal enum bju { l, r, t, ll, lr, lt, rl }
+
+    /// <summary>
+    /// How SetCustomFunctionData compares the values read back: l exactly, r loosely (see there).
+    /// </summary>
+    internal enum bjv { l, r }
+
+    /// <summary>
+    /// Which custom function holds the shutter-button AF setting: l neither, r ID 1793, t ID 1804.
+    /// </summary>
+    private enum bjy { l, r, t }
+
+    /// <summary>
     /// holdMs is the time the button stays pressed before release. halfPressMs applies only to a
     /// full press (bja.r). focusTime is set only when the camera reports a successful focus.
     /// </summary>
@@ -913,12 +934,6 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     }
 
     public bool llllt => true;
-
-    /// <summary>
-    /// Help text shown when setting AF Microadjustment fails; null for a model with no such advice
-    /// (the models that have one override it).
-    /// </summary>
-    public virtual string rtrlt() => null;
 
     private tltllr.FocusInfo ReadAfPoints()
     {

@@ -5,7 +5,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 
-namespace NORVOLIO.FoCal.Core
+namespace NORVOLIO.FoCal.Core.X
 {
     internal abstract partial class lltlrtr : ttltrl, tltlrl
     {

@@ -792,8 +792,6 @@ namespace NORVOLIO.FoCal.Core.X
 
         private bool hy_ => this.iko.tl.GetValueOrDefault();
 
-        public trtrrl lltrl { get; }
-
         /// <summary>
         /// The check order decides the store: ID 1793 wins when both IDs are available.
         /// </summary>
