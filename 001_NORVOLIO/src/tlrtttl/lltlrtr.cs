@@ -170,7 +170,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
         // Property 1287 is read back whole and only the fields written below change, so any other
         // words in the block go back to the camera as they were read.
-        var data = this.ttrl(1287u, 0);
+        var data = this.GetCustomFunctionValues(1287u, 0);
         // Negative offsets are stored as two's-complement bytes, e.g. -3 becomes 253 (0xFD).
         data[2] = this.ToSignedByte(newWide);
         data[3] = this.ToSignedByte(newTele);
@@ -178,8 +178,8 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         data[4] = 2u;
         // After writing, the block is read again and compared word by word. A length change or any
         // differing word is logged as an error and the method returns without throwing.
-        this.ttrr(1287u, data, bjv.r, 2500);
-        var dataCheck = this.ttrl(1287u, 0);
+        this.SetCustomFunctionData(1287u, data, bjv.r, 2500);
+        var dataCheck = this.GetCustomFunctionValues(1287u, 0);
         if (dataCheck == null)
         {
             ijz.Error("Failed to read back!");
@@ -268,7 +268,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         }
 
         biz tpad = new();
-        var data = this.ttrl(1287u, 0);
+        var data = this.GetCustomFunctionValues(1287u, 0);
         if (data == null)
         {
             throw new Exception("TPAD is not available.");
@@ -344,7 +344,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
                 throw new NotSupportedException();
             }
 
-            var data = this.ttrl(1287u, 0);
+            var data = this.GetCustomFunctionValues(1287u, 0);
             if (data.Length < 5)
             {
                 throw new Exception("Unexpected data for AFMA");
@@ -373,7 +373,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
                 throw new ArgumentOutOfRangeException("Invalid AFMA value");
             }
 
-            var data = this.ttrl(1287u, 0);
+            var data = this.GetCustomFunctionValues(1287u, 0);
             if (data.Length < 5)
             {
                 throw new Exception("Unexpected data for AFMA");
@@ -384,7 +384,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             // not as a single byte.
             data[2] = this.ToAfmaValue(value);
             data[3] = 2;
-            this.ttrr(1287u, data, bjv.r, 2500);
+            this.SetCustomFunctionData(1287u, data, bjv.r, 2500);
         }
     }
 
@@ -782,14 +782,14 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     /// </summary>
     void SetSaveTo(bool toPc)
     {
-        var cameraOptions = this.tltl(lltlltt.rrr).Where(bkc.iml.l);
+        var cameraOptions = this.GetUIntDescription(lltlltt.rrr).Where(bkc.iml.l);
         uint? cameraOption = null;
         if (cameraOptions.Any())
         {
             cameraOption = cameraOptions.First();
         }
 
-        var current = this.tlrt(lltlltt.rrr, 0);
+        var current = this.GetUIntProperty(lltlltt.rrr, 0);
         if (toPc)
         {
             if (current == 4u)
@@ -797,14 +797,14 @@ abstract partial class lltlrtr : ttltrl, tltlrl
                 return;
             }
 
-            this.tltr(lltlltt.rrr, 4u, bju.l, 2500);
+            this.SetUIntProperty(lltlltt.rrr, 4u, bju.l, 2500);
             // Reports a very large free capacity so the camera doesn't refuse shots for lack of
             // host space.
             var capacity = new uint[] { 0x7FFFFFFF, 0x1000, 1 };
             this.lllt(lltlltr.rrr, capacity);
             // Gives the camera time to apply the change before the available shot count is read.
             System.Threading.Thread.Sleep(500);
-            var pcShots = this.tlrt(lltlltt.rrl, 0);
+            var pcShots = this.GetUIntProperty(lltlltt.rrl, 0);
             ijz.Info("[PC] Available shots=" + pcShots);
             return;
         }
@@ -819,9 +819,9 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             return;
         }
 
-        this.tltr(lltlltt.rrr, cameraOption.Value, bju.l, 2500);
+        this.SetUIntProperty(lltlltt.rrr, cameraOption.Value, bju.l, 2500);
         System.Threading.Thread.Sleep(500);
-        var cameraShots = this.tlrt(lltlltt.rrl, 0);
+        var cameraShots = this.GetUIntProperty(lltlltt.rrl, 0);
         ijz.Info("[Cam] Available shots=" + cameraShots);
         if (cameraShots == 0u)
         {

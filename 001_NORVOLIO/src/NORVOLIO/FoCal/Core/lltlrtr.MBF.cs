@@ -13,7 +13,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             get
             {
-                return (ushort)this.tlrt(lltlltt.tl, 0);
+                return (ushort)this.GetUIntProperty(lltlltt.tl, 0);
             }
             set
             {
@@ -111,9 +111,9 @@ namespace NORVOLIO.FoCal.Core.X
 
         public bool rtlll()
         {
-            if (this.ttlt(1289u, 0))
+            if (this.HasCustomFunction(1289u, 0))
             {
-                uint[] data = this.ttrl(1289u, 0);
+                uint[] data = this.GetCustomFunctionValues(1289u, 0);
 
                 if (data == null)
                 {
@@ -145,7 +145,7 @@ namespace NORVOLIO.FoCal.Core.X
             {
                 try
                 {
-                    return (ushort)this.tlrt(lltlltt.rlllr, 0);
+                    return (ushort)this.GetUIntProperty(lltlltt.rlllr, 0);
                 }
                 catch
                 {
@@ -305,7 +305,7 @@ namespace NORVOLIO.FoCal.Core.X
 
             if (this.rttr(lltlltt.lrtrl))
             {
-                uint result = this.tlrt(lltlltt.lrtrl, 0);
+                uint result = this.GetUIntProperty(lltlltt.lrtrl, 0);
 
                 if (result == 0)
                 {
@@ -405,7 +405,7 @@ namespace NORVOLIO.FoCal.Core.X
                 return null;
             }
 
-            List<llrtttr.bix> list = this.tlll(lltlltt.tlrl, 2500) as List<llrtttr.bix>;
+            List<llrtttr.bix> list = this.GetPropertyValueObject(lltlltt.tlrl, 2500) as List<llrtttr.bix>;
 
             if (list == null)
             {
@@ -615,9 +615,9 @@ namespace NORVOLIO.FoCal.Core.X
 
                 if (this.hr_)
                 {
-                    bool dst = this.tlrt(lltlltt.ttll, 0) != 0;
+                    bool dst = this.GetUIntProperty(lltlltt.ttll, 0) != 0;
 
-                    lltllll code = this.tlll(lltlltt.trtt, 2500) as lltllll;
+                    lltllll code = this.GetPropertyValueObject(lltlltt.trtt, 2500) as lltllll;
 
                     if (code == null)
                     {
@@ -625,7 +625,7 @@ namespace NORVOLIO.FoCal.Core.X
                     }
 
                     int tz = code.l();
-                    uint data = this.tlrt(lltlltt.ltl, 0);
+                    uint data = this.GetUIntProperty(lltlltt.ltl, 0);
 
                     ijz.Info("Local=" + data + ", OIM=" + tz + ", ST=" + dst);
 
@@ -639,7 +639,7 @@ namespace NORVOLIO.FoCal.Core.X
                 }
                 else
                 {
-                    uint data = this.tlrt(lltlltt.ltl, 0);
+                    uint data = this.GetUIntProperty(lltlltt.ltl, 0);
 
                     ijz.Info("CameraTime=" + data);
                     DateTime dateTime = ili + TimeSpan.FromSeconds(data);
@@ -672,7 +672,7 @@ namespace NORVOLIO.FoCal.Core.X
             {
                 if (this.rttl(lltlltt.rll))
                 {
-                    return this.tlrt(lltlltt.rll, 0);
+                    return this.GetUIntProperty(lltlltt.rll, 0);
                 }
                 else
                 {
@@ -821,7 +821,7 @@ namespace NORVOLIO.FoCal.Core.X
             {
                 try
                 {
-                    return (ushort)this.tlrt(lltlltt.rlllr, 0) != 0;
+                    return (ushort)this.GetUIntProperty(lltlltt.rlllr, 0) != 0;
                 }
                 catch (Exception anyEx)
                 {
@@ -901,7 +901,7 @@ namespace NORVOLIO.FoCal.Core.X
             {
                 if (this.rttr(lltlltt.lrltt))
                 {
-                    return this.tlrt(lltlltt.lrltt, 0);
+                    return this.GetUIntProperty(lltlltt.lrltt, 0);
                 }
                 else
                 {
@@ -977,7 +977,7 @@ namespace NORVOLIO.FoCal.Core.X
                 }
                 else if (this.rttl(lltlltt.lrr))
                 {
-                    uint data = this.tlrt(lltlltt.lrr, 0);
+                    uint data = this.GetUIntProperty(lltlltt.lrr, 0);
 
                     // Discrete battery codes are mapped to rough percentages. Code 3 and unknown
                     // codes give null.

@@ -9,7 +9,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             get
             {
-                return ikj.ToValues(this.tltl(lltlltt.rl));
+                return ikj.ToValues(this.GetUIntDescription(lltlltt.rl));
             }
         }
 
@@ -43,9 +43,9 @@ namespace NORVOLIO.FoCal.Core.X
         /// </summary>
         private Boolean IsMeteringModeLimited()
         {
-            if (this.ttlt(266u, 0))
+            if (this.HasCustomFunction(266u, 0))
             {
-                UInt32[] values = this.ttrl(266u, 0);
+                UInt32[] values = this.GetCustomFunctionValues(266u, 0);
                 if (values == null)
                 {
                     ijz.Warning("WARNING: No data returned");

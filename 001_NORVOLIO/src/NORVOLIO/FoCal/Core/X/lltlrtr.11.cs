@@ -8,7 +8,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             get
             {
-                return iki.ToValues(this.tltl(lltlltt.lt));
+                return iki.ToValues(this.GetUIntDescription(lltlltt.lt));
             }
         }
 

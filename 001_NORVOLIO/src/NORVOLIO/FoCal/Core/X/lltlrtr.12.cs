@@ -9,7 +9,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             get
             {
-                return ikh.ToValues(this.tltl(lltlltt.rr));
+                return ikh.ToValues(this.GetUIntDescription(lltlltt.rr));
             }
         }
 

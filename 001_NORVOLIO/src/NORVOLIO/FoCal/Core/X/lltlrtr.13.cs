@@ -25,9 +25,9 @@ namespace NORVOLIO.FoCal.Core.X
         private Boolean GetEnabledModes(out tltllr.ltr[]? modes)
         {
             modes = null;
-            if (this.ttlt(265u, 0))
+            if (this.HasCustomFunction(265u, 0))
             {
-                UInt32[] values = this.ttrl(265u, 0);
+                UInt32[] values = this.GetCustomFunctionValues(265u, 0);
                 if (values == null)
                 {
                     ijz.Warning("WARNING: No data returned");
@@ -54,18 +54,18 @@ namespace NORVOLIO.FoCal.Core.X
             }
             else if (this.rttl(lltlltt.lrrl) == true)
             {
-                this.tltl(lltlltt.lrrl);
+                this.GetUIntDescription(lltlltt.lrrl);
             }
             else if (this.rttl(lltlltt.lr) == true)
             {
-                this.tltl(lltlltt.lr);
+                this.GetUIntDescription(lltlltt.lr);
             }
             return true;
         }
 
         public void rlttt()
         {
-            this.tltr(lltlltt.lrl, 0x84u, lltlrtr.bju.l, 2500);
+            this.SetUIntProperty(lltlltt.lrl, 0x84u, lltlrtr.bju.l, 2500);
         }
 
     }

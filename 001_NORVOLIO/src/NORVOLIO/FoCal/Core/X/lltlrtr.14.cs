@@ -12,7 +12,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             if (this.rttl(property))
             {
-                UInt32 currentValue = this.tlrt(property, 0);
+                UInt32 currentValue = this.GetUIntProperty(property, 0);
                 if (settings.imh.TryGetValue(property, out UInt32 storedValue))
                 {
                     if (storedValue != currentValue)

@@ -31,7 +31,7 @@ namespace NORVOLIO.FoCal.Core.X
                 UInt32? restoredValue;
                 try
                 {
-                    restoredValue = this.tltr(property, value, allowNearest ? lltlrtr.bju.lt : lltlrtr.bju.l, 2500);
+                    restoredValue = this.SetUIntProperty(property, value, allowNearest ? lltlrtr.bju.lt : lltlrtr.bju.l, 2500);
                 }
                 catch (Exception ex)
                 {
@@ -75,7 +75,7 @@ namespace NORVOLIO.FoCal.Core.X
 
         private Byte[] GetPropertyData(lltlltt property)
         {
-            llrtttl? data = this.tlll(property, 2500) as llrtttl;
+            llrtttl? data = this.GetPropertyValueObject(property, 2500) as llrtttl;
             if (data == null) throw new Exception("Invalid IF data");
             return data.l.r;
         }

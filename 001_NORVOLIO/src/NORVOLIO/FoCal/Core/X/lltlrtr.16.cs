@@ -11,7 +11,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             if (this.rttl(property))
             {
-                settings.imh.Add(property, this.tlrt(property, 0));
+                settings.imh.Add(property, this.GetUIntProperty(property, 0));
             }
         }
     }

@@ -675,12 +675,12 @@ namespace NORVOLIO.FoCal.Core.X
                 // Unsupported and unavailable are separate failures. The first is a missing camera
                 // capability and throws the library's own exception; the second throws
                 // NotSupportedException.
-                if (!this.ttlt(1793u, 0))
+                if (!this.HasCustomFunction(1793u, 0))
                 {
                     throw new System.NotSupportedException("SBHP CFN is not available");
                 }
 
-                var values = this.ttrl(1793u, 0);
+                var values = this.GetCustomFunctionValues(1793u, 0);
 
                 if (values == null)
                 {
@@ -702,14 +702,14 @@ namespace NORVOLIO.FoCal.Core.X
                     throw new llltlrr("Camera does not support SBHP control");
                 }
 
-                if (!this.ttlt(1793u, 0))
+                if (!this.HasCustomFunction(1793u, 0))
                 {
                     throw new System.NotSupportedException("SBHP CFN is not available");
                 }
 
                 // The setter reads the current value first and then writes the whole array back
                 // with only the changed element, using a 2500 timeout.
-                var values = this.ttrl(1793u, 0);
+                var values = this.GetCustomFunctionValues(1793u, 0);
 
                 if (values == null)
                 {
@@ -722,7 +722,7 @@ namespace NORVOLIO.FoCal.Core.X
                 }
 
                 values[0] = value;
-                this.ttrr(1793u, values, lltlrtr.bjv.l, 2500);
+                this.SetCustomFunctionData(1793u, values, lltlrtr.bjv.l, 2500);
             }
         }
 
@@ -740,12 +740,12 @@ namespace NORVOLIO.FoCal.Core.X
                     throw new llltlrr("Camera does not support SBHP control");
                 }
 
-                if (!this.ttlt(1804u, 0))
+                if (!this.HasCustomFunction(1804u, 0))
                 {
                     throw new System.NotSupportedException("SBHP CC is not available");
                 }
 
-                var values = this.ttrl(1804u, 0);
+                var values = this.GetCustomFunctionValues(1804u, 0);
 
                 if (values == null)
                 {
@@ -767,12 +767,12 @@ namespace NORVOLIO.FoCal.Core.X
                     throw new llltlrr("Camera does not support SBHP control");
                 }
 
-                if (!this.ttlt(1804u, 0))
+                if (!this.HasCustomFunction(1804u, 0))
                 {
                     throw new System.NotSupportedException("SBHP CC is not available");
                 }
 
-                var values = this.ttrl(1804u, 0);
+                var values = this.GetCustomFunctionValues(1804u, 0);
 
                 if (values == null)
                 {
@@ -785,7 +785,7 @@ namespace NORVOLIO.FoCal.Core.X
                 }
 
                 values[1] = value;
-                this.ttrr(1804u, values, lltlrtr.bjv.l, 2500);
+                this.SetCustomFunctionData(1804u, values, lltlrtr.bjv.l, 2500);
             }
         }
 
@@ -797,10 +797,10 @@ namespace NORVOLIO.FoCal.Core.X
         /// </summary>
         private bjy GetSbhpStore()
         {
-            if (this.ttlt(1793u, 0))
+            if (this.HasCustomFunction(1793u, 0))
                 return bjy.r;
 
-            if (this.ttlt(1804u, 0))
+            if (this.HasCustomFunction(1804u, 0))
                 return bjy.t;
 
             return bjy.l;

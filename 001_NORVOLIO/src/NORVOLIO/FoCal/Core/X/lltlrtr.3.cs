@@ -16,7 +16,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             // Fetches the current CFn block first, so the payload is built from the camera's own
             // data with only this set's values replaced.
-            object data = this.tlll(lltlltt.lltrt, 2500);
+            object data = this.GetPropertyValueObject(lltlltt.lltrt, 2500);
             llrttrr? customFunctions = data as llrttrr;
             if (customFunctions == null) throw new Exception("Failed to update SBHP");
             Byte[] payload = customFunctions.BuildSetData(AFPointSet, values);
@@ -49,7 +49,7 @@ namespace NORVOLIO.FoCal.Core.X
                 }
                 Thread.Sleep(50);
 
-                UInt32[] readBack = this.ttrl(AFPointSet, timeout);
+                UInt32[] readBack = this.GetCustomFunctionValues(AFPointSet, timeout);
 
                 Boolean matches = false;
                 if (readBack.Length == values.Length)

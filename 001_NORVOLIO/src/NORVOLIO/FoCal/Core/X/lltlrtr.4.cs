@@ -12,7 +12,7 @@ namespace NORVOLIO.FoCal.Core.X
         private tltllr.FocusInfo GetFocusCalibrationInfo(Int32 timeout = 0)
         {
             // Throws on a missing or wrongly typed response instead of returning null.
-            llrttrt? info = this.tlll(lltlltt.lttll, timeout) as llrttrt;
+            llrttrt? info = this.GetPropertyValueObject(lltlltt.lttll, timeout) as llrttrt;
             if (info == null) throw new Exception("Invalid FI data");
             return info.t();
         }

@@ -11,7 +11,7 @@ namespace NORVOLIO.FoCal.Core.X
         /// </summary>
         internal T GetMappedValue<T>(CameraValueTable<T> converter, lltlltt property) where T : struct
         {
-            UInt32 rawValue = this.tlrt(property, 0);
+            UInt32 rawValue = this.GetUIntProperty(property, 0);
             T? value = converter.ToValue(rawValue);
             if (value.HasValue == false)
             {
@@ -32,7 +32,7 @@ namespace NORVOLIO.FoCal.Core.X
                 ijz.Warning("Unknown camera value for real value " + value.ToString() + " on prop " + lltlltl.l(property));
                 throw new Exception($"Unknown Data Value for {lltlltl.l(property)}");
             }
-            this.tltr(property, rawValue.Value, lltlrtr.bju.l, 2500);
+            this.SetUIntProperty(property, rawValue.Value, lltlrtr.bju.l, 2500);
         }
 
         /// <summary>
@@ -42,9 +42,9 @@ namespace NORVOLIO.FoCal.Core.X
         /// </summary>
         private Boolean IsCustomFunction269Limited()
         {
-            if (this.ttlt(269u, 0))
+            if (this.HasCustomFunction(269u, 0))
             {
-                UInt32[] values = this.ttrl(269u, 0);
+                UInt32[] values = this.GetCustomFunctionValues(269u, 0);
                 if (values == null)
                 {
                     ijz.Warning("WARNING: No data returned");
@@ -72,9 +72,9 @@ namespace NORVOLIO.FoCal.Core.X
         /// </summary>
         private Boolean IsCustomFunction268Limited()
         {
-            if (this.ttlt(268u, 0))
+            if (this.HasCustomFunction(268u, 0))
             {
-                UInt32[] values = this.ttrl(268u, 0);
+                UInt32[] values = this.GetCustomFunctionValues(268u, 0);
                 if (values == null)
                 {
                     ijz.Warning("WARNING: No data returned");

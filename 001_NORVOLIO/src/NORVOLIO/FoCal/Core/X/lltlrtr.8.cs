@@ -13,7 +13,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             get
             {
-                return ikg.ToValues(this.tltl(lltlltt.t));
+                return ikg.ToValues(this.GetUIntDescription(lltlltt.t));
             }
         }
 
@@ -66,9 +66,9 @@ namespace NORVOLIO.FoCal.Core.X
         private Boolean IsHighlightTonePriorityEnabled()
         {
             // HTP is treated as enabled only when CFn 515 returns exactly one non-zero value.
-            if (this.ttlt(515u, 0))
+            if (this.HasCustomFunction(515u, 0))
             {
-                UInt32[] values = this.ttrl(515u, 0);
+                UInt32[] values = this.GetCustomFunctionValues(515u, 0);
                 if (values == null)
                 {
                     ijz.Warning("WARNING: No data returned");
@@ -93,9 +93,9 @@ namespace NORVOLIO.FoCal.Core.X
         private Boolean GetManualIsoRange(out Int32? minimum, out Int32? maximum)
         {
             minimum = maximum = null;
-            if (this.ttlt(259u, 0))
+            if (this.HasCustomFunction(259u, 0))
             {
-                UInt32[] values = this.ttrl(259u, 0);
+                UInt32[] values = this.GetCustomFunctionValues(259u, 0);
                 if (values == null)
                 {
                     ijz.Warning("WARNING: No data returned");

@@ -9,7 +9,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             get
             {
-                return ikk.ToValues(this.tltl(lltlltt.ll));
+                return ikk.ToValues(this.GetUIntDescription(lltlltt.ll));
             }
         }
 

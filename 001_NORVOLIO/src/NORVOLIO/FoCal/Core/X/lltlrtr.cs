@@ -861,7 +861,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                 ///////////////////// OLC /////////////////////////
                 if (rttr(lltlltt.lltll))
                 {
-                    ikd = tlrt(lltlltt.lltll, 0);
+                    ikd = GetUIntProperty(lltlltt.lltll, 0);
                     ijz.Info($"OLC Info Version is {ikd}");
                 }
 
@@ -953,7 +953,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
         // This check runs after the mutex is released; in that case the camera is closed again
         // before the throw.
-        if (allowMovieMode is false && rttr(lltlltt.lrrrr) && tlrt(lltlltt.lrrrr) == 2)
+        if (allowMovieMode is false && rttr(lltlltt.lrrrr) && GetUIntProperty(lltlltt.lrrrr) == 2)
         {
             rlrrr();
 
@@ -988,7 +988,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         // Now we check if the camera has an EVF.
         if (rttl(lltlltt.lrrrl))
         {
-            uint[] outputDevices = tltl(lltlltt.lrrrl);
+            uint[] outputDevices = GetUIntDescription(lltlltt.lrrrl);
 
             if (outputDevices is not null && outputDevices.Length > 0 && outputDevices.Contains(2))
             {
@@ -1017,7 +1017,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         }
 
         // Eye-Fi Detection
-        if (ttlt(0x507, 0))
+        if (HasCustomFunction(0x507, 0))
         {
             ikt.ll = true;
         }
@@ -1050,7 +1050,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         // Check if we can settle MLU via a property (from Canon DPP sources) 
         const uint CP_C_FnApiMlock = 0x60F;
 
-        bool mluViaProperty = ttlt(CP_C_FnApiMlock, 0);
+        bool mluViaProperty = HasCustomFunction(CP_C_FnApiMlock, 0);
 
         // Check if MLU can be set as a state?
         bool mluViaState = rttl(lltlltt.lrrt);
@@ -1087,7 +1087,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
     {
         // CFn_0x2000_0x2AB is AFMA, it's control state is 1285
         // CFn_0x2000_0x301 is Eye-Fi, its control state is 1287
-        bool afmaControl = ttlt(0x507, 0);
+        bool afmaControl = HasCustomFunction(0x507, 0);
 
         if (rrrrl())
         {
@@ -1105,8 +1105,8 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         }
 
         // Check the SBHP CFn controls
-        bool sbhpControl1 = ttlt(0x701, 0);
-        bool sbhpControl2 = ttlt(0x70C, 0);
+        bool sbhpControl1 = HasCustomFunction(0x701, 0);
+        bool sbhpControl2 = HasCustomFunction(0x70C, 0);
 
         if (sbhpControl1 && sbhpControl2)
         {
@@ -1128,14 +1128,14 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         }
 
         // Check the MLU CFn control
-        bool mluCfn = ttlt(0x060F, 0);
+        bool mluCfn = HasCustomFunction(0x060F, 0);
         bool mluState = false;
 
         // Any exception while reading the MLU state property is taken to mean the property is not
         // supported.
         try
         {
-            tlrt(lltlltt.lrrt, 0);
+            GetUIntProperty(lltlltt.lrrt, 0);
 
             mluState = true;
         }
@@ -1334,13 +1334,13 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
             // When the MLU custom function is present it takes priority; otherwise the MLU state
             // property is read.
-            if (ttlt(0x060F, 0))
+            if (HasCustomFunction(0x060F, 0))
             {
-                return ttrl(0x60F, 0)[0] is not 0;
+                return GetCustomFunctionValues(0x60F, 0)[0] is not 0;
             }
             else
             {
-                return tlrt(lltlltt.lrrt, 0) is not 0;
+                return GetUIntProperty(lltlltt.lrrt, 0) is not 0;
             }
         }
 
@@ -1365,22 +1365,22 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                 return;
             }
 
-            if (ttlt(0x060F, 0))
+            if (HasCustomFunction(0x060F, 0))
             {
                 // Only the first element is changed; the other CFn parameters are written back as
                 // they were read.
-                uint[] parms = ttrl(0x060F, 0);
+                uint[] parms = GetCustomFunctionValues(0x060F, 0);
                 parms[0] = (uint)(value ? 1 : 0);
                 ijz.Info($"Updating MLU CFn");
 
-                ttrr(0x060F, parms, lltlrtr.bjv.l);
+                SetCustomFunctionData(0x060F, parms, lltlrtr.bjv.l);
 
                 bool mluNow = ttrt;
                 ijz.Info($"MLU is now: {mluNow}");
             }
             else
             {
-                tltr(lltlltt.lrrt, (uint)(value ? 1 : 0), bju.l);
+                SetUIntProperty(lltlltt.lrrt, (uint)(value ? 1 : 0), bju.l);
             }
         }
     }
@@ -1446,7 +1446,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
     /// <summary>
     /// Both 0 and uint.MaxValue count as off.
     /// </summary>
-    public bool rtrtl() => tlrt(lltlltt.rrt, 2500) is not 0 and not uint.MaxValue;
+    public bool rtrtl() => GetUIntProperty(lltlltt.rrt, 2500) is not 0 and not uint.MaxValue;
 
     #endregion
 
@@ -1466,11 +1466,11 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
     public override int llrll
     {
-        get => (int)tlrt(lltlltt.rt, 0);
+        get => (int)GetUIntProperty(lltlltt.rt, 0);
 
         set
         {
-            tltr(lltlltt.rt, (uint)value, bju.l);
+            SetUIntProperty(lltlltt.rt, (uint)value, bju.l);
         }
     }
 
@@ -1516,14 +1516,14 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             // it. It is switched only if the camera lists the TFT-only option.
             if (rtltl())
             {
-                ikz = tlrt(lltlltt.lrrrl);
+                ikz = GetUIntProperty(lltlltt.lrrrl);
 
                 ijz.Info($"Current EVF output device is {ikz}");
 
-                if (tltl(lltlltt.lrrrl).Contains(1))
+                if (GetUIntDescription(lltlltt.lrrrl).Contains(1))
                 {
                     ijz.Info("Switching to just TFT output");
-                    tltr(lltlltt.lrrrl, 1, bju.r);
+                    SetUIntProperty(lltlltt.lrrrl, 1, bju.r);
                 }
                 else
                 {
@@ -1541,10 +1541,10 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             // it. ikz is cleared either way so a stale value is never reused.
             if (rtltl() && ikz is not null)
             {
-                if (tltl(lltlltt.lrrrl).Contains(ikz.Value))
+                if (GetUIntDescription(lltlltt.lrrrl).Contains(ikz.Value))
                 {
                     ijz.Info("Restoring EVF output device to the same as when locked");
-                    tltr(lltlltt.lrrrl, ikz.Value, bju.r);
+                    SetUIntProperty(lltlltt.lrrrl, ikz.Value, bju.r);
                 }
                 else
                 {
