@@ -1,3 +1,4 @@
+global using llrttlr = NORVOLIO.FoCal.Core.llrttlr;
 using System;
 using NORVOLIO.GCI.Common;
 
