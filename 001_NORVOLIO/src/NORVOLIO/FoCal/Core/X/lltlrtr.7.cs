@@ -9,10 +9,10 @@ namespace NORVOLIO.FoCal.Core.X
         /// <summary>
         /// An unmapped raw value throws instead of returning a default.
         /// </summary>
-        internal T GetMappedValue<T>(tlttll<T> converter, lltlltt property) where T : struct
+        internal T GetMappedValue<T>(CameraValueTable<T> converter, lltlltt property) where T : struct
         {
-            UInt32 rawValue = this.tlrt(property, 0);
-            T? value = converter.l(rawValue);
+            UInt32 rawValue = this.GetUIntProperty(property, 0);
+            T? value = converter.ToValue(rawValue);
             if (value.HasValue == false)
             {
                 ijz.Warning("Unknown real value for data " + rawValue + " on prop " + lltlltl.l(property));
@@ -24,15 +24,15 @@ namespace NORVOLIO.FoCal.Core.X
         /// <summary>
         /// The write uses match mode bju.l and a 2.5 s timeout.
         /// </summary>
-        private void SetMappedValue<T>(tlttll<T> converter, T value, lltlltt property) where T : struct
+        private void SetMappedValue<T>(CameraValueTable<T> converter, T value, lltlltt property) where T : struct
         {
-            UInt32? rawValue = converter.r(value);
+            UInt32? rawValue = converter.ToRawValue(value);
             if (rawValue.HasValue == false)
             {
                 ijz.Warning("Unknown camera value for real value " + value.ToString() + " on prop " + lltlltl.l(property));
                 throw new Exception($"Unknown Data Value for {lltlltl.l(property)}");
             }
-            this.tltr(property, rawValue.Value, lltlrtr.bju.l, 2500);
+            this.SetUIntProperty(property, rawValue.Value, lltlrtr.bju.l, 2500);
         }
 
         /// <summary>
@@ -42,9 +42,9 @@ namespace NORVOLIO.FoCal.Core.X
         /// </summary>
         private Boolean IsCustomFunction269Limited()
         {
-            if (this.ttlt(269u, 0))
+            if (this.HasCustomFunction(269u, 0))
             {
-                UInt32[] values = this.ttrl(269u, 0);
+                UInt32[] values = this.GetCustomFunctionValues(269u, 0);
                 if (values == null)
                 {
                     ijz.Warning("WARNING: No data returned");
@@ -72,9 +72,9 @@ namespace NORVOLIO.FoCal.Core.X
         /// </summary>
         private Boolean IsCustomFunction268Limited()
         {
-            if (this.ttlt(268u, 0))
+            if (this.HasCustomFunction(268u, 0))
             {
-                UInt32[] values = this.ttrl(268u, 0);
+                UInt32[] values = this.GetCustomFunctionValues(268u, 0);
                 if (values == null)
                 {
                     ijz.Warning("WARNING: No data returned");
