@@ -28,6 +28,15 @@ internal static class lltrttPixels
 	public static int Bytes(ttrlt image) => (((int)image.tr >> 8) & 0xFF) / 8;
 
 	public static unsafe byte* Row(ttrlt image, int y) => (byte*)image.rl + (long)y * image.tl;
+
+	/// <summary>A copy of the image in memory of its own.</summary>
+	public static unsafe ttrlt t(this ttrlt l)
+	{
+		ttrlt copy = ttrlt.lr(l.rr, l.rt, l.tr);
+		for (int y = 0; y < l.rt; y++)
+			Buffer.MemoryCopy(Row(l, y), Row(copy, y), copy.tl, Math.Min(l.tl, copy.tl));
+		return copy;
+	}
 }
 
 /// <summary>Crops an image to a rectangle (clipped to the image).</summary>

@@ -4,12 +4,11 @@ using System.Threading;
 using System.Diagnostics.CodeAnalysis;
 using NORVOLIO.Drawing.Imaging;
 using StructLayoutAttribute = System.Runtime.InteropServices.StructLayoutAttribute;
-using static NORVOLIO.Maths.Maths;
 using DllImportAttribute = System.Runtime.InteropServices.DllImportAttribute;
 
 namespace NORVOLIO
 {
-internal class rlrlll: IDisposable, rltrrtl
+internal partial class rlrlll: IDisposable, rltrrtl
 {public rlrlll(int l,int r)
 {bitmap=ttrlt.lr(l,r,NORVOLIO.Drawing.Imaging.PixelFormat.Format32bppArgb);}
 public rlrlll(rlrrtr l)

@@ -681,8 +681,8 @@ internal class DrawingContext : IDisposable
                 // The text follows a vertical path running from one edge of the area to the other.
                 // Centre alignment puts it in the middle of that path, and MidY shifts it sideways
                 // so the glyphs straddle the centre line.
-                builder.MoveTo((area.rl().gba) - bounds.MidY, area.rt);
-                builder.LineTo((area.rl().gba) - bounds.MidY, area.rr);
+                builder.MoveTo((area.Center().gba) - bounds.MidY, area.rt);
+                builder.LineTo((area.Center().gba) - bounds.MidY, area.rr);
 
                 using (SKPath textPath = builder.Detach())
                 {
