@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using rltllll;
-using rlrr;
+using static rltllll;
 using static NORVOLIO.CameraTypes;
 using System.Text;
 
