@@ -4,7 +4,6 @@ using NORVOLIO.Miscellaneous;
 using System.Collections.Generic;
 using System.Linq;
 using System;
-using System.Runtime.Intrinsics.Arm;
 using System.Threading.Tasks;
 using NORVOLIO.GUI;
 using Strings = NORVOLIO.FoCal.Common.Resources.Strings;

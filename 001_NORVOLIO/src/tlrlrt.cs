@@ -38,8 +38,8 @@ internal sealed class tlrlrt {
     double t = 8
   ) {
     double target = t;
-    var first = (l ?? Enumerable.Empty<(double, double)>()).Where(x => x.Item1 > 0 && double.IsFinite(x.Item2) && x.Item2 > 0).ToList();
-    var second = (r ?? Enumerable.Empty<(double, double)>()).Where(x => x.Item1 > 0 && double.IsFinite(x.Item2) && x.Item2 > 0).ToList();
+    var first = (l ?? Enumerable.Empty<(double, double)>()).Where(x => x.Item1 > 0 && !double.IsNaN(x.Item2) && !double.IsInfinity(x.Item2) && x.Item2 > 0).ToList();
+    var second = (r ?? Enumerable.Empty<(double, double)>()).Where(x => x.Item1 > 0 && !double.IsNaN(x.Item2) && !double.IsInfinity(x.Item2) && x.Item2 > 0).ToList();
     var result = new tlrlrt { tl = target };
     if (first.Count == 0 || second.Count == 0) return result;
     var widest = first.Min(x => x.Item1);
