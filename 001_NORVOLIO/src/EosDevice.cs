@@ -1017,7 +1017,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         }
 
         byte[] data;
-        if (timeZones.r(offset, out data)) {
+        if (timeZones.TryGetEntryForOffset(offset, out data)) {
             ijz.Info("Setting time zone offset");
             this.lllll(lltlltt.trtt, data, 2500);
             return;

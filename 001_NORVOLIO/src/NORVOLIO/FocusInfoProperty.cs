@@ -1,3 +1,4 @@
+global using llrttrt = NORVOLIO.FocusInfoProperty;
 using NORVOLIO;
 using NORVOLIO.Debugging;
 using System;

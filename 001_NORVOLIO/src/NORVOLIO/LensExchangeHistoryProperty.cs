@@ -1,3 +1,4 @@
+global using llrtttr = NORVOLIO.LensExchangeHistoryProperty;
 using NORVOLIO;
 using NORVOLIO.Debugging;
 using System;

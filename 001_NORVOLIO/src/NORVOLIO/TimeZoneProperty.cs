@@ -1,3 +1,4 @@
+global using lltllll = NORVOLIO.TimeZoneProperty;
 using NORVOLIO;
 using System;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+global using lltlllt = NORVOLIO.UInt32ManualProperty;
 using NORVOLIO;
 using NORVOLIO.Debugging;
 using System;

@@ -405,7 +405,7 @@ namespace NORVOLIO.FoCal.Core.X
                 return null;
             }
 
-            List<llrtttr.bix> list = this.GetPropertyValueObject(lltlltt.tlrl, 2500) as List<llrtttr.bix>;
+            List<llrtttr.LensEntry> list = this.GetPropertyValueObject(lltlltt.tlrl, 2500) as List<llrtttr.LensEntry>;
 
             if (list == null)
             {
@@ -415,16 +415,16 @@ namespace NORVOLIO.FoCal.Core.X
 
             List<tltllr.StringPair> retVal = new List<tltllr.StringPair>();
 
-            foreach (llrtttr.bix x in list)
+            foreach (llrtttr.LensEntry x in list)
             {
                 tltllr.StringPair z = new tltllr.StringPair();
-                z.Key = x.r;
+                z.Key = x.Name;
 
                 // Take a 4-or-more digit value such as 12350: the first two digits, a '0', the
                 // third digit, and then the remaining digits left-padded with zeros to 6
                 // characters give "12035000050". A value with 7 or more remaining digits gets no
                 // padding.
-                string s = x.ijg.ToString();
+                string s = x.SerialNumber.ToString();
 
                 if (s.Length >= 4)
                 {
@@ -445,7 +445,7 @@ namespace NORVOLIO.FoCal.Core.X
                     sB.Append(focal);
                     z.Value = sB.ToString();
                 }
-                else if (x.ijg < 256u)
+                else if (x.SerialNumber < 256u)
                 {
                     z.Value = null;
                 }
@@ -624,7 +624,7 @@ namespace NORVOLIO.FoCal.Core.X
                         throw new Exception("Failed to get necessary information for date/time");
                     }
 
-                    int tz = code.l();
+                    int tz = code.GetOffsetMinutes();
                     uint data = this.GetUIntProperty(lltlltt.ltl, 0);
 
                     ijz.Info("Local=" + data + ", OIM=" + tz + ", ST=" + dst);

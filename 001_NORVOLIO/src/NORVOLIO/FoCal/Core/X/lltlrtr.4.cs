@@ -14,7 +14,7 @@ namespace NORVOLIO.FoCal.Core.X
             // Throws on a missing or wrongly typed response instead of returning null.
             llrttrt? info = this.GetPropertyValueObject(lltlltt.lttll, timeout) as llrttrt;
             if (info == null) throw new Exception("Invalid FI data");
-            return info.t();
+            return info.GetFocusInfo();
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
     /// shot's own exception or stop the remaining restores. After a good shot a failed restore is
     /// only a warning; after a failed shot the full exception is logged.
     /// </summary>
-    private void lrl(bool shotSucceeded, string what, Action restore)
+    private void RestoreAfterShot(bool shotSucceeded, string what, Action restore)
     {
         try
         {
@@ -362,9 +362,9 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             {
                 // Restores happen in reverse order of change: live view, then shutter AF, then
                 // drive mode. Each one is attempted even if an earlier one fails.
-                lrl(succeeded, "Live View state", () => ltl(liveViewWasActive));
-                lrl(succeeded, "shutter button AF", () => lltrl(shutterAfToRestore));
-                lrl(succeeded, "drive mode", () =>
+                RestoreAfterShot(succeeded, "Live View state", () => rrlll(liveViewWasActive));
+                RestoreAfterShot(succeeded, "shutter button AF", () => { if (shutterAfToRestore is not null) hz_ = shutterAfToRestore.Value; });
+                RestoreAfterShot(succeeded, "drive mode", () =>
                 {
                     if (driveModeToRestore is not null)
                     {
