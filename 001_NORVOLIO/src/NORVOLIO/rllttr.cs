@@ -3,3 +3,4 @@ global using rllttr = NORVOLIO.INorvolioBitmap;
 global using rllttt = NORVOLIO.INorvolioRenderer;
 global using rlrlrl = NORVOLIO.SkiaRenderer;
 global using rlrllt = NORVOLIO.SkiaBitmap;
+global using rlrlll = NORVOLIO.rlrlll;
