@@ -21,11 +21,11 @@ partial class lttlrl
 
         rlrrrl corner = default(rlrrrl);
         corner.gba = 0f;
-        corner.gbb = canvas.ltr;
-        plotArea = new rlrrrt(corner.gba, corner.gbb, (float)canvas.ltl, (float)canvas.ltr);
+        corner.gbb = canvas.Height;
+        plotArea = new rlrrrt(corner.gba, corner.gbb, (float)canvas.Width, (float)canvas.Height);
         plotBounds = new rlrrrt(plotArea.gbi, plotArea.gbj - plotArea.gbl, plotArea.gbk, plotArea.gbl);
 
-        RadarLayout radar = new RadarLayout(chart.rtt.t.ll, new rlrrtr(canvas.ltl, canvas.ltr), topMargin, start, stop);
+        RadarLayout radar = new RadarLayout(chart.rtt.t.ll, new rlrrtr(canvas.Width, canvas.Height), topMargin, start, stop);
 
         for (int spoke = 0; spoke < radar.SpokeCount; spoke++)
         {

@@ -296,7 +296,7 @@ partial class lttlrl : System.IDisposable
                 }
                 else
                 {
-                    rlrrrt yLabelArea = new rlrrrt(10f + xTitleHeight, 0f, labelWidth * 1.2f, (float)canvas.ltr);
+                    rlrrrt yLabelArea = new rlrrrt(10f + xTitleHeight, 0f, labelWidth * 1.2f, (float)canvas.Height);
                     // The plot origin is the bottom-left corner in screen space; plotBounds turns
                     // it into a top-left rectangle.
                     origin.gba = yLabelArea.rl + 5f + 4f;
