@@ -1,9 +1,9 @@
+global using tlltlr = NORVOLIO.FoCal.Core.Tools.CalCheck.tlltlr;
 using NORVOLIO.FoCal.Core.Analysis;
 using NORVOLIO.Serialisers;
 using NORVOLIO.Units;
 using System;
 using static NORVOLIO.FoCal.Core.Analysis.rrtrlt;
-using static NORVOLIO.FoCal.Core.Tools.rtltl.rtltlV1;
 using NORVOLIO.FoCal.Core.Focus;
 using NORVOLIO.FoCal.Core.Images;
 using NORVOLIO.FoCal.Core.Devices.Instrument.Target;
