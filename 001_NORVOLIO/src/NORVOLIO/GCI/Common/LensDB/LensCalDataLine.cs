@@ -9,7 +9,7 @@ namespace NORVOLIO.GCI.Common.LensDB;
 /// A single lens record. The display name can carry a teleconverter suffix that the stored name
 /// never has.
 /// </summary>
-internal class LensCalDataLine
+internal partial class LensCalDataLine
 {
     //--- Members --------------------------------------------------------
     private static readonly Logger Log = Debugging.LogManager.GetCurrentClassLogger();
