@@ -1,3 +1,4 @@
+global using ttltrr = NORVOLIO.FoCal.Core.X.ttltrr;
 using NORVOLIO.Debugging;
 using System;
 using System.Collections.Generic;
