@@ -1,4 +1,3 @@
-using NORVOLIO.FoCal.Vd;
 
 partial class ttrtrr : ttrtll
 {
