@@ -12,7 +12,6 @@ namespace NORVOLIO.FoCal.Configuration { }
 namespace NORVOLIO.FoCal.Core.Common { }
 namespace NORVOLIO.FoCal.Core.Communications { }
 namespace NORVOLIO.FoCal.Core.Controllers.Models.Base { }
-namespace NORVOLIO.FoCal.Core.Debugging { }
 namespace NORVOLIO.FoCal.Core.Devices.Instrument.Target { }
 namespace NORVOLIO.FoCal.Core.EquipmentManagement { }
 namespace NORVOLIO.FoCal.Core.FDB { }

@@ -1,7 +1,6 @@
 using NORVOLIO.ColorConversion;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Configuration;
-using NORVOLIO.FoCal.Core.Debugging;
 using NORVOLIO.FoCal.Core.EquipmentManagement;
 using NORVOLIO.FoCal.Core.RecipeOptions;
 using NORVOLIO.FoCal.Core.Resources;
