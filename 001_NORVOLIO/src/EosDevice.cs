@@ -1,7 +1,10 @@
+global using EosDevice = NORVOLIO.FoCal.Core.X.lltlrtr;
 using System;
 using System.Threading;
 
-internal abstract partial class EosDevice : ttltrl, tltlrl
+namespace NORVOLIO.FoCal.Core.X;
+
+internal abstract partial class lltlrtr : ttltrl, tltlrl
 {
  public int Index
  {
@@ -1014,7 +1017,7 @@ internal abstract partial class EosDevice : ttltrl, tltlrl
         }
 
         byte[] data;
-        if (timeZones.r(offset, out data)) {
+        if (timeZones.TryGetEntryForOffset(offset, out data)) {
             ijz.Info("Setting time zone offset");
             this.lllll(lltlltt.trtt, data, 2500);
             return;

@@ -31,7 +31,7 @@ namespace NORVOLIO.FoCal.Core.X
                 UInt32? restoredValue;
                 try
                 {
-                    restoredValue = this.tltr(property, value, allowNearest ? lltlrtr.bju.lt : lltlrtr.bju.l, 2500);
+                    restoredValue = this.SetUIntProperty(property, value, allowNearest ? lltlrtr.bju.lt : lltlrtr.bju.l, 2500);
                 }
                 catch (Exception ex)
                 {
@@ -51,7 +51,7 @@ namespace NORVOLIO.FoCal.Core.X
 
                 if (allowNearest && restoredValue.HasValue && restoredValue.Value != value)
                 {
-                    if (property == lltlltt.l && !new tltrtr().l(value).HasValue)
+                    if (property == lltlltt.l && !new tltrtr().ToValue(value).HasValue)
                     {
                         ijz.Info($"Saved aperture 0x{value:X} isn't a standard value - restored to nearest 0x{restoredValue.Value:X}");
                     }
@@ -75,7 +75,7 @@ namespace NORVOLIO.FoCal.Core.X
 
         private Byte[] GetPropertyData(lltlltt property)
         {
-            llrtttl? data = this.tlll(property, 2500) as llrtttl;
+            llrtttl? data = this.GetPropertyValueObject(property, 2500) as llrtttl;
             if (data == null) throw new Exception("Invalid IF data");
             return data.l.r;
         }
