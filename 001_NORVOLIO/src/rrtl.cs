@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Base of the test and tool view controllers (llltl, hj, lllrt, llllt, llttt, ImageInfoController,
+/// FileRenamer): it passes the view's property and action tables to rrrt's dispatch, keeps the
+/// view's kind and id, and declares the hooks each view fills in. Hooks over types that are not
+/// built yet (lrrtl reports, rrrrll history, rrtt/rlrlll special shots, trrr file checks, the
+/// ltrrl runner) belong in this partial class too and are added with those types.
+/// </summary>
+internal abstract partial class rrtl : rrrt
+{
+    /// <summary>Kind of test the view runs; the support check reports it with the view's result.</summary>
+    protected readonly rlll Kind;
+
+    /// <summary>The controller id rrrr gave the view.</summary>
+    protected readonly int Id;
+
+    protected rrtl(rlll kind, int id, rrllrtr[] properties, rrllrtl[] actions) : base(properties, actions)
+    {
+        Kind = kind;
+        Id = id;
+    }
+
+    /// <summary>Editable values of the view's settings, by id; null when the view has none.</summary>
+    protected virtual Dictionary<int, rtltlt> lllrr() => null;
+
+    /// <summary>A setting at index (and sub-index) changed from oldValue to newValue.</summary>
+    protected virtual void ttlt(int index, int? subIndex, object oldValue, object newValue)
+    {
+    }
+
+    /// <summary>Starts the test with the camera.</summary>
+    protected abstract void tttl();
+
+    /// <summary>Starts the test on the chosen files.</summary>
+    protected abstract void tttr();
+
+    /// <summary>Ids of the special shots shown when the view opens.</summary>
+    protected abstract int[] rtr { get; }
+
+    /// <summary>The shot a special-shot id points at, with its label; null for an unknown id.</summary>
+    protected virtual rtll trtr(int id) => null;
+
+    /// <summary>Help topic of the view.</summary>
+    protected abstract rltllr.Code? tlr { get; }
+
+    protected abstract bool tlt { get; }
+
+    protected virtual bool trl => false;
+
+    /// <summary>The test needs a connected camera.</summary>
+    protected abstract bool trr { get; }
+
+    /// <summary>The test can run on files.</summary>
+    protected abstract bool trt { get; }
+
+    /// <summary>Why the test can't run with this camera, or null when it can.</summary>
+    protected abstract rrlr? lllrl(tltlrl camera);
+
+    /// <summary>A result row (or shot) at index was picked; the flag asks for its details.</summary>
+    protected abstract void llllr(object item, int index, bool flag);
+
+    /// <summary>The camera went away.</summary>
+    public virtual void trtl()
+    {
+    }
+
+    /// <summary>Puts the view back to its state before any test.</summary>
+    public virtual void trrt()
+    {
+    }
+
+    /// <summary>
+    /// A special shot: the index of the shot it points at (null while the test has none) and its label.
+    /// </summary>
+    internal class rtll
+    {
+        internal readonly int? l;
+
+        internal readonly string r;
+
+        internal rtll(int? shot, string label)
+        {
+            l = shot;
+            r = label;
+        }
+    }
+}
