@@ -108,7 +108,7 @@ class FileRenamer : rrtl {
         // Produces names like 240314_140509_<camera>_<flash>_<iso>_<aperture>_.jpg, with the
         // underscore before the extension because the extension is joined as a separate element.
         NameElement[] arrStringForSingleControl = new NameElement[] { NameElement.Date, NameElement.Time, NameElement.CameraModel, NameElement.FlashFired, NameElement.IsoValue, NameElement.AperturValue, NameElement.FileExtension };
-        var selectedFiles = cjr.rt;
+        var selectedFiles = cjr.SelectedFiles;
         foreach(trlllr item in selectedFiles) {
             var newFilename = BuildFileName(item, arrStringForSingleControl, true);
             log.Info(newFilename);
@@ -166,15 +166,15 @@ class FileRenamer : rrtl {
     }
 
     protected override trrr ttrl() {
-        lrltr.xi abilityProperties = new lrltr.xi() {
-            l = 1,
-            lr = false,
-            lt = false,
-            rl = false,
-            rr = false
+        FileListController.ValidationRules abilityProperties = new FileListController.ValidationRules() {
+            FileCount = 1,
+            CheckCamera = false,
+            CheckLens = false,
+            CheckFocalLength = false,
+            CheckFileType = false
         };
 
-        return cjr.tt(abilityProperties);
+        return cjr.Validate(abilityProperties);
     }
 
     protected override System.Nullable<rltllr.Code> tlr => rltllr.Code.TOPIC_1150;

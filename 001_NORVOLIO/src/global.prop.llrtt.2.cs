@@ -44,7 +44,7 @@ internal class ImageInfoController : rrtl
     private bool OpenFile()
     {
         var fileChooser = new NORVOLIO.GUI.FileChooser(global::rrrr.lrrt.lrtt.ShowFileChooser);
-        string filter = lrltr.lr(global::ttl.r(rltrlr.rt), true);
+        string filter = FileListController.GetFileFilter(global::ttl.r(rltrlr.rt), true);
         string file = fileChooser.GetForOpen(null, NORVOLIO.FoCal.Core.Resources.UIMsgStrings.rrtll, filter);
         if (string.IsNullOrEmpty(file))
         {

@@ -366,8 +366,8 @@ internal partial class hj : rrtl
 
     protected override void tttr()
     {
-        Panel.ll.ll = cjr.rt;
-        Panel.ll.lr = cjr.tl;
+        Panel.ll.ll = cjr.SelectedFiles;
+        Panel.ll.lr = cjr.AnalysisResult;
         Panel.ll.lrrt = rrtrlt.aqk.r;
         Panel.llrl();
     }
@@ -428,13 +428,13 @@ internal partial class hj : rrtl
 
     protected override trrr ttrl()
     {
-        var options = new lrltr.xi
+        var options = new FileListController.ValidationRules
         {
-            l = 5,
-            t = new lrltr.xh { l = 1, r = 1 },
-            r = new lrltr.xh { l = 1, r = 1 },
+            FileCount = 5,
+            LensRange = new FileListController.Range { Min = 1, Max = 1 },
+            ApertureRange = new FileListController.Range { Min = 1, Max = 1 },
         };
-        return cjr.tt(options);
+        return cjr.Validate(options);
     }
 
     private ShotRow[] ShotRows()

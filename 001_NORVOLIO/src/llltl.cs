@@ -364,8 +364,8 @@ internal partial class llltl : rrtl {
     }
 
     protected override void tttr() {
-        Runner.t.ll = cjr.rt;
-        Runner.t.lr = cjr.tl;
+        Runner.t.ll = cjr.SelectedFiles;
+        Runner.t.lr = cjr.AnalysisResult;
         Runner.t.lrrt = rrtrlt.aqk.r;
         Runner.llrl();
     }
@@ -433,13 +433,13 @@ internal partial class llltl : rrtl {
     }
 
     protected override trrr ttrl() {
-        var layout = new lrltr.xi
+        var layout = new FileListController.ValidationRules
         {
-            l = 5,
-            t = new lrltr.xh { l = 5, t = 2 },
-            r = new lrltr.xh { l = 1, r = 1 }
+            FileCount = 5,
+            LensRange = new FileListController.Range { Min = 5, MinPerLens = 2 },
+            ApertureRange = new FileListController.Range { Min = 1, Max = 1 }
         };
-        return cjr.tt(layout);
+        return cjr.Validate(layout);
     }
 
     private HistoryItem[] GetHistoryItems() {
