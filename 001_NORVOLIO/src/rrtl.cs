@@ -57,8 +57,8 @@ internal abstract partial class rrtl : rrrt
     /// <summary>Why the test can't run with this camera, or null when it can.</summary>
     protected abstract rrlr? lllrl(tltlrl camera);
 
-    /// <summary>A result row (or shot) at index was picked; the flag asks for its details.</summary>
-    protected abstract void llllr(object item, int index, bool flag);
+    /// <summary>A shot (or value) at index reached the view; the flag asks for the display to refresh.</summary>
+    protected abstract void llllr(object item, int index, bool refresh);
 
     /// <summary>The camera went away.</summary>
     public virtual void trtl()
