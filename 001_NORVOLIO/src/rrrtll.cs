@@ -1,0 +1,10 @@
+/// <summary>
+/// A measured shot or calibration entry shown in results and reports: rllrl gives the value of
+/// one measurement, rllrr renders a thumbnail of the given width (null when there is no image).
+/// </summary>
+internal interface rrrtll
+{
+    double rllrl(rlrltt l);
+
+    rlrlll rllrr(int width);
+}
