@@ -20,6 +20,7 @@ internal interface tltlrl
 	bool lltll { get; }
 	bool? trll { get; }
 	uint? tttt { get; }
+	tltlrt tllr { get; }
 
 	event Action<bool> llltt;
 
