@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using NORVOLIO.Debugging;
 
-class CurveFit
+partial class CurveFit
 {
     #region Private fields
     private double rSquared; // R^2 - standardized quality of fit [0, 1]
