@@ -17,7 +17,7 @@ internal partial class LicenceActivation
     internal static async Task<rt.aq> QueryLicenceAsync(string serial, string registrationName)
     {
         var request = new rt(rt.ap.lr, serial, registrationName);
-        HttpResponseMessage response = await Http.GetAsync(new Uri(string.Concat(rltlrl.r.rr, rrlrrlt.l(11819), request.l())));
+        HttpResponseMessage response = await Http.GetAsync(new Uri(string.Concat(NORVOLIO.FoCalURL.lms.LIR, rrlrrlt.l(11819), request.l())));
         var json = await response.Content.ReadAsStringAsync();
         var licence = request.r(json);
         // Only a licence with empty error text is stored. A licence with error text is still
@@ -40,7 +40,7 @@ internal partial class LicenceActivation
     internal static async Task<rt.aq> UpdateLicenceAsync(int licenceId, string registrationName, string licenceType, string licenceKey, List<string> registeredItems, string machineCode)
     {
         var request = new tl(licenceId, registrationName, licenceType, licenceKey, registeredItems, machineCode);
-        HttpResponseMessage response = await Http.GetAsync(new Uri(rltlrl.r.rt + rrlrrlt.l(12131) + request.l()));
+        HttpResponseMessage response = await Http.GetAsync(new Uri(NORVOLIO.FoCalURL.lms.LUR + rrlrrlt.l(12131) + request.l()));
         var json = await response.Content.ReadAsStringAsync();
         return request.r(json);
     }

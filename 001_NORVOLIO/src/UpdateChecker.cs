@@ -131,7 +131,7 @@ internal class UpdateChecker {
         var appVersion = (NORVOLIO.FoCal.Core.PlatformUtilities.Instance.GetAppVersionPlusOSIDString(true) + "." + deviceValue.ToString());
 
         var url = new StringBuilder();
-        url.Append(rltlrl.r.lt);
+        url.Append(NORVOLIO.FoCalURL.lms.Version);
         url.Append("?rv=");
         url.Append(Uri.EscapeDataString(requestVersion));
         url.Append("&v=");

@@ -174,7 +174,7 @@ internal class llrr
         {
             httpClient.Timeout = new TimeSpan(0,0,DownloadTimeoutSeconds);
             log.Info("Downloading ULID list");
-            Task<string> responseTask = httpClient.GetStringAsync(rltlrl.l.gcf);
+            Task<string> responseTask = httpClient.GetStringAsync(NORVOLIO.FoCalURL.CAMID.ULIDPost);
 
             try
             {
@@ -401,7 +401,7 @@ internal class llrr
         {
             httpClient.Timeout = new TimeSpan(0, 0, DownloadTimeoutSeconds);
             log.Info("Downloading CAMID list");
-            Task<string> responseTask = httpClient.GetStringAsync(rltlrl.l.r);
+            Task<string> responseTask = httpClient.GetStringAsync(NORVOLIO.FoCalURL.CAMID.CAMIDPost);
 
             try
             {

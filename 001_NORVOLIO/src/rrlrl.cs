@@ -429,7 +429,7 @@ internal static class rrlrl {
         string source = rltlll.ltt;
 
         if (string.IsNullOrEmpty(source))
-            source = rltlrl.lr.r;
+            source = NORVOLIO.FoCalURL.sampleData.URL;
 
         string parent = Path.GetDirectoryName(SampleFolder); Directory.CreateDirectory(parent);
         // A fresh name each time, so a copy left by an earlier run is never mistaken for this one.

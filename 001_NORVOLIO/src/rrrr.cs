@@ -1295,7 +1295,7 @@ internal class rrrr : rrlrltt
         info.rt = global::ttl.tr;
         info.tl = global::ttl.tt;
         info.tr = global::ttl.lll;
-        info.tt = rltlrl.t.ll;
+        info.tt = NORVOLIO.FoCalURL.lms2.SignUp;
         info.lll = rrlrl.lrl;
         info.llr = PlatformUtilities.Instance.BuildType;
         info.lrt = (float)trt.rl.lllrl;

@@ -334,7 +334,7 @@ namespace NORVOLIO.FoCal.Core
             {
                log.Info($"Downloading firmware list...");
 
-               Task<string> download = httpClient.GetStringAsync(rltlrl.lt.t);
+               Task<string> download = httpClient.GetStringAsync(FoCalURL.firmwareList.FirmwareListDownload);
                // Wait rethrows failures as AggregateException, which the general catch below
                // handles.
                download.Wait();

@@ -26,7 +26,7 @@ namespace NORVOLIO.FoCal.Core
       /// </summary>
       internal static Task<trlr> SignUp(string name, string email, string password, bool newsOptIn)
       {
-         return Post(BaseUrlOverride != null ? BaseUrlOverride + "api/app/sign-up" : rltlrl.t.lr, new Dictionary<string, object>
+         return Post(BaseUrlOverride != null ? BaseUrlOverride + "api/app/sign-up" : FoCalURL.lms2.CreateUserAndOrder, new Dictionary<string, object>
          {
             ["name"] = name,
             ["email"] = email,
@@ -38,7 +38,7 @@ namespace NORVOLIO.FoCal.Core
 
       internal static Task<trlr> ResendConfirmation(string email)
       {
-         return Post(BaseUrlOverride != null ? BaseUrlOverride + "api/app/sign-up/resend" : rltlrl.t.lt, new Dictionary<string, object>
+         return Post(BaseUrlOverride != null ? BaseUrlOverride + "api/app/sign-up/resend" : FoCalURL.lms2.ResendVeriEmail, new Dictionary<string, object>
          {
             ["email"] = email,
          });
@@ -107,7 +107,7 @@ namespace NORVOLIO.FoCal.Core
          }
 
          // A 429 response with no recognised status in the body is still reported as rate limited.
-         if (result.l == UI3.FreeSignUpStatuses.Unavailable && statusCode == HttpStatusCode.TooManyRequests)
+         if (result.l == UI3.FreeSignUpStatuses.Unavailable && statusCode == (HttpStatusCode)429)
          {
             result.l = UI3.FreeSignUpStatuses.RateLimited;
          }
