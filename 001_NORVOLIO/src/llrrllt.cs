@@ -1,4 +1,5 @@
 global using ttltrr = NORVOLIO.FoCal.Core.X.ttltrr;
+global using llrrllt = NORVOLIO.llrrllt;
 using NORVOLIO.Debugging;
 using System;
 using System.Collections.Generic;
@@ -8,6 +9,8 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using static NORVOLIO.CameraTypes;
+
+namespace NORVOLIO;
 
 internal abstract partial class llrrllt : ttltrr, tltlrt
 {
@@ -1308,7 +1311,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
     }
 
-    public tltllr.BodySupportInfo rrll
+    public tltllr.BodySupportInfo rrll_
     {
         get
         {

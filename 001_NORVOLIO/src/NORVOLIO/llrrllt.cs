@@ -36,7 +36,7 @@ namespace NORVOLIO
                 try
                 {
                     uint responseCode;
-                    events = rlll(out responseCode);
+                    events = rlll_(out responseCode);
                 }
                 catch (Exception e)
                 {
@@ -289,7 +289,7 @@ namespace NORVOLIO
         }
 
         // Retrieves pending events from the camera
-        private List<bgu> rlll(out uint responseCode)
+        private List<bgu> rlll_(out uint responseCode)
         {
             List<bgu> events;
             byte[] data;
@@ -541,19 +541,19 @@ namespace NORVOLIO
             return (uint)((data[offset++] << 24) + (data[offset++] << 16) + (data[offset++] << 8) + data[offset++]);
         }
 
-        protected byte rltl(byte[] data, ref int offset)
+        protected byte rltl_(byte[] data, ref int offset)
         {
             return data[offset++];
         }
 
-        protected rlrrtr rltr(byte[] data, ref int offset)
+        protected rlrrtr rltr_(byte[] data, ref int offset)
         {         
             // Both fields are read in argument order, first then second, each consuming 2 bytes, 4
             // in all.
             return new rlrrtr(rlrr(data, ref offset), rlrr(data, ref offset));
         }
 
-        protected rlrrlt rltt(byte[] data, ref int offset)
+        protected rlrrlt rltt_(byte[] data, ref int offset)
         {         
             return new rlrrlt(rlrr(data, ref offset), rlrr(data, ref offset));
         }
@@ -574,23 +574,23 @@ namespace NORVOLIO
                 iet.Warning("Supplied data is null - ignoring.");
                 return;
             }
-            rltr(data, ref offset); // Native LiveView Result
-            rlrrtr fullSize = rltr(data, ref offset); // LV Image Full Size
-            rlrrtr scaledSize = rltr(data, ref offset); // LV Image Scaled Size
-            rlrrlt outputOrigin = rltt(data, ref offset); // LV Output Origin
-            rlrrtr afSize = rltr(data, ref offset); // AF Rectangle Scaled
-            rlrrlt afOrigin = rltt(data, ref offset); // AF Rectangle Origin
+            rltr_(data, ref offset); // Native LiveView Result
+            rlrrtr fullSize = rltr_(data, ref offset); // LV Image Full Size
+            rlrrtr scaledSize = rltr_(data, ref offset); // LV Image Scaled Size
+            rlrrlt outputOrigin = rltt_(data, ref offset); // LV Output Origin
+            rlrrtr afSize = rltr_(data, ref offset); // AF Rectangle Scaled
+            rlrrlt afOrigin = rltt_(data, ref offset); // AF Rectangle Origin
             rlrt(data, ref offset); // Histogram Offset
-            rltl(data, ref offset);
-            rltl(data, ref offset);
+            rltl_(data, ref offset);
+            rltl_(data, ref offset);
             // AF is/not in progress
-            byte afInProgress = rltl(data, ref offset);
-            rltl(data, ref offset); // Contrast AF Result
+            byte afInProgress = rltl_(data, ref offset);
+            rltl_(data, ref offset); // Contrast AF Result
             rlrt(data, ref offset); // AF Area Size
             rlrr(data, ref offset); // Image Width
             rlrr(data, ref offset); // Image Height
-            rltl(data, ref offset); // Recording Frame
-            rltl(data, ref offset); // Histogram Status
+            rltl_(data, ref offset); // Recording Frame
+            rltl_(data, ref offset); // Histogram Status
             // iex is only ever set from frame parsing here, when the camera reports AF not in
             // progress; nothing in this file resets it.
             if (afInProgress == 0) iex.Set();
@@ -682,21 +682,21 @@ namespace NORVOLIO
             offset += 4;
             uint size = rlrt(data, ref offset); // Size
             rlrt(data, ref offset); // Result - not bothering
-            rlrrtr fullSize = rltr(data, ref offset); // LV Full size - not always present
-            rlrrtr scaledSize = rltr(data, ref offset); // Scaled render size
-            rlrrlt outputOrigin = rltt(data, ref offset); // LV Output Origin
-            rltr(data, ref offset); // LV Scaled render region
-            rltl(data, ref offset); // MetadataInfo// - no idea what they're for
+            rlrrtr fullSize = rltr_(data, ref offset); // LV Full size - not always present
+            rlrrtr scaledSize = rltr_(data, ref offset); // Scaled render size
+            rlrrlt outputOrigin = rltt_(data, ref offset); // LV Output Origin
+            rltr_(data, ref offset); // LV Scaled render region
+            rltl_(data, ref offset); // MetadataInfo// - no idea what they're for
             // The 7 skipped bytes and the single bytes read below must stay exactly in order.
             // Every field after them, including the AF table, is found by position only.
             offset += 7; // Rendering rectangle
-            rltl(data, ref offset); // AF in progress
-            byte afState =  rltl(data, ref offset); // AF mode
-            rltl(data, ref offset); // AFStatusViewData
-            rltl(data, ref offset); // Display Sensor Output
-            rltl(data, ref offset); // hcYUV888
-            rltl(data, ref offset); // lcYUV888
-            rltl(data, ref offset); // Metadata flags
+            rltl_(data, ref offset); // AF in progress
+            byte afState =  rltl_(data, ref offset); // AF mode
+            rltl_(data, ref offset); // AFStatusViewData
+            rltl_(data, ref offset); // Display Sensor Output
+            rltl_(data, ref offset); // hcYUV888
+            rltl_(data, ref offset); // lcYUV888
+            rltl_(data, ref offset); // Metadata flags
             offset++; // Start AF rectangle info area
             // Version 1 frames carry 42 AF entries of 8 bytes each, size then centre. Only entry 0
             // is used for the AF rectangle.
@@ -704,24 +704,24 @@ namespace NORVOLIO
             rlrrlt[] afOrigins = new rlrrlt[42];
             for (int array_index = 0; array_index < 42; array_index++)
             {
-                afSizes[array_index] = rltr(data, ref offset);
-                afOrigins[array_index] = rltt(data, ref offset);
+                afSizes[array_index] = rltr_(data, ref offset);
+                afOrigins[array_index] = rltt_(data, ref offset);
             }
             rlrt(data, ref offset); // select function
-            rltl(data, ref offset); rltl(data, ref offset); rltl(data, ref offset); rltl(data, ref offset); rltl(data, ref offset); rltl(data, ref offset); // Touch AF1-6
+            rltl_(data, ref offset); rltl_(data, ref offset); rltl_(data, ref offset); rltl_(data, ref offset); rltl_(data, ref offset); rltl_(data, ref offset); // Touch AF1-6
             offset += 1; // No idea what they're for
-            rltl(data, ref offset); // Standard Contrast AF Mode
-            rltl(data, ref offset); // Standard Contrast AF Status
-            rltl(data, ref offset); // Standard Contrast AF Position
-            rltl(data, ref offset); // Same for lv_af[2]
-            rltl(data, ref offset);
+            rltl_(data, ref offset); // Standard Contrast AF Mode
+            rltl_(data, ref offset); // Standard Contrast AF Status
+            rltl_(data, ref offset); // Standard Contrast AF Position
+            rltl_(data, ref offset); // Same for lv_af[2]
+            rltl_(data, ref offset);
             rlrr(data, ref offset); // Sensor Crop x
-            rltl(data, ref offset);
-            rltl(data, ref offset);
+            rltl_(data, ref offset);
+            rltl_(data, ref offset);
             rlrt(data, ref offset); // Metadata width
             rlrt(data, ref offset); // Metadata Height
             rlrt(data, ref offset); // Metadata User Buffer Size
-            rltl(data, ref offset); // Metadata data byte - not used
+            rltl_(data, ref offset); // Metadata data byte - not used
             info = new tltllr.EvfData();
             // In this layout the byte labelled AF mode is the one that signals AF completion; a
             // zero releases iex.
@@ -752,19 +752,19 @@ namespace NORVOLIO
             offset += 4;
             uint size = rlrt(data, ref offset); // Size
             rlrt(data, ref offset); // Result - not bothering
-            rlrrtr fullSize = rltr(data, ref offset); // LV Full size - not always present
-            rlrrtr scaledSize = rltr(data, ref offset); // Scaled render size
-            rlrrlt outputOrigin = rltt(data, ref offset); // LV Output Origin
-            rltr(data, ref offset); // LV Scaled render region
-            rltl(data, ref offset); // MetadataInfo// - no idea what they're for
+            rlrrtr fullSize = rltr_(data, ref offset); // LV Full size - not always present
+            rlrrtr scaledSize = rltr_(data, ref offset); // Scaled render size
+            rlrrlt outputOrigin = rltt_(data, ref offset); // LV Output Origin
+            rltr_(data, ref offset); // LV Scaled render region
+            rltl_(data, ref offset); // MetadataInfo// - no idea what they're for
             offset += 7; // Rendering rectangle
-            rltl(data, ref offset); // AF in progress
-            byte afState = rltl(data, ref offset); // AF mode
-            rltl(data, ref offset); // AFStatusViewData
-            rltl(data, ref offset); // Display Sensor Output
-            rltl(data, ref offset); // hcYUV888
-            rltl(data, ref offset); // lcYUV888
-            rltl(data, ref offset); // Metadata flags
+            rltl_(data, ref offset); // AF in progress
+            byte afState = rltl_(data, ref offset); // AF mode
+            rltl_(data, ref offset); // AFStatusViewData
+            rltl_(data, ref offset); // Display Sensor Output
+            rltl_(data, ref offset); // hcYUV888
+            rltl_(data, ref offset); // lcYUV888
+            rltl_(data, ref offset); // Metadata flags
             offset++; // Start AF rectangle area - 96 entries
             // Version 2 frames carry 96 AF entries instead of 42, which adds 432 bytes before the
             // trailing fields.
@@ -772,33 +772,33 @@ namespace NORVOLIO
             rlrrlt[] afOrigins = new rlrrlt[96];
             for (int array_index = 0; array_index < 96; array_index++)
             {
-                afSizes[array_index] = rltr(data, ref offset);
-                afOrigins[array_index] = rltt(data, ref offset);
+                afSizes[array_index] = rltr_(data, ref offset);
+                afOrigins[array_index] = rltt_(data, ref offset);
             }
             rlrt(data, ref offset); // select function
             rlrt(data, ref offset); // lv_af_v3_roi
-            rltl(data, ref offset); // indi point
-            rltl(data, ref offset); // indi point
-            rltl(data, ref offset); // af point
-            rltl(data, ref offset); // af point
-            rltl(data, ref offset); // Standard Contrast AF Mode
-            rltl(data, ref offset); // not sure? used for crop
+            rltl_(data, ref offset); // indi point
+            rltl_(data, ref offset); // indi point
+            rltl_(data, ref offset); // af point
+            rltl_(data, ref offset); // af point
+            rltl_(data, ref offset); // Standard Contrast AF Mode
+            rltl_(data, ref offset); // not sure? used for crop
             offset += 1; // No idea what they're for
-            rltl(data, ref offset); // Standard Contrast AF Mode
-            rltl(data, ref offset); // Standard Contrast AF Status
-            rltl(data, ref offset); // Standard Contrast AF Position
-            rltl(data, ref offset); // Same for lv_af[2]
-            rltl(data, ref offset);
+            rltl_(data, ref offset); // Standard Contrast AF Mode
+            rltl_(data, ref offset); // Standard Contrast AF Status
+            rltl_(data, ref offset); // Standard Contrast AF Position
+            rltl_(data, ref offset); // Same for lv_af[2]
+            rltl_(data, ref offset);
             rlrr(data, ref offset); // Sensor Crop x
-            rltl(data, ref offset);
-            rltl(data, ref offset);
+            rltl_(data, ref offset);
+            rltl_(data, ref offset);
             rlrt(data, ref offset); // Metadata width
             rlrt(data, ref offset); // Metadata Height
             rlrt(data, ref offset); // Metadata User Buffer Size
-            rltl(data, ref offset); // Metadata data byte - not used
+            rltl_(data, ref offset); // Metadata data byte - not used
             // Version 2.1 and later frames, including unknown 2.x frames, have one extra byte at
             // the end.
-            if (variant >= 1) rltl(data, ref offset); // Padding - possibly metadata "type" - values witnessed are 0,1 and 2
+            if (variant >= 1) rltl_(data, ref offset); // Padding - possibly metadata "type" - values witnessed are 0,1 and 2
             info = new tltllr.EvfData();
             if (afState == 0) iex.Set();
             info.EVFSize = fullSize;
@@ -824,7 +824,7 @@ namespace NORVOLIO
         #region Event change monitoring class
         public tltlrt tllr => this;
 
-        private void rrrr(int progress, int total)
+        private void rrrr_(int progress, int total)
         {
             ifv?.Invoke(progress, total, false);
         }
@@ -834,7 +834,7 @@ namespace NORVOLIO
             get
             {
                 // Work out how many setting items we should be getting
-                Dictionary<uint, rlllltr> properties = lr(rllllrl.bqx.l, null, rrrr);
+                Dictionary<uint, rlllltr> properties = lr(rllllrl.bqx.l, null, rrrr_);
                 List<SettingEntity> settings = new List<SettingEntity>();
                 foreach (var entry in properties)
                 {
@@ -867,7 +867,7 @@ namespace NORVOLIO
                             // Steps are skipped when the first read fails.
                             var total = 4 * ids.Count();
                             var progress = 0;
-                            rrrr(progress, total);
+                            rrrr_(progress, total);
                             iet.Info($"Getting {ids.Count()} picture control items");
                             foreach (UInt32 id in ids)
                             {
@@ -882,7 +882,7 @@ namespace NORVOLIO
                                     // round, because the second read leaves it at 1.
                                     parameters[1] = 0; // Default data
                                     l(opcode, parameters, out pictureControl.llltl, out responseCode);
-                                    rrrr(progress++, total);
+                                    rrrr_(progress++, total);
                                     if (responseCode != rllllrl.llllt)
                                     {
                                         // A 0x2006 response for movie mode only means the item has
@@ -900,7 +900,7 @@ namespace NORVOLIO
                                     {
                                         parameters[1] = 1;
                                         l(opcode, parameters, out pictureControl.llltr, out responseCode);
-                                        rrrr(progress++, total);
+                                        rrrr_(progress++, total);
                                         if (responseCode == rllllrl.llllt)
                                         {
                                             // Add this to the list
@@ -915,7 +915,7 @@ namespace NORVOLIO
                                     }
                                 }
                             }
-                            rrrr(0, 0); // clears progress indicators
+                            rrrr_(0, 0); // clears progress indicators
                         }
                     }
                     else

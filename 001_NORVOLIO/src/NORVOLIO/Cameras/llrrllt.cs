@@ -4,10 +4,11 @@ using System;
 using System.Threading.Tasks;
 using NORVOLIO.Cameras.Settings;
 using NORVOLIO.Core;
+using NORVOLIO.Cameras;
 
 #endregion
 
-namespace NORVOLIO.Cameras {
+namespace NORVOLIO {
     internal abstract partial class llrrllt : ttltrr, tltlrt {
 
         #region Functions

@@ -7,11 +7,14 @@ using System.Threading.Tasks;
 
 using NORVOLIO;
 using NORVOLIO.Debugging;
+using NORVOLIO.FoCal;
+using NORVOLIO.FoCal.Core;
+using NORVOLIO.FoCal.Core.X;
 
 // ReSharper disable InconsistentNaming
 // ReSharper disable UnusedMember.Global
 
-namespace NORVOLIO.FoCal.Core.X
+namespace NORVOLIO
 {
 	/// <summary>
 	/// PTP-based Camera

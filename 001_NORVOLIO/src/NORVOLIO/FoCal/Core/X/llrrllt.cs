@@ -1,7 +1,11 @@
 using NORVOLIO.GCI.Common;
 using System.IO;
 
-namespace NORVOLIO.FoCal.Core.X;
+using NORVOLIO.FoCal;
+using NORVOLIO.FoCal.Core;
+using NORVOLIO.FoCal.Core.X;
+
+namespace NORVOLIO;
 
 internal abstract partial class llrrllt : ttltrr, tltlrt
 {
