@@ -1,3 +1,4 @@
+global using llrtttt = NORVOLIO.TextProperty;
 using NORVOLIO;
 using System;
 

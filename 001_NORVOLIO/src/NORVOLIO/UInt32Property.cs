@@ -1,3 +1,4 @@
+global using lltllrl = NORVOLIO.UInt32Property;
 using NORVOLIO;
 using NORVOLIO.Debugging;
 using System;
