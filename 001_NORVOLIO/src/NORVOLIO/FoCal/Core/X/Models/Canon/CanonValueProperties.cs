@@ -1,3 +1,4 @@
+global using lltrllr = NORVOLIO.FoCal.Core.X.Models.Canon.CanonNumericProperty;
 using System.Collections.Generic;
 namespace NORVOLIO.FoCal.Core.X.Models.Canon
 {
