@@ -111,9 +111,9 @@ internal partial class llltl : rrtl {
 
         tlll testUpdate = new tlll
         {
-            l = global::rttt.l(final.r, final.l),
-            r = global::rttt.l(final.t, final.l),
-            t = updateMessage
+            Before = NORVOLIO.FoCal.Core.X.ResultImage.From(final.r, final.l),
+            After = NORVOLIO.FoCal.Core.X.ResultImage.From(final.t, final.l),
+            Md = updateMessage
         };
 
         logger.Info("Getting QoF Chart for final result message");
@@ -127,7 +127,7 @@ internal partial class llltl : rrtl {
 
         logger.Info("Getting data URI for chart");
 
-        testUpdate.ll = global::rrrr.llt(chart, default(rlrlll.amu), null);
+        testUpdate.ChartSrc = global::rrrr.llt(chart, default(rlrlll.amu), null);
 
         // Display updated data
         logger.Info("Showing final result message");

@@ -1212,27 +1212,27 @@ internal class rrrr : rrlrltt
     private bool SpeakAdjustment(rtrt request)
     {
         StringBuilder sb = new StringBuilder();
-        string setting = request.clq;
-        if (request.rt) sb.Append(SpeechStrings.lll);
-        if (request.tl) sb.Append($"Please enable the {setting} setting and then ");
-        if (request.clr.HasValue)
+        string setting = request.SettingName;
+        if (request.IsReturn) sb.Append(SpeechStrings.lll);
+        if (request.IsNotEnabled) sb.Append($"Please enable the {setting} setting and then ");
+        if (request.SingleAfma.HasValue)
         {
-            sb.Append(string.Format(SpeechStrings.llr, setting, FormatAdjustment(request.clr.Value)));
+            sb.Append(string.Format(SpeechStrings.llr, setting, FormatAdjustment(request.SingleAfma.Value)));
         }
-        else if (request.t.HasValue && request.ll.HasValue)
+        else if (request.WideAfma.HasValue && request.TeleAfma.HasValue)
         {
-            if (request.t == request.ll)
-                sb.Append(string.Format(SpeechStrings.tt, setting, FormatAdjustment(request.t.Value)));
+            if (request.WideAfma == request.TeleAfma)
+                sb.Append(string.Format(SpeechStrings.tt, setting, FormatAdjustment(request.WideAfma.Value)));
             else
-                sb.Append(string.Format(SpeechStrings.tr, setting, FormatAdjustment(request.t.Value), FormatAdjustment(request.ll.Value)));
+                sb.Append(string.Format(SpeechStrings.tr, setting, FormatAdjustment(request.WideAfma.Value), FormatAdjustment(request.TeleAfma.Value)));
         }
-        else if (request.t.HasValue)
+        else if (request.WideAfma.HasValue)
         {
-            sb.Append(string.Format(SpeechStrings.lrl, setting, FormatAdjustment(request.t.Value)));
+            sb.Append(string.Format(SpeechStrings.lrl, setting, FormatAdjustment(request.WideAfma.Value)));
         }
-        else if (request.ll.HasValue)
+        else if (request.TeleAfma.HasValue)
         {
-            sb.Append(string.Format(SpeechStrings.llt, setting, FormatAdjustment(request.ll.Value)));
+            sb.Append(string.Format(SpeechStrings.llt, setting, FormatAdjustment(request.TeleAfma.Value)));
         }
         else
         {
@@ -1265,55 +1265,55 @@ internal class rrrr : rrlrltt
     private tlrt GetSystemInfo()
     {
         tlrt info = new tlrt();
-        info.l = "25150.1";
-        info.rlt = 3;
-        info.rll = false;
-        info.r = PlatformUtilities.Instance.OSType;
-        info.t = PlatformUtilities.Instance.OSVersionString;
-        info.ll = global::llt.lllt();
-        info.lr = global::llt.l().rlt() == global::llt.ba.ll;
-        info.lt = rt(false);
-        info.rl = AppUtilities.l_;
-        info.rr = rltlll.rtr.GetValueOrDefault();
+        info.Ui3pVersion = "25150.1";
+        info.UiVersion = 3;
+        info.CcOnly = false;
+        info.OsType = PlatformUtilities.Instance.OSType;
+        info.OsVersion = PlatformUtilities.Instance.OSVersionString;
+        info.FocalType = global::llt.lllt();
+        info.FileModeLicensed = global::llt.l().rlt() == global::llt.ba.ll;
+        info.FriendlyVersion = rt(false);
+        info.Logging = AppUtilities.l_;
+        info.Pdo = rltlll.rtr.GetValueOrDefault();
         uint machineId = global::llt.l().trl();
-        info.llt = new tttr(machineId.ToString("X8"), NORVOLIO.FoCal.Common.Resources.Strings.rlllrr, global::lttt.ll);
+        info.SystemId = new tttr(machineId.ToString("X8"), NORVOLIO.FoCal.Common.Resources.Strings.rlllrr, global::lttt.ll);
         if (global::llt.l().lll(out DateTime? supportExpiry) == global::llt.ba.ll)
         {
             if (supportExpiry.HasValue)
             {
                 // There is one day of grace: a support date up to a day in the past still counts
                 // as active.
-                info.lrl = supportExpiry.Value >= DateTime.UtcNow - TimeSpan.FromDays(1);
-                info.lrr = supportExpiry.Value.ToString("yyyy-MM-dd");
+                info.IupValid = supportExpiry.Value >= DateTime.UtcNow - TimeSpan.FromDays(1);
+                info.IupExpiryDate = supportExpiry.Value.ToString("yyyy-MM-dd");
             }
             else
             {
-                info.lrl = null;
-                info.lrr = null;
+                info.IupValid = null;
+                info.IupExpiryDate = null;
             }
         }
-        info.rt = global::ttl.tr;
-        info.tl = global::ttl.tt;
-        info.tr = global::ttl.lll;
-        info.tt = NORVOLIO.FoCalURL.lms2.SignUp;
-        info.lll = rrlrl.lrl;
-        info.llr = PlatformUtilities.Instance.BuildType;
-        info.lrt = (float)trt.rl.lllrl;
-        info.ltl = (float)PlatformUtilities.Instance.PlatformFontScaling;
-        info.ltr = trt.rl.trll;
-        info.ltt = trt.rl.ltlr;
+        info.LicenceProduct = global::ttl.tr;
+        info.LicenceState = global::ttl.tt;
+        info.LicenceType = global::ttl.lll;
+        info.SignupUrl = NORVOLIO.FoCalURL.lms2.SignUp;
+        info.SampleData = rrlrl.lrl;
+        info.BuildType = PlatformUtilities.Instance.BuildType;
+        info.UiScale = (float)trt.rl.lllrl;
+        info.FontScale = (float)PlatformUtilities.Instance.PlatformFontScaling;
+        info.HotkeyActive = trt.rl.trll;
+        info.ExpertMode = trt.rl.ltlr;
         var channel = global::lltt.r(trt.rl.rlll);
-        info.rrl = global::lltt.lt.llr(channel);
-        info.rrr = rltllr.StaticHelpBaseURL;
-        info.tlt = rlrrr.tr;
-        info.trl = rlrrr.tl;
-        info.trr = rlrrr.tt;
-        info.rrt = trt.rl.trlt;
-        info.norvolio = PlatformUtilities.Instance.LowPowerMode;
-        info.rtr = PlatformUtilities.Instance.SupportsUsbTethering;
-        info.rtt = lttt;
-        info.tll = trt.rl.trl;
-        info.tlr = trt.rl.tlt;
+        info.UpdateAvailable = global::lltt.lt.llr(channel);
+        info.HelpBaseUrl = rltllr.StaticHelpBaseURL;
+        info.UiLanguage = rlrrr.tr;
+        info.UiLanguages = rlrrr.tl;
+        info.FormatLocale = rlrrr.tt;
+        info.IsRawEnabled = trt.rl.trlt;
+        info.LowPowerMode = PlatformUtilities.Instance.LowPowerMode;
+        info.SupportsUsbTethering = PlatformUtilities.Instance.SupportsUsbTethering;
+        info.UiSplash = lttt;
+        info.NikonWiFi = trt.rl.trl;
+        info.CanonWiFi = trt.rl.tlt;
         return info;
     }
 
@@ -1884,24 +1884,24 @@ internal class rrrr : rrlrltt
 
     public bool rttl(int amount, int? secondAmount, bool? option, bool withIntro = false)
     {
-        var urs = global::rtrt.l(lrrr.llltl, amount, secondAmount, option, true, false);
-        urs.rt = withIntro;
+        var urs = NORVOLIO.FoCal.Core.X.AfmaSetting.CreateSingle(lrrr.llltl, amount, secondAmount, option, true, false);
+        urs.IsReturn = withIntro;
         return ShowAdjustmentRequest(urs);
     }
 
     public bool rttr(int? amount, int? from, int? to, bool? option, bool withIntro = false)
     {
-        var urs = global::rtrt.r(lrrr.llltl, amount, from, to, option, true, false);
-        urs.rt = withIntro;
+        var urs = NORVOLIO.FoCal.Core.X.AfmaSetting.CreateZoom(lrrr.llltl, amount, from, to, option, true, false);
+        urs.IsReturn = withIntro;
         return ShowAdjustmentRequest(urs);
     }
     public bool rttt(int amount)
     {
-        return ShowAdjustmentRequest(global::rtrt.l(lrrr.llltl, amount, null, null, false, true));
+        return ShowAdjustmentRequest(NORVOLIO.FoCal.Core.X.AfmaSetting.CreateSingle(lrrr.llltl, amount, null, null, false, true));
     }
     public bool tlll(int? from, int? to)
     {
-        return ShowAdjustmentRequest(global::rtrt.r(lrrr.llltl, from, to, null, null, false, true));
+        return ShowAdjustmentRequest(NORVOLIO.FoCal.Core.X.AfmaSetting.CreateZoom(lrrr.llltl, from, to, null, null, false, true));
     }
 
     /// <summary>
@@ -1914,7 +1914,7 @@ internal class rrrr : rrlrltt
 
         // The tag is an empty string when there is no camera or the maker is neither of the two
         // listed, so the UI always gets a string and never null.
-        request.tr = lrrr?.rtrlr() switch
+        request.Brand = lrrr?.rtrlr() switch
         {
             NORVOLIO.GCI.Common.Cameras.Manufacturers.Canon => "canon",
             NORVOLIO.GCI.Common.Cameras.Manufacturers.Nikon => "nikon",
@@ -1923,10 +1923,10 @@ internal class rrrr : rrlrltt
         modalType = eb.t;
         modalDefinition = request;
         bool spoken = false;
-        request.rl = SoundTypes.NotifyQuestion;
-        // The test-exit release is on only when request.rr is false. Speech runs from the onShown
+        request.Sound = SoundTypes.NotifyQuestion;
+        // The test-exit release is on only when request.IsRestore is false. Speech runs from the onShown
         // callback, so it starts after the modal is shown, and only if the speech setting is on.
-        ec result = WaitForModalOrHotkey(() => { if (trt.rl.ttll) { spoken = SpeakAdjustment(request); } }, OnHotkeyContinue, true, !request.rr);
+        ec result = WaitForModalOrHotkey(() => { if (trt.rl.ttll) { spoken = SpeakAdjustment(request); } }, OnHotkeyContinue, true, !request.IsRestore);
         return result.l == ButtonMeanings.OK;
     }
 
@@ -1950,7 +1950,7 @@ internal class rrrr : rrlrltt
 
     internal bool tlrl(tlll question)
     {
-        question.lr = SoundTypes.NotifyQuestion;
+        question.Sound = SoundTypes.NotifyQuestion;
         modalType = eb.ll;
         modalDefinition = question;
         var msg = ShowModalAndWait();

@@ -9,7 +9,6 @@ namespace NORVOLIO.FoCal.Core.Vibration.Analysis { }
 namespace NORVOLIO.FoCal.Common.Algorithms { }
 namespace NORVOLIO.FoCal.Common.Helpers { }
 namespace NORVOLIO.FoCal.Configuration { }
-namespace NORVOLIO.FoCal.Core.Common { }
 namespace NORVOLIO.FoCal.Core.Communications { }
 namespace NORVOLIO.FoCal.Core.Controllers.Models.Base { }
 namespace NORVOLIO.FoCal.Core.Devices.Instrument.Target { }

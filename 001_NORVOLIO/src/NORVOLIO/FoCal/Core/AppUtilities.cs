@@ -442,9 +442,9 @@ namespace NORVOLIO.FoCal.Core
         /// </summary>
         static readonly Lazy<bool> versionChanged = new (() =>
         {
-            if (!string.IsNullOrEmpty(rrlrll.t))
+            if (!string.IsNullOrEmpty(X.rrlrll.t))
             {
-                trt.rl.tttt = rrlrll.t;
+                trt.rl.tttt = X.rrlrll.t;
             }
 
             string storedVersion = trt.rl.tttt;

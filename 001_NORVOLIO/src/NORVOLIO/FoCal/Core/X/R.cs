@@ -3,6 +3,9 @@ global using rrtr = NORVOLIO.FoCal.Core.X.CameraInfo;
 global using trtr = NORVOLIO.FoCal.Core.X.SupportTestResult;
 global using rrtt = NORVOLIO.FoCal.Core.X.IdDescription;
 global using rttr = NORVOLIO.FoCal.Core.X.DialogButton;
+global using tlrt = NORVOLIO.FoCal.Core.X.AppInfo;
+global using rtrt = NORVOLIO.FoCal.Core.X.AfmaSetting;
+global using tlll = NORVOLIO.FoCal.Core.X.BeforeAfterResult;
 using NORVOLIO.Attributes;
 using NORVOLIO.FoCalDB;
 using System;
@@ -475,7 +478,7 @@ namespace NORVOLIO.FoCal.Core.X
       }
 
       ResultImage image = new ResultImage();
-      image.CropSrc = rrrr.llt(result.dwe, rlrlll.amu.lrt, null);
+      image.CropSrc = rrrr.llt(result.dwe, rlrlll.amu.r, null);
       image.Quality = new DisplayValue(rltttrl.r.r(result.r), Common.Resources.Strings.lrtlrt);
       rlttlll afmaFormatter = rlttlll.t;
       int? afmaValue = result.t;

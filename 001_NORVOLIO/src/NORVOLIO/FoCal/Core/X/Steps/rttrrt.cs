@@ -6,7 +6,6 @@ using System.Text;
 using NORVOLIO.Debugging;
 using NORVOLIO.Extensions;
 using NORVOLIO.FoCal.Common.Resources;
-using NORVOLIO.FoCal.Core.Common;
 using NORVOLIO.FoCal.Core.X.CalibrationValue;
 using NORVOLIO.FoCalDB;
 
