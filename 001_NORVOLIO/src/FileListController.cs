@@ -533,19 +533,19 @@ internal class FileListController {
 
             //fileTable.data.aperture
             this.Aperture = new tttr(rlttllt.r.r(source.llt), Strings.llrt);
-            MarkIfSet(this.Aperture, source, d => d.llt);
+            MarkIfSet(this.Aperture, source, d => d.Aperture);
 
             //fileTable.data.shutterSpeed
             this.ShutterSpeed = new tttr(rlttttt.r.r(source.rrrl), Strings.lttlrt);
-            MarkIfSet(this.ShutterSpeed, source, d => d.rrrl);
+            MarkIfSet(this.ShutterSpeed, source, d => d.ShutterSpeed);
 
             //fileTable.data.iso
             this.Iso = new tttr(rlttrtr.r.r(source.rrrr), Strings.tlttr);
-            MarkIfSet(this.Iso, source, d => d.rrrr);
+            MarkIfSet(this.Iso, source, d => d.ISO);
 
             //fileTable.data.focalLength
             this.FocalLength = new tttr(tlrttt.r.r(source.rltr), Strings.rlttr);
-            MarkIfSet(this.FocalLength, source, d => d.rltr);
+            MarkIfSet(this.FocalLength, source, d => d.FocalLength);
 
             //fileTable.data.shotAFMA
             if (camera != null) {

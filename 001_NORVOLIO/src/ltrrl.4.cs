@@ -10,14 +10,14 @@ internal abstract partial class ltrrl : IDisposable
     /// <summary>
     /// A null or unrecognised value maps to Unknown.
     /// </summary>
-    private static NORVOLIO.FoCalDB.AFTypes ToAFTypes(trlrrl.bal? af)
+    private static NORVOLIO.FoCalDB.AFTypes ToAFTypes(trlrrl.AFType? af)
     {
         if (af == null) return NORVOLIO.FoCalDB.AFTypes.Unknown;
         switch (af.Value)
         {
-            case trlrrl.bal.l: return NORVOLIO.FoCalDB.AFTypes.None;
-            case trlrrl.bal.r: return NORVOLIO.FoCalDB.AFTypes.PhaseDetect;
-            case trlrrl.bal.t: return NORVOLIO.FoCalDB.AFTypes.LiveViewAF;
+            case trlrrl.AFType.Unknown: return NORVOLIO.FoCalDB.AFTypes.None;
+            case trlrrl.AFType.AV: return NORVOLIO.FoCalDB.AFTypes.PhaseDetect;
+            case trlrrl.AFType.TV: return NORVOLIO.FoCalDB.AFTypes.LiveViewAF;
             default: return NORVOLIO.FoCalDB.AFTypes.Unknown;
         }
     }
@@ -29,8 +29,8 @@ internal abstract partial class ltrrl : IDisposable
     private static byte? ToDefocusTypes(trlrrl af)
     {
         if (af == null) return null;
-        var dt = ToFocusSteppingType(af.lrr);
-        var dd = ToFocusDirection(af.trtl);
+        var dt = ToFocusSteppingType(af.DefocusAmount);
+        var dd = ToFocusDirection(af.DefocusDir);
         var dir = ttrr(dt, dd);
         return (byte)dir.First();
     }
@@ -38,25 +38,25 @@ internal abstract partial class ltrrl : IDisposable
     /// <summary>
     /// A null or unrecognised stepping value maps to the same default as a missing one.
     /// </summary>
-    private static rrtrlt.aql ToFocusSteppingType(trlrrl.bak? f)
+    private static rrtrlt.aql ToFocusSteppingType(trlrrl.DefocusAmountLevel? f)
     {
         if (f == null) return rrtrlt.aql.l;
         switch (f.Value)
         {
-            case trlrrl.bak.l: return rrtrlt.aql.r;
-            case trlrrl.bak.r: return rrtrlt.aql.t;
-            case trlrrl.bak.t: return rrtrlt.aql.ll;
+            case trlrrl.DefocusAmountLevel.Unknown: return rrtrlt.aql.r;
+            case trlrrl.DefocusAmountLevel.Small: return rrtrlt.aql.t;
+            case trlrrl.DefocusAmountLevel.Large: return rrtrlt.aql.ll;
             default: return rrtrlt.aql.l;
         }
     }
 
-    private static rrtrlt.DefocusDirections ToFocusDirection(trlrrl.baj? f)
+    private static rrtrlt.DefocusDirections ToFocusDirection(trlrrl.DefocusDirection? f)
     {
         if (f == null) return rrtrlt.DefocusDirections.Unknown;
         switch (f.Value)
         {
-            case trlrrl.baj.t: return rrtrlt.DefocusDirections.TowardsInfinity;
-            case trlrrl.baj.r: return rrtrlt.DefocusDirections.TowardsCamera;
+            case trlrrl.DefocusDirection.FromFar: return rrtrlt.DefocusDirections.TowardsInfinity;
+            case trlrrl.DefocusDirection.FromNear: return rrtrlt.DefocusDirections.TowardsCamera;
             default: return rrtrlt.DefocusDirections.Unknown;
         }
     }

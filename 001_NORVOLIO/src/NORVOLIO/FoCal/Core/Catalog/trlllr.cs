@@ -2,13 +2,9 @@ global using trlllr = NORVOLIO.FoCal.Core.Catalog.trlllr;
 using LiteDB;
 using NORVOLIO.Debugging;
 using NORVOLIO.GCI.Common.Cameras;
-using NORVOLIO.FoCal.Common.FilenameParsing;
 using NORVOLIO.FoCal.Common.Resources;
-using NORVOLIO.Lib;
-using NORVOLIO.Lib.Serialisation;
 using System;
 using System.Linq;
-using static NORVOLIO.FoCal.Common.FilenameParsing.FilenameElements;
 using static NORVOLIO.CameraTypes.FocusInfo;
 
 namespace NORVOLIO.FoCal.Core.Catalog;
@@ -223,7 +219,7 @@ public class trlllr : rltrrtt
         return Manufacturers.Unknown;
     }
 
-    public trlrtr GetLensData()
+    internal trlrtr GetLensData()
     {
         // An Unknown maker, and any maker without a builder, yields null.
         return this.GetManufacturer() switch

@@ -1,3 +1,4 @@
+global using trlrrl = BeltaTor.Logitech.Firmware.F710.Updater.Framework.Components.SonyProtocol;
 using System;
 
 namespace BeltaTor.Logitech.Firmware.F710.Updater.Framework.Components
