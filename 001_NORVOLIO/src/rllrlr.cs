@@ -1,0 +1,79 @@
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+
+/// <summary>
+/// Encrypts text with a password (stored passwords, licence requests, cache keys) and decrypts it
+/// again. The result is Base64 of an 8-byte salt followed by the AES-CBC cipher text; key and IV
+/// come from the password and the salt. A salted call takes a random salt, so the same text gives
+/// a new result each time; an unsalted call takes the salt from the password, so the result can
+/// serve as a lookup key.
+/// </summary>
+internal static class rllrlr
+{
+	private const int SaltLength = 8;
+	private const int Iterations = 1000;
+
+	public static string t(string text, string password, bool salted)
+	{
+		byte[] salt = new byte[SaltLength];
+		if (salted)
+		{
+			using (RandomNumberGenerator random = RandomNumberGenerator.Create())
+			{
+				random.GetBytes(salt);
+			}
+		}
+		else
+		{
+			using (SHA256 sha = SHA256.Create())
+			{
+				System.Array.Copy(sha.ComputeHash(Encoding.UTF8.GetBytes(password)), salt, SaltLength);
+			}
+		}
+
+		using (Aes aes = Create(password, salt))
+		using (MemoryStream output = new MemoryStream())
+		{
+			output.Write(salt, 0, SaltLength);
+			using (CryptoStream crypto = new CryptoStream(output, aes.CreateEncryptor(), CryptoStreamMode.Write))
+			{
+				byte[] plain = Encoding.UTF8.GetBytes(text);
+				crypto.Write(plain, 0, plain.Length);
+			}
+			return System.Convert.ToBase64String(output.ToArray());
+		}
+	}
+
+	/// <summary>
+	/// Throws on text that t did not make with this password (bad Base64, wrong length or padding).
+	/// </summary>
+	public static string rl(string encrypted, string password)
+	{
+		byte[] data = System.Convert.FromBase64String(encrypted);
+		if (data.Length <= SaltLength)
+		{
+			throw new CryptographicException("Encrypted text is too short");
+		}
+		byte[] salt = new byte[SaltLength];
+		System.Array.Copy(data, salt, SaltLength);
+
+		using (Aes aes = Create(password, salt))
+		using (ICryptoTransform decryptor = aes.CreateDecryptor())
+		{
+			byte[] plain = decryptor.TransformFinalBlock(data, SaltLength, data.Length - SaltLength);
+			return Encoding.UTF8.GetString(plain);
+		}
+	}
+
+	private static Aes Create(string password, byte[] salt)
+	{
+		Aes aes = Aes.Create();
+		using (Rfc2898DeriveBytes derive = new Rfc2898DeriveBytes(password, salt, Iterations))
+		{
+			aes.Key = derive.GetBytes(32);
+			aes.IV = derive.GetBytes(16);
+		}
+		return aes;
+	}
+}
