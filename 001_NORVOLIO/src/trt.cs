@@ -713,7 +713,7 @@ internal class trt
 	{
 		get
 		{
-			return this.GetString(trt.cl.trtr, llrrttr.ihy.ToString());
+			return this.GetString(trt.cl.trtr, NORVOLIO.llrrttr.ihy.ToString());
 		}
 		set
 		{

@@ -4,3 +4,4 @@ namespace NORVOLIO.FoCal.Common.Configuration { }
 namespace NORVOLIO.Miscellaneous { }
 namespace NORVOLIO.Graphics { }
 namespace lrr { }
+namespace NORVOLIO.Extensions { }

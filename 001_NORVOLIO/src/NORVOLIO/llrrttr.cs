@@ -562,7 +562,7 @@ internal static class llrrttr
     {
         // A null camera passes a null id to the lookup. The assignment below is only reached when
         // the lookup returns a non-empty id.
-        string bodyId = NORVOLIO.ttltrt.l.t(camera?.lt);
+        string bodyId = ttltrt.l.t(camera?.lt);
         if (string.IsNullOrEmpty(bodyId)) {
             Log.Warning("No body found for LLUID");
             return;

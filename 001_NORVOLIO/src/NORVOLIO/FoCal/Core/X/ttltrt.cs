@@ -1,3 +1,4 @@
+global using ttltrt = NORVOLIO.FoCal.Core.X.ttltrt;
 using System.Collections.Generic;
 using System.Linq;
 using NORVOLIO;
