@@ -27,6 +27,84 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
 	private static readonly Logger iet					= LogManager.GetCurrentClassLogger();
 
+	private bgi iek;
+	private Dictionary<uint, byte[]>? iem;
+	private int iev;
+	private bool iew;
+	protected readonly System.Threading.ManualResetEvent iex = new(false);
+	protected ttlrtt iey;
+	private string iez;
+	private trllrl ifa;
+	private tltrlr ifb;
+	private int ifc;
+	private bgi ifd;
+	private DateTime ife;
+	private DateTime iff;
+	private bool ifg;
+	protected Dictionary<ushort, tltllr.MeteringModes> ifh;
+	protected Dictionary<ushort, tltllr.PropertyIndex> ifi;
+	private Dictionary<ushort, tltllr.rll> ifj;
+	private Dictionary<ushort, tltllr.rll> ifk;
+	private tltllr.BodySupportInfo ifl;
+	private bgr ifm;
+	private int ifo;
+	private CameraModes ifp;
+	private int ifq;
+	private bgs ifr;
+	private int? ifs;
+	private Action<tltllr.norvolio> ift;
+	private tltllr.ProgressHandler ifu;
+	private tltllr.ProgressCompleteHandler ifv;
+	private Action<bool> ifw;
+	protected lllrtrr ifx;
+	private int ify;
+	private trtltr ifz;
+	private readonly System.Threading.ManualResetEvent igb = new(false);
+	private DateTime igc;
+	private Task igd;
+	private readonly System.Collections.Concurrent.ConcurrentDictionary<ushort, System.Threading.ManualResetEvent> ige = new();
+	private readonly System.Collections.Concurrent.ConcurrentDictionary<ushort, bgu> igf = new();
+	private readonly System.Threading.ManualResetEvent igg = new(false);
+	private readonly System.Threading.ManualResetEvent igh = new(false);
+	private bool igi;
+	private readonly System.Collections.Concurrent.BlockingCollection<bgu> igj = new();
+	private readonly System.Collections.Concurrent.BlockingCollection<bgu> igk = new();
+	private readonly System.Threading.ManualResetEvent igl = new(false);
+	private tltllr.EvfData igm;
+	private Action<string> ign;
+
+	#endregion
+
+	#region Model hooks
+
+	/// <summary>Whether the model supports extended control; LVAF shots use fine tune only then (SupportsExtendedControl).</summary>
+	protected abstract bool lrrrr { get; }
+
+	/// <summary>Parses a live view frame that is not "modern" (ParseLiveViewState).</summary>
+	protected abstract tltllr.EvfData ttltl(byte[] l);
+
+	/// <summary>Reads the camera's live view zoom (GetEVFZoomValue).</summary>
+	protected abstract tltllr.EVFZoomValue ttrrl();
+
+	/// <summary>The model's AF mode codes outside (ifj) and in (ifk) live view, built by the constructor.</summary>
+	protected abstract Dictionary<ushort, tltllr.rll> ttlrl();
+
+	protected abstract Dictionary<ushort, tltllr.rll> ttlrr();
+
+	/// <summary>Fill the model's metering mode (ifh) and drive mode (ifi) tables, run by the constructor.</summary>
+	protected abstract void ttltr();
+
+	protected abstract void ttltt();
+
+	/// <summary>Text for the bits of the reason live view cannot start.</summary>
+	protected abstract string ttrll(uint l);
+
+	/// <summary>Exposure delay value for a mirror lift delay in ms (ValueOfDelayForMembersOfMluModeDelayExposureMode).</summary>
+	protected abstract byte ttrlr(int l);
+
+	/// <summary>Camera byte for a live view zoom (EVFZoomValueToByte).</summary>
+	protected abstract byte ttrlt(tltllr.EVFZoomValue l);
+
 	#endregion
 
 	#region Methods
