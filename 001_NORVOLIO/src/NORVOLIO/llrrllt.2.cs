@@ -5,8 +5,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
 using NORVOLIO.Cameras;
-using NORVOLIO.Cameras.Focusing;
-using NORVOLIO.Cameras.Images;
 using NORVOLIO.Cameras.Settings;
 using NORVOLIO.Debugging;
 
