@@ -100,8 +100,8 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	/// <summary>Exposure delay value for a mirror lift delay in ms (ValueOfDelayForMembersOfMluModeDelayExposureMode).</summary>
 	protected abstract byte ttrlr(int l);
 
-	/// <summary>Camera byte for a live view zoom (EVFZoomValueToByte).</summary>
-	protected abstract byte ttrlt(tltllr.EVFZoomValue l);
+	/// <summary>Camera byte for a live view zoom (EVFZoomValueToByte); models that set the zoom their own way (rrlrl) leave it out.</summary>
+	protected virtual byte ttrlt(tltllr.EVFZoomValue l) => throw new NotSupportedException($"Live view zoom {l} is not supported by this model");
 
 	#endregion
 

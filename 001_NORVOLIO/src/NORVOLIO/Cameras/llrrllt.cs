@@ -69,10 +69,17 @@ namespace NORVOLIO {
         }
 
         /// <summary>
+        /// Runs the blocking shot ttrtr on a thread-pool thread.
+        /// </summary>
+        public async Task<tltllr.CameraCaptureData> rttrt(tltllr.tll shotSettings, tltllr.FocusOperations focusOperation, tltllr.CameraObjectDestination destination) {
+            return await Task.Run(() => ttrtr(shotSettings, focusOperation, destination));
+        }
+
+        /// <summary>
         /// Takes a picture, waits for its image object and returns it with the shot info attached.
         /// Returns null, without throwing, if either step fails.
         /// </summary>
-        public async Task<tltlrr> trrlrl(tltllr.tll shotSettings, tltllr.FocusOperations focusOperation, tltllr.CameraObjectDestination destination) {
+        public async Task<tltlrr> rttrr(tltllr.tll shotSettings, tltllr.FocusOperations focusOperation, tltllr.CameraObjectDestination destination) {
             iet.Info("Taking picture");
 
             // Start shot and wait for action to occur

@@ -16,7 +16,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	/// live-view AF actions and the measured PDAF time. Every body setting changed here is recorded
 	/// first and put back in the finally block, whether or not the shot succeeds.
 	/// </summary>
-	private tltllr.CameraCaptureData tt(tltllr.tll l, tltllr.FocusOperations r, tltllr.CameraObjectDestination t)
+	protected virtual tltllr.CameraCaptureData ttrtr(tltllr.tll l, tltllr.FocusOperations r, tltllr.CameraObjectDestination t)
 	{
 		if (r == tltllr.FocusOperations.PDAF)
 		{
