@@ -490,7 +490,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         using (var stream = new MemoryStream())
         {
             var sw = Stopwatch.StartNew();
-            bool transferred = rtttt(so, stream).Result;
+            bool transferred = lrlrr(stream, so).Result;
             sw.Stop();
 
             if (!transferred)

@@ -38,7 +38,7 @@ namespace NORVOLIO {
             // The delete runs on a worker thread so a slow camera call does not block the caller;
             // the task returns true only when tlrrrr reports success.
             return await Task.Run(() => {
-                bool rt = tlrrrr(cameraShot);
+                bool rt = lrr(cameraShot);
 
                 if (!rt)
                     return false;
@@ -58,7 +58,7 @@ namespace NORVOLIO {
                 DateTime deadline = DateTime.UtcNow.AddMilliseconds(timeoutMs);
 
                 while (DateTime.UtcNow < deadline) {
-                    tltlrr? shot = tlrltl(destination);
+                    tltlrr? shot = llt(timeoutMs, destination);
 
                     if (shot != null)
                         return shot;
@@ -121,7 +121,7 @@ namespace NORVOLIO {
             }
 
             return await Task.Run(() => {
-                if (llrrlt(output, cameraShot))
+                if (lrl(cameraShot, output))
                     return true;
 
                 return false;
