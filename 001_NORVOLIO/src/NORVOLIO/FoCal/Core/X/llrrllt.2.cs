@@ -1088,7 +1088,7 @@ namespace NORVOLIO
 					}
 					// The callback runs before the settings restore. A failed restore throws from
 					// the finally block, which replaces any exception from the capture.
-					if (rrtlr(settings, false, out string error) != CameraConfigurationStates.Success)
+					if (rrtlr(settings, false, out string error) != tltllr.RestoreSettingsResult.OK)
 					{
 						throw new Exception("Failed to restore all camera settings: " + error);
 					}

@@ -724,7 +724,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
 	protected string rll(ushort l)
 	{
-		return llllrrl.l(l);
+		return PtpResponseCodeNames.GetDescription(l);
 	}
 
 	protected string rlr(ushort l)
