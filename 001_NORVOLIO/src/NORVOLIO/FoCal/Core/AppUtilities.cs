@@ -325,7 +325,7 @@ namespace NORVOLIO.FoCal.Core
             }
 
             llltltt.l(new ttt());
-            rrlrtl.l(new lllt());
+            X.rrlrtl.SetInstance(new lllt());
 
             return true;
         }

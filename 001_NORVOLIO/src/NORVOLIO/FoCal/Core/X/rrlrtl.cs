@@ -1,3 +1,4 @@
+global using rrlrtl = NORVOLIO.FoCal.Core.X.rrlrtl;
 using System.Collections.Generic;
 using NORVOLIO.GCI.Common.Cameras;
 
@@ -13,7 +14,7 @@ internal abstract class rrlrtl
     /// </summary>
     public static void SetInstance(rrlrtl l) { current = l; }
     private static rrlrtl? current = null;
-    public static rrlrtl Instance { get => current!; }
+    public static rrlrtl l { get => current!; }
 
     public abstract IEnumerable<rrrrll> rt(rrrrll l, rrrrll.TestTypes r, float t, float ll);
 
