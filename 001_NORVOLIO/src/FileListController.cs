@@ -165,7 +165,7 @@ internal class FileListController {
             return;
         }
 
-        var added = llltltt.r.rl.trlrl(selectedFiles, OnFileAddProgress);
+        var added = CameraPlatform.Current.PlatformServices.trlrl(selectedFiles, OnFileAddProgress);
 
         // The work is done on a copy. The files field is replaced in one assignment further down,
         // and only with merged or supported.

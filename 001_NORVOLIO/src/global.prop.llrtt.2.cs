@@ -80,7 +80,7 @@ internal class ImageInfoController : rrtl
     {
         try
         {
-            _metadata = llltltt.r.rl.trlrl(file);
+            _metadata = CameraPlatform.Current.PlatformServices.trlrl(file);
             if (_metadata == null)
             {
                 global::rrrr.lrrt.rtll(NORVOLIO.FoCal.Common.Resources.Strings.lrltlt, NORVOLIO.FoCal.Common.Resources.Strings.ltrtl);
@@ -175,7 +175,7 @@ internal class ImageInfoController : rrtl
                 {
                     using (FileStream stream = File.OpenRead(file))
                     {
-                        byte[] previewData = llltltt.r.rl.trlrr(stream, 1600);
+                        byte[] previewData = CameraPlatform.Current.PlatformServices.trlrr(stream, 1600);
                         if (previewData != null)
                         {
                             loaded = rlrlll.lr(previewData);

@@ -556,7 +556,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         // extract FineTune and LV state from MakerNotes before finding the FocusArea
         try
         {
-            e.MetaData = llltltt.r.rl.trlrl(l);
+            e.MetaData = CameraPlatform.Current.PlatformServices.trlrl(l);
         }
         catch (Exception ex)
         {

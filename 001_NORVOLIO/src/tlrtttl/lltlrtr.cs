@@ -981,7 +981,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         ijz.Info("Invoking EXIFTOOL");
         try
         {
-            shot.MetaData = llltltt.r.rl.trlrl(data);
+            shot.MetaData = CameraPlatform.Current.PlatformServices.trlrl(data);
             if (shot.MetaData is { } metadata)
             {
                 this.lastShotInfo = metadata.t();

@@ -324,7 +324,7 @@ namespace NORVOLIO.FoCal.Core
                 reasonErrs = null;
             }
 
-            llltltt.l(new ttt());
+            CameraPlatform.SetCurrent(new ttt());
             X.rrlrtl.SetInstance(new lllt());
 
             return true;

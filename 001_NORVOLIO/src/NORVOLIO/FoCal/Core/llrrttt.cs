@@ -128,12 +128,12 @@ namespace NORVOLIO.FoCal.Core
 
 
 				/// <summary>
-				/// Takes the USB interface from llltltt.r.rr. When that is null, rlt stays false
+				/// Takes the USB interface from CameraPlatform.Current.Mtp. When that is null, rlt stays false
 				/// and USB discovery is skipped.
 				/// </summary>
 				public static void l()
 				{
-						ltl = llltltt.r.rr;
+						ltl = CameraPlatform.Current.Mtp;
 
 						if (ltl is not null)
 						{

@@ -399,7 +399,7 @@ namespace NORVOLIO.FoCal.Root
          var fs = meta.FilePath;
 
          var data = System.IO.File.ReadAllBytes (fs);
-         var q = new tltllr.CaptureRecord() { MetaData = llltltt.r.rl.trlrl(data), CameraData = l.rt };
+         var q = new tltllr.CaptureRecord() { MetaData = CameraPlatform.Current.PlatformServices.trlrl(data), CameraData = l.rt };
 
          lllr (data, q);
 

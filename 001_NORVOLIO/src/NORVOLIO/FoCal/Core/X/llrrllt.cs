@@ -1211,7 +1211,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 				// flags.
 				if (tlrl == "D850")
 				{
-					uint device = (uint)((llltltt.r.lt || llltllt.r == true) ? 1 : 0);
+					uint device = (uint)((CameraPlatform.Current.IsSandboxed || llltllt.r == true) ? 1 : 0);
 					data = new[] { device, 2 };
 				}
 				den = t(0x9201, data, out latestResponse);

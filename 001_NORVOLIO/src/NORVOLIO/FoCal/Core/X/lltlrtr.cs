@@ -716,7 +716,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         // numbers are skipped one by one.
         try
         {
-            List<int> configuredLevels = llltltt.r.ll;
+            List<int> configuredLevels = CameraPlatform.Current.ExtraDeviceIds;
 
             List<DebugLevels> levels = new();
 

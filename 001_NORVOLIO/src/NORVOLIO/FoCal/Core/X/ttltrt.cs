@@ -44,7 +44,7 @@ namespace NORVOLIO.FoCal.Core.X
                 if (instance == null)
                 {
                     instance = new ttltrt();
-                    var data = llltltt.r.rt;
+                    var data = CameraPlatform.Current.ConnectionGuid;
 
                     if (data != null)
                     {
@@ -126,7 +126,7 @@ namespace NORVOLIO.FoCal.Core.X
 
             if (after != null)
             {
-                llltltt.r.rt = after;
+                CameraPlatform.Current.ConnectionGuid = after;
             }
         }
 
