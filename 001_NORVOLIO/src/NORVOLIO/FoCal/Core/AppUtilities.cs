@@ -229,13 +229,13 @@ namespace NORVOLIO.FoCal.Core
             if(resetAllProperties)
             {
                 Log.Warning($"Clearing all properties");
-                trt.rl.ltl();
+                trt.rl.InitialiseDefaults();
                 PlatformUtilities.Instance.ResetProgramSettings();
             }
             if(rltlll.norvolio is true)
             {
                 Log.Debug($"Removing license properties");
-                trt.rl.lll();
+                trt.rl.ClearLicence();
             }
             // One-way migration: GCI data moves from the main properties into its own data set
             // only when no standalone set exists yet. It is then cleared so it is not copied
