@@ -87,8 +87,8 @@ class PdfReportWriter : rltrrr
 			return new ReportBranding
 			{
 				Company = "Brinorex Technology Ltd",
-				PrimaryLogo = lltl.rt,
-				SecondaryLogo = lltl.tr,
+				PrimaryLogo = EmbeddedAssets.CompanyLogo,
+				SecondaryLogo = EmbeddedAssets.FoCalLogo,
 				HeaderText = "Focus Calibration and Analysis Software",
 				FooterText = "See www.reikanfocal.example for further information"
 			};

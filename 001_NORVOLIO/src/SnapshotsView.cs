@@ -820,7 +820,7 @@ internal class SnapshotsView : rrrt
         {
             Log.Info("Importing demo data");
             tltltr _demo = new();
-            _demo.tll(global::lltl.tt);
+            _demo.tll(global::EmbeddedAssets.DemoSnap);
             _demo.l.IsDemo = true;
             if (rlrtl.ll.lrt(_demo, true).HasValue)
                 return true;

@@ -607,7 +607,7 @@ internal class rrrr : rrlrltt
         if (string.IsNullOrEmpty(path)) return false;
         try
         {
-            File.WriteAllBytes(path, lltl.lll);
+            File.WriteAllBytes(path, EmbeddedAssets.TargetPrintPdf);
             log.Info("Target PDF saved: " + path);
             return true;
         }

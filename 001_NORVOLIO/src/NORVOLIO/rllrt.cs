@@ -33,12 +33,12 @@ namespace NORVOLIO
 		public byte[] GetFont (string faceName)
 		{
 			byte[] b = null;
-			if (faceName == IconFont) return lltl.lr ();
+			if (faceName == IconFont) return EmbeddedAssets.GetIconFont ();
 			switch (faceName) {
-				case Normal     : b = lltl.lt (false, false); break;
-				case Bold       : b = lltl.lt (true, false); break;
-				case Italic     : b = lltl.lt (false, true); break;
-				case BoldItalic : b = lltl.lt (true, true); break;
+				case Normal     : b = EmbeddedAssets.GetOpenSansFont (false, false); break;
+				case Bold       : b = EmbeddedAssets.GetOpenSansFont (true, false); break;
+				case Italic     : b = EmbeddedAssets.GetOpenSansFont (false, true); break;
+				case BoldItalic : b = EmbeddedAssets.GetOpenSansFont (true, true); break;
 				default: throw new System.Exception ("Invalid font");
 			}
 			return b;

@@ -305,10 +305,10 @@ namespace NORVOLIO.FoCal.Core
             }
 
             Log.Info("Setting custom fonts.");
-            rlrllr.rrl(rlrllr.amx.l, lltl.lt(false, false));
-            rlrllr.rrl(rlrllr.amx.t, lltl.lt(false, true));
-            rlrllr.rrl(rlrllr.amx.r, lltl.lt(true, false));
-            rlrllr.rrl(rlrllr.amx.ll, lltl.lt(true, true));
+            rlrllr.rrl(rlrllr.amx.l, EmbeddedAssets.GetOpenSansFont(false, false));
+            rlrllr.rrl(rlrllr.amx.t, EmbeddedAssets.GetOpenSansFont(false, true));
+            rlrllr.rrl(rlrllr.amx.r, EmbeddedAssets.GetOpenSansFont(true, false));
+            rlrllr.rrl(rlrllr.amx.ll, EmbeddedAssets.GetOpenSansFont(true, true));
             rrtrtt.l.ll = lltr.dd.rrt;
             rrtrtt.l.lr = lltr.dd.norvolio;
             rrtrtt.l.lt = lltr.dd.rtr;

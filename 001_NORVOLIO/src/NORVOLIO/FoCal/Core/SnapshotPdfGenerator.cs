@@ -281,7 +281,7 @@ namespace NORVOLIO.FoCal.Core
             row.Cells[1].VerticalAlignment = VerticalAlignment.Bottom;
             paragraph.Format.Alignment = ParagraphAlignment.Right;
             Image migraImage = new Image();
-            migraImage.Source = rlrlr.eit.l(lltl.tr, true);
+            migraImage.Source = rlrlr.eit.l(EmbeddedAssets.FoCalLogo, true);
             migraImage.Width = "2.5cm";
             migraImage.LockAspectRatio = true;
             paragraph.Add(migraImage);
@@ -325,7 +325,7 @@ namespace NORVOLIO.FoCal.Core
             Section section = this._document.LastSection;
             paragraph = new Paragraph();
             Image logoImage = new Image();
-            logoImage.Source = rlrlr.eit.l(lltl.tl, true);
+            logoImage.Source = rlrlr.eit.l(EmbeddedAssets.SnapshotsLogo, true);
             logoImage.Width = "8cm";
             logoImage.LockAspectRatio = true;
             paragraph.Add(logoImage);
