@@ -49,7 +49,7 @@ internal class trlttr
         bool ret = false;
         // Only table l has its own selector; every other table relies on the registered fallback,
         // and without one the method returns false.
-        if (tbl == trltrl.l) ret = trlrrt.rr(l, r, out t);
+        if (tbl == trltrl.l) ret = trlrrt.Match(l, r, out t);
         if (!ret && fallbackSelector != null) {
             t = fallbackSelector(l, r);
             if (t != null) ret = true;
@@ -84,7 +84,7 @@ internal class trlttr
             log.Error("LIDEs are from more than 1 table!");
             return l[0];
         }
-        if (trlrrt.rr(l, r, out trltll ll))
+        if (trlrrt.Match(l, r, out trltll ll))
             return ll;
         return l[0];
     }
@@ -140,13 +140,13 @@ internal class trlttr
                         case trltrl.r:
                             // Index 1 of the eight bytes is not used for either table.
                             if (lbs.Count == 8) lnu = new trrtll {
-                                lt = lbs[0],
-                                hwj = lbs[2],
-                                hwk = lbs[3],
-                                hwl = lbs[4],
-                                hwm = lbs[5],
-                                rl = lbs[6],
-                                rr = lbs[7]
+                                LensIdNumber = lbs[0],
+                                FocalMin = lbs[2],
+                                FocalMax = lbs[3],
+                                ApertureAtFocalMin = lbs[4],
+                                ApertureAtFocalMax = lbs[5],
+                                FStops = lbs[6],
+                                McuVersion = lbs[7]
                             };
                             else log.Warning("Unhandled data for unknown lens: " + l);
                             break;
@@ -292,9 +292,9 @@ internal class trlttr
         if (l == null || l.Length < 2) return null;
         switch (char.ToUpper(l[0])) {
             case 'C':
-                return trlrrt.t(l.Substring(1));
+                return trlrrt.Decode(l.Substring(1));
             case 'N':
-                return trrtll.l(l.Substring(1));
+                return trrtll.FromCode(l.Substring(1));
             case 'Z':
                 return trrtlt.t(l.Substring(1));
             case 'S':
@@ -321,9 +321,9 @@ internal class trlttr
         if (string.IsNullOrEmpty(l)) return null;
         switch (r) {
             case trltrl.l:
-                return trlrrt.rl(l, t);
+                return trlrrt.FromLensName(l, t);
             case trltrl.r:
-                return trrtll.lr(l, t);
+                return trrtll.FromLensName(l, t);
             case trltrl.t:
                 return trrtlt.rl(l, t);
             case trltrl.ll:
@@ -481,7 +481,7 @@ internal class trlttr
             case trltrl.r:
                 // An all-zero Nikon id, with rr 0 or 1, means no lens or a non-CPU lens, and skips
                 // the table search.
-                if (id is trrtll nl && (nl.rr ?? 0) is 0 or 1 && (nl.lt ?? 0) == 0 && nl.hwm == 0 && nl.hwl == 0 && nl.hwj == 0 && nl.hwk == 0 && (nl.rl ?? 0) == 0) 
+                if (id is trrtll nl && (nl.McuVersion ?? 0) is 0 or 1 && (nl.LensIdNumber ?? 0) == 0 && nl.ApertureAtFocalMax == 0 && nl.ApertureAtFocalMin == 0 && nl.FocalMin == 0 && nl.FocalMax == 0 && (nl.FStops ?? 0) == 0) 
                     return new List<trltll>() { new() { htq = id, rl = "No Lens/Not CPU lens", lt = trltll.Sources.FoCal } };
                 break;
             case trltrl.t:

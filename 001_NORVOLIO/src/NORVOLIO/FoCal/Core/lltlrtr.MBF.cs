@@ -843,7 +843,7 @@ namespace NORVOLIO.FoCal.Core.X
 
             trlrrt retVal = new trlrrt();
 
-            retVal.hti = new ushort?(this.hp_);
+            retVal.ZoomIndividualId = new ushort?(this.hp_);
 
             string str = this.ht_;
 
@@ -855,13 +855,13 @@ namespace NORVOLIO.FoCal.Core.X
                 {
                     // Focal lengths are stored in half-millimetre steps and apertures in tenths.
                     // For example, 70 mm becomes 140 and f/2.8 becomes 28.
-                    retVal.hte = (ushort)Math.Round(lens.ltr.Value * 2f);
-                    retVal.htf = (ushort)Math.Round(lens.ltt.Value * 2f);
+                    retVal.Point0 = (ushort)Math.Round(lens.ltr.Value * 2f);
+                    retVal.Point1 = (ushort)Math.Round(lens.ltt.Value * 2f);
 
                     byte apA = (byte)Math.Round(lens.rll.Value * 10f);
                     byte apB = (byte)Math.Round(lens.rlr.Value * 10f);
 
-                    retVal.htg = new lttttlr<byte>(apA, apB);
+                    retVal.ApertureRange = new lttttlr<byte>(apA, apB);
 
                     ijz.Info("Building ILensID from reported lens name: " + str + ", ILensID=" + retVal.ToString());
 

@@ -328,10 +328,10 @@ public class trlllr : rltrrtt
         {
             trlrrt lstr = new trlrrt
             {
-                hti = (ushort?)this.rrtt,
-                hte = (ushort)Math.Round(this.rltt.Value * 2),
-                htf = (ushort)Math.Round(this.rrll.Value * 2),
-                hth = (byte)Math.Round(this.llrl.Value * 10),
+                ZoomIndividualId = (ushort?)this.rrtt,
+                Point0 = (ushort)Math.Round(this.rltt.Value * 2),
+                Point1 = (ushort)Math.Round(this.rrll.Value * 2),
+                SingleAperture = (byte)Math.Round(this.llrl.Value * 10),
             };
             return lstr;
         }
@@ -376,19 +376,19 @@ public class trlllr : rltrrtt
         // so only their low eight bits survive.
         trrtll fallback = new trrtll
         {
-            lt = this.rtlr,
+            LensIdNumber = this.rtlr,
         };
         if (hasFocalData)
         {
-            fallback.hwj = trlrlr.l(this.rltt.Value);
-            fallback.hwk = trlrlr.l(this.rrll.Value);
-            fallback.hwl = trlrlr.t(this.rtrr.Value);
-            fallback.hwm = trlrlr.t(this.rtrt.Value);
+            fallback.FocalMin = trlrlr.l(this.rltt.Value);
+            fallback.FocalMax = trlrlr.l(this.rrll.Value);
+            fallback.ApertureAtFocalMin = trlrlr.t(this.rtrr.Value);
+            fallback.ApertureAtFocalMax = trlrlr.t(this.rtrt.Value);
         }
         if (this.rtrl != null)
-            fallback.rl = (byte)this.rtrl.Value;
+            fallback.FStops = (byte)this.rtrl.Value;
         if (this.rrtt != null)
-            fallback.rr = (byte)this.rrtt.Value;
+            fallback.McuVersion = (byte)this.rrtt.Value;
         return fallback;
     }
 

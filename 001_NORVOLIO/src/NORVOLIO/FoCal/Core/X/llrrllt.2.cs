@@ -1186,15 +1186,15 @@ namespace NORVOLIO
 		{
 			var info = new trrtll()
 			{
-				lt = rtlt,
-				hwj = trlrlr.l(rtrl),
-				hwk = trlrlr.l(rtrr),
-				hwl = trlrlr.t(rtrt),
-				hwm = trlrlr.t(rttl)
+				LensIdNumber = rtlt,
+				FocalMin = trlrlr.l(rtrl),
+				FocalMax = trlrlr.l(rtrr),
+				ApertureAtFocalMin = trlrlr.t(rtrt),
+				ApertureAtFocalMax = trlrlr.t(rttl)
 			};
-			info.rl = null;
+			info.FStops = null;
 			// Only the low byte of the lens flags is kept. A null rtlr throws here through .Value.
-			info.rr = (byte) (rtlr & 0xFF).Value;
+			info.McuVersion = (byte) (rtlr & 0xFF).Value;
 			return info;
 		}
 

@@ -1,3 +1,4 @@
+global using trlrrt = NORVOLIO.GCI.Common.LensName2.CLN;
 using System.Collections.Generic;
 using System.Linq;
 using NORVOLIO.GCI.Common.Cameras;

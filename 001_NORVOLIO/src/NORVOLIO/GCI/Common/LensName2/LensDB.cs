@@ -437,17 +437,17 @@ internal class LensIdentification : rltrrtl
                 trrtll extended = (lensId as trrtll);
                 if (extended != null)
                 {
-                    System.Nullable<int> value = extended.lt;
+                    System.Nullable<int> value = extended.LensIdNumber;
                     int maxByte = 255;
                     if ((value.GetValueOrDefault() > maxByte) && value != null)
                     {
                         lensId = new trrtlt()
                         {
-                            hwv = extended.lt,
-                            hwr = extended.hwj,
-                            hws = extended.hwk,
-                            hwt = extended.hwl,
-                            hwu = extended.hwm
+                            hwv = extended.LensIdNumber,
+                            hwr = extended.FocalMin,
+                            hws = extended.FocalMax,
+                            hwt = extended.ApertureAtFocalMin,
+                            hwu = extended.ApertureAtFocalMax
                         };
                     }
                 }

@@ -1,3 +1,4 @@
+global using trrtll = NORVOLIO.FoCal.Core.LensDatabase.ExternalKeys.Nikon.NikonLensId;
 using System.Globalization;
 using System.Text;
 using NORVOLIO.Debugging;
@@ -8,7 +9,7 @@ namespace NORVOLIO.FoCal.Core.LensDatabase.ExternalKeys.Nikon;
 /// Nikon lens identity: focal and aperture bytes plus an optional id number, f-stop byte and MCU
 /// version, with fuzzy scoring that allows for teleconverters.
 /// </summary>
-internal class NikonLensId : LensIdScoring, ILensId, IEquatable<ILensId>
+internal class NikonLensId : LensIdScoring, ILensId, IEquatable<ILensId>, trlrtr
 {
 	private static readonly Logger Log = LogManager.GetCurrentClassLogger(null);
 
@@ -23,6 +24,12 @@ internal class NikonLensId : LensIdScoring, ILensId, IEquatable<ILensId>
 	public const char Prefix = 'N';
 
 	public LensIdKind Kind => LensIdKind.Nikon;
+
+	// As the trlrtr that lens tables and trlllr work with: table r, scored and coded as above.
+	trltrl trlrtr.lrllt => trltrl.r;
+	float trlrtr.trltr(trlrtr other, out double? teleconverter) => Compare(other as ILensId, out teleconverter);
+	string trlrtr.trltt() => Encode();
+	bool IEquatable<trlrtr>.Equals(trlrtr other) => Equals(other as ILensId);
 
 	public override string ToString() {
 		StringBuilder sb = new StringBuilder();
@@ -239,7 +246,7 @@ internal class NikonLensId : LensIdScoring, ILensId, IEquatable<ILensId>
 	/// Fields still empty after parsing the name are filled from a previous Nikon id, so a
 	/// camera-reported id number is kept.
 	/// </summary>
-	public static NikonLensId? FromLensName(string name, ILensId? existing) {
+	public static NikonLensId? FromLensName(string name, trlrtr? existing) {
 		NikonLensId? id = FromLensName(name);
 		if (id == null)
 			return null;
