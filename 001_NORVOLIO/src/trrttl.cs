@@ -439,11 +439,11 @@ internal class trtlll : rltrtll
         {
             case 1:
                 this.ttll = reader.lrrttl();
-                this.ttlr = reader.ltlltt<trltll.Sources>(trltll.Sources.ltl);
+                this.ttlr = reader.ltlltt<trltll.Sources>(trltll.Sources.Unknown);
                 break;
             case 2:
                 this.ttll = reader.lrrttl();
-                this.ttlr = reader.ltlltt<trltll.Sources>(trltll.Sources.ltl);
+                this.ttlr = reader.ltlltt<trltll.Sources>(trltll.Sources.Unknown);
                 this.ttlt = reader.lrtrll();
                 break;
             default:
