@@ -3,7 +3,9 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using NORVOLIO.Debugging;
+using NORVOLIO.FoCal.Core;
 using NORVOLIO.GCI.Common.Cameras;
+using NORVOLIO.GCI.Common.LensName2;
 using LogManager = NORVOLIO.Debugging.LogManager;
 
 /// <summary>
@@ -233,9 +235,9 @@ internal class trlttr
                 rt.llllt = new Dictionary<string, trtlll[]>();
                 foreach (var kvp in trlrtt.t.tttr.llllt) 
                     rt.llllt.Add(kvp.Key, kvp.Value);
-                foreach ((string key, trtlll[] value) in trlrtt.t.tttl.llllt) {
-                    string nk = $"Z{key[1..]}";
-                    rt.llllt.Add(nk , value);
+                foreach (var kv in trlrtt.t.tttl.llllt) {
+                    string nk = $"Z{kv.Key[1..]}";
+                    rt.llllt.Add(nk , kv.Value);
                 } 
                 break;
             case trltrl.ll:
@@ -263,7 +265,7 @@ internal class trlttr
             default:
                 throw new Exception("Unrecognised LN Resolver");
         }
-        log.Info($"Adding resolver for {trltlt.r(l)}");
+        log.Info($"Adding resolver for {l.ToTableName()}");
         // GetOrAdd keeps whichever resolver was stored first if two threads build at once; the
         // other build is discarded.
         return resolvers.GetOrAdd(l, new trlttr(l, rt?.llllt, rt?.ttrr ?? 0));
@@ -437,7 +439,7 @@ internal class trlttr
         List<trltll> r = new List<trltll>();
         trlttl lnp = trlttl.rt(name);
         if (!lnp.lrl) {
-            log.Warning($"Can't resolve {name} as LNP is invalid, Table is {trltlt.r(this.tableKind)}");
+            log.Warning($"Can't resolve {name} as LNP is invalid, Table is {this.tableKind.ToTableName()}");
             // A null result is cached for this name as well, so the warning shows once per name.
             return null;
         }
@@ -492,7 +494,7 @@ internal class trlttr
         List<trltll> r = new List<trltll>();
         foreach (var lnd in this.entries) {
             // Any entry scoring over 0.5 is kept, carrying its score.
-            if (id.trltr(lnd.htq, out double? score) > 0.5) r.Add(lnd.r(score));
+            if (id.trltr(lnd.htq, out double? score) > 0.5) r.Add(lnd.ApplyTC(score));
 
         }
 
