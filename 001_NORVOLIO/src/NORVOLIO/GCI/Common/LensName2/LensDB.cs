@@ -152,7 +152,7 @@ internal class LensIdentification : rltrrtl
     public static LensIdentification FromMetadata(trlllr metadata)
     {
         LensIdentification result = new LensIdentification();
-        result.MetaLensId = metadata?.t()?.trltt();
+        result.MetaLensId = metadata?.GetLensData()?.trltt();
         result.MetaLensName = metadata?.rrrt;
         return result;
     }
@@ -168,7 +168,7 @@ internal class LensIdentification : rltrrtl
         {
             // Name falls back from rrrt to rrtl; a value made only of dashes and spaces counts as
             // no name.
-            result.MetaLensId = metadata?.t()?.trltt();
+            result.MetaLensId = metadata?.GetLensData()?.trltt();
             result.MetaLensName = metadata?.rrrt ?? metadata?.rrtl;
             if (result.MetaLensName?.Trim(new char[]
             {
