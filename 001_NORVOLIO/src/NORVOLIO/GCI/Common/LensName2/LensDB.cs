@@ -441,7 +441,7 @@ internal class LensIdentification : rltrrtl
                     int maxByte = 255;
                     if ((value.GetValueOrDefault() > maxByte) && value != null)
                     {
-                        lensId = new trrtlt()
+                        lensId = new NORVOLIO.FoCal.Core.trrtlt()
                         {
                             hwv = extended.LensIdNumber,
                             hwr = extended.FocalMin,
