@@ -3,7 +3,9 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using NORVOLIO.Debugging;
+using NORVOLIO.FoCal.Core;
 using NORVOLIO.GCI.Common.Cameras;
+using NORVOLIO.GCI.Common.LensName2;
 using LogManager = NORVOLIO.Debugging.LogManager;
 
 /// <summary>
@@ -49,7 +51,7 @@ internal class trlttr
         bool ret = false;
         // Only table l has its own selector; every other table relies on the registered fallback,
         // and without one the method returns false.
-        if (tbl == trltrl.l) ret = trlrrt.rr(l, r, out t);
+        if (tbl == trltrl.l) ret = trlrrt.Match(l, r, out t);
         if (!ret && fallbackSelector != null) {
             t = fallbackSelector(l, r);
             if (t != null) ret = true;
@@ -84,7 +86,7 @@ internal class trlttr
             log.Error("LIDEs are from more than 1 table!");
             return l[0];
         }
-        if (trlrrt.rr(l, r, out trltll ll))
+        if (trlrrt.Match(l, r, out trltll ll))
             return ll;
         return l[0];
     }
@@ -140,13 +142,13 @@ internal class trlttr
                         case trltrl.r:
                             // Index 1 of the eight bytes is not used for either table.
                             if (lbs.Count == 8) lnu = new trrtll {
-                                lt = lbs[0],
-                                hwj = lbs[2],
-                                hwk = lbs[3],
-                                hwl = lbs[4],
-                                hwm = lbs[5],
-                                rl = lbs[6],
-                                rr = lbs[7]
+                                LensIdNumber = lbs[0],
+                                FocalMin = lbs[2],
+                                FocalMax = lbs[3],
+                                ApertureAtFocalMin = lbs[4],
+                                ApertureAtFocalMax = lbs[5],
+                                FStops = lbs[6],
+                                McuVersion = lbs[7]
                             };
                             else log.Warning("Unhandled data for unknown lens: " + l);
                             break;
@@ -233,9 +235,9 @@ internal class trlttr
                 rt.llllt = new Dictionary<string, trtlll[]>();
                 foreach (var kvp in trlrtt.t.tttr.llllt) 
                     rt.llllt.Add(kvp.Key, kvp.Value);
-                foreach ((string key, trtlll[] value) in trlrtt.t.tttl.llllt) {
-                    string nk = $"Z{key[1..]}";
-                    rt.llllt.Add(nk , value);
+                foreach (var kv in trlrtt.t.tttl.llllt) {
+                    string nk = $"Z{kv.Key[1..]}";
+                    rt.llllt.Add(nk , kv.Value);
                 } 
                 break;
             case trltrl.ll:
@@ -263,7 +265,7 @@ internal class trlttr
             default:
                 throw new Exception("Unrecognised LN Resolver");
         }
-        log.Info($"Adding resolver for {trltlt.r(l)}");
+        log.Info($"Adding resolver for {l.ToTableName()}");
         // GetOrAdd keeps whichever resolver was stored first if two threads build at once; the
         // other build is discarded.
         return resolvers.GetOrAdd(l, new trlttr(l, rt?.llllt, rt?.ttrr ?? 0));
@@ -292,9 +294,9 @@ internal class trlttr
         if (l == null || l.Length < 2) return null;
         switch (char.ToUpper(l[0])) {
             case 'C':
-                return trlrrt.t(l.Substring(1));
+                return trlrrt.Decode(l.Substring(1));
             case 'N':
-                return trrtll.l(l.Substring(1));
+                return trrtll.FromCode(l.Substring(1));
             case 'Z':
                 return trrtlt.t(l.Substring(1));
             case 'S':
@@ -321,9 +323,9 @@ internal class trlttr
         if (string.IsNullOrEmpty(l)) return null;
         switch (r) {
             case trltrl.l:
-                return trlrrt.rl(l, t);
+                return trlrrt.FromLensName(l, t);
             case trltrl.r:
-                return trrtll.lr(l, t);
+                return trrtll.FromLensName(l, t);
             case trltrl.t:
                 return trrtlt.rl(l, t);
             case trltrl.ll:
@@ -437,7 +439,7 @@ internal class trlttr
         List<trltll> r = new List<trltll>();
         trlttl lnp = trlttl.rt(name);
         if (!lnp.lrl) {
-            log.Warning($"Can't resolve {name} as LNP is invalid, Table is {trltlt.r(this.tableKind)}");
+            log.Warning($"Can't resolve {name} as LNP is invalid, Table is {this.tableKind.ToTableName()}");
             // A null result is cached for this name as well, so the warning shows once per name.
             return null;
         }
@@ -481,7 +483,7 @@ internal class trlttr
             case trltrl.r:
                 // An all-zero Nikon id, with rr 0 or 1, means no lens or a non-CPU lens, and skips
                 // the table search.
-                if (id is trrtll nl && (nl.rr ?? 0) is 0 or 1 && (nl.lt ?? 0) == 0 && nl.hwm == 0 && nl.hwl == 0 && nl.hwj == 0 && nl.hwk == 0 && (nl.rl ?? 0) == 0) 
+                if (id is trrtll nl && (nl.McuVersion ?? 0) is 0 or 1 && (nl.LensIdNumber ?? 0) == 0 && nl.ApertureAtFocalMax == 0 && nl.ApertureAtFocalMin == 0 && nl.FocalMin == 0 && nl.FocalMax == 0 && (nl.FStops ?? 0) == 0) 
                     return new List<trltll>() { new() { htq = id, rl = "No Lens/Not CPU lens", lt = trltll.Sources.FoCal } };
                 break;
             case trltrl.t:
@@ -492,7 +494,7 @@ internal class trlttr
         List<trltll> r = new List<trltll>();
         foreach (var lnd in this.entries) {
             // Any entry scoring over 0.5 is kept, carrying its score.
-            if (id.trltr(lnd.htq, out double? score) > 0.5) r.Add(lnd.r(score));
+            if (id.trltr(lnd.htq, out double? score) > 0.5) r.Add(lnd.ApplyTC(score));
 
         }
 
