@@ -143,7 +143,7 @@ internal abstract partial class ltrrl : IDisposable
                     {
                         if (bodyResults.Info.CameraData != null)
                             bodyResults.Info.CameraData.Regions = focusPoints != null ? focusPoints.ToArray() : null;
-                        this.llll(bodyResults.ImageData, bodyResults.Info);
+                        this.HandleImage(bodyResults.ImageData, bodyResults.Info);
                     }
                     break;
                 }

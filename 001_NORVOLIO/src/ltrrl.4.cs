@@ -10,7 +10,7 @@ internal abstract partial class ltrrl : IDisposable
     /// <summary>
     /// A null or unrecognised value maps to Unknown.
     /// </summary>
-    private static NORVOLIO.FoCalDB.AFTypes ToAFTypes(trlrrl.bal? af)
+    private static NORVOLIO.FoCalDB.AFTypes rrlt(trlrrl.bal? af)
     {
         if (af == null) return NORVOLIO.FoCalDB.AFTypes.Unknown;
         switch (af.Value)
@@ -26,7 +26,7 @@ internal abstract partial class ltrrl : IDisposable
     /// Only the first value of the combined result is kept, cast to a byte; a null input gives
     /// null.
     /// </summary>
-    private static byte? ToDefocusTypes(trlrrl af)
+    private static byte? rrrl(trlrrl af)
     {
         if (af == null) return null;
         var dt = ToFocusSteppingType(af.lrr);
@@ -61,7 +61,7 @@ internal abstract partial class ltrrl : IDisposable
         }
     }
 
-    protected ltrrl.GetSingleQAnalysisResult GetSingleQResult(ltrrl.zt mi, trl.ce c, ltrrl.aag af, out rrtrll sr)
+    protected ltrrl.GetSingleQAnalysisResult rrtl(ltrrl.zt mi, trl.ce c, ltrrl.aag af, out rrtrll sr)
     {
         sr = null;
         try
@@ -447,7 +447,7 @@ internal abstract partial class ltrrl : IDisposable
         // Environment.TickCount is in milliseconds, so the logged time is the refinement time in
         // ms.
         int start = Environment.TickCount;
-        ltrltr.aia refined = this.rttl(result.l, result.t, image, false, ref dyf, new ltrrl.aaj(this.rttt));
+        ltrltr.aia refined = this.rttl(result.l, result.t, image, false, ref dyf, new ProgressHandler(this.rttt));
         result.l = refined;
         int end = Environment.TickCount;
         dxi.Info(rrlrrlt.l(23161) + (end - start).ToString() + rrlrrlt.l(23115));

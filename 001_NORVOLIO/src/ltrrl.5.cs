@@ -39,50 +39,50 @@ internal abstract partial class ltrrl : IDisposable
     protected System.Threading.Tasks.ParallelOptions es_ =>
         new System.Threading.Tasks.ParallelOptions { MaxDegreeOfParallelism = global::trt.rl.lttl };
 
-    public ltrltr.aia rttl(ltrltr.aia previous, rlrrlt? offset, rlrlll image, bool includeCenter, ref bool cancel, ltrrl.aaj progress)
+    public ltrltr.aia rttl(ltrltr.aia previous, rlrrlt? offset, rlrlll image, bool includeCenter, ref bool cancel, ProgressHandler progress)
     {
-        var analysis = new ltrrl.aam();
+        var analysis = new SpotAnalysisContext();
 
-        analysis.ll = includeCenter;
-        analysis.rl = new ConcurrentBag<double>();
-        analysis.llr = progress;
-        analysis.rt = new ConcurrentBag<double>();
-        analysis.eaj = offset;
-        analysis.eak = image.llt;
-        analysis.rr = new ConcurrentBag<double>();
-        analysis.tl = new ConcurrentBag<double>();
-        analysis.tt = new ConcurrentBag<double>();
-        analysis.lt = ltrltr.aia.aib.r;
-        analysis.tr = new ConcurrentBag<double>();
+        analysis.measureOrigin = includeCenter;
+        analysis.primaryValues = new ConcurrentBag<double>();
+        analysis.progress = progress;
+        analysis.tertiaryValues = new ConcurrentBag<double>();
+        analysis.offset = offset;
+        analysis.image = image.llt;
+        analysis.secondaryValues = new ConcurrentBag<double>();
+        analysis.fourthValues = new ConcurrentBag<double>();
+        analysis.sixthValues = new ConcurrentBag<double>();
+        analysis.lastStatus = ltrltr.aia.aib.r;
+        analysis.fifthValues = new ConcurrentBag<double>();
 
         // Values from the earlier result go into the bags first, so the final averages mix them
         // with the new patch values instead of replacing them.
         if (previous != null)
         {
-            analysis.rl.Add(previous.fjm);
+            analysis.primaryValues.Add(previous.fjm);
             if (previous.fjn.HasValue)
             {
-                analysis.rr.Add(previous.fjn.Value);
+                analysis.secondaryValues.Add(previous.fjn.Value);
             }
 
             if (previous.fjo.HasValue)
             {
-                analysis.rt.Add(previous.fjo.Value);
+                analysis.tertiaryValues.Add(previous.fjo.Value);
             }
 
             if (previous.lr.HasValue)
             {
-                analysis.tl.Add(previous.lr.Value);
+                analysis.fourthValues.Add(previous.lr.Value);
             }
 
             if (previous.lt.HasValue)
             {
-                analysis.tr.Add(previous.lt.Value);
+                analysis.fifthValues.Add(previous.lt.Value);
             }
 
             if (previous.rl.HasValue)
             {
-                analysis.tt.Add(previous.rl.Value);
+                analysis.sixthValues.Add(previous.rl.Value);
             }
         }
 
@@ -91,7 +91,7 @@ internal abstract partial class ltrrl : IDisposable
         var top = int.MaxValue;
         var bottom = int.MinValue;
 
-        analysis.t = new List<rlrrlt>();
+        analysis.spots = new List<rlrrlt>();
 
         // Offsets -27, 0 and 27 on both axes give a 3x3 grid of nine points, with the centre point
         // at (0, 0).
@@ -99,20 +99,20 @@ internal abstract partial class ltrrl : IDisposable
         {
             for (var x = -27; x <= 27; x += 27)
             {
-                analysis.t.Add(new rlrrlt(x, y));
+                analysis.spots.Add(new rlrrlt(x, y));
             }
         }
 
-        foreach (var point in analysis.t)
+        foreach (var point in analysis.spots)
         {
             // When includeCenter is false, the centre point is left out of the bounds. It still
             // stays in analysis.t, so the Parallel.For below covers all nine points.
-            if (!analysis.ll && point.gay == 0 && point.gaz == 0)
+            if (!analysis.measureOrigin && point.gay == 0 && point.gaz == 0)
             {
                 continue;
             }
 
-            var area = analysis.l(point);
+            var area = analysis.GetCropOrigin(point);
 
             left = Math.Min(left, area.gay);
             // Each patch is 256 pixels square, so the union runs from its top-left corner to that
@@ -122,49 +122,49 @@ internal abstract partial class ltrrl : IDisposable
             bottom = Math.Max(bottom, area.gaz + 256);
         }
 
-        analysis.lll = 0;
+        analysis.completed = 0;
 
-        analysis.lr = new object();
+        analysis.syncRoot = new object();
 
         // A ConcurrentBag has no order, so the averages must not depend on the order in which the
         // patches finish.
-        Parallel.For(0, analysis.t.Count, es_, analysis.r);
+        Parallel.For(0, analysis.spots.Count, es_, analysis.ProcessSpot);
 
         dxi.Success(rrlrrlt.l(23257));
 
         // Adding a single 0 when no defocus value came back makes sure ltrltr.tl is never given an
         // empty list.
-        if (analysis.rl.IsEmpty)
+        if (analysis.primaryValues.IsEmpty)
         {
-            analysis.rl.Add(0);
+            analysis.primaryValues.Add(0);
         }
 
-        var defocus = ltrltr.tl(analysis.rl.ToList());
+        var defocus = ltrltr.tl(analysis.primaryValues.ToList());
         double? averageB = null;
         double? averageC = null;
         double? averageD = null;
         double? averageE = null;
         double? averageF = null;
 
-        if (analysis.rr.Count > 0)
+        if (analysis.secondaryValues.Count > 0)
         {
-            averageB = ltrltr.tl(analysis.rr.ToList());
+            averageB = ltrltr.tl(analysis.secondaryValues.ToList());
         }
-        if (analysis.rt.Count > 0)
+        if (analysis.tertiaryValues.Count > 0)
         {
-            averageC = ltrltr.tl(analysis.rt.ToList());
+            averageC = ltrltr.tl(analysis.tertiaryValues.ToList());
         }
-        if (analysis.tl.Count > 0)
+        if (analysis.fourthValues.Count > 0)
         {
-            averageD = ltrltr.tl(analysis.tl.ToList());
+            averageD = ltrltr.tl(analysis.fourthValues.ToList());
         }
-        if (analysis.tr.Count > 0)
+        if (analysis.fifthValues.Count > 0)
         {
-            averageE = ltrltr.tl(analysis.tr.ToList());
+            averageE = ltrltr.tl(analysis.fifthValues.ToList());
         }
-        if (analysis.tt.Count > 0)
+        if (analysis.sixthValues.Count > 0)
         {
-            averageF = ltrltr.tl(analysis.tt.ToList());
+            averageF = ltrltr.tl(analysis.sixthValues.ToList());
         }
 
         if (previous != null)
@@ -178,14 +178,14 @@ internal abstract partial class ltrrl : IDisposable
 
         // The bounds are the union of all patch rectangles, cropped from analysis.eak and turned
         // into statistics.
-        var bounds = ltrltr.aia.t(new trttt(new lrrrll(new rlrrrr(left, top, right - left, bottom - top)).tltt(analysis.eak)));
+        var bounds = ltrltr.aia.t(new trttt(new lrrrll(new rlrrrr(left, top, right - left, bottom - top)).tltt(analysis.image)));
 
-        var result = new ltrltr.aia(defocus, averageB, averageC, bounds, averageD, averageE, averageF, null) { rt = analysis.lt, };
+        var result = new ltrltr.aia(defocus, averageB, averageC, bounds, averageD, averageE, averageF, null) { rt = analysis.lastStatus, };
 
         return result;
     }
 
-    public static ltrltr.aia rttr(rrtrll settings, rlrlll image, bool includeCenter, ref bool cancel, ltrrl.aaj progress)
+    public static ltrltr.aia AnalyseGrid(rrtrll settings, rlrlll image, bool includeCenter, ref bool cancel, ProgressHandler progress)
     {
         var state = ltrltr.aia.aib.r;
         var frame = image.llt;
@@ -711,7 +711,7 @@ internal abstract partial class ltrrl : IDisposable
         }
 
         var environment = global::llll.t();
-        var target = rtr;
+        var target = TestDescriptor;
 
         if (target == null)
         {

@@ -219,7 +219,7 @@
                 }
             }
 
-            bool saved = global::lllr.l(camera, details, llll, time, rtr, eac, global::trt.rl.tlrl);
+            bool saved = global::lllr.l(camera, details, llll, time, TestDescriptor, eac, global::trt.rl.tlrl);
 
             // Records the save outcome whatever it was, so a failed save also overwrites ej_.
             ej_ = saved;
@@ -234,7 +234,7 @@
         }
         
 
-        public rltrrtl rtr
+        public rltrrtl TestDescriptor
         {
             get { return ead; }
         }
@@ -812,7 +812,7 @@
                 return;
             }
 
-            rll(eaf.lr, default(TimeSpan?));
+            NotifyTestStateChanged(eaf.lr, default(TimeSpan?));
         }
 
         protected void llltl(ltttlrl operation)

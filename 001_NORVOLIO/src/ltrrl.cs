@@ -35,15 +35,12 @@ internal abstract partial class ltrrl : IDisposable
     private object eab = new object();
 
     protected virtual bool IsInteractive => (!this.ltl ? 1 : 0) != 0;
-    public virtual rrrrll.TestTypes llll { get; }
-    public rltrrtl TestDescriptor { get; }
-    protected virtual bool ttr { get; }
 
     /// <summary>
     /// Handlers are added with a compare-and-swap loop. Concurrent subscribers retry instead of
     /// losing each other's handler.
     /// </summary>
-    public event EventHandler rl
+    public event EventHandler t
     {
         add
         {
@@ -118,7 +115,7 @@ internal abstract partial class ltrrl : IDisposable
         }
         dxi.WriteText2("Test Debug", "No GUI handle, Test debug message: " + message);
     }
-    public void norvolio(string message)
+    public void WriteInfo(string message)
     {
         if ((dxn == null ? 1 : 0) == 0)
         {
@@ -158,7 +155,7 @@ internal abstract partial class ltrrl : IDisposable
         dxi.WriteText2("Test Error", "No GUI handle, Test error message: " + message);
     }
 
-    public event EventHandler<aac> rr
+    public event EventHandler<aac> ProgressMessage
     {
         add
         {
@@ -200,7 +197,7 @@ internal abstract partial class ltrrl : IDisposable
         RaiseProgress(new aac(message));
     }
 
-    public event EventHandler<aac> rt
+    public event EventHandler<aac> FinishedMessage
     {
         add
         {
@@ -299,7 +296,7 @@ internal abstract partial class ltrrl : IDisposable
         double fraction = (done) / ((double)(total));
         this.tlt(string.Format(TestMsgStrings.tlrl, new rltttlr(0, false).r(fraction)));
     }
-    public void ttt()
+    public void ReportNotRunning()
     {
         dxn.tt(TestStates.NotRunning);
     }
@@ -324,14 +321,14 @@ internal abstract partial class ltrrl : IDisposable
             }
             return;
         }
-        this.lllr(image, info);
+        this.SaveImage(image, info);
     }
     /// <summary>
     /// Stamps the capture time, builds camera and lens details from the image metadata and the
     /// connected camera, and writes the image with one metadata line. The image is always passed on
     /// at the end, even when saving fails.
     /// </summary>
-    protected void lllr(byte[] image, tltllr.CaptureRecord info)
+    protected void SaveImage(byte[] image, tltllr.CaptureRecord info)
     {
         info.Timestamp = DateTime.UtcNow;
         dxy = CamInfoHelpers.FromMetadataAndCamera(info.MetaData, dxm);

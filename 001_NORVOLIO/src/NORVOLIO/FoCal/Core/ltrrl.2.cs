@@ -189,6 +189,47 @@ using NORVOLIO.FoCal.Core;
 
         public delegate void ProgressHandler(int percent);
 
+        /// <summary>
+        /// Pre-test checks a runner asks lrl to make (l, t, r: test state; ll, lr, lt: lens and
+        /// focus queries; rl: close an open test; the others switch single checks on or off)
+        /// </summary>
+        public enum zu
+        {
+            l, r, t, ll, lr, lt, rl, rr, rt, tl, tr, lll, llr, llt, lrl, lrr, lrt, ltl
+        }
+
+        /// <summary>
+        /// Setup modules a runner lists for its measurement setup
+        /// </summary>
+        public enum zv
+        {
+            l, r, ll, lr, lt, rl, rr, rt, tl, tr, tt, lll, llr, llt
+        }
+
+        /// <summary>
+        /// Image metadata fields a saved image's line carries (see SaveImage); rl sets the list
+        /// </summary>
+        public enum zr
+        {
+            l, r, t, ll
+        }
+
+        /// <summary>
+        /// Outcome of the shooting environment check: l passed, r failed, t retry the shot
+        /// </summary>
+        protected enum aad
+        {
+            l, r, t
+        }
+
+        /// <summary>
+        /// Outcome of the target validation: l accepted, r rejected, t retry the shot
+        /// </summary>
+        protected enum aaf
+        {
+            l, r, t
+        }
+
         public enum zw
         {
             Ember_Leds_Off = 0,

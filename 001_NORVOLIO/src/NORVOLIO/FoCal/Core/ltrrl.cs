@@ -12,7 +12,7 @@ internal abstract partial class ltrrl : IDisposable
 {
     public bool IsInitialized { get; }
 
-    public bool IsTestRunning { get; set; }
+    public bool lrr { get; set; }
 
     public double TimeToMaximumVolume { get; set; }
 
@@ -22,7 +22,7 @@ internal abstract partial class ltrrl : IDisposable
     /// Runs the requested pre-test checks, collecting errors and warnings and asking the user whether to continue.
     /// </summary>
     /// <returns>False if the test should not proceed.</returns>
-    protected bool RunPreTestChecks(HashSet<zu> checks, bool suppressWarnings = false)
+    protected bool lrl(HashSet<zu> checks, bool pauseMM = false)
     {
         try
         {
@@ -313,7 +313,7 @@ internal abstract partial class ltrrl : IDisposable
                 // suppressWarnings nor eh_ says otherwise.
                 if (global::trt.rl.tltt)
                 {
-                    if (!suppressWarnings)
+                    if (!pauseMM)
                     {
                         if (!eh_)
                         {
@@ -504,7 +504,7 @@ internal abstract partial class ltrrl : IDisposable
             } while (hadValue != oldValue);
         }
     }
-    protected void NotifyTestIntroVideoStatusUpdate(zz e)
+    protected void ltt(zz e)
     {
         EventHandler<zz> handler = dzf;
         if (handler != null)

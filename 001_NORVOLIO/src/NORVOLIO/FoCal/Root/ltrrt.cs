@@ -401,7 +401,7 @@ namespace NORVOLIO.FoCal.Root
          var data = System.IO.File.ReadAllBytes (fs);
          var q = new tltllr.CaptureRecord() { MetaData = llltltt.r.rl.trlrl(data), CameraData = l.rt };
 
-         lllr (data, q);
+         SaveImage (data, q);
 
          // Analysis failure throws on the worker thread. That faults the task and ends the loop,
          // so SaveImageCardTask.Wait then rethrows it as an AggregateException.
