@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCalDB;
 using NORVOLIO.GUI;
-using NORVOLIO.GUI.GUIDefs;
+using static NORVOLIO.GUI.GUIDefs;
 using NORVOLIO.Misc;
 using NORVOLIO.FoCal.Core;
 using NORVOLIO.FoCal.Core.Resources;
@@ -488,4 +488,222 @@ internal abstract partial class ltrrl : IDisposable
         return true;
     }
     private bool llrr() => this.dxw == tllrrr.avl.l;
+
+    private ltltr dxn;
+    protected rrtrlt dxj;
+    protected tltlrl dxm;
+    private double dxp;
+    private double dxq;
+    private double dxr;
+    private bool dxv;
+    protected rrlltt dxy;
+    private bool dya;
+    protected bool dyf;
+    protected bool dyg;
+    private rlrrlt? dyq;
+    private trl dyt;
+    private string dyv;
+    private HashSet<zr> dyw;
+    private bool dyx;
+    private string dyz;
+    private EventHandler<zx> dzc;
+    private EventHandler<zy> dzd;
+    private EventHandler dze;
+    private EventHandler<zz> dzf;
+    private EventHandler<aab> dzg;
+    private EventHandler dzh;
+    private EventHandler dzi;
+    private bool dzj;
+    private EventHandler<aac> dzk;
+    private EventHandler<aac> dzl;
+    private double dzm;
+    private int? dzr;
+    private Task<rrtrll> dzt;
+    private int? dzu;
+    private bool dzw;
+    private bool dzy;
+    private rrrrll eaa;
+    private tllrrr eac;
+    protected rltrrtl ead;
+    private Dictionary<int, object> eae;
+    protected ttr eaf;
+    private bool el_, em_, eo_, ep_, eq_;
+    protected bool en_;
+    /// <summary>Set while the run continues an earlier one: range checks and warnings are skipped.</summary>
+    public bool eh_;
+    /// <summary>Set by the caller that runs the test without a user (Kit Check): errors are logged, not shown.</summary>
+    public bool ei_ { get => dzj; set => dzj = value; }
+    /// <summary>Whether the last record save (trtt) succeeded.</summary>
+    public bool ej_;
+    protected bool ltl;
+
+    public abstract bool lllr { get; }
+    protected abstract bool lllt { get; }
+    /// <summary>Check before the test runs (camera and pre-test checks).</summary>
+    protected abstract bool llrll();
+    /// <summary>Preparation before the measurements.</summary>
+    protected abstract bool llrlr();
+    /// <summary>The measurements; returns how the run ended.</summary>
+    protected abstract tllrrr.avl llrlt();
+    /// <summary>Runs at the very end of the test, whatever happened before.</summary>
+    protected abstract bool llrrl();
+    /// <summary>The stored result equal to the given one, or null.</summary>
+    protected virtual rrrrtr llrrr(rrrrtr l) => null;
+
+    protected tltlrl tt => dxm;
+
+    /// <summary>How the run ended (tllrrr.avl.l while all goes well).</summary>
+    public tllrrr.avl llr
+    {
+        get => dxw;
+        protected set => dxw = value;
+    }
+
+    /// <summary>Puts new settings in place and hands back the ones they replace.</summary>
+    public rrtrlt l(rrtrlt settings)
+    {
+        rrtrlt previous = dxj;
+        dxj = settings;
+        return previous;
+    }
+
+    /// <summary>The camera and lens the run's images came from.</summary>
+    protected rrlltt ll() => dxy;
+
+    private SourceModes lrtl() => dxj?.lrrt == rrtrlt.aqk.r ? SourceModes.Files : SourceModes.Camera;
+
+    /// <summary>Sets which metadata fields the saved images' lines carry.</summary>
+    protected void rl(HashSet<zr> fields)
+    {
+        dyw = fields;
+    }
+
+    /// <summary>One live view frame, waiting up to timeout ms; null when none came or the run is stopping.</summary>
+    protected tltllr.EvfFrame rr(int timeout)
+    {
+        if (this.tllt())
+        {
+            return null;
+        }
+        try
+        {
+            return dxm.rrllr(timeout);
+        }
+        catch (Exception ex)
+        {
+            dxi.Warning("No live view frame: " + ex.Message);
+            return null;
+        }
+    }
+
+    /// <summary>Waits up to timeout ms for the run to be stopped; true when it was.</summary>
+    private bool lltl(int timeout)
+    {
+        int start = Environment.TickCount;
+        while (!dyf && !eq_ && Environment.TickCount - start < timeout)
+        {
+            Thread.Sleep(50);
+        }
+        return dyf || eq_;
+    }
+
+    /// <summary>Sets the camera's adjustment value; a refused value is reported and gives false.</summary>
+    protected bool ltlt(int value)
+    {
+        try
+        {
+            dxm.ttrl = value;
+            return true;
+        }
+        catch (Exception ex)
+        {
+            this.rtt(TestMsgStrings.SetAFMAFailedEx, ex);
+            return false;
+        }
+    }
+
+    /// <summary>Asks the user to fix a camera setting: 0 when they continue (the shot is retaken), 1 when they stop.</summary>
+    private int lrrl(string message, bool allowDontShow)
+    {
+        ButtonMeanings answer = global::rrrr.lrrt.rrtl(message, NORVOLIO.FoCal.Common.Resources.Strings.rllttt, global::ltrt.t, rttr.StopContinue, allowDontShow).l;
+        return answer == ButtonMeanings.Continue ? 0 : 1;
+    }
+
+    /// <summary>Tells the view that new results are there.</summary>
+    protected void rlr()
+    {
+        global::rrrr.lrrt.r(EventTypes.DataUpdate, null);
+    }
+
+    /// <summary>Asks the running test to stop; the shot loops read dyf and end the run.</summary>
+    public void lrlr()
+    {
+        dxi.Info("Test stop requested");
+        dxw = tllrrr.avl.rt;
+        dyf = true;
+        dzz.Set();
+    }
+
+    /// <summary>
+    /// Drives one run on the thread llrl starts: the check before the test (llrll), the
+    /// preparation (llrlr), the measurements (llrlt), and then, whatever happened, the end step
+    /// (llrrl). The state goes back to not running and the finish event fires last.
+    /// </summary>
+    private void llrt()
+    {
+        dxw = tllrrr.avl.l;
+        dzn = DateTime.UtcNow;
+        dzt = null;
+        dzu = null;
+        dzw = false;
+        dxv = false;
+        eae = null;
+        lrr = true;
+        dxn.tt(TestStates.Running);
+        try
+        {
+            this.tlt(TestMsgStrings.TaskCheckingTestSetup);
+            if (!llrll())
+            {
+                dxw = dyf ? tllrrr.avl.rt : tllrrr.avl.rl;
+            }
+            else if (dyf || !llrlr())
+            {
+                dxw = dyf ? tllrrr.avl.rt : tllrrr.avl.tl;
+            }
+            else
+            {
+                this.tlt(TestMsgStrings.TaskStartingTest);
+                NotifyFullTestBeginning();
+                dxw = llrlt();
+            }
+        }
+        catch (Exception ex)
+        {
+            dxw = tllrrr.avl.tr;
+            this.rtt(TestMsgStrings.TestRunError, ex);
+        }
+        try
+        {
+            // A shot still analysed in the background belongs to this run's results.
+            this.lttr();
+            if (!llrrl() && dxw == tllrrr.avl.l)
+            {
+                dxw = tllrrr.avl.rr;
+            }
+        }
+        catch (Exception ex)
+        {
+            dxi.Exception(ex, "Test end step failed");
+            if (dxw == tllrrr.avl.l)
+            {
+                dxw = tllrrr.avl.tr;
+            }
+        }
+        lrr = false;
+        dxi.Info("Test ended: " + dxw.ToString());
+        this.ReportNotRunning();
+        this.trr(dxw == tllrrr.avl.l ? TestMsgStrings.TaskTestComplete : tllrrr.l(dxw));
+        this.rlt();
+    }
 }
