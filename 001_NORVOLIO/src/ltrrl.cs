@@ -658,6 +658,8 @@ internal abstract partial class ltrrl : IDisposable
         dzw = false;
         dxv = false;
         eae = null;
+        ej_ = false;
+        lock (eab) eaa = null;
         lrr = true;
         dxn.tt(TestStates.Running);
         try
