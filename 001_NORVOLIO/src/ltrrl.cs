@@ -665,13 +665,16 @@ internal abstract partial class ltrrl : IDisposable
         try
         {
             this.tlt(TestMsgStrings.TaskCheckingTestSetup);
+            // A reason a step already set (llr) is kept; otherwise the failed step names it.
             if (!llrll())
             {
-                dxw = dyf ? tllrrr.avl.rt : tllrrr.avl.rl;
+                if (dxw == tllrrr.avl.l)
+                    dxw = dyf ? tllrrr.avl.rt : tllrrr.avl.rl;
             }
             else if (dyf || !llrlr())
             {
-                dxw = dyf ? tllrrr.avl.rt : tllrrr.avl.tl;
+                if (dxw == tllrrr.avl.l)
+                    dxw = dyf ? tllrrr.avl.rt : tllrrr.avl.tl;
             }
             else
             {
