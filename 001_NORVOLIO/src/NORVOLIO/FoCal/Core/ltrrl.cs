@@ -396,7 +396,7 @@ internal abstract partial class ltrrl : IDisposable
             } while (hadValue != oldValue);
         }
     }
-    protected void NotifyTestComplete(zx e)
+    protected void lrt(zx e)
     {
         // Copied to a local first so an unsubscribe on another thread between the null check and
         // the call cannot leave a null handler.

@@ -418,7 +418,7 @@ namespace NORVOLIO.FoCal.Root
             logger.Warning (rrlrrlt.l (4660));
          }
 
-         var tt = rrtt (t_, stat, null, true);
+         var tt = AnalyseMemoryImage (t_, stat, null, true);
 
          // Codes stored per focus operation: None is 3, PDAF is 0, LVAF is 1. Other values leave
          // goa unchanged.
