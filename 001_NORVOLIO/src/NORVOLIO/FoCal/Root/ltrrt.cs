@@ -401,7 +401,7 @@ namespace NORVOLIO.FoCal.Root
          var data = System.IO.File.ReadAllBytes (fs);
          var q = new tltllr.CaptureRecord() { MetaData = CameraPlatform.Current.PlatformServices.trlrl(data), CameraData = l.rt };
 
-         lllr (data, q);
+         SaveImage (data, q);
 
          // Analysis failure throws on the worker thread. That faults the task and ends the loop,
          // so SaveImageCardTask.Wait then rethrows it as an AggregateException.
@@ -418,7 +418,7 @@ namespace NORVOLIO.FoCal.Root
             logger.Warning (rrlrrlt.l (4660));
          }
 
-         var tt = rrtt (t_, stat, null, true);
+         var tt = AnalyseMemoryImage (t_, stat, null, true);
 
          // Codes stored per focus operation: None is 3, PDAF is 0, LVAF is 1. Other values leave
          // goa unchanged.
