@@ -3,6 +3,18 @@ using NORVOLIO.Debugging;
 using NORVOLIO.Drawing;
 using System;
 using System.Collections.Generic;
+using Annotation = Trakt.alw;
+using DataPoint = Trakt.alx;
+using DataLabel = Trakt.aly;
+using AxisTypes = Trakt.alz;
+using DataRange = Trakt.ama;
+using SeriesTypes = Trakt.amb;
+using DataSeries = Trakt.amc;
+using Marker = Trakt.amd;
+using TraktTypes = Trakt.ame;
+using SeriesSymbols = lttrll;
+using LineStyles = lttltt;
+using MarkerStyles = rlrllr.amv;
 
 
 
@@ -12,7 +24,7 @@ using System.Collections.Generic;
 /// without a check, so a Trakt built from a library string needs Type assigned before series, axis
 /// or label calls.
 /// </summary>
-class Trakt
+partial class Trakt
 {
   private static Logger logger = LogManager.GetCurrentClassLogger();
 
@@ -399,14 +411,14 @@ class Trakt
     }
   }
 
-  public class Annotation
+  public partial class alw
   {
     public AnnotationTypes Type;
     public int SeriesIndex;
     public string Text;
     public float FontSize;
 
-    public Annotation(AnnotationTypes type, int seriesIndex, string text, float fontSize)
+    public alw(AnnotationTypes type, int seriesIndex, string text, float fontSize)
     {
       this.Type = type;
       this.SeriesIndex = seriesIndex;
@@ -415,7 +427,7 @@ class Trakt
     }
   }
 
-  public class DataPoint
+  public partial class alx
   {
     public DataSeries series;
     public double X;
@@ -446,24 +458,24 @@ class Trakt
     /// </summary>
     public bool ShowAsMean = true;
 
-    public DataPoint(double x) { X = x; ShowAsMean = false; }
-    public DataPoint(double x, double y) { X = x; Y = y; Tag = null; ShowLabel = false; ShowTag = false; this.IsSelected = false; }
-    public DataPoint(double x, DataRange y) { X = x; Range = y; Tag = null; ShowLabel = false; ShowTag = false; this.IsSelected = false; }
-    public DataPoint(double x, double y, object tag, bool isSelected) { X = x; Y = y; Tag = tag; ShowLabel = false; ShowTag = false; this.IsSelected = isSelected; }
-    public DataPoint(double x, double y, object tag, bool showLabel, bool showTag, bool isSelected) { X = x; Y = y; Tag = tag; ShowLabel = showLabel; ShowTag = showTag; this.IsSelected = isSelected; }
+    public alx(double x) { X = x; ShowAsMean = false; }
+    public alx(double x, double y) { X = x; Y = y; Tag = null; ShowLabel = false; ShowTag = false; this.IsSelected = false; }
+    public alx(double x, DataRange y) { X = x; Range = y; Tag = null; ShowLabel = false; ShowTag = false; this.IsSelected = false; }
+    public alx(double x, double y, object tag, bool isSelected) { X = x; Y = y; Tag = tag; ShowLabel = false; ShowTag = false; this.IsSelected = isSelected; }
+    public alx(double x, double y, object tag, bool showLabel, bool showTag, bool isSelected) { X = x; Y = y; Tag = tag; ShowLabel = showLabel; ShowTag = showTag; this.IsSelected = isSelected; }
     /// <summary>
     /// X stays 0 here; AddPoint renumbers it only when MaxPoints is set.
     /// </summary>
-    public DataPoint(double y, string label) { Y = y; Label = label; IsSelected = false; }
+    public alx(double y, string label) { Y = y; Label = label; IsSelected = false; }
   }
 
-  public class DataLabel
+  public partial class aly
   {
     public double Value;
     public string Content;
     public Color? Color;
 
-    public DataLabel(double val, string cont, Color? col = null)
+    public aly(double val, string cont, Color? col = null)
     {
       Value = val;
       Content = cont;
@@ -475,7 +487,7 @@ class Trakt
   /// The constructor used decides the axis kind: Labels is non-null only for custom labels, and
   /// MaxPoints is set only by the sliding-window form. Fields a constructor skips keep 0 or null.
   /// </summary>
-  public class AxisTypes
+  public partial class alz
   {
     public double MinValue;
     public double MaxValue;
@@ -487,7 +499,7 @@ class Trakt
     public List<Marker> Markers = new List<Marker>();
     public int? Step;
 
-    public AxisTypes(double minValue, double maxValue, string title)
+    public alz(double minValue, double maxValue, string title)
     {
       this.MinValue = minValue;
       this.MaxValue = maxValue;
@@ -495,7 +507,7 @@ class Trakt
       this.Labels = null;
     }
 
-    public AxisTypes(double minValue, double maxValue, int step, string title)
+    public alz(double minValue, double maxValue, int step, string title)
     {
       this.MinValue = minValue;
       this.MaxValue = maxValue;
@@ -504,13 +516,13 @@ class Trakt
       this.Step = step;
     }
 
-    public AxisTypes(List<DataLabel> labels, string title)
+    public alz(List<DataLabel> labels, string title)
     {
       this.Labels = labels;
       this.Title = title;
     }
 
-    public AxisTypes(string title, int maxPoints, int space)
+    public alz(string title, int maxPoints, int space)
     {
       this.Title = title;
       this.MaxPoints = maxPoints;
@@ -542,7 +554,7 @@ class Trakt
   /// Both constructors order their bounds, so Min &lt;= Max whatever the argument order: (5, 2)
   /// gives Min 2, Max 5. Median is stored as given, not checked against the bounds.
   /// </summary>
-  public class DataRange
+  public partial class ama
   {
     public double Min;
     public double Max;
@@ -550,13 +562,13 @@ class Trakt
     public double? Mean;
     public double? StdDev;
 
-    public DataRange(double a, double b)
+    public ama(double a, double b)
     {
       Min = Math.Min(a, b);
       Max = Math.Max(a, b);
     }
 
-    public DataRange(double a, double b, double c)
+    public ama(double a, double b, double c)
     {
       Min = Math.Min(a, b);
       Max = Math.Max(a, b);
@@ -567,7 +579,7 @@ class Trakt
   /// <summary>
   /// Values stays null until the first AddPoint or SetSeries.
   /// </summary>
-  public class DataSeries
+  public partial class amc
   {
     public string Name;
     public SeriesTypes SeriesType;
@@ -585,20 +597,20 @@ class Trakt
     public bool ShowTags;
     public string Description;
     public bool Hidden;
-    public LineStyles LineStyle = LineStyles.Solid;
+    public LineStyles LineStyle = LineStyles.l;
     public bool CenterSelectedTag = true;
     public int TagOffset = 10;
 
-    public DataSeries(string name, SeriesTypes types)
+    public amc(string name, SeriesTypes types)
     {
       Name = name;
       SeriesType = types;
       Colour = Color.Empty;
       Width = 1f;
-      SeriesSymbols = SeriesSymbols.Circle;
+      SeriesSymbols = SeriesSymbols.r;
     }
 
-    public DataSeries(string name, SeriesTypes types, Color colour, float width, SeriesSymbols symbol)
+    public amc(string name, SeriesTypes types, Color colour, float width, SeriesSymbols symbol)
     {
       Name = name;
       SeriesType = types;
@@ -629,9 +641,9 @@ class Trakt
   /// No constructor sets Kind, so it stays Line unless assigned. When HasValue is false, Value is 0
   /// and carries no meaning. Alpha stays 64 unless the alpha constructor sets it.
   /// </summary>
-  public class Marker
+  public partial class amd
   {
-    public MarkerKinds Kind;
+    public l Kind;
     public double Value;
     public string Text;
     public object Tag;
@@ -640,7 +652,7 @@ class Trakt
     public bool IsRange;
     public Color Colour;
     public bool HasValue;
-    public TraktRenderer.MarkerStyles Style;
+    public MarkerStyles Style;
     public Color? FillColour;
     public Color? BorderColour;
     public bool Highlight;
@@ -650,7 +662,7 @@ class Trakt
     /// Range marker drawn with fill and border colours; Colour and Value keep their defaults, and
     /// HasValue is false.
     /// </summary>
-    public Marker(double from, double to, Color fillColour, Color borderColour, bool highlight)
+    public amd(double from, double to, Color fillColour, Color borderColour, bool highlight)
     {
       this.From = from;
       this.To = to;
@@ -660,7 +672,7 @@ class Trakt
       this.Highlight = highlight;
     }
 
-    public Marker(Color colour, double value, string text, TraktRenderer.MarkerStyles style = TraktRenderer.MarkerStyles.Default)
+    public amd(Color colour, double value, string text, MarkerStyles style = MarkerStyles.l)
     {
       this.Value = value;
       this.Text = text;
@@ -670,7 +682,7 @@ class Trakt
       this.Style = style;
     }
 
-    public Marker(Color colour, double? value, double from, double to, string text)
+    public amd(Color colour, double? value, double from, double to, string text)
     {
       this.Text = text;
       this.From = from;
@@ -689,7 +701,7 @@ class Trakt
       }
     }
 
-    public Marker(Color colour, double? value, double from, double to, string text, byte alpha)
+    public amd(Color colour, double? value, double from, double to, string text, byte alpha)
     {
       this.Text = text;
       this.From = from;
@@ -709,7 +721,7 @@ class Trakt
       }
     }
 
-    public Marker(Color colour, double value, string text, object tag)
+    public amd(Color colour, double value, string text, object tag)
     {
       this.Value = value;
       this.Text = text;
@@ -718,13 +730,14 @@ class Trakt
       this.HasValue = true;
     }
 
-    public enum MarkerKinds
+    public enum l
     {
       Line = 0,
       Band = 1,
       Text = 2,
       Point = 3,
       Area = 4,
+      r = Band, lr = Area,
     }
   }
 
@@ -732,7 +745,7 @@ class Trakt
   /// Only the series list is created here. Both axes and seriesGroups stay null until assigned, yet
   /// ClearAxes, AddPoint and the label methods dereference the axes.
   /// </summary>
-  public class TraktTypes
+  public partial class ame
   {
     public Color Colour;
     public List<List<DataSeries>> seriesGroups;
@@ -740,7 +753,7 @@ class Trakt
     public AxisTypes yAxisDetails;
     public List<DataSeries> dataSeries;
 
-    public TraktTypes(Color col)
+    public ame(Color col)
     {
       this.dataSeries = new List<DataSeries>();
       this.Colour = col;
@@ -765,7 +778,7 @@ class Trakt
     }
   }
 
-  public enum SeriesTypes
+  public enum amb
   {
     Line = 0,
     Points = 1,
@@ -784,6 +797,23 @@ class Trakt
     Histogram = 14,
     Band = 15,
     Bubble = 16,
+    l = Line,
+    r = Points,
+    t = LineAndPoints,
+    ll = Bar,
+    lr = StackedBar,
+    lt = Area,
+    rl = Range,
+    rr = RangeBar,
+    rt = Scatter,
+    tl = Step,
+    tr = Spline,
+    tt = Column,
+    lll = ErrorBar,
+    llr = BoxPlot,
+    llt = Histogram,
+    lrl = Band,
+    lrr = Bubble,
   }
 
   public enum ClickTypes
