@@ -16,6 +16,10 @@ partial class Trakt
   public bool rrl;
   public rlrlll norvolio;
   public amh tlt;
+  public static Color fuv => FE; public static Color fux => TK;
+  public static Color fuy => ZR; public static Color fuz => BI; public static Color fva => MK;
+  public static Color fvb => DK; public static Color fvc => TR; public static Color fvd => IK;
+  public static Color fve => CL; public static Color fvf => SI; public static Color fvg => CZ;
 
   public void tl(string s, alx point) => AddPoint(s, point);
 
@@ -41,10 +45,8 @@ partial class Trakt
     public bool lt { get => ShowLabel; set => ShowLabel = value; }
     public bool rl { get => ShowTag; set => ShowTag = value; }
     public string rr { get => Label; set => Label = value; }
-    public double rt => MinY;
-    public double tl => MaxY;
-    public bool tr { get => IsSelected; set => IsSelected = value; }
-    public bool lll { get => ShowAsMean; set => ShowAsMean = value; }
+    public bool rt { get => ShowAsMean; set => ShowAsMean = value; }
+    public bool lll { get => IsSelected; set => IsSelected = value; }
   }
 
   public partial class aly
@@ -96,6 +98,7 @@ partial class Trakt
     public bool llr { get => ShowStds; set => ShowStds = value; }
     public bool lrl { get => ShowTags; set => ShowTags = value; }
     public string lrt { get => Description; set => Description = value; }
+    public lttrll llt;
     public bool ltl;
   }
 
