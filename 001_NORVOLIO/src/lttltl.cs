@@ -99,6 +99,7 @@ partial class Trakt
     public bool lrl { get => ShowTags; set => ShowTags = value; }
     public string lrt { get => Description; set => Description = value; }
     public lttrll llt;
+    public double lrr;
     public bool ltl;
   }
 
