@@ -152,7 +152,7 @@ internal class LensIdentification : rltrrtl
     public static LensIdentification FromMetadata(trlllr metadata)
     {
         LensIdentification result = new LensIdentification();
-        result.MetaLensId = metadata?.t()?.trltt();
+        result.MetaLensId = metadata?.GetLensData()?.trltt();
         result.MetaLensName = metadata?.rrrt;
         return result;
     }
@@ -168,7 +168,7 @@ internal class LensIdentification : rltrrtl
         {
             // Name falls back from rrrt to rrtl; a value made only of dashes and spaces counts as
             // no name.
-            result.MetaLensId = metadata?.t()?.trltt();
+            result.MetaLensId = metadata?.GetLensData()?.trltt();
             result.MetaLensName = metadata?.rrrt ?? metadata?.rrtl;
             if (result.MetaLensName?.Trim(new char[]
             {
@@ -437,17 +437,17 @@ internal class LensIdentification : rltrrtl
                 trrtll extended = (lensId as trrtll);
                 if (extended != null)
                 {
-                    System.Nullable<int> value = extended.lt;
+                    System.Nullable<int> value = extended.LensIdNumber;
                     int maxByte = 255;
                     if ((value.GetValueOrDefault() > maxByte) && value != null)
                     {
-                        lensId = new trrtlt()
+                        lensId = new NORVOLIO.FoCal.Core.trrtlt()
                         {
-                            hwv = extended.lt,
-                            hwr = extended.hwj,
-                            hws = extended.hwk,
-                            hwt = extended.hwl,
-                            hwu = extended.hwm
+                            hwv = extended.LensIdNumber,
+                            hwr = extended.FocalMin,
+                            hws = extended.FocalMax,
+                            hwt = extended.ApertureAtFocalMin,
+                            hwu = extended.ApertureAtFocalMax
                         };
                     }
                 }
