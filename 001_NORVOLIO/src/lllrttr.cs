@@ -87,11 +87,11 @@ internal static class lllrttr {
     };
 
     /// <summary>
-    /// The factory set is built once, on first use. Because of that, llltllt.l is read only once,
+    /// The factory set is built once, on first use. Because of that, CameraOptions.ExperimentalCameraSupport is read only once,
     /// and later changes to it have no effect.
     /// </summary>
     private static readonly Lazy<Dictionary<string, Func<lllrtrt, tltlrl>>> activeFactories = new Lazy<Dictionary<string, Func<lllrtrt, tltlrl>>>(() => {
-        if (llltllt.l == true) {
+        if (CameraOptions.ExperimentalCameraSupport == true) {
             Log.Warning("Enabling EXPERIMENTAL camera support");
             // Add experimental camera(s)
             Dictionary<string, Func<lllrtrt, tltlrl>> combined = new Dictionary<string, Func<lllrtrt, tltlrl>>() {

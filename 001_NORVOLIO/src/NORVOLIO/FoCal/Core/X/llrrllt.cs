@@ -1032,7 +1032,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 			return null;
 		}
 
-		bool useGetEx = llltllt.t != true && base.rrt(0x9428);
+		bool useGetEx = CameraOptions.ForceNikonLegacyLV != true && base.rrt(0x9428);
 
 		int subattempts = 0;
 		while (true)
@@ -1182,7 +1182,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 		}
 		iet.Info($"Device is ready");
 
-		if (llltllt.t == true)
+		if (CameraOptions.ForceNikonLegacyLV == true)
 		{
 			if (base.rrt(0x9428))
 			{
@@ -1211,7 +1211,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 				// flags.
 				if (tlrl == "D850")
 				{
-					uint device = (uint)((CameraPlatform.Current.IsSandboxed || llltllt.r == true) ? 1 : 0);
+					uint device = (uint)((CameraPlatform.Current.IsSandboxed || CameraOptions.ShowLiveViewOnCamera == true) ? 1 : 0);
 					data = new[] { device, 2 };
 				}
 				den = t(0x9201, data, out latestResponse);
