@@ -920,7 +920,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
 		foreach (KeyValuePair<uint, byte[]> keyvaluepair in specific.l.l)
 		{
-			result.Add(llrrtrt.r(keyvaluepair.Key, true), rrllltl.l(keyvaluepair.Value, 0));
+			result.Add(nikon_decode.decodeProperty(keyvaluepair.Key, true), rrllltl.l(keyvaluepair.Value, 0));
 		}
 
 		return result;
