@@ -1,3 +1,4 @@
+global using lllrllr = NORVOLIO.Property5007Control;
 namespace NORVOLIO;
 
 /// <summary>

@@ -1,3 +1,4 @@
+global using lllrlll = NORVOLIO.Property500EControl;
 namespace NORVOLIO;
 
 

@@ -1,3 +1,4 @@
+global using lllrllt = NORVOLIO.PropertyD0BAControl;
 namespace NORVOLIO;
 
 /// <summary>

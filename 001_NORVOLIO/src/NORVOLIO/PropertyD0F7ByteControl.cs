@@ -1,3 +1,4 @@
+global using lllrltr = NORVOLIO.PropertyD0F7ByteControl;
 namespace NORVOLIO;
 
 /// <summary>

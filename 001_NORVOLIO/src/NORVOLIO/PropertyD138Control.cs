@@ -1,3 +1,4 @@
+global using lllrlrt = NORVOLIO.PropertyD138Control;
 namespace NORVOLIO;
 
 /// <summary>

@@ -1,3 +1,4 @@
+global using lllrlrr = NORVOLIO.ShutterSpeedControl;
 namespace NORVOLIO;
 
 /// <summary>
