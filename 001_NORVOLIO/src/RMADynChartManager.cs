@@ -1,3 +1,4 @@
+global using rrrrrt = NORVOLIO.FoCal.Core.Graphs.Charts.rrrrrt;
 #region Using directives
 
 using System;
@@ -11,9 +12,17 @@ using NORVOLIO.Drawing;
 using NORVOLIO.FoCal.Common;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCalDB;
+using ChartDescriptor = NORVOLIO.FoCal.Core.Graphs.Charts.rrrrrt.apc;
+using RenderState = NORVOLIO.FoCal.Core.Graphs.Charts.rrrrrt.apd;
+using HitTestInfo = NORVOLIO.FoCal.Core.Graphs.Charts.rrrrrt.ape;
+using HitRegion = NORVOLIO.FoCal.Core.Graphs.Charts.rrrrrt.apf;
+using ChartKey = NORVOLIO.FoCal.Core.Graphs.Charts.rrrrrt.apg;
+using AxisRanges = NORVOLIO.FoCal.Core.Graphs.Charts.rrrrrt.aph;
 #endregion
 
-internal abstract class RMADynChartManager
+namespace NORVOLIO.FoCal.Core.Graphs.Charts;
+
+internal abstract class rrrrrt
 {
     #region Data
 
@@ -47,7 +56,7 @@ internal abstract class RMADynChartManager
 
     #region Constructor
 
-    protected RMADynChartManager(rrrltt preLink)
+    protected rrrrrt(rrrltt preLink)
     {
         _preLink = preLink;
     }
@@ -58,7 +67,7 @@ internal abstract class RMADynChartManager
 
     public string GetChartName(int chart_type)
     {
-        foreach (ChartDescriptor d in AllPanels)
+        foreach (ChartDescriptor d in rlrl)
         {
             if (d.ChartType == chart_type)
                 return d.Title;
@@ -237,7 +246,7 @@ internal abstract class RMADynChartManager
 
         try
         {
-            toreturn = this.RenderFunc(key, target); // render
+            toreturn = this.rlllr(key, target); // render
         }
         catch (Exception e)
         {
@@ -313,9 +322,9 @@ internal abstract class RMADynChartManager
 
     #region Rendering Helpers (internal)
 
-    public abstract ChartDescriptor[] AllPanels { get; }
+    public abstract ChartDescriptor[] rlrl { get; }
 
-    protected abstract RenderState RenderFunc(ChartKey key, rlrrtr target);
+    protected abstract RenderState rlllr(ChartKey key, rlrrtr target);
 
     /// <summary>
     /// Convenience method for returning an information chart comprising a header in the text block and an additional
@@ -402,7 +411,7 @@ internal abstract class RMADynChartManager
     {
         // Non-finite limits, such as NaN or infinity, draw no bands at all rather than bands that
         // are only partly defined.
-        if (constraints == null || double.IsFinite(constraints.gma) == false || double.IsFinite(constraints.gmc) == false)
+        if (constraints == null || double.IsNaN(constraints.gma - constraints.gma) || double.IsNaN(constraints.gmc - constraints.gmc))
             return;
         // The limits are scaled by value. For example, with value 2, gma 5 and gmc 10, the upper
         // limit is 10 and the lower limit is 20. The bands are then green from 0 to 10, blue from
@@ -422,7 +431,7 @@ internal abstract class RMADynChartManager
     /// </summary>
     protected static void DrawConstraintSetInverted(lttltl view, rrrtrr constraints, double value = 1)
     {
-        if (constraints == null || double.IsFinite(constraints.gma) == false || double.IsFinite(constraints.gmc) == false)
+        if (constraints == null || double.IsNaN(constraints.gma - constraints.gma) || double.IsNaN(constraints.gmc - constraints.gmc))
             return;
         double upper = value * constraints.gma;
         double lower = value * constraints.gmc;
@@ -439,7 +448,7 @@ internal abstract class RMADynChartManager
     /// </summary>
     protected static void DrawConstraintSetSymmetric(lttltl view, rrrtrr constraints, double value = 1)
     {
-        if (constraints == null || double.IsFinite(constraints.gma) == false || double.IsFinite(constraints.gmc) == false)
+        if (constraints == null || double.IsNaN(constraints.gma - constraints.gma) || double.IsNaN(constraints.gmc - constraints.gmc))
             return;
         double upper = value * constraints.gma;
         double lower = value * constraints.gmc;
@@ -469,7 +478,7 @@ internal abstract class RMADynChartManager
 
     public System.Nullable<rltllr.Code> GetDefaultElement(ChartKey key)
     {
-        foreach (ChartDescriptor d in this.AllPanels)
+        foreach (ChartDescriptor d in this.rlrl)
         {
             if (d.ChartType == key.chart_type)
                 return d.DefaultElement;
@@ -479,7 +488,7 @@ internal abstract class RMADynChartManager
 
     public string GetFilterForChartType(ChartKey key)
     {
-        foreach (ChartDescriptor d in this.AllPanels)
+        foreach (ChartDescriptor d in this.rlrl)
         {
             if (d.ChartType == key.chart_type)
                 return d.FilterStr;
@@ -797,12 +806,35 @@ internal abstract class RMADynChartManager
     protected static readonly NORVOLIO.Drawing.Color black = NORVOLIO.Drawing.Color.Black;
     protected static readonly NORVOLIO.Drawing.Color orange = NORVOLIO.Drawing.Color.Orange;
 
+    // Names the chart providers and the report call these members by, in declaration order.
+    protected static readonly NORVOLIO.Drawing.Color gjj = zoneGreen;
+    protected static readonly NORVOLIO.Drawing.Color gjk = zoneRed;
+    protected static readonly NORVOLIO.Drawing.Color gjl = zoneBlue;
+
+    public string l(int chart_type) => GetChartName(chart_type);
+    protected apd r(lttltl view, apg key) => CreateRenderState(view, key);
+    public void t() => ClearCache();
+    public rlrlll lt(apg key, rlrrtr target) => GetPlotFromCacheForRenderTarget(key, target);
+    public object rlllt(apg key, rlrrtr target, int x, int y, out bool hit) => HitTest(key, target, x, y, out hit);
+    protected bool rr(ChartStateConfig config) => ChartIsSelected(config);
+    public ChartStateConfig rt(IEnumerable<ChartStateConfig> configs) => GetCurrentChartSelection(configs);
+    public static rlrlll tl(rlrrtr target, rrrltr<string> header, string msg) => DrawTextChartSkeleton(target, header, msg);
+    protected static rlrlll tr(rlrrtr target, IEnumerable<rrtrll> states, string msg) => DrawInformationChart(target, states, msg);
+    public static rlrlll tt(rlrrtr target, string message) => DrawInformationChart(target, message);
+    protected static void lll(lttltl view, rrrtrr constraints, double value = 1) => DrawConstraintSet(view, constraints, value);
+    protected static void llr(lttltl view, rrrtrr constraints, double value = 1) => DrawConstraintSetInverted(view, constraints, value);
+    public rltllr.Code? lrt(apg key) => GetDefaultElement(key);
+    public string ltl(apg key) => GetFilterForChartType(key);
+    protected lttltl.ame ltr(int max_X = 25, string xy_constraint_name = null, NORVOLIO.Drawing.Color? xy_constraint_color = null) => MakeXYChartSkeleton(max_X, xy_constraint_name, xy_constraint_color);
+    protected void ltt(lttltl.ame view, bool low_is_better) => AddADS(view, low_is_better);
+    protected void rrl(lttltl.ame view, rlrltt selected, string title = null) => AddEdgeSeries(view, selected, title);
+
     #endregion
 
     /// <summary>
     /// Typed store for chart metadata to identify panels by type and title
     /// </summary>
-    public class ChartDescriptor
+    public class apc
     {
         /// <summary>Chart panel identifier</summary>
         public int ChartType;
@@ -827,11 +859,11 @@ internal abstract class RMADynChartManager
         /// <param name="sub_charts">Children descriptors</param>
         /// <param name="default_element">Element drawn by default</param>
         /// <param name="filter">Filter bucket extension</param>
-        public ChartDescriptor(int chart_type, string title, ChartDescriptor[] sub_charts, System.Nullable<rltllr.Code> default_element, string filter)
+        public apc(int chart_type, string title, object sub_charts, System.Nullable<rltllr.Code> default_element, string filter)
         {
             this.ChartType = chart_type;
             this.Title = title;
-            this.SubCharts = sub_charts;
+            this.SubCharts = sub_charts as ChartDescriptor[];
             this.DefaultElement = default_element;
             this.FilterStr = filter;
         }
@@ -841,7 +873,7 @@ internal abstract class RMADynChartManager
     /// A RenderState holds either a finished plot, such as an error or text chart, or a view it can
     /// render again for any target.
     /// </summary>
-    public class RenderState
+    public class apd
     {
         private rlrlll plot;
         public bool LazyRenderRequested;
@@ -903,16 +935,16 @@ internal abstract class RMADynChartManager
         /// <summary>
         /// Create from an error chart
         /// </summary>
-        public RenderState(rlrlll plot)
+        public apd(rlrlll plot)
         {
             this.plot = plot;
         }
 
-        public RenderState(rlrlll plot, HitTestInfo hitTestInfo) { this.plot = plot; this.hitTestInfo = hitTestInfo; }
+        public apd(rlrlll plot, HitTestInfo hitTestInfo) { this.plot = plot; this.hitTestInfo = hitTestInfo; }
         /// <summary>Default constructor</summary>
-        public RenderState(lttltl view) { this.view = view; }
+        public apd(lttltl view) { this.view = view; }
         /// <summary>Typed constructor</summary>
-        public RenderState(lttltl view, ChartKey key, uint? stateKey) { this.view = view; this.stateKey = stateKey; }
+        public apd(lttltl view, ChartKey key, uint? stateKey) { this.view = view; this.stateKey = stateKey; }
 
         /// <summary>
         /// Renderer state is shared by key across all RenderState instances through a static
@@ -976,12 +1008,12 @@ internal abstract class RMADynChartManager
         private static System.Collections.Generic.Dictionary<uint, lttlrl.ajv> bciStateCache = new System.Collections.Generic.Dictionary<uint, lttlrl.ajv>();
     }
 
-    public class HitTestInfo
+    public class ape
     {
         private lttlrl renderer;
         private System.Collections.Generic.List<HitRegion> regions;
-        public HitTestInfo(System.Collections.Generic.List<HitRegion> regions) { this.regions = regions; }
-        public HitTestInfo(lttlrl renderer) { this.renderer = renderer; }
+        public ape(System.Collections.Generic.List<HitRegion> regions) { this.regions = regions; }
+        public ape(lttlrl renderer) { this.renderer = renderer; }
 
         /// <summary>
         /// A renderer takes precedence over regions. On the regions path the matching region is
@@ -1015,14 +1047,14 @@ internal abstract class RMADynChartManager
         }
     }
 
-    public class HitRegion
+    public class apf
     {
         private rlrrrt bounds;
-        public HitRegion(rlrrrt bounds) { this.bounds = bounds; }
+        public apf(rlrrrt bounds) { this.bounds = bounds; }
         public bool Contains(float x, float y) { return this.bounds.t(x, y); }
     }
 
-    public class ChartKey
+    public class apg
     {
         /// <summary>
         /// Chart type identifier
@@ -1041,7 +1073,9 @@ internal abstract class RMADynChartManager
 
         public float frame_crop = 1;
 
-        public ChartKey(int chart_type)
+        public int l { get => chart_type; set => chart_type = value; }
+
+        public apg(int chart_type)
         {
             this.chart_type = chart_type;
         }
@@ -1070,7 +1104,7 @@ internal abstract class RMADynChartManager
         }
     }
 
-    public class AxisRanges
+    public class aph
     {
         public static lttltl.alz Sharpness50To100 { get { return new lttltl.alz(50, 100, NORVOLIO.FoCal.Common.Resources.Strings.rrltt); } }
         public static lttltl.alz Sharpness50To120 { get { return new lttltl.alz(50, 120, NORVOLIO.FoCal.Common.Resources.Strings.rrltt); } }
@@ -1089,5 +1123,14 @@ internal abstract class RMADynChartManager
         public static lttltl.alz RangeMinus25To25Alt { get { return new lttltl.alz(-25, 25, NORVOLIO.FoCal.Common.Resources.Strings.lrrrtl); } }
         public static lttltl.alz RangeMinus4To0 { get { return new lttltl.alz(-4, 0, NORVOLIO.FoCal.Common.Resources.Strings.lrttrl); } }
         public static lttltl.alz TimeMs { get { return new lttltl.alz(0, 1000, NORVOLIO.FoCal.Common.Resources.Strings.rll + " (ms)"); } }
+
+        public static lttltl.alz ll => Range500To2700;
+        public static lttltl.alz rl => RangeMinus25To25;
+        public static lttltl.alz rr => RangeMinus30To30;
+        public static lttltl.alz rt => Range70To110;
+        public static lttltl.alz tl => Range0To25Alt;
+        public static lttltl.alz tr => AutoRangeA;
+        public static lttltl.alz tt => AutoRangeB;
+        public static lttltl.alz lrr => TimeMs;
     }
 }
