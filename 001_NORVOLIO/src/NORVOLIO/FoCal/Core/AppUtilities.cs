@@ -229,13 +229,13 @@ namespace NORVOLIO.FoCal.Core
             if(resetAllProperties)
             {
                 Log.Warning($"Clearing all properties");
-                trt.rl.ltl();
+                trt.rl.InitialiseDefaults();
                 PlatformUtilities.Instance.ResetProgramSettings();
             }
             if(rltlll.norvolio is true)
             {
                 Log.Debug($"Removing license properties");
-                trt.rl.lll();
+                trt.rl.ClearLicence();
             }
             // One-way migration: GCI data moves from the main properties into its own data set
             // only when no standalone set exists yet. It is then cleared so it is not copied
@@ -305,10 +305,10 @@ namespace NORVOLIO.FoCal.Core
             }
 
             Log.Info("Setting custom fonts.");
-            rlrllr.rrl(rlrllr.amx.l, lltl.lt(false, false));
-            rlrllr.rrl(rlrllr.amx.t, lltl.lt(false, true));
-            rlrllr.rrl(rlrllr.amx.r, lltl.lt(true, false));
-            rlrllr.rrl(rlrllr.amx.ll, lltl.lt(true, true));
+            rlrllr.rrl(rlrllr.amx.l, EmbeddedAssets.GetOpenSansFont(false, false));
+            rlrllr.rrl(rlrllr.amx.t, EmbeddedAssets.GetOpenSansFont(false, true));
+            rlrllr.rrl(rlrllr.amx.r, EmbeddedAssets.GetOpenSansFont(true, false));
+            rlrllr.rrl(rlrllr.amx.ll, EmbeddedAssets.GetOpenSansFont(true, true));
             rrtrtt.l.ll = lltr.dd.rrt;
             rrtrtt.l.lr = lltr.dd.norvolio;
             rrtrtt.l.lt = lltr.dd.rtr;
@@ -324,8 +324,8 @@ namespace NORVOLIO.FoCal.Core
                 reasonErrs = null;
             }
 
-            llltltt.l(new ttt());
-            rrlrtl.l(new lllt());
+            CameraPlatform.SetCurrent(new ttt());
+            X.rrlrtl.SetInstance(new lllt());
 
             return true;
         }
