@@ -3,7 +3,6 @@ using llrrt = NORVOLIO.Review.Review.rlrlr<llrr.rtrtt.llrrt>;
 using lrlt = NORVOLIO.llrrt.ltlr;
 using rlrrl = NORVOLIO.Report.Chart.lttltl;
 using rllrll = NORVOLIO.Report.Chart.ltr;
-using lttltl = NORVOLIO.Report.Chart.lttltl.l;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,6 +10,7 @@ using System.Linq;
 
 namespace NORVOLIO
 {
+	using lttltl = NORVOLIO.Report.Chart.lttltl.l;
 	internal class rllrr : rllrl
 	{
 		private readonly string cameraModel;
