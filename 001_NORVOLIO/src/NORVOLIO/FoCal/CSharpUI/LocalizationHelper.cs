@@ -70,7 +70,7 @@ static class LocalizationHelper
         get
         {
             // On macOS the formats culture is reported even with translation off.
-            if (TranslationActive || OperatingSystem.IsMacOS())
+            if (TranslationActive || System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(System.Runtime.InteropServices.OSPlatform.OSX))
             {
                 if (!String.IsNullOrEmpty(CultureInfo.CurrentCulture.Name))
                 {
