@@ -57,7 +57,7 @@ namespace NORVOLIO
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < 8; i++)
             {
-                sb.Append((char)('A' + RandomNumberGenerator.GetInt32(0, 25)));
+                sb.Append((char)('A' + Guid.NewGuid().ToByteArray()[0] % 25));
             }
             
             this.ComPassword = sb.ToString();
