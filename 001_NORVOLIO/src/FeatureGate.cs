@@ -3,15 +3,15 @@ using System.Collections.Generic;
 
 using NORVOLIO.Debugging;
 
-internal static class FeatureGate {
+internal static partial class FeatureGate {
 
 	private static readonly Logger logger = LogManager.GetCurrentClassLogger();
 
 	/// <summary>
 	/// Null when the override cannot be read, so IsStateSet is then false.
 	/// </summary>
-	private static bool? StoredState => Settings.Instance().TryGetOverride(out var l) == Settings.ResultCode.Success ? l : default;
-	private static bool IsFlagSet(StateFlags l) => Settings.Instance().CheckFlag((uint) l) == Settings.ResultCode.Success;
+	private static bool? StoredState => LicenceFlagStore.Instance().TryGetOverride(out var l) == LicenceFlagStore.ResultCode.Success ? l : default;
+	private static bool IsFlagSet(StateFlags l) => LicenceFlagStore.Instance().CheckFlag((uint) l) == LicenceFlagStore.ResultCode.Success;
 
 	/// <summary>
 	/// Keys that Evaluate does not handle yield null and count as disabled.
@@ -74,11 +74,11 @@ internal static class FeatureGate {
 	/// <summary>
 	/// Is the current backend requested supported by the compile-time environment? (e. g. LINUX or Windows, etc.)
 	/// </summary>
-	internal static bool IsReady => Settings.GetPlatform() == Settings.PlatformKind.Native;
+	internal static bool IsReady => LicenceFlagStore.GetPlatform() == LicenceFlagStore.PlatformKind.Native;
 
 	internal static bool IsReadyAndAvailable => IsUnlocked && IsReady;
 
-	private static bool IsOptionSet(uint l) => Settings.Instance().CheckFlag(l) == Settings.ResultCode.Success;
+	private static bool IsOptionSet(uint l) => LicenceFlagStore.Instance().CheckFlag(l) == LicenceFlagStore.ResultCode.Success;
 
 	public static bool IsDebugMode => IsOptionSet(38);
 
@@ -104,15 +104,15 @@ internal static class FeatureGate {
 	public static Outcome LastOutcome {
 		get {
 			// Only the result code is used, and the value written out is discarded.
-			Settings.ResultCode l = Settings.Instance().TryGetLastResult(out uint _);
-			if (l == Settings.ResultCode.None) return Outcome.Cancelled;
-			if (l == Settings.ResultCode.Success) {
+			LicenceFlagStore.ResultCode l = LicenceFlagStore.Instance().TryGetLastResult(out uint _);
+			if (l == LicenceFlagStore.ResultCode.None) return Outcome.Cancelled;
+			if (l == LicenceFlagStore.ResultCode.Success) {
 				Mode r = CurrentMode;
 				if (r == Mode.Unknown) return Outcome.Success;
 				if (r == Mode.Primary || r == Mode.Secondary) return Outcome.Failed;
 				return Outcome.Skipped;
 			}
-			if (l == Settings.ResultCode.Pending) return Outcome.Partial;
+			if (l == LicenceFlagStore.ResultCode.Pending) return Outcome.Partial;
 			// Any other code is logged and reported as a timeout.
 			logger.Error(Messages.Get(10311));
 			return Outcome.TimedOut;

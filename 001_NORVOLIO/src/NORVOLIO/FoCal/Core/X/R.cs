@@ -584,11 +584,11 @@ namespace NORVOLIO.FoCal.Core.X
     [RawPropertyName("pdo")]
     public bool Pdo;
     [RawPropertyName("licProd")]
-    public ttl.cn LicenceProduct;
+    public FeatureGate.Mode LicenceProduct;
     [RawPropertyName("licState")]
-    public ttl.co LicenceState;
+    public FeatureGate.Outcome LicenceState;
     [RawPropertyName("licType")]
-    public ttl.cp LicenceType;
+    public FeatureGate.Severity LicenceType;
     [RawPropertyName("signupUrl")]
     public string SignupUrl;
     [RawPropertyName("sampleData")]
