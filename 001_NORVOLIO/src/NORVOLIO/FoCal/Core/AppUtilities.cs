@@ -251,7 +251,7 @@ namespace NORVOLIO.FoCal.Core
                     trt.rl.llllr = null;
                 }
             }
-            rlrltlt.l();
+            NORVOLIO.FoCal.CSharpUI.LocalizationHelper.Configure();
             global::llt.trr(PlatformUtilities.Instance.SystemIDFactory);
             // A false result blocks the run. A non-null message alongside true is shown as a
             // warning, and the app may still run.
