@@ -431,7 +431,7 @@ internal abstract partial class ltrrl : IDisposable
             rlrllr canvas = new rlrllr(crop, true);
             rlrrlt centre = new rlrrlt(crop.lrr / 2, crop.lrl / 2);
             rlrrlt tip = centre + new rlrrtr(dyq.Value);
-            canvas.tl(NORVOLIO.Drawing.Color.rl(192, global::lltr.dd.tr), 3f, (rlrrrl)tip, (rlrrrl)centre, true, false);
+            canvas.tl(NORVOLIO.Drawing.Color.rl(192, global::UiOptions.ColourScheme.LightPanel), 3f, (rlrrrl)tip, (rlrrrl)centre, true, false);
             canvas.Dispose();
         }
         else if (global::trt.rl.rllt && dxs != rlrrlt.t)

@@ -309,9 +309,9 @@ namespace NORVOLIO.FoCal.Core
             rlrllr.rrl(rlrllr.amx.t, EmbeddedAssets.GetOpenSansFont(false, true));
             rlrllr.rrl(rlrllr.amx.r, EmbeddedAssets.GetOpenSansFont(true, false));
             rlrllr.rrl(rlrllr.amx.ll, EmbeddedAssets.GetOpenSansFont(true, true));
-            rrtrtt.l.ll = lltr.dd.rrt;
-            rrtrtt.l.lr = lltr.dd.norvolio;
-            rrtrtt.l.lt = lltr.dd.rtr;
+            rrtrtt.l.ll = UiOptions.ColourScheme.Palette16;
+            rrtrtt.l.lr = UiOptions.ColourScheme.Palette17;
+            rrtrtt.l.lt = UiOptions.ColourScheme.Palette18;
             Log.Info("Initialisation complete.");
             // Messages added by the checks are reported even when initialisation succeeds. An
             // empty builder maps to null, which callers read as "no problem".
