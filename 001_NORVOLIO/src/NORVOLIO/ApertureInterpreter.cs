@@ -1,3 +1,4 @@
+global using llllttr = NORVOLIO.ApertureInterpreter;
 namespace NORVOLIO;
 
 

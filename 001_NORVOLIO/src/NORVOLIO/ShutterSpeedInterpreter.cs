@@ -1,3 +1,4 @@
+global using llllttt = NORVOLIO.ShutterSpeedInterpreter;
 namespace NORVOLIO;
 
 using System;
