@@ -1530,7 +1530,7 @@ internal class llrlrrt : llrrllt, tltlrl
     {
         // Unlike the other drivers, every raw value from 0 to 7 is mapped here. Values 0 and 1
         // mean Fit, 2 to 4 mean 5x, and 5 to 7 mean 10x.
-        switch (this.t)
+        switch (this.t_)
         {
             case 0:
                 return tltllr.EVFZoomValue.Fit;

@@ -279,7 +279,7 @@ internal class llrlrtl : llrrllt, tltlrl {
     protected override tltllr.EVFZoomValue ttrrl() {
         // Raw values 0 and 1 mean Fit, 2 to 4 mean 5x, and 5 to 7 mean 10x. Anything else falls
         // back to Fit.
-        switch (this.t) {
+        switch (this.t_) {
             case 0:
                 return tltllr.EVFZoomValue.Fit;
             case 1:

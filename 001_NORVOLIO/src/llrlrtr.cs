@@ -246,7 +246,7 @@ internal class llrlrtr : llrrllt, tltlrl {
 
     protected override tltllr.EVFZoomValue ttrrl() {
         // Raw 0 means Fit, 1 to 3 mean 5x, and 4 to 6 mean 10x. Anything else falls back to Fit.
-        switch (this.t) {
+        switch (this.t_) {
             case 0:
                 return tltllr.EVFZoomValue.Fit;
             case 1:

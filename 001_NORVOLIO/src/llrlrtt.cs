@@ -240,7 +240,7 @@ internal class llrlrtt : llrrllt, tltlrl {
     protected override tltllr.EVFZoomValue ttrrl() {
         // Raw 0 means Fit, 1 to 3 mean 5x, and 4 and 5 mean 10x. There is no case for 6, so it
         // falls back to Fit.
-        switch (this.t) {
+        switch (this.t_) {
             case 0:
                 return tltllr.EVFZoomValue.Fit;
             case 1:

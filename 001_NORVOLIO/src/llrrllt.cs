@@ -201,7 +201,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
     /// the end with its old zoom. Throws llltlrt when no attempt is accepted or the camera reports
     /// out of focus.
     /// </summary>
-    protected void trr()
+    protected void trr_()
     {
         iet.Trace("Starting PDAF");
 
@@ -453,7 +453,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         // The zoom property is read only when live view was on, because it is only put back when
         // live view is turned on again below.
         if (stateLV && trtrt(53667u))
-            astate = t;
+            astate = t_;
 
         // get the shot object
         tltlrr so = null;
@@ -524,7 +524,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
                 if (astate.HasValue && trtrt(53667u))
                 {
                     iet.Info($"Restoring LiveViewImageZoomRatio state to {astate}");
-                    t = astate.Value;
+                    t_ = astate.Value;
                 }
             }
             else
@@ -639,7 +639,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
     public void rlrtl()
     {
-        trr();
+        trr_();
     }
 
     /// <summary>
@@ -745,7 +745,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
     {
         get
         {
-            var values = ltr;
+            var values = base.ltr;
             var result = new List<double>();
             foreach (var k in values)
             {
@@ -770,7 +770,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
     }
 
-    public byte rt
+    public byte rt_
     {
         get
         {
@@ -1506,14 +1506,14 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         // live-view frames.
         byte zoomRatio = ttrlt(l);
 
-        if (t == zoomRatio)
+        if (t_ == zoomRatio)
         {
             // no need to do anything - already set
             return;
         }
 
         // make the change
-        t = zoomRatio;
+        t_ = zoomRatio;
 
         // if we're not in LV mode, it doesn't matter (although will probably take affect when we do subsequently enter LV mode...
         if (!rtltl())

@@ -277,7 +277,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 												uint response;
 												try
 												{
-													this.tl(propertyCode, requestedData, out response);
+													base.tl(propertyCode, requestedData, out response);
 												}
 												catch (Exception)
 												{

@@ -834,7 +834,7 @@ namespace NORVOLIO
             get
             {
                 // Work out how many setting items we should be getting
-                Dictionary<uint, rlllltr> properties = lr(rllllrl.bqx.l, null, rrrr_);
+                Dictionary<uint, rlllltr> properties = base.lr(rllllrl.bqx.l, null, rrrr_);
                 List<SettingEntity> settings = new List<SettingEntity>();
                 foreach (var entry in properties)
                 {

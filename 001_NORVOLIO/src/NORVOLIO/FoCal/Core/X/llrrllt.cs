@@ -117,7 +117,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 				{
 					if (trtrt(0xD1A3))
 					{
-						restoreAfModeSelect = this.t;
+						restoreAfModeSelect = this.t_;
 					}
 					iet.Info($"Stopping LV in order to run PDAF");
 					tlr();
@@ -183,7 +183,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
 			// The current exposure delay is saved, then cleared again if no change is needed, so
 			// the restore step only writes back values that were actually changed.
-			restoreExposureDelay = rt;
+			restoreExposureDelay = rt_;
 
 			if (mirrorMode == bgk.t)
 			{
@@ -192,7 +192,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 				if (restoreExposureDelay.Value != edSetting)
 				{
 					iet.Info($"Setting ExposureDelay to {edSetting}");
-					rt = edSetting;
+					rt_ = edSetting;
 				}
 				else
 				{
@@ -207,7 +207,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 				if (restoreExposureDelay.Value != edSetting)
 				{
 					iet.Info($"Setting ExposureDelay to {edSetting}");
-					rt = edSetting;
+					rt_ = edSetting;
 				}
 				else
 				{
@@ -411,26 +411,26 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 			}
 
 			// And restore it.
-			lll(restored, "Live View state", () =>
+			lll_(restored, "Live View state", () =>
 			{
 				rrlll(restoreLV);
 				if (restoreAfModeSelect.HasValue)
 				{
-					this.t = restoreAfModeSelect.Value;
+					this.t_ = restoreAfModeSelect.Value;
 				}
 			});
 
 			// Restore ExposureDelay.
-			lll(restored, "ExposureDelay", () =>
+			lll_(restored, "ExposureDelay", () =>
 			{
 				if (restoreExposureDelay.HasValue)
 				{
-					rt = restoreExposureDelay.Value;
+					rt_ = restoreExposureDelay.Value;
 				}
 			});
 
 			// And restore Silent Shooting.
-			lll(restored, "LiveViewPhotography", () =>
+			lll_(restored, "LiveViewPhotography", () =>
 			{
 				if (restoreSilentShooting.HasValue)
 				{
@@ -439,7 +439,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 			});
 
 			// And re-enable dynamic AF on AF-S.
-			lll(restored, "DynamicAFonAFS", () =>
+			lll_(restored, "DynamicAFonAFS", () =>
 			{
 				if (restoreMLU.HasValue)
 				{
@@ -449,7 +449,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
 			// And restore MF back to AF-S.
 
-			lll(restored, "AfModeSelect", () =>
+			lll_(restored, "AfModeSelect", () =>
 			{
 				if (restoreAFMode.HasValue)
 				{
@@ -467,7 +467,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	/// Runs one restore step. Exceptions are swallowed and logged only when the shot failed. After
 	/// a successful shot they reach the caller.
 	/// </summary>
-	private void lll(bool l, string r, Action t)
+	private void lll_(bool l, string r, Action t)
 	{
 		try
 		{
@@ -976,7 +976,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 				iet.Warning($"Timeout trying to get Live View frame ({l})");
 				return null;
 			}
-			var result = rrt(timeRemaining);
+			var result = rrt_(timeRemaining);
 			if (result == null)
 			{
 				iet.Warning($"Live View frame is null");
@@ -1016,7 +1016,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	/// configuration forces the plain one. It strips the header at the returned offset and throws
 	/// after 5 bad replies.
 	/// </summary>
-	tltllr.EvfFrame rrt(int l)
+	tltllr.EvfFrame rrt_(int l)
 	{
 		int requestTimeout = Environment.TickCount + l;
 		int timeoutRemaining = requestTimeout - Environment.TickCount;
@@ -1040,11 +1040,11 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 			byte[] data;
 			if (useGetEx)
 			{
-				l(0x9428, null, out data, out result, 922624);
+				this.l(0x9428, null, out data, out result, 922624);
 			}
 			else
 			{
-				l(0x9203, null, out data, out result, 922624);
+				this.l(0x9203, null, out data, out result, 922624);
 			}
 
 			// Only the low 16 bits hold the response code.
@@ -1281,7 +1281,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 		// Arguably, this *should* be somewhere else...
 		if (trtrt(0xD1A3))
 		{
-			t = 0;
+			t_ = 0;
 		}
 
 		// Just short delay for proper startup
@@ -1346,7 +1346,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	/// <summary>
 	/// The current EVF mode.  1 is on
 	/// </summary>
-	public byte t
+	public byte t_
 	{
 		get
 		{
