@@ -558,18 +558,18 @@ internal static class ModelTypeExtensions
         switch (modelType)
         {
             case trllrl.baa.l:
-                return Strings.lrlt;
+                return Strings.APS_C;
             case trllrl.baa.r:
-                return Strings.lrrl;
+                return Strings.APS_H;
             case trllrl.baa.t:
-                return Strings.rrrtl;
+                return Strings.FullFrame;
             case trllrl.baa.ll:
-                return Strings.rrrlt;
+                return Strings.FourThirds;
             case trllrl.baa.lr:
-                return Strings.lltllr;
+                return Strings.MediumFormat;
             default:
                 break;
         }
-        return Strings.rlrtrl;
+        return Strings.Unrecognised;
     }
 }
