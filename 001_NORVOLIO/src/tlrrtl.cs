@@ -1,3 +1,5 @@
+global using AFCheckResult = tlrrtl;
+
 /// <summary>
 /// Result band of a fit; l (0) is no band, for which the fallback text is shown.
 /// </summary>
@@ -7,5 +9,11 @@ internal enum tlrrtl
     r,
     t,
     ll,
-    lr
+    lr,
+    // The AF Check result under its readable names
+    Null = l,
+    Good = r,
+    Slightly_Off = t,
+    Off = ll,
+    Variable_AF = lr
 }

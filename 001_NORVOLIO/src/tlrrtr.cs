@@ -1,3 +1,5 @@
+global using AFCheckDirection = tlrrtr;
+
 /// <summary>
 /// Sign of a value (see tlrtll.rl): l for zero or not a number, r for positive, t for negative.
 /// </summary>
@@ -5,5 +7,8 @@ internal enum tlrrtr
 {
     l,
     r,
-    t
+    t,
+    // The AF Check direction under its readable names: a sharpest point above the setting means front focus
+    Front = r,
+    Behind = t
 }

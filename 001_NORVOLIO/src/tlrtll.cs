@@ -1,3 +1,4 @@
+global using AFCheckThresholds = tlrtll;
 using System;
 using System.Collections.Generic;
 
@@ -178,6 +179,13 @@ internal sealed class tlrtll
         // gives about 0.29.
         return 1.0 - 1.0 / Math.Sqrt(1.0 + num * num);
     }
+
+    // The AF Check calls under their readable names; the strict preset is lrl.
+    public static tlrtll For(bool strict) => l(strict);
+    public tlrrtl GetResult(double offset, double residual) => ll(offset, residual);
+    public tlrrtt GetConfidence(double offset, double residual) => lt(offset, residual);
+    public static tlrrtr GetDirection(double offset) => rl(offset);
+    public static double GetSharpnessLoss(double offset, double width) => lll(offset, width);
 
     public static readonly tlrtll lrl
             = new()
