@@ -52,11 +52,11 @@ namespace NORVOLIO.FoCal.Core.X.ViewModelBits
 		{
 			switch (rtrt)
 			{
-				case rtrtlr.r: return Strings.ltttr;
-				case rtrtlr.t: return Strings.rrtlr;
-				case rtrtlr.ll: return Strings.tl;
-				case rtrtlr.lr: return Strings.lrrttr;
-				default: return Strings.rlrtll;
+				case rtrtlr.r: return Strings.Excellent;
+				case rtrtlr.t: return Strings.Good;
+				case rtrtlr.ll: return Strings.Acceptable;
+				case rtrtlr.lr: return Strings.Poor;
+				default: return Strings.Unknown;
 			}
 		}
 
