@@ -230,7 +230,7 @@ internal partial class hj : rrtl
     {
         switch (mode)
         {
-        case FocusMode.PhaseDetect: return Strings.lrrtlr;
+        case FocusMode.PhaseDetect: return Strings.PhaseDetect;
         case FocusMode.LiveView: return Strings.trttl;
         case FocusMode.Both: return Strings.rtlr;
         case FocusMode.None: return Strings.lrltrl;

@@ -319,7 +319,7 @@ internal partial class llltl : rrtl {
         foreach (tltllr.FocusOperations operation in settings.trl) {
             switch (operation) {
                 case tltllr.FocusOperations.PDAF:
-                    choices.Add(new rrtt((int)operation, Strings.lrrtlr));
+                    choices.Add(new rrtt((int)operation, Strings.PhaseDetect));
                     break;
                 case tltllr.FocusOperations.LVAF:
                     choices.Add(new rrtt((int)operation, Strings.trttl));

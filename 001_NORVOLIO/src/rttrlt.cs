@@ -22,7 +22,7 @@ internal static class rttrlt
 	/// </summary>
 	public static string t(this NORVOLIO.FoCalDB.AFTypes afType) => afType switch
 	{
-		NORVOLIO.FoCalDB.AFTypes.PhaseDetect => NORVOLIO.FoCal.Common.Resources.Strings.lrrtlr,
+		NORVOLIO.FoCalDB.AFTypes.PhaseDetect => NORVOLIO.FoCal.Common.Resources.Strings.PhaseDetect,
 		NORVOLIO.FoCalDB.AFTypes.LiveViewAF => NORVOLIO.FoCal.Common.Resources.Strings.lrlrt,
 		NORVOLIO.FoCalDB.AFTypes.None => NORVOLIO.FoCal.Common.Resources.Strings.lrltrl,
 		NORVOLIO.FoCalDB.AFTypes.Unknown => NORVOLIO.FoCal.Common.Resources.Strings.rlrtll,

@@ -6,7 +6,7 @@ namespace NORVOLIO.FoCal.Core.X.EvaluationR.Annotation
 	/// </summary>
 	internal abstract class AnnotationField<T> : rtrtrl<T>
 	{
-		protected AnnotationField(IScoreMap<T> _scores, string _title) : base(_scores == null ? null : new ScoreMap(_scores), _title) { }
+		protected AnnotationField(IScoreMap<T> _scores, string _title) : base(_scores == null ? null : _scores as rtlrtl<T> ?? new ScoreMap(_scores), _title) { }
 
 		public T Value
 		{
