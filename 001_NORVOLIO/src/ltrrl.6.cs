@@ -692,7 +692,7 @@
         {
             global::llt.ba reason;
 
-            if (global::llt.llll(dxm, out reason) == false)
+            if (global::llt.llll(dxm, out reason) == default)
             {
                 tll(global::llt.lr(reason));
 
