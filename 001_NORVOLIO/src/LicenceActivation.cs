@@ -29,7 +29,7 @@ internal partial class LicenceActivation
             trt.rl.lll = registrationName;
             trt.rl.trtl = licence.r;
             trt.rl.llrl = licence.rl;
-            trt.rl.ltr();
+            trt.rl.Save();
             return licence;
         }
 
@@ -218,7 +218,7 @@ internal partial class LicenceActivation
         trt.rl.lll = registrationName;
         trt.rl.trtl = licence.rt;
         trt.rl.llrl = licence.tl;
-        trt.rl.ltr();
+        trt.rl.Save();
         Log.Info(rrlrrlt.l(11187));
         return CheckLicence(licence.ll, licence.t, licence.l);
     }
@@ -341,6 +341,20 @@ internal partial class LicenceActivation
         }
 
         return await SubmitAsync(() => UpdateLicenceAsync(licence.r, licence.rl, licence.ll, licence.t, licence.lr, licence.lt));
+    }
+
+    /// <summary>
+    /// The update SetItemsAsync asks for: the wanted items replace the licence's list, with this
+    /// machine's code; null (no update) when nothing would be added or removed.
+    /// </summary>
+    private static (List<string>, string)? SelectItemsUpdate(t.j info, IEnumerable<string> wanted)
+    {
+        if (!wanted.Any(x => !info.lr.Contains(x)) && !info.lr.Any(x => !wanted.Contains(x)))
+        {
+            return null;
+        }
+
+        return (wanted.ToList(), GetMachineCode(info.lt));
     }
 
     public static async Task<ActivationResult> SetItemsAsync(IEnumerable<string> items)

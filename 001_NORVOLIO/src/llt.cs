@@ -139,20 +139,20 @@ internal class llt
         return reason == ba.r ? BodyCheckResult.LicenseExpired : BodyCheckResult.LicenseInvalid;
     }
 
-    /// <summary>Splits a licence from the server into its signature (first) and key (second).</summary>
-    public CodePackResult t(string licenceKey, string signature, out string first, out string second)
+    /// <summary>Takes a licence from the server apart into its key (first) and owner (second).</summary>
+    public CodePackResult t(string licenceKey, string owner, out string first, out string second)
     {
-        first = signature;
-        second = licenceKey;
-        return LicenceKey.IsKeyFormat(licenceKey) && !string.IsNullOrEmpty(signature) ? CodePackResult.Ok : CodePackResult.Invalid;
+        first = licenceKey;
+        second = owner;
+        return LicenceKey.IsKeyFormat(licenceKey) && !string.IsNullOrEmpty(owner) ? CodePackResult.Ok : CodePackResult.Invalid;
     }
 
-    /// <summary>Checks entered codes and gives the licence id they carry.</summary>
-    public ba tr(string signature, string licenceKey, out uint id)
+    /// <summary>Checks a key and its owner, and gives the licence id the key carries.</summary>
+    public ba tr(string licenceKey, string owner, out uint id)
     {
         LicenceKey parsed = LicenceKey.Parse(licenceKey);
         id = parsed?.KeyId ?? 0;
-        if (parsed == null || parsed.Signature != signature)
+        if (parsed == null || parsed.Owner != owner)
         {
             return ba.lt;
         }
@@ -160,9 +160,9 @@ internal class llt
     }
 
     /// <summary>Checks a licence from the server before it is used.</summary>
-    public ba lrl(string licenceText, string licenceKey, string signature, out bool hasWarning, out bool hasNotice)
+    public ba lrl(string licenceText, string owner, string licenceKey, out bool hasWarning, out bool hasNotice)
     {
-        ba state = this.tr(signature, licenceKey, out _);
+        ba state = this.tr(licenceKey, owner, out _);
         LicenceKey parsed = LicenceKey.Parse(licenceKey);
         hasWarning = state == ba.ll && parsed.Expires < DateTime.UtcNow.AddDays(30);
         hasNotice = state == ba.ll && parsed.UpdatesUntil < DateTime.UtcNow.AddDays(30);

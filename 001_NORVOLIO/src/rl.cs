@@ -181,7 +181,7 @@ internal class rl
             return;
         }
         // Stored as (secondPart, firstPart), the reverse of the order they come out of t.
-        trt.rl.llr(secondPart, firstPart);
+        trt.rl.SetLicence(secondPart, firstPart);
         // Runs only after the new parts are stored.
         global::llt.l().trt();
         if (showConfirmation)
