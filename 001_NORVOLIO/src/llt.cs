@@ -24,22 +24,22 @@ internal class llt
 
     private static llt instance;
 
-    private readonly ISystemID systemId;
-
     private LicenceKey key;
 
     private DateTime? serverDate;
 
-    private llt(ISystemID systemId)
+    private llt()
     {
-        this.systemId = systemId;
         this.trt();
     }
 
-    public static llt l() => instance ??= new llt(null);
+    public static llt l() => instance ??= new llt();
 
-    /// <summary>Starts the engine with the platform's machine identity (null when it has none).</summary>
-    public static void trr(ISystemID systemId) => instance = new llt(systemId);
+    /// <summary>
+    /// Starts the engine at start-up, given the platform's machine identity (null when it has
+    /// none; ISystemID carries nothing the engine reads).
+    /// </summary>
+    public static void trr(ISystemID systemId) => instance = new llt();
 
     /// <summary>Re-reads the stored licence key, e.g. after a new licence was stored.</summary>
     public void trt() => this.key = LicenceKey.Parse(global::trt.rl.rr);
@@ -61,11 +61,11 @@ internal class llt
 
     public static be lllt() => l().key == null ? be.l : (be)l().key.KeyType;
 
-    /// <summary>This machine's code: a hash of the platform identity and machine name.</summary>
+    /// <summary>This machine's code: a hash (FNV-1a) of the machine name.</summary>
     public uint trl()
     {
         uint hash = 2166136261;
-        foreach (byte b in Encoding.UTF8.GetBytes((this.systemId?.ToString() ?? "") + Environment.MachineName))
+        foreach (byte b in Encoding.UTF8.GetBytes(Environment.MachineName))
         {
             hash = (hash ^ b) * 16777619;
         }
