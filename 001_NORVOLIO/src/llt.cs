@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -26,7 +27,7 @@ internal class llt
 
     private LicenceKey key;
 
-    private DateTime? serverDate;
+    private static readonly HashSet<uint> revoked = new HashSet<uint>();
 
     private llt()
     {
@@ -49,7 +50,7 @@ internal class llt
         switch (status)
         {
             case ba.ll: return "The licence is valid.";
-            case ba.r: return "The licence has expired.";
+            case ba.r: return "The licence has expired and is in its grace period.";
             case ba.tr: return "The licence does not cover this version.";
             case ba.t: return "This is not licensed.";
             default: return "The licence is invalid.";
@@ -72,12 +73,19 @@ internal class llt
         return hash;
     }
 
-    /// <summary>t without a licence or past its expiry and grace period; r within the grace period.</summary>
+    /// <summary>
+    /// t without a licence or past its expiry and grace period, lt when revoked, r within the
+    /// grace period.
+    /// </summary>
     private static ba State(LicenceKey key)
     {
         if (key == null || key.Expires + LicenceKey.GracePeriod < DateTime.UtcNow)
         {
             return ba.t;
+        }
+        if (revoked.Contains(key.KeyId))
+        {
+            return ba.lt;
         }
         return key.Expires < DateTime.UtcNow ? ba.r : ba.ll;
     }
@@ -169,19 +177,23 @@ internal class llt
         return state == ba.ll ? State(parsed) : state;
     }
 
-    /// <summary>Keeps the date the server's update information gives.</summary>
-    public void tll(string date)
+    /// <summary>Takes the list of revoked licence ids the server's update information carries.</summary>
+    public void tll(string ids)
     {
-        if (DateTime.TryParse(date, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out DateTime parsed))
+        foreach (string id in ids.Split(new[] { ',', ' ', ';' }, StringSplitOptions.RemoveEmptyEntries))
         {
-            this.serverDate = parsed;
+            if (uint.TryParse(id, NumberStyles.None, CultureInfo.InvariantCulture, out uint value))
+            {
+                revoked.Add(value);
+            }
         }
     }
 
-    /// <summary>The date the server last gave (see tll); t when none was given.</summary>
+    /// <summary>This build's release date, from the version's YYDDD part; t when it has none.</summary>
     public bd rtt(out DateTime date)
     {
-        date = this.serverDate ?? default(DateTime);
-        return this.serverDate.HasValue ? bd.l : bd.t;
+        DateTime? release = LicenceKey.ParseBuildDate(NORVOLIO.FoCal.Core.PlatformUtilities.Instance.GetAppVersionPlusOSIDString(false));
+        date = release ?? default(DateTime);
+        return release.HasValue ? bd.l : bd.t;
     }
 }
