@@ -9,7 +9,7 @@ namespace NORVOLIO.FoCal.Core.Resources {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "18.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class EnvCheckStrings {
+    internal partial class EnvCheckStrings {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

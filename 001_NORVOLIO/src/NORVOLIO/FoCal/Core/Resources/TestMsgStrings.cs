@@ -3,7 +3,7 @@ namespace NORVOLIO.FoCal.Core.Resources
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "18.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class TestMsgStrings
+    internal partial class TestMsgStrings
     {
 
         private static global::System.Resources.ResourceManager resourceMan;

@@ -8,7 +8,7 @@ namespace NORVOLIO.FoCal.Core.Resources {
     // with the /str option, or rebuild your VS project.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "18.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class UIMsgStrings {
+    internal partial class UIMsgStrings {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
