@@ -62,9 +62,10 @@ namespace NORVOLIO.FoCal.Core.Resources {
             }
         }
         
-        public static string ll {
+        // ServerMessages reads these two as the culture override and the resource manager.
+        public static global::System.Globalization.CultureInfo ll {
             get {
-                return ResourceManager.GetString("ll", resourceCulture);
+                return resourceCulture;
             }
         }
         
@@ -170,9 +171,9 @@ namespace NORVOLIO.FoCal.Core.Resources {
             }
         }
         
-        public static string t {
+        public static global::System.Resources.ResourceManager t {
             get {
-                return ResourceManager.GetString("t", resourceCulture);
+                return ResourceManager;
             }
         }
         
