@@ -172,7 +172,7 @@ internal partial class tlrtlr
 
 		protected override string FormatValue(double? _value)
 		{
-			return PercentFormatter.Instance.Format(_value);
+			return PercentFormatter.Instance.FormatValue(_value);
 		}
 
 		public override string Description
