@@ -348,7 +348,7 @@ internal class llrr
         {
             mount = LensName2.LensMounts.EF;
         }
-        return name + "_" + trltrr.r(mount);
+        return name + "_" + LensName2.LensMountExtensions.ToCode(mount);
     }
 
     private bool LoadCamIds()

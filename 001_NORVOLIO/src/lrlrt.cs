@@ -25,8 +25,8 @@ internal class lrlrt
     }
 
     private static readonly Logger log = LogManager.GetCurrentClassLogger();
-    public static readonly ltttttl<tltllr.CaptureRecord> doq =
-        new ltttttl<tltllr.CaptureRecord>(state => new tltllr.CaptureRecord(state));
+    public static readonly NORVOLIO.ThreadSafeStore<tltllr.CaptureRecord> doq =
+        new NORVOLIO.ThreadSafeStore<tltllr.CaptureRecord>(state => new tltllr.CaptureRecord(state));
     private int? storedId = null;
     private int? openId = null;
     private void SetState(ww state, string text)
@@ -649,7 +649,7 @@ internal class lrlrt
             return;
         }
         // Published before the licence check, so if licensing fails HandleClose clears it again.
-        doq.l(quickShot);
+        doq.Update(quickShot);
 
         // Validate the licence for this camera body
 
@@ -939,7 +939,7 @@ internal class lrlrt
     /// <summary>
     /// The lens info from the current quick shot, or null when no quick shot is held.
     /// </summary>
-    public trlllr lrt => doq.lt?.t;
+    public trlllr lrt => doq.Value?.t;
     private string GetLensIdString()
     {
         trltlr lensInfo = trltlr.l(this.lrt);
@@ -1113,7 +1113,7 @@ internal class lrlrt
         // Refreshes the quick shot without restoring settings (null). OnRefreshRestoring relies on
         // openProgress, which is set above.
         tltllr.CaptureRecord quickShot = this.llr.rttrl(null, this.OnRefreshRestoring);
-        doq.l(quickShot);
+        doq.Update(quickShot);
 
         this.openProgress.t();
         this.openProgress = null;
@@ -1128,7 +1128,7 @@ internal class lrlrt
     public void tlt(tltllr.CaptureRecord quickShot)
     {
         this.ClearCachedHelpers();
-        doq.l(quickShot);
+        doq.Update(quickShot);
 
         this.SetState(ww.r, null);
     }
@@ -1349,7 +1349,7 @@ internal class lrlrt
             // Cleared even when the close call threw, so a failed close still leaves no camera
             // open.
             this.llr = null;
-            lrlrt.doq.t();
+            lrlrt.doq.Clear();
             this.ec_ = null;
 
             this.SetState(ww.t, null);
