@@ -1,3 +1,4 @@
+global using lltlllr = NORVOLIO.UInt32EnumProperty;
 using NORVOLIO;
 using NORVOLIO.Debugging;
 using System;
@@ -11,12 +12,12 @@ namespace NORVOLIO
 	{
 		public override object tttlr()
 		{
-			return this.currentValue;
+			return this.tl;
 		}
 
 		public override object tttlt()
 		{
-			return this.allowedValues;
+			return this.lrr;
 		}
 
 		public UInt32EnumProperty(lltlltt ttl) : base(ttl)
@@ -28,13 +29,13 @@ namespace NORVOLIO
 			// A one-byte update is read as that byte alone.
 			if (data.Length == 1)
 			{
-				this.currentValue = (uint)data[0];
+				this.tl = (uint)data[0];
 			}
 			else
 			{
-				this.currentValue = base.t(data);
+				this.tl = base.t(data);
 			}
-			UInt32EnumProperty.log.Info("Property value updated for " + lltlltl.l(base.tl) + " to " + this.currentValue.ToString("X"));
+			UInt32EnumProperty.log.Info("Property value updated for " + lltlltl.l(base.tl) + " to " + this.tl.ToString("X"));
 			base.l(false);
 		}
 
@@ -49,10 +50,10 @@ namespace NORVOLIO
 			case 3U:
 			{
 				uint num2 = reader.ReadUInt32();
-				this.allowedValues = new uint[num2];
+				this.lrr = new uint[num2];
 				for (int i = 0; i < num2; i++)
 				{
-					this.allowedValues[i] = reader.ReadUInt32();
+					this.lrr[i] = reader.ReadUInt32();
 				}
 				// A writable property with an empty list is made read-only, as no value could be
 				// chosen.
@@ -71,27 +72,27 @@ namespace NORVOLIO
 
 		public override string tttrt()
 		{
-			return this.currentValue.ToString() + " {raw}";
+			return this.tl.ToString() + " {raw}";
 		}
 
 		public override string[] ttttl()
 		{
-			if (this.allowedValues == null)
+			if (this.lrr == null)
 			{
 				return null;
 			}
-			string[] array = new string[this.allowedValues.Length];
-			for (int i = 0; i < this.allowedValues.Length; i++)
+			string[] array = new string[this.lrr.Length];
+			for (int i = 0; i < this.lrr.Length; i++)
 			{
-				array[i] = this.allowedValues[i].ToString() + " {raw}";
+				array[i] = this.lrr[i].ToString() + " {raw}";
 			}
 			return array;
 		}
 
 		private static NORVOLIO.Debugging.Logger log = LogManager.GetCurrentClassLogger();
 
-		protected uint currentValue;
+		protected new uint tl;
 
-		protected uint[] allowedValues;
+		protected uint[] lrr;
 	}
 }
