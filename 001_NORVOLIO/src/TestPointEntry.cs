@@ -2811,7 +2811,7 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
                 result.lr = status.ll;
                 result.gov = new rlrrrr(0, 0, definition.hql, definition.r);
                 result.gou = new List<aqg>();
-                tltttt.t[] points = definition.t;
+                var points = definition.t;
                 foreach (tltttt.t point in points)
                 {
                     ushort pointId = point.l;
