@@ -1241,6 +1241,48 @@ internal abstract class trttrr : ttlllt<double>
     }
 }
 
+/// <summary>
+/// A camera setting that is either on or off (bbi.l on, bbi.r off), as the device checks read it: l is null
+/// when the camera lacks the setting or its state is unrecognised, rl how the setting can be reached, ll its name.
+/// </summary>
+internal abstract class trttll : ttlllt<trttll.bbi>
+{
+    private readonly trtrrr source;
+    private readonly string name;
+
+    public trttll(trtrrr source, string name) : base(source, name)
+    {
+        this.source = source;
+        this.name = name;
+    }
+
+    public bool? l
+    {
+        get
+        {
+            if (!this.rr)
+            {
+                return null;
+            }
+            trttll.bbi? state = this.trtlt(this.lr);
+            if (state == null)
+            {
+                return null;
+            }
+            return state.Value == bbi.l;
+        }
+    }
+
+    public new ttlllr rl => this.source.trtlr();
+
+    public string ll => this.name;
+
+    public enum bbi
+    {
+        l,
+        r
+    }
+}
 internal class trttlr<t> : trttll where t : struct, System.IEquatable<t>
 {
     private readonly ttllll<t, trttll.bbi>[] mappings;

@@ -1853,4 +1853,12 @@ namespace NORVOLIO
             }
         }
     }
+    /// <summary>
+    /// An object a camera made for one shot (a handle in its memory or on its card), handed from capture to
+    /// download and delete; each camera keeps its own handle in its own class and the capture data here.
+    /// </summary>
+    internal interface tltlrr
+    {
+        CameraTypes.CameraCaptureData lltrr { get; set; }
+    }
 }
