@@ -194,7 +194,7 @@ internal partial class llllt: rrtl
                                                ? res.ll
                                                : default(double?),
                             confidence = res.rl,
-                            afmaSettingName = dt.r?.lll,
+                            afmaSettingName = dt.Results?.lll,
                             atLimit = res.tl,
                             stopped = u_
                     };
@@ -257,7 +257,7 @@ internal partial class llllt: rrtl
     {
         // ToList takes a copy, so MaxBy and MinBy scan a fixed list; an empty or missing list
         // gives null.
-        var shots = AfData?.lr?.ToList();
+        var shots = AfData?.UsableShots?.ToList();
         if(shots is null || shots.Count == 0)
             return null;
 

@@ -1,10 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common.Resources;
+using NORVOLIO.FoCal.Core.X.ViewModelBits;
+using NORVOLIO.FoCalDB;
 using NORVOLIO.FoCal.Core.X.EvaluationR.Annotation;
 using NORVOLIO.Text.Formatting;
 
 /// <summary>
 /// AF Check analysis (readable copy: X/ConsoleMenus/AFCheck/AFCheckAnalysis.cs): texts and fields
-/// of an AF Check result.
+/// of an AF Check result; the analysis itself is in tlrtlr.Analysis.cs.
 /// </summary>
 internal partial class tlrtlr
 {
@@ -44,8 +51,7 @@ internal partial class tlrtlr
 		}
 	}
 
-	// GetEndOfRangeText
-	public static string tt(int _position)
+	public static string GetEndOfRangeText(int _position)
 	{
 		// Format "+0;-0" always shows a sign, e.g. 20 becomes "+20" and -20 becomes "-20".
 		return $"Sharpest near or past {_position:+0;-0} (the end of the range)";
@@ -106,7 +112,7 @@ internal partial class tlrtlr
 			if (_value != AFCheckResult.Variable_AF || !EndOfRange.HasValue)
 				return ll(_value);
 
-			return tt(EndOfRange.Value);
+			return GetEndOfRangeText(EndOfRange.Value);
 		}
 
 		public override string GetValueText()
@@ -172,7 +178,7 @@ internal partial class tlrtlr
 
 		protected override string FormatValue(double? _value)
 		{
-			return PercentFormatter.Instance.Format(_value);
+			return PercentFormatter.Instance.FormatValue(_value);
 		}
 
 		public override string Description
