@@ -1,3 +1,5 @@
+global using NikonEVFGen3 = rlrllll.llrllrl;
+global using llrltrr = Camera_NET.NikonD780;
 using NORVOLIO.Debugging;
 using System;
 using System.Collections.Generic;
@@ -25,21 +27,21 @@ namespace Camera_NET
             ZoomArea = 0xD1BD,
         }
 
-        protected override bool ExtendedNikonEVFMode => true;
+        protected override bool lrrrr => true;
 
         public NikonD780(DeviceMgr devMgrToUse) : base(devMgrToUse, 384, true, "D780")
         {
         }
 
-        protected override AbstractEVF.LiveViewData CreateNikonLayout(byte[] data)
+        protected override AbstractEVF.EvfData ttltl(byte[] data)
         {
-            AbstractEVF.LiveViewData currentLVData = new AbstractEVF.LiveViewData();
-            currentLVData.ZoomRatio = GetZoomValue();
+            AbstractEVF.EvfData currentLVData = new AbstractEVF.EvfData();
+            currentLVData.Zoom = ttrrl();
 
             int bytenr = 8;
-            ReadNikonHeader(data, ref bytenr, ref currentLVData);
+            rrll(data, ref bytenr, ref currentLVData);
 
-            currentLVData.FocusInfo = GetFocusInfo();
+            currentLVData.Focus = rrttl();
             return currentLVData;
         }
 
@@ -49,59 +51,59 @@ namespace Camera_NET
         /// <param name="driveMode">The direction along the focus plane in which the camera should step</param>
         /// <param name="focusOperation">The focus operation to perform</param>
         /// <returns></returns>
-        public AbstractEVF.CaptureAFResult AttemptLiveViewAutoFocus(AbstractEVF.drivemode_t driveMode, AbstractEVF.FocusOperations focusOperation)
+        public AbstractEVF.ImageWithInfo rlrrt(AbstractEVF.tll driveMode, AbstractEVF.FocusOperations focusOperation)
         {
             /// If the AF mode is currently set to manual, we need to set it to AFC or AFS temporarily.
             /// This is ridiculous, but going to the middle setting (AFS for me) takes long enough to work
             ushort oldAutoFocus = 1;
 
-            if (AutoFocus != 1)
+            if (((rllllrl)this).trr != 1)
             {
-                oldAutoFocus = AutoFocus;
-                AutoFocus = 1;
+                oldAutoFocus = ((rllllrl)this).trr;
+                ((rllllrl)this).trr = 1;
             }
 
-            AbstractEVF.CaptureAFResult captureResult = AttemptAF(driveMode, focusOperation);
+            AbstractEVF.ImageWithInfo captureResult = ttr(driveMode, focusOperation);
 
             // Switch back to manual focus if we switched
             if (oldAutoFocus != 1)
             {
-                AutoFocus = oldAutoFocus;
+                ((rllllrl)this).trr = oldAutoFocus;
             }
 
             return captureResult;
         }
 
-        public void SelectEVF(bool dummy)
+        public void rltrr(bool dummy)
         {
             // Unlike the D800 family, selecting or leaving EVF does not touch CameraOrientation,
             // and leaving sets processing mode 2 rather than 0.
-            EVFZoomMode = 5;
-            ImageSize = "6048x4024";
+            lrr = 5;
+            llt = "6048x4024";
             ImageProcessingMode = 0;
         }
-        public void DeselectEVF()
+        public void rltrt()
         {
-            EVFZoomMode = 0;
-            ImageSize = "1968x1312";
+            lrr = 0;
+            llt = "1968x1312";
             ImageProcessingMode = 2;
         }
 
-        public void EnableEVFMode(bool dummy)
+        public void rlttl(bool dummy)
         {
-            EVFZoomMode = 7;
+            lrr = 7;
             ImageProcessingMode = 0;
-            ImageSize = "6048x4024";
+            llt = "6048x4024";
         }
 
-        public bool IsOnInEVFMode()
+        public bool rlttr()
         {
-            return (EVFZoomMode == 7);
+            return (lrr == 7);
         }
 
-        protected override void FillInMeteringModes()
+        protected override void ttltr()
         {
-            meteringModes = new Dictionary<ushort, AbstractEVF.MeteringModes>
+            ifh = new Dictionary<ushort, AbstractEVF.MeteringModes>
             {
                 {2, AbstractEVF.MeteringModes.CenterWeightedAverage },
                 {3, AbstractEVF.MeteringModes.Evaluative },
@@ -109,37 +111,37 @@ namespace Camera_NET
             };
         }
 
-        protected override void FillInExposureDelaySettings()
+        protected override void ttltt()
         {
-            exposureDelaySettings = new Dictionary<ushort, AbstractEVF.ExposureDelaySetting>
+            ifi = new Dictionary<ushort, AbstractEVF.PropertyIndex>
             {
-                {0x0001, AbstractEVF.ExposureDelaySetting.CurrentOnOrOff },
-                {0x0002, AbstractEVF.ExposureDelaySetting.fourseconds },
-                {0x8010, AbstractEVF.ExposureDelaySetting.eightseconds },
-                {0x8011, AbstractEVF.ExposureDelaySetting.twelveseconds },
-                {0x8016, AbstractEVF.ExposureDelaySetting.sixteenseconds },
-                {0x8018, AbstractEVF.ExposureDelaySetting.twentyfourseconds },
+                {0x0001, AbstractEVF.PropertyIndex.Index0 },
+                {0x0002, AbstractEVF.PropertyIndex.Index3 },
+                {0x8010, AbstractEVF.PropertyIndex.Index4 },
+                {0x8011, AbstractEVF.PropertyIndex.Index8 },
+                {0x8016, AbstractEVF.PropertyIndex.Index5 },
+                {0x8018, AbstractEVF.PropertyIndex.Index6 },
             };
         }
 
-        protected override Dictionary<ushort, AbstractEVF.focusmode_t> GetFocusModes()
+        protected override Dictionary<ushort, AbstractEVF.rll> ttlrl()
         {
-            return new Dictionary<ushort, AbstractEVF.focusmode_t>
+            return new Dictionary<ushort, AbstractEVF.rll>
             {
-                { 1, AbstractEVF.focusmode_t.manualfocus },
-                { 0x8010, AbstractEVF.focusmode_t.singleaf },
-                { 0x8011, AbstractEVF.focusmode_t.continuousaf },
-                { 0x8012, AbstractEVF.focusmode_t.automaticaf }
+                { 1, AbstractEVF.rll.ll },
+                { 0x8010, AbstractEVF.rll.l },
+                { 0x8011, AbstractEVF.rll.r },
+                { 0x8012, AbstractEVF.rll.t }
             };
         }
 
-        protected override Dictionary<ushort, AbstractEVF.focusmode_t> GetLiveViewFocusModes()
+        protected override Dictionary<ushort, AbstractEVF.rll> ttlrr()
         {
-            return new Dictionary<ushort, AbstractEVF.focusmode_t>
+            return new Dictionary<ushort, AbstractEVF.rll>
             {
-                { 1, AbstractEVF.focusmode_t.manualfocus },
-                { 0x8010, AbstractEVF.focusmode_t.singleaf },
-                { 0x8013, AbstractEVF.focusmode_t.continuousaf }
+                { 1, AbstractEVF.rll.ll },
+                { 0x8010, AbstractEVF.rll.l },
+                { 0x8013, AbstractEVF.rll.r }
             };
         }
 
@@ -147,47 +149,47 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.ImageProcessingMode);
+                return rtr<byte>((uint)Data.ImageProcessingMode);
             }
             set
             {
-                SetValue((uint)Data.ImageProcessingMode, ActualUInt8(value));
+                rt((uint)Data.ImageProcessingMode, rllllrl.tt(value));
             }
         }
 
-        public bool SupportsFocusStepFeedback()
+        public bool rrrrl()
         {
             return false;
         }
 
-        public bool SupportsContrastAF()
+        public bool rrrrr()
         {
             return true;
         }
 
-        public override bool SupportsFocusPositionReadout()
+        public override bool ttrrt()
         {
             return false;
         }
 
-        public override string ShortSerialNumber
+        public override string tltt
         {
             get
             {
-                if (SerialNumber == null)
+                if (((rllllrl)this).lt == null)
                 {
                     return null;
                 }
-                string serial = SerialNumber;
+                string serial = ((rllllrl)this).lt;
                 return serial.Substring(serial.Length - 7, 7);
             }
         }
 
-        public ushort ColorTemperature
+        public ushort llltt
         {
             set
             {
-                WhiteBalance = 0x8012;
+                ((rllllrl)this).llrll = 0x8012;
                 ushort temperature = (ushort)(value / 10 * 10);
                 if (temperature < 2500)
                 {
@@ -197,20 +199,20 @@ namespace Camera_NET
                 {
                     temperature = 10000;
                 }
-                SetValue((uint)Data.ColorTemperature, ActualUInt16(temperature));
+                rt((uint)Data.ColorTemperature, rllllrl.llr(temperature));
             }
             get
             {
-                return ReadValue<ushort>((uint)Data.ColorTemperature);
+                return rtr<ushort>((uint)Data.ColorTemperature);
             }
         }
 
-        public bool SupportsColorTemperature()
+        public bool rrrlt()
         {
             return true;
         }
 
-        public bool SupportsAFFineTune()
+        public bool rtllt()
         {
             return false;
         }
@@ -219,11 +221,11 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.LiveViewDisplay);
+                return rtr<byte>((uint)Data.LiveViewDisplay);
             }
             set
             {
-                SetValue((uint)Data.LiveViewDisplay, ActualUInt8(value));
+                rt((uint)Data.LiveViewDisplay, rllllrl.tt(value));
             }
         }
 
@@ -231,11 +233,11 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.ExposurePreview);
+                return rtr<byte>((uint)Data.ExposurePreview);
             }
             set
             {
-                SetValue((uint)Data.ExposurePreview, ActualUInt8(value));
+                rt((uint)Data.ExposurePreview, rllllrl.tt(value));
             }
         }
 
@@ -243,15 +245,15 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.LiveViewAFMode);
+                return rtr<byte>((uint)Data.LiveViewAFMode);
             }
             set
             {
-                SetValue((uint)Data.LiveViewAFMode, ActualUInt8(value));
+                rt((uint)Data.LiveViewAFMode, rllllrl.tt(value));
             }
         }
 
-        protected override string GetValidateLogString(uint returnCode)
+        protected override string ttrll(uint returnCode)
         {
             string returnStr = "";
             for (uint idx = 0; idx < 31; idx++)
@@ -306,7 +308,7 @@ namespace Camera_NET
             return returnStr;
         }
 
-        protected override byte GetDriveStepValue(int driveStep)
+        protected override byte ttrlr(int driveStep)
         {
             // Finer scale than the Gen2 models: zero gives 0, 150 gives 0x02, 800 gives 0x0a, and
             // anything above 2000 gives 0x1e.
@@ -328,7 +330,7 @@ namespace Camera_NET
         /// Zoom is set through the ZoomArea value, where a smaller value means a higher zoom: 2048
         /// for 5x, 1024 for 10x, 0 for Fit.
         /// </summary>
-        public override void ZoomTo(AbstractEVF.EVFZoomValue zoomValue)
+        public override void rrlrl(AbstractEVF.EVFZoomValue zoomValue)
         {
             ushort ratio;
             switch (zoomValue)
@@ -348,19 +350,19 @@ namespace Camera_NET
 
             logger.Trace($"Request to zoom to {zoomValue}, setting ZoomArea to {ratio}");
 
-            SetValue((uint)Data.ZoomArea, ActualUInt16(ratio));
+            rt((uint)Data.ZoomArea, rllllrl.llr(ratio));
 
             // A zoom request that is not confirmed is only logged; the method does not retry or
             // throw.
-            if (!VerifyZoomRequestActioned(zoomValue))
+            if (!lltt(zoomValue))
             {
                 logger.Error("Zoom ratio changed but checking shows it hasn't been actioned.");
             }
         }
 
-        protected override AbstractEVF.EVFZoomValue GetZoomValue()
+        protected override AbstractEVF.EVFZoomValue ttrrl()
         {
-            ushort val = ReadValue<ushort>((uint)Data.ZoomArea);
+            ushort val = rtr<ushort>((uint)Data.ZoomArea);
             AbstractEVF.EVFZoomValue rslt;
 
             // Readback uses 2000 as the threshold between 10x and 5x, so any non-zero value below
@@ -377,14 +379,14 @@ namespace Camera_NET
             return rslt;
         }
 
-        protected override ushort LiveViewMediaType => 0x8010;
+        protected override ushort lrrlt => 0x8010;
 
         /// <summary>
         /// The live-view media type 0x8010 used by default is the first of the two types listed
         /// here.
         /// </summary>
-        protected override ushort[] GetLiveViewMediaTypes => new ushort[] { 0x8010, 0x8017 };
+        protected override ushort[] lrrrl => new ushort[] { 0x8010, 0x8017 };
 
-        bool INikonEVFDrivable.IsEVFActive => EVFActive;
+        bool INikonEVFDrivable.llrlt => tt;
     }
 }

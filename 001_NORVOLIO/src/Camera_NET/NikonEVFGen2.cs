@@ -1,3 +1,9 @@
+global using AbstractEVF = NORVOLIO.CameraTypes;
+global using INikonEVFDrivable = tltlrl;
+global using NikonEVFGen2 = NORVOLIO.llrrllt;
+global using llrltrt = Camera_NET.NikonD800;
+global using llrlttl = Camera_NET.NikonD800E;
+global using llrlttr = Camera_NET.NikonD810;
 using NORVOLIO.Debugging;
 using System;
 using System.Collections.Generic;
@@ -7,7 +13,7 @@ namespace Camera_NET
 {
     internal class NikonD800 : NikonEVFGen2, INikonEVFDrivable
     {
-        protected override bool ExtendedNikonEVFMode => false;
+        protected override bool lrrrr => false;
 
         private enum Data : uint
         {
@@ -42,52 +48,52 @@ namespace Camera_NET
         {
         }
 
-        protected override AbstractEVF.LiveViewData CreateNikonLayout(byte[] data)
+        protected override AbstractEVF.EvfData ttltl(byte[] data)
         {
-            AbstractEVF.LiveViewData currentLVData = new AbstractEVF.LiveViewData();
+            AbstractEVF.EvfData currentLVData = new AbstractEVF.EvfData();
             // Zoom is read from the camera before the header is parsed, so the reported ratio
             // reflects the camera state at the time of this call.
-            currentLVData.ZoomRatio = GetZoomValue();
+            currentLVData.Zoom = ttrrl();
 
             // The D800 header starts at byte 0 of the live-view buffer, while the D810 and D780
             // start reading at byte 8.
             int bytenr = 0;
-            ReadNikonHeader(data, ref bytenr, ref currentLVData);
+            rrll(data, ref bytenr, ref currentLVData);
 
-            currentLVData.FocusInfo = GetFocusInfo();
+            currentLVData.Focus = rrttl();
             return currentLVData;
         }
 
 
-        public void SelectEVF(bool dummy)
+        public void rltrr(bool dummy)
         {
             // SelectEVF and EnableEVFMode differ in the zoom mode written (2 versus 4);
             // IsOnInEVFMode checks only for 4, so a camera left at 2 reports as not in EVF mode.
-            EVFZoomMode = 2;
-            ImageSize = "7360x4912";
+            lrr = 2;
+            llt = "7360x4912";
             ImageProcessingMode = 0;
-            CameraOrientation = 1;
+            tl = 1;
         }
-        public void DeselectEVF()
+        public void rltrt()
         {
-            EVFZoomMode = 0;
+            lrr = 0;
             // Leaving EVF drops to the smaller image size and restores orientation 0 after
             // SelectEVF set it to 1.
-            ImageSize = "3680x2456";
+            llt = "3680x2456";
             ImageProcessingMode = 0;
-            CameraOrientation = 0;
+            tl = 0;
         }
 
-        public void EnableEVFMode(bool dummy)
+        public void rlttl(bool dummy)
         {
-            EVFZoomMode = 4;
-            ImageSize = "7360x4912";
+            lrr = 4;
+            llt = "7360x4912";
             ImageProcessingMode = 0;
         }
 
-        public bool IsOnInEVFMode()
+        public bool rlttr()
         {
-            return (EVFZoomMode == 4);
+            return (lrr == 4);
         }
 
         /// <summary>
@@ -96,7 +102,7 @@ namespace Camera_NET
         /// <param name="driveMode">The direction along the focus plane in which the camera should step</param>
         /// <param name="focusOperation">The focus operation to perform</param>
         /// <returns></returns>
-        public AbstractEVF.CaptureAFResult AttemptLiveViewAutoFocus(AbstractEVF.drivemode_t driveMode, AbstractEVF.FocusOperations focusOperation)
+        public AbstractEVF.ImageWithInfo rlrrt(AbstractEVF.tll driveMode, AbstractEVF.FocusOperations focusOperation)
         {
             /// If the AF mode is currently set to manual, we need to set it to AFC or AFS temporarily.
             /// This is ridiculous, but going to the middle setting (AFS for me) takes long enough to work
@@ -104,30 +110,30 @@ namespace Camera_NET
 
             // AutoFocus is treated as 1 meaning manual focus; any other value is remembered so it
             // can be restored after the attempt.
-            if (AutoFocus != 1)
+            if (((rllllrl)this).trr != 1)
             {
-                oldAutoFocus = AutoFocus;
+                oldAutoFocus = ((rllllrl)this).trr;
                 // AF is forced to code 1 for the attempt and is only written back afterwards when
                 // it was something else, so a camera already at 1 gets no extra writes.
-                AutoFocus = 1;
+                ((rllllrl)this).trr = 1;
             }
 
             // Nothing here catches an exception from AttemptAF, so a throw leaves AutoFocus at 1
             // instead of the remembered value.
-            AbstractEVF.CaptureAFResult captureResult = AttemptAF(driveMode, focusOperation);
+            AbstractEVF.ImageWithInfo captureResult = ttr(driveMode, focusOperation);
 
             // Switch back to manual focus if we switched
             if (oldAutoFocus != 1)
             {
-                AutoFocus = oldAutoFocus;
+                ((rllllrl)this).trr = oldAutoFocus;
             }
 
             return captureResult;
         }
 
-        protected override void FillInMeteringModes()
+        protected override void ttltr()
         {
-            meteringModes = new Dictionary<ushort, AbstractEVF.MeteringModes>
+            ifh = new Dictionary<ushort, AbstractEVF.MeteringModes>
             {
                 {2, AbstractEVF.MeteringModes.CenterWeightedAverage },
                 {3, AbstractEVF.MeteringModes.Evaluative},
@@ -135,15 +141,15 @@ namespace Camera_NET
             };
         }
 
-        protected override void FillInExposureDelaySettings()
+        protected override void ttltt()
         {
-            exposureDelaySettings = new Dictionary<ushort, AbstractEVF.ExposureDelaySetting>
+            ifi = new Dictionary<ushort, AbstractEVF.PropertyIndex>
             {
-                {0x0001, AbstractEVF.ExposureDelaySetting.CurrentOnOrOff },
-                {0x0002, AbstractEVF.ExposureDelaySetting.fourseconds },
-                {0x8010, AbstractEVF.ExposureDelaySetting.eightseconds },
-                {0x8011, AbstractEVF.ExposureDelaySetting.twelveseconds },
-                {0x8016, AbstractEVF.ExposureDelaySetting.sixteenseconds }
+                {0x0001, AbstractEVF.PropertyIndex.Index0 },
+                {0x0002, AbstractEVF.PropertyIndex.Index3 },
+                {0x8010, AbstractEVF.PropertyIndex.Index4 },
+                {0x8011, AbstractEVF.PropertyIndex.Index8 },
+                {0x8016, AbstractEVF.PropertyIndex.Index5 }
             };
         }
 
@@ -151,23 +157,23 @@ namespace Camera_NET
         /// Outside live view 0x8011 maps to continuous AF, but in live view continuous AF is
         /// 0x8013; keep the two tables separate.
         /// </summary>
-        protected override Dictionary<ushort, AbstractEVF.focusmode_t> GetFocusModes()
+        protected override Dictionary<ushort, AbstractEVF.rll> ttlrl()
         {
-            return new Dictionary<ushort, AbstractEVF.focusmode_t>
+            return new Dictionary<ushort, AbstractEVF.rll>
             {
-                { 1, AbstractEVF.focusmode_t.manualfocus },
-                { 0x8010, AbstractEVF.focusmode_t.singleaf },
-                { 0x8011, AbstractEVF.focusmode_t.continuousaf }
+                { 1, AbstractEVF.rll.ll },
+                { 0x8010, AbstractEVF.rll.l },
+                { 0x8011, AbstractEVF.rll.r }
             };
         }
 
-        protected override Dictionary<ushort, AbstractEVF.focusmode_t> GetLiveViewFocusModes()
+        protected override Dictionary<ushort, AbstractEVF.rll> ttlrr()
         {
-            return new Dictionary<ushort, AbstractEVF.focusmode_t>
+            return new Dictionary<ushort, AbstractEVF.rll>
             {
-                { 1, AbstractEVF.focusmode_t.manualfocus },
-                { 0x8010, AbstractEVF.focusmode_t.singleaf },
-                { 0x8013, AbstractEVF.focusmode_t.continuousaf }
+                { 1, AbstractEVF.rll.ll },
+                { 0x8010, AbstractEVF.rll.l },
+                { 0x8013, AbstractEVF.rll.r }
             };
         }
 
@@ -175,11 +181,11 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.ImageProcessingMode);
+                return rtr<byte>((uint)Data.ImageProcessingMode);
             }
             set
             {
-                SetValue((uint)Data.ImageProcessingMode, ActualUInt8(value));
+                rt((uint)Data.ImageProcessingMode, rllllrl.tt(value));
             }
         }
 
@@ -187,17 +193,17 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.ExposurePreview);
+                return rtr<byte>((uint)Data.ExposurePreview);
             }
             set
             {
-                SetValue((uint)Data.ExposurePreview, ActualUInt8(value));
+                rt((uint)Data.ExposurePreview, rllllrl.tt(value));
             }
         }
 
-        public override void ApplyLiveViewDefaults(bool apply)
+        public override void rrlll(bool apply)
         {
-            base.ApplyLiveViewDefaults(apply);
+            base.rrlll(apply);
             if (!apply)
             {
                 return;
@@ -205,12 +211,12 @@ namespace Camera_NET
 
             // These overrides are written only when apply is true, and always after the base
             // defaults so they take precedence.
-            focusModeOverride = 0;
-            areaModeOverride = 2;
+            hf_ = 0;
+            hg_ = 2;
             ExposurePreview = 0;
         }
 
-        protected override string GetValidateLogString(uint returnCode)
+        protected override string ttrll(uint returnCode)
         {
             string returnStr = "";
             for (uint idx = 0; idx < 31; idx++)
@@ -278,38 +284,38 @@ namespace Camera_NET
             return returnStr;
         }
 
-        public bool SupportsFocusStepFeedback()
+        public bool rrrrl()
         {
             return false;
         }
 
-        public bool SupportsContrastAF()
+        public bool rrrrr()
         {
             return true;
         }
 
-        public override string ShortSerialNumber
+        public override string tltt
         {
             get
             {
-                if (SerialNumber == null)
+                if (((rllllrl)this).lt == null)
                 {
                     return null;
                 }
-                string serial = SerialNumber;
+                string serial = ((rllllrl)this).lt;
                 // Substring(0, 7) throws when the serial is shorter than seven characters; the
                 // D800 models keep the first seven, the D810 and D780 keep the last seven.
                 return serial.Substring(0, 7);
             }
         }
 
-        public ushort ColorTemperature
+        public ushort llltt
         {
             set
             {
                 // White balance is switched to 0x8012 before the temperature is written, on every
                 // set, even if the value is later clamped.
-                WhiteBalance = 0x8012;
+                ((rllllrl)this).llrll = 0x8012;
                 // Integer division truncates to a multiple of 10 before clamping: 5437 becomes
                 // 5430, 1234 becomes 2500, 12000 becomes 10000.
                 ushort temperature = (ushort)(value / 10 * 10);
@@ -321,25 +327,25 @@ namespace Camera_NET
                 {
                     temperature = 10000;
                 }
-                SetValue((uint)Data.ColorTemperature, ActualUInt16(temperature));
+                rt((uint)Data.ColorTemperature, rllllrl.llr(temperature));
             }
             get
             {
-                return ReadValue<ushort>((uint)Data.ColorTemperature);
+                return rtr<ushort>((uint)Data.ColorTemperature);
             }
         }
 
-        public bool SupportsColorTemperature()
+        public bool rrrlt()
         {
             return true;
         }
 
-        public bool SupportsAFFineTune()
+        public bool rtllt()
         {
             return false;
         }
 
-        protected override byte ComputeDriveMode(AbstractEVF.EVFZoomValue driveMode)
+        protected override byte ttrlt(AbstractEVF.EVFZoomValue driveMode)
         {
 
             switch (driveMode)
@@ -355,7 +361,7 @@ namespace Camera_NET
             }
         }
 
-        protected override byte GetDriveStepValue(int driveStep)
+        protected override byte ttrlr(int driveStep)
         {
             // Zero maps to 3, and larger steps map to smaller codes: 1000 gives 2, 2000 gives 1,
             // 3000 gives 0. Negative steps fall into the first range and give 2.
@@ -369,11 +375,11 @@ namespace Camera_NET
                 return 0x00;
         }
 
-        protected override AbstractEVF.EVFZoomValue GetZoomValue()
+        protected override AbstractEVF.EVFZoomValue ttrrl()
         {
             // Several raw view modes collapse to one zoom value, so reading back a mode cannot
             // tell which of them is set; unknown modes read as Fit.
-            switch (EVF2ViewMode)
+            switch (base.t)
             {
                 case 0:
                     return AbstractEVF.EVFZoomValue.Fit;
@@ -392,7 +398,7 @@ namespace Camera_NET
             }
         }
 
-        bool INikonEVFDrivable.IsEVFActive => EVFActive;
+        bool INikonEVFDrivable.llrlt => tt;
     }
 
         internal class NikonD800E : NikonEVFGen2, INikonEVFDrivable
@@ -401,7 +407,7 @@ namespace Camera_NET
             /// The D800E repeats the D800 logic exactly, including the header offset of 0 and the
             /// first-seven-character serial.
             /// </summary>
-            protected override bool ExtendedNikonEVFMode => false;
+            protected override bool lrrrr => false;
 
         private enum Data : uint
         {
@@ -427,15 +433,15 @@ namespace Camera_NET
         {
         }
 
-        protected override AbstractEVF.LiveViewData CreateNikonLayout(byte[] data)
+        protected override AbstractEVF.EvfData ttltl(byte[] data)
         {
-            AbstractEVF.LiveViewData currentLVData = new AbstractEVF.LiveViewData();
-            currentLVData.ZoomRatio = GetZoomValue();
+            AbstractEVF.EvfData currentLVData = new AbstractEVF.EvfData();
+            currentLVData.Zoom = ttrrl();
 
             int bytenr = 0;
-            ReadNikonHeader(data, ref bytenr, ref currentLVData);
+            rrll(data, ref bytenr, ref currentLVData);
 
-            currentLVData.FocusInfo = GetFocusInfo();
+            currentLVData.Focus = rrttl();
             return currentLVData;
         }
 
@@ -445,59 +451,59 @@ namespace Camera_NET
         /// <param name="driveMode">The direction along the focus plane in which the camera should step</param>
         /// <param name="focusOperation">The focus operation to perform</param>
         /// <returns></returns>
-        public AbstractEVF.CaptureAFResult AttemptLiveViewAutoFocus(AbstractEVF.drivemode_t driveMode, AbstractEVF.FocusOperations focusOperation)
+        public AbstractEVF.ImageWithInfo rlrrt(AbstractEVF.tll driveMode, AbstractEVF.FocusOperations focusOperation)
         {
             /// If the AF mode is currently set to manual, we need to set it to AFC or AFS temporarily.
             /// This is ridiculous, but going to the middle setting (AFS for me) takes long enough to work
             ushort oldAutoFocus = 1;
 
-            if (AutoFocus != 1)
+            if (((rllllrl)this).trr != 1)
             {
-                oldAutoFocus = AutoFocus;
-                AutoFocus = 1;
+                oldAutoFocus = ((rllllrl)this).trr;
+                ((rllllrl)this).trr = 1;
             }
 
-            AbstractEVF.CaptureAFResult captureResult = AttemptAF(driveMode, focusOperation);
+            AbstractEVF.ImageWithInfo captureResult = ttr(driveMode, focusOperation);
 
             // Switch back to manual focus if we switched
             if (oldAutoFocus != 1)
             {
-                AutoFocus = oldAutoFocus;
+                ((rllllrl)this).trr = oldAutoFocus;
             }
 
             return captureResult;
         }
 
-        public void SelectEVF(bool dummy)
+        public void rltrr(bool dummy)
         {
-            EVFZoomMode = 2;
-            ImageSize = "7360x4912";
+            lrr = 2;
+            llt = "7360x4912";
             ImageProcessingMode = 0;
-            CameraOrientation = 1;
+            tl = 1;
         }
-        public void DeselectEVF()
+        public void rltrt()
         {
-            EVFZoomMode = 0;
-            ImageSize = "3680x2456";
+            lrr = 0;
+            llt = "3680x2456";
             ImageProcessingMode = 0;
-            CameraOrientation = 0;
+            tl = 0;
         }
 
-        public void EnableEVFMode(bool dummy)
+        public void rlttl(bool dummy)
         {
-            EVFZoomMode = 4;
-            ImageSize = "7360x4912";
+            lrr = 4;
+            llt = "7360x4912";
             ImageProcessingMode = 0;
         }
 
-        public bool IsOnInEVFMode()
+        public bool rlttr()
         {
-            return (EVFZoomMode == 4);
+            return (lrr == 4);
         }
 
-        protected override void FillInMeteringModes()
+        protected override void ttltr()
         {
-            meteringModes = new Dictionary<ushort, AbstractEVF.MeteringModes>
+            ifh = new Dictionary<ushort, AbstractEVF.MeteringModes>
             {
                 {2, AbstractEVF.MeteringModes.CenterWeightedAverage },
                 {3, AbstractEVF.MeteringModes.Evaluative},
@@ -505,35 +511,35 @@ namespace Camera_NET
             };
         }
 
-        protected override void FillInExposureDelaySettings()
+        protected override void ttltt()
         {
-            exposureDelaySettings = new Dictionary<ushort, AbstractEVF.ExposureDelaySetting>
+            ifi = new Dictionary<ushort, AbstractEVF.PropertyIndex>
             {
-                {0x0001, AbstractEVF.ExposureDelaySetting.CurrentOnOrOff },
-                {0x0002, AbstractEVF.ExposureDelaySetting.fourseconds },
-                {0x8010, AbstractEVF.ExposureDelaySetting.eightseconds },
-                {0x8011, AbstractEVF.ExposureDelaySetting.twelveseconds },
-                {0x8016, AbstractEVF.ExposureDelaySetting.sixteenseconds }
+                {0x0001, AbstractEVF.PropertyIndex.Index0 },
+                {0x0002, AbstractEVF.PropertyIndex.Index3 },
+                {0x8010, AbstractEVF.PropertyIndex.Index4 },
+                {0x8011, AbstractEVF.PropertyIndex.Index8 },
+                {0x8016, AbstractEVF.PropertyIndex.Index5 }
             };
         }
 
-        protected override Dictionary<ushort, AbstractEVF.focusmode_t> GetFocusModes()
+        protected override Dictionary<ushort, AbstractEVF.rll> ttlrl()
         {
-            return new Dictionary<ushort, AbstractEVF.focusmode_t>
+            return new Dictionary<ushort, AbstractEVF.rll>
             {
-                { 1, AbstractEVF.focusmode_t.manualfocus },
-                { 0x8010, AbstractEVF.focusmode_t.singleaf },
-                { 0x8011, AbstractEVF.focusmode_t.continuousaf }
+                { 1, AbstractEVF.rll.ll },
+                { 0x8010, AbstractEVF.rll.l },
+                { 0x8011, AbstractEVF.rll.r }
             };
         }
 
-        protected override Dictionary<ushort, AbstractEVF.focusmode_t> GetLiveViewFocusModes()
+        protected override Dictionary<ushort, AbstractEVF.rll> ttlrr()
         {
-            return new Dictionary<ushort, AbstractEVF.focusmode_t>
+            return new Dictionary<ushort, AbstractEVF.rll>
             {
-                { 1, AbstractEVF.focusmode_t.manualfocus },
-                { 0x8010, AbstractEVF.focusmode_t.singleaf },
-                { 0x8013, AbstractEVF.focusmode_t.continuousaf }
+                { 1, AbstractEVF.rll.ll },
+                { 0x8010, AbstractEVF.rll.l },
+                { 0x8013, AbstractEVF.rll.r }
             };
         }
 
@@ -541,11 +547,11 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.ImageProcessingMode);
+                return rtr<byte>((uint)Data.ImageProcessingMode);
             }
             set
             {
-                SetValue((uint)Data.ImageProcessingMode, ActualUInt8(value));
+                rt((uint)Data.ImageProcessingMode, rllllrl.tt(value));
             }
         }
 
@@ -553,17 +559,17 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.ExposurePreview);
+                return rtr<byte>((uint)Data.ExposurePreview);
             }
             set
             {
-                SetValue((uint)Data.ExposurePreview, ActualUInt8(value));
+                rt((uint)Data.ExposurePreview, rllllrl.tt(value));
             }
         }
 
-        public override void ApplyLiveViewDefaults(bool apply)
+        public override void rrlll(bool apply)
         {
-            base.ApplyLiveViewDefaults(apply);
+            base.rrlll(apply);
             if (!apply)
             {
                 return;
@@ -571,12 +577,12 @@ namespace Camera_NET
 
             // Here the area override is set before the focus override, the reverse of the D800;
             // both happen before ExposurePreview is written.
-            areaModeOverride = 2;
-            focusModeOverride = 0;
+            hg_ = 2;
+            hf_ = 0;
             ExposurePreview = 0;
         }
 
-        protected override string GetValidateLogString(uint returnCode)
+        protected override string ttrll(uint returnCode)
         {
             string returnStr = "";
             for (uint idx = 0; idx < 31; idx++)
@@ -639,34 +645,34 @@ namespace Camera_NET
             return returnStr;
         }
 
-        public bool SupportsFocusStepFeedback()
+        public bool rrrrl()
         {
             return false;
         }
 
-        public bool SupportsContrastAF()
+        public bool rrrrr()
         {
             return true;
         }
 
-        public override string ShortSerialNumber
+        public override string tltt
         {
             get
             {
-                if (SerialNumber == null)
+                if (((rllllrl)this).lt == null)
                 {
                     return null;
                 }
-                string serial = SerialNumber;
+                string serial = ((rllllrl)this).lt;
                 return serial.Substring(0, 7);
             }
         }
 
-        public ushort ColorTemperature
+        public ushort llltt
         {
             set
             {
-                WhiteBalance = 0x8012;
+                ((rllllrl)this).llrll = 0x8012;
                 ushort temperature = (ushort)(value / 10 * 10);
                 if (temperature < 2500)
                 {
@@ -676,25 +682,25 @@ namespace Camera_NET
                 {
                     temperature = 10000;
                 }
-                SetValue((uint)Data.ColorTemperature, ActualUInt16(temperature));
+                rt((uint)Data.ColorTemperature, rllllrl.llr(temperature));
             }
             get
             {
-                return ReadValue<ushort>((uint)Data.ColorTemperature);
+                return rtr<ushort>((uint)Data.ColorTemperature);
             }
         }
 
-        public bool SupportsColorTemperature()
+        public bool rrrlt()
         {
             return true;
         }
 
-        public bool SupportsAFFineTune()
+        public bool rtllt()
         {
             return false;
         }
 
-        protected override byte ComputeDriveMode(AbstractEVF.EVFZoomValue driveMode)
+        protected override byte ttrlt(AbstractEVF.EVFZoomValue driveMode)
         {
             switch (driveMode)
             {
@@ -707,7 +713,7 @@ namespace Camera_NET
             }
         }
 
-        protected override byte GetDriveStepValue(int driveStep)
+        protected override byte ttrlr(int driveStep)
         {
             if (driveStep == 0)
                 return 3;
@@ -719,9 +725,9 @@ namespace Camera_NET
                 return 0x00;
         }
 
-        protected override AbstractEVF.EVFZoomValue GetZoomValue()
+        protected override AbstractEVF.EVFZoomValue ttrrl()
         {
-            switch (EVF2ViewMode)
+            switch (base.t)
             {
                 case 0:
                     return AbstractEVF.EVFZoomValue.Fit;
@@ -740,7 +746,7 @@ namespace Camera_NET
             }
         }
 
-        bool INikonEVFDrivable.IsEVFActive => EVFActive;
+        bool INikonEVFDrivable.llrlt => tt;
     }
 
     internal class NikonD810 : NikonEVFGen2, INikonEVFDrivable
@@ -756,7 +762,7 @@ namespace Camera_NET
             LiveViewDisplay = 0xD1AC,
         }
 
-        protected override bool ExtendedNikonEVFMode => false;
+        protected override bool lrrrr => false;
 
         internal enum ZoomLevel : int
         {
@@ -783,45 +789,45 @@ namespace Camera_NET
         {
         }
 
-        protected override AbstractEVF.LiveViewData CreateNikonLayout(byte[] data)
+        protected override AbstractEVF.EvfData ttltl(byte[] data)
         {
-            AbstractEVF.LiveViewData currentLVData = new AbstractEVF.LiveViewData();
-            currentLVData.ZoomRatio = GetZoomValue();
+            AbstractEVF.EvfData currentLVData = new AbstractEVF.EvfData();
+            currentLVData.Zoom = ttrrl();
 
             // The live-view data header for this model is read from byte 8 onward.
             int bytenr = 8;
-            ReadNikonHeader(data, ref bytenr, ref currentLVData);
+            rrll(data, ref bytenr, ref currentLVData);
 
-            currentLVData.FocusInfo = GetFocusInfo();
+            currentLVData.Focus = rrttl();
             return currentLVData;
         }
 
 
-        public void SelectEVF(bool dummy)
+        public void rltrr(bool dummy)
         {
-            EVFZoomMode = 2;
-            ImageSize = "7360x4912";
+            lrr = 2;
+            llt = "7360x4912";
             ImageProcessingMode = 0;
-            CameraOrientation = 1;
+            tl = 1;
         }
-        public void DeselectEVF()
+        public void rltrt()
         {
-            EVFZoomMode = 0;
-            ImageSize = "3680x2456";
+            lrr = 0;
+            llt = "3680x2456";
             ImageProcessingMode = 0;
-            CameraOrientation = 0;
-        }
-
-        public void EnableEVFMode(bool dummy)
-        {
-            EVFZoomMode = 4;
-            ImageSize = "7360x4912";
-            ImageProcessingMode = 0;
+            tl = 0;
         }
 
-        public bool IsOnInEVFMode()
+        public void rlttl(bool dummy)
         {
-            return (EVFZoomMode == 4);
+            lrr = 4;
+            llt = "7360x4912";
+            ImageProcessingMode = 0;
+        }
+
+        public bool rlttr()
+        {
+            return (lrr == 4);
         }
 
         /// <summary>
@@ -830,32 +836,32 @@ namespace Camera_NET
         /// <param name="driveMode">The direction along the focus plane in which the camera should step</param>
         /// <param name="focusOperation">The focus operation to perform</param>
         /// <returns></returns>
-        public AbstractEVF.CaptureAFResult AttemptLiveViewAutoFocus(AbstractEVF.drivemode_t driveMode, AbstractEVF.FocusOperations focusOperation)
+        public AbstractEVF.ImageWithInfo rlrrt(AbstractEVF.tll driveMode, AbstractEVF.FocusOperations focusOperation)
         {
             /// If the AF mode is currently set to manual, we need to set it to AFC or AFS temporarily.
             /// This is ridiculous, but going to the middle setting (AFS for me) takes long enough to work
             ushort oldAutoFocus = 1;
 
-            if (AutoFocus != 1)
+            if (((rllllrl)this).trr != 1)
             {
-                oldAutoFocus = AutoFocus;
-                AutoFocus = 1;
+                oldAutoFocus = ((rllllrl)this).trr;
+                ((rllllrl)this).trr = 1;
             }
 
-            AbstractEVF.CaptureAFResult captureResult = AttemptAF(driveMode, focusOperation);
+            AbstractEVF.ImageWithInfo captureResult = ttr(driveMode, focusOperation);
 
             // Switch back to manual focus if we switched
             if (oldAutoFocus != 1)
             {
-                AutoFocus = oldAutoFocus;
+                ((rllllrl)this).trr = oldAutoFocus;
             }
 
             return captureResult;
         }
 
-        protected override void FillInMeteringModes()
+        protected override void ttltr()
         {
-            meteringModes = new Dictionary<ushort, AbstractEVF.MeteringModes>
+            ifh = new Dictionary<ushort, AbstractEVF.MeteringModes>
             {
                 {2, AbstractEVF.MeteringModes.CenterWeightedAverage },
                 {3, AbstractEVF.MeteringModes.Evaluative},
@@ -863,36 +869,36 @@ namespace Camera_NET
             };
         }
 
-        protected override void FillInExposureDelaySettings()
+        protected override void ttltt()
         {
-            exposureDelaySettings = new Dictionary<ushort, AbstractEVF.ExposureDelaySetting>
+            ifi = new Dictionary<ushort, AbstractEVF.PropertyIndex>
             {
-                {0x0001, AbstractEVF.ExposureDelaySetting.CurrentOnOrOff },
-                {0x0002, AbstractEVF.ExposureDelaySetting.fourseconds },
-                {0x8010, AbstractEVF.ExposureDelaySetting.eightseconds },
-                {0x8011, AbstractEVF.ExposureDelaySetting.twelveseconds },
-                {0x8016, AbstractEVF.ExposureDelaySetting.sixteenseconds },
-                {0x8018, AbstractEVF.ExposureDelaySetting.twentyfourseconds }
+                {0x0001, AbstractEVF.PropertyIndex.Index0 },
+                {0x0002, AbstractEVF.PropertyIndex.Index3 },
+                {0x8010, AbstractEVF.PropertyIndex.Index4 },
+                {0x8011, AbstractEVF.PropertyIndex.Index8 },
+                {0x8016, AbstractEVF.PropertyIndex.Index5 },
+                {0x8018, AbstractEVF.PropertyIndex.Index6 }
             };
         }
 
-        protected override Dictionary<ushort, AbstractEVF.focusmode_t> GetFocusModes()
+        protected override Dictionary<ushort, AbstractEVF.rll> ttlrl()
         {
-            return new Dictionary<ushort, AbstractEVF.focusmode_t>
+            return new Dictionary<ushort, AbstractEVF.rll>
             {
-                { 1, AbstractEVF.focusmode_t.manualfocus },
-                { 0x8010, AbstractEVF.focusmode_t.singleaf },
-                { 0x8011, AbstractEVF.focusmode_t.continuousaf }
+                { 1, AbstractEVF.rll.ll },
+                { 0x8010, AbstractEVF.rll.l },
+                { 0x8011, AbstractEVF.rll.r }
             };
         }
 
-        protected override Dictionary<ushort, AbstractEVF.focusmode_t> GetLiveViewFocusModes()
+        protected override Dictionary<ushort, AbstractEVF.rll> ttlrr()
         {
-            return new Dictionary<ushort, AbstractEVF.focusmode_t>
+            return new Dictionary<ushort, AbstractEVF.rll>
             {
-                { 1, AbstractEVF.focusmode_t.manualfocus },
-                { 0x8010, AbstractEVF.focusmode_t.singleaf },
-                { 0x8013, AbstractEVF.focusmode_t.continuousaf }
+                { 1, AbstractEVF.rll.ll },
+                { 0x8010, AbstractEVF.rll.l },
+                { 0x8013, AbstractEVF.rll.r }
             };
         }
 
@@ -900,11 +906,11 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.ImageProcessingMode);
+                return rtr<byte>((uint)Data.ImageProcessingMode);
             }
             set
             {
-                SetValue((uint)Data.ImageProcessingMode, ActualUInt8(value));
+                rt((uint)Data.ImageProcessingMode, rllllrl.tt(value));
             }
         }
 
@@ -912,11 +918,11 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.LiveViewDisplay);
+                return rtr<byte>((uint)Data.LiveViewDisplay);
             }
             set
             {
-                SetValue((uint)Data.LiveViewDisplay, ActualUInt8(value));
+                rt((uint)Data.LiveViewDisplay, rllllrl.tt(value));
             }
         }
 
@@ -924,11 +930,11 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.ExposurePreview);
+                return rtr<byte>((uint)Data.ExposurePreview);
             }
             set
             {
-                SetValue((uint)Data.ExposurePreview, ActualUInt8(value));
+                rt((uint)Data.ExposurePreview, rllllrl.tt(value));
             }
         }
 
@@ -936,11 +942,11 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.LiveViewAFMode);
+                return rtr<byte>((uint)Data.LiveViewAFMode);
             }
             set
             {
-                SetValue((uint)Data.LiveViewAFMode, ActualUInt8(value));
+                rt((uint)Data.LiveViewAFMode, rllllrl.tt(value));
             }
         }
 
@@ -952,11 +958,11 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.LiveViewAFMode);
+                return rtr<byte>((uint)Data.LiveViewAFMode);
             }
             set
             {
-                SetValue((uint)Data.LiveViewAFMode, ActualUInt8(value));
+                rt((uint)Data.LiveViewAFMode, rllllrl.tt(value));
             }
         }
 
@@ -964,17 +970,17 @@ namespace Camera_NET
         {
             get
             {
-                return ReadValue<byte>((uint)Data.FocusActivation);
+                return rtr<byte>((uint)Data.FocusActivation);
             }
             set
             {
-                SetValue((uint)Data.FocusActivation, ActualUInt8(value));
+                rt((uint)Data.FocusActivation, rllllrl.tt(value));
             }
         }
 
-        public override void ApplyLiveViewDefaults(bool apply)
+        public override void rrlll(bool apply)
         {
-            base.ApplyLiveViewDefaults(apply);
+            base.rrlll(apply);
             if (!apply)
             {
                 return;
@@ -989,7 +995,7 @@ namespace Camera_NET
             LiveViewAFMode = 0;
         }
 
-        protected override string GetValidateLogString(uint returnCode)
+        protected override string ttrll(uint returnCode)
         {
             string returnStr = "";
             for (uint idx = 0; idx < 31; idx++)
@@ -1048,36 +1054,36 @@ namespace Camera_NET
             return returnStr;
         }
 
-        public bool SupportsFocusStepFeedback()
+        public bool rrrrl()
         {
             return false;
         }
 
-        public bool SupportsContrastAF()
+        public bool rrrrr()
         {
             return true;
         }
 
-        public override string ShortSerialNumber
+        public override string tltt
         {
             get
             {
-                if (SerialNumber == null)
+                if (((rllllrl)this).lt == null)
                 {
                     return null;
                 }
-                string serial = SerialNumber;
+                string serial = ((rllllrl)this).lt;
                 // The last seven characters are kept, which throws when the serial has fewer than
                 // seven.
                 return serial.Substring(serial.Length - 7, 7);
             }
         }
 
-        public ushort ColorTemperature
+        public ushort llltt
         {
             set
             {
-                WhiteBalance = 0x8012;
+                ((rllllrl)this).llrll = 0x8012;
                 ushort temperature = (ushort)(value / 10 * 10);
                 if (temperature < 2500)
                 {
@@ -1087,25 +1093,25 @@ namespace Camera_NET
                 {
                     temperature = 10000;
                 }
-                SetValue((uint)Data.ColorTemperature, ActualUInt16(temperature));
+                rt((uint)Data.ColorTemperature, rllllrl.llr(temperature));
             }
             get
             {
-                return ReadValue<ushort>((uint)Data.ColorTemperature);
+                return rtr<ushort>((uint)Data.ColorTemperature);
             }
         }
 
-        public bool SupportsColorTemperature()
+        public bool rrrlt()
         {
             return true;
         }
 
-        public bool SupportsAFFineTune()
+        public bool rtllt()
         {
             return false;
         }
 
-        protected override byte ComputeDriveMode(AbstractEVF.EVFZoomValue driveMode)
+        protected override byte ttrlt(AbstractEVF.EVFZoomValue driveMode)
         {
             switch (driveMode)
             {
@@ -1120,7 +1126,7 @@ namespace Camera_NET
             }
         }
 
-        protected override byte GetDriveStepValue(int driveStep)
+        protected override byte ttrlr(int driveStep)
         {
             if (driveStep == 0)
                 return 3;
@@ -1132,11 +1138,11 @@ namespace Camera_NET
                 return 0x00;
         }
 
-        protected override AbstractEVF.EVFZoomValue GetZoomValue()
+        protected override AbstractEVF.EVFZoomValue ttrrl()
         {
             // Modes 0 and 1 both read as Fit; modes 3 and 5 fall through to the default and also
             // read as Fit.
-            switch (EVF2ViewMode)
+            switch (base.t)
             {
                 case 0:
                     return AbstractEVF.EVFZoomValue.Fit;
@@ -1155,6 +1161,6 @@ namespace Camera_NET
             }
         }
 
-        bool INikonEVFDrivable.IsEVFActive => EVFActive;
+        bool INikonEVFDrivable.llrlt => tt;
     }
 }
