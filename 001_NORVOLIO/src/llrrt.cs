@@ -9,6 +9,40 @@ internal class llrrt : rrrt
     {
     }
 
+    /// <summary>Narrows history to a camera model (l), body serial (r) and lens name (t); a blank part narrows nothing.</summary>
+    public sealed class of
+    {
+        public string l;
+        public string r;
+        public string t;
+    }
+
+    /// <summary>Drift of a value over time: units a year (l) and the sudden changes in it (rt).</summary>
+    public sealed class ok
+    {
+        public double l;
+        public ol[] rt;
+    }
+
+    /// <summary>
+    /// One sudden change: after (l) and before (r) dates, size (t), the items that changed (ll) out of
+    /// lr, whether only some changed (lt), the items that didn't (rl), the body whose other lenses
+    /// changed (rr) or didn't (rt), and the likely cause (tl: "camera", "lens" or none).
+    /// </summary>
+    public sealed class ol
+    {
+        public string l;
+        public string r;
+        public double t;
+        public string[] ll;
+        public int lr;
+        public bool lt;
+        public string[] rl;
+        public string rr;
+        public string rt;
+        public string tl;
+    }
+
     /// <summary>Summary of one group: name, middle value, item count, kind label and mode.</summary>
     public sealed class oo
     {
@@ -19,19 +53,19 @@ internal class llrrt : rrrt
         public string lr;
     }
 
-    /// <summary>One history entry as a row: time, name, value, count, level, overlap with the previous entry, jump.</summary>
+    /// <summary>One Dust Analysis as a row: time, name, spot count, count, level, overlap with the previous one, jump.</summary>
     public sealed class os
     {
         public string l;
         public string r;
-        public double t;
+        public int t;
         public int ll;
         public int lr;
         public double? lt;
         public bool rl;
     }
 
-    /// <summary>Rows of a history with their mean overlap, trend per day, last jump time and jump count.</summary>
+    /// <summary>Dust Analyses of a camera as rows, with mean overlap, spots a day, last jump time and jump count.</summary>
     public sealed class ot
     {
         public bool t;
