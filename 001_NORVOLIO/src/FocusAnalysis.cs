@@ -4,30 +4,30 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 
-public class FocusAnalysis {
+internal class ltrltr {
     private static NORVOLIO.Debugging.Logger logger = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger(null);
     private static int targetSearchCount = 0;
 
-    public static double FromDistance(double distance) {
+    public static double l(double distance) {
         return ltrrlr.l(distance);
     }
     public static double Measure(rlrlll image) {
         rlrlll processed;
         return ltrrlr.r(image, out processed);
     }
-    public static double MeasureSimple(rlrlll image) {
+    public static double t(rlrlll image) {
         return ltrrll.l(image);
     }
     /// <summary>
     /// The mode defaults to rlrrlt.t when none is given.
     /// </summary>
-    public static SharpnessResult AnalyseSharpness(rlrlll image, out rlrlll processed) {
+    public static aia ll(rlrlll image, out rlrlll processed) {
         return ltrltt.l(image, out processed, rlrrlt.t);
     }
-    public static SharpnessResult AnalyseSharpness(rlrlll image, out rlrlll processed, rlrrlt mode) {
+    public static aia lr(rlrlll image, out rlrlll processed, rlrrlt mode) {
         return ltrltt.l(image, out processed, mode);
     }
-    public static string GetDescription() {
+    public static string lt() {
         System.Text.StringBuilder builder = new System.Text.StringBuilder();
         builder.Append(rrlrrlt.l(2293));
         builder.Append(rrlrrlt.l(2224));
@@ -118,10 +118,10 @@ public class FocusAnalysis {
         }
         return null;
     }
-    public static ColourSamples GetColourSamples(rlrlll image) {
+    public static aik rt(rlrlll image) {
         return ltrrlt.l(image);
     }
-    public static double Median(List<double> values) {
+    public static double tl(List<double> values) {
         // This sorts the caller's list in place, so its order changes after the call.
         values.Sort();
         return ltttltr.rl(values);
@@ -160,44 +160,45 @@ public class FocusAnalysis {
             reader.Dispose();
         }
     }
-    public class ColourSample {
-        public ushort Red;
-        public ushort Green;
-        public ushort Blue;
+    public class aij {
+        public ushort l;
+        public ushort r;
+        public ushort t;
     }
-    public class ColourSamples {
-        public ColourSample First;
-        public ColourSample Second;
-        public ColourSample Third;
-        public ColourSample Fourth;
-        public ColourSample Fifth;
+    public class aik {
+        public aij l;
+        public aij r;
+        public aij t;
+        public aij ll;
+        public aij lr;
     }
-    public class SharpnessResult : rltrrtl {
+    public class aia : rltrrtl {
         /// <summary>
-        /// Null entries are skipped for every field. Sharpness is aggregated with a different
+        /// Null entries are skipped for every field. fjm is aggregated with a different
         /// helper from the other values. Mode is not carried over, so the result keeps
         /// MeasurementMode.Default.
         /// </summary>
-        public static SharpnessResult Combine(IEnumerable<SharpnessResult> results) {
-            SharpnessResult combined = new SharpnessResult();
-            combined.Sharpness = ltttltr.rl(results.Where(x => x != null).Select(x => x.Sharpness));
-            combined.SharpnessHorizontal = ltttltr.rr(results.Where(x => x != null).Select(x => x.SharpnessHorizontal));
-            combined.SharpnessVertical = ltttltr.rr(results.Where(x => x != null).Select(x => x.SharpnessVertical));
-            combined.SharpnessRed = ltttltr.rr(results.Where(x => x != null).Select(x => x.SharpnessRed));
-            combined.SharpnessGreen = ltttltr.rr(results.Where(x => x != null).Select(x => x.SharpnessGreen));
-            combined.SharpnessBlue = ltttltr.rr(results.Where(x => x != null).Select(x => x.SharpnessBlue));
-            combined.Spectral = CfaSpectralResults.Combine(results.Select(x => x?.Spectral));
-            combined.Brightness = ImageStats.Combine(results.Select(x => x?.Brightness));
+        public static aia Combine(IEnumerable<aia> results) {
+            aia combined = new aia();
+            combined.fjm = ltttltr.rl(results.Where(x => x != null).Select(x => x.fjm));
+            combined.fjn = ltttltr.rr(results.Where(x => x != null).Select(x => x.fjn));
+            combined.fjo = ltttltr.rr(results.Where(x => x != null).Select(x => x.fjo));
+            combined.lr = ltttltr.rr(results.Where(x => x != null).Select(x => x.lr));
+            combined.lt = ltttltr.rr(results.Where(x => x != null).Select(x => x.lt));
+            combined.rl = ltttltr.rr(results.Where(x => x != null).Select(x => x.rl));
+            combined.ll = aie.Combine(results.Select(x => x?.ll));
+            combined.rr = aic.Combine(results.Select(x => x?.rr));
             return combined;
         }
-        public double Sharpness;
-        public double? SharpnessHorizontal, SharpnessVertical;
-        public CfaSpectralResults Spectral;
-        public double? SharpnessRed;
-        public double? SharpnessGreen;
-        public double? SharpnessBlue;
-        public ImageStats Brightness;
+        public double fjm;
+        public double? fjn, fjo;
+        public aie ll;
+        public double? lr;
+        public double? lt;
+        public double? rl;
+        public aic rr;
         public MeasurementMode Mode;
+        public aib rt;
         private const int Version = 1;
         /// <summary>
         /// The field order here must match tll exactly. Reordering, adding or removing a field
@@ -205,17 +206,17 @@ public class FocusAnalysis {
         /// </summary>
         public byte[] rtt() {
             rltrrrl writer = new rltrrrl(Version);
-            writer.lrrltl(Sharpness);
-            writer.lrrltl(SharpnessHorizontal);
-            writer.lrrltl(SharpnessVertical);
-            writer.lrrrll(Spectral);
-            writer.lrrltl(SharpnessRed);
-            writer.lrrltl(SharpnessGreen);
-            writer.lrrltl(SharpnessBlue);
+            writer.lrrltl(fjm);
+            writer.lrrltl(fjn);
+            writer.lrrltl(fjo);
+            writer.lrrrll(ll);
+            writer.lrrltl(lr);
+            writer.lrrltl(lt);
+            writer.lrrltl(rl);
             // Mode is stored as an int, so renumbering or reordering MeasurementMode members
             // changes how older records are read.
             writer.lrrltl((int)Mode);
-            writer.lrrrll(Brightness);
+            writer.lrrrll(rr);
             return writer.lrrlrt(true);
         }
         public void tll(byte[] data) {
@@ -223,76 +224,76 @@ public class FocusAnalysis {
             if (version != 1)
                 throw new Exception(rrlrrlt.l(2208));
             // The reads must follow the same order and types as the writes in rtt.
-            Sharpness = reader.lrrtlr();
-            SharpnessHorizontal = reader.lrrtlt();
-            SharpnessVertical = reader.lrrtlt();
-            Spectral = reader.lrttrt<CfaSpectralResults>();
-            SharpnessRed = reader.lrrtlt();
-            SharpnessGreen = reader.lrrtlt();
-            SharpnessBlue = reader.lrrtlt();
+            fjm = reader.lrrtlr();
+            fjn = reader.lrrtlt();
+            fjo = reader.lrrtlt();
+            ll = reader.lrttrt<aie>();
+            lr = reader.lrrtlt();
+            lt = reader.lrrtlt();
+            rl = reader.lrrtlt();
             Mode = (MeasurementMode)reader.lrrttr();
-            Brightness = reader.lrttrt<ImageStats>();
+            rr = reader.lrttrt<aic>();
             reader.Dispose();
         }
-        public SharpnessResult() {
+        public aia() {
 
         }
-        public SharpnessResult(double sharpness) {
-            Sharpness = sharpness;
+        public aia(double sharpness) {
+            fjm = sharpness;
         }
-        public double? GetValue(ResultType type) {
+        public double? r(ResultType type) {
             switch (type) {
                 case ResultType.Sharpness_All:
-                    return Sharpness;
+                    return fjm;
                 case ResultType.Sharpness_Horizontal:
-                    return SharpnessHorizontal;
+                    return fjn;
                 case ResultType.Sharpness_Vertical:
-                    return SharpnessVertical;
+                    return fjo;
                 case ResultType.Sharpness_Red:
-                    return this.SharpnessRed;
+                    return this.lr;
                 case ResultType.Sharpness_Green:
-                    return this.SharpnessGreen;
+                    return this.lt;
                 case ResultType.Sharpness_Blue:
-                    return this.SharpnessBlue;
+                    return this.rl;
                 case ResultType.MinBrightness_Weighted:
-                    if (this.Brightness != null) {
-                        if (this.Spectral != null) {
-                            // The weights are the Spectral ratios, so when they sum to 1 this is a
-                            // weighted mean of the channel minimums. Without Spectral, an
+                    if (this.rr != null) {
+                        if (this.ll != null) {
+                            // The weights are the ll ratios, so when they sum to 1 this is a
+                            // weighted mean of the channel minimums. Without ll, an
                             // equal-weight mean is used instead.
-                            return this.Brightness.MinRed * this.Spectral.Red + this.Brightness.MinGreen * this.Spectral.Green + this.Brightness.MinBlue * this.Spectral.Blue;
+                            return this.rr.MinRed * this.ll.fke + this.rr.MinGreen * this.ll.r + this.rr.MinBlue * this.ll.t;
                         }
                         else {
-                            return (this.Brightness.MinRed + this.Brightness.MinGreen + this.Brightness.MinBlue) / 3d;
+                            return (this.rr.MinRed + this.rr.MinGreen + this.rr.MinBlue) / 3d;
                         }
                     }
                     return null;
                 case ResultType.MaxBrightness_Weighted:
-                    if (this.Brightness != null) {
-                        if (this.Spectral != null) {
-                            return this.Brightness.MaxRed * this.Spectral.Red + this.Brightness.MaxGreen * this.Spectral.Green + this.Brightness.MaxBlue * this.Spectral.Blue;
+                    if (this.rr != null) {
+                        if (this.ll != null) {
+                            return this.rr.MaxRed * this.ll.fke + this.rr.MaxGreen * this.ll.r + this.rr.MaxBlue * this.ll.t;
                         }
                         else {
-                            return (this.Brightness.MaxRed + this.Brightness.MaxGreen + this.Brightness.MaxBlue) / 3d;
+                            return (this.rr.MaxRed + this.rr.MaxGreen + this.rr.MaxBlue) / 3d;
                         }
                     }
                     return null;
             }
             // An unhandled ResultType is logged and yields null rather than throwing.
-            FocusAnalysis.logger.WriteText2(rrlrrlt.l(2405), rrlrrlt.l(2549) + type.ToString());
+            ltrltr.logger.WriteText2(rrlrrlt.l(2405), rrlrrlt.l(2549) + type.ToString());
             return null;
         }
-        public SharpnessResult(double sharpness, double? horizontal, double? vertical, CfaSpectralResults spectral, double? red, double? green, double? blue, ImageStats brightness) {
-            Sharpness = sharpness;
-            SharpnessHorizontal = horizontal;
-            SharpnessVertical = vertical;
-            this.Spectral = spectral;
-            this.SharpnessRed = red;
-            this.SharpnessGreen = green;
-            this.SharpnessBlue = blue;
-            this.Brightness = brightness;
+        public aia(double sharpness, double? horizontal, double? vertical, aie spectral, double? red, double? green, double? blue, aic brightness) {
+            fjm = sharpness;
+            fjn = horizontal;
+            fjo = vertical;
+            this.ll = spectral;
+            this.lr = red;
+            this.lt = green;
+            this.rl = blue;
+            this.rr = brightness;
         }
-        public static CfaSpectralResults CalculateSpectral(trttt stats) {
+        public static aie t(trttt stats) {
             long red = 0, green = 0, blue = 0;
             // Level 0 is skipped, but it would add nothing anyway because each count is multiplied
             // by its level.
@@ -305,10 +306,10 @@ public class FocusAnalysis {
             // the three ratios sum to 1. For example, sums of 100, 200 and 100 give 0.25, 0.5 and
             // 0.25.
             long total = red + green + blue;
-            return new CfaSpectralResults((double)red / (double)total, (double)green / (double)total, (double)blue / (double)total);
+            return new aie((double)red / (double)total, (double)green / (double)total, (double)blue / (double)total);
         }
 
-        public class ImageStats : rltrrtl {
+        public class aic : rltrrtl {
             public int MaxRed;
             public int MaxGreen;
             public int MaxBlue;
@@ -316,17 +317,17 @@ public class FocusAnalysis {
             public int MinGreen;
             public int MinBlue;
             private const int Version = 1;
-            private const string TypeName = "ImageStats";
+            private const string TypeName = "aic";
             /// <summary>
             /// This copies by serialising and reading back, so source must not be null, and any
             /// field not in rtt is not copied.
             /// </summary>
-            public ImageStats(ImageStats source) {
+            public aic(aic source) {
                 tll(source.rtt());
             }
-            public ImageStats() { }
-            public static ImageStats FromStats(trttt stats) {
-                return new ImageStats() {
+            public aic() { }
+            public static aic l(trttt stats) {
+                return new aic() {
                     MaxRed = stats.tr.lll,
                     MaxGreen = stats.tt.lll,
                     MaxBlue = stats.lll.lll,
@@ -335,8 +336,8 @@ public class FocusAnalysis {
                     MinBlue = stats.lll.tt,
                 };
             }
-            public static ImageStats Combine(IEnumerable<ImageStats> stats) {
-                ImageStats combined = new ImageStats();
+            public static aic Combine(IEnumerable<aic> stats) {
+                aic combined = new aic();
                 // Each value is an aggregate over the non-null entries, rounded to the nearest
                 // int.
                 combined.MaxRed = (int)Math.Round(ltttltr.l(stats.Where(x => x != null).Select(x => x.MaxRed)));
@@ -371,9 +372,18 @@ public class FocusAnalysis {
             }
         }
         /// <summary>
-        /// The numeric values are persisted by SharpnessResult.rtt, so the order of these members
+        /// The numeric values are persisted by aia.rtt, so the order of these members
         /// must stay fixed.
         /// </summary>
+        /// <summary>
+        /// Exposure of the measured crop (ltrltt.l): r normal, ll too dark, t too bright. Not part
+        /// of rtt; callers keep it alongside.
+        /// </summary>
+        public enum aib {
+            r,
+            ll,
+            t,
+        }
         public enum MeasurementMode {
             Default,
             Mode1,
@@ -394,43 +404,43 @@ public class FocusAnalysis {
             MinBrightness_Weighted,
             MaxBrightness_Weighted
         }
-        public class CfaSpectralResults : rltrrtl {
-            public double Red;
-            public double Green;
-            public double Blue;
+        public class aie : rltrrtl {
+            public double fke;
+            public double r;
+            public double t;
             private const int Version = 1;
             private const string TypeName = "CFASpectralResults";
-            public CfaSpectralResults() { }
-            public CfaSpectralResults(double red, double green, double blue) {
-                this.Red = red;
-                this.Green = green;
-                this.Blue = blue;
+            public aie() { }
+            public aie(double red, double green, double blue) {
+                this.fke = red;
+                this.r = green;
+                this.t = blue;
             }
             /// <summary>
             /// Null entries are skipped. The combined ratios are not renormalised, so they may not
             /// sum exactly to 1.
             /// </summary>
-            public static CfaSpectralResults Combine(IEnumerable<CfaSpectralResults> results) {
-                CfaSpectralResults combined = new CfaSpectralResults();
-                combined.Red = ltttltr.rl(results.Where(x => x != null).Select(x => x.Red));
-                combined.Green = ltttltr.rl(results.Where(x => x != null).Select(x => x.Green));
-                combined.Blue = ltttltr.rl(results.Where(x => x != null).Select(x => x.Blue));
+            public static aie Combine(IEnumerable<aie> results) {
+                aie combined = new aie();
+                combined.fke = ltttltr.rl(results.Where(x => x != null).Select(x => x.fke));
+                combined.r = ltttltr.rl(results.Where(x => x != null).Select(x => x.r));
+                combined.t = ltttltr.rl(results.Where(x => x != null).Select(x => x.t));
                 return combined;
             }
             public byte[] rtt() {
                 rltrrrl writer = new rltrrrl(Version);
-                writer.lrrltl(Red);
-                writer.lrrltl(this.Green);
-                writer.lrrltl(this.Blue);
+                writer.lrrltl(fke);
+                writer.lrrltl(this.r);
+                writer.lrrltl(this.t);
                 return writer.lrrlrt(true);
             }
             public void tll(byte[] data) {
                 rltrrrl reader = new rltrrrl(data, out byte version);
                 if (version != Version)
                     throw new Exception(rrlrrlt.l(8160));
-                Red = reader.lrrtlr();
-                this.Green = reader.lrrtlr();
-                this.Blue = reader.lrrtlr();
+                fke = reader.lrrtlr();
+                this.r = reader.lrrtlr();
+                this.t = reader.lrrtlr();
                 reader.Dispose();
             }
         }
