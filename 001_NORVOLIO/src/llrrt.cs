@@ -9,6 +9,20 @@ internal class llrrt : rrrt
     {
     }
 
+    /// <summary>
+    /// Verdict of one AF Check: result band (cwl), direction (cwm), sharpness lost as a fraction (t)
+    /// and confidence (ll); l reads it from an AF Check row.
+    /// </summary>
+    public sealed class nz
+    {
+        public tlrrtl cwl;
+        public tlrrtr cwm;
+        public double? t;
+        public tlrrtt ll;
+
+        public static nz l(rrrtl a) => new nz { cwl = a.rt, cwm = a.tl, t = a.tr, ll = a.tt };
+    }
+
     /// <summary>Narrows history to a camera model (l), body serial (r) and lens name (t); a blank part narrows nothing.</summary>
     public sealed class of
     {
