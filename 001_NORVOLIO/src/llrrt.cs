@@ -23,6 +23,30 @@ internal class llrrt : rrrt
         public static nz l(rrrtl a) => new nz { cwl = a.rt, cwm = a.tl, t = a.tr, ll = a.tt };
     }
 
+    /// <summary>One AF Check in a report: date (l), its verdict (t), who and what it tested, and the lens region (rl).</summary>
+    public sealed class oa
+    {
+        public string l;
+        public string r;
+        public nz t;
+        public string ll;
+        public string lr;
+        public string lt;
+        public string rl;
+    }
+
+    /// <summary>One AF Check result as history gives it; AggregateReport.ToAfChecks turns it into an oa.</summary>
+    public sealed class ob
+    {
+        public string l;
+        public string r;
+        public nz t;
+        public string ll;
+        public string lr;
+        public string lt;
+        public string rl;
+    }
+
     /// <summary>Narrows history to a camera model (l), body serial (r) and lens name (t); a blank part narrows nothing.</summary>
     public sealed class of
     {
