@@ -1,3 +1,4 @@
+global using DeviceMgr = lllrtrt;
 /// <summary>
 /// This is a record of a detected device. l is the device handle, r the model name, t the port, lt
 /// the uid and ll the MTP link. lr starts null.
