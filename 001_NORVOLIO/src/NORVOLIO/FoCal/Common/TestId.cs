@@ -1,3 +1,4 @@
+global using rrtrrt = NORVOLIO.FoCal.Common.TestId;
 namespace NORVOLIO.FoCal.Common
 {
     using System;
@@ -107,6 +108,11 @@ namespace NORVOLIO.FoCal.Common
             uint packed = (uint)(((prefix & PrefixMask) << 26) | ((day & DayMask) << 17) | (seconds & SerialMask));
             return new TestId(packed);
         }
+
+        // The same id under the names other files use for this class.
+        public uint rr => Value;
+        public string r() => Format();
+        public static TestId t(DateTime time, string reference) => Create(time, reference);
 
         public override bool Equals(object obj)
         {
