@@ -675,7 +675,7 @@ internal class llrr
             switch(resource.Type)
             {
                 case ResourceDBTypes.RUDIFirmware:
-                    if (rlllt.r)
+                    if (LicenceServiceAccess.HasLicenceCode)
                     {
                         if (resource.Version > llrt.ResourceVersion)
                         {

@@ -2192,11 +2192,11 @@ internal class rrrr : rrlrltt
             var rnpKey = trt.rl.ltrt;
             if (rnpKey != lastFailedRnpKey)
             {
-                if (rlllt.r)
+                if (LicenceServiceAccess.HasLicenceCode)
                 {
-                    switch (rlllt.llr())
+                    switch (LicenceServiceAccess.CheckService())
                     {
-                        case rlllt.abu.l:
+                        case LicenceServiceAccess.CheckResult.Success:
                             rltrltr.btt connectResult;
                             try
                             {
@@ -2211,10 +2211,10 @@ internal class rrrr : rrlrltt
                             if (connectResult == rltrltr.btt.l)
                             {
                                 CheckRnpResourceVersion();
-                                if (rlllt.ll() == false)
+                                if (LicenceServiceAccess.IsRegionMatch() == false)
                                 {
-                                    var nddd = lrlll.lrt(rlllt.r());
-                                    var oiun = lrlll.lrt(rlllt.lr());
+                                    var nddd = lrlll.lrt(LicenceServiceAccess.GetRegionCode());
+                                    var oiun = lrlll.lrt(LicenceServiceAccess.GetCurrentRegion());
                                     rtlr(string.Format(NORVOLIO.FoCal.Common.Resources.Strings.tttll, nddd, oiun), NORVOLIO.FoCal.Common.Resources.Strings.lrltr);
                                 }
                             }
@@ -2238,7 +2238,7 @@ internal class rrrr : rrlrltt
                                 }
                             }
                             break;
-                        case rlllt.abu.t:
+                        case LicenceServiceAccess.CheckResult.Rejected:
                             trrt(lttl.ll, NORVOLIO.FoCal.Common.Resources.Strings.ltrlrr, rrrl.rr, NORVOLIO.FoCal.Common.Resources.Strings.ltrrtl, true);
                             return;
                         default:
