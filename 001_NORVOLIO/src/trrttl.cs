@@ -1471,3 +1471,16 @@ internal class trtllr : rltrrtt
         this.llllr = reader.lrttrt<trtllt>();
     }
 }
+
+/// <summary>
+/// A camera's value converters per setting kind, as its lltrl property hands them out
+/// (lllrtrr holds them).
+/// </summary>
+internal interface trtrrl
+{
+    trtrtt lrlrl { get; }
+    trttrr lrlrr { get; }
+    trtrtl lrlrt { get; }
+    trttll lrltl { get; }
+    trttrt lrrll { get; }
+}
