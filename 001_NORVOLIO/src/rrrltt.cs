@@ -925,17 +925,17 @@ abstract class rrrltt {
         {
             if (entry.goi == default(rrlrrr))
             {
-                entry.goi = (this.ghc.gnm ? rrlrrr.t : rrlrrr.r);
+                entry.goi = (this.ghc.UsesRaw ? rrlrrr.t : rrlrrr.r);
             }
 
             if (entry.gnv != null)
             {
-                if (this.ghc.rl == SourceModes.Files)
+                if (this.ghc.SourceMode == SourceModes.Files)
                 {
                     entry.gok = rrlrlr.lt;
                 } else
                 {
-                    entry.gok = (this.ghc.rr ? rrlrlr.t : rrlrlr.r);
+                    entry.gok = (this.ghc.Msc ? rrlrlr.t : rrlrlr.r);
                 }
             }
         }

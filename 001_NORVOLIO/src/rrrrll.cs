@@ -462,7 +462,7 @@ internal class rrrrll
                 {
                     if (m_Test.ghc != null)
                     {
-                        if (m_Test.ghc.gnm)
+                        if (m_Test.ghc.UsesRaw)
                         {
                             if (m_Header.lrt.ToUpper().Contains("CANON"))
                             {

@@ -214,7 +214,7 @@ internal class rttrrr : rrrltt {
             ltr.l();
             // ghb is derived from the parsed conditions and the final point list, so it has to
             // come after ltr.lr is set.
-            ghb = rrtltt.l(ghc, t);
+            ghb = rrtltt.CreateRecord(ghc, t);
             summary = new rttrrt(this);
             // Versions 22 and later store the same-aperture flag; older records compute it from
             // the points.
@@ -227,8 +227,8 @@ internal class rttrrr : rrrltt {
     private void ParseVersion2() {
         reader.rr('|');
         ghc = new rrtltt();
-        ghc.rt = reader.lll("ISO", '|');
-        ghc.tl = reader.ltr("Av", '|');
+        ghc.Iso = reader.lll("ISO", '|');
+        ghc.Aperture = reader.ltr("Av", '|');
         points = new List<rrtrll>();
         int index = 0;
         while (reader.lr != 0) {
@@ -246,9 +246,9 @@ internal class rttrrr : rrrltt {
     private void ParseVersion3() {
         reader.rr('|');
         ghc = new rrtltt();
-        ghc.rt = reader.lll("ISO", '|');
-        ghc.tl = reader.ltr("Av", '|');
-        ghc.ltr = reader.lll("Defocus", '|');
+        ghc.Iso = reader.lll("ISO", '|');
+        ghc.Aperture = reader.ltr("Av", '|');
+        ghc.Dt = reader.lll("Defocus", '|');
         points = new List<rrtrll>();
         int index = 0;
         while (reader.lr != 0) {
@@ -266,10 +266,10 @@ internal class rttrrr : rrrltt {
     private void ParseVersion4() {
         reader.rr('|');
         ghc = new rrtltt();
-        ghc.rll = reader.rl("Settings", '|');
-        ghc.rt = reader.lll("ISO", '|');
-        ghc.tl = reader.ltr("Av", '|');
-        ghc.ltr = reader.lll("Defocus", '|');
+        ghc.SettingsText = reader.rl("Settings", '|');
+        ghc.Iso = reader.lll("ISO", '|');
+        ghc.Aperture = reader.ltr("Av", '|');
+        ghc.Dt = reader.lll("Defocus", '|');
         points = new List<rrtrll>();
         int index = 0;
         while (reader.lr != 0) {

@@ -163,7 +163,7 @@ internal class tlrlrr : rrrltt {
     this.results.l();
     // ghb is computed from ghc and the parsed points, so this must come after the results are
     // filled in.
-    ghb = rrtltt.l(ghc, this.t);
+    ghb = rrtltt.CreateRecord(ghc, this.t);
     this.presenter = new tlrltt(this);
   }
   /// <summary>
@@ -173,7 +173,7 @@ internal class tlrlrr : rrrltt {
   void ParseV2() {
     this.reader.rr('|');
     this.ghc = new rrtltt();
-    this.ghc.rt = this.reader.lll("ISO", '|');
+    this.ghc.Iso = this.reader.lll("ISO", '|');
     this.points = [];
     var index = 0;
     while (true) {
@@ -192,8 +192,8 @@ internal class tlrlrr : rrrltt {
   void ParseV3() {
     this.reader.rr('|');
     this.ghc = new rrtltt();
-    this.ghc.rt = this.reader.lll("ISO", '|');
-    this.ghc.tr = this.reader.ltr("FL", '|');
+    this.ghc.Iso = this.reader.lll("ISO", '|');
+    this.ghc.FocalLength = this.reader.ltr("FL", '|');
     this.points = [];
     var index = 0;
     while (true) {
@@ -212,9 +212,9 @@ internal class tlrlrr : rrrltt {
   void ParseV4() {
     this.reader.rr('|');
     this.ghc = new rrtltt();
-    this.ghc.rll = this.reader.rl("Settings", '|');
-    this.ghc.rt = this.reader.lll("ISO", '|');
-    this.ghc.tr = this.reader.ltr("FL", '|');
+    this.ghc.SettingsText = this.reader.rl("Settings", '|');
+    this.ghc.Iso = this.reader.lll("ISO", '|');
+    this.ghc.FocalLength = this.reader.ltr("FL", '|');
     this.points = [];
     var index = 0;
     while (true) {

@@ -1,3 +1,4 @@
+global using rrtltt = NORVOLIO.FoCalIndex.TestHeader;
 using NORVOLIO.FoCalDB;
 using System;
 using System.Collections.Generic;
