@@ -1,3 +1,4 @@
+global using rrrrrl = NORVOLIO.FoCal.Report.rrrrrl;
 namespace NORVOLIO.FoCal.Report
 {
 	/// <summary>
