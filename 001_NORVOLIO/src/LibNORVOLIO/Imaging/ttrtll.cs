@@ -405,7 +405,7 @@ namespace LibNORVOLIO.Imaging
             switch (l(setting.USID))
             {
                 case bcl.r:
-                    return this.ReadPropertyDescriptor(setting).ll;
+                    return this.ReadPropertyDescriptor(setting).IsWritable;
                 case bcl.t:
                     return true;
                 default:

@@ -300,7 +300,7 @@ class DevicePropertyDescriptor : rltrrtt
 	/// </summary>
 	private byte[] BuildData()
 	{
-		Canon.WritableData writer = new Canon.WritableData();
+		global::Canon.WritableData writer = new global::Canon.WritableData();
 		// The property code width must match the size the descriptor was loaded with; 16-bit codes
 		// drop the upper half.
 		switch (codeSize)

@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using NORVOLIO.Cameras.MTP;
+
+namespace LibNORVOLIO.Formats.Nikon
+{
+    /// <summary>
+    /// A Nikon property description under the names the property table uses; the parsing and
+    /// re-encoding are DevicePropertyDescriptor's.
+    /// </summary>
+    internal class rlllltr : DevicePropertyDescriptor
+    {
+        /// <summary>Form of the allowed values, in FormKind's order.</summary>
+        public enum brb
+        {
+            l,
+            r,
+            t,
+            ll
+        }
+
+        public struct brc<T0>
+        {
+            public T0 l;
+
+            public T0 r;
+
+            public T0 t;
+        }
+
+        public ushort t => DataType;
+
+        public brb rl => (brb)Form;
+
+        public object ll() => DecodeCurrentValue();
+
+        public object lr() => DecodeFactoryDefault();
+
+        public void lt(object value) => SetCurrentValue(value);
+
+        public List<object> tl() => GetEnumValues();
+
+        public brc<object> tt()
+        {
+            RangeForm<object> range = GetRange();
+            return new brc<object> { l = range.Minimum, r = range.Maximum, t = range.Step };
+        }
+    }
+}
