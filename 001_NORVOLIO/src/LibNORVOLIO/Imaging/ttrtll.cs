@@ -3,9 +3,6 @@ global using CameraPropertyTable = LibNORVOLIO.Imaging.ttrtll;
 global using NikonPropertyTable = LibNORVOLIO.Imaging.ttrtll;
 global using NorvolioRemoteControlledDevice = LibNORVOLIO.Imaging.ttrtll;
 using LibNORVOLIO.Formats.Nikon;
-using LibNORVOLIO.Generic;
-using LibNORVOLIO.Imaging.Nikon;
-using LibNORVOLIO.Imaging.Nikon.Extractors;
 using NORVOLIO.Cameras.Settings;
 using NORVOLIO.Debugging;
 using System;
@@ -15,7 +12,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using static LibNORVOLIO.Formats.Nikon.rlllltr;
 using static LibNORVOLIO.Formats.Nikon.ttrllt;
-using static LibNORVOLIO.Imaging.Nikon.Extractors.ttrllr;
+using static NORVOLIO.FoCal.Core.FoCalLib.ttrllr;
 using static NORVOLIO.Cameras.Settings.SettingEntity;
 using BYTEARRAY = byte[];
 
