@@ -561,6 +561,24 @@ public class trtltl
     public trtlrt rt;
 }
 
+/// <summary>
+/// File access on a connected camera's cards: the storages (trrlr), the number of objects and
+/// their handles on a storage (trrlt, trrrl), one object's information (trrrr) and its
+/// thumbnail (trrrt).
+/// </summary>
+internal interface trtltr
+{
+    trtlrr[] trrlr();
+
+    uint? trrlt(uint storageId);
+
+    uint[] trrrl(uint storageId);
+
+    trtltl trrrr(uint handle);
+
+    byte[] trrrt(uint handle);
+}
+
 internal class trtrll
 {
     /// <summary>
