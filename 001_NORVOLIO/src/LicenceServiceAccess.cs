@@ -17,7 +17,7 @@ internal class LicenceServiceAccess
                 log.Info(rrlrrlt.l(9636));
                 return null;
             }
-            if (!service.llt)
+            if (!service.IsInitialised)
             {
                 log.Info(rrlrrlt.l(8758));
                 return null;
@@ -26,11 +26,11 @@ internal class LicenceServiceAccess
         }
     }
 
-    public static string[]? GetItems() => Service?.tl();
+    public static string[]? GetItems() => Service?.GetEntries();
 
-    public static string? GetRegionCode() => Service?.tr();
+    public static string? GetRegionCode() => Service?.GetText();
 
-    public static void SetRegionCode(string l) => Service?.tt(l);
+    public static void SetRegionCode(string l) => Service?.SetText(l);
 
     /// <summary>
     /// Null when no service is reachable or no region code comes back. The match ignores case, so a
@@ -40,21 +40,21 @@ internal class LicenceServiceAccess
 
     public static string GetCurrentRegion() => System.Globalization.RegionInfo.CurrentRegion.TwoLetterISORegionName;
 
-    public static int? GetValue() => Service?.lll();
+    public static int? GetValue() => Service?.GetValue();
 
-    public static void SetValue(int l) => Service?.llr(l);
+    public static void SetValue(int l) => Service?.SetValue(l);
 
-    public static void Activate() => Service?.llt();
+    public static void Activate() => Service?.SendCommand();
 
-    public static void Deactivate() => Service?.lrl();
+    public static void Deactivate() => Service?.SendSecondaryCommand();
 
-    public static void Reset() => Service?.lrt();
+    public static void Reset() => Service?.PostCommand();
 
-    public static void Save() => Service?.ltr();
+    public static void Save() => Service?.PostTertiaryCommand();
 
-    public static void Reload() => Service?.ltl();
+    public static void Reload() => Service?.PostSecondaryCommand();
 
-    public static int? GetStatus() => Service?.lrr();
+    public static int? GetStatus() => Service?.GetSecondaryValue();
 
     public static CheckResult CheckService()
     {
@@ -63,7 +63,7 @@ internal class LicenceServiceAccess
         try
         {
             if (service != null)
-                service.rll();
+                service.GetInfoVersion();
         }
         catch (rlrtrlr)
         {

@@ -119,14 +119,14 @@ internal class llrt
 
     public static bool t(rltrltr device)
     {
-        if (device == null || !device.llt)
+        if (device == null || !device.IsInitialised)
         {
             log.Error("Update is not supported");
             return false;
         }
         try
         {
-            var deviceVersion = ParseVersion(device.rll());
+            var deviceVersion = ParseVersion(device.GetInfoVersion());
             var packageVersion = ParseVersion(lr);
             if (deviceVersion != null && packageVersion != null)
             {

@@ -2157,7 +2157,7 @@ internal class rrrr : rrlrltt
     void CheckRnpResourceVersion()
     {
         rltrltr rnp = llrrttt.lrt;
-        if (rnp != null && rnp.ltrrr)
+        if (rnp != null && rnp.IsConnected)
         {
             if (llrt.t(rnp))
             {
@@ -2183,7 +2183,7 @@ internal class rrrr : rrlrltt
                 log.Info("RNP is null - no connect to handle.");
                 return;
             }
-            if (!rnp.ltrrr)
+            if (!rnp.IsConnected)
             {
                 log.Warning("RNP is present but reporting not connected.");
                 return;
@@ -2197,10 +2197,10 @@ internal class rrrr : rrlrltt
                     switch (LicenceServiceAccess.CheckService())
                     {
                         case LicenceServiceAccess.CheckResult.Success:
-                            rltrltr.btt connectResult;
+                            rltrltr.ConnectResult connectResult;
                             try
                             {
-                                connectResult = rnp.rl(rnpKey);
+                                connectResult = rnp.Initialise(rnpKey);
                             }
                             catch (Exception ex)
                             {
@@ -2208,7 +2208,7 @@ internal class rrrr : rrlrltt
                                 r(EventTypes.RNPConnectStateChange, null);
                                 return;
                             }
-                            if (connectResult == rltrltr.btt.l)
+                            if (connectResult == rltrltr.ConnectResult.Success)
                             {
                                 CheckRnpResourceVersion();
                                 if (LicenceServiceAccess.IsRegionMatch() == false)
@@ -2223,13 +2223,13 @@ internal class rrrr : rrlrltt
                                 log.Error($"Failed to init connection, result={connectResult}");
                                 switch (connectResult)
                                 {
-                                    case rltrltr.btt.lr:
+                                    case rltrltr.ConnectResult.ResponseMismatch:
                                         lastFailedRnpKey = rnpKey;
                                         // The failed key is remembered only for these two results.
                                         // Other failures are tried again on the next connect.
                                         lrtr.WriteErrorMsg(NORVOLIO.FoCal.Core.Resources.UIMsgStrings.tlrtl + "\n\n" + NORVOLIO.FoCal.Core.Resources.UIMsgStrings.tlrlt);
                                         break;
-                                    case rltrltr.btt.rr:
+                                    case rltrltr.ConnectResult.InvalidKey:
                                         lastFailedRnpKey = rnpKey;
                                         break;
                                     default:

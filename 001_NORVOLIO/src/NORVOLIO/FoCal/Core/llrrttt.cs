@@ -191,8 +191,8 @@ namespace NORVOLIO.FoCal.Core
 
 								// The handlers are hooked before Init so that events raised during
 								// Init are already forwarded.
-								lrt.lrr += OnRnpClientEventA;
-								lrt.lrt += OnRnpClientEventB;
+								lrt.Connected += OnRnpClientEventA;
+								lrt.Disconnected += OnRnpClientEventB;
 
 								rnpInterface.Init();
 
@@ -249,10 +249,10 @@ namespace NORVOLIO.FoCal.Core
 						{
 								rnpInterface.Terminate();
 
-								lrt.lrr -= OnRnpClientEventA;
-								lrt.lrt -= OnRnpClientEventB;
+								lrt.Connected -= OnRnpClientEventA;
+								lrt.Disconnected -= OnRnpClientEventB;
 
-								lrt.lrltrr();
+								lrt.Stop();
 								lrt.Dispose();
 
 								lrt = null;
@@ -361,7 +361,7 @@ namespace NORVOLIO.FoCal.Core
 
 						// Relay devices are queried only while the interface is connected and the
 						// client reports lrt.llt.
-						if (rnpInterface is {  IsConnected: true } && lrt.llt)
+						if (rnpInterface is {  IsConnected: true } && lrt.IsInitialised)
 						{
 								Log.Info("Using RNP.");
 								var rnpi = GetDevices(rnpInterface, l);

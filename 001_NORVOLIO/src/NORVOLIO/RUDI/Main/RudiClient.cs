@@ -1,3 +1,4 @@
+global using rltrltr = NORVOLIO.RUDI.Main.RudiClient;
 using System;
 using System.Net;
 using System.Net.Sockets;
