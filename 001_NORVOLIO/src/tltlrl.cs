@@ -21,6 +21,7 @@ internal interface tltlrl
 	bool? trll { get; }
 	uint? tttt { get; }
 	tltlrt tllr { get; }
+	trllrl llrtt { get; }
 
 	event Action<bool> llltt;
 

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using NORVOLIO.GCI.Common.Cameras;
+
+/// <summary>
+/// A camera model of the catalogue: its model id (rr, as in NORVOLIO.CameraModels and the camera
+/// classes), its maker and the names and lens table that follow from them. Models are looked up by
+/// id (rt) or by the name a camera or an image file reports (lr).
+/// The per-model facts below (sensor, AF layout, fixed lens, ...) have no source in this program;
+/// they stay unset, and what is computed from them stays null.
+/// </summary>
+internal class trllrl
+{
+    /// <summary>Sensor format: APS-C, APS-H, full frame, Four Thirds, medium format.</summary>
+    public enum baa { l, r, t, ll, lr }
+
+    /// <summary>Extensions of the image files cameras write (hqz) and of raw files (hqy).</summary>
+    public static readonly string[] hqz = { "JPG", "JPEG", "TIF", "TIFF" };
+    public static readonly string[] hqy = { "CR2", "CR3", "NEF", "ARW", "ORF", "PEF", "RAF", "DNG" };
+
+    private static readonly Manufacturers[] makers = ((Manufacturers[])Enum.GetValues(typeof(Manufacturers))).Where(m => m != Manufacturers.Unknown).ToArray();
+
+    // The maker comes from the name of the CameraModels constant, e.g. NikonD850 -> Nikon.
+    private static readonly Dictionary<string, trllrl> models = typeof(NORVOLIO.CameraModels)
+        .GetFields(BindingFlags.Public | BindingFlags.Static)
+        .Where(field => field.IsLiteral && field.FieldType == typeof(string))
+        .Select(field => new trllrl((string)field.GetRawConstantValue(), makers.FirstOrDefault(m => field.Name.StartsWith(m.ToString()))))
+        .ToDictionary(model => model.rr, StringComparer.OrdinalIgnoreCase);
+
+    public readonly string rr;
+    public readonly Manufacturers rlr;
+
+    public string tr;
+    public tltllr.SensorLayout ttt;
+    public double? lll;
+    public rlrrtr? tt;
+    public rlrrtt? rtr;
+    public int? tl;
+    public int? rrr;
+    public tltllr.SelectionMode[] rlt;
+    public tltllr.FocusOperations[] trl;
+
+    private trllrl(string id, Manufacturers maker)
+    {
+        this.rr = id;
+        this.rlr = maker;
+    }
+
+    /// <summary>Display name, e.g. "Nikon D850"; lr reads it back.</summary>
+    public string ltt => this.rlr + " " + this.rr;
+
+    public string rll => this.rr;
+
+    public string ltl => this.rr;
+
+    public string trr => l(this.rlr);
+
+    /// <summary>Lens-name table of the maker; Nikon Z bodies use the Nikon Z table.</summary>
+    public trltrl? lrt => this.rlr switch
+    {
+        Manufacturers.Canon => trltrl.l,
+        Manufacturers.Nikon => this.rr.StartsWith("Z") ? trltrl.t : trltrl.r,
+        Manufacturers.Sony => trltrl.ll,
+        Manufacturers.Olympus => trltrl.lr,
+        Manufacturers.Pentax => trltrl.lt,
+        Manufacturers.Fuji => trltrl.rl,
+        Manufacturers.Ricoh => trltrl.rr,
+        _ => null,
+    };
+
+    /// <summary>Mirrorless Nikon Z body (Z lens ids).</summary>
+    public bool tlr => this.lrt == trltrl.t;
+
+    public baa? llrl => this.rtr is rlrrtt size ? tltllr.GetSensorFormat(size) switch
+    {
+        tltllr.SensorFormat.APSC => baa.l,
+        tltllr.SensorFormat.APSH => baa.r,
+        tltllr.SensorFormat.FullFrame => baa.t,
+        tltllr.SensorFormat.MicroFourThirds => baa.ll,
+        _ => null,
+    } : null;
+
+    /// <summary>Crop factor against a 36 mm wide sensor; full frame while the size is unknown.</summary>
+    public double lllt => this.rtr is rlrrtt size ? 36d / size.gbq : 1d;
+
+    /// <summary>Diffraction-limited aperture of the sensor.</summary>
+    public double? norvolio => this.lll is double coc && this.tt is rlrrtr resolution ? tltllr.GetCriticalAperture(new tltllr.SensorInfo(coc, resolution)) : null;
+
+    public static trllrl rt(string id) => id != null && models.TryGetValue(id, out trllrl model) ? model : null;
+
+    /// <summary>
+    /// Resolves a reported name: a model id, or a name led by the maker ("NIKON D850", "Canon EOS
+    /// R5", "PENTAX K-1"), compared without spaces and dashes and, for Canon, without "EOS".
+    /// </summary>
+    public static trllrl lr(string name)
+    {
+        if (string.IsNullOrWhiteSpace(name))
+            return null;
+        string[] words = name.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+        int skip = makers.Any(m => words[0].StartsWith(m.ToString(), StringComparison.OrdinalIgnoreCase)) ? 1 : 0;
+        string bare = string.Concat(words.Skip(skip)).Replace("-", "");
+        return rt(name.Trim()) ?? rt(bare) ?? (bare.StartsWith("EOS", StringComparison.OrdinalIgnoreCase) ? rt(bare.Substring(3)) : null);
+    }
+
+    public static trltrl[] lt(string cameraName) => lr(cameraName)?.lrt is trltrl table ? new[] { table } : null;
+
+    /// <summary>The maker's name for its AF adjustment setting.</summary>
+    public static string l(Manufacturers maker) => maker switch
+    {
+        Manufacturers.Canon => "AF Microadjustment",
+        Manufacturers.Nikon => "AF Fine Tune",
+        Manufacturers.Pentax => "AF Adjustment",
+        _ => "AFMA",
+    };
+
+    public static string r(Manufacturers maker) => maker.ToString();
+}
