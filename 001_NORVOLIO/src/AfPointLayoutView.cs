@@ -47,11 +47,11 @@ internal class AfPointLayoutView
                 if (selectedPoint == pointNumber)
                 {
                     // Corner radius is a quarter of the scaled width.
-                    graphics.rlr(NORVOLIO.Drawing.Color.Red, scaled, (float)(scaled.gbe / 4));
+                    graphics.rlr(NORVOLIO.Drawing.Color.Red, (rlrrrt)scaled, (float)(scaled.gbe / 4));
                 }
 
-                graphics.rll(NORVOLIO.Drawing.Color.Black, 1f, scaled, (float)(scaled.gbe / 4));
-                graphics.rtr(pointNumber.ToString(), 8f, false, NORVOLIO.Drawing.Color.Black, scaled, rlrllr.amw.t);
+                graphics.rll(NORVOLIO.Drawing.Color.Black, 1f, (rlrrrt)scaled, (float)(scaled.gbe / 4));
+                graphics.rtr(pointNumber.ToString(), 8f, false, NORVOLIO.Drawing.Color.Black, (rlrrrt)scaled, rlrllr.amw.t);
             }
         }
 

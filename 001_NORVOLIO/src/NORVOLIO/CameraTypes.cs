@@ -472,6 +472,10 @@ namespace NORVOLIO
 
             public int OffsetIndex(int index) { return index + offset; }
 
+            public rlrrrr[] hpp => FocusPoints;
+            public rlrrtr r => Resolution;
+            public int l(int index) => OffsetIndex(index);
+
             public SensorLayout(rlrrrr[] focusPoints, rlrrtr resolution, int offset)
             {
                 FocusPoints = focusPoints;
