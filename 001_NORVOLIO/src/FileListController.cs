@@ -199,7 +199,7 @@ internal class FileListController {
         foreach (var kvp in merged) {
             if (trllrl.lr(kvp.Value.rlrt) == null) {
                 unknownCameras.Add(kvp.Key, kvp.Value);
-            } else if (lllrttt.r(kvp.Value.rlrt)) {
+            } else if (CameraModelCatalog.IsNameSupported(kvp.Value.rlrt)) {
                 supported.Add(kvp.Key, kvp.Value);
             } else {
                 unsupported.Add(kvp.Key, kvp.Value);

@@ -119,7 +119,7 @@ internal class SnapshotsView : rrrt
 
     private CameraSupport[] GetSupportedCameras()
     {
-        IEnumerable<trllrl> _cameras = lllrttt.lr();
+        IEnumerable<trllrl> _cameras = CameraModelCatalog.SupportedModels();
         if (_cameras == null)
         {
             Log.Error("No cameras!");
@@ -136,7 +136,7 @@ internal class SnapshotsView : rrrt
         List<CameraSupport> _list = new();
         foreach (trllrl _camera in _supported)
         {
-            bool _beta = lllrttt.ll(_camera);
+            bool _beta = CameraModelCatalog.IsExperimental(_camera);
             tltrlr _decoder = llrlllt.l(_camera.rr);
             // Wi-Fi is reported as true when the camera info is null, because both
             // null-conditional comparisons with != then yield true.
@@ -149,7 +149,7 @@ internal class SnapshotsView : rrrt
                 Mirrorless = _camera.tlr,
                 Wifi = _wifi,
                 DecoderVersion = _decoder.r,
-                InfoUrl = _camera.rt,
+                InfoUrl = _camera.HelpUrl,
             });
         }
 

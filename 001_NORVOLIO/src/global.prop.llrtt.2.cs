@@ -97,7 +97,7 @@ internal class ImageInfoController : rrtl
             trllrl camera = trllrl.lr(_metadata.rlrt);
             // Unsupported cameras are rejected unless the flag is set. The earlier camera, lens
             // and preview fields are left unchanged in that case.
-            if (!global::ttl.r(rltrlr.lrr) && (camera == null || !lllrttt.t(camera)))
+            if (!global::ttl.r(rltrlr.lrr) && (camera == null || !CameraModelCatalog.IsSupported(camera)))
             {
                 global::rrrr.lrrt.r(NORVOLIO.FoCal.Core.UI3.EventTypes.FileLoaded, null);
                 global::rrrr.lrrt.rtlr(string.Format(NORVOLIO.FoCal.Common.Resources.Strings.ttttt, camera?.ltt), "Unsupported");

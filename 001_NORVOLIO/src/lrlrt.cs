@@ -1211,7 +1211,7 @@ internal class lrlrt
             return null;
         }
         trllrl cur = trllrl.rt(this.GetCameraKey(info.r));
-        return cur?.rt;
+        return cur?.HelpUrl;
     }
     private string GetCameraKey(string cameraName)
     {
@@ -1260,7 +1260,7 @@ internal class lrlrt
         {
             return false;
         }
-        return lllrttt.ll(cur);
+        return CameraModelCatalog.IsExperimental(cur);
     }
     private bool IsKnownModel(string cameraName)
     {
@@ -1595,7 +1595,7 @@ internal class lrlrt
         result.r = settings?.Source;
         if (result.r != null)
         {
-            result.clw = lllrttt.rr(result.r)?.ltt;
+            result.clw = CameraModelCatalog.FindModel(result.r)?.ltt;
         }
         return result;
     }

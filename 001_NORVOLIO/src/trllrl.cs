@@ -33,6 +33,8 @@ internal class trllrl
     public readonly Manufacturers rlr;
 
     public string tr;
+    // Named HelpUrl, as the readable callers name it: rt is the lookup by id.
+    public string HelpUrl;
     public tltllr.SensorLayout ttt;
     public double? lll;
     public rlrrtr? tt;
