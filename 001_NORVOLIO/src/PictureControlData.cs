@@ -1,4 +1,6 @@
+global using ttrllt = LibNORVOLIO.Formats.Nikon.PictureControlData;
 using NORVOLIO.FoCal.Core.FoCalLib;
+namespace LibNORVOLIO.Formats.Nikon;
 internal class PictureControlData
 {
 	internal enum PictureControlVersion

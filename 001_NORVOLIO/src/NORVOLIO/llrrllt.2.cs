@@ -395,7 +395,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 										pictureControlData.tll(setting.Data);
 										ttrllt requestedControl										= new ttrllt(pictureControlData.llltl);
 
-										string requestedValue										= requestedControl.lr();
+										string requestedValue										= requestedControl.GetDescription();
 										// Resolve into index and mode
 										if (ttrtll.lr(setting.USID, out uint index, out ttrtll.bcm mode))
 										{
@@ -410,21 +410,21 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 											// write arguments differ: kind `l` sends 0x0 as the
 											// third value, kind `r` sends 0x1, and kind `t` has no
 											// third value.
-											switch (requestedControl.rll)
+											switch (requestedControl.Version)
 											{
-												case ttrllt.bci.l:
+												case ttrllt.PictureControlVersion.V1:
 												{
 													readArgs										= new uint[] { index, 0x0, modeFlag };
 													writeArgs										= new uint[] { index, 0x1, 0x0, modeFlag };
 													break;
 												}
-												case ttrllt.bci.r:
+												case ttrllt.PictureControlVersion.V2:
 												{
 													readArgs										= new uint[] { index, 0x0, modeFlag };
 													writeArgs										= new uint[] { index, 0x1, 0x1, modeFlag };
 													break;
 												}
-												case ttrllt.bci.t:
+												case ttrllt.PictureControlVersion.V3:
 												{
 													readArgs										= new uint[] { index, 0x0, modeFlag };
 													writeArgs										= new uint[] { index, 0x1, modeFlag };
@@ -449,7 +449,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 											{
 												ttrllt originalControl								= new ttrllt(originalData);
 												// Resolve data to string
-												string originalValue								= originalControl.lr();
+												string originalValue								= originalControl.GetDescription();
 
 												// Check data against existing data
 												if (((ReadOnlySpan<byte>) pictureControlData.llltl).SequenceEqual(originalData))
@@ -466,10 +466,10 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 													// get the changed write argument below.
 													if (index >= 201 && index <= 209)
 													{
-														switch (requestedControl.rll)
+														switch (requestedControl.Version)
 														{
-															case ttrllt.bci.l:
-															case ttrllt.bci.r:
+															case ttrllt.PictureControlVersion.V1:
+															case ttrllt.PictureControlVersion.V2:
 															{
 																// Kinds `l` and `r` mark an unused custom preset by
 																// byte 2 being 2; kind `t` marks it by byte 0 being
@@ -482,7 +482,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 																}
 																break;
 															}
-															case ttrllt.bci.t:
+															case ttrllt.PictureControlVersion.V3:
 															{
 																if (pictureControlData.llltl[0] == 0)
 																{
@@ -572,7 +572,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 													else
 													{
 														ttrllt actualControl						= new ttrllt(actualData);
-														string actualValue							= actualControl.lr();
+														string actualValue							= actualControl.GetDescription();
 
 														// Check the binary data
 														if (((ReadOnlySpan<byte>) pictureControlData.llltl).SequenceEqual(actualData))

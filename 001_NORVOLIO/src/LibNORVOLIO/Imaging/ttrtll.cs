@@ -11,7 +11,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using static LibNORVOLIO.Formats.Nikon.rlllltr;
-using static LibNORVOLIO.Formats.Nikon.ttrllt;
+using static LibNORVOLIO.Formats.Nikon.PictureControlData;
 using static NORVOLIO.FoCal.Core.FoCalLib.ttrllr;
 using static NORVOLIO.Cameras.Settings.SettingEntity;
 using BYTEARRAY = byte[];
@@ -207,7 +207,7 @@ namespace LibNORVOLIO.Imaging
             // to "Unknown".
             if (code < 201)
             {
-                bcf preset = (bcf)code;
+                PictureControlBase preset = (PictureControlBase)code;
                 displayName = ttrllr.l(preset);
                 nameBuilder.Append($"{displayName}");
             }
@@ -284,7 +284,7 @@ namespace LibNORVOLIO.Imaging
                 return "Error";
             }
             ttrllt parameters = new ttrllt(pictureControl.llltl);
-            return parameters.lr();
+            return parameters.GetDescription();
         }
 
         public string tl(SettingEntity setting)
@@ -299,7 +299,7 @@ namespace LibNORVOLIO.Imaging
                 return "Error";
             }
             ttrllt parameters = new ttrllt(pictureControl.llltr);
-            return parameters.lr();
+            return parameters.GetDescription();
         }
 
         private ttrrtt FindDefinition(SettingEntity setting)

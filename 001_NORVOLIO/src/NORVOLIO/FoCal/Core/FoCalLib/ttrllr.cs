@@ -6,71 +6,71 @@ internal static class ttrllr
     /// Values without a case, including numbers cast into the enum, return "Unknown" rather than
     /// throwing. A new enum member needs a case here or it will display as "Unknown".
     /// </summary>
-    internal static string l(this ttrllt.bcf l)
+    internal static string l(this ttrllt.PictureControlBase l)
     {
         switch (l)
         {
-            case ttrllt.bcf.r:
+            case ttrllt.PictureControlBase.Preset1:
                 return "Standard";
-            case ttrllt.bcf.t:
+            case ttrllt.PictureControlBase.Preset2:
                 return "Neutral";
-            case ttrllt.bcf.ll:
+            case ttrllt.PictureControlBase.Preset3:
                 return "Vivid";
-            case ttrllt.bcf.lr:
+            case ttrllt.PictureControlBase.Preset4:
                 return "Monochrome";
-            case ttrllt.bcf.lt:
+            case ttrllt.PictureControlBase.Preset5:
                 return "Portrait";
-            case ttrllt.bcf.rl:
+            case ttrllt.PictureControlBase.Preset6:
                 return "Landscape";
-            case ttrllt.bcf.rr:
+            case ttrllt.PictureControlBase.Preset7:
                 return "Flat";
-            case ttrllt.bcf.rt:
+            case ttrllt.PictureControlBase.Preset8:
                 return "Auto";
-            case ttrllt.bcf.tl:
+            case ttrllt.PictureControlBase.Preset9:
                 return "Flat Monochrome";
-            case ttrllt.bcf.tr:
+            case ttrllt.PictureControlBase.Preset10:
                 return "Deep Tone Monochrome";
-            case ttrllt.bcf.tt:
+            case ttrllt.PictureControlBase.Preset11:
                 return "Rich Tone Portrait";
-            case ttrllt.bcf.lll:
+            case ttrllt.PictureControlBase.Creative101:
                 return "Dream";
-            case ttrllt.bcf.llr:
+            case ttrllt.PictureControlBase.Creative102:
                 return "Morning";
-            case ttrllt.bcf.llt:
+            case ttrllt.PictureControlBase.Creative103:
                 return "Pop";
-            case ttrllt.bcf.lrl:
+            case ttrllt.PictureControlBase.Creative104:
                 return "Sunday";
-            case ttrllt.bcf.lrr:
+            case ttrllt.PictureControlBase.Creative105:
                 return "Somber";
-            case ttrllt.bcf.lrt:
+            case ttrllt.PictureControlBase.Creative106:
                 return "Drama";
-            case ttrllt.bcf.ltl:
+            case ttrllt.PictureControlBase.Creative107:
                 return "Silence";
-            case ttrllt.bcf.ltr:
+            case ttrllt.PictureControlBase.Creative108:
                 return "Bleach";
-            case ttrllt.bcf.ltt:
+            case ttrllt.PictureControlBase.Creative109:
                 return "Melancholic";
-            case ttrllt.bcf.rll:
+            case ttrllt.PictureControlBase.Creative110:
                 return "Pure";
-            case ttrllt.bcf.rlr:
+            case ttrllt.PictureControlBase.Creative111:
                 return "Denim";
-            case ttrllt.bcf.rlt:
+            case ttrllt.PictureControlBase.Creative112:
                 return "Toy";
-            case ttrllt.bcf.rrl:
+            case ttrllt.PictureControlBase.Creative113:
                 return "Sepia";
-            case ttrllt.bcf.rrr:
+            case ttrllt.PictureControlBase.Creative114:
                 return "Blue";
-            case ttrllt.bcf.rrt:
+            case ttrllt.PictureControlBase.Creative115:
                 return "Red";
-            case ttrllt.bcf.norvolio:
+            case ttrllt.PictureControlBase.Creative116:
                 return "Pink";
-            case ttrllt.bcf.rtr:
+            case ttrllt.PictureControlBase.Creative117:
                 return "Charcoal";
-            case ttrllt.bcf.rtt:
+            case ttrllt.PictureControlBase.Creative118:
                 return "Graphite";
-            case ttrllt.bcf.tll:
+            case ttrllt.PictureControlBase.Creative119:
                 return "Binary";
-            case ttrllt.bcf.tlr:
+            case ttrllt.PictureControlBase.Creative120:
                 return "Carbon";
             default:
                 return "Unknown";
@@ -81,19 +81,19 @@ internal static class ttrllr
     /// Same rule: unmatched values give "Unknown". This "Red" is a separate entry from the "Red" in
     /// the other two mappings, so changing one leaves the others.
     /// </summary>
-    internal static string r(this ttrllt.bcg l)
+    internal static string r(this ttrllt.FilterEffect l)
     {
         switch (l)
         {
-            case ttrllt.bcg.l:
+            case ttrllt.FilterEffect.Off:
                 return "Off";
-            case ttrllt.bcg.r:
+            case ttrllt.FilterEffect.Yellow:
                 return "Yellow";
-            case ttrllt.bcg.t:
+            case ttrllt.FilterEffect.Orange:
                 return "Orange";
-            case ttrllt.bcg.ll:
+            case ttrllt.FilterEffect.Red:
                 return "Red";
-            case ttrllt.bcg.lr:
+            case ttrllt.FilterEffect.Green:
                 return "Green";
             default:
                 return "Unknown";
@@ -104,29 +104,29 @@ internal static class ttrllr
     /// Every case returns directly, so their order has no effect; any value not listed, such as a
     /// number cast into the enum, falls to "Unknown".
     /// </summary>
-    internal static string t(this ttrllt.bch l)
+    internal static string t(this ttrllt.Toning l)
     {
         switch (l)
         {
-            case ttrllt.bch.l:
+            case ttrllt.Toning.BlackAndWhite:
                 return "Black & White";
-            case ttrllt.bch.r:
+            case ttrllt.Toning.Sepia:
                 return "Sepia";
-            case ttrllt.bch.t:
+            case ttrllt.Toning.Cyanotype:
                 return "Cyanotype";
-            case ttrllt.bch.ll:
+            case ttrllt.Toning.Red:
                 return "Red";
-            case ttrllt.bch.lr:
+            case ttrllt.Toning.Yellow:
                 return "Yellow";
-            case ttrllt.bch.lt:
+            case ttrllt.Toning.Green:
                 return "Green";
-            case ttrllt.bch.rl:
+            case ttrllt.Toning.BlueGreen:
                 return "Blue/Green";
-            case ttrllt.bch.rr:
+            case ttrllt.Toning.Blue:
                 return "Blue";
-            case ttrllt.bch.rt:
+            case ttrllt.Toning.PurpleBlue:
                 return "Purple/Blue";
-            case ttrllt.bch.tl:
+            case ttrllt.Toning.RedPurple:
                 return "Red/Purple";
             default:
                 return "Unknown";
