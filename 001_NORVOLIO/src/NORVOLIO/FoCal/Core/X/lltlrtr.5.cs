@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Threading;
-using static NORVOLIO.FoCal.Core.X.lrtllt;
 
 namespace NORVOLIO.FoCal.Core.X
 {
