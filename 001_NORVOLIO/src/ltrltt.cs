@@ -343,15 +343,15 @@ internal static class ltrltt
                 observations[k] = upsampled[k];
             }
 
-            lttrttt fit = new();
-            fit.l(observations, design, weights);
-            if (fit.tl < MinFit)
+            WeightedRegression fit = new();
+            fit.Fit(observations, design, weights);
+            if (fit.RSquared < MinFit)
             {
                 stats.PoorFit++;
                 continue;
             }
 
-            item.Slope = fit.llr[1];
+            item.Slope = fit.Coefficients[1];
             item.Width = width;
             item.Step = step;
             list.Add(item);
