@@ -181,7 +181,7 @@ internal class ltrrtr : rltrrtl
     /// <returns>The heatmap image.</returns>
     public rlrlll t(ait scheme, ltrltr.aia.ResultType resultType, int resolution, int threads)
     {
-        ParallelOptions options = lttttll.l(threads);
+        ParallelOptions options = NORVOLIO.ParallelOptionsHelper.Create(threads);
         // The interpolation parameter is always 3 on this path.
         return GenerateSmooth(scheme, resultType, resolution, 3, options);
     }

@@ -19,7 +19,7 @@ internal class ltrrtt
     public ltrrtt(Action<int> progress, int threads)
     {
         this.progress = progress;
-        options = lttttll.l(threads);
+        options = NORVOLIO.ParallelOptionsHelper.Create(threads);
     }
 
     /// <summary>Builds a heat map from the specified image.</summary>

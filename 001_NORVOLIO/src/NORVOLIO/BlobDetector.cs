@@ -149,7 +149,7 @@ namespace NORVOLIO
             logger.Info("Filteren randvoorwaarden." + mean.ToString());
 
             object progressLock = new object();
-            var options = lttttll.l(maxThreads);
+            var options = ParallelOptionsHelper.Create(maxThreads);
             int lastReport = 0;
             processedRows = 0;
             // Integer division drops a partial bottom band. ScanRow's clamp handles tiles that
