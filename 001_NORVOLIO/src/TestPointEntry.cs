@@ -2874,7 +2874,7 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
                     return null;
                 }
 
-                rlrrlt centre = gov.tr();
+                rlrrlt centre = gov.Center();
                 foreach (aqg point in gou)
                 {
                     if (point.ll.lt(centre))
@@ -3031,7 +3031,7 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
                     return false;
                 }
 
-                rlrrlt centre = ImageRect.tr();
+                rlrrlt centre = ImageRect.Center();
                 foreach (aqg item in Points)
                 {
                     // Unlike aqc.rr, this requires the centre point to also be selected.

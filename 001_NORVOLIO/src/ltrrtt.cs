@@ -110,7 +110,7 @@ internal class ltrrtt
                 ltrltr.aia modifier = ltrltr.ll(tile, out lastTile);
                 // Tiles are keyed by the position returned from the area, which the heat map
                 // treats as the tile centre.
-                layer.Add(area.tr(), modifier);
+                layer.Add(area.Center(), modifier);
                 tile.Dispose();
 
                 // The increment is atomic, but callbacks may arrive out of order, so a lower
