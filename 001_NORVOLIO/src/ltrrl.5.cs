@@ -538,7 +538,7 @@ internal abstract partial class ltrrl : IDisposable
     {
         tlt(NORVOLIO.FoCal.Core.Resources.TestMsgStrings.rtlt);
 
-        return lttlrll.t(text, 0, (string message) => { tlt(message); }, flag);
+        return lttlrll.Read(text, 0, (string message) => { tlt(message); }, flag);
     }
 
     public void tlrr()

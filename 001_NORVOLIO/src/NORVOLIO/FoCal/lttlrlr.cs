@@ -1,4 +1,5 @@
 global using lttlltr = NORVOLIO.FoCal.Core.X.RawImage;
+global using lttlrrl = NORVOLIO.FoCal.lttlrlr;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -222,7 +223,7 @@ namespace NORVOLIO.FoCal
                 get
                 {
                     // A non-empty value from lttlllt.t takes priority over the path set through l.
-                    if (!string.IsNullOrEmpty(lttlllt.t)) return lttlllt.t;
+                    if (!string.IsNullOrEmpty(lttlllt.DCRawPath)) return lttlllt.DCRawPath;
 
                     if (string.IsNullOrEmpty(_converterPath)) throw new Exception("Raw converter path not set");
                     return _converterPath;
@@ -316,15 +317,13 @@ namespace NORVOLIO.FoCal
 
             process.StartInfo.WorkingDirectory = Directory.GetCurrentDirectory();
             process.StartInfo.FileName = ConverterPath();
-            process.StartInfo.ArgumentList.Add("-i");
-            process.StartInfo.ArgumentList.Add("-v");
-            process.StartInfo.ArgumentList.Add(path);
+            process.StartInfo.Arguments = "-i -v \"" + path + "\"";
             process.StartInfo.UseShellExecute = false;
             process.StartInfo.StandardOutputEncoding = System.Text.Encoding.UTF8;
             process.StartInfo.RedirectStandardOutput = true;
             process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             process.StartInfo.CreateNoWindow = true;
-            _log.WriteText2("DCR", "Running DCRaw with the following params: [" + string.Join(" ", process.StartInfo.ArgumentList) + "]");
+            _log.WriteText2("DCR", "Running DCRaw with the following params: [" + process.StartInfo.Arguments + "]");
 
             process.Start();
             
@@ -514,17 +513,14 @@ namespace NORVOLIO.FoCal
             process.StartInfo.FileName = ConverterPath();
             // The arguments are split on spaces, so a single argument in them cannot contain a
             // space. The file path is added separately and so may contain spaces.
-            foreach (var argument in arguments.Split(' ', StringSplitOptions.RemoveEmptyEntries))
-                process.StartInfo.ArgumentList.Add(argument);
-            process.StartInfo.ArgumentList.Add("-c");
-            process.StartInfo.ArgumentList.Add(path);
+            process.StartInfo.Arguments = arguments + " -c \"" + path + "\"";
             process.StartInfo.UseShellExecute = false;
             process.StartInfo.StandardOutputEncoding = System.Text.Encoding.UTF8;
             process.StartInfo.RedirectStandardOutput = true;
             process.StartInfo.RedirectStandardError = true;
             process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             process.StartInfo.CreateNoWindow = true;
-            _log.WriteText2("DCR(S)", "Running DCRaw with the following params: [" + string.Join(" ", process.StartInfo.ArgumentList) + "]");
+            _log.WriteText2("DCR(S)", "Running DCRaw with the following params: [" + process.StartInfo.Arguments + "]");
 
             process.Start();
 

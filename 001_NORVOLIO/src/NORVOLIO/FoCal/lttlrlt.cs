@@ -410,7 +410,7 @@ namespace NORVOLIO.FoCal
                 // platform default. Throws if no platform has been set.
                 get
                 {
-                    if (!string.IsNullOrEmpty(lttlllt.l)) return lttlllt.l;
+                    if (!string.IsNullOrEmpty(lttlllt.DNGConverterPath)) return lttlllt.DNGConverterPath;
 
                     // User string?
                     if (!string.IsNullOrEmpty(_customPath)) return _customPath;
@@ -434,7 +434,7 @@ namespace NORVOLIO.FoCal
             {
                 get
                 {
-                    if (!string.IsNullOrEmpty(lttlllt.r)) return lttlllt.r;
+                    if (!string.IsNullOrEmpty(lttlllt.DNGConverterArgs)) return lttlllt.DNGConverterArgs;
 
                     if (_platform == null) throw new Exception("Platform not set");
 

@@ -324,8 +324,8 @@ internal class DualPixelRawProcessor : lttllrt, IDisposable {
 		// pixels.
 		List<rlrrrl> curve = correlations.GetRange( first3, (last3 - first3) + 1 );
 		ltrttt fit = new ltrttt( curve, 2, false );
-		if( fit.ltl ) {
-			if( fit.tl( out double _, out double position ) ) {
+		if( fit.IsFitted ) {
+			if( fit.FindMaximum( out double _, out double position ) ) {
 				return position / 5.0;
 			}
 			log.Info( "Cannot determine peak position" );

@@ -1,3 +1,4 @@
+global using lttlrll = NORVOLIO.FoCal.Core.X.RawProcessing;
 using NORVOLIO.Debugging;
 using norvolio.FileFormats;
 using Norvolio.Tools;
@@ -52,7 +53,7 @@ internal class RawProcessing {
 			case RawProcessing.Processor.DngConverter:
 				return lttlrlt.lt();
 			case RawProcessing.Processor.DCRaw:
-				return lttlrrl.r();
+				return lttlrrl.lrl();
 			default:
 				return "Unknown";
 			}

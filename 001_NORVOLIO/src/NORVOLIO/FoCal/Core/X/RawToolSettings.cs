@@ -1,3 +1,4 @@
+global using lttlllt = NORVOLIO.FoCal.Core.X.RawToolSettings;
 using NORVOLIO.Debugging;
 using System.IO;
 
