@@ -1,4 +1,5 @@
 global using DeviceMgr = lllrtrt;
+global using NikonDeviceInfo = lllrtrt;
 /// <summary>
 /// This is a record of a detected device. l is the device handle, r the model name, t the port, lt
 /// the uid and ll the MTP link. lr starts null.

@@ -1,4 +1,6 @@
 global using llrrlrl = llrrrtt;
+global using NikonBase = llrrrtt;
+global using NikonZBase = llrrrtt;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -39,7 +41,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		return info;
 	}
 
-	protected byte hl_
+	protected byte hi_
 	{
 		get
 		{
@@ -48,6 +50,18 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		set
 		{
 			lllr(53296u, rllllrl.tt(value));
+		}
+	}
+
+	protected byte hj_
+	{
+		get
+		{
+			return rtr<byte>(53270u);
+		}
+		set
+		{
+			lllr(53270u, rllllrl.tt(value));
 		}
 	}
 

@@ -1,7 +1,6 @@
+global using llrrlrt = NORVOLIO.NikonZ5;
 using NORVOLIO.Debugging;
-using NORVOLIO.FocalControlCore;
 using NORVOLIO.FoCal.Core;
-using static NORVOLIO.CommonFunctions;
 
 #pragma warning disable IDE1006 // Naming Styles
 
@@ -25,34 +24,34 @@ namespace NORVOLIO
         /// <summary>
         /// Super quality: format 5, compression 0, full 6016x4016.
         /// </summary>
-        public override void SetImageFormatSuper(bool forced)
+        public override void rltrr(bool forced)
         {
-            ImageFormat = 5;
-            Compression_mode = 0;
-            ImageSize = "6016x4016";
+            lrr = 5;
+            hi_ = 0;
+            llt = "6016x4016";
         }
 
-        public override void SetImageFormatNormal()
+        public override void rltrt()
         {
-            ImageFormat = 0;
-            Compression_mode = 1;
+            lrr = 0;
+            hi_ = 1;
             // Normal quality uses compression 1 at 1968x1312, unlike Super and RAW, which use 0.
-            ImageSize = "1968x1312";
+            llt = "1968x1312";
         }
 
         /// <summary>
         /// RAW sets the size through ImageSize, not a separate RAW size property.
         /// </summary>
-        public override void SetImageFormatRAW(bool forced)
+        public override void rlttl(bool forced)
         {
-            ImageFormat = 7;
-            Compression_mode = 0;
-            ImageSize = "6016x4016";
+            lrr = 7;
+            hi_ = 0;
+            llt = "6016x4016";
         }
 
-        protected override ushort DefaultFocusAreaMode => 32784;
+        protected override ushort lrrlt => 32784;
 
-        protected override ushort[] FocusAreaModesAvailable => new ushort[] { 32784, 32791 };
+        protected override ushort[] lrrrl => new ushort[] { 32784, 32791 };
 
         private static readonly NORVOLIO.Debugging.Logger Logger = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger();
     }

@@ -1,7 +1,6 @@
+global using llrrltl = NORVOLIO.NikonZ50;
 using NORVOLIO.Debugging;
-using NORVOLIO.FocalControlCore;
 using NORVOLIO.FoCal.Core;
-using static NORVOLIO.CommonFunctions;
 
 
 #pragma warning disable IDE1006 // Naming Styles
@@ -23,36 +22,36 @@ namespace NORVOLIO
         /// <summary>
         /// Super quality: format 4, compression 0, full 5568x3712.
         /// </summary>
-        public override void SetImageFormatSuper(bool forced)
+        public override void rltrr(bool forced)
         {
-            ImageFormat = 4;
-            Compression_mode = 0;
-            ImageSize = "5568x3712";
+            lrr = 4;
+            hi_ = 0;
+            llt = "5568x3712";
         }
 
         /// <summary>
         /// Normal quality halves each dimension: 5568x3712 becomes 2784x1856.
         /// </summary>
-        public override void SetImageFormatNormal()
+        public override void rltrt()
         {
-            ImageFormat = 0;
-            Compression_mode = 0;
-            ImageSize = "2784x1856";
+            lrr = 0;
+            hi_ = 0;
+            llt = "2784x1856";
         }
 
         /// <summary>
         /// The RAW format code must match RawImageFormat used by IsImageFormatRAW.
         /// </summary>
-        public override void SetImageFormatRAW(bool forced)
+        public override void rlttl(bool forced)
         {
-            ImageFormat = 7;
-            Compression_mode = 0;
-            ImageSize = "5568x3712";
+            lrr = 7;
+            hi_ = 0;
+            llt = "5568x3712";
         }
         
-        protected override ushort DefaultFocusAreaMode => 32784;
+        protected override ushort lrrlt => 32784;
 
-        protected override ushort[] FocusAreaModesAvailable => new ushort[] { 32784, 32791 };
+        protected override ushort[] lrrrl => new ushort[] { 32784, 32791 };
 
         private static readonly NORVOLIO.Debugging.Logger Logger = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger();
     }

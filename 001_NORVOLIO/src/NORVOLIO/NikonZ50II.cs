@@ -1,7 +1,6 @@
+global using llrrltr = NORVOLIO.NikonZ50II;
 using NORVOLIO.Debugging;
-using NORVOLIO.FocalControlCore;
 using NORVOLIO.FoCal.Core;
-using static NORVOLIO.CommonFunctions;
 
 #pragma warning disable IDE1006 // Naming Styles
 
@@ -24,35 +23,35 @@ namespace NORVOLIO
         /// Super quality: format 4, compression 2, full 5568x3712; Normal uses half of each
         /// dimension.
         /// </summary>
-        public override void SetImageFormatSuper(bool forced)
+        public override void rltrr(bool forced)
         {
-            ImageFormat = 4;
-            Compression_mode = 2;
-            ImageSize = "5568x3712";
+            lrr = 4;
+            hi_ = 2;
+            llt = "5568x3712";
         }
 
-        public override void SetImageFormatNormal()
+        public override void rltrt()
         {
-            ImageFormat = 0;
-            Compression_mode = 2;
-            ImageSize = "2784x1856";
+            lrr = 0;
+            hi_ = 2;
+            llt = "2784x1856";
         }
 
-        public override bool SupportsGetDateTime() => true;
+        public override bool rtltr() => true;
 
         /// <summary>
         /// RAW sets no image size; it sets RAW compression to 0 instead.
         /// </summary>
-        public override void SetImageFormatRAW(bool forced)
+        public override void rlttl(bool forced)
         {
-            ImageFormat = 7;
-            Compression_mode = 2;
-            Raw_compression = 0;
+            lrr = 7;
+            hi_ = 2;
+            hj_ = 0;
         }
 
-        protected override ushort DefaultFocusAreaMode => 32784;
+        protected override ushort lrrlt => 32784;
 
-        protected override ushort[] FocusAreaModesAvailable => new ushort[] { 32784, 32791 };
+        protected override ushort[] lrrrl => new ushort[] { 32784, 32791 };
 
         private static readonly NORVOLIO.Debugging.Logger Logger = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger();
     }

@@ -1,7 +1,6 @@
+global using llrrrlr = NORVOLIO.NikonZ6;
 using NORVOLIO.Debugging;
-using NORVOLIO.FocalControlCore;
 using NORVOLIO.FoCal.Core;
-using static NORVOLIO.CommonFunctions;
 
 #pragma warning disable IDE1006 // Naming Styles
 
@@ -21,32 +20,32 @@ namespace NORVOLIO
         /// <summary>
         /// Super quality: format 5, compression 0, full 6048x4024.
         /// </summary>
-        public override void SetImageFormatSuper(bool forced)
+        public override void rltrr(bool forced)
         {
-            ImageFormat = 5;
-            Compression_mode = 0;
-            ImageSize = "6048x4024";
+            lrr = 5;
+            hi_ = 0;
+            llt = "6048x4024";
         }
 
-        public override void SetImageFormatNormal()
+        public override void rltrt()
         {
-            ImageFormat = 0;
+            lrr = 0;
             // Normal quality uses compression 1 at 1968x1312.
-            Compression_mode = 1;
-            ImageSize = "1968x1312";
+            hi_ = 1;
+            llt = "1968x1312";
         }
 
-        public override void SetImageFormatRAW(bool forced)
+        public override void rlttl(bool forced)
         {
-            ImageFormat = 7;
-            Compression_mode = 0;
+            lrr = 7;
+            hi_ = 0;
             // The RAW size is written through a separate RAW size property, not ImageSize.
-            RawImageSize = "6048x4024";
+            hm_ = "6048x4024";
         }
 
-        protected override ushort DefaultFocusAreaMode => 32784;
+        protected override ushort lrrlt => 32784;
 
-        protected override ushort[] FocusAreaModesAvailable => new ushort[] { 32784, 32791 };
+        protected override ushort[] lrrrl => new ushort[] { 32784, 32791 };
 
         private static readonly NORVOLIO.Debugging.Logger Logger = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger();
     }

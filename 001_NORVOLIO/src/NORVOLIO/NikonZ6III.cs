@@ -1,7 +1,6 @@
+global using llrrrrl = NORVOLIO.NikonZ6III;
 using NORVOLIO.Debugging;
-using NORVOLIO.FocalControlCore;
 using NORVOLIO.FoCal.Core;
-using static NORVOLIO.CommonFunctions;
 
 #pragma warning disable IDE1006 // Naming Styles
 
@@ -23,38 +22,38 @@ namespace NORVOLIO
         /// <summary>
         /// Super quality: format 5, compression 0, full 6048x4032.
         /// </summary>
-        public override void SetImageFormatSuper(bool forced)
+        public override void rltrr(bool forced)
         {
-            ImageFormat = 5;
-            Compression_mode = 0;
-            ImageSize = "6048x4032";
+            lrr = 5;
+            hi_ = 0;
+            llt = "6048x4032";
         }
 
-        public override void SetImageFormatNormal()
+        public override void rltrt()
         {
             // Normal quality uses compression 2 at 1984x1328.
-            ImageFormat = 0;
-            Compression_mode = 2;
-            ImageSize = "1984x1328";
+            lrr = 0;
+            hi_ = 2;
+            llt = "1984x1328";
         }
 
-        public override bool SupportsGetDateTime() => true;
+        public override bool rtltr() => true;
 
         /// <summary>
         /// RAW sets no image size. Compression mode 0 is written twice, then RAW compression is set
         /// to 0.
         /// </summary>
-        public override void SetImageFormatRAW(bool forced)
+        public override void rlttl(bool forced)
         {
-            ImageFormat = 7;
-            Compression_mode = 0;
-            Compression_mode = 0;
-            Raw_compression = 0;
+            lrr = 7;
+            hi_ = 0;
+            hi_ = 0;
+            hj_ = 0;
         }
 
-        protected override ushort DefaultFocusAreaMode => 32784;
+        protected override ushort lrrlt => 32784;
 
-        protected override ushort[] FocusAreaModesAvailable => new ushort[] { 32784, 32791 };
+        protected override ushort[] lrrrl => new ushort[] { 32784, 32791 };
 
         private static readonly NORVOLIO.Debugging.Logger Logger = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger();
     }

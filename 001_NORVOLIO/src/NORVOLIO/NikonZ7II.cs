@@ -1,7 +1,6 @@
+global using llrrrrt = NORVOLIO.NikonZ7II;
 using NORVOLIO.Debugging;
-using NORVOLIO.FocalControlCore;
 using NORVOLIO.FoCal.Core;
-using static NORVOLIO.CommonFunctions;
 
 #pragma warning disable IDE1006 // Naming Styles
 
@@ -19,23 +18,18 @@ namespace NORVOLIO
         {
         }
 
-        /// <summary>
-        /// Live view distortion correction mode for this model is 1.
-        /// </summary>
-        protected override byte LVDistortionCorrectionMode => 1;
-
-        public override void SetImageFormatSuper(bool forced)
+        public override void rltrr(bool forced)
         {
-            ImageFormat = 5;
-            Compression_mode = 0;
-            ImageSize = "8256x5504";
+            lrr = 5;
+            hi_ = 0;
+            llt = "8256x5504";
         }
 
-        public override void SetImageFormatNormal()
+        public override void rltrt()
         {
-            ImageFormat = 0;
-            Compression_mode = 2;
-            ImageSize = "2704x1800";
+            lrr = 0;
+            hi_ = 2;
+            llt = "2704x1800";
         }
 
         /// <summary>
@@ -44,23 +38,23 @@ namespace NORVOLIO
         /// </summary>
         protected string RawImageSize
         {
-            get { return Get<string>(53430u); }
-            set { if (!WaitForState(2000))
+            get { return rtr<string>(53430u); }
+            set { if (!rrr(2000))
                         Logger.Warning("Camera not in Ready state");
-                    SetString(53430u, value); }
+                    tr(53430u, value); }
         }
 
-        public override void SetImageFormatRAW(bool forced)
+        public override void rlttl(bool forced)
         {
-            ImageFormat = 7;
-            Compression_mode = 0;
+            lrr = 7;
+            hi_ = 0;
             // The RAW size goes through RawImageSize, so the ready wait runs before the write.
             RawImageSize = "8256x5504";
         }
 
-        protected override ushort DefaultFocusAreaMode => 32784;
+        protected override ushort lrrlt => 32784;
 
-        protected override ushort[] FocusAreaModesAvailable => new ushort[] { 32784, 32791 };
+        protected override ushort[] lrrrl => new ushort[] { 32784, 32791 };
 
         private static readonly NORVOLIO.Debugging.Logger Logger = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger();
     }

@@ -1,7 +1,6 @@
+global using llrrrtl = NORVOLIO.NikonZ8;
 using NORVOLIO.Debugging;
-using NORVOLIO.FocalControlCore;
 using NORVOLIO.FoCal.Core;
-using static NORVOLIO.CommonFunctions;
 
 #pragma warning disable IDE1006 // Naming Styles
 
@@ -22,36 +21,36 @@ namespace NORVOLIO
         /// <summary>
         /// Super quality: format 5, compression 0, full 8256x5504.
         /// </summary>
-        public override void SetImageFormatSuper(bool forced)
+        public override void rltrr(bool forced)
         {
-            ImageFormat = 5;
-            Compression_mode = 0;
-            ImageSize = "8256x5504";
+            lrr = 5;
+            hi_ = 0;
+            llt = "8256x5504";
         }
 
-        public override void SetImageFormatNormal()
+        public override void rltrt()
         {
-            ImageFormat = 0;
-            Compression_mode = 2;
+            lrr = 0;
+            hi_ = 2;
             // Normal quality uses compression 2 at 2688x1792.
-            ImageSize = "2688x1792";
+            llt = "2688x1792";
         }
 
-        public override bool SupportsGetDateTime() => true;
+        public override bool rtltr() => true;
 
         /// <summary>
         /// RAW sets no image size; RAW compression is set to 0 instead.
         /// </summary>
-        public override void SetImageFormatRAW(bool forced)
+        public override void rlttl(bool forced)
         {
-            ImageFormat = 7;
-            Compression_mode = 0;
-            Raw_compression = 0;
+            lrr = 7;
+            hi_ = 0;
+            hj_ = 0;
         }
 
-        protected override ushort DefaultFocusAreaMode => 32784;
+        protected override ushort lrrlt => 32784;
 
-        protected override ushort[] FocusAreaModesAvailable => new ushort[] { 32784, 32791 };
+        protected override ushort[] lrrrl => new ushort[] { 32784, 32791 };
 
         private static readonly NORVOLIO.Debugging.Logger Logger = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger();
     }
