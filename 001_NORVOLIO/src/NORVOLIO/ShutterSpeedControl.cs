@@ -59,9 +59,9 @@ internal class ShutterSpeedControl : lllrlrl
 
             var itemt = new lttttlt(numeratorAvail, denominatorAvail);
 
-            var stod = itemt.l();
+            var stod = itemt.Double();
 
-            var rati = ratio.l();
+            var rati = ratio.Double();
 
             // The 0.000125 tolerance counts 1/8000 and a value within 1/8000 of it as equal, so
             // the first close entry wins.

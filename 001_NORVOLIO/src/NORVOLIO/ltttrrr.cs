@@ -1,3 +1,4 @@
+global using lttttlt = NORVOLIO.Fraction;
 using System;
 using System.Collections.Generic;
 using System.Linq;
