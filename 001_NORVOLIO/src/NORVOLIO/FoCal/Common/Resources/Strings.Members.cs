@@ -1,4 +1,6 @@
 // The members of Strings that the files use and Strings.Designer.cs lacks, read from its resources the same way.
+// The readable formatters (X/Formatting) name these display texts DisplayText.
+global using DisplayText = NORVOLIO.FoCal.Common.Resources.Strings;
 namespace NORVOLIO.FoCal.Common.Resources {
     internal partial class Strings {
         
