@@ -1,3 +1,4 @@
+global using rllllrl = MtpCamera;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -160,6 +161,15 @@ internal class MtpCamera
         String          = 0xffff,
     }
 
+    /// <summary>
+    /// Which property descriptions a read of all properties keeps: l all, r only writable ones.
+    /// </summary>
+    public enum bqx
+    {
+        l,
+        r
+    }
+
     public enum PropertyAccess
     {
         Get = 0x00,
@@ -309,14 +319,14 @@ internal class MtpCamera
     /// </summary>
     /// <param name="code"></param>
     /// <returns></returns>
-    protected virtual ushort GetSetPropertyOperation(uint code)
+    protected virtual ushort trttr(uint code)
     {
         // Subclasses may route particular property codes to a different set operation. The base
         // class always uses SetDevicePropValue.
         return (ushort)OperationCodes.SetDevicePropValue;
     }
 
-    protected virtual void OnPropertySet(uint code)
+    protected virtual void tttll(uint code)
     {
     }
 
@@ -334,13 +344,13 @@ internal class MtpCamera
     {
         // The read-only flag is not consulted here; only support for the property is checked. An
         // unsupported code throws instead of returning an error.
-        if (IsPropertySupported(code))
+        if (trtrt(code))
         {
-            var operation = GetSetPropertyOperation(code);
+            var operation = trttr(code);
             var rv = ExecuteCommandWriteData(operation, new uint[]{code}, out var _, out responseCode, data);
             // Runs whether or not the write succeeded, so overrides must not assume the new value
             // took effect.
-            OnPropertySet(code);
+            tttll(code);
             // A bad response is only logged. The transport result rv is returned, so a device
             // refusal with rv 0 still returns 0 to the caller.
             if (responseCode != ResponseOk || rv != 0)
@@ -357,7 +367,7 @@ internal class MtpCamera
 
     protected void SetStringProperty(uint code, string value)
     {
-        if (IsPropertySupported(code))
+        if (trtrt(code))
         {
             if (value == null)
                 throw new InvalidOperationException($"String cannot be null");
@@ -379,12 +389,12 @@ internal class MtpCamera
             buffer[pos++] = 0;
             buffer[pos++] = 0;
             
-            var operation = GetSetPropertyOperation(code);
+            var operation = trttr(code);
             // Both the result and the response code are discarded, so a refused string write is
             // not reported to the caller.
             ExecuteCommandWriteData(operation, new uint[]{code}, out _, out _, buffer);
             
-            OnPropertySet(code);
+            tttll(code);
         }
         else
         {
@@ -675,7 +685,7 @@ internal class MtpCamera
         return tltllr.CameraOpenResults.Success;
     }
 
-    public virtual tltllr.CameraOpenResults Connect()
+    public virtual tltllr.CameraOpenResults rlrrl()
     {
         var result = OpenDevice();
         if (result != tltllr.CameraOpenResults.Success)
@@ -757,7 +767,7 @@ internal class MtpCamera
     /// </summary>
     /// <param name="code">the property code</param>
     /// <returns>null if the operation fails</returns>
-    public virtual DevicePropertyDescriptor GetDevicePropDesc(uint code)
+    public virtual rlllltr trttl(uint code)
     {
         byte[] data = null;
         uint responseCode = 0;
@@ -791,7 +801,7 @@ internal class MtpCamera
             log.Warning($"No prop desc data for 0x{code:X}, rc={responseCode:X4}, rv={result}");
             return null;
         }
-        return DevicePropertyDescriptor.Parse(data, DevicePropertyDescriptor.PropertyCodeSize.Bits16);
+        return rlllltr.lll(data, rlllltr.brd.l);
     }
 
 
@@ -884,7 +894,7 @@ internal class MtpCamera
     /// </summary>
     /// <param name="code"></param>
     /// <returns>true if property is supported</returns>
-    protected virtual bool IsPropertySupported(uint code)
+    protected virtual bool trtrt(uint code)
     {
         // Only the low 16 bits of the code are compared. Codes from the device list and codes in
         // extraProperties both count as supported.
@@ -909,9 +919,9 @@ internal class MtpCamera
 
     protected T GetPropertyValue<T>(uint code)
     {
-        if (IsPropertySupported(code))
+        if (trtrt(code))
         {
-            var desc = GetDevicePropDesc(code);
+            var desc = trttl(code);
             // A supported property whose description cannot be read throws MtpException instead of
             // returning a default.
             if(desc == null)
@@ -932,9 +942,9 @@ internal class MtpCamera
     /// </summary>
     protected bool CanWriteProperty(uint code)
     {
-        if (IsPropertySupported(code))
+        if (trtrt(code))
         {
-            var desc = GetDevicePropDesc(code);
+            var desc = trttl(code);
             if (desc == null)
             {
                 log.Warning($"No description for property {code:X4} - returning false for CanWrite");
@@ -947,9 +957,9 @@ internal class MtpCamera
 
     protected DevicePropertyDescriptor.RangeForm<T> GetPropertyRange<T>(uint code)
     {
-        if (IsPropertySupported(code))
+        if (trtrt(code))
         {
-            var desc = GetDevicePropDesc(code);
+            var desc = trttl(code);
             if(desc == null)
                 throw new MtpException();
             return desc.GetRange<T>();
@@ -964,9 +974,9 @@ internal class MtpCamera
 
     public List<T> GetPropertyEnum<T>(uint code)
     {
-        if (IsPropertySupported(code))
+        if (trtrt(code))
         {
-            var desc = GetDevicePropDesc(code);
+            var desc = trttl(code);
             if(desc == null)
                 throw new MtpException();
             return desc.GetEnumValues<T>();

@@ -2,7 +2,7 @@
 /// Which lens-name table a name is resolved against: Canon, Nikon, Nikon Z, Sony, Olympus, Pentax,
 /// Fuji, Ricoh, or none.
 /// </summary>
-internal enum trltrl
+public enum trltrl
 {
     l,
     r,

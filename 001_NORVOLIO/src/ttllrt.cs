@@ -1,3 +1,4 @@
+global using ttlrtt = ttllrt;
 using NORVOLIO.GCI.Common.Cameras;
 using NORVOLIO.GCI.Common.LensName2;
 using System;

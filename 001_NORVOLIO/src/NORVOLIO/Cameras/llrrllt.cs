@@ -3,7 +3,6 @@
 using System;
 using System.Threading.Tasks;
 using NORVOLIO.Cameras.Settings;
-using NORVOLIO.Core;
 using NORVOLIO.Cameras;
 
 #endregion

@@ -1,3 +1,4 @@
+global using rlllltr = LibNORVOLIO.Formats.Nikon.rlllltr;
 using System.Collections.Generic;
 using NORVOLIO.Cameras.MTP;
 
@@ -26,6 +27,23 @@ namespace LibNORVOLIO.Formats.Nikon
 
             public T0 t;
         }
+
+        /// <summary>Size of the property code in a description: l 16 bits, r 32 bits.</summary>
+        public enum brd
+        {
+            l,
+            r
+        }
+
+        public rlllltr()
+        {
+        }
+
+        public rlllltr(rlllllr reader, PropertyCodeSize size) : base(reader, size)
+        {
+        }
+
+        public static rlllltr lll(byte[] data, brd size) => new rlllltr(new rlllllr(data), (PropertyCodeSize)size);
 
         public ushort t => DataType;
 

@@ -1354,9 +1354,9 @@ namespace NORVOLIO
 			get
 			{
 				rlllltr info = trttl(0xD05D);
-				switch ((rllllrl.bqw) info.t)
+				switch ((rllllrl.DataType) info.t)
 				{
-					case rllllrl.bqw.r:
+					case rllllrl.DataType.Int8:
 						sbyte g = rtr<sbyte>(0xD05D);
 						iet.Warning($"AfAtLiveView is reported as INT8 (value={g}), converting to UINT8.");
 						// Some cameras report this property as signed. Values 0 to 127 are
@@ -1367,7 +1367,7 @@ namespace NORVOLIO
 							throw new Exception("Invalid value for AfAtLiveView");
 						}
 						return (byte) g;
-					case rllllrl.bqw.t:
+					case rllllrl.DataType.UInt8:
 						return rtr<byte>(0xD05D);
 					default:
 						iet.Critical($"Invalid type for AfAtLiveView: {info.t}");
