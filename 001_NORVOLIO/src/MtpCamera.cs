@@ -63,6 +63,17 @@ internal class MtpCamera
     /// </summary>
     protected IMTP transport;
 
+    // The names the camera classes built on this one (rllllrl) use for these members.
+    protected MTPDeviceInfo jgu => deviceInfo;
+    protected List<ushort> jgv { get => extraProperties; set => extraProperties = value; }
+    protected IMTP jgw => transport;
+    public const uint llllt = ResponseOk;
+    public const uint llllr = HResultBusy;
+    public const uint lllrl = ResponseDeviceBusy;
+    public bool rrt(ushort code) => IsOperationSupported(code);
+    public uint lrr(uint sessionId) => OpenSession(sessionId);
+    protected uint l(int code, uint[] parameters, out byte[] data, out uint responseCode, int length) => ExecuteRead(code, parameters, out data, out responseCode, length);
+
     /// <summary>
     /// Results from the transport are compared against these values. The HResult* values are
     /// transport-level results, and the Response* values are device response codes. A command only

@@ -49,11 +49,13 @@ namespace LibNORVOLIO.Formats.Nikon
 
         public brb rl => (brb)Form;
 
-        public object ll() => DecodeCurrentValue();
+        public uint l => PropertyCode;
+
+        public bool ll => IsWritable;
+
+        public byte[] lt => RawData;
 
         public object lr() => DecodeFactoryDefault();
-
-        public void lt(object value) => SetCurrentValue(value);
 
         public List<object> tl() => GetEnumValues();
 
@@ -62,5 +64,15 @@ namespace LibNORVOLIO.Formats.Nikon
             RangeForm<object> range = GetRange();
             return new brc<object> { l = range.Minimum, r = range.Maximum, t = range.Step };
         }
+    }
+
+    /// <summary>
+    /// The value members of rlllltr whose names its properties ll and lt also carry.
+    /// </summary>
+    internal static class rlllltrValues
+    {
+        public static object ll(this rlllltr descriptor) => descriptor.DecodeCurrentValue();
+
+        public static void lt(this rlllltr descriptor, object value) => descriptor.SetCurrentValue(value);
     }
 }
