@@ -669,7 +669,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
     {
         get
         {
-            return base.rr;
+            return base.Model;
         }
     }
 
@@ -745,7 +745,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
     {
         get
         {
-            var values = base.ltr;
+            var values = base.FNumbers;
             var result = new List<double>();
             foreach (var k in values)
             {
@@ -968,7 +968,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
                 return 0;
             }
 
-            int s = (int)(gz_ ? rltl : base.tll);
+            int s = (int)(gz_ ? rltl : base.ExposureIndex);
 
             iet.Info($"ISO is {s}");
 
@@ -1002,7 +1002,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
             else
             {
                 // Values above 65535 wrap in this cast.
-                base.tll = (ushort)value;
+                base.ExposureIndex = (ushort)value;
             }
         }
     }
@@ -1025,7 +1025,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
             }
 
             {
-                var someResult = base.tlr;
+                var someResult = base.ExposureIndexes;
 
                 var t = new List<int>();
                 foreach (var u in someResult)
@@ -1046,7 +1046,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
     {
         get
         {
-            var values = base.trl;
+            var values = base.ExposureBiasCompensations;
             var result = new List<int>();
             foreach (var k in values)
             {
@@ -1062,7 +1062,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
         get
         {
-            return base.tlt / 166;
+            return base.ExposureBiasCompensation / 166;
 
         }
         set
@@ -1073,11 +1073,11 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
                 iet.Warning("Failed to get Ready state");
             }
 
-            var supported = base.trl;
+            var supported = base.ExposureBiasCompensations;
 
             // The requested step is scaled back by 166 and passed with the supported list to tlt
             // before writing. Example: 3 becomes 498.
-            base.tlt = tlt(supported, (short)(value * 166));
+            base.ExposureBiasCompensation = FindNearest(supported, (short)(value * 166));
         }
     }
 
@@ -1125,7 +1125,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
     {
         get
         {
-            return lllt(base.rrl);
+            return lllt(base.ExposureMeteringMode);
         }
         set
         {
@@ -1133,7 +1133,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
             {
                 iet.Warning("Failed to get Ready state");
             }
-            base.rrl = llrl(value);
+            base.ExposureMeteringMode = llrl(value);
         }
     }
 
@@ -1327,7 +1327,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
     {
         get
         {
-            return base.rl + " " + base.rr;
+            return base.Manufacturer + " " + base.Model;
         }
     }
 
@@ -1339,7 +1339,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
     {
         get
         {
-            string version = base.rt;
+            string version = base.DeviceVersion;
 
             // clean up - remove V
             if (!string.IsNullOrEmpty(version))

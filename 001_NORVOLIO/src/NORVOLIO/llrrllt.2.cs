@@ -539,7 +539,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 															// that is logged if the write fails.
 															writeArgs[1] = 0x0;
 														}
-														this.lt(writeCode, writeArgs, pictureControlData.llltl,
+														this.ExecuteWrite(writeCode, writeArgs, pictureControlData.llltl,
 														out response);
 														// Write failed
 														if (response != rllllrl.llllt)

@@ -192,19 +192,19 @@ namespace NORVOLIO
                             // Any new object releases the wait in ltlt, even one that is ignored
                             // below because of its format.
                             igl.Set();
-                            rllllrt objectInfo = base.rll(evt.r);
+                            var objectInfo = base.GetObjectInfo(evt.r);
                             if (objectInfo == null)
                             {
                                 iet.Warning($"No object info for added object 0x{evt.r:X8} - ignoring it");
                             }
-                            else if (ltrr(objectInfo.rlr))
+                            else if (ltrr(objectInfo.ObjectFormat))
                             {
                                 iet.Info("Adding card object to collection");
                                 igj.Add(evt);
                             }
                             else
                             {
-                                iet.Info($"Ignoring card object of format {objectInfo.rlr:X4}");
+                                iet.Info($"Ignoring card object of format {objectInfo.ObjectFormat:X4}");
                             }
                             break;
                         }

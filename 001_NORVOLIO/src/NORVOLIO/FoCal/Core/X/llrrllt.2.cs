@@ -982,7 +982,7 @@ namespace NORVOLIO
 			ifv?.Invoke(0, 0, false);
 			capture.l = this.tltr;
 			capture.r = base.lt;
-			capture.t = base.tl;
+			capture.t = base.RawDeviceInfo;
 			return capture.rtt();
 		}
 

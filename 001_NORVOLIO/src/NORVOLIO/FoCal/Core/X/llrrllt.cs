@@ -553,15 +553,15 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 		iet.Info($"Starting download of object {handle:X8}");
 
 		// Get the object info to find out how large it is.
-		rllllrt oi = base.rll(handle);
-		if (oi == null || oi.rrl == 0)
+		var oi = base.GetObjectInfo(handle);
+		if (oi == null || oi.ObjectCompressedSize == 0)
 		{
 			iet.Error($"No object info (or zero size) for object {handle:X8} - can't download it");
 			return false;
 		}
 
-		int bytesLeft = (int)oi.rrl;
-		int blockSize = tr;
+		int bytesLeft = (int)oi.ObjectCompressedSize;
+		int blockSize = SuggestedTransferBlockSize;
 
 		iet.Info($"Transferring in blocks of {rlttrlt.r.r(blockSize)}");
 
@@ -590,7 +590,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 			offset += thisBytes;
 			data = null;
 
-			ifu?.Invoke((int)oi.rrl - bytesLeft, (int)oi.rrl);
+			ifu?.Invoke((int)oi.ObjectCompressedSize - bytesLeft, (int)oi.ObjectCompressedSize);
 
 			iet.Trace($"Downloading, {bytesLeft} remaining...");
 		} while (bytesLeft != 0);
@@ -679,13 +679,13 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	{
 		get
 		{
-			return base.r;
+			return base.ConnectionKind;
 		}
 	}
 
 	public string tlrt
 	{
-		get { return ((ttltrl)this).t; }
+		get { return base.MtpVersion; }
 	}
 
 	// This is as it's used most often, but some properties may have different
