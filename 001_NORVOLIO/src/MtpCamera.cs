@@ -85,6 +85,8 @@ internal class MtpCamera
         return new rlllltr.brc<T> { l = range.Minimum, r = range.Maximum, t = range.Step };
     }
     public uint rrr(uint handle) => DeleteObject(handle);
+    public uint rlt(uint handle, uint offset, uint length, out byte[] data, out uint bytesSent) => GetPartialObject(handle, offset, length, out data, out bytesSent);
+    public byte lll => BatteryLevel;
     public static byte[] tt(byte value) => FromByte(value);
     public static byte[] llr(ushort value) => FromUInt16(value);
     public static byte[] lrl(uint value) => FromUInt32(value);

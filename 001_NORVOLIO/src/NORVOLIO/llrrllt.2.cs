@@ -163,7 +163,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 						case ttrtll.bcl.r:
 						{
 							// Resolve the property code
-							uint propertyCode														= ttrtll.r(setting.USID);
+							uint propertyCode														= ttrtll.ParsePropertyCode(setting.USID);
 
 							// Get the friendly name
 							string settingName														= this.ifb.tllrt(setting);
@@ -325,8 +325,8 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 														// String values match if equal after trimming
 														if (currentDescription.t == 0xFFFF)
 														{
-															string requestedText									= requestedDescription?.t()?.Trim();
-															string actualText										= currentDescription?.t()?.Trim();
+															string requestedText									= requestedDescription?.CurrentValueText()?.Trim();
+															string actualText										= currentDescription?.CurrentValueText()?.Trim();
 															if(requestedText == actualText)
 															{
 																// Mark friendly match as success, re-set actual data

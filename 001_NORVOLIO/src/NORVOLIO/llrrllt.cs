@@ -1014,7 +1014,7 @@ namespace NORVOLIO
 
         private SettingEntity rrtl(string usid)
         {
-            uint propertyCode = ttrtll.r(usid);
+            uint propertyCode = ttrtll.ParsePropertyCode(usid);
             rlllltr property = trttl(propertyCode);
             if (property != null)
             {

@@ -55,7 +55,13 @@ namespace LibNORVOLIO.Formats.Nikon
 
         public byte[] lt => RawData;
 
+        public bool rt => IsFactoryDefault;
+
+        public T r<T>() => GetCurrentValue<T>();
+
         public object lr() => DecodeFactoryDefault();
+
+        public void lrr() => ResetToFactoryDefault();
 
         public List<object> tl() => GetEnumValues();
 
@@ -67,12 +73,14 @@ namespace LibNORVOLIO.Formats.Nikon
     }
 
     /// <summary>
-    /// The value members of rlllltr whose names its properties ll and lt also carry.
+    /// The members of rlllltr whose names its properties (ll, lt, rt) also carry.
     /// </summary>
     internal static class rlllltrValues
     {
         public static object ll(this rlllltr descriptor) => descriptor.DecodeCurrentValue();
 
         public static void lt(this rlllltr descriptor, object value) => descriptor.SetCurrentValue(value);
+
+        public static List<T> rt<T>(this rlllltr descriptor) => descriptor.GetEnumValues<T>();
     }
 }

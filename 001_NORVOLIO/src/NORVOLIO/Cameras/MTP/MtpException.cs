@@ -1,3 +1,4 @@
+global using rllllrr = NORVOLIO.Cameras.MTP.MtpException;
 using System;
 
 namespace NORVOLIO.Cameras.MTP;

@@ -577,7 +577,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 			if (response != rllllrl.llllt || data == null || data.Length < thisBytes)
 			{
 				iet.Warning($"GetPartialObject at offset {offset} failed: response {rll((ushort)response)}, {data?.Length ?? 0} of {thisBytes} bytes. Retrying once.");
-				base.rll(handle);
+				base.GetObjectInfo(handle);
 				response = rlt(handle, (uint)offset, (uint)thisBytes, out data, out sent);
 				if (response != rllllrl.llllt || data == null || data.Length < thisBytes)
 				{
