@@ -72,6 +72,8 @@ internal class MtpCamera
     public const uint lllrl = ResponseDeviceBusy;
     public bool rrt(ushort code) => IsOperationSupported(code);
     public uint lrr(uint sessionId) => OpenSession(sessionId);
+    public uint lrt() => CloseSession();
+    public void ltr() => Close();
     protected uint l(int code, uint[] parameters, out byte[] data, out uint responseCode, int length = 0) => ExecuteRead(code, parameters, out data, out responseCode, length);
     protected uint t(int code, uint[] parameters, out uint responseCode) => ExecuteNoData(code, parameters, out responseCode);
     protected uint rt(uint code, byte[] data) => SetPropertyValue(code, data);

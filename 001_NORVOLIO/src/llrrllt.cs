@@ -88,7 +88,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
         // The focus area comes from the frame taken before the drive, not from a frame after
         // focusing.
-        rlrrrr? focusArea = firstframe?.r?.lr;
+        rlrrrr? focusArea = firstframe?.Data?.ViewRect;
         // iex is reset before the drive so that ttl only sees a signal raised by this drive, not a
         // stale one.
         iex.Reset();
@@ -1564,13 +1564,13 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
                 return false;
             }
 
-            if (frame?.r.hpy == l)
+            if (frame?.Data.Zoom == l)
             {
                 iet.Info("Zoom state confirmed with LV frame");
                 return true;
             }
 
-            iet.Info($"Waiting for zoom state to be {l}, currently frame is {frame?.r.hpy.ToString() ?? "<null>"}");
+            iet.Info($"Waiting for zoom state to be {l}, currently frame is {frame?.Data.Zoom.ToString() ?? "<null>"}");
             Task.Delay(100).Wait();
         }
 

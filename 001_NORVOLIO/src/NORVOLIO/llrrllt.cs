@@ -151,7 +151,7 @@ namespace NORVOLIO
                     case 0x4006: // DevicePropChanged
                         if (evt.r == 0xd201 || evt.r == 0xd238)
                         {
-                            List<ushort> ids = trttl(evt.r).rt<ushort>();
+                            List<ushort> ids = trttl(evt.r).GetEnumValues<ushort>();
                             bool movie = evt.r == 0xd238;
                             foreach (ushort id in ids)
                             {
@@ -447,7 +447,7 @@ namespace NORVOLIO
                     var frame = rrllr(1000);
                     if (frame != null)
                     {
-                        iet.Info($"AF Frame Rectangle: {frame.r?.lr?.tr()}, set to {x},{y}");
+                        iet.Info($"AF Frame Rectangle: {frame.Data?.ViewRect}, set to {x},{y}");
                         break;
                     }
                     iet.Info("Waiting for EVF frame to confirm AF position...");
@@ -473,7 +473,7 @@ namespace NORVOLIO
             var frame = rrllr(1000);
             // The centre is computed from the unscaled full frame size; 6000x4000 gives
             // (3000,2000).
-            if (frame?.r?.lt is {} fullSize)
+            if (frame?.Data?.EVFSize is {} fullSize)
             {
 
                 UInt32 centreX = (UInt32)(fullSize.gbp / 2), centreY = (UInt32)(fullSize.r / 2);
@@ -486,10 +486,10 @@ namespace NORVOLIO
                 for (int attempt = 0; attempt < 10; attempt++)
                 {
                     frame = rrllr(1000);
-                    rlrrrr? afRect = frame?.r?.lr;
+                    rlrrrr? afRect = frame?.Data?.ViewRect;
                     // Some frames report an empty AF rectangle; the scaled output rectangle is
                     // then checked instead.
-                    if (afRect is {gbe:0, gbf: 0}) afRect = frame?.r?.t;
+                    if (afRect is {gbe:0, gbf: 0}) afRect = frame?.Data?.FocusRect;
                     if (afRect.HasValue)
                     {
                         if (afRect.Value.lt(centre))

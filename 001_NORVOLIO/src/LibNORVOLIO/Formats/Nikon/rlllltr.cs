@@ -73,14 +73,12 @@ namespace LibNORVOLIO.Formats.Nikon
     }
 
     /// <summary>
-    /// The members of rlllltr whose names its properties (ll, lt, rt) also carry.
+    /// The members of rlllltr whose names its properties (ll, lt) also carry.
     /// </summary>
     internal static class rlllltrValues
     {
         public static object ll(this rlllltr descriptor) => descriptor.DecodeCurrentValue();
 
         public static void lt(this rlllltr descriptor, object value) => descriptor.SetCurrentValue(value);
-
-        public static List<T> rt<T>(this rlllltr descriptor) => descriptor.GetEnumValues<T>();
     }
 }

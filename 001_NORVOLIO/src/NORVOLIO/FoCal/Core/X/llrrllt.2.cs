@@ -478,12 +478,12 @@ namespace NORVOLIO
 				// than nothing I guess.
 
 				// CD-AF and PD-AF
-				if (inLiveView && this.igm?.lr.HasValue == true && this.igm.lt.HasValue)
+				if (inLiveView && this.igm?.ViewRect.HasValue == true && this.igm.EVFSize.HasValue)
 				{
-					result.Area = new rlrrrr(new rlrrlt(0, 0), igm.lt.Value);
+					result.Area = new rlrrrr(new rlrrlt(0, 0), igm.EVFSize.Value);
 					result.Points = new List<tltllr.FocusPoint>()
 					{
-						new tltllr.FocusPoint(this.igm.lr.Value, true, false, true, true, true, 1)
+						new tltllr.FocusPoint(this.igm.ViewRect.Value, true, false, true, true, true, 1)
 					};
 					result.PointsJustInFocus = 1;
 					result.PointsSelected = 1;
@@ -516,10 +516,10 @@ namespace NORVOLIO
 			// as a single selected frame covering its full size.
 			if (result.Points.Count == 0 && inLiveView)
 			{
-				rlrrrr? area = this.igm?.lr;
-				if (area.HasValue && this.igm.lt.HasValue)
+				rlrrrr? area = this.igm?.ViewRect;
+				if (area.HasValue && this.igm.EVFSize.HasValue)
 				{
-					result.Area = new rlrrrr(new rlrrlt(0, 0), igm.lt.Value);
+					result.Area = new rlrrrr(new rlrrlt(0, 0), igm.EVFSize.Value);
 					tltllr.FocusPoint areaFrame = new tltllr.FocusPoint(area.Value, true, false, true, true, true, 1);
 					result.Points = new List<tltllr.FocusPoint>();
 					result.Points.Add(areaFrame);
@@ -853,7 +853,7 @@ namespace NORVOLIO
 			var mode = (l)
 				? CameraModes.CameraMode
 				: CameraModes.HostMode;
-			iet.Info("Current mode is " + lt(ifp) + ", request is " + lt(mode));
+			iet.Info("Current mode is " + ifp + ", request is " + mode);
 			return this.lrrl(mode, r);
 		}
 
@@ -978,7 +978,7 @@ namespace NORVOLIO
 		public byte[] rttll()
 		{
 			var capture = new bgt();
-			capture.ll = this.ll(rllllrl.bqx.l, null, this.rl);
+			capture.ll = this.ll(rllllrl.bqx.l, null, this.rrrr_);
 			ifv?.Invoke(0, 0, false);
 			capture.l = this.tltr;
 			capture.r = base.lt;

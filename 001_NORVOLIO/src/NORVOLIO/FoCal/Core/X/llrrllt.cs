@@ -161,7 +161,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 					{
 						// True MLU shooting is used only if the self-timer property lists the
 						// value 0x8012. Otherwise the exposure delay stands in for it.
-						if (trttl(0x5013).rt<ushort>().Contains((ushort)0x8012))
+						if (trttl(0x5013).GetEnumValues<ushort>().Contains((ushort)0x8012))
 						{
 							iet.Info($"Enabling Mirror-Up Shooting");
 							trr = 0x8012;
@@ -286,7 +286,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 						// For PDAF, the time is measured over the whole capture call, so it
 						// includes the time the camera spent focusing.
 						afTime = afEndTime - firstShootDateTime!.Value;
-						iet.Info($"AF Time: {afTime.Value.TotalMicroseconds}");
+						iet.Info($"AF Time: {afTime.Value.TotalMilliseconds * 1000}");
 					}
 					else
 					{
@@ -756,7 +756,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	/// <param name="traceLog">Whether to log the asynchronous device-sent events/requests</param>
 	/// <param name="modelName">Name of camera model</param>
 	public llrrllt(lllrtrt callback, int callbackMinLogMsgLevel, bool traceLog, string modelName)
-		: base(callback.l, callback.lt, callback.ll)
+		: base(callback.l?.ToString(), callback.lt, callback.ll)
 	{
 		iez = modelName;
 		ifa = trllrl.rt(modelName);
@@ -943,7 +943,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 			iet.Error("Failed to deserialised settings data");
 			return tltllr.RestoreSettingsResult.InvalidSettingsString;			
 		}
-		iet.Info($"Setting camera mode to {lt(specific.r)} before restoring settings.");
+		iet.Info($"Setting camera mode to {specific.r} before restoring settings.");
 		lrrl(specific.r, false);
 		bool result = rt(specific.l);
 		if (!result)
@@ -1212,7 +1212,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 				if (tlrl == "D850")
 				{
 					uint device = (uint)((CameraPlatform.Current.IsSandboxed || CameraOptions.ShowLiveViewOnCamera == true) ? 1 : 0);
-					data = new[] { device, 2 };
+					data = new[] { device, 2u };
 				}
 				den = t(0x9201, data, out latestResponse);
 				iet.Info($"StartLiveView: " + den.ToString("X") + " - " + rll((ushort)latestResponse));
