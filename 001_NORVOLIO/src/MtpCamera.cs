@@ -1,3 +1,4 @@
+global using rllllrl = MtpCamera;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -61,6 +62,40 @@ internal class MtpCamera
     /// Current transport
     /// </summary>
     protected IMTP transport;
+
+    // The names the camera classes built on this one (rllllrl) use for these members.
+    protected MTPDeviceInfo jgu => deviceInfo;
+    protected List<ushort> jgv { get => extraProperties; set => extraProperties = value; }
+    protected IMTP jgw => transport;
+    public const uint llllt = ResponseOk;
+    public const uint llllr = HResultBusy;
+    public const uint lllrl = ResponseDeviceBusy;
+    public bool rrt(ushort code) => IsOperationSupported(code);
+    public uint lrr(uint sessionId) => OpenSession(sessionId);
+    public uint lrt() => CloseSession();
+    public void ltr() => Close();
+    protected uint l(int code, uint[] parameters, out byte[] data, out uint responseCode, int length = 0) => ExecuteRead(code, parameters, out data, out responseCode, length);
+    protected uint t(int code, uint[] parameters, out uint responseCode) => ExecuteNoData(code, parameters, out responseCode);
+    protected uint rt(uint code, byte[] data) => SetPropertyValue(code, data);
+    protected uint tl(uint code, byte[] data, out uint responseCode) => SetPropertyValue(code, data, out responseCode);
+    protected void tr(uint code, string value) => SetStringProperty(code, value);
+    protected T rtr<T>(uint code) => GetPropertyValue<T>(code);
+    protected List<T> tlr<T>(uint code) => GetPropertyEnum<T>(code);
+    protected rlllltr.brc<T> tll<T>(uint code)
+    {
+        DevicePropertyDescriptor.RangeForm<T> range = GetPropertyRange<T>(code);
+        return new rlllltr.brc<T> { l = range.Minimum, r = range.Maximum, t = range.Step };
+    }
+    public uint rrr(uint handle) => DeleteObject(handle);
+    public uint rlt(uint handle, uint offset, uint length, out byte[] data, out uint bytesSent) => GetPartialObject(handle, offset, length, out data, out bytesSent);
+    public byte lll => BatteryLevel;
+    public static byte[] tt(byte value) => FromByte(value);
+    public static byte[] llr(ushort value) => FromUInt16(value);
+    public static byte[] lrl(uint value) => FromUInt32(value);
+    public bool r => IsOpen;
+    public string lt => SerialNumber;
+    public ushort trr { get => FocusMode; set => FocusMode = value; }
+    public int llrll { get => WhiteBalance; set => WhiteBalance = value; }
 
     /// <summary>
     /// Results from the transport are compared against these values. The HResult* values are
@@ -158,6 +193,15 @@ internal class MtpCamera
         ArrayInt128       = 0x4009,
         ArrayUInt128   = 0x400A,
         String          = 0xffff,
+    }
+
+    /// <summary>
+    /// Which property descriptions a read of all properties keeps: l all, r only writable ones.
+    /// </summary>
+    public enum bqx
+    {
+        l,
+        r
     }
 
     public enum PropertyAccess
@@ -309,14 +353,14 @@ internal class MtpCamera
     /// </summary>
     /// <param name="code"></param>
     /// <returns></returns>
-    protected virtual ushort GetSetPropertyOperation(uint code)
+    protected virtual ushort trttr(uint code)
     {
         // Subclasses may route particular property codes to a different set operation. The base
         // class always uses SetDevicePropValue.
         return (ushort)OperationCodes.SetDevicePropValue;
     }
 
-    protected virtual void OnPropertySet(uint code)
+    protected virtual void tttll(uint code)
     {
     }
 
@@ -334,13 +378,13 @@ internal class MtpCamera
     {
         // The read-only flag is not consulted here; only support for the property is checked. An
         // unsupported code throws instead of returning an error.
-        if (IsPropertySupported(code))
+        if (trtrt(code))
         {
-            var operation = GetSetPropertyOperation(code);
+            var operation = trttr(code);
             var rv = ExecuteCommandWriteData(operation, new uint[]{code}, out var _, out responseCode, data);
             // Runs whether or not the write succeeded, so overrides must not assume the new value
             // took effect.
-            OnPropertySet(code);
+            tttll(code);
             // A bad response is only logged. The transport result rv is returned, so a device
             // refusal with rv 0 still returns 0 to the caller.
             if (responseCode != ResponseOk || rv != 0)
@@ -357,7 +401,7 @@ internal class MtpCamera
 
     protected void SetStringProperty(uint code, string value)
     {
-        if (IsPropertySupported(code))
+        if (trtrt(code))
         {
             if (value == null)
                 throw new InvalidOperationException($"String cannot be null");
@@ -379,12 +423,12 @@ internal class MtpCamera
             buffer[pos++] = 0;
             buffer[pos++] = 0;
             
-            var operation = GetSetPropertyOperation(code);
+            var operation = trttr(code);
             // Both the result and the response code are discarded, so a refused string write is
             // not reported to the caller.
             ExecuteCommandWriteData(operation, new uint[]{code}, out _, out _, buffer);
             
-            OnPropertySet(code);
+            tttll(code);
         }
         else
         {
@@ -675,7 +719,7 @@ internal class MtpCamera
         return tltllr.CameraOpenResults.Success;
     }
 
-    public virtual tltllr.CameraOpenResults Connect()
+    public virtual tltllr.CameraOpenResults rlrrl()
     {
         var result = OpenDevice();
         if (result != tltllr.CameraOpenResults.Success)
@@ -757,7 +801,7 @@ internal class MtpCamera
     /// </summary>
     /// <param name="code">the property code</param>
     /// <returns>null if the operation fails</returns>
-    public virtual DevicePropertyDescriptor GetDevicePropDesc(uint code)
+    public virtual rlllltr trttl(uint code)
     {
         byte[] data = null;
         uint responseCode = 0;
@@ -791,7 +835,7 @@ internal class MtpCamera
             log.Warning($"No prop desc data for 0x{code:X}, rc={responseCode:X4}, rv={result}");
             return null;
         }
-        return DevicePropertyDescriptor.Parse(data, DevicePropertyDescriptor.PropertyCodeSize.Bits16);
+        return rlllltr.lll(data, rlllltr.brd.l);
     }
 
 
@@ -884,7 +928,7 @@ internal class MtpCamera
     /// </summary>
     /// <param name="code"></param>
     /// <returns>true if property is supported</returns>
-    protected virtual bool IsPropertySupported(uint code)
+    protected virtual bool trtrt(uint code)
     {
         // Only the low 16 bits of the code are compared. Codes from the device list and codes in
         // extraProperties both count as supported.
@@ -909,9 +953,9 @@ internal class MtpCamera
 
     protected T GetPropertyValue<T>(uint code)
     {
-        if (IsPropertySupported(code))
+        if (trtrt(code))
         {
-            var desc = GetDevicePropDesc(code);
+            var desc = trttl(code);
             // A supported property whose description cannot be read throws MtpException instead of
             // returning a default.
             if(desc == null)
@@ -932,9 +976,9 @@ internal class MtpCamera
     /// </summary>
     protected bool CanWriteProperty(uint code)
     {
-        if (IsPropertySupported(code))
+        if (trtrt(code))
         {
-            var desc = GetDevicePropDesc(code);
+            var desc = trttl(code);
             if (desc == null)
             {
                 log.Warning($"No description for property {code:X4} - returning false for CanWrite");
@@ -947,9 +991,9 @@ internal class MtpCamera
 
     protected DevicePropertyDescriptor.RangeForm<T> GetPropertyRange<T>(uint code)
     {
-        if (IsPropertySupported(code))
+        if (trtrt(code))
         {
-            var desc = GetDevicePropDesc(code);
+            var desc = trttl(code);
             if(desc == null)
                 throw new MtpException();
             return desc.GetRange<T>();
@@ -964,9 +1008,9 @@ internal class MtpCamera
 
     public List<T> GetPropertyEnum<T>(uint code)
     {
-        if (IsPropertySupported(code))
+        if (trtrt(code))
         {
-            var desc = GetDevicePropDesc(code);
+            var desc = trttl(code);
             if(desc == null)
                 throw new MtpException();
             return desc.GetEnumValues<T>();
