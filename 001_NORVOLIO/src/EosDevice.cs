@@ -227,6 +227,188 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   }
  }
 
+ // Live view is on while the EVF output device (lrrrl) is not 0; starting it sends the feed to the PC (2).
+ public bool rtltl()
+ {
+  return this.rttr(lltlltt.lrrrl) && this.GetUIntProperty(lltlltt.lrrrl, 0) != 0u;
+ }
+
+ public void rrlll(bool l)
+ {
+  if (l == this.rtltl())
+  {
+   return;
+  }
+  if (!l)
+  {
+   this.StopLiveView();
+   return;
+  }
+  ijz.Info("Starting Live View...");
+  System.Threading.ManualResetEvent updated = this.lrtl(lltlltt.lrrrl);
+  this.SetUIntProperty(lltlltt.lrrrl, 2u, EosDevice.bju.l, 2000);
+  if (!updated.WaitOne(2000))
+  {
+   ijz.Warning("No update event after enabling live view");
+  }
+ }
+
+ public void tlr()
+ {
+  this.StopLiveView();
+ }
+
+ // Phase-detect AF: a half press with AF, live view off for it and back on after.
+ public void rlrtl()
+ {
+  bool restoreLiveView = this.rtltl();
+  if (restoreLiveView)
+  {
+   this.rrlll(false);
+  }
+  try
+  {
+   if (this.PressShutter(bja.l, true, ShutterHoldMs, out _) == bjb.r)
+   {
+    throw new System.Exception("Camera failed to focus");
+   }
+  }
+  finally
+  {
+   if (restoreLiveView)
+   {
+    this.rrlll(true);
+   }
+  }
+ }
+
+ // Live view AF: a half press with AF in live view; the focus rectangle comes from the next frame,
+ // null when the frame has none.
+ public System.Collections.Generic.IEnumerable<rlrrrr> rlrtr()
+ {
+  if (this.PressShutter(bja.l, true, ShutterHoldMs, out _) == bjb.r)
+  {
+   throw new System.Exception("Camera failed to focus in Live View");
+  }
+  rlrrrr? focusRect = this.rrllr(2000)?.Data?.FocusRect;
+  if (focusRect.HasValue)
+  {
+   return new[] { focusRect.Value };
+  }
+  ijz.Warning("No AF rectangle reported from Live View AF");
+  return null;
+ }
+
+ // Hotkeys: the aperture and shutter speed are stored with the controls enabled; an Av or Tv
+ // change seen after that (ilx, raised by tll and rtt) counts as the hotkey.
+ public bool rtlrr(bool l)
+ {
+  ijz.Info("Storing hotkey settings...");
+  this.ily = new bjq { t = l };
+  try { this.ily.l = this.lltrl.lrlrl.lr; } catch { }
+  try { this.ily.r = this.lltrl.lrlrr.lr; } catch { }
+  this.ily.ll = this.rrttr(true, l);
+  this.ilx = false;
+  return true;
+ }
+
+ public bool rtlrt()
+ {
+  if (this.ily == null)
+  {
+   return true;
+  }
+  ijz.Info("Restoring hotkey settings...");
+  try
+  {
+   if (this.ily.l != null && this.lltrl.lrlrt.l())
+   {
+    this.lltrl.lrlrl.lr = this.ily.l;
+   }
+  }
+  catch (System.Exception e)
+  {
+   ijz.Error("Exception trying to restore aperture: " + e.Message);
+  }
+  try
+  {
+   if (this.ily.r != null && this.lltrl.lrlrt.t())
+   {
+    this.lltrl.lrlrr.lr = this.ily.r;
+   }
+  }
+  catch (System.Exception e)
+  {
+   ijz.Error("Exception trying to restore shutter speed: " + e.Message);
+  }
+  if (this.ily.ll)
+  {
+   this.rrttr(false, this.ily.t);
+  }
+  this.ily = null;
+  return true;
+ }
+
+ public bool rtlrl()
+ {
+  return this.ilx;
+ }
+
+ // The handle for a property's next value update: reset here, set by lrrt when it arrives.
+ private System.Threading.ManualResetEvent lrtl(lltlltt property)
+ {
+  System.Threading.ManualResetEvent updated = this.ilu.GetOrAdd(property, _ => new System.Threading.ManualResetEvent(false));
+  updated.Reset();
+  return updated;
+ }
+
+ // Routes a batch of events: values (0xC189) and descriptions into the property table, a value
+ // also setting its handle; transfer requests to the internal queue, added objects to the card queue.
+ private void lrrt(System.Collections.Generic.List<bjh> events)
+ {
+  foreach (bjh item in events)
+  {
+   switch (item)
+   {
+    case bjn change when change.l == 0xC189:
+     this.imf.r((lltlltt)change.lll, change.llr);
+     if (this.ilu.TryGetValue((lltlltt)change.lll, out System.Threading.ManualResetEvent updated))
+     {
+      updated.Set();
+     }
+     break;
+    case bjn change:
+     this.imf.t((lltlltt)change.lll, change.llr);
+     break;
+    case bjk request:
+     this.ilv.Add(request);
+     break;
+    case bji:
+    case bjj:
+     this.ilw.Add(item);
+     break;
+   }
+  }
+ }
+
+ // The lambdas of the save-target and image-format queries, with their cached delegates.
+ private sealed class bkc
+ {
+  public static readonly bkc iml = new bkc();
+  public static System.Func<llrtttl.ImageFormat, bool> imn, imq;
+  public static System.Func<llrtttl.ImageFormat, llrtttl.ImageFormatEntry.ImageSizes> imo, imr;
+  public static System.Func<llrtttl.ImageFormat, llrtttl.ImageFormatEntry.ImageCompressions> imp, ims;
+
+  // A camera save target is any capture destination but the PC (4).
+  internal bool l(uint target) => target != 4u;
+  internal bool r(llrtttl.ImageFormat format) => format.Entries.Length == 1 && format.Entries[0].ImageType == llrtttl.ImageFormatEntry.ImageTypes.JPEG;
+  internal llrtttl.ImageFormatEntry.ImageSizes t(llrtttl.ImageFormat format) => format.Entries[0].ImageSize;
+  internal llrtttl.ImageFormatEntry.ImageCompressions ll(llrtttl.ImageFormat format) => format.Entries[0].Compression;
+  internal bool lr(llrtttl.ImageFormat format) => format.Entries.Length == 1 && format.Entries[0].ImageType is not (llrtttl.ImageFormatEntry.ImageTypes.JPEG or llrtttl.ImageFormatEntry.ImageTypes.HEIF);
+  internal llrtttl.ImageFormatEntry.ImageSizes lt(llrtttl.ImageFormat format) => format.Entries[0].ImageSize;
+  internal llrtttl.ImageFormatEntry.ImageCompressions rl(llrtttl.ImageFormat format) => format.Entries[0].Compression;
+ }
+
     public void SetZoom(tltllr.EVFZoomValue zoom) {
         if (!this.rtltl()) {
             throw new System.InvalidOperationException("Cannot set LVZ outside of Live View");
@@ -592,12 +774,12 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
 
 
- internal bool HasProperty(lltlltt property)
+ internal bool rttl(lltlltt property)
  {
   return this.imf.lt(property);
  }
 
- internal bool HasPropertyValue(lltlltt property)
+ internal bool rttr(lltlltt property)
  {
   return this.imf.ll(property);
  }
@@ -1028,7 +1210,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
  private bool HasCustomFunction(uint function, int timeout = 0) {
   // Returns false, rather than throwing, when the camera has no lltrt property at all.
-  if (!this.HasProperty(lltlltt.lltrt)) {
+  if (!this.rttl(lltlltt.lltrt)) {
    ijz.Warning("CFnEx isn't present - using old camera?");
    return false;
   }

@@ -19,11 +19,11 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 {
     const int DefaultHoldMs = 200;
 
-    System.Threading.ManualResetEvent ijw;
+    System.Threading.ManualResetEvent ijw = new(false);
 
     const int LongTimeoutMs = 90000;
 
-    object ijy;
+    object ijy = new();
 
     readonly trtltr ika;
 
@@ -63,7 +63,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     System.Threading.Tasks.Task iku;
 
-    System.Threading.ManualResetEvent ikv;
+    System.Threading.ManualResetEvent ikv = new(false);
 
     System.Nullable<uint> ikw;
 
@@ -97,13 +97,13 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     trlrtr ilm;
 
-    System.Threading.ManualResetEvent iln;
+    System.Threading.ManualResetEvent iln = new(false);
 
     System.DateTime ilo;
 
-    System.Threading.ManualResetEvent ilp;
+    System.Threading.ManualResetEvent ilp = new(true);
 
-    readonly System.Threading.AutoResetEvent ilq;
+    readonly System.Threading.AutoResetEvent ilq = new(false);
 
     const int MaxAttempts = 30;
 
@@ -111,11 +111,11 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     int ilt = 0;
 
-    System.Collections.Concurrent.ConcurrentDictionary<lltlltt, System.Threading.ManualResetEvent> ilu;
+    System.Collections.Concurrent.ConcurrentDictionary<lltlltt, System.Threading.ManualResetEvent> ilu = new();
 
-    BlockingCollection<bjk> ilv;
+    BlockingCollection<bjk> ilv = new();
 
-    BlockingCollection<bjh> ilw;
+    BlockingCollection<bjh> ilw = new();
 
     bool ilx;
 

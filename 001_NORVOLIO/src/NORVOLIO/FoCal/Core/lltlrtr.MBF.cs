@@ -242,6 +242,13 @@ namespace NORVOLIO.FoCal.Core.X
             }
         }
 
+        // The camera interface names this event llltt, which here is the colour temperature.
+        event Action<bool> tltlrl.llltt
+        {
+            add => StateChanged += value;
+            remove => StateChanged -= value;
+        }
+
         /// <summary>
         /// This is lock-free subscribe: it combines with the current list, retries if another
         /// thread swapped the field in between, and each pass starts from the newest value.

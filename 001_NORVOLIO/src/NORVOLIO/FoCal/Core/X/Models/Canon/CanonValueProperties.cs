@@ -1,4 +1,15 @@
 global using lltrllr = NORVOLIO.FoCal.Core.X.Models.Canon.CanonNumericProperty;
+global using lltlrtt = NORVOLIO.FoCal.Core.X.Models.Canon.CanonAeModeProperty;
+global using lltltll = NORVOLIO.FoCal.Core.X.Models.Canon.CanonApertureProperty;
+global using lltltlr = NORVOLIO.FoCal.Core.X.Models.Canon.CanonDriveModeProperty;
+global using lltltlt = NORVOLIO.FoCal.Core.X.Models.Canon.CanonExposureCompensationProperty;
+global using lltltrl = NORVOLIO.FoCal.Core.X.Models.Canon.CanonSelectionProperty;
+global using lltltrr = NORVOLIO.FoCal.Core.X.Models.Canon.CanonHexProperty;
+global using lltltrt = NORVOLIO.FoCal.Core.X.Models.Canon.CanonIsoProperty;
+global using lltlttl = NORVOLIO.FoCal.Core.X.Models.Canon.CanonMeteringModeProperty;
+global using lltlttr = NORVOLIO.FoCal.Core.X.Models.Canon.CanonModeListProperty;
+global using lltlttt = NORVOLIO.FoCal.Core.X.Models.Canon.CanonModelIdProperty;
+global using lltrlll = NORVOLIO.FoCal.Core.X.Models.Canon.CanonValueProperty;
 using System.Collections.Generic;
 namespace NORVOLIO.FoCal.Core.X.Models.Canon
 {
@@ -136,5 +147,48 @@ namespace NORVOLIO.FoCal.Core.X.Models.Canon
             }
             return names;
         }
+    }
+
+    /// <summary>
+    /// The classes below hold the other codes of the property table (llrttlr), one code each; the
+    /// table's classes follow the order of these names.
+    /// </summary>
+    internal class CanonAeModeProperty : lltlllr
+    {
+        public CanonAeModeProperty() : base( lltlltt.lr ) { }
+        public override string tttrt()
+        {
+            CameraValueTable<tltllr.ltr> converter = new tltrrt();
+            return tltrrt.GetDisplayName( converter.ToValue( tl ) );
+        }
+    }
+
+    internal class CanonApertureProperty : lltlllr
+    {
+        public CanonApertureProperty() : base( lltlltt.l ) { }
+        public override string tttrt() => rlttllt.r.r( new tltrtr().ToValue( tl ) );
+    }
+
+    internal class CanonExposureCompensationProperty : lltlllr
+    {
+        public CanonExposureCompensationProperty() : base( lltlltt.ll ) { }
+        public override string tttrt() => rlttrll.rl.r( new tlttlt().ToValue( tl ) );
+    }
+
+    internal class CanonIsoProperty : lltlllr
+    {
+        public CanonIsoProperty() : base( lltlltt.t ) { }
+        public override string tttrt() => rlttrtr.r.r( new tlttrl().ToValue( tl ) );
+    }
+
+    internal class CanonModelIdProperty : lltlllr
+    {
+        public CanonModelIdProperty() : base( lltlltt.rll ) { }
+        public override string tttrt() => tl.ToString( "X8" );
+    }
+
+    internal class CanonValueProperty : lltlllr
+    {
+        public CanonValueProperty() : base( lltlltt.rlttt ) { }
     }
 }
