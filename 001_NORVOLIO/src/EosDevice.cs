@@ -354,6 +354,15 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   return this.ilx;
  }
 
+ // Depth-of-field preview off (lltlltr.rrtl with 0), on cameras that have the operation.
+ private void lttl()
+ {
+  if (this.rrt((ushort)lltlltr.rrtl))
+  {
+   this.lllt(lltlltr.rrtl, new uint[] { 0u });
+  }
+ }
+
  // The handle for a property's next value update: reset here, set by lrrt when it arrives.
  private System.Threading.ManualResetEvent lrtl(lltlltt property)
  {
@@ -942,7 +951,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   }
   // The third argument is true unless mode is bju.lr; every retry inside the loop below passes
   // true regardless of mode.
-  this.tttt(property, value, mode != EosDevice.bju.lr);
+  this.SetPropertyValue(property, value, mode != EosDevice.bju.lr);
 
   // Up to three waits of timeout ms each; a timed-out wait or a wrong value resends the write and
   // sleeps 100 ms, and only the third timeout throws. After the loop one more wait gives the last
@@ -986,7 +995,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
      manualResetEvent.Reset();
     }
 
-    this.tttt(property, value, true);
+    this.SetPropertyValue(property, value, true);
 
     System.Threading.Thread.Sleep(100);
    }
@@ -1160,7 +1169,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
    }
 
    System.Threading.ManualResetEvent manualResetEvent = this.lrtl(property);
-   this.lllll(property, data, 2500);
+   this.SetPropertyData(property, data, 2500);
    int waitTime = (timeout != 0) ? timeout : 2500;
 
    for (int i = 0; i < 3; i++) {
@@ -1201,7 +1210,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         byte[] data;
         if (timeZones.TryGetEntryForOffset(offset, out data)) {
             ijz.Info("Setting time zone offset");
-            this.lllll(lltlltt.trtt, data, 2500);
+            this.SetPropertyData(lltlltt.trtt, data, 2500);
             return;
         }
 

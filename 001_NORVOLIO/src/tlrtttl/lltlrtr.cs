@@ -1008,27 +1008,27 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         return shot;
     }
 
-    public bool rlttr() => this.trtr(lltlltt.rtt, 0);
+    public bool rlttr() => this.IsBestRawFormatSelected(lltlltt.rtt, 0);
 
     public void rltrr(bool l)
     {
-        var res = this.trrl(lltlltt.rtt, 0);
-        this.trtt(lltlltt.rtt, res, 0);
+        var res = this.GetBestRawFormat(lltlltt.rtt, 0);
+        this.SetImageFormat(lltlltt.rtt, res, 0);
     }
 
     public void rltrt()
     {
-        var res = this.trrr(lltlltt.rtt, 0);
+        var res = this.GetSmallestJpegFormat(lltlltt.rtt, 0);
         if (res != null)
         {
-            this.trtt(lltlltt.rtt, res, 0);
+            this.SetImageFormat(lltlltt.rtt, res, 0);
         }
     }
 
     public void rlttl(bool l)
     {
-        var res = this.trtl(lltlltt.rtt, 0);
-        this.trtt(lltlltt.rtt, res, 0);
+        var res = this.GetBestJpegFormat(lltlltt.rtt, 0);
+        this.SetImageFormat(lltlltt.rtt, res, 0);
     }
 
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Remove unused parameter", Justification = "<Pending>")]

@@ -131,11 +131,11 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             switch (destination)
             {
                 case tltllr.CameraObjectDestination.Internal:
-                    rl(true);
+                    SetSaveTo(true);
                     break;
 
                 case tltllr.CameraObjectDestination.Card:
-                    rl(false);
+                    SetSaveTo(false);
                     break;
 
                 default:
@@ -324,11 +324,11 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
                     if (ho_)
                     {
-                        tl(focusOnShutter, out shotTiming);
+                        PressShutterIfSupported(focusOnShutter, out shotTiming);
                     }
                     else
                     {
-                        rt(focusOnShutter, out shotTiming);
+                        ReleaseWhenReady(focusOnShutter, out shotTiming);
                     }
 
                     // With MLU outside live view, the first trigger only lifts the mirror. This
