@@ -610,7 +610,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             case EosDevice.bjt.lt:
 
                 // Work out the position from the focus (rail level) and work out cropping offset
-                var fi = this.rrttl();
+                var fi = this.GetFocusCalibrationInfo();
 
                 if (fi == null)
                     throw new Exception("Failed to get FI information in SZP");
@@ -677,7 +677,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             zs = cs.Value;
         else {
             ijz.Warning("WARNING: couldn't get CS info from LV, using SI instead.");
-            zs = this.trl().r;
+            zs = this.trl().Resolution;
         }
 
         // Bounds are inclusive, checked against the crop size, or against the trl() size when the
@@ -904,7 +904,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
    }
    ijz.Warning("Allowing set of value with no description: " + lltlltl.l(property));
   }
-  else if (!System.MemoryExtensions.Contains<uint>(allowed, value))
+  else if (!System.Linq.Enumerable.Contains<uint>(allowed, value))
   {
    // Mode bju.t allows 0 even when the description lacks it; StopLiveView relies on this to write
    // 0 to lrrrl.
@@ -1029,7 +1029,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
     private void SetFirstValidValue(lltlltt property, uint[] values) {
         uint[] allowed = this.GetUIntDescription(property);
         foreach (uint candidate in values) {
-            if (System.MemoryExtensions.Contains<uint>(allowed, candidate)) {
+            if (System.Linq.Enumerable.Contains<uint>(allowed, candidate)) {
                 this.SetUIntProperty(property, candidate, EosDevice.bju.l, 2500);
                 return;
             }
@@ -1128,7 +1128,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   if (imageFormats == null)
    throw new System.Exception("Invalid IF data");
 
-  llrtttl.ImageFormat current = imageFormats.l ?? throw new System.Exception("No current IFO");
+  llrtttl.ImageFormat current = imageFormats.CurrentFormat ?? throw new System.Exception("No current IFO");
 
         llrtttl.ImageFormat best = this.GetBestRawFormat(property, timeout);
   // A format counts as selected only when its raw bytes match byte for byte.
@@ -1141,7 +1141,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             throw new System.Exception("Invalid IF data");
         }
 
-        byte[] data = imageFormats.l(format);
+        byte[] data = imageFormats.GetRawData(format);
         if (data != null) {
             this.SetImageFormatData(property, data, timeout);
             return;
@@ -1158,9 +1158,9 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   }
   // Data that imageFormats.r rejects throws; data equal to the current format returns without
   // writing.
-  if (imageFormats.r(data))
+  if (imageFormats.IsAvailable(data))
   {
-   byte[] current = imageFormats.l?.r;
+   byte[] current = imageFormats.CurrentFormat?.Raw;
    bool unchanged = current != null && System.MemoryExtensions.SequenceEqual<byte>(current, data);
 
    if (unchanged) {
@@ -1184,7 +1184,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
     // Reads the current format from the same parsed object each time, which assumes the update
     // event refreshes it in place.
-    byte[] updated = imageFormats.l?.r;
+    byte[] updated = imageFormats.CurrentFormat?.Raw;
     bool matches = updated != null && System.MemoryExtensions.SequenceEqual<byte>(updated, data);
 
     if (matches) {

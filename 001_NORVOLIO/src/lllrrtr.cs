@@ -9,12 +9,12 @@ internal class lllrrtr : lllrtlr {
         // Two property codes can carry the AE mode; the first is preferred and the second is used
         // only when the first is absent. Every method here checks them in the same order.
         if (r.rttl(lltlltt.lrrl)) {
-            modes = trtrlt<uint>.l(r.tltl(lltlltt.lrrl));
+            modes = trtrlt<uint>.l(r.GetUIntDescription(lltlltt.lrrl));
             return modes;
         }
 
         if (r.rttl(lltlltt.lr)) {
-            modes = trtrlt<uint>.l(r.tltl(lltlltt.lr));
+            modes = trtrlt<uint>.l(r.GetUIntDescription(lltlltt.lr));
             return modes;
         }
 
@@ -24,11 +24,11 @@ internal class lllrrtr : lllrtlr {
 
     public override trtrrt trrtr() {
         if (r.rttl(lltlltt.lrrl)) {
-            return new trtrlt<uint>(r.tlrt(lltlltt.lrrl, 0));
+            return new trtrlt<uint>(r.GetUIntProperty(lltlltt.lrrl, 0));
         }
 
         if (r.rttl(lltlltt.lr)) {
-            return new trtrlt<uint>(r.tlrt(lltlltt.lr, 0));
+            return new trtrlt<uint>(r.GetUIntProperty(lltlltt.lr, 0));
         }
 
         throw new System.Exception("Unable to obtain AE Mode");
@@ -77,13 +77,13 @@ internal class lllrrtr : lllrtlr {
                     throw new System.InvalidOperationException("AE Mode is Read Only");
                 }
 
-                r.tltr(lltlltt.lrrl, requested.r, lltlrtr.bju.l, 2500);
+                r.SetUIntProperty(lltlltt.lrrl, requested.r, lltlrtr.bju.l, 2500);
             } else if (r.rttl(lltlltt.lr)) {
                 if (r.rttt(lltlltt.lr)) {
                     throw new System.InvalidOperationException("Auto Exposure Mode is Read Only");
                 }
 
-                r.tltr(lltlltt.lr, requested.r, lltlrtr.bju.l, 2500);
+                r.SetUIntProperty(lltlltt.lr, requested.r, lltlrtr.bju.l, 2500);
             } else {
                 throw new System.Exception("Unable to set AE Mode");
             }

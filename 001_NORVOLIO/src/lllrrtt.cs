@@ -5,12 +5,12 @@ internal class lllrrtt : lllrtlr {
     }
 
     public override trtrrt[] trtll() {
-        trtrrt[] values = trtrlt<uint>.l(r.tltl(lltlltt.l));
+        trtrrt[] values = trtrlt<uint>.l(r.GetUIntDescription(lltlltt.l));
         return values;
     }
 
     public override trtrrt trrtr() {
-        return new trtrlt<uint>(r.tlrt(lltlltt.l, 0));
+        return new trtrlt<uint>(r.GetUIntProperty(lltlltt.l, 0));
     }
 
     public override ttlllr trtlr() {
@@ -24,9 +24,9 @@ internal class lllrrtt : lllrtlr {
         }
 
         uint rawValue = requested.r;
-        uint[] available = r.tltl(lltlltt.l);
+        uint[] available = r.GetUIntDescription(lltlltt.l);
         if (System.MemoryExtensions.Contains<uint>(available, rawValue)) {
-            r.tltr(lltlltt.l, requested.r, lltlrtr.bju.l, 2500);
+            r.SetUIntProperty(lltlltt.l, requested.r, lltlrtr.bju.l, 2500);
             return;
         }
 
@@ -48,7 +48,7 @@ internal class lllrrtt : lllrtlr {
                 // match. The first match in list order is the one written.
                 if (left.GetValueOrDefault() == right.GetValueOrDefault() & left.HasValue == right.HasValue) {
                     Log.Success($"Matched supplied value  ({candidateNumber}) to 0x{candidate:X}");
-                    r.tltr(lltlltt.l, candidate, lltlrtr.bju.l, 2500);
+                    r.SetUIntProperty(lltlltt.l, candidate, lltlrtr.bju.l, 2500);
                     return;
                 }
             }

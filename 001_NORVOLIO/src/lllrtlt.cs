@@ -5,12 +5,12 @@ internal class lllrtlt : lllrtlr {
     }
 
     public override trtrrt[] trtll() {
-        trtrrt[] values = trtrlt<uint>.l(r.tltl(lltlltt.r));
+        trtrrt[] values = trtrlt<uint>.l(r.GetUIntDescription(lltlltt.r));
         return values;
     }
 
     public override trtrrt trrtr() {
-        return new trtrlt<uint>(r.tlrt(lltlltt.r, 0));
+        return new trtrlt<uint>(r.GetUIntProperty(lltlltt.r, 0));
     }
 
     public override ttlllr trtlr() {
@@ -24,9 +24,9 @@ internal class lllrtlt : lllrtlr {
         }
 
         uint rawValue = requested.r;
-        uint[] available = r.tltl(lltlltt.r);
+        uint[] available = r.GetUIntDescription(lltlltt.r);
         if (System.MemoryExtensions.Contains<uint>(available, rawValue)) {
-            r.tltr(lltlltt.r, requested.r, lltlrtr.bju.l, 2500);
+            r.SetUIntProperty(lltlltt.r, requested.r, lltlrtr.bju.l, 2500);
             return;
         }
 
@@ -45,7 +45,7 @@ internal class lllrtlt : lllrtlr {
                 double? right = requestedNumber;
                 if (left.GetValueOrDefault() == right.GetValueOrDefault() & left.HasValue == right.HasValue) {
                     Log.Success($"Matched supplied value  ({candidateNumber}) to 0x{candidate:X}");
-                    r.tltr(lltlltt.r, candidate, lltlrtr.bju.l, 2500);
+                    r.SetUIntProperty(lltlltt.r, candidate, lltlrtr.bju.l, 2500);
                     return;
                 }
             }

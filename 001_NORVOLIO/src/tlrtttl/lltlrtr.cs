@@ -396,7 +396,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     private double? DetermineEvFromShot(out tltllr.CaptureRecord shot)
     {
         ijz.Debug("Try Determine EV from shot");
-        var data = this.llrtl(lltlltt.rtt);
+        var data = this.GetByteArrayProperty(lltlltt.rtt);
 
         var previousAv = this.lltrl.lrlrl.lr;
         var previousTv = this.lltrl.lrlrr.lr;
@@ -471,7 +471,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             }
 
             this.trtl = previousIso;
-            ttll(lltlltt.rtt, data, 0);
+            SetImageFormatData(lltlltt.rtt, data, 0);
         }
         return null;
     }
@@ -943,7 +943,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         {
             try
             {
-                return this.rrttl();
+                return this.GetFocusCalibrationInfo();
             }
             catch (Exception e) when (att < 2)
             {

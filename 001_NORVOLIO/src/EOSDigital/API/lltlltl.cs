@@ -55,14 +55,14 @@ namespace EOSDigital.API
                         tltrtt converter = new tltrtt();
                         tltllr.PropertyIndex? result = converter.ToValue(raw);
                         if (result == null) return null;
-                        return tltlll.tt(result.GetValueOrDefault());
+                        return tltrtt.GetDisplayName(result);
                     }
                 case lltlltt.rl:
                     {
                         tlttrr converter = new tlttrr();
                         tltllr.MeteringModes? result = converter.ToValue(raw);
                         if (result == null) return null;
-                        return tltlll.tr(result.GetValueOrDefault());
+                        return tlttrr.GetDisplayName(result);
                     }
                 case lltlltt.ll:
                     {

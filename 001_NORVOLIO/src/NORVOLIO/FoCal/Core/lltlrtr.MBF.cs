@@ -17,7 +17,7 @@ namespace NORVOLIO.FoCal.Core.X
             }
             set
             {
-                base.tltr(lltlltt.tl, value, bju.l, 2500);
+                this.SetUIntProperty(lltlltt.tl, value, bju.l, 2500);
             }
         }
 
@@ -318,7 +318,7 @@ namespace NORVOLIO.FoCal.Core.X
                 {
                     retVal = result;
 
-                    uint[] supportedValues = base.tltl(lltlltt.lrtrl);
+                    uint[] supportedValues = this.GetUIntDescription(lltlltt.lrtrl);
                     lltllrt.l? toTry = null;
 
                     if (supportedValues.Contains(10u))
@@ -337,7 +337,7 @@ namespace NORVOLIO.FoCal.Core.X
                     if (toTry.HasValue)
                     {
                         ijz.Info("Switching from QuickMode to " + toTry.Value);
-                        base.tltr(lltlltt.lrtrl, (uint)toTry.Value, bju.l, 2500);
+                        this.SetUIntProperty(lltlltt.lrtrl, (uint)toTry.Value, bju.l, 2500);
                     }
                     else
                     {
@@ -511,7 +511,7 @@ namespace NORVOLIO.FoCal.Core.X
 
                 uint utcTick = (uint)offset.ToUnixTimeSeconds();
                 ijz.Info("UTC Time: " + offset.ToString() + ", UTC Tick: " + utcTick);
-                result = base.tltr(lltlltt.trtr, utcTick, bju.rl, 0);
+                result = this.SetUIntProperty(lltlltt.trtr, utcTick, bju.rl, 0);
                 ijz.Info("Camera is reporting UTC tick is now " + result);
 
                 DateTimeOffset dtUTC = DateTimeOffset.FromUnixTimeSeconds(result);
@@ -523,7 +523,7 @@ namespace NORVOLIO.FoCal.Core.X
             else
             {
                 ijz.Info("UTC property is NOT present, setting CameraTime to " + now);
-                result = base.tltr(lltlltt.ltl, now, bju.rl, 0);
+                result = this.SetUIntProperty(lltlltt.ltl, now, bju.rl, 0);
                 ijz.Info("Camera is reporting local tick is now " + result);
             }
 
@@ -547,12 +547,12 @@ namespace NORVOLIO.FoCal.Core.X
             if (l.DaylightSavingOffsetMinutes.HasValue)
             {
                 bool lvalue = l.DaylightSavingOffsetMinutes.Value != 0;
-                base.tltr(lltlltt.ttll, (uint)(lvalue ? 1 : 0), bju.l, 2500);
+                this.SetUIntProperty(lltlltt.ttll, (uint)(lvalue ? 1 : 0), bju.l, 2500);
             }
 
             if (l.TimeZoneOffsetMinutes.HasValue)
             {
-                this.ttlr(l.TimeZoneOffsetMinutes.Value);
+                this.SetTimeZoneOffset(l.TimeZoneOffsetMinutes.Value);
             }
 
             return this.ttt(l);
@@ -661,7 +661,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             get
             {
-                return base.rr;
+                return base.Model;
             }
         }
 
@@ -669,7 +669,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             get
             {
-                return base.rr;
+                return base.Model;
             }
         }
 
@@ -720,7 +720,7 @@ namespace NORVOLIO.FoCal.Core.X
                         return null;
                     }
 
-                    response = this.tllt(lltlltt.lrrlt, 2500);
+                    response = this.GetStringProperty(lltlltt.lrrlt, 2500);
 
                     try
                     {
@@ -788,23 +788,23 @@ namespace NORVOLIO.FoCal.Core.X
         {
             get
             {
-                if (string.IsNullOrEmpty(base.rt))
+                if (string.IsNullOrEmpty(base.DeviceVersion))
                 {
                     throw new Exception("Unable to obtain firmware version");
                 }
 
                 // Only the part after the first '-' is kept, so "A-1.2-3" gives "1.2-3". A version
                 // with no '-' is returned whole.
-                int index = base.rt.IndexOf('-');
+                int index = base.DeviceVersion.IndexOf('-');
                 string retVal = null;
 
                 if (index != -1)
                 {
-                    retVal = base.rt.Substring(index + 1);
+                    retVal = base.DeviceVersion.Substring(index + 1);
                 }
                 else
                 {
-                    retVal = base.rt;
+                    retVal = base.DeviceVersion;
                 }
 
                 return retVal;
@@ -892,7 +892,7 @@ namespace NORVOLIO.FoCal.Core.X
             {
                 try
                 {
-                    return this.rttr(lltlltt.lttrt) ? this.tllt(lltlltt.lttrt, 2500) : null;
+                    return this.rttr(lltlltt.lttrt) ? this.GetStringProperty(lltlltt.lttrt, 2500) : null;
                 }
                 catch (Exception e)
                 {
@@ -980,7 +980,7 @@ namespace NORVOLIO.FoCal.Core.X
             {
                 if (this.trtrt(20481u))
                 {
-                    return (uint)base.lll;
+                    return (uint)base.BatteryLevel;
                 }
                 else if (this.rttl(lltlltt.lrr))
                 {

@@ -31,7 +31,7 @@ namespace NORVOLIO.FoCal.Core.X
                     // rethrown.
                     if (this.IsMeteringModeLimited() == true)
                     {
-                        throw new Exception($"Failed to set Metering Mode to {value.tr()} - it appears the usable metering modes have been limited in the camera custom functions");
+                        throw new Exception($"Failed to set Metering Mode to {tlttrr.GetDisplayName(value)} - it appears the usable metering modes have been limited in the camera custom functions");
                     }
                     throw;
                 }

@@ -77,7 +77,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             llrtttl? data = this.GetPropertyValueObject(property, 2500) as llrtttl;
             if (data == null) throw new Exception("Invalid IF data");
-            return data.l.r;
+            return data.CurrentFormat.Raw;
         }
 
         /// <summary>

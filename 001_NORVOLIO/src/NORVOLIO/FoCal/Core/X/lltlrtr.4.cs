@@ -45,7 +45,7 @@ namespace NORVOLIO.FoCal.Core.X
             UInt16 secondWidth = reader.lr();
             UInt16 secondHeight = reader.lr();
 
-            rlrrtr sensorSize = this.trl().r;
+            rlrrtr sensorSize = this.trl().Resolution;
             if (firstWidth > sensorSize.gbp || secondWidth > sensorSize.gbp) throw new ArgumentException("Invalid width in FI data");
             if (firstHeight > sensorSize.r || secondHeight > sensorSize.r) throw new ArgumentException("Invalid height in FI data");
 

@@ -108,8 +108,8 @@ namespace NORVOLIO.FoCal.Core.X
                 }
                 if (values[0] == 1)
                 {
-                    maximum = ikg.l(values[1]);
-                    minimum = ikg.l(values[2]);
+                    maximum = ikg.ToValue(values[1]);
+                    minimum = ikg.ToValue(values[2]);
                 }
 
             }

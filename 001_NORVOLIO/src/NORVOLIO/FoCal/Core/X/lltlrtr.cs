@@ -627,13 +627,13 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         {
             ijz.Info($"Defocusing...");
 
-            rrllt(driveDirection, driveStep, driveCount);
+            Drive(driveDirection, driveStep, driveCount);
 
             succeeded = true;
         }
         finally
         {
-            lrr(succeeded, "Live View", () => ltl(liveViewWasActive));
+            lrr(succeeded, "Live View", () => rrlll(liveViewWasActive));
         }
     }
 
@@ -756,9 +756,9 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
     #region Open and close camera
 
-    public tltllr.ttt tlrr => r;
+    public tltllr.ttt tlrr => ConnectionKind;
 
-    public string tlrt => t;
+    public string tlrt => MtpVersion;
 
     public tltllr.CameraOpenResults rlrrl(bool allowMovieMode)
     {
@@ -826,9 +826,9 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                 }
 
                 // 3a- Now we've got all the old events out of the queue attach the handlers for Av and Tv changes
-                imf.iis.l += tll;
-                imf.iit.l += rtt;
-                imf.lrr.l += rtr;
+                imf.iis.ValueUpdated += tll;
+                imf.iit.ValueUpdated += rtt;
+                imf.lrr.ValueUpdated += rtr;
 
                 // The termination event must be clear before the event task starts, or the task
                 // would see a stale stop request.
@@ -889,7 +889,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                     ijz.Info("ShutterType property is NOT available");
                 }
 
-                rtll();
+                StopLiveView();
 
                 if (ho_)
                 {
@@ -990,7 +990,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         {
             uint[] outputDevices = GetUIntDescription(lltlltt.lrrrl);
 
-            if (outputDevices is not null && outputDevices.Length > 0 && outputDevices.Contains(2))
+            if (outputDevices is not null && outputDevices.Length > 0 && outputDevices.Contains(2u))
             {
                 // If the camera supports dual output then it has an EVF. - see DPP CameraSupportSpec.xml
                 ikt.l = true;
@@ -1248,7 +1248,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         {
             ijz.Info("Stopping liveview for camera close");
 
-            rtll();
+            StopLiveView();
         }
         catch (Exception ex)
         {
@@ -1284,7 +1284,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         // from running.
         try
         {
-            lllrl();
+            UnlockUi();
         }
         catch (Exception ex)
         {
@@ -1311,7 +1311,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             ijz.Error($"Exception thrown closing device (this is OK if camera has been powered down or disconnected): {ex.Message}");
         }
 
-        if (this.r is tltllr.ttt.ll)
+        if (this.ConnectionKind is tltllr.ttt.ll)
         {
             llttlrl.rr(ie_!);
         }
@@ -1520,7 +1520,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
                 ijz.Info($"Current EVF output device is {ikz}");
 
-                if (GetUIntDescription(lltlltt.lrrrl).Contains(1))
+                if (GetUIntDescription(lltlltt.lrrrl).Contains(1u))
                 {
                     ijz.Info("Switching to just TFT output");
                     SetUIntProperty(lltlltt.lrrrl, 1, bju.r);
@@ -1531,7 +1531,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                 }
             }
 
-            return lllrl();
+            return UnlockUi();
         }
         else
         {
@@ -1554,7 +1554,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
             ikz = null;
 
-            return llllr();
+            return LockUi();
         }
     }
 
