@@ -258,7 +258,7 @@ namespace NORVOLIO
 					// Only the last message id parsed is kept, and that id keys the block.
 					this.MessageId = messageId;
 					uint messageSize = reader.ReadUInt32();
-					if (reader.ReadUInt16 < (long)(messageSize - 4U))
+					if (reader.Remaining < (long)(messageSize - 4U))
 					{
 						CustomFunctionsProperty.log.WriteText2("CMV_CFN", "ERROR: Remaining expected data size is  " + messageSize.ToString() + " but only " + reader.Remaining.ToString() + " bytes left.");
 						throw new ArgumentException("Invalid data");
@@ -270,7 +270,7 @@ namespace NORVOLIO
 					}
 					for (int l = 0; l < entryCount; l++)
 					{
-						if (reader.ReadUInt16 < 8)
+						if (reader.Remaining < 8)
 						{
 							CustomFunctionsProperty.log.WriteText2("CMV_CFN", "ERROR: Need at least 8 bytes for CFn data parsing but only " + reader.Remaining.ToString() + " left!");
 							throw new InvalidOperationException("Not enough CFN data remaning");
@@ -282,7 +282,7 @@ namespace NORVOLIO
 						uint valueCount = reader.ReadUInt32();
 						// Value count times 4 must fit in the remaining bytes, or parsing stops
 						// with an exception.
-						if (reader.ReadUInt16 < (long)(valueCount * 4U))
+						if (reader.Remaining < (long)(valueCount * 4U))
 						{
 							CustomFunctionsProperty.log.WriteText2("CMV_CFN", "ERROR: CFn[" + lltlrrt.rr(functionId) + "], length=" + valueCount.ToString() + ", but only " + reader.Remaining.ToString() + " bytes left!");
 							throw new InvalidOperationException("Not enough CFN data remaning");

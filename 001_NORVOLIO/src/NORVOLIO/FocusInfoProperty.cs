@@ -53,7 +53,7 @@ namespace NORVOLIO
 			{
 				throw new Exception("Invalid FI data");
 			}
-			return trtrll.r(reader.r());
+			return trtrll.r(reader.ReadRemainder());
 		}
 
 		public tltllr.FocusInfo GetFocusInfo()

@@ -489,7 +489,7 @@ namespace NORVOLIO.FoCal.Core.X
                 // Fails fast on short input: the reader's remaining count must cover two 32-bit
                 // fields and four rectangle values, 24 bytes in all, so four 32-bit values per
                 // rectangle are assumed.
-                if (reader.ReadUInt16 < 24)
+                if (reader.Remaining < 24)
                     throw new System.Exception("Invalid data for LVFP");
 
                 // Field order is fixed by the payload: two 32-bit values, then the rectangle's

@@ -471,7 +471,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                 int chunk = Math.Min(remaining, blockSize);
                 remaining -= chunk;
 
-                uint response = llrr(lltlltr.rt, parms: [shotObject.l, (uint)offset, (uint)chunk], out byte[]? data, responseBufferSize: (uint)chunk);
+                uint response = llrr(lltlltr.rt, [shotObject.l, (uint)offset, (uint)chunk], out byte[]? data, (uint)chunk);
                 // A short buffer is treated as a failure, because output.Write below always writes
                 // exactly chunk bytes.
                 if (response != rllllrl.llllt || data is null || data.Length < chunk)
@@ -481,7 +481,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                     ijz.Warning($"GetPartialObject at offset {offset} failed: response {response:X}, " +
                                 $"{(data is not null ? data.Length : 0)} of {chunk} bytes. Retrying once.");
 
-                    response = llrr(lltlltr.rt, parms: [shotObject.l, (uint)offset, (uint)chunk], out data, responseBufferSize: (uint)chunk);
+                    response = llrr(lltlltr.rt, [shotObject.l, (uint)offset, (uint)chunk], out data, (uint)chunk);
                     if (response != rllllrl.llllt || data is null || data.Length < chunk)
                     {
                         ijz.Error($"GetPartialObject retry failed: response {response:X}, " +
@@ -894,7 +894,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                 if (ho_)
                 {
                     ijz.Info("Unconditionally releasing shutter button on startup");
-                    uint response = llrl(lltlltr.lllr, parms: new[] { 0U }, out _);
+                    uint response = llrl(lltlltr.lllr, new[] { 0U }, out _);
 
                     if (response == rllllrl.llllt)
                     {
@@ -1464,7 +1464,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
     #region Metering mode
 
-    public override int llrll
+    public override int WhiteBalance
     {
         get => (int)GetUIntProperty(lltlltt.rt, 0);
 
