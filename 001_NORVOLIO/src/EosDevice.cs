@@ -245,6 +245,8 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
    return;
   }
   ijz.Info("Starting Live View...");
+  // Live view AF is moved off Quick mode; StopLiveView puts back what ttl found (ima).
+  this.ima = this.ttl();
   System.Threading.ManualResetEvent updated = this.lrtl(lltlltt.lrrrl);
   this.SetUIntProperty(lltlltt.lrrrl, 2u, EosDevice.bju.l, 2000);
   if (!updated.WaitOne(2000))
@@ -361,6 +363,18 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   {
    this.lllt(lltlltr.rrtl, new uint[] { 0u });
   }
+ }
+
+ // Quick mode: the live view AF system (lrtrl) is 0.
+ private bool rlrr()
+ {
+  return this.rttr(lltlltt.lrtrl) && this.GetUIntProperty(lltlltt.lrtrl, 0) == 0u;
+ }
+
+ // A little-endian 32-bit value of camera data at the offset.
+ private uint rrrt(byte[] data, int offset)
+ {
+  return System.BitConverter.ToUInt32(data, offset);
  }
 
  // The handle for a property's next value update: reset here, set by lrrt when it arrives.
@@ -615,15 +629,15 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                 if (fi == null)
                     throw new Exception("Failed to get FI information in SZP");
 
-                if (fi.hpt != 1)
+                if (fi.PointsSelected != 1)
                     throw new System.InvalidOperationException("Cannot set to AFP in SZP as more than one selected");
 
                 rlrrlt? fp = null;
-                foreach (var point in fi.hpr)
+                foreach (var point in fi.Points)
                 {
-                    if (point.t)
+                    if (point.IsSelected)
                     {
-                        fp = point.l.tr();
+                        fp = point.Rect.Center();
                         break;
                     }
                 }

@@ -93,6 +93,9 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     bool ilk;
 
+    // Set by rrlrr to stop the shot download in rlrrt.
+    bool downloadCancelled;
+
     string ill;
 
     trlrtr ilm;
@@ -836,7 +839,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
         try
         {
-            shotObject = this.rttrr(l, r, tltllr.CameraObjectDestination.Internal).Result;
+            shotObject = this.TakePictureAsync(l, r, tltllr.CameraObjectDestination.Internal).Result;
         }
         catch (AggregateException ex)
         {
@@ -851,7 +854,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         using (var buffer = new MemoryStream())
         {
             var stopwatch = Stopwatch.StartNew();
-            var transferred = this.rtttt(shotObject, buffer);
+            var transferred = this.DownloadShotAsync(buffer, shotObject);
             stopwatch.Stop();
             if (!transferred.Result)
             {
@@ -874,7 +877,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             return null;
         }
 
-        return this.ProcessCapture(imageData, readAfma, r, shotObject.lltrr.rt);
+        return this.ProcessCapture(imageData, readAfma, r, shotObject.lltrr.LensOperationTime);
     }
 
     private tltllr.ImageWithInfo ProcessCapture(byte[] data, bool readAfma, tltllr.FocusOperations focusOperations, TimeSpan? focusTime)
@@ -965,7 +968,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             FocusOperation = focusOperations,
             FocusData = this.ReadAfPoints(),
             Number = hp_,
-            Reading = lltrl.lrlrl.t(),
+            Reading = lltrl.lrlrl.lt,
             Description = ht_,
             ShutterCount = tttt,
             DriveStatus = lltrl.lrrll?.lt,

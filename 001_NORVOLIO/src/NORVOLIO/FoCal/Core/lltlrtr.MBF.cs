@@ -1323,7 +1323,7 @@ namespace NORVOLIO.FoCal.Core.X
                     {
                         ijz.Error("Failed to get events - likely camera is disconnected or powered down.");
                         ijz.Info("Closing the base device");
-                        this.ltr();
+                        this.Close();
                         this.lrrr();
                         break;
                     }

@@ -373,7 +373,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                 });
             }
 
-            return tt(focus, shotTiming);
+            return BuildShotContext(focus, shotTiming);
         }
     }
 
@@ -452,7 +452,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
         int remaining = (int)shotObject.r;
 
-        int blockSize = tr;
+        int blockSize = SuggestedTransferBlockSize;
 
         ijz.Info($"Transferring in blocks of {rlttrlt.r.r(blockSize)}");
 
@@ -1304,7 +1304,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
         try
         {
-            ltr();
+            Close();
         }
         catch (Exception ex)
         {
