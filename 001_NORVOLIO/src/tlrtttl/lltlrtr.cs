@@ -19,11 +19,11 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 {
     const int DefaultHoldMs = 200;
 
-    System.Threading.ManualResetEvent ijw;
+    System.Threading.ManualResetEvent ijw = new(false);
 
     const int LongTimeoutMs = 90000;
 
-    object ijy;
+    object ijy = new();
 
     readonly trtltr ika;
 
@@ -63,7 +63,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     System.Threading.Tasks.Task iku;
 
-    System.Threading.ManualResetEvent ikv;
+    System.Threading.ManualResetEvent ikv = new(false);
 
     System.Nullable<uint> ikw;
 
@@ -93,17 +93,20 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     bool ilk;
 
+    // Set by rrlrr to stop the shot download in rlrrt.
+    bool downloadCancelled;
+
     string ill;
 
     trlrtr ilm;
 
-    System.Threading.ManualResetEvent iln;
+    System.Threading.ManualResetEvent iln = new(false);
 
     System.DateTime ilo;
 
-    System.Threading.ManualResetEvent ilp;
+    System.Threading.ManualResetEvent ilp = new(true);
 
-    readonly System.Threading.AutoResetEvent ilq;
+    readonly System.Threading.AutoResetEvent ilq = new(false);
 
     const int MaxAttempts = 30;
 
@@ -111,11 +114,11 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     int ilt = 0;
 
-    System.Collections.Concurrent.ConcurrentDictionary<lltlltt, System.Threading.ManualResetEvent> ilu;
+    System.Collections.Concurrent.ConcurrentDictionary<lltlltt, System.Threading.ManualResetEvent> ilu = new();
 
-    BlockingCollection<bjk> ilv;
+    BlockingCollection<bjk> ilv = new();
 
-    BlockingCollection<bjh> ilw;
+    BlockingCollection<bjh> ilw = new();
 
     bool ilx;
 
@@ -396,7 +399,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     private double? DetermineEvFromShot(out tltllr.CaptureRecord shot)
     {
         ijz.Debug("Try Determine EV from shot");
-        var data = this.llrtl(lltlltt.rtt);
+        var data = this.GetByteArrayProperty(lltlltt.rtt);
 
         var previousAv = this.lltrl.lrlrl.lr;
         var previousTv = this.lltrl.lrlrr.lr;
@@ -471,7 +474,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             }
 
             this.trtl = previousIso;
-            ttll(lltlltt.rtt, data, 0);
+            SetImageFormatData(lltlltt.rtt, data, 0);
         }
         return null;
     }
@@ -836,7 +839,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
         try
         {
-            shotObject = this.rttrr(l, r, tltllr.CameraObjectDestination.Internal).Result;
+            shotObject = this.TakePictureAsync(l, r, tltllr.CameraObjectDestination.Internal).Result;
         }
         catch (AggregateException ex)
         {
@@ -851,7 +854,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         using (var buffer = new MemoryStream())
         {
             var stopwatch = Stopwatch.StartNew();
-            var transferred = this.rtttt(shotObject, buffer);
+            var transferred = this.DownloadShotAsync(buffer, shotObject);
             stopwatch.Stop();
             if (!transferred.Result)
             {
@@ -874,7 +877,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             return null;
         }
 
-        return this.ProcessCapture(imageData, readAfma, r, shotObject.lltrr.rt);
+        return this.ProcessCapture(imageData, readAfma, r, shotObject.lltrr.LensOperationTime);
     }
 
     private tltllr.ImageWithInfo ProcessCapture(byte[] data, bool readAfma, tltllr.FocusOperations focusOperations, TimeSpan? focusTime)
@@ -943,7 +946,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         {
             try
             {
-                return this.rrttl();
+                return this.GetFocusCalibrationInfo();
             }
             catch (Exception e) when (att < 2)
             {
@@ -965,7 +968,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             FocusOperation = focusOperations,
             FocusData = this.ReadAfPoints(),
             Number = hp_,
-            Reading = lltrl.lrlrl.t(),
+            Reading = lltrl.lrlrl.lt,
             Description = ht_,
             ShutterCount = tttt,
             DriveStatus = lltrl.lrrll?.lt,
@@ -1008,27 +1011,27 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         return shot;
     }
 
-    public bool rlttr() => this.trtr(lltlltt.rtt, 0);
+    public bool rlttr() => this.IsBestRawFormatSelected(lltlltt.rtt, 0);
 
     public void rltrr(bool l)
     {
-        var res = this.trrl(lltlltt.rtt, 0);
-        this.trtt(lltlltt.rtt, res, 0);
+        var res = this.GetBestRawFormat(lltlltt.rtt, 0);
+        this.SetImageFormat(lltlltt.rtt, res, 0);
     }
 
     public void rltrt()
     {
-        var res = this.trrr(lltlltt.rtt, 0);
+        var res = this.GetSmallestJpegFormat(lltlltt.rtt, 0);
         if (res != null)
         {
-            this.trtt(lltlltt.rtt, res, 0);
+            this.SetImageFormat(lltlltt.rtt, res, 0);
         }
     }
 
     public void rlttl(bool l)
     {
-        var res = this.trtl(lltlltt.rtt, 0);
-        this.trtt(lltlltt.rtt, res, 0);
+        var res = this.GetBestJpegFormat(lltlltt.rtt, 0);
+        this.SetImageFormat(lltlltt.rtt, res, 0);
     }
 
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0060:Remove unused parameter", Justification = "<Pending>")]
