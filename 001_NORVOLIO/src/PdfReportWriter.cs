@@ -293,7 +293,7 @@ class PdfReportWriter : rltrrr
 			}
 			if (testInfo.lrt.HasValue)
 			{
-				infoRows.Add(new rltrtl("Camera Temperature", new rrllllr(rrllllr.bue.l).r(testInfo.lrt)));
+				infoRows.Add(new rltrtl("Camera Temperature", new rrllllr(rrllllr.TemperatureUnits.Celsius).r(testInfo.lrt)));
 			}
 			if (testInfo.ltr.HasValue)
 			{

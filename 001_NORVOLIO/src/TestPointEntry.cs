@@ -926,7 +926,7 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
                 return NoData;
             }
 
-            return new rrllllr(rrllllr.bue.l).r(gnv.rl);
+            return new rrllllr(rrllllr.TemperatureUnits.Celsius).r(gnv.rl);
         }
     }
 
@@ -1491,7 +1491,7 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
             if (temperatures != null && temperatures.Count > 0)
             {
                 stringBuilder.Append(", Cam Temp: ");
-                stringBuilder.Append(temperatures!.r("0", "C"));
+                stringBuilder.Append(temperatures!.FormatRange("0", "C"));
             }
 
             return stringBuilder.ToString();
@@ -1537,7 +1537,7 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
                 stringBuilder.Append("Focal Length: ");
             }
 
-            stringBuilder.Append(focalLengths!.r("0", "mm"));
+            stringBuilder.Append(focalLengths!.FormatRange("0", "mm"));
             return stringBuilder.ToString();
         }
 
@@ -1555,7 +1555,7 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
     /// </summary>
     public TestPointEntry(int id, rrttlt parser, rrrltt parent)
     {
-        gki = parent;
+        _owner = parent;
         rlrr = id;
         int version = parser.rr(',');
         if (version == 20)
@@ -1935,7 +1935,7 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
                 }
                 catch (Exception ex)
                 {
-                    Log.Info("Exception drawing analysis area: " + rlttltt.l(ex));
+                    Log.Info("Exception drawing analysis area: " + rlttltt.GetMessage(ex));
                 }
 
                 if (focusInfo != null)
@@ -2229,13 +2229,13 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
             gos = analysis.rr;
         }
 
-        public double? ttl => rrtrrl.l(rlt, rrr, lllr);
+        public double? ttl => rrtrrl.RelativeDifference(rlt, rrr, lllr);
 
-        public double? ttr => rrtrrl.r(rlt, rrl, lllr);
+        public double? ttr => rrtrrl.FirstRatio(rlt, rrl, lllr);
 
-        public double? ttt => rrtrrl.t(rrr, rrl, lllr);
+        public double? ttt => rrtrrl.SecondRatio(rrr, rrl, lllr);
 
-        public double? llll => rrtrrl.ll(rrt, norvolio);
+        public double? llll => rrtrrl.RelativeDifference(rrt, norvolio);
 
         public ltrltr.aia.aie lllr
         {

@@ -349,7 +349,7 @@ internal abstract partial class ltrrl : IDisposable
             }
             catch (Exception ex)
             {
-                dxi.Critical("AF_Operations.rltr: direct acquire attempt failed with: " + rlttltt.l(ex));
+                dxi.Critical("AF_Operations.rltr: direct acquire attempt failed with: " + rlttltt.GetMessage(ex));
             }
         }
 
@@ -379,7 +379,7 @@ internal abstract partial class ltrrl : IDisposable
             }
             catch (Exception ex)
             {
-                dxi.Critical("AF_Operations.rltr: local library failure with " + rlttltt.l(ex));
+                dxi.Critical("AF_Operations.rltr: local library failure with " + rlttltt.GetMessage(ex));
             }
         }
 

@@ -177,7 +177,7 @@
 
         public virtual rrrrll.TestTypes llll
         {
-            get { return rllrrr.l<rrrrll.TestTypes>(rrlrrlt.l(22851)); }
+            get { return FutureAbstract.NotImplemented<rrrrll.TestTypes>(rrlrrlt.l(22851)); }
         }
         
         /// <summary>

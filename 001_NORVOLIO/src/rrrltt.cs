@@ -25,10 +25,10 @@ abstract class rrrltt {
     public abstract IEnumerable<rrrrtr> lttl { get; }
 
     public virtual rrrrlt ltrtt() {
-        return rllrrr.l<rrrrlt>("GetReportGenerator");
+        return FutureAbstract.NotImplemented<rrrrlt>("GetReportGenerator");
     }
 
-    public virtual bool lttt => rllrrr.l<bool>("ReportGenerationSupported");
+    public virtual bool lttt => FutureAbstract.NotImplemented<bool>("ReportGenerationSupported");
 
     public enum aos {
         l

@@ -54,7 +54,7 @@ internal abstract class rrrrlr
 
     protected virtual rrrrrl lttrt()
     {
-        return rllrrr.l<rrrrrl>("BuildADSSummary");
+        return FutureAbstract.NotImplemented<rrrrrl>("BuildADSSummary");
     }
 
     protected T ll<T>(rrrltt testResult, rrrrll.TestTypes testType) where T : rrltrr

@@ -1,3 +1,4 @@
+global using rlttltt = NORVOLIO.ExceptionExtensions;
 using System;
 using System.Text;
 using NORVOLIO.Debugging;

@@ -294,7 +294,7 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
             }
             catch (Exception ex)
             {
-                Log.Info("Exception drawing analysis area: " + rlttltt.l(ex));
+                Log.Info("Exception drawing analysis area: " + rlttltt.GetMessage(ex));
             }
 
 
@@ -317,11 +317,11 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
     }
 
     public double MainValue => Values.fjm;
-    public double? FirstThirdSpread => rrtrrl.l(this.Values?.lr, this.Values?.rl, this.Values?.ll);
-    public double? FirstSecondSpread => rrtrrl.r(this.Values?.lr, this.Values?.lt, this.Values?.ll);
-    public double? ThirdSecondSpread => rrtrrl.t(this.Values?.rl, this.Values?.lt, this.Values?.ll);
+    public double? FirstThirdSpread => rrtrrl.RelativeDifference(this.Values?.lr, this.Values?.rl, this.Values?.ll);
+    public double? FirstSecondSpread => rrtrrl.FirstRatio(this.Values?.lr, this.Values?.lt, this.Values?.ll);
+    public double? ThirdSecondSpread => rrtrrl.SecondRatio(this.Values?.rl, this.Values?.lt, this.Values?.ll);
 
-    public double? ExtraSpread => rrtrrl.ll(this.Values?.fjn, this.Values?.fjo);
+    public double? ExtraSpread => rrtrrl.RelativeDifference(this.Values?.fjn, this.Values?.fjo);
 
     /// <summary>
     /// Positions without a stored value fall back to the main value, as do positions that are not

@@ -1,3 +1,4 @@
+global using rrtrrl = NORVOLIO.FoCal.Common.ResultRatios;
 namespace NORVOLIO.FoCal.Common
 {
     using System;

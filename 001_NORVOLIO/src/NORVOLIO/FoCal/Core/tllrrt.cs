@@ -1,3 +1,4 @@
+global using tllrrt = NORVOLIO.FoCal.Core.tllrrt;
 using LiteDB;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCalDB;

@@ -1,3 +1,4 @@
+global using rrllllr = NORVOLIO.Text.Formatting.TemperatureFormatter;
 using NORVOLIO.Text.Resources;
 using System;
 using System.Text;
