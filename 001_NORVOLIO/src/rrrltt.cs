@@ -1032,11 +1032,11 @@ abstract class rrrltt {
             logger.Warning("No Lens FL available, updated using LNP to " + tlrttt.r.t(ranges.r.t, ranges.r.ll));
         }
 
-        if (!ranges.r.t(testedFocalLength))
+        if (!ranges.r.Contains(testedFocalLength))
         {
             // A missing tested value (zero) is filled from the profile only for a prime lens. Any
             // other out-of-range value ends the classification.
-            if (testedFocalLength == 0.0 && lensProfile != null && lensProfile.lrr)
+            if (testedFocalLength == 0.0 && lensProfile != null && lensProfile.IsPrime)
             {
                 testedFocalLength = lensProfile.ltt.Value;
                 logger.Warning("No Test FL available but this is a prime lens so updated using LNP to " + tlrttt.r.r(ranges.r.t));
@@ -1055,7 +1055,7 @@ abstract class rrrltt {
             return false;
         }
 
-        if (!lensProfile.lrr && lensProfile.hua.HasValue)
+        if (!lensProfile.IsPrime && lensProfile.hua.HasValue)
         {
             // For a zoom profile with hua set, a lens minimum below hua stops classification
             // without logging.
@@ -1067,7 +1067,7 @@ abstract class rrrltt {
 
         // A prime lens must have one focal length. A spread range is collapsed to the profile
         // value so the classifier returns Combined.
-        if (lensProfile.lrr && ranges.r.t != ranges.r.ll)
+        if (lensProfile.IsPrime && ranges.r.t != ranges.r.ll)
         {
             logger.Warning("Prime lens, but tested FL " + tlrttt.r.t(ranges.r.t, ranges.r.ll));
             if (lensProfile.ltr.HasValue)

@@ -1,3 +1,4 @@
+global using rrrlll = NORVOLIO.rrrlll;
 using System;
 using System.Text;
 
