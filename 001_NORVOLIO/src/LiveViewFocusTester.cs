@@ -269,7 +269,7 @@ internal class LiveViewFocusTester {
         public lttttrr SharpnessValues;
         public double SharpnessVariation {
             get {
-                return this.SharpnessValues.lrl / this.SharpnessValues.tt;
+                return this.SharpnessValues.InterquartileRange / this.SharpnessValues.Median;
             }
         }
         public bool IsSharpnessStable {

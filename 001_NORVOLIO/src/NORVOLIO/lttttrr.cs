@@ -1,3 +1,4 @@
+global using lttttrr = NORVOLIO.QuartileSummary;
 using System.Collections.Generic;
 using System.Linq;
 
