@@ -1,3 +1,4 @@
+global using ltttlrl = CancellationScope;
 using System;
 using System.Threading;
 

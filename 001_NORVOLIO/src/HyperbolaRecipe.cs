@@ -200,10 +200,10 @@ internal class HyperbolaRecipe : rrrrlr
 		if (stars < 3)
 			tmp_selected = tmp_selected.GroupBy(s => s.gnv.tlr.Value).SelectMany(g => g.Take(2));
 
-		var lsq_result = rtttlr.ll(tmp_selected.Select(r => new rtttlr.auo(r.gnv.tlr.Value, r.rllrl(rlrltt.l), r.gnv.rrt, r.gnv.norvolio)),
+		var lsq_result = rtttlr.Run(tmp_selected.Select(r => new rtttlr.Shot(r.gnv.tlr.Value, r.rllrl(rlrltt.l), r.gnv.rrt, r.gnv.norvolio)),
 										label_focal_length, label_lesult_r, 2, 2);
 
-		return lsq_result?.hdd;
+		return lsq_result?.AFSpread;
 	}
 
 

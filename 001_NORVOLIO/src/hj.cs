@@ -152,7 +152,7 @@ internal partial class hj : rrtl
         {
             rtttlr afSpread = Analysis.t();
             res.ShotCount = kit.t.Count;
-            res.AfSpread = afSpread?.hdd;
+            res.AfSpread = afSpread?.AFSpread;
             res.SlopeOffset = model?.tr;
             res.CurveWidthSource = model != null ? model.lll : tllllt.l;
             return res;

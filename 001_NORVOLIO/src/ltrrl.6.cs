@@ -817,7 +817,7 @@
 
         protected void llltl(ltttlrl operation)
         {
-            lllrl(() => lllrt(), 1, operation.r);
+            lllrl(() => lllrt(), 1, operation.Token);
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+global using rtttlr = NORVOLIO.PSRadial;
 using System;
 using System.Collections.Generic;
 using System.Linq;

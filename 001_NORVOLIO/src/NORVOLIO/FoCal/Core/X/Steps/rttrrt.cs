@@ -107,8 +107,8 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 			// Skips null shots, rejected shots, and shots without a tlr value. The result is
 			// cached until lttrr runs.
 			return spread ??
-				(spread = rtttlr.ll(r.ltr.lr.Where(static shot => shot != null && !shot.rlrt && shot.gnv?.tlr != null).Select(static shot => new
-					rtttlr.auo(shot.gnv.tlr.Value, shot.rllrl(rlrltt.l), shot.gnv.rrt, shot.gnv.norvolio)),
+				(spread = rtttlr.Run(r.ltr.lr.Where(static shot => shot != null && !shot.rlrt && shot.gnv?.tlr != null).Select(static shot => new
+					rtttlr.Shot(shot.gnv.tlr.Value, shot.rllrl(rlrltt.l), shot.gnv.rrt, shot.gnv.norvolio)),
 					r.ltr.tt.Value, null, 3, 1));
 		}
 
@@ -126,7 +126,7 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 
 			if (rl)
 			{
-				double? afSpread = t()?.hdd;
+				double? afSpread = t()?.AFSpread;
 
 				return new rrrltr<string>(afSpread != null ? $"AF spread ±{afSpread:0.0} ({r.t.Count} shots)" : $"AF spread not measured ({r.t.Count} shots)");
 			}
