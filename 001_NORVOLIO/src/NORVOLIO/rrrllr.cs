@@ -1,3 +1,4 @@
+global using rrrllr = NORVOLIO.rrrllr;
 using System;
 using System.Linq;
 using System.Text;

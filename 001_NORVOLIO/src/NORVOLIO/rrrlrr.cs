@@ -30,6 +30,8 @@ namespace NORVOLIO
             }
         }
         
+        public override bool ltrr => this.lttr != null;
+
         public override bool ltrtr(aos l)
         {
             return true;

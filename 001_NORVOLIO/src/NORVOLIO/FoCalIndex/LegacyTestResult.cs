@@ -13,6 +13,7 @@ namespace NORVOLIO.FoCalIndex
         private readonly rrttlt reader;
 
         public override rltrrtl ltrt => null;
+        public override bool ltrr => Result.HasValue;
         public override IEnumerable<rrrrtr> lttl => null;
         public double? Result;
 

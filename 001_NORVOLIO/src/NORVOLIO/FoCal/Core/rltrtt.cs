@@ -1,3 +1,4 @@
+global using rltrtt = NORVOLIO.FoCal.Core.rltrtt;
 using System;
 using System.Linq;
 using System.IO;

@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 
-using NORVOLIO.FoCal.Processor;
-using NORVOLIO.FoCal.Visualiser;
 
-using NORVOLIO.Charting;
 
 using PdfSharpCore.Pdf;
 using LiteDB;
@@ -15,12 +12,9 @@ using LiteDB;
 using NORVOLIO.Debugging;
 
 using NORVOLIO.FoCal.Common.Resources;
-using NORVOLIO.List;
-using NORVOLIO.Math;
 
 using SD = NORVOLIO.Drawing;
 
-using NORVOLIO.FoCal.Decoder;
 
 namespace NORVOLIO.FoCal.Report
 {
@@ -161,6 +155,12 @@ namespace NORVOLIO.FoCal.Report
         }
 
         public virtual bool rllt => false;
+
+        /// <summary>
+        /// Writes the plain-text export to file l with notes r; a report without one (rllt false)
+        /// writes nothing and returns false.
+        /// </summary>
+        public virtual bool rllll(string l, string r) => false;
 
         /// <summary>
         /// Add spectral information to the metatata of the report

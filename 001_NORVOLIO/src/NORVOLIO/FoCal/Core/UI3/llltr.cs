@@ -1025,7 +1025,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                 {
                     using (FileStream ostream = File.Create(camPropsFilename))
                     {
-                        builder.lrr(ostream);
+                        builder.Save(ostream);
                     }
                     success = true;
                 }
