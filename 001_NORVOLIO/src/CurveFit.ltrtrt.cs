@@ -5,6 +5,8 @@ global using ltrtrt = CurveFit;
 /// </summary>
 partial class CurveFit
 {
+    public List<rlrrrl> l(float step) => Sample(step);
+
     public double lrr => RSquared;
 
     public double lrt => Center;

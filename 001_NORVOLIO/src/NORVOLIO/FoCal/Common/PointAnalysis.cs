@@ -8,7 +8,7 @@ namespace NORVOLIO.FoCal.Common
     /// <summary>
     /// Provides averaged information for a collection of results.
     /// </summary>
-    internal class PointAnalysis
+    internal partial class PointAnalysis
     {
         /// <summary>
         /// Working sets built once in the constructor. Every fit and query below reads them and
@@ -194,7 +194,7 @@ namespace NORVOLIO.FoCal.Common
         /// <summary>
         /// Data structure for accuracy.
         /// </summary>
-        public class AccuracyFits
+        public partial class AccuracyFits
         {
             public ltrtrt First;
             public ltrtrt Second;

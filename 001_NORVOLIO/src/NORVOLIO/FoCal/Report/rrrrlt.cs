@@ -196,7 +196,7 @@ namespace NORVOLIO.FoCal.Report
         /// <summary>
         /// Add RGB analysis details to a report result.
         /// </summary>
-        protected void lt(rltrrt.rr report, rrtrtr.aqo analysis)
+        protected void lt(rltrrt.rr report, rrtrtr.AccuracyFits analysis)
         {
             rltrrt.ll section = new rltrrt.ll
             {
@@ -266,7 +266,7 @@ namespace NORVOLIO.FoCal.Report
             }
         }
 
-        private lttltl CreateRgbChart(rrtrtr.aqo analysis)
+        private lttltl CreateRgbChart(rrtrtr.AccuracyFits analysis)
         {
             lttltl.ame settings = new lttltl.ame(SD.Color.White)
             {
