@@ -5,8 +5,8 @@ internal class rtrttl : rrrrlr
 {
     private static NORVOLIO.Debugging.Logger Log = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger();
 
-    private rrlttt<ltrtrt> focusCurves;
-    private rrlttt<System.Collections.Generic.SortedDictionary<double, ltrtrt>> apertureCurves;
+    private NORVOLIO.rrlttt<ltrtrt> focusCurves;
+    private NORVOLIO.rrlttt<System.Collections.Generic.SortedDictionary<double, ltrtrt>> apertureCurves;
 
     private readonly static rtlrtr ShotCountBands = new rtlrtr(0, 10, 40, 60, 80);
 
@@ -37,8 +37,8 @@ internal class rtrttl : rrrrlr
 
     private void Initialise()
     {
-        focusCurves = new rrlttt<ltrtrt>(BuildFocusCurve);
-        apertureCurves = new rrlttt<System.Collections.Generic.SortedDictionary<double, ltrtrt>>(BuildApertureCurves);
+        focusCurves = new NORVOLIO.rrlttt<ltrtrt>(BuildFocusCurve);
+        apertureCurves = new NORVOLIO.rrlttt<System.Collections.Generic.SortedDictionary<double, ltrtrt>>(BuildApertureCurves);
     }
 
     protected override void lttrr()

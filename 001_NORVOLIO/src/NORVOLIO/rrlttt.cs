@@ -5,7 +5,7 @@ namespace NORVOLIO
     class rrlttt<T0> where T0 : class
     {
         private Func<rrtlrl, T0> ggd;
-        private rrtlrr<ltttllt<T0>> ggc = new rrtlrr<ltttllt<T0>>();
+        private FoCalIndex.MeasurementSet<global::LazyValue<T0>> ggc = new FoCalIndex.MeasurementSet<global::LazyValue<T0>>();
         public rrlttt(Func<rrtlrl, T0> l)
         {
             ggd = l;
@@ -17,16 +17,16 @@ namespace NORVOLIO
         /// </summary>
         public T0 l(rrtlrl l)
         {
-            if (ggc.r(l) == null)
+            if (ggc.Get(l) == null)
             {
-                ggc.t(l, new ltttllt<T0>(() => ggd.Invoke(l)));
+                ggc.Set(l, new global::LazyValue<T0>(() => ggd.Invoke(l)));
             }
-            ltttllt<T0> a = ggc.r(l);
+            global::LazyValue<T0> a = ggc.Get(l);
             if (a == null)
             {
                 return default(T0);
             }
-            return a.l();
+            return a.Get();
         }
         /// <summary>
         /// Releases the cached wrapper for one item and stores null, so the next l call builds a
@@ -34,10 +34,10 @@ namespace NORVOLIO
         /// </summary>
         public void r(rrtlrl l)
         {
-            if (ggc.r(l) != null)
+            if (ggc.Get(l) != null)
             {
-                ggc.r(l).r();
-                ggc.t(l, null);
+                ggc.Get(l).Reset();
+                ggc.Set(l, null);
             }
         }
         /// <summary>
@@ -45,14 +45,14 @@ namespace NORVOLIO
         /// </summary>
         public void t()
         {
-            ltttllt<T0>[] a = ggc.l();
+            global::LazyValue<T0>[] a = ggc.ToArray();
             if (a != null)
             {
-                foreach (ltttllt<T0> e in a)
+                foreach (global::LazyValue<T0> e in a)
                 {
                     if (e != null)
                     {
-                        e.r();
+                        e.Reset();
                     }
                 }
             }

@@ -1,3 +1,4 @@
+global using rrtrtr = NORVOLIO.FoCal.Common.PointAnalysis;
 namespace NORVOLIO.FoCal.Common
 {
     using System.Collections.Generic;
@@ -8,7 +9,7 @@ namespace NORVOLIO.FoCal.Common
     /// <summary>
     /// Provides averaged information for a collection of results.
     /// </summary>
-    internal partial class PointAnalysis
+    internal class PointAnalysis
     {
         /// <summary>
         /// Working sets built once in the constructor. Every fit and query below reads them and
@@ -31,6 +32,15 @@ namespace NORVOLIO.FoCal.Common
         {
             get { return this.filteredPoints; }
         }
+
+        // The names its callers use for the members below.
+        internal List<rrtrll> lrr => this.FilteredPoints;
+        public ltrtrt r() => this.LinearFit();
+        public tlrrrl ll() => this.PolynomialFit();
+        public ltrtrt lr(rlrltt positionType) => this.BestFit(positionType);
+        public ltrtrt lt() => this.BestFit();
+        public AccuracyFits rt() => this.Accuracy();
+        public rrtrll tl(int position) => this.PointAt(position);
 
         /// <summary>
         /// Initialize a new instance of the <see cref="PointAnalysis"/> class.
@@ -194,7 +204,7 @@ namespace NORVOLIO.FoCal.Common
         /// <summary>
         /// Data structure for accuracy.
         /// </summary>
-        public partial class AccuracyFits
+        public class AccuracyFits
         {
             public ltrtrt First;
             public ltrtrt Second;
@@ -208,6 +218,12 @@ namespace NORVOLIO.FoCal.Common
             {
                 get { return ((this.First?.ltt ?? false) && (this.Second?.ltt ?? false) && (this.Third?.ltt ?? false) && (this.Fourth?.ltt ?? false) && (this.Fifth?.ltt ?? false)); }
             }
+
+            // The names its callers use.
+            public ltrtrt l => this.First;
+            public ltrtrt r => this.Second;
+            public ltrtrt t => this.Third;
+            public bool lt => this.IsValid;
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+global using tllrtl = NORVOLIO.FoCal.Core.tllrtl;
 using System.Collections.Generic;
 
 
