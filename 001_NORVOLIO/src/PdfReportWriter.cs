@@ -56,7 +56,7 @@ class PdfReportWriter : rltrrr
 		// first writer that finds no resolver, and later instances reuse them.
 		if (GlobalFontSettings.FontResolver == null)
 		{
-			GlobalFontSettings.FontResolver = new rllrt();
+			GlobalFontSettings.FontResolver = new NORVOLIO.rllrt();
 			MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.ImageSourceImpl = new rlrrl();
 		}
 	}

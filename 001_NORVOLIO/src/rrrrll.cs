@@ -52,6 +52,7 @@ internal class rrrrll
     private readonly Dictionary<int, object> m_Configs;
     private readonly Dictionary<TestTypes, rrltlt.aob> m_TestResultsByType = new Dictionary<TestTypes, rrltlt.aob>();
     public rrrllr m_Header;
+    public rrrllr ghz => m_Header;
     private TestTypes m_Type;
     private rrrltt m_Test;
     private rrrrrt m_Summary;

@@ -255,7 +255,7 @@ namespace NORVOLIO.FoCal.Common
                     }
                 }
             }
-            fit = new ltrtrt(measurements, this.minimumPosition, this.maximumPosition);
+            fit = new ltrtrt(measurements, this.minimumPosition, this.maximumPosition, null);
             this.linearFits.Add(positionType, fit);
             return fit;
         }
