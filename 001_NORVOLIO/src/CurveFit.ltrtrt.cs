@@ -7,6 +7,8 @@ partial class CurveFit
 {
     public List<rlrrrl> l(float step) => Sample(step);
 
+    public static CurveFit r(double center, double peak, double width, IEnumerable<rlrrrl> data, int start, int end) => FromParameters(center, peak, width, data, start, end);
+
     public double lrr => RSquared;
 
     public double lrt => Center;

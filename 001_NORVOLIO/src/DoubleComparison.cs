@@ -1,3 +1,4 @@
+global using ltttlrr = DoubleComparison;
 using System;
 
 internal static class DoubleComparison
@@ -13,6 +14,8 @@ internal static class DoubleComparison
         // 0.2.
         return Math.Round(value, digits) == Math.Round(other, digits);
     }
+
+    public static bool r(double value, double other, int digits) => EqualsRounded(value, other, digits);
 
     public static bool IsWithinRelative(this double value, double other, double tolerance)
     {
