@@ -485,7 +485,7 @@ namespace NORVOLIO.FoCal.Common
                     {
                         if (point != null)
                         {
-                            statistics.l(point.rllrl(positionType??this.defaultPositionType));
+                            statistics.Add(point.rllrl(positionType??this.defaultPositionType));
                         }
                     }
                     // Returns null for fewer than two points, or when either statistic is 0, which
