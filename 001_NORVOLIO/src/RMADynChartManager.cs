@@ -341,7 +341,7 @@ internal abstract class rrrrrt
         {
             DrawWhiteOutline(d);
 
-            NORVOLIO.Drawing.Color cola = header.l() ?? NORVOLIO.Drawing.Color.Black;
+            NORVOLIO.Drawing.Color cola = header.GetColor() ?? NORVOLIO.Drawing.Color.Black;
 
             // Carriage returns are stripped so that both \r\n and \n line endings split into the
             // same lines. A null header text becomes one empty line.
