@@ -1,3 +1,4 @@
+global using rtttlt = NORVOLIO.DustFileInfo;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,6 +60,18 @@ namespace NORVOLIO
         public List<tllltr> Entries
         {
             get { return this.data?.hew; }
+        }
+
+        // The names the dust test reads: ll the entries, t the tested radii, rll their range.
+        public List<tllltr> ll => this.Entries;
+
+        public List<double> t => this.RoundedValues;
+
+        public void rll(out double? low, out double? high)
+        {
+            List<double> radii = this.RoundedValues;
+            low = radii?.Count > 0 ? radii.Min() : null;
+            high = radii?.Count > 0 ? radii.Max() : null;
         }
         private rrttlt reader;
         /// <summary>
