@@ -210,13 +210,13 @@ internal class rrrr : rrlrltt
         // A random id per process run. The UI can ask for it to notice that the core has
         // restarted.
         sessionId = new Random().Next();
-        llrr.lrr.l += OnResourceDbLoaded;
+        llrr.lrr.ResourceUpdated += OnResourceDbLoaded;
         o_ = new lrlrt();
     }
 
     void OnResourceDbLoaded(llrr.ResourceDBTypes type)
     {
-        if (type == llrr.ResourceDBTypes.OnlineGCI) CheckRnpResourceVersion();
+        if (type == llrr.ResourceDBTypes.RUDIFirmware) CheckRnpResourceVersion();
     }
     public IMsgBox lrtr { get; private set; }
     public IUI3Delegate lrtt { get; private set; }
@@ -229,8 +229,8 @@ internal class rrrr : rrlrltt
     /// </summary>
     public bool tt(IUI3Delegate uiDelegate, UI userInterface)
     {
-        rlrrr.ll();
-        lrtr = new lrrlt();
+        NORVOLIO.FoCal.CSharpUI.LocalizationHelper.Configure();
+        lrtr = new PromptMsgBox();
         lrtt = uiDelegate;
         ui = userInterface;
         lrtt.SetWindowTitle(GetWindowTitle());
@@ -527,7 +527,7 @@ internal class rrrr : rrlrltt
                         log.Error($"Unable to get support status for this mode: {mode}");
                         break;
                 }
-                ltttlrt.r<trtr>(result, status);
+                result.AddIfNotNull(status);
             }
         }
         return result.ToArray();
@@ -892,7 +892,7 @@ internal class rrrr : rrlrltt
             rlll testType = runningTest.TestType;
             // rlll.rt is shown under the rlll.llr name in the close prompt.
             if (testType == rlll.rt) testType = rlll.llr;
-            string testName = lrrlr.r(testType);
+            string testName = testType.ToDisplayName();
             rttr[] buttons = new rttr[]
             {
                 new rttr(NORVOLIO.FoCal.Common.Resources.Strings.llltl, ButtonMeanings.Cancel, lttl.r),
@@ -1009,7 +1009,7 @@ internal class rrrr : rrlrltt
 
         // The alert shows once more than 30 days have passed since the last backup, and it gives
         // the whole number of days.
-        TimeSpan sinceBackup = DateTime.UtcNow - rlrtt.lr;
+        TimeSpan sinceBackup = DateTime.UtcNow - NORVOLIO.FoCal.Core.Database.DbExtensions.LastBackupDate;
         if (sinceBackup > TimeSpan.FromDays(30))
         {
             trrt(lttl.lr, string.Format(NORVOLIO.FoCal.Common.Resources.Strings.lrrrr, sinceBackup.Days), rrrl.lt, NORVOLIO.FoCal.Common.Resources.Strings.ltlt, true, null);
@@ -1123,7 +1123,7 @@ internal class rrrr : rrlrltt
         }
         if (!string.IsNullOrEmpty(message))
         {
-            rrtl(message, NORVOLIO.FoCal.Common.Resources.Strings.ltttrl, global::ltrt.ll, rttr.OkOnly, false);
+            rrtl(message, NORVOLIO.FoCal.Common.Resources.Strings.ltttrl, global::ltrt.ll, NORVOLIO.FoCal.Core.X.DialogButton.OkOnly, false);
         }
     }
 
@@ -1173,7 +1173,7 @@ internal class rrrr : rrlrltt
     /// </summary>
     public bool Speak(string text)
     {
-        text = rrllltr.l(text, " af ", " a f ");
+        text = NORVOLIO.Text.Components.FindReplace(text, " af ", " a f ");
         if (lrtt.Speak(text)) return true;
         log.Info("Sending speech to browser: " + text);
         r(EventTypes.Speak, text);
@@ -1249,15 +1249,15 @@ internal class rrrr : rrlrltt
     {
         if (!trt.rl.tltl) return;
         Task.Delay(5000).Wait();
-        while (global::lltt.lt.rl)
+        while (UpdateChecker.Instance.IsChecking)
         {
             Task.Delay(1000).Wait();
         }
-        var channel = global::lltt.r(trt.rl.rlll);
-        if (global::lltt.lt.llr(channel))
+        var channel = UpdateChecker.ChannelFromSetting(trt.rl.rlll);
+        if (UpdateChecker.Instance.IsUpdateAvailable(channel))
         {
-            var update = global::lltt.lt.llt(channel);
-            trrt(lttl.r, string.Format(NORVOLIO.FoCal.Common.Resources.Strings.lrlrll, update?.l), rrrl.ll, NORVOLIO.FoCal.Common.Resources.Strings.trr, true, null);
+            var update = UpdateChecker.Instance.GetBestUpdate(channel);
+            trrt(lttl.r, string.Format(NORVOLIO.FoCal.Common.Resources.Strings.lrlrll, update?.LatestVersion), rrrl.ll, NORVOLIO.FoCal.Common.Resources.Strings.trr, true, null);
             r(EventTypes.SysInfoUpdated, null);
         }
     }
@@ -1302,12 +1302,12 @@ internal class rrrr : rrlrltt
         info.FontScale = (float)PlatformUtilities.Instance.PlatformFontScaling;
         info.HotkeyActive = trt.rl.trll;
         info.ExpertMode = trt.rl.ltlr;
-        var channel = global::lltt.r(trt.rl.rlll);
-        info.UpdateAvailable = global::lltt.lt.llr(channel);
+        var channel = UpdateChecker.ChannelFromSetting(trt.rl.rlll);
+        info.UpdateAvailable = UpdateChecker.Instance.IsUpdateAvailable(channel);
         info.HelpBaseUrl = rltllr.StaticHelpBaseURL;
-        info.UiLanguage = rlrrr.tr;
-        info.UiLanguages = rlrrr.tl;
-        info.FormatLocale = rlrrr.tt;
+        info.UiLanguage = NORVOLIO.FoCal.CSharpUI.LocalizationHelper.UiLanguage;
+        info.UiLanguages = NORVOLIO.FoCal.CSharpUI.LocalizationHelper.KnownCultureRoots;
+        info.FormatLocale = NORVOLIO.FoCal.CSharpUI.LocalizationHelper.FormatCultureName;
         info.IsRawEnabled = trt.rl.trlt;
         info.LowPowerMode = PlatformUtilities.Instance.LowPowerMode;
         info.SupportsUsbTethering = PlatformUtilities.Instance.SupportsUsbTethering;
@@ -1511,12 +1511,12 @@ internal class rrrr : rrlrltt
             }
             // The count is taken before and after the import, so the message can tell "nothing
             // new" apart from "n added out of total", for example 5 of 120.
-            int n0 = rrllt.r.ltl;
+            int n0 = NORVOLIO.FoCal.Core.Database.NORVOLIOFramework.FoCalDB.ResultCount;
             log.Info("Importing DB");
-            rlrtt.rt(stream);
+            NORVOLIO.FoCal.Core.Database.DbExtensions.RestoreDb(stream);
             pendingAssociatedFile = null;
             log.Info("Getting DB count");
-            int n1 = rrllt.r.ltl;
+            int n1 = NORVOLIO.FoCal.Core.Database.NORVOLIOFramework.FoCalDB.ResultCount;
             int n3 = n1 - n0;
             if (n3 == 0)
                 rtlt(UIMsgStrings.rrltl, UIMsgStrings.llllt);
@@ -1800,7 +1800,7 @@ internal class rrrr : rrlrltt
         // ed.l means no speech. ed.r and ed.t both speak, and they differ only in the stopOnFinish
         // flag passed to the hotkey setup.
         bool isSpeech = speech != ed.l;
-        rttl msg = new rttl() { l = level, r = message, t = title, lr = buttons, ll = allowDontShow, lt = st, rl = isSpeech };
+        var msg = new NORVOLIO.FoCal.Core.X.Dialog() { Type = level, Md = message, Title = title, Buttons = buttons, ShowDsa = allowDontShow, Sound = st, HotkeyDismiss = isSpeech };
         log.Info($"Showing Modal: " + msg.ToString());
         // Type and definition must both be set before the wait starts, because the UI reads both
         // as properties once ShowModal arrives.
@@ -1825,7 +1825,7 @@ internal class rrrr : rrlrltt
     internal ec rrtr(string message, string title, ltrt level, bool stopOnFinish)
     {
         ed speech = stopOnFinish ? ed.r : ed.t;
-        return ShowMessageModal(message, title, level, rttr.OkOnly, speech, false);
+        return ShowMessageModal(message, title, level, NORVOLIO.FoCal.Core.X.DialogButton.OkOnly, speech, false);
     }
 
     /// <summary>
@@ -1841,17 +1841,17 @@ internal class rrrr : rrlrltt
 
     internal ec rtll(string message, string title)
     {
-        var result = rrtl(message, title, global::ltrt.r, rttr.OkOnly);
+        var result = rrtl(message, title, global::ltrt.r, NORVOLIO.FoCal.Core.X.DialogButton.OkOnly);
         return result;
     }
     internal ec rtlr(string message, string title)
     {
-        var result = rrtl(message, title, global::ltrt.t, rttr.OkOnly);
+        var result = rrtl(message, title, global::ltrt.t, NORVOLIO.FoCal.Core.X.DialogButton.OkOnly);
         return result;
     }
     internal ec rtlt(string message, string title)
     {
-        return rrtl(message, title, global::ltrt.ll, rttr.OkOnly);
+        return rrtl(message, title, global::ltrt.ll, NORVOLIO.FoCal.Core.X.DialogButton.OkOnly);
     }
 
     /// <summary>

@@ -12,6 +12,9 @@ internal abstract partial class rrtl : rrrt
     /// <summary>Kind of test the view runs; the support check reports it with the view's result.</summary>
     protected readonly rlll Kind;
 
+    /// <summary>Kind of test the view runs, as rrrr records it for the running test.</summary>
+    internal rlll rlt => Kind;
+
     /// <summary>The controller id rrrr gave the view.</summary>
     protected readonly int Id;
 

@@ -25,6 +25,7 @@ internal interface tltlrl
 	event Action<bool> llltt;
 
 	void rlrrr();
+	bool rrrrl();
 	bool rrrrr();
 	bool rrltt();
 	bool rtlrt();
