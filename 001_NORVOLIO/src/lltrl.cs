@@ -381,7 +381,7 @@ internal class lltrl : rrrt
         List<lltll> stepRows = new();
         // Each stored result is paired with its loaded body once, so the per-type pass and the row
         // pass below work from the same list.
-        List<(uint index, int type, rrrrll body)> tests = results.Select(entry => (entry.Item1, entry.Item2, lrltt.rr.lrl(entry.Item1))).ToList();
+        List<(uint index, int type, rrrrll body)> tests = results.Select(entry => (entry.Item1, entry.Item2, HistoryManager.Instance.GetResult(entry.Item1))).ToList();
         foreach ((rrrrll.TestTypes test, ltrtr type) in new (rrrrll.TestTypes, ltrtr)[] { (rrrrll.TestTypes.AFConsistency, ltrtr.t), (rrrrll.TestTypes.ApertureSharpness, ltrtr.ll) })
         {
             List<rrrrll> bodies = tests.Where(entry => entry.type == (int)type && entry.body?.ghz != null).Select(entry => entry.body).ToList();

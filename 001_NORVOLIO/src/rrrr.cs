@@ -2389,7 +2389,7 @@ internal class rrrr : rrlrltt
         log.Info("Reinitialising...");
         rrlrl.rl("reinitialising");
         supportInfo = null;
-        lrltt.rr.l();
+        HistoryManager.Instance.Reset();
         trlt();
         ui.Stop();
         tt(lrtt, ui);

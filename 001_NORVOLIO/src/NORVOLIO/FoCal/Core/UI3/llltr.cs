@@ -602,7 +602,7 @@ namespace NORVOLIO.FoCal.Core.UI3
             return new llrrt.of()
             {
                 l = camera.tlrl,
-                r = lrltt.rl(camera.tlrl, camera.tltt),
+                r = HistoryManager.MatchBodyName(camera.tlrl, camera.tltt),
                 t = LensFrame?.lt
             };
         }

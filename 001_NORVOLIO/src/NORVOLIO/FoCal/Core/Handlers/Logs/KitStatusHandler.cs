@@ -147,7 +147,7 @@ namespace NORVOLIO.FoCal.Core.Handlers.Logs
                     Cam = rltlr.l(recent.r, recent.t),
                     Body = recent.t,
                     Lens = rltlr.r(recent.ll),
-                    Type = lrltt.ltl(recent.lr)
+                    Type = HistoryManager.FromTestType(recent.lr)
                 };
             }
             catch (Exception ex)
@@ -197,7 +197,7 @@ namespace NORVOLIO.FoCal.Core.Handlers.Logs
                         Cam = rltlr.l(t.r, t.t),
                         Body = t.t,
                         Lens = rltlr.r(t.ll),
-                        Type = lrltt.ltl(t.lr),
+                        Type = HistoryManager.FromTestType(t.lr),
                         AfCheck = t.lr == rrrrll.TestTypes.CalCheck ? findings.GetValueOrDefault(t.lt) : null
                     })
                     .Concat(GetAfCheckEntries(scope, from, to))
@@ -229,7 +229,7 @@ namespace NORVOLIO.FoCal.Core.Handlers.Logs
                         Cam = rltlr.l(a.t, a.ll),
                         Body = a.ll,
                         Lens = rltlr.r(a.lr),
-                        Type = lrltt.ltl(rrrrll.TestTypes.AFCheck),
+                        Type = HistoryManager.FromTestType(rrrrll.TestTypes.AFCheck),
                         AfCheck = llrrt.nz.l(a)
                     })
                     .ToArray();
