@@ -1,3 +1,4 @@
+global using rlrtrtl = AuthenticationPacket;
 using NORVOLIO.Networking.RNP;
 using System.IO;
 

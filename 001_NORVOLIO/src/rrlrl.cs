@@ -306,7 +306,7 @@ internal static class rrlrl {
     // ----------------------------------------------------------------- Getting and abandoning it.
 
     /// <summary>Its state as something a result's view can react to.</summary>
-    public static tlrr lrl => new tlrr { l = tr || tl, r = tl, t = busy, ll = Offered && failed && ! tl && ! busy, lr = ttl.tl && cameraConnected && ! failed && ! tl };
+    public static NORVOLIO.FoCal.Core.X.SampleDataState lrl => new NORVOLIO.FoCal.Core.X.SampleDataState { Available = tr || tl, Active = tl, Busy = busy, Failed = Offered && failed && ! tl && ! busy, NeedsDisconnect = ttl.tl && cameraConnected && ! failed && ! tl };
 
     /// <summary>Getting the package to begin with: a copy from the install folder, or else a download.</summary>
     public static void lt()

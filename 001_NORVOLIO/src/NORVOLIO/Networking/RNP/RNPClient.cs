@@ -1,3 +1,4 @@
+global using rltrlrl = NORVOLIO.Networking.RNP.RNPClient;
 using System.Net.Sockets;
 using System;
 using System.Net;

@@ -1,3 +1,4 @@
+global using rltrlrr = NORVOLIO.Networking.RNP.RNPEntity;
 using System;
 using System.Net.Sockets;
 using System.Timers;

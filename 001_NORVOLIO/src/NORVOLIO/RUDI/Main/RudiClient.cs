@@ -4,8 +4,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
-using NORVOLIO.Firmware.Model;
-using NORVOLIO.Files;
 using NORVOLIO.Debugging;
 
 namespace NORVOLIO.RUDI.Main;
@@ -107,7 +105,7 @@ internal class RudiClient:rlrtrlt,IDisposable
 		{
 			if (_connection != null)
 			{
-				return ((rltrlrr)_connection).ll;
+				return ((rltrlrr)_connection).IsConnected;
 			}
 			return false;
 		}
@@ -160,7 +158,7 @@ internal class RudiClient:rlrtrlt,IDisposable
 		{
 			// Only reconnects when there is no live connection; the loop polls every second until
 			// Stop signals _stopEvent.
-			if (_connection == null || !((rltrlrr)_connection).ll)
+			if (_connection == null || !((rltrlrr)_connection).IsConnected)
 			{
 				Log.Info("Trying to connect to server...");
 				Connect(endPoint);
@@ -170,9 +168,9 @@ internal class RudiClient:rlrtrlt,IDisposable
 					// A fresh connection starts unauthenticated, so Initialise must be called
 					// again after every reconnect.
 					IsInitialised = false;
-					((rltrlrr)_connection).r += OnConnectionClosed;
+					((rltrlrr)_connection).Disconnected += OnConnectionClosed;
 					Log.Info("Connected to server.");
-					_connection.t += SendHeartbeat;
+					_connection.KeepAliveDue += SendHeartbeat;
 					_connected?.Invoke();
 				}
 			}
@@ -192,13 +190,13 @@ internal class RudiClient:rlrtrlt,IDisposable
 			Log.Error("Error sending heartbeat: " + ex.Message);
 			// A failed heartbeat closes the connection so the connect loop can notice and
 			// reconnect.
-			_connection.r();
+			_connection.Disconnect();
 		}
 	}
 
 	private void OnConnectionClosed()
 	{
-		((rltrlrr)_connection).r -= OnConnectionClosed;
+		((rltrlrr)_connection).Disconnected -= OnConnectionClosed;
 		_cachedInfo = null;
 		IsInitialised = false;
 		_disconnected?.Invoke();
@@ -210,7 +208,7 @@ internal class RudiClient:rlrtrlt,IDisposable
 		Log.Info("Connecting to " + endPoint.ToString());
 		try
 		{
-			_connection.l(endPoint);
+			_connection.Connect(endPoint);
 		}
 		catch (Exception ex)
 		{
@@ -225,16 +223,16 @@ internal class RudiClient:rlrtrlt,IDisposable
 	{
 		if (IsConnected)
 		{
-			_connection.r();
+			_connection.Disconnect();
 		}
 	}
 
 	public T SendRequest<T>(rlrtrrr request, int timeout) where T : rlrtrrr
 	{
-		T val = _connection.ll(request, timeout) as T;
+		T val = _connection.SendCommandGetResponse(request, timeout) as T;
 		if (val == null)
 		{
-			Log.Error("Null response for " + request.tr);
+			Log.Error("Null response for " + request.Command);
 			return null;
 		}
 		return val;
@@ -343,14 +341,14 @@ internal class RudiClient:rlrtrlt,IDisposable
 			Log.Error("No response for AR");
 			return ConnectResult.NoResponse;
 		}
-		if (authResponse.r != expectedResponse)
+		if (authResponse.Answer != expectedResponse)
 		{
 			Log.Error("SRES Mismatch");
 			return ConnectResult.ResponseMismatch;
 		}
 		// The cipher is installed on the connection only after the challenge response matches, so
 		// every later request is encrypted with the agreed secret.
-		_connection.r(cipher);
+		_connection.SetCiphering(cipher);
 		try
 		{
 			// A second info request under the new cipher proves both ends encrypt the same way;
@@ -428,17 +426,17 @@ internal class RudiClient:rlrtrlt,IDisposable
 
 	public void PostCommand()
 	{
-		_connection.tr(new rltltll(rlrtrrr.PacketType.NORVOLIO_RPC_REQ));
+		_connection.Send(new rltltll(rlrtrrr.PacketType.NORVOLIO_RPC_REQ));
 	}
 
 	public void PostSecondaryCommand()
 	{
-		_connection.tr(new rltllrl(rlrtrrr.PacketType.NORVOLIO_RPC_REQ));
+		_connection.Send(new rltllrl(rlrtrrr.PacketType.NORVOLIO_RPC_REQ));
 	}
 
 	public void PostTertiaryCommand()
 	{
-		_connection.tr(new rltllrr(rlrtrrr.PacketType.NORVOLIO_RPC_REQ));
+		_connection.Send(new rltllrr(rlrtrrr.PacketType.NORVOLIO_RPC_REQ));
 	}
 
 	private rlrtttr DeviceInfo
@@ -494,19 +492,19 @@ internal class RudiClient:rlrtrlt,IDisposable
 			if (update.lttl == update.lttr)
 			{
 				Log.Info("Update complete - terminating transaction as command will not return a response");
-				_connection.lr();
+				_connection.CancelTransaction();
 			}
 			progress?.Invoke(update);
 		}
 		// Cached device info is dropped because version and name can change after a firmware
 		// update.
 		_cachedInfo = null;
-		_connection.l += OnProgress;
+		_connection.RUDIStatusReceived += OnProgress;
 		rltlltr updateRequest = new rltlltr(rlrtrrr.PacketType.NORVOLIO_RPC_REQ, firmware);
 		rltlltr updateResponse = Request<rltlltr>(updateRequest,30000);
 		// The progress handler is removed even after a timeout, so repeated updates never stack
 		// handlers.
-		_connection.l -= OnProgress;
+		_connection.RUDIStatusReceived -= OnProgress;
 		if(updateResponse==null || updateResponse.r!=0){
 			Log.Error("Null or error response on updating RUDI firmware");
 			return false;

@@ -586,9 +586,9 @@ namespace NORVOLIO.FoCal.Core.UI3
             var ccl = camera.rrrrr();
             return new ttrr()
             {
-                l = ccl && (AppUtilities.rr(camera)),
-                r = camera.lltll,
-                t = !ccl
+                ManualFineTune = ccl && (AppUtilities.rr(camera)),
+                Mirrorless = camera.lltll,
+                NoFineTune = !ccl
             };
         }
 

@@ -6,6 +6,7 @@ global using rttr = NORVOLIO.FoCal.Core.X.DialogButton;
 global using tlrt = NORVOLIO.FoCal.Core.X.AppInfo;
 global using rtrt = NORVOLIO.FoCal.Core.X.AfmaSetting;
 global using tlll = NORVOLIO.FoCal.Core.X.BeforeAfterResult;
+global using ttrr = NORVOLIO.FoCal.Core.X.FineTuneCapabilities;
 using NORVOLIO.Attributes;
 using NORVOLIO.FoCalDB;
 using System;
