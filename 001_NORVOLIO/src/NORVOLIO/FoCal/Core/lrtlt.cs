@@ -1,3 +1,4 @@
+global using lrtlt = NORVOLIO.FoCal.Core.lrtlt;
 using System;
 using System.Collections.Generic;
 using NORVOLIO.FoCal.Common.Resources;

@@ -1,3 +1,4 @@
+global using trlrrr = BeltaTor.Logitech.Firmware.F710.Updater.Framework.Components.UserMetaData;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -10,7 +11,7 @@ namespace BeltaTor.Logitech.Firmware.F710.Updater.Framework.Components
     /// <summary>
     /// Holds the parsed override entries and applies them to images by file name.
     /// </summary>
-    class UserMetaData
+    partial class UserMetaData
     {
         private static readonly Logger log = LogManager.GetCurrentClassLogger(null);
         private IEnumerable<SonyProtocol> entries;
