@@ -1,3 +1,4 @@
+global using rrtltl = NORVOLIO.FoCalIndex.RunSummary;
 using NORVOLIO.FoCalDB;
 using NORVOLIO.FoCalIndex;
 using System.Collections.Generic;
@@ -23,6 +24,8 @@ namespace NORVOLIO.FoCalIndex
         public double? RegionPrimary;
 
         public double? RegionSecondary;
+
+        public static RunSummary l(IEnumerable<rrtrll> results, tlrrrl reference) => Create(results, reference);
 
         public static RunSummary Create(IEnumerable<rrtrll> results, tlrrrl reference)
         {

@@ -1,3 +1,4 @@
+global using rrtltr = NORVOLIO.FoCalIndex.RunSummaryComparer;
 using NORVOLIO.FoCalDB;
 using NORVOLIO.FoCalIndex;
 using System;
@@ -6,6 +7,8 @@ namespace NORVOLIO.FoCalIndex
 {
     internal static class RunSummaryComparer
     {
+        public static rrtlrt l(RunSummary previous, RunSummary current) => Compare(previous, current);
+
         public static rrtlrt Compare(RunSummary previous, RunSummary current)
         {
             // With either summary missing no change is reported.
