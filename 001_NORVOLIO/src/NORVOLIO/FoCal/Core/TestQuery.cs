@@ -1,3 +1,4 @@
+global using tll = NORVOLIO.FoCal.Core.TestQuery;
 using NORVOLIO.GCI.Common;
 
 
@@ -30,5 +31,18 @@ namespace NORVOLIO.FoCal.Core
         {
             return (TestQuery)MemberwiseClone();
         }
+
+        // The same members under the short names the history and kit status queries use.
+        public TestQuery l() => Clone();
+        public uint? bzo { get => Id; set => Id = value; }
+        public string r { get => Name; set => Name = value; }
+        public string t { get => Model; set => Model = value; }
+        public string ll { get => Serial; set => Serial = value; }
+        public rrrrll.TestTypes? lt { get => TestType; set => TestType = value; }
+        public int? rl { get => Value1; set => Value1 = value; }
+        public int? rr { get => Value2; set => Value2 = value; }
+        public int? tr { get => Value5; set => Value5 = value; }
+        public bool? tt { get => Flag1; set => Flag1 = value; }
+        public bool? lll { get => Flag2; set => Flag2 = value; }
     }
 }
