@@ -1,3 +1,4 @@
+global using tllrrl = NORVOLIO.FoCal.Calibration.CalibrationEntry;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -317,6 +318,18 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
     }
 
     public double MainValue => Values.fjm;
+
+    // The same members under the short names the brightness optimiser and the calibration check
+    // use.
+    public double tl => MainValue;
+    public rlrrrr? t { get => TargetRect; set => TargetRect = value; }
+    public new rlrrtr? ll { get => ImageSize; set => ImageSize = value; }
+    public new rlrrrr[] lr { get => FocusPoints; set => FocusPoints = value; }
+    public byte? lt { get => AfType; set => AfType = value; }
+    public byte? lrl { get => AfMode; set => AfMode = value; }
+    public int? rt { get => ShotSetting; set => ShotSetting = value; }
+    public void l(rrtrll result) => SetSourceResult(result);
+    public void r(rrrltt initial, IEnumerable<rrtrll> results) => ResolveSourceResult(initial, results);
     public double? FirstThirdSpread => rrtrrl.l(this.Values?.lr, this.Values?.rl, this.Values?.ll);
     public double? FirstSecondSpread => rrtrrl.r(this.Values?.lr, this.Values?.lt, this.Values?.ll);
     public double? ThirdSecondSpread => rrtrrl.t(this.Values?.rl, this.Values?.lt, this.Values?.ll);
