@@ -8,8 +8,8 @@ using NORVOLIO.GCI.Common.Cameras;
 /// A camera model of the catalogue: its model id (rr, as in NORVOLIO.CameraModels and the camera
 /// classes), its maker and the names and lens table that follow from them. Models are looked up by
 /// id (rt) or by the name a camera or an image file reports (lr).
-/// The per-model facts below (sensor, AF layout, fixed lens, ...) have no source in this program;
-/// they stay unset, and what is computed from them stays null.
+/// The per-model facts (definition, sensor, AF layout, fixed lens, ...) have no source in this
+/// program; they stay unset, and what is computed from them stays null.
 /// </summary>
 internal class trllrl
 {
@@ -26,29 +26,43 @@ internal class trllrl
     private static readonly Dictionary<string, trllrl> models = typeof(NORVOLIO.CameraModels)
         .GetFields(BindingFlags.Public | BindingFlags.Static)
         .Where(field => field.IsLiteral && field.FieldType == typeof(string))
-        .Select(field => new trllrl((string)field.GetRawConstantValue(), makers.FirstOrDefault(m => field.Name.StartsWith(m.ToString()))))
+        .Select(field => new trllrl((string)field.GetRawConstantValue(), makers.FirstOrDefault(m => field.Name.StartsWith(m.ToString())), null))
         .ToDictionary(model => model.rr, StringComparer.OrdinalIgnoreCase);
 
     public readonly string rr;
     public readonly Manufacturers rlr;
 
+    // The model's stored definition. No store of definitions exists in this program, so the
+    // catalogue passes none and what is read from it stays null.
+    private readonly ttllrt definition;
+
     public string tr;
     // Named HelpUrl, as the readable callers name it: rt is the lookup by id.
     public string HelpUrl;
-    public tltllr.SensorLayout ttt;
-    public double? lll;
-    public rlrrtr? tt;
     public rlrrtt? rtr;
     public int? tl;
     public int? rrr;
-    public tltllr.SelectionMode[] rlt;
-    public tltllr.FocusOperations[] trl;
 
-    private trllrl(string id, Manufacturers maker)
+    private trllrl(string id, Manufacturers maker, ttllrt definition)
     {
         this.rr = id;
         this.rlr = maker;
+        this.definition = definition;
     }
+
+    public ttllrt t() => this.definition;
+
+    /// <summary>The definition as the camera family's own type (Canon, Nikon), or null.</summary>
+    public T ll<T>() where T : ttllrt => this.definition as T;
+
+    public tltllr.SensorLayout ttt => this.definition?.lrrr;
+
+    /// <summary>Circle of confusion and sensor resolution, as the camera classes read them.</summary>
+    public double? lll => this.definition?.lrll;
+    public rlrrtr? tt => this.definition?.lrlr;
+
+    public tltllr.SelectionMode[] rlt => this.definition?.ltlt;
+    public tltllr.FocusOperations[] trl => this.definition?.ltrt;
 
     /// <summary>Display name, e.g. "Nikon D850"; lr reads it back.</summary>
     public string ltt => this.rlr + " " + this.rr;
