@@ -22,7 +22,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
     private void ApplySpec(ref lrrrr.xw data, trllrl spec) {
         // The warning check reads the firmware row's text. Both callers fill that row before
         // calling this method, so moving ApplySpec earlier would check an empty value.
-        string warning = global::lr.t(spec, data.rrt.Text);
+        string warning = FirmwareVersions.GetUpdateForModel(spec, data.rrt.Text);
         if (!string.IsNullOrEmpty(warning)) {
             data.rrt.Attr = lttr.r;
             data.rrt.lr =
@@ -76,7 +76,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
                         // inserts nothing in its place.
                         if (spec.llrl != null) {
                             format =
-                                trlllt.l(spec.llrl.Value) + ": ";
+                                NORVOLIO.FoCal.Core.Catalog.ModelTypeExtensions.ToDisplayString(spec.llrl.Value) + ": ";
                         }
                         string sizeText =
                             $"{format} {width} x {height} mm ({area} mm²) ";

@@ -22,6 +22,7 @@ internal interface tltlrl
 	uint? tttt { get; }
 	tltlrt tllr { get; }
 	trllrl llrtt { get; }
+	ttllrt llrtr { get; }
 
 	event Action<bool> llltt;
 

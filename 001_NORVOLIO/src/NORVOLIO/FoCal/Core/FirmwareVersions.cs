@@ -391,7 +391,7 @@ namespace NORVOLIO.FoCal.Core
 
          trt.rl.trrt = builder.ToString();
 
-         trt.rl.ltr();
+         trt.rl.Save();
 
          return true;
 

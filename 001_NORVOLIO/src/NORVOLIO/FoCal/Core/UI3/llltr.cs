@@ -830,7 +830,7 @@ namespace NORVOLIO.FoCal.Core.UI3
             // called only from ConnectCamera after a camera was confirmed open.
             var lens = trllrl.rt(rrrr.lrrt.lrrr.tlrl);
             var lensName = rrrr.lrrt.lrrr.tttr;
-            string msg = global::lr.t(lens, lensName);
+            string msg = FirmwareVersions.GetUpdateForModel(lens, lensName);
             if (!string.IsNullOrEmpty(msg))
             {
                 StringBuilder msgsb = new StringBuilder();
