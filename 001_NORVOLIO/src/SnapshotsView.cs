@@ -33,7 +33,7 @@ internal class SnapshotsView : rrrt
     private bool _monitoring;
     private ApplyResults _applyResults;
     private HashSet<string> _allowedUsids;
-    private ltttl.aaw[] _conversionResults;
+    private SettingsMapper.MapResult[] _conversionResults;
 
     private static readonly NORVOLIO.Debugging.Logger Log =
         NORVOLIO.Debugging.LogManager.GetCurrentClassLogger("Views");
@@ -68,7 +68,7 @@ internal class SnapshotsView : rrrt
             rrllrrr<SnapshotsView, KeyFlag>.l<Actions>(Actions.SetFavouriteByKey, x => x.SetFavouriteByKey, KeyFlag.FromObject),
             rrllrlr<SnapshotsView, bool>.l<Actions>(Actions.ImportDemoData, x => x.ImportDemoData),
             rrllrlr<SnapshotsView, bool>.l<Actions>(Actions.ConvertForCamera, x => x.ConvertForCamera),
-            rrllrlr<SnapshotsView, ltttl.aaw[]>.l<Actions>(Actions.GetConversionResults, x => x.GetConversionResults),
+            rrllrlr<SnapshotsView, SettingsMapper.MapResult[]>.l<Actions>(Actions.GetConversionResults, x => x.GetConversionResults),
             rrllrrl<SnapshotsView>.l<Actions>(Actions.EnableAllForWrite, x => x.EnableAllForWrite),
         ];
 
@@ -1465,7 +1465,7 @@ internal class SnapshotsView : rrrt
         }
 
         _conversionResults = null;
-        ltttl _converter = new(CurrentSnapshot);
+        SettingsMapper _converter = new(CurrentSnapshot);
 
         // The progress handler is attached only for the camera read and is always detached in
         // finally, even if the read throws.
@@ -1490,7 +1490,7 @@ internal class SnapshotsView : rrrt
         // The converter maps the loaded snapshot onto a fresh read of the connected camera. The
         // result becomes current only when a converted snapshot is produced, with key 0 so that it
         // is unsaved.
-        IEnumerable<ltttl.aaw> _results = _converter.l(_target, out tltltr _converted);
+        IEnumerable<SettingsMapper.MapResult> _results = _converter.Map(_target, out tltltr _converted);
 
         if (_converted != null)
         {
@@ -1508,7 +1508,7 @@ internal class SnapshotsView : rrrt
         return true;
     }
 
-    private ltttl.aaw[] GetConversionResults()
+    private SettingsMapper.MapResult[] GetConversionResults()
     {
         return _conversionResults;
     }
