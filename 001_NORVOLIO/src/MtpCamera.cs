@@ -67,6 +67,8 @@ internal class MtpCamera
     protected MTPDeviceInfo jgu => deviceInfo;
     protected List<ushort> jgv { get => extraProperties; set => extraProperties = value; }
     protected IMTP jgw => transport;
+    protected string ie_ => SerialNo;
+    protected string if_ => DevicePath;
     public const uint llllt = ResponseOk;
     public const uint llllr = HResultBusy;
     public const uint lllrl = ResponseDeviceBusy;

@@ -1249,7 +1249,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
                 }
             }
 
-            return lltl(ig_);
+            return lltl(trr);
         }
 
         set

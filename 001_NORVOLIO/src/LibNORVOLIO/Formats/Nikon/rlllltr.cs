@@ -53,7 +53,7 @@ namespace LibNORVOLIO.Formats.Nikon
 
         public bool ll => IsWritable;
 
-        public byte[] lt => RawData;
+        public byte[] lt => CurrentValueData;
 
         public bool rt => IsFactoryDefault;
 

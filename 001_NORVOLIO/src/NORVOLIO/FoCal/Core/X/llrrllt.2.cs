@@ -50,7 +50,7 @@ namespace NORVOLIO
 				}
 			}
 
-			ttltrt.l.l(this.tltt, if_, this.tlrl);
+			ttltrt.l.Update(this.tltt, if_, this.tlrl);
 
 			try
 			{

@@ -840,6 +840,41 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 		return settings;
 	}
 
+	/// <summary>
+	/// Reads the current value of every property the camera lets us write, for rt to put back.
+	/// </summary>
+	private bgi rr()
+	{
+		return new bgi { l = this.ll(rllllrl.bqx.r, null, null) };
+	}
+
+	/// <summary>
+	/// Writes back the values rr read. A write that fails is logged and the others still go ahead;
+	/// the result is false if any failed.
+	/// </summary>
+	private bool rt(bgi l)
+	{
+		bool allWritten = true;
+		foreach (KeyValuePair<uint, byte[]> property in l.l)
+		{
+			try
+			{
+				tl(property.Key, property.Value, out uint response);
+				if (response != rllllrl.llllt)
+				{
+					iet.Warning($"Restoring property 0x{property.Key:X4} failed: {rll((ushort)response)}");
+					allWritten = false;
+				}
+			}
+			catch (Exception ex)
+			{
+				iet.Warning($"Restoring property 0x{property.Key:X4} failed: {ex.Message}");
+				allWritten = false;
+			}
+		}
+		return allWritten;
+	}
+
 	private bool? rlt(Dictionary<uint, byte[]> l, uint r)
 	{
 		if (!l.TryGetValue(r, out var key))
@@ -920,7 +955,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
 		foreach (KeyValuePair<uint, byte[]> keyvaluepair in specific.l.l)
 		{
-			result.Add(nikon_decode.decodeProperty(keyvaluepair.Key, true), rrllltl.l(keyvaluepair.Value, 0));
+			result.Add(nikon_properties.decodeProperty(keyvaluepair.Key, true), rrllltl.l(keyvaluepair.Value, 0));
 		}
 
 		return result;
