@@ -73,16 +73,14 @@ internal class MtpCamera
     public const uint llllr = HResultBusy;
     public const uint lllrl = ResponseDeviceBusy;
     public bool rrt(ushort code) => IsOperationSupported(code);
-    public uint lrr(uint sessionId) => OpenSession(sessionId);
     public uint lrt() => CloseSession();
-    public void ltr() => Close();
     protected uint l(int code, uint[] parameters, out byte[] data, out uint responseCode, int length = 0) => ExecuteRead(code, parameters, out data, out responseCode, length);
     protected uint t(int code, uint[] parameters, out uint responseCode) => ExecuteNoData(code, parameters, out responseCode);
     protected uint rt(uint code, byte[] data) => SetPropertyValue(code, data);
     protected uint tl(uint code, byte[] data, out uint responseCode) => SetPropertyValue(code, data, out responseCode);
     protected void tr(uint code, string value) => SetStringProperty(code, value);
     protected T rtr<T>(uint code) => GetPropertyValue<T>(code);
-    protected List<T> tlr<T>(uint code) => GetPropertyEnum<T>(code);
+    public List<T> tlr<T>(uint code) => GetPropertyEnum<T>(code);
     protected rlllltr.brc<T> tll<T>(uint code)
     {
         DevicePropertyDescriptor.RangeForm<T> range = GetPropertyRange<T>(code);
@@ -91,13 +89,17 @@ internal class MtpCamera
     public uint rrr(uint handle) => DeleteObject(handle);
     public uint rlt(uint handle, uint offset, uint length, out byte[] data, out uint bytesSent) => GetPartialObject(handle, offset, length, out data, out bytesSent);
     public byte lll => BatteryLevel;
-    public static byte[] tt(byte value) => FromByte(value);
     public static byte[] llr(ushort value) => FromUInt16(value);
     public static byte[] lrl(uint value) => FromUInt32(value);
     public bool r => IsOpen;
+    public bool tt => IsLocal;
     public string lt => SerialNumber;
     public ushort trr { get => FocusMode; set => FocusMode = value; }
     public int llrll { get => WhiteBalance; set => WhiteBalance = value; }
+    public List<ushort> ltr => FNumbers;
+    public byte lrr { get => CompressionSetting; set => CompressionSetting = value; }
+    public string llt { get => ImageSize; set => ImageSize = value; }
+    public ushort ltl { get => FNumber; set => FNumber = value; }
 
     /// <summary>
     /// Results from the transport are compared against these values. The HResult* values are

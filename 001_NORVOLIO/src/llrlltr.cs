@@ -101,7 +101,7 @@ internal class llrlltr :
     }
     set
     {
-      this.rt(53296U, rllllrl.tt((byte)value));
+      this.rt(53296U, rllllrl.FromByte((byte)value));
     }
   }
 
@@ -188,13 +188,13 @@ internal class llrlltr :
     if (l)
     {
       PrepareLiveView();
-      rt(53515U, rllllrl.tt((byte) 1));
+      rt(53515U, rllllrl.FromByte((byte) 1));
       base.rrlll(l);
     }
     else
     {
       base.rrlll(l);
-      rt(53515U, rllllrl.tt((byte) 0));
+      rt(53515U, rllllrl.FromByte((byte) 0));
     }
   }
 
@@ -269,7 +269,7 @@ internal class llrlltr :
     }
     set
     {
-      this.rt(53664U, rllllrl.tt((byte)value));
+      this.rt(53664U, rllllrl.FromByte((byte)value));
     }
   }
 

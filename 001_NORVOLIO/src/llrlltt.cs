@@ -97,7 +97,7 @@ internal class llrlltt :
     }
     set
     {
-      this.rt(53296U, rllllrl.tt((byte)value));
+      this.rt(53296U, rllllrl.FromByte((byte)value));
     }
   }
 
@@ -177,13 +177,13 @@ internal class llrlltt :
     if (l)
     {
       PrepareLiveView();
-      rt(53515U, rllllrl.tt((byte) 1));
+      rt(53515U, rllllrl.FromByte((byte) 1));
       base.rrlll(l);
     }
     else
     {
       base.rrlll(l);
-      rt(53515U, rllllrl.tt((byte) 0));
+      rt(53515U, rllllrl.FromByte((byte) 0));
     }
   }
 
@@ -255,7 +255,7 @@ internal class llrlltt :
     }
     set
     {
-      this.rt(53664U, rllllrl.tt((byte)value));
+      this.rt(53664U, rllllrl.FromByte((byte)value));
     }
   }
 

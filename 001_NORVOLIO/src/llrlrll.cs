@@ -88,7 +88,7 @@ internal class llrlrll :
     }
     set
     {
-      base.rt(53296U, rllllrl.tt((byte)value));
+      base.rt(53296U, rllllrl.FromByte((byte)value));
     }
   }
 
@@ -183,7 +183,7 @@ internal class llrlrll :
     }
     set
     {
-      base.rt(53669U, rllllrl.tt((byte)value));
+      base.rt(53669U, rllllrl.FromByte((byte)value));
     }
   }
 

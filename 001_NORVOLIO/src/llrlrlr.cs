@@ -89,7 +89,7 @@ internal class llrlrlr :
     }
     set
     {
-      base.rt(53296U, rllllrl.tt((byte)value));
+      base.rt(53296U, rllllrl.FromByte((byte)value));
     }
   }
 
@@ -184,7 +184,7 @@ internal class llrlrlr :
     }
     set
     {
-      base.rt(53676U, rllllrl.tt((byte)value));
+      base.rt(53676U, rllllrl.FromByte((byte)value));
     }
   }
 
@@ -196,7 +196,7 @@ internal class llrlrlr :
     }
     set
     {
-      base.rt(53669U, rllllrl.tt((byte)value));
+      base.rt(53669U, rllllrl.FromByte((byte)value));
     }
   }
 

@@ -156,7 +156,7 @@ internal class llrlrlt : llrrllt, tltlrl
         }
         set
         {
-            this.rt((uint)PropertyCode.D030, rllllrl.tt(value));
+            this.rt((uint)PropertyCode.D030, rllllrl.FromByte(value));
         }
     }
 
@@ -168,7 +168,7 @@ internal class llrlrlt : llrrllt, tltlrl
         }
         set
         {
-            this.rt((uint)PropertyCode.D1AC, rllllrl.tt(value));
+            this.rt((uint)PropertyCode.D1AC, rllllrl.FromByte(value));
         }
     }
 
@@ -180,7 +180,7 @@ internal class llrlrlt : llrrllt, tltlrl
         }
         set
         {
-            this.rt((uint)PropertyCode.D1A5, rllllrl.tt(value));
+            this.rt((uint)PropertyCode.D1A5, rllllrl.FromByte(value));
         }
     }
 
@@ -192,7 +192,7 @@ internal class llrlrlt : llrrllt, tltlrl
         }
         set
         {
-            this.rt((uint)PropertyCode.D161, rllllrl.tt(value));
+            this.rt((uint)PropertyCode.D161, rllllrl.FromByte(value));
         }
     }
 
@@ -298,7 +298,7 @@ internal class llrlrlt : llrrllt, tltlrl
         set {
             // The mode is set to 32786 before the temperature is written, and the same order is
             // used in every driver.
-            this.llrll = 32786;
+            ((rllllrl)this).llrll = 32786;
             // Round down to a step of 10
             var kelvin = (ushort)((int)(value / 10) * 10);
             // The camera takes a direct Kelvin value here, so it is clamped to the 2500 to 10000
@@ -355,7 +355,7 @@ internal class llrlrlt : llrrllt, tltlrl
     {
         // Several raw values collapse onto one zoom level, such as 2 and 4 both meaning 5x. Any
         // unlisted value reads as Fit.
-        switch (base.t)
+        switch (base.t_)
         {
             case 0:
                 return tltllr.EVFZoomValue.Fit;
@@ -431,7 +431,7 @@ internal class llrlrrl : llrrllt, tltlrl
         }
         set
         {
-            base.rt((uint)PropertyCode.D030, rllllrl.tt(value));
+            base.rt((uint)PropertyCode.D030, rllllrl.FromByte(value));
         }
     }
 
@@ -605,7 +605,7 @@ internal class llrlrrl : llrrllt, tltlrl
     public ushort llltt
     {
         set {
-            this.llrll = 32786;
+            ((rllllrl)this).llrll = 32786;
             // Round down to a step of 10
             var kelvin = (ushort)((int)(value / 10) * 10);
             if (kelvin < 2500) {
@@ -652,7 +652,7 @@ internal class llrlrrl : llrrllt, tltlrl
         }
         set
         {
-            base.rt((uint)PropertyCode.D1AC, rllllrl.tt(value));
+            base.rt((uint)PropertyCode.D1AC, rllllrl.FromByte(value));
         }
     }
 
@@ -664,7 +664,7 @@ internal class llrlrrl : llrrllt, tltlrl
         }
         set
         {
-            base.rt((uint)PropertyCode.D1A5, rllllrl.tt(value));
+            base.rt((uint)PropertyCode.D1A5, rllllrl.FromByte(value));
         }
     }
 
@@ -676,7 +676,7 @@ internal class llrlrrl : llrrllt, tltlrl
         }
         set
         {
-            base.rt((uint)PropertyCode.D161, rllllrl.tt(value));
+            base.rt((uint)PropertyCode.D161, rllllrl.FromByte(value));
         }
     }
 
@@ -757,7 +757,7 @@ internal class llrlrrl : llrrllt, tltlrl
 
     protected override tltllr.EVFZoomValue ttrrl()
     {
-        switch (base.t)
+        switch (base.t_)
         {
             case 0:
                 return tltllr.EVFZoomValue.Fit;
@@ -941,7 +941,7 @@ internal class llrlrrr : llrllrl, tltlrl
         }
         set
         {
-            this.rt((uint)PropertyCode.D030, rllllrl.tt(value));
+            this.rt((uint)PropertyCode.D030, rllllrl.FromByte(value));
         }
     }
 
@@ -975,7 +975,7 @@ internal class llrlrrr : llrllrl, tltlrl
     public ushort llltt
     {
         set {
-            this.llrll = 32786;
+            ((rllllrl)this).llrll = 32786;
             // Round down to a step of 10
             var kelvin = (ushort)((int)(value / 10) * 10);
             if (kelvin < 2500) {
@@ -1008,7 +1008,7 @@ internal class llrlrrr : llrllrl, tltlrl
         }
         set
         {
-            this.rt((uint)PropertyCode.D1AC, rllllrl.tt(value));
+            this.rt((uint)PropertyCode.D1AC, rllllrl.FromByte(value));
         }
     }
 
@@ -1020,7 +1020,7 @@ internal class llrlrrr : llrllrl, tltlrl
         }
         set
         {
-            this.rt((uint)PropertyCode.D1A5, rllllrl.tt(value));
+            this.rt((uint)PropertyCode.D1A5, rllllrl.FromByte(value));
         }
     }
 
@@ -1032,7 +1032,7 @@ internal class llrlrrr : llrllrl, tltlrl
         }
         set
         {
-            this.rt((uint)PropertyCode.D061, rllllrl.tt(value));
+            this.rt((uint)PropertyCode.D061, rllllrl.FromByte(value));
         }
     }
 
@@ -1348,7 +1348,7 @@ internal class llrlrrt : llrrllt, tltlrl
         }
         set
         {
-            this.rt((uint)PropertyCode.D030, rllllrl.tt(value));
+            this.rt((uint)PropertyCode.D030, rllllrl.FromByte(value));
         }
     }
 
@@ -1392,7 +1392,7 @@ internal class llrlrrt : llrrllt, tltlrl
     public ushort llltt
     {
         set {
-            this.llrll = 32786;
+            ((rllllrl)this).llrll = 32786;
             // The setter sends an index into ColorTemperatureSteps, not a Kelvin value. The
             // nearest step wins, and on a tie the lower index is kept because the comparison is
             // strict. For example, 5100 is 100 from 5000 and 160 from 5260, so index 20 is sent.

@@ -109,7 +109,7 @@ internal class llrlrtl : llrrllt, tltlrl {
             return this.rtr<byte>(53296U);
         }
         set {
-            this.rt(53296U, rllllrl.tt(value));
+            this.rt(53296U, rllllrl.FromByte(value));
         }
     }
     

@@ -95,7 +95,7 @@ internal class llrlrtr : llrrllt, tltlrl {
             return this.rtr<byte>(53296U);
         }
         set {
-            this.rt(53296U, rllllrl.tt(value));
+            this.rt(53296U, rllllrl.FromByte(value));
         }
     }
     
@@ -106,12 +106,12 @@ internal class llrlrtr : llrrllt, tltlrl {
     public override void rrlll(bool start) {
         if (start) {
             this.SelectLiveViewMode();
-            this.rt(53515U, rllllrl.tt(1));
+            this.rt(53515U, rllllrl.FromByte(1));
             base.rrlll(start);
             return;
         }
         base.rrlll(start);
-        this.rt(53515U, rllllrl.tt(0));
+        this.rt(53515U, rllllrl.FromByte(0));
     }
     
     public string r {
@@ -171,7 +171,7 @@ internal class llrlrtr : llrrllt, tltlrl {
             return this.rtr<byte>(53664U);
         }
         set {
-            this.rt(53664U, rllllrl.tt(value));
+            this.rt(53664U, rllllrl.FromByte(value));
         }
     }
     

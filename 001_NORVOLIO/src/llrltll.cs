@@ -273,7 +273,7 @@ internal class llrltll : llrrllt, tltlrl {
     /// 5x and 5 to 7 mean 10x.
     /// </summary>
     protected override tltllr.EVFZoomValue ttrrl() {
-        switch (base.t) {
+        switch (base.t_) {
             case 0:
                 return tltllr.EVFZoomValue.Fit;
             case 2:

@@ -766,7 +766,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
         set
         {
-            lllr(53677u, rllllrl.tt(value));
+            lllr(53677u, rllllrl.FromByte(value));
         }
     }
 
@@ -778,7 +778,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
         set
         {
-            lllr(53354u, rllllrl.tt(value));
+            lllr(53354u, rllllrl.FromByte(value));
         }
     }
 
@@ -795,7 +795,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
         set
         {
-            lllr(53297u, rllllrl.tt(value));
+            lllr(53297u, rllllrl.FromByte(value));
         }
     }
 
@@ -837,7 +837,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
         set
         {
-            lllr(53321u, rllllrl.tt(value));
+            lllr(53321u, rllllrl.FromByte(value));
         }
     }
 
@@ -852,7 +852,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         // ReSharper disable once UnusedMember.Global
         set
         {
-            lllr(118789u, rllllrl.tt(value));
+            lllr(118789u, rllllrl.FromByte(value));
         }
     }
 
@@ -865,7 +865,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
         set
         {
-            lllr(53601u, rllllrl.tt(value));
+            lllr(53601u, rllllrl.FromByte(value));
         }
     }
 
@@ -887,7 +887,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         set
         {
 
-            lllr(53576u, rllllrl.tt(value));
+            lllr(53576u, rllllrl.FromByte(value));
 
         }
     }
@@ -1307,7 +1307,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         set
         {
             byte l = (value == true) ? (byte)1 : (byte)0;
-            lllr(53332u, rllllrl.tt(l));
+            lllr(53332u, rllllrl.FromByte(l));
         }
     }
 
@@ -1365,7 +1365,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
         set
         {
-            rt(53692u, rllllrl.tt(value));
+            rt(53692u, rllllrl.FromByte(value));
         }
     }
 
@@ -1377,7 +1377,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
         set
         {
-            lllr(53345u, rllllrl.tt(value));
+            lllr(53345u, rllllrl.FromByte(value));
         }
     }
     protected byte hc_
@@ -1388,7 +1388,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
         set
         {
-            lllr(53676u, rllllrl.tt(value));
+            lllr(53676u, rllllrl.FromByte(value));
         }
     }
 

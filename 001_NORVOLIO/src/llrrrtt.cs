@@ -49,7 +49,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		}
 		set
 		{
-			lllr(53296u, rllllrl.tt(value));
+			lllr(53296u, rllllrl.FromByte(value));
 		}
 	}
 
@@ -61,7 +61,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		}
 		set
 		{
-			lllr(53270u, rllllrl.tt(value));
+			lllr(53270u, rllllrl.FromByte(value));
 		}
 	}
 
@@ -233,7 +233,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		}
 		set
 		{
-			lllr(53669u, rllllrl.tt(value));
+			lllr(53669u, rllllrl.FromByte(value));
 		}
 	}
 

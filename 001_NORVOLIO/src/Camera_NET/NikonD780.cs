@@ -153,7 +153,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.ImageProcessingMode, rllllrl.tt(value));
+                rt((uint)Data.ImageProcessingMode, rllllrl.FromByte(value));
             }
         }
 
@@ -225,7 +225,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.LiveViewDisplay, rllllrl.tt(value));
+                rt((uint)Data.LiveViewDisplay, rllllrl.FromByte(value));
             }
         }
 
@@ -237,7 +237,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.ExposurePreview, rllllrl.tt(value));
+                rt((uint)Data.ExposurePreview, rllllrl.FromByte(value));
             }
         }
 
@@ -249,7 +249,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.LiveViewAFMode, rllllrl.tt(value));
+                rt((uint)Data.LiveViewAFMode, rllllrl.FromByte(value));
             }
         }
 

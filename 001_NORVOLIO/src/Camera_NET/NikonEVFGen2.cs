@@ -185,7 +185,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.ImageProcessingMode, rllllrl.tt(value));
+                rt((uint)Data.ImageProcessingMode, rllllrl.FromByte(value));
             }
         }
 
@@ -197,7 +197,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.ExposurePreview, rllllrl.tt(value));
+                rt((uint)Data.ExposurePreview, rllllrl.FromByte(value));
             }
         }
 
@@ -379,7 +379,7 @@ namespace Camera_NET
         {
             // Several raw view modes collapse to one zoom value, so reading back a mode cannot
             // tell which of them is set; unknown modes read as Fit.
-            switch (base.t)
+            switch (base.t_)
             {
                 case 0:
                     return AbstractEVF.EVFZoomValue.Fit;
@@ -551,7 +551,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.ImageProcessingMode, rllllrl.tt(value));
+                rt((uint)Data.ImageProcessingMode, rllllrl.FromByte(value));
             }
         }
 
@@ -563,7 +563,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.ExposurePreview, rllllrl.tt(value));
+                rt((uint)Data.ExposurePreview, rllllrl.FromByte(value));
             }
         }
 
@@ -727,7 +727,7 @@ namespace Camera_NET
 
         protected override AbstractEVF.EVFZoomValue ttrrl()
         {
-            switch (base.t)
+            switch (base.t_)
             {
                 case 0:
                     return AbstractEVF.EVFZoomValue.Fit;
@@ -910,7 +910,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.ImageProcessingMode, rllllrl.tt(value));
+                rt((uint)Data.ImageProcessingMode, rllllrl.FromByte(value));
             }
         }
 
@@ -922,7 +922,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.LiveViewDisplay, rllllrl.tt(value));
+                rt((uint)Data.LiveViewDisplay, rllllrl.FromByte(value));
             }
         }
 
@@ -934,7 +934,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.ExposurePreview, rllllrl.tt(value));
+                rt((uint)Data.ExposurePreview, rllllrl.FromByte(value));
             }
         }
 
@@ -946,7 +946,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.LiveViewAFMode, rllllrl.tt(value));
+                rt((uint)Data.LiveViewAFMode, rllllrl.FromByte(value));
             }
         }
 
@@ -962,7 +962,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.LiveViewAFMode, rllllrl.tt(value));
+                rt((uint)Data.LiveViewAFMode, rllllrl.FromByte(value));
             }
         }
 
@@ -974,7 +974,7 @@ namespace Camera_NET
             }
             set
             {
-                rt((uint)Data.FocusActivation, rllllrl.tt(value));
+                rt((uint)Data.FocusActivation, rllllrl.FromByte(value));
             }
         }
 
@@ -1142,7 +1142,7 @@ namespace Camera_NET
         {
             // Modes 0 and 1 both read as Fit; modes 3 and 5 fall through to the default and also
             // read as Fit.
-            switch (base.t)
+            switch (base.t_)
             {
                 case 0:
                     return AbstractEVF.EVFZoomValue.Fit;

@@ -17,14 +17,14 @@ internal class Property500EControl : lllrlrl
 
     public override trtrrt[] trtll()
     {
-        var valArr = trtrlt<ushort>.l(r.rtt);
+        var valArr = trtrlt<ushort>.l(r.ExposureProgramModes);
 
         return valArr;
     }
 
     public override trtrrt trrtr()
     {
-        trtrrt ret = new trtrlt<ushort>(r.rtr);
+        trtrrt ret = new trtrlt<ushort>(r.ExposureProgramMode);
 
         return ret;
     }
@@ -51,7 +51,7 @@ internal class Property500EControl : lllrlrl
             return;
         }
 
-        r.rtr = saturationVal.r;
+        r.ExposureProgramMode = saturationVal.r;
         return;
     }
 }

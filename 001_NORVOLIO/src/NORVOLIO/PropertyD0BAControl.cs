@@ -36,6 +36,6 @@ internal class PropertyD0BAControl : lllrlrl
             throw new System.ArgumentNullException();
         }
 
-        r.lllr(53434, rllllrl.tt(saturationVal.r));
+        r.lllr(53434, rllllrl.FromByte(saturationVal.r));
     }
 }

@@ -35,6 +35,6 @@ internal class PropertyD0F7ByteControl : lllrlrl
             throw new System.ArgumentNullException();
         }
 
-        r.lllr(53495, rllllrl.tt(saturationVal.r));
+        r.lllr(53495, rllllrl.FromByte(saturationVal.r));
     }
 }

@@ -35,6 +35,6 @@ internal class PropertyD138Control : lllrlrl
             throw new System.ArgumentNullException();
         }
 
-        r.lllr(53560, rllllrl.tt(saturationVal.r));
+        r.lllr(53560, rllllrl.FromByte(saturationVal.r));
     }
 }

@@ -51,7 +51,7 @@ namespace NORVOLIO
                     }
                     iet.Error("Failed to get events - likely camera is disconnected or powered down.");
                     iet.Info("Closing the base device");
-                    ltr();
+                    Close();
                     lttt();
                     break;
                 }
@@ -95,11 +95,11 @@ namespace NORVOLIO
                 if (highQuality)
                 {
                     byte high = 5;
-                    lllr(0xd1bc, rllllrl.tt(high));
+                    lllr(0xd1bc, rllllrl.FromByte(high));
                     return;
                 }
                 byte low = 0;
-                lllr(0xd1bc, rllllrl.tt(low));
+                lllr(0xd1bc, rllllrl.FromByte(low));
                 return;
             }
             iet.Warning("Live View Quality not supported");

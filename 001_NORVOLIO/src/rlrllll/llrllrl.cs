@@ -40,9 +40,9 @@ namespace rlrllll
         {
             return new System.Collections.Generic.Dictionary<ushort, tltllr.rll>
             {
-                { 0x0001,            rll.ll },
-                { 0x8010,            rll.l },
-                { 0x8013,            rll.r },
+                { 0x0001,            tltllr.rll.ll },
+                { 0x8010,            tltllr.rll.l },
+                { 0x8013,            tltllr.rll.r },
             };
         }
 
@@ -207,7 +207,7 @@ namespace rlrllll
             }
 
             // Taken from the pre-drive frame; null when no frame arrived within 1000 ms.
-            var focusResult = lvData?.r?.lr;
+            var focusResult = lvData?.Data?.ViewRect;
 
             iex.Reset();
             bool success = false;

@@ -148,7 +148,7 @@ namespace rlrllll
         private byte AuxiliarySetting
         {
             get { return rtr<byte>((uint)PropertyCode.AuxiliarySetting); }
-            set { rt((uint)PropertyCode.AuxiliarySetting, rllllrl.tt(value)); }
+            set { rt((uint)PropertyCode.AuxiliarySetting, rllllrl.FromByte(value)); }
         }
 
         /// <summary>
@@ -160,13 +160,13 @@ namespace rlrllll
             if (on)
             {
                 PrepareLiveView();
-                rt((uint)PropertyCode.RecordingState, rllllrl.tt((byte)OnOff.On));
+                rt((uint)PropertyCode.RecordingState, rllllrl.FromByte((byte)OnOff.On));
                 base.rrlll(on);
                 return;
             }
 
             base.rrlll(on);
-            rt((uint)PropertyCode.RecordingState, rllllrl.tt((byte)OnOff.Off));
+            rt((uint)PropertyCode.RecordingState, rllllrl.FromByte((byte)OnOff.Off));
         }
 
         public string r
@@ -235,7 +235,7 @@ namespace rlrllll
         public override byte lrrrt
         {
             get { return rtr<byte>((uint)PropertyCode.ExposureFunction); }
-            set { rt((uint)PropertyCode.ExposureFunction, rllllrl.tt(value)); }
+            set { rt((uint)PropertyCode.ExposureFunction, rllllrl.FromByte(value)); }
         }
 
         private void PrepareLiveView()
@@ -330,7 +330,7 @@ namespace rlrllll
         /// </summary>
         protected override EVFZoomValue ttrrl()
         {
-            switch (t)
+            switch (t_)
             {
                 case 0: return EVFZoomValue.Fit;
                 case 1: return EVFZoomValue.Zoom5x;

@@ -145,13 +145,13 @@ namespace rlrllll
             if (on)
             {
                 PrepareLiveView();
-                rt((uint)PropertyCode.RecordingState, rllllrl.tt((byte)OnOff.On));
+                rt((uint)PropertyCode.RecordingState, rllllrl.FromByte((byte)OnOff.On));
                 base.rrlll(on);
                 return;
             }
 
             base.rrlll(on);
-            rt((uint)PropertyCode.RecordingState, rllllrl.tt((byte)OnOff.Off));
+            rt((uint)PropertyCode.RecordingState, rllllrl.FromByte((byte)OnOff.Off));
         }
 
         public string l
@@ -218,7 +218,7 @@ namespace rlrllll
         public override byte lrrrt
         {
             get { return rtr<byte>((uint)PropertyCode.ExposureFunction); }
-            set { rt((uint)PropertyCode.ExposureFunction, rllllrl.tt(value)); }
+            set { rt((uint)PropertyCode.ExposureFunction, rllllrl.FromByte(value)); }
         }
 
         private void PrepareLiveView()
@@ -315,7 +315,7 @@ namespace rlrllll
         /// </summary>
         protected override EVFZoomValue ttrrl()
         {
-            switch (t)
+            switch (t_)
             {
                 case 0: return EVFZoomValue.Fit;
                 case 1: return EVFZoomValue.Zoom5x;

@@ -179,7 +179,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.LiveViewPrepare, rllllrl.tt(value));
+				rt((uint)DataOffsets.LiveViewPrepare, rllllrl.FromByte(value));
 			}
 		}
 
@@ -191,7 +191,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.CaptureOptionC, rllllrl.tt(value));
+				rt((uint)DataOffsets.CaptureOptionC, rllllrl.FromByte(value));
 			}
 		}
 
@@ -203,7 +203,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.CaptureOptionB, rllllrl.tt(value));
+				rt((uint)DataOffsets.CaptureOptionB, rllllrl.FromByte(value));
 			}
 		}
 
@@ -215,7 +215,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.CaptureOptionA, rllllrl.tt(value));
+				rt((uint)DataOffsets.CaptureOptionA, rllllrl.FromByte(value));
 			}
 		}
 		#endregion
@@ -428,7 +428,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 		protected override tltllr.EVFZoomValue ttrrl()
 		{
 			// Raw values 3 and 5 are not listed, so they fall to Fit.
-			switch (base.t)
+			switch (base.t_)
 			{
 				case 0:
 				case 1:

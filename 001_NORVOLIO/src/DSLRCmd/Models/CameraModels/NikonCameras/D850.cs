@@ -280,7 +280,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.LiveViewPrepare, rllllrl.tt(value));
+				rt((uint)DataOffsets.LiveViewPrepare, rllllrl.FromByte(value));
 			}
 		}
 
@@ -292,7 +292,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.CaptureOptionC, rllllrl.tt(value));
+				rt((uint)DataOffsets.CaptureOptionC, rllllrl.FromByte(value));
 			}
 		}
 
@@ -304,7 +304,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.CaptureOptionB, rllllrl.tt(value));
+				rt((uint)DataOffsets.CaptureOptionB, rllllrl.FromByte(value));
 			}
 		}
 
@@ -316,7 +316,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.CaptureOptionA, rllllrl.tt(value));
+				rt((uint)DataOffsets.CaptureOptionA, rllllrl.FromByte(value));
 			}
 		}
 
@@ -462,7 +462,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 		protected override tltllr.EVFZoomValue ttrrl()
 		{
 			// Raw value 1 is not listed, so it falls to Fit.
-			switch (base.t)
+			switch (base.t_)
 			{
 				case 0:
 				{

@@ -188,7 +188,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.LiveViewPrepare, rllllrl.tt(value));
+				rt((uint)DataOffsets.LiveViewPrepare, rllllrl.FromByte(value));
 			}
 		}
 
@@ -200,7 +200,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.CaptureOptionC, rllllrl.tt(value));
+				rt((uint)DataOffsets.CaptureOptionC, rllllrl.FromByte(value));
 			}
 		}
 
@@ -212,7 +212,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.CaptureOptionB, rllllrl.tt(value));
+				rt((uint)DataOffsets.CaptureOptionB, rllllrl.FromByte(value));
 			}
 		}
 
@@ -224,7 +224,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.CaptureOptionD, rllllrl.tt(value));
+				rt((uint)DataOffsets.CaptureOptionD, rllllrl.FromByte(value));
 			}
 		}
 
@@ -240,7 +240,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.CaptureOptionD, rllllrl.tt(value));
+				rt((uint)DataOffsets.CaptureOptionD, rllllrl.FromByte(value));
 			}
 		}
 
@@ -252,7 +252,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 			set
 			{
-				rt((uint)DataOffsets.CaptureOptionA, rllllrl.tt(value));
+				rt((uint)DataOffsets.CaptureOptionA, rllllrl.FromByte(value));
 			}
 		}
 		#endregion
@@ -454,7 +454,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 
 		protected override tltllr.EVFZoomValue ttrrl()
 		{
-			switch (base.t)
+			switch (base.t_)
 			{
 				case 0:
 				{

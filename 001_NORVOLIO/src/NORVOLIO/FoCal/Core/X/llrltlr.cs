@@ -63,7 +63,7 @@ internal class llrltlr : llrrllt, tltlrl
 
         set
         {
-            rt((uint)DeviceProperty.D1AC, rllllrl.tt(value));
+            rt((uint)DeviceProperty.D1AC, rllllrl.FromByte(value));
         }
     }
 
@@ -76,7 +76,7 @@ internal class llrltlr : llrrllt, tltlrl
 
         set
         {
-            rt((uint)DeviceProperty.D030, rllllrl.tt(value));
+            rt((uint)DeviceProperty.D030, rllllrl.FromByte(value));
         }
     }
 
@@ -404,7 +404,7 @@ internal class llrltlr : llrrllt, tltlrl
     {
         // Camera zoom codes 2 to 4 are shown as 5x and 5 to 7 as 10x. 0, 1 and any other code show
         // as Fit.
-        switch (base.t)
+        switch (base.t_)
         {
             case 0:
                 return tltllr.EVFZoomValue.Fit;

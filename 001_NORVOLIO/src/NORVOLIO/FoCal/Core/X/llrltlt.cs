@@ -191,7 +191,7 @@ internal class llrltlt : llrrllt, tltlrl
 
         set
         {
-            rt((uint)DeviceProperty.D030, rllllrl.tt(value));
+            rt((uint)DeviceProperty.D030, rllllrl.FromByte(value));
         }
     }
 
@@ -287,7 +287,7 @@ internal class llrltlt : llrrllt, tltlrl
 
         set
         {
-            rt((uint)DeviceProperty.D1AC, rllllrl.tt(value));
+            rt((uint)DeviceProperty.D1AC, rllllrl.FromByte(value));
         }
     }
 
@@ -300,7 +300,7 @@ internal class llrltlt : llrrllt, tltlrl
 
         set
         {
-            rt((uint)DeviceProperty.D1A5, rllllrl.tt(value));
+            rt((uint)DeviceProperty.D1A5, rllllrl.FromByte(value));
         }
     }
 
@@ -313,7 +313,7 @@ internal class llrltlt : llrrllt, tltlrl
 
         set
         {
-            rt((uint)DeviceProperty.D161, rllllrl.tt(value));
+            rt((uint)DeviceProperty.D161, rllllrl.FromByte(value));
         }
     }
 
@@ -413,7 +413,7 @@ internal class llrltlt : llrrllt, tltlrl
     protected override tltllr.EVFZoomValue ttrrl()
     {
         // Codes 2 to 4 map to 5x and 5 to 7 map to 10x. Everything else, including 1, maps to Fit.
-        switch (base.t)
+        switch (base.t_)
         {
             case 0:
                 return tltllr.EVFZoomValue.Fit;

@@ -69,7 +69,7 @@ internal class llrltrl : llrrllt, tltlrl
 
         set
         {
-            rt((uint)DeviceProperty.D030, rllllrl.tt(value));
+            rt((uint)DeviceProperty.D030, rllllrl.FromByte(value));
         }
     }
 
@@ -279,7 +279,7 @@ internal class llrltrl : llrrllt, tltlrl
 
         set
         {
-            rt((uint)DeviceProperty.D1AC, rllllrl.tt(value));
+            rt((uint)DeviceProperty.D1AC, rllllrl.FromByte(value));
         }
     }
 
@@ -292,7 +292,7 @@ internal class llrltrl : llrrllt, tltlrl
 
         set
         {
-            rt((uint)DeviceProperty.D1A5, rllllrl.tt(value));
+            rt((uint)DeviceProperty.D1A5, rllllrl.FromByte(value));
         }
     }
 
@@ -304,7 +304,7 @@ internal class llrltrl : llrrllt, tltlrl
         }
         set
         {
-            rt((uint)DeviceProperty.D061, rllllrl.tt(value));
+            rt((uint)DeviceProperty.D061, rllllrl.FromByte(value));
         }
     }
 
@@ -319,7 +319,7 @@ internal class llrltrl : llrrllt, tltlrl
         }
         set
         {
-            rt((uint)DeviceProperty.D061, rllllrl.tt(value));
+            rt((uint)DeviceProperty.D061, rllllrl.FromByte(value));
         }
     }
 
@@ -332,7 +332,7 @@ internal class llrltrl : llrrllt, tltlrl
 
         set
         {
-            rt((uint)DeviceProperty.D161, rllllrl.tt(value));
+            rt((uint)DeviceProperty.D161, rllllrl.FromByte(value));
         }
     }
 
@@ -438,7 +438,7 @@ internal class llrltrl : llrrllt, tltlrl
     protected override tltllr.EVFZoomValue ttrrl()
     {
         // Codes 2 to 4 map to 5x, 5 to 7 map to 10x, and all other codes map to Fit.
-        switch (base.t)
+        switch (base.t_)
         {
             case 0:
                 return tltllr.EVFZoomValue.Fit;

@@ -338,7 +338,7 @@ namespace NORVOLIO
 			}
 			// Focus point indexes are 1-based here, and point 1 is used as the centre point.
 			focusPoint = 1;
-			this.rt(0xD108, rllllrl.tt(focusPoint));
+			this.rt(0xD108, rllllrl.FromByte(focusPoint));
 
 			var current = this.lrrt();
 			if (current == focusPoint)
@@ -363,7 +363,7 @@ namespace NORVOLIO
 				iet.Critical($"Focus point index of {l} is invalid");
 				throw new ArgumentException("Focus point index out of range");
 			}
-			rt(0xD108, rllllrl.tt((byte) l));
+			rt(0xD108, rllllrl.FromByte((byte) l));
 			// Reads the point back so the result reflects what the camera applied, not what was
 			// requested.
 			if (lrrt() == l)
@@ -901,7 +901,7 @@ namespace NORVOLIO
 				iet.Warning("Failed to change camera mode, but just about to close anyway");
 			}
 			this.lrt();
-			this.ltr();
+			this.Close();
 			iek = null;
 
 		}
@@ -925,7 +925,7 @@ namespace NORVOLIO
 			set
 			{
 				byte state = (byte) (value ? 1 : 0);
-				this.lllr(0xD0C0, rllllrl.tt(state));
+				this.lllr(0xD0C0, rllllrl.FromByte(state));
 			}
 		}
 
@@ -1345,7 +1345,7 @@ namespace NORVOLIO
 			}
 			set
 			{
-				this.lllr(0xD061, rllllrl.tt(value));
+				this.lllr(0xD061, rllllrl.FromByte(value));
 			}
 		}
 
@@ -1382,7 +1382,7 @@ namespace NORVOLIO
 				{
 					throw new ArgumentException("Invalid AfAtLiveView value");
 				}
-				this.lllr(0xD05D, rllllrl.tt(value));
+				this.lllr(0xD05D, rllllrl.FromByte(value));
 			}
 		}
 

@@ -710,7 +710,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
 	internal void ltr(bgl l, byte r)
 	{
-		ltl(l, rllllrl.tt(r));
+		ltl(l, rllllrl.FromByte(r));
 	}
 
 	/// <summary>Sets a ushort property's value by enum value.</summary>
@@ -1374,7 +1374,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 		set
 		{
 			byte data = (byte)(value ? 1 : 0);
-			lllr(0xD1A2, rllllrl.tt(data));
+			lllr(0xD1A2, rllllrl.FromByte(data));
 		}
 	}
 
@@ -1389,7 +1389,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 		}
 		set
 		{
-			lllr(0xD1A3, rllllrl.tt(value));
+			lllr(0xD1A3, rllllrl.FromByte(value));
 		}
 	}
 

@@ -61,7 +61,7 @@ namespace NORVOLIO.FoCal.Core.X
                     if (rc == 0x2003)
                     {
                         Log.Info("Session is not opened - opening now...");
-                        this.lrr(1);
+                        this.OpenSession(1);
 
                         Log.Info("Reissuing request for vendor device codes.");
                         l(
@@ -142,7 +142,7 @@ namespace NORVOLIO.FoCal.Core.X
                     if (rc == 0x2003)
                     {
                         Log.Info("Session is not opened - opening now...");
-                        this.lrr(1);
+                        this.OpenSession(1);
 
                         Log.Info("Reissuing request for vendor device codes (32-bit).");
                         l(
