@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 
-using NORVOLIO.FoCal.Processor;
-using NORVOLIO.FoCal.Visualiser;
 
-using NORVOLIO.Charting;
 
 using PdfSharpCore.Pdf;
 using LiteDB;
@@ -15,12 +12,9 @@ using LiteDB;
 using NORVOLIO.Debugging;
 
 using NORVOLIO.FoCal.Common.Resources;
-using NORVOLIO.List;
-using NORVOLIO.Math;
 
 using SD = NORVOLIO.Drawing;
 
-using NORVOLIO.FoCal.Decoder;
 
 namespace NORVOLIO.FoCal.Report
 {
@@ -163,6 +157,12 @@ namespace NORVOLIO.FoCal.Report
         public virtual bool rllt => false;
 
         /// <summary>
+        /// Writes the plain-text export to file l with notes r; a report without one (rllt false)
+        /// writes nothing and returns false.
+        /// </summary>
+        public virtual bool rllll(string l, string r) => false;
+
+        /// <summary>
         /// Add spectral information to the metatata of the report
         /// </summary>
         protected void lr(ref Dictionary<string, string> metadata, rrtrll result)
@@ -196,7 +196,7 @@ namespace NORVOLIO.FoCal.Report
         /// <summary>
         /// Add RGB analysis details to a report result.
         /// </summary>
-        protected void lt(rltrrt.rr report, rrtrtr.aqo analysis)
+        protected void lt(rltrrt.rr report, rrtrtr.AccuracyFits analysis)
         {
             rltrrt.ll section = new rltrrt.ll
             {
@@ -266,7 +266,7 @@ namespace NORVOLIO.FoCal.Report
             }
         }
 
-        private lttltl CreateRgbChart(rrtrtr.aqo analysis)
+        private lttltl CreateRgbChart(rrtrtr.AccuracyFits analysis)
         {
             lttltl.ame settings = new lttltl.ame(SD.Color.White)
             {
