@@ -48,7 +48,7 @@ internal class EosMonitorReader
 
     logger.Info(rrllltl.t(buffer));
 
-    lResultVar = eosCamera.rl(0x9052, [0, 0], out result, out responseCode, buffer);
+    lResultVar = eosCamera.ExecuteCommandWriteData(0x9052, [0, 0], out result, out responseCode, buffer);
 
     logger.Info($"Command: Result=0x{lResultVar:X}, responseCode=0x{responseCode:X}");
   }
@@ -80,7 +80,7 @@ internal class EosMonitorReader
 
     logger.Info(rrllltl.t(buffer));
 
-    lResultVar = eosCamera.rl(0x9052, [0, 0], out result, out responseCode, buffer);
+    lResultVar = eosCamera.ExecuteCommandWriteData(0x9052, [0, 0], out result, out responseCode, buffer);
 
     logger.Info($"Command: Result=0x{lResultVar:X}, responseCode=0x{responseCode:X}");
   }
@@ -131,11 +131,11 @@ internal class EosMonitorReader
 
     // The command is sent first and the data is fetched by the next call, so the read only returns
     // what this request set up.
-    lResultVar = eosCamera.rl(0x9052, [0, 1], out result, out responseCode, buffer);
+    lResultVar = eosCamera.ExecuteCommandWriteData(0x9052, [0, 1], out result, out responseCode, buffer);
 
     logger.Info($"Command: Result=0x{lResultVar:X}, responseCode=0x{responseCode:X}");
 
-    lResultVar = eosCamera.rr(0x905F, [0, length, 1], out result, out responseCode, out lFinalData);
+    lResultVar = eosCamera.ExecuteCommandReadData(0x905F, [0, length, 1], out result, out responseCode, out lFinalData);
 
     logger.Info($"Read: Result=0x{lResultVar:X}, responseCode=0x{responseCode:X}");
     logger.Info(rrllltl.t(lFinalData));

@@ -40,7 +40,7 @@ internal class lllrrtr : lllrtlr {
     /// </summary>
     public override ttlllr trtlr() {
         if (r.rttl(lltlltt.lrrl)) {
-            if (!r.rttt(lltlltt.lrrl)) {
+            if (r.IsPropertyReadOnly(lltlltt.lrrl)) {
                 return ttlllr.ll;
             }
 
@@ -48,7 +48,7 @@ internal class lllrrtr : lllrtlr {
         }
 
         if (r.rttl(lltlltt.lr)) {
-            if (!r.rttt(lltlltt.lr)) {
+            if (r.IsPropertyReadOnly(lltlltt.lr)) {
                 return ttlllr.ll;
             }
 
@@ -66,20 +66,20 @@ internal class lllrrtr : lllrtlr {
 
         // When llllt reports true, the write runs between lllrl and llllr. The finally block makes
         // sure llllr still runs when the write throws.
-        bool needsWrap = r.llllt();
+        bool needsWrap = r.CheckUiLocked();
         if (needsWrap) {
-            r.lllrl();
+            r.UnlockUi();
         }
 
         try {
             if (r.rttl(lltlltt.lrrl)) {
-                if (r.rttt(lltlltt.lrrl)) {
+                if (r.IsPropertyReadOnly(lltlltt.lrrl)) {
                     throw new System.InvalidOperationException("AE Mode is Read Only");
                 }
 
                 r.SetUIntProperty(lltlltt.lrrl, requested.r, lltlrtr.bju.l, 2500);
             } else if (r.rttl(lltlltt.lr)) {
-                if (r.rttt(lltlltt.lr)) {
+                if (r.IsPropertyReadOnly(lltlltt.lr)) {
                     throw new System.InvalidOperationException("Auto Exposure Mode is Read Only");
                 }
 
@@ -91,7 +91,7 @@ internal class lllrrtr : lllrtlr {
             throw new System.Exception("Unable to set AE Mode.  Please ensure this setting is not limited on your camera");
         } finally {
             if (needsWrap) {
-                r.llllr();
+                r.LockUi();
             }
         }
 

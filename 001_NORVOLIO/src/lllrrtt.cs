@@ -25,7 +25,7 @@ internal class lllrrtt : lllrtlr {
 
         uint rawValue = requested.r;
         uint[] available = r.GetUIntDescription(lltlltt.l);
-        if (System.MemoryExtensions.Contains<uint>(available, rawValue)) {
+        if (System.Linq.Enumerable.Contains<uint>(available, rawValue)) {
             r.SetUIntProperty(lltlltt.l, requested.r, lltlrtr.bju.l, 2500);
             return;
         }

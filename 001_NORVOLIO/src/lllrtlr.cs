@@ -25,7 +25,7 @@ internal abstract class lllrtlr : trtrrr {
             return ttlllr.r;
         }
 
-        if (!r.rttt(property)) {
+        if (r.IsPropertyReadOnly(property)) {
             return ttlllr.ll;
         }
 

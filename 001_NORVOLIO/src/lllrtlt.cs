@@ -25,7 +25,7 @@ internal class lllrtlt : lllrtlr {
 
         uint rawValue = requested.r;
         uint[] available = r.GetUIntDescription(lltlltt.r);
-        if (System.MemoryExtensions.Contains<uint>(available, rawValue)) {
+        if (System.Linq.Enumerable.Contains<uint>(available, rawValue)) {
             r.SetUIntProperty(lltlltt.r, requested.r, lltlrtr.bju.l, 2500);
             return;
         }

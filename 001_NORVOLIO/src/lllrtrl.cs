@@ -10,12 +10,12 @@ internal class lllrtrl : lllrtlr {
     }
 
     public override trtrrt[] trtll() {
-        trtrrt[] values = trtrlt<uint>.l(r.tltl(property));
+        trtrrt[] values = trtrlt<uint>.l(r.GetUIntDescription(property));
         return values;
     }
 
     public override trtrrt trrtr() {
-        return new trtrlt<uint>(r.tlrt(property, 0));
+        return new trtrlt<uint>(r.GetUIntProperty(property, 0));
     }
 
     public override ttlllr trtlr() {
@@ -28,6 +28,6 @@ internal class lllrtrl : lllrtlr {
             throw new System.ArgumentNullException();
         }
 
-        r.tltr(property, requested.r, lltlrtr.bju.l, 2500);
+        r.SetUIntProperty(property, requested.r, lltlrtr.bju.l, 2500);
     }
 }

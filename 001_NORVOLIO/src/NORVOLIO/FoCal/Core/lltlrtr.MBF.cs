@@ -482,8 +482,8 @@ namespace NORVOLIO.FoCal.Core.X
         protected virtual void ttrtl()
         {
             this.ilh = new lllrtrr();
-            this.ilh.lrlrl = new lllrrrt(new lllrrtt(this), new Func<bool>(this.llltl));
-            this.ilh.lrlrr = new lllrrtl(new lllrtlt(this), new Func<bool>(base.llltr));
+            this.ilh.lrlrl = new lllrrrt(new lllrrtt(this), new Func<bool>(this.IsCustomFunction269Limited));
+            this.ilh.lrlrr = new lllrrtl(new lllrtlt(this), new Func<bool>(this.IsCustomFunction268Limited));
             this.ilh.lrlrt = new lllrrrr(new lllrrtr(this));
             this.ilh.lrltr = (this.iko.rr) ? new trtttt<uint>(new lllrtll(), "Peripheral Illumination Correction") : null;
             this.ilh.lrltl = (this.iko.rl) ? new trttlr<uint>(new lllrtll(), "Diffraction Correction") : null;
@@ -1054,7 +1054,7 @@ namespace NORVOLIO.FoCal.Core.X
 
             uint responseCode;
 
-            uint result = this.ll((int)l, r, out responseCode, out t);
+            uint result = this.ExecuteNoData((int)l, r, out responseCode, out t);
 
             if (responseCode != rllllrl.llllt)
             {

@@ -653,7 +653,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
     private uint rlr(byte[] colorData, out uint responseParam)
     {
-        uint output = rl(37136, null, out uint[]? _, out responseParam, colorData);
+        uint output = ExecuteCommandWriteData(37136, null, out uint[]? _, out responseParam, colorData);
 
         // The counter is updated atomically because it can change from threads other than the one
         // that writes the color data.
