@@ -1,3 +1,4 @@
+global using llltlrr = CameraNotSupportedException;
 using System;
 
 /// <summary>

@@ -249,6 +249,8 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   this.ima = this.ttl();
   System.Threading.ManualResetEvent updated = this.lrtl(lltlltt.lrrrl);
   this.SetUIntProperty(lltlltt.lrrrl, 2u, EosDevice.bju.l, 2000);
+  // The mirror goes up as live view starts; rrlt measures from here.
+  this.ilz = System.DateTime.Now;
   if (!updated.WaitOne(2000))
   {
    ijz.Warning("No update event after enabling live view");
@@ -369,6 +371,12 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
  private bool rlrr()
  {
   return this.rttr(lltlltt.lrtrl) && this.GetUIntProperty(lltlltt.lrtrl, 0) == 0u;
+ }
+
+ // Milliseconds since the mirror went up with live view (ilz).
+ private int rrlt()
+ {
+  return (int)(System.DateTime.Now - this.ilz).TotalMilliseconds;
  }
 
  // A little-endian 32-bit value of camera data at the offset.

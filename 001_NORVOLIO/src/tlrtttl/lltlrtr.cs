@@ -96,6 +96,9 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     // Set by rrlrr to stop the shot download in rlrrt.
     bool downloadCancelled;
 
+    // Cleared as each shot starts.
+    bool iju;
+
     string ill;
 
     trlrtr ilm;
@@ -567,6 +570,9 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     private bool CanControlShutter => this.rrt(37160) && this.rrt(37161);
 
+    // Shots go through the release button (RR On/Off) where the camera has it.
+    private bool ho_ => this.CanControlShutter;
+
     private static string DescribeOutParams(string label, uint[] values, bool hexPrefix)
     {
         var sb = new StringBuilder();
@@ -987,14 +993,14 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             shot.MetaData = CameraPlatform.Current.PlatformServices.trlrl(data);
             if (shot.MetaData is { } metadata)
             {
-                this.lastShotInfo = metadata.t();
+                this.ilm = metadata.t();
                 // The serial number is captured only once, from the first shot that carries
                 // metadata.
-                if (this.trackSerialNumber && string.IsNullOrEmpty(this.serialNumber))
+                if (this.ilk && string.IsNullOrEmpty(this.ill))
                 {
-                    this.serialNumber = metadata.lr;
-                    ijz.Info("CSN Updated to [" + this.serialNumber + "]");
-                    this.rrr(this.serialNumber);
+                    this.ill = metadata.lr;
+                    ijz.Info("CSN Updated to [" + this.ill + "]");
+                    this.rrr(this.ill);
                 }
 
                 if (readAfma)

@@ -351,7 +351,7 @@ namespace NORVOLIO.FoCal.Core.X
 
         protected string ttr(ushort l)
         {
-            return rlllrrl.r(l);
+            return PtpResponseCodeNames.GetDescription(l);
         }
 
         public tltllr.CameraObjectDestination[] lltlt

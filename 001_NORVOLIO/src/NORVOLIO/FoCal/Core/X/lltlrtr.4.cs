@@ -24,10 +24,10 @@ namespace NORVOLIO.FoCal.Core.X
         /// </summary>
         private void SetFocusCalibrationInfo(Byte[] data)
         {
-            backup.rlllllr reader = new backup.rlllllr(data);
-            UInt32 length = reader.rl();
+            rlllllr reader = new rlllllr(data);
+            UInt32 length = reader.ReadUInt32();
             if (data.Length != length) throw new ArgumentException("Invalid FI data");
-            if (reader.lr() != data.Length - 4) throw new ArgumentException("Invalid FI data length");
+            if (reader.ReadUInt16() != data.Length - 4) throw new ArgumentException("Invalid FI data length");
 
             // This check runs after the two header reads, so the header fields are read before a
             // short buffer is rejected.
@@ -35,15 +35,15 @@ namespace NORVOLIO.FoCal.Core.X
 
             // skip symbol
 
-            reader.lr();
+            reader.ReadUInt16();
 
-            UInt16 pointCount = reader.lr();
+            UInt16 pointCount = reader.ReadUInt16();
             // The next count must not exceed pointCount.
-            if (reader.lr() > pointCount) throw new ArgumentException("Invalid FI data");
-            UInt16 firstWidth = reader.lr();
-            UInt16 firstHeight = reader.lr();
-            UInt16 secondWidth = reader.lr();
-            UInt16 secondHeight = reader.lr();
+            if (reader.ReadUInt16() > pointCount) throw new ArgumentException("Invalid FI data");
+            UInt16 firstWidth = reader.ReadUInt16();
+            UInt16 firstHeight = reader.ReadUInt16();
+            UInt16 secondWidth = reader.ReadUInt16();
+            UInt16 secondHeight = reader.ReadUInt16();
 
             rlrrtr sensorSize = this.trl().Resolution;
             if (firstWidth > sensorSize.gbp || secondWidth > sensorSize.gbp) throw new ArgumentException("Invalid width in FI data");

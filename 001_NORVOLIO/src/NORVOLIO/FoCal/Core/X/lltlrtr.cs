@@ -693,7 +693,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
     #region Constructor
 
-    public lltlrtr(lllrtrt details, string cameraCode) : base(details.l, details.lt, details.ll)
+    public lltlrtr(lllrtrt details, string cameraCode) : base(details.l?.ToString(), details.lt, details.ll)
     {
         ikq = trllrl.rt(cameraCode);
 
@@ -976,7 +976,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             return;
         }
 
-        ttltrt.l.l(bodyId, if_, tlrl);
+        ttltrt.l.Update(bodyId, if_, tlrl);
     }
 
     private void rrt()
