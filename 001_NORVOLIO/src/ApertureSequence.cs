@@ -20,7 +20,7 @@ internal static class ApertureSequence
     {
         // Keeps only finite positive values, drops duplicates and sorts them ascending. A null
         // input gives an empty list, so callers never get null back.
-        return (apertures == null ? null : apertures.Where(a => double.IsFinite(a) && a > 0d).Distinct().OrderBy(a => a).ToList()) ?? new List<double>();
+        return (apertures == null ? null : apertures.Where(a => !double.IsNaN(a) && !double.IsInfinity(a) && a > 0d).Distinct().OrderBy(a => a).ToList()) ?? new List<double>();
     }
 
     public static List<double> SelectCoarse(IEnumerable<double>? apertures)

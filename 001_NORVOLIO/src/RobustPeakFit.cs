@@ -1,3 +1,4 @@
+global using tlrltl = RobustPeakFit;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -154,6 +155,19 @@ internal sealed class RobustPeakFit
             return Weights.Count(w => w == 0.0);
         }
     }
+
+    // The same members under the names the aperture analysis calls.
+    public bool rll => IsFitted;
+    public double rrt => MinimumDiameter;
+    public double norvolio => MaximumDiameter;
+    public double rtr => PeakDiameter;
+    public double rtt => PeakThickness;
+    public int tlt => OutlierCount;
+    public static double l(double value) => ToStops(value);
+    public static RobustPeakFit tl(IEnumerable<(double Diameter, double Thickness)>? input) => Fit(input);
+    public double ll(double diameter) => Evaluate(diameter);
+    public (double Minimum, double Maximum)? rl(IEnumerable<double>? candidates) => PlateauRange(candidates);
+    public double? rt(IEnumerable<double>? candidates, IEnumerable<double>? measured) => ChooseBest(candidates, measured);
 
     public const double PlateauTolerance = 0.01;
 
