@@ -131,11 +131,11 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             switch (destination)
             {
                 case tltllr.CameraObjectDestination.Internal:
-                    rl(true);
+                    SetSaveTo(true);
                     break;
 
                 case tltllr.CameraObjectDestination.Card:
-                    rl(false);
+                    SetSaveTo(false);
                     break;
 
                 default:
@@ -324,11 +324,11 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
                     if (ho_)
                     {
-                        tl(focusOnShutter, out shotTiming);
+                        PressShutterIfSupported(focusOnShutter, out shotTiming);
                     }
                     else
                     {
-                        rt(focusOnShutter, out shotTiming);
+                        ReleaseWhenReady(focusOnShutter, out shotTiming);
                     }
 
                     // With MLU outside live view, the first trigger only lifts the mirror. This
@@ -373,7 +373,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                 });
             }
 
-            return tt(focus, shotTiming);
+            return BuildShotContext(focus, shotTiming);
         }
     }
 
@@ -452,7 +452,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
         int remaining = (int)shotObject.r;
 
-        int blockSize = tr;
+        int blockSize = SuggestedTransferBlockSize;
 
         ijz.Info($"Transferring in blocks of {rlttrlt.r.r(blockSize)}");
 
@@ -471,7 +471,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                 int chunk = Math.Min(remaining, blockSize);
                 remaining -= chunk;
 
-                uint response = llrr(lltlltr.rt, parms: [shotObject.l, (uint)offset, (uint)chunk], out byte[]? data, responseBufferSize: (uint)chunk);
+                uint response = llrr(lltlltr.rt, [shotObject.l, (uint)offset, (uint)chunk], out byte[]? data, (uint)chunk);
                 // A short buffer is treated as a failure, because output.Write below always writes
                 // exactly chunk bytes.
                 if (response != rllllrl.llllt || data is null || data.Length < chunk)
@@ -481,7 +481,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                     ijz.Warning($"GetPartialObject at offset {offset} failed: response {response:X}, " +
                                 $"{(data is not null ? data.Length : 0)} of {chunk} bytes. Retrying once.");
 
-                    response = llrr(lltlltr.rt, parms: [shotObject.l, (uint)offset, (uint)chunk], out data, responseBufferSize: (uint)chunk);
+                    response = llrr(lltlltr.rt, [shotObject.l, (uint)offset, (uint)chunk], out data, (uint)chunk);
                     if (response != rllllrl.llllt || data is null || data.Length < chunk)
                     {
                         ijz.Error($"GetPartialObject retry failed: response {response:X}, " +
@@ -627,13 +627,13 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         {
             ijz.Info($"Defocusing...");
 
-            rrllt(driveDirection, driveStep, driveCount);
+            Drive(driveDirection, driveStep, driveCount);
 
             succeeded = true;
         }
         finally
         {
-            lrr(succeeded, "Live View", () => ltl(liveViewWasActive));
+            lrr(succeeded, "Live View", () => rrlll(liveViewWasActive));
         }
     }
 
@@ -756,9 +756,9 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
     #region Open and close camera
 
-    public tltllr.ttt tlrr => r;
+    public tltllr.ttt tlrr => ConnectionKind;
 
-    public string tlrt => t;
+    public string tlrt => MtpVersion;
 
     public tltllr.CameraOpenResults rlrrl(bool allowMovieMode)
     {
@@ -826,9 +826,9 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                 }
 
                 // 3a- Now we've got all the old events out of the queue attach the handlers for Av and Tv changes
-                imf.iis.l += tll;
-                imf.iit.l += rtt;
-                imf.lrr.l += rtr;
+                imf.iis.ValueUpdated += tll;
+                imf.iit.ValueUpdated += rtt;
+                imf.lrr.ValueUpdated += rtr;
 
                 // The termination event must be clear before the event task starts, or the task
                 // would see a stale stop request.
@@ -889,12 +889,12 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                     ijz.Info("ShutterType property is NOT available");
                 }
 
-                rtll();
+                StopLiveView();
 
                 if (ho_)
                 {
                     ijz.Info("Unconditionally releasing shutter button on startup");
-                    uint response = llrl(lltlltr.lllr, parms: new[] { 0U }, out _);
+                    uint response = llrl(lltlltr.lllr, new[] { 0U }, out _);
 
                     if (response == rllllrl.llllt)
                     {
@@ -990,7 +990,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         {
             uint[] outputDevices = GetUIntDescription(lltlltt.lrrrl);
 
-            if (outputDevices is not null && outputDevices.Length > 0 && outputDevices.Contains(2))
+            if (outputDevices is not null && outputDevices.Length > 0 && outputDevices.Contains(2u))
             {
                 // If the camera supports dual output then it has an EVF. - see DPP CameraSupportSpec.xml
                 ikt.l = true;
@@ -1248,7 +1248,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         {
             ijz.Info("Stopping liveview for camera close");
 
-            rtll();
+            StopLiveView();
         }
         catch (Exception ex)
         {
@@ -1284,7 +1284,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         // from running.
         try
         {
-            lllrl();
+            UnlockUi();
         }
         catch (Exception ex)
         {
@@ -1304,14 +1304,14 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
         try
         {
-            ltr();
+            Close();
         }
         catch (Exception ex)
         {
             ijz.Error($"Exception thrown closing device (this is OK if camera has been powered down or disconnected): {ex.Message}");
         }
 
-        if (this.r is tltllr.ttt.ll)
+        if (this.ConnectionKind is tltllr.ttt.ll)
         {
             llttlrl.rr(ie_!);
         }
@@ -1464,7 +1464,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
     #region Metering mode
 
-    public override int llrll
+    public override int WhiteBalance
     {
         get => (int)GetUIntProperty(lltlltt.rt, 0);
 
@@ -1520,7 +1520,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
                 ijz.Info($"Current EVF output device is {ikz}");
 
-                if (GetUIntDescription(lltlltt.lrrrl).Contains(1))
+                if (GetUIntDescription(lltlltt.lrrrl).Contains(1u))
                 {
                     ijz.Info("Switching to just TFT output");
                     SetUIntProperty(lltlltt.lrrrl, 1, bju.r);
@@ -1531,7 +1531,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
                 }
             }
 
-            return lllrl();
+            return UnlockUi();
         }
         else
         {
@@ -1554,7 +1554,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
             ikz = null;
 
-            return llllr();
+            return LockUi();
         }
     }
 
