@@ -9,7 +9,7 @@ using System.Text;
 /// The base of a test's stored result data (a blob in a FoCalDB record): each kind rates its own data quality,
 /// and reads its blob after a header of its signature (ASCII) and a 32-bit version.
 /// </summary>
-internal abstract class rrltrr
+internal abstract partial class rrltrr
 {
 	public enum DataQuality
 	{

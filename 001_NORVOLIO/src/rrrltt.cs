@@ -1085,7 +1085,7 @@ abstract class rrrltt {
     /// Sorts a tested focal length into thirds of the lens zoom span. A zero tested value gives
     /// Unknown and a prime lens (equal bounds) gives Combined.
     /// </summary>
-    private FocalLengthRegion ClassifyFocalLength(double lensMinimum, double lensMaximum, double testedFocalLength)
+    internal static FocalLengthRegion ClassifyFocalLength(double lensMinimum, double lensMaximum, double testedFocalLength)
     {
         if (testedFocalLength == 0.0)
         {
@@ -1118,4 +1118,23 @@ abstract class rrrltt {
     }
 
     public bool llt => rrlrtl.l.rl(this);
+}
+
+internal abstract partial class rrltrr
+{
+    /// <summary>
+    /// The focal length region of the shots: their shortest tested focal length placed in the
+    /// thirds of the lens zoom range they report (rrrltt.ClassifyFocalLength); Unknown without
+    /// shots.
+    /// </summary>
+    public static FocalLengthRegion r(IEnumerable<rrtrll> l)
+    {
+        List<rrtrll.apw> info = l?.Where(shot => shot?.gnv != null).Select(shot => shot.gnv).ToList();
+        if (info == null || info.Count == 0)
+        {
+            return FocalLengthRegion.Unknown;
+        }
+
+        return rrrltt.ClassifyFocalLength(info.Min(x => x.gor), info.Max(x => x.ll), info.Min(x => x.lr));
+    }
 }

@@ -1,3 +1,4 @@
+global using rrlttr = NORVOLIO.rrlttr;
 using System;
 using System.Collections.Generic;
 using System.IO;
