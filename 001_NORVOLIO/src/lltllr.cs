@@ -62,6 +62,10 @@ internal class lltltr : lltrtt
 		double[] levelWeights = new double[256];
 		for (int d = 0; d < 256; d++)
 			levelWeights[d] = Math.Exp(-(d * d) / (2 * LevelSigma * LevelSigma));
+		double[,] spatialWeights = new double[2 * Half + 1, 2 * Half + 1];
+		for (int dy = -Half; dy <= Half; dy++)
+			for (int dx = -Half; dx <= Half; dx++)
+				spatialWeights[dy + Half, dx + Half] = Math.Exp(-(dx * dx + dy * dy) / (2 * SpatialSigma * SpatialSigma));
 		ttrlt result = l.t();
 		for (int y = 0; y < l.rt; y++)
 		{
@@ -77,7 +81,7 @@ internal class lltltr : lltrtt
 						for (int kx = Math.Max(0, x - Half); kx <= Math.Min(l.rr - 1, x + Half); kx++)
 						{
 							int value = src[kx * bpp + c];
-							double w = Math.Exp(-((kx - x) * (kx - x) + (ky - y) * (ky - y)) / (2 * SpatialSigma * SpatialSigma)) * levelWeights[Math.Abs(value - level)];
+							double w = spatialWeights[ky - y + Half, kx - x + Half] * levelWeights[Math.Abs(value - level)];
 							sum += w * value;
 							weight += w;
 						}

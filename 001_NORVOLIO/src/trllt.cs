@@ -35,9 +35,10 @@ internal class trllt
 					continue;
 				int label = 0;
 				// Neighbours already labelled: left, upper left, upper, upper right.
-				int[] neighbours = { x > 0 ? labels[y * width + x - 1] : 0, x > 0 && y > 0 ? labels[(y - 1) * width + x - 1] : 0, y > 0 ? labels[(y - 1) * width + x] : 0, x + 1 < width && y > 0 ? labels[(y - 1) * width + x + 1] : 0 };
-				foreach (int n in neighbours)
+				for (int k = 0; k < 4; k++)
 				{
+					int nx = k == 0 ? x - 1 : x + k - 2, ny = k == 0 ? y : y - 1;
+					int n = nx >= 0 && nx < width && ny >= 0 ? labels[ny * width + nx] : 0;
 					if (n == 0)
 						continue;
 					if (label == 0)
