@@ -227,6 +227,211 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   }
  }
 
+ // Live view is on while the EVF output device (lrrrl) is not 0; starting it sends the feed to the PC (2).
+ public bool rtltl()
+ {
+  return this.rttr(lltlltt.lrrrl) && this.GetUIntProperty(lltlltt.lrrrl, 0) != 0u;
+ }
+
+ public void rrlll(bool l)
+ {
+  if (l == this.rtltl())
+  {
+   return;
+  }
+  if (!l)
+  {
+   this.StopLiveView();
+   return;
+  }
+  ijz.Info("Starting Live View...");
+  // Live view AF is moved off Quick mode; StopLiveView puts back what ttl found (ima).
+  this.ima = this.ttl();
+  System.Threading.ManualResetEvent updated = this.lrtl(lltlltt.lrrrl);
+  this.SetUIntProperty(lltlltt.lrrrl, 2u, EosDevice.bju.l, 2000);
+  if (!updated.WaitOne(2000))
+  {
+   ijz.Warning("No update event after enabling live view");
+  }
+ }
+
+ public void tlr()
+ {
+  this.StopLiveView();
+ }
+
+ // Phase-detect AF: a half press with AF, live view off for it and back on after.
+ public void rlrtl()
+ {
+  bool restoreLiveView = this.rtltl();
+  if (restoreLiveView)
+  {
+   this.rrlll(false);
+  }
+  try
+  {
+   if (this.PressShutter(bja.l, true, ShutterHoldMs, out _) == bjb.r)
+   {
+    throw new System.Exception("Camera failed to focus");
+   }
+  }
+  finally
+  {
+   if (restoreLiveView)
+   {
+    this.rrlll(true);
+   }
+  }
+ }
+
+ // Live view AF: a half press with AF in live view; the focus rectangle comes from the next frame,
+ // null when the frame has none.
+ public System.Collections.Generic.IEnumerable<rlrrrr> rlrtr()
+ {
+  if (this.PressShutter(bja.l, true, ShutterHoldMs, out _) == bjb.r)
+  {
+   throw new System.Exception("Camera failed to focus in Live View");
+  }
+  rlrrrr? focusRect = this.rrllr(2000)?.Data?.FocusRect;
+  if (focusRect.HasValue)
+  {
+   return new[] { focusRect.Value };
+  }
+  ijz.Warning("No AF rectangle reported from Live View AF");
+  return null;
+ }
+
+ // Hotkeys: the aperture and shutter speed are stored with the controls enabled; an Av or Tv
+ // change seen after that (ilx, raised by tll and rtt) counts as the hotkey.
+ public bool rtlrr(bool l)
+ {
+  ijz.Info("Storing hotkey settings...");
+  this.ily = new bjq { t = l };
+  try { this.ily.l = this.lltrl.lrlrl.lr; } catch { }
+  try { this.ily.r = this.lltrl.lrlrr.lr; } catch { }
+  this.ily.ll = this.rrttr(true, l);
+  this.ilx = false;
+  return true;
+ }
+
+ public bool rtlrt()
+ {
+  if (this.ily == null)
+  {
+   return true;
+  }
+  ijz.Info("Restoring hotkey settings...");
+  try
+  {
+   if (this.ily.l != null && this.lltrl.lrlrt.l())
+   {
+    this.lltrl.lrlrl.lr = this.ily.l;
+   }
+  }
+  catch (System.Exception e)
+  {
+   ijz.Error("Exception trying to restore aperture: " + e.Message);
+  }
+  try
+  {
+   if (this.ily.r != null && this.lltrl.lrlrt.t())
+   {
+    this.lltrl.lrlrr.lr = this.ily.r;
+   }
+  }
+  catch (System.Exception e)
+  {
+   ijz.Error("Exception trying to restore shutter speed: " + e.Message);
+  }
+  if (this.ily.ll)
+  {
+   this.rrttr(false, this.ily.t);
+  }
+  this.ily = null;
+  return true;
+ }
+
+ public bool rtlrl()
+ {
+  return this.ilx;
+ }
+
+ // Depth-of-field preview off (lltlltr.rrtl with 0), on cameras that have the operation.
+ private void lttl()
+ {
+  if (this.rrt((ushort)lltlltr.rrtl))
+  {
+   this.lllt(lltlltr.rrtl, new uint[] { 0u });
+  }
+ }
+
+ // Quick mode: the live view AF system (lrtrl) is 0.
+ private bool rlrr()
+ {
+  return this.rttr(lltlltt.lrtrl) && this.GetUIntProperty(lltlltt.lrtrl, 0) == 0u;
+ }
+
+ // A little-endian 32-bit value of camera data at the offset.
+ private uint rrrt(byte[] data, int offset)
+ {
+  return System.BitConverter.ToUInt32(data, offset);
+ }
+
+ // The handle for a property's next value update: reset here, set by lrrt when it arrives.
+ private System.Threading.ManualResetEvent lrtl(lltlltt property)
+ {
+  System.Threading.ManualResetEvent updated = this.ilu.GetOrAdd(property, _ => new System.Threading.ManualResetEvent(false));
+  updated.Reset();
+  return updated;
+ }
+
+ // Routes a batch of events: values (0xC189) and descriptions into the property table, a value
+ // also setting its handle; transfer requests to the internal queue, added objects to the card queue.
+ private void lrrt(System.Collections.Generic.List<bjh> events)
+ {
+  foreach (bjh item in events)
+  {
+   switch (item)
+   {
+    case bjn change when change.l == 0xC189:
+     this.imf.r((lltlltt)change.lll, change.llr);
+     if (this.ilu.TryGetValue((lltlltt)change.lll, out System.Threading.ManualResetEvent updated))
+     {
+      updated.Set();
+     }
+     break;
+    case bjn change:
+     this.imf.t((lltlltt)change.lll, change.llr);
+     break;
+    case bjk request:
+     this.ilv.Add(request);
+     break;
+    case bji:
+    case bjj:
+     this.ilw.Add(item);
+     break;
+   }
+  }
+ }
+
+ // The lambdas of the save-target and image-format queries, with their cached delegates.
+ private sealed class bkc
+ {
+  public static readonly bkc iml = new bkc();
+  public static System.Func<llrtttl.ImageFormat, bool> imn, imq;
+  public static System.Func<llrtttl.ImageFormat, llrtttl.ImageFormatEntry.ImageSizes> imo, imr;
+  public static System.Func<llrtttl.ImageFormat, llrtttl.ImageFormatEntry.ImageCompressions> imp, ims;
+
+  // A camera save target is any capture destination but the PC (4).
+  internal bool l(uint target) => target != 4u;
+  internal bool r(llrtttl.ImageFormat format) => format.Entries.Length == 1 && format.Entries[0].ImageType == llrtttl.ImageFormatEntry.ImageTypes.JPEG;
+  internal llrtttl.ImageFormatEntry.ImageSizes t(llrtttl.ImageFormat format) => format.Entries[0].ImageSize;
+  internal llrtttl.ImageFormatEntry.ImageCompressions ll(llrtttl.ImageFormat format) => format.Entries[0].Compression;
+  internal bool lr(llrtttl.ImageFormat format) => format.Entries.Length == 1 && format.Entries[0].ImageType is not (llrtttl.ImageFormatEntry.ImageTypes.JPEG or llrtttl.ImageFormatEntry.ImageTypes.HEIF);
+  internal llrtttl.ImageFormatEntry.ImageSizes lt(llrtttl.ImageFormat format) => format.Entries[0].ImageSize;
+  internal llrtttl.ImageFormatEntry.ImageCompressions rl(llrtttl.ImageFormat format) => format.Entries[0].Compression;
+ }
+
     public void SetZoom(tltllr.EVFZoomValue zoom) {
         if (!this.rtltl()) {
             throw new System.InvalidOperationException("Cannot set LVZ outside of Live View");
@@ -419,20 +624,20 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             case EosDevice.bjt.lt:
 
                 // Work out the position from the focus (rail level) and work out cropping offset
-                var fi = this.rrttl();
+                var fi = this.GetFocusCalibrationInfo();
 
                 if (fi == null)
                     throw new Exception("Failed to get FI information in SZP");
 
-                if (fi.hpt != 1)
+                if (fi.PointsSelected != 1)
                     throw new System.InvalidOperationException("Cannot set to AFP in SZP as more than one selected");
 
                 rlrrlt? fp = null;
-                foreach (var point in fi.hpr)
+                foreach (var point in fi.Points)
                 {
-                    if (point.t)
+                    if (point.IsSelected)
                     {
-                        fp = point.l.tr();
+                        fp = point.Rect.Center();
                         break;
                     }
                 }
@@ -486,7 +691,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             zs = cs.Value;
         else {
             ijz.Warning("WARNING: couldn't get CS info from LV, using SI instead.");
-            zs = this.trl().r;
+            zs = this.trl().Resolution;
         }
 
         // Bounds are inclusive, checked against the crop size, or against the trl() size when the
@@ -592,12 +797,12 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
 
 
- internal bool HasProperty(lltlltt property)
+ internal bool rttl(lltlltt property)
  {
   return this.imf.lt(property);
  }
 
- internal bool HasPropertyValue(lltlltt property)
+ internal bool rttr(lltlltt property)
  {
   return this.imf.ll(property);
  }
@@ -713,7 +918,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
    }
    ijz.Warning("Allowing set of value with no description: " + lltlltl.l(property));
   }
-  else if (!System.MemoryExtensions.Contains<uint>(allowed, value))
+  else if (!System.Linq.Enumerable.Contains<uint>(allowed, value))
   {
    // Mode bju.t allows 0 even when the description lacks it; StopLiveView relies on this to write
    // 0 to lrrrl.
@@ -760,7 +965,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   }
   // The third argument is true unless mode is bju.lr; every retry inside the loop below passes
   // true regardless of mode.
-  this.tttt(property, value, mode != EosDevice.bju.lr);
+  this.SetPropertyValue(property, value, mode != EosDevice.bju.lr);
 
   // Up to three waits of timeout ms each; a timed-out wait or a wrong value resends the write and
   // sleeps 100 ms, and only the third timeout throws. After the loop one more wait gives the last
@@ -804,7 +1009,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
      manualResetEvent.Reset();
     }
 
-    this.tttt(property, value, true);
+    this.SetPropertyValue(property, value, true);
 
     System.Threading.Thread.Sleep(100);
    }
@@ -838,7 +1043,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
     private void SetFirstValidValue(lltlltt property, uint[] values) {
         uint[] allowed = this.GetUIntDescription(property);
         foreach (uint candidate in values) {
-            if (System.MemoryExtensions.Contains<uint>(allowed, candidate)) {
+            if (System.Linq.Enumerable.Contains<uint>(allowed, candidate)) {
                 this.SetUIntProperty(property, candidate, EosDevice.bju.l, 2500);
                 return;
             }
@@ -937,7 +1142,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   if (imageFormats == null)
    throw new System.Exception("Invalid IF data");
 
-  llrtttl.ImageFormat current = imageFormats.l ?? throw new System.Exception("No current IFO");
+  llrtttl.ImageFormat current = imageFormats.CurrentFormat ?? throw new System.Exception("No current IFO");
 
         llrtttl.ImageFormat best = this.GetBestRawFormat(property, timeout);
   // A format counts as selected only when its raw bytes match byte for byte.
@@ -950,7 +1155,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             throw new System.Exception("Invalid IF data");
         }
 
-        byte[] data = imageFormats.l(format);
+        byte[] data = imageFormats.GetRawData(format);
         if (data != null) {
             this.SetImageFormatData(property, data, timeout);
             return;
@@ -967,9 +1172,9 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   }
   // Data that imageFormats.r rejects throws; data equal to the current format returns without
   // writing.
-  if (imageFormats.r(data))
+  if (imageFormats.IsAvailable(data))
   {
-   byte[] current = imageFormats.l?.r;
+   byte[] current = imageFormats.CurrentFormat?.Raw;
    bool unchanged = current != null && System.MemoryExtensions.SequenceEqual<byte>(current, data);
 
    if (unchanged) {
@@ -978,7 +1183,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
    }
 
    System.Threading.ManualResetEvent manualResetEvent = this.lrtl(property);
-   this.lllll(property, data, 2500);
+   this.SetPropertyData(property, data, 2500);
    int waitTime = (timeout != 0) ? timeout : 2500;
 
    for (int i = 0; i < 3; i++) {
@@ -993,7 +1198,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
     // Reads the current format from the same parsed object each time, which assumes the update
     // event refreshes it in place.
-    byte[] updated = imageFormats.l?.r;
+    byte[] updated = imageFormats.CurrentFormat?.Raw;
     bool matches = updated != null && System.MemoryExtensions.SequenceEqual<byte>(updated, data);
 
     if (matches) {
@@ -1019,7 +1224,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         byte[] data;
         if (timeZones.TryGetEntryForOffset(offset, out data)) {
             ijz.Info("Setting time zone offset");
-            this.lllll(lltlltt.trtt, data, 2500);
+            this.SetPropertyData(lltlltt.trtt, data, 2500);
             return;
         }
 
@@ -1028,7 +1233,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
  private bool HasCustomFunction(uint function, int timeout = 0) {
   // Returns false, rather than throwing, when the camera has no lltrt property at all.
-  if (!this.HasProperty(lltlltt.lltrt)) {
+  if (!this.rttl(lltlltt.lltrt)) {
    ijz.Warning("CFnEx isn't present - using old camera?");
    return false;
   }

@@ -177,7 +177,7 @@
 
         public virtual rrrrll.TestTypes llll
         {
-            get { return rllrrr.l<rrrrll.TestTypes>(rrlrrlt.l(22851)); }
+            get { return FutureAbstract.NotImplemented<rrrrll.TestTypes>(rrlrrlt.l(22851)); }
         }
         
         /// <summary>
@@ -817,7 +817,7 @@
 
         protected void llltl(ltttlrl operation)
         {
-            lllrl(() => lllrt(), 1, operation.r);
+            lllrl(() => lllrt(), 1, operation.Token);
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+global using rlllltr = LibNORVOLIO.Formats.Nikon.rlllltr;
 using System.Collections.Generic;
 using NORVOLIO.Cameras.MTP;
 
@@ -27,15 +28,40 @@ namespace LibNORVOLIO.Formats.Nikon
             public T0 t;
         }
 
+        /// <summary>Size of the property code in a description: l 16 bits, r 32 bits.</summary>
+        public enum brd
+        {
+            l,
+            r
+        }
+
+        public rlllltr()
+        {
+        }
+
+        public rlllltr(rlllllr reader, PropertyCodeSize size) : base(reader, size)
+        {
+        }
+
+        public static rlllltr lll(byte[] data, brd size) => new rlllltr(new rlllllr(data), (PropertyCodeSize)size);
+
         public ushort t => DataType;
 
         public brb rl => (brb)Form;
 
-        public object ll() => DecodeCurrentValue();
+        public uint l => PropertyCode;
+
+        public bool ll => IsWritable;
+
+        public byte[] lt => RawData;
+
+        public bool rt => IsFactoryDefault;
+
+        public T r<T>() => GetCurrentValue<T>();
 
         public object lr() => DecodeFactoryDefault();
 
-        public void lt(object value) => SetCurrentValue(value);
+        public void lrr() => ResetToFactoryDefault();
 
         public List<object> tl() => GetEnumValues();
 
@@ -44,5 +70,15 @@ namespace LibNORVOLIO.Formats.Nikon
             RangeForm<object> range = GetRange();
             return new brc<object> { l = range.Minimum, r = range.Maximum, t = range.Step };
         }
+    }
+
+    /// <summary>
+    /// The members of rlllltr whose names its properties (ll, lt) also carry.
+    /// </summary>
+    internal static class rlllltrValues
+    {
+        public static object ll(this rlllltr descriptor) => descriptor.DecodeCurrentValue();
+
+        public static void lt(this rlllltr descriptor, object value) => descriptor.SetCurrentValue(value);
     }
 }

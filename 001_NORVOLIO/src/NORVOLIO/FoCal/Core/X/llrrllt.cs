@@ -161,7 +161,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 					{
 						// True MLU shooting is used only if the self-timer property lists the
 						// value 0x8012. Otherwise the exposure delay stands in for it.
-						if (trttl(0x5013).rt<ushort>().Contains((ushort)0x8012))
+						if (trttl(0x5013).GetEnumValues<ushort>().Contains((ushort)0x8012))
 						{
 							iet.Info($"Enabling Mirror-Up Shooting");
 							trr = 0x8012;
@@ -286,7 +286,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 						// For PDAF, the time is measured over the whole capture call, so it
 						// includes the time the camera spent focusing.
 						afTime = afEndTime - firstShootDateTime!.Value;
-						iet.Info($"AF Time: {afTime.Value.TotalMicroseconds}");
+						iet.Info($"AF Time: {afTime.Value.TotalMilliseconds * 1000}");
 					}
 					else
 					{
@@ -553,15 +553,15 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 		iet.Info($"Starting download of object {handle:X8}");
 
 		// Get the object info to find out how large it is.
-		rllllrt oi = base.rll(handle);
-		if (oi == null || oi.rrl == 0)
+		var oi = base.GetObjectInfo(handle);
+		if (oi == null || oi.ObjectCompressedSize == 0)
 		{
 			iet.Error($"No object info (or zero size) for object {handle:X8} - can't download it");
 			return false;
 		}
 
-		int bytesLeft = (int)oi.rrl;
-		int blockSize = tr;
+		int bytesLeft = (int)oi.ObjectCompressedSize;
+		int blockSize = SuggestedTransferBlockSize;
 
 		iet.Info($"Transferring in blocks of {rlttrlt.r.r(blockSize)}");
 
@@ -577,7 +577,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 			if (response != rllllrl.llllt || data == null || data.Length < thisBytes)
 			{
 				iet.Warning($"GetPartialObject at offset {offset} failed: response {rll((ushort)response)}, {data?.Length ?? 0} of {thisBytes} bytes. Retrying once.");
-				base.rll(handle);
+				base.GetObjectInfo(handle);
 				response = rlt(handle, (uint)offset, (uint)thisBytes, out data, out sent);
 				if (response != rllllrl.llllt || data == null || data.Length < thisBytes)
 				{
@@ -590,7 +590,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 			offset += thisBytes;
 			data = null;
 
-			ifu?.Invoke((int)oi.rrl - bytesLeft, (int)oi.rrl);
+			ifu?.Invoke((int)oi.ObjectCompressedSize - bytesLeft, (int)oi.ObjectCompressedSize);
 
 			iet.Trace($"Downloading, {bytesLeft} remaining...");
 		} while (bytesLeft != 0);
@@ -679,13 +679,13 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	{
 		get
 		{
-			return base.r;
+			return base.ConnectionKind;
 		}
 	}
 
 	public string tlrt
 	{
-		get { return ((ttltrl)this).t; }
+		get { return base.MtpVersion; }
 	}
 
 	// This is as it's used most often, but some properties may have different
@@ -756,7 +756,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	/// <param name="traceLog">Whether to log the asynchronous device-sent events/requests</param>
 	/// <param name="modelName">Name of camera model</param>
 	public llrrllt(lllrtrt callback, int callbackMinLogMsgLevel, bool traceLog, string modelName)
-		: base(callback.l, callback.lt, callback.ll)
+		: base(callback.l?.ToString(), callback.lt, callback.ll)
 	{
 		iez = modelName;
 		ifa = trllrl.rt(modelName);
@@ -943,7 +943,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 			iet.Error("Failed to deserialised settings data");
 			return tltllr.RestoreSettingsResult.InvalidSettingsString;			
 		}
-		iet.Info($"Setting camera mode to {lt(specific.r)} before restoring settings.");
+		iet.Info($"Setting camera mode to {specific.r} before restoring settings.");
 		lrrl(specific.r, false);
 		bool result = rt(specific.l);
 		if (!result)
@@ -1212,7 +1212,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 				if (tlrl == "D850")
 				{
 					uint device = (uint)((CameraPlatform.Current.IsSandboxed || CameraOptions.ShowLiveViewOnCamera == true) ? 1 : 0);
-					data = new[] { device, 2 };
+					data = new[] { device, 2u };
 				}
 				den = t(0x9201, data, out latestResponse);
 				iet.Info($"StartLiveView: " + den.ToString("X") + " - " + rll((ushort)latestResponse));
