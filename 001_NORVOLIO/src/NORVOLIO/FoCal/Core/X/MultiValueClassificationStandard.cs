@@ -94,7 +94,7 @@ internal class rrllrt
     public static rlrltl r(double? l, rrrtrr r, bool t)
     {
         var ret = new rlrltl(rltttlr.ll.r(l));
-        if (l.HasValue && rtltlr.ll(r))
+        if (l.HasValue && rttrtt.IsReferenceUsable(r))
         {
             double position = r.rl(l.Value, true);
             // position below 0.25 and above 0.75 are the outer quarters; the middle half gets
