@@ -2139,8 +2139,8 @@ internal class rrrr : rrlrltt
 
     void StartRnpMonitoring()
     {
-        llrrttt.l += OnRnpConnected;
-        llrrttt.r += OnRnpDisconnected;
+        llrrttt.RnpClientEventA += OnRnpConnected;
+        llrrttt.RnpClientEventB += OnRnpDisconnected;
         HandleRnpConnect();
     }
 
