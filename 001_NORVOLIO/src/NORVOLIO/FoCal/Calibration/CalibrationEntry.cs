@@ -1,3 +1,4 @@
+global using tllrrl = NORVOLIO.FoCal.Calibration.CalibrationEntry;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -294,7 +295,7 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
             }
             catch (Exception ex)
             {
-                Log.Info("Exception drawing analysis area: " + rlttltt.l(ex));
+                Log.Info("Exception drawing analysis area: " + rlttltt.GetMessage(ex));
             }
 
 
@@ -317,11 +318,23 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
     }
 
     public double MainValue => Values.fjm;
-    public double? FirstThirdSpread => rrtrrl.l(this.Values?.lr, this.Values?.rl, this.Values?.ll);
-    public double? FirstSecondSpread => rrtrrl.r(this.Values?.lr, this.Values?.lt, this.Values?.ll);
-    public double? ThirdSecondSpread => rrtrrl.t(this.Values?.rl, this.Values?.lt, this.Values?.ll);
 
-    public double? ExtraSpread => rrtrrl.ll(this.Values?.fjn, this.Values?.fjo);
+    // The same members under the short names the brightness optimiser and the calibration check
+    // use.
+    public double tl => MainValue;
+    public rlrrrr? t { get => TargetRect; set => TargetRect = value; }
+    public new rlrrtr? ll { get => ImageSize; set => ImageSize = value; }
+    public new rlrrrr[] lr { get => FocusPoints; set => FocusPoints = value; }
+    public byte? lt { get => AfType; set => AfType = value; }
+    public byte? lrl { get => AfMode; set => AfMode = value; }
+    public int? rt { get => ShotSetting; set => ShotSetting = value; }
+    public void l(rrtrll result) => SetSourceResult(result);
+    public void r(rrrltt initial, IEnumerable<rrtrll> results) => ResolveSourceResult(initial, results);
+    public double? FirstThirdSpread => rrtrrl.RelativeDifference(this.Values?.lr, this.Values?.rl, this.Values?.ll);
+    public double? FirstSecondSpread => rrtrrl.FirstRatio(this.Values?.lr, this.Values?.lt, this.Values?.ll);
+    public double? ThirdSecondSpread => rrtrrl.SecondRatio(this.Values?.rl, this.Values?.lt, this.Values?.ll);
+
+    public double? ExtraSpread => rrtrrl.RelativeDifference(this.Values?.fjn, this.Values?.fjo);
 
     /// <summary>
     /// Positions without a stored value fall back to the main value, as do positions that are not
