@@ -1,3 +1,4 @@
+global using llrrttt = NORVOLIO.FoCal.Core.llrrttt;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -478,19 +479,19 @@ namespace NORVOLIO.FoCal.Core
 
 												Log.Info("Device opened successfully");
 
-												if (d2.lr is not null)
+												if (d2.DeviceInfo is not null)
 												{
-														man = d2.lr.Manufacturer;
-														prod = d2.lr.Model;
+														man = d2.DeviceInfo.Manufacturer;
+														prod = d2.DeviceInfo.Model;
 
 														Log.Info("From MTP DeviceInfo request: Man=" + man + ", Prod=" + prod);
 
 														ci = new()
 														{
-																Manufacturer = d2.lr.Manufacturer,
-																Model = d2.lr.Model,
-																SerialNumber = d2.lr.SerialNumber,
-																DeviceVersion = d2.lr.DeviceVersion
+																Manufacturer = d2.DeviceInfo.Manufacturer,
+																Model = d2.DeviceInfo.Model,
+																SerialNumber = d2.DeviceInfo.SerialNumber,
+																DeviceVersion = d2.DeviceInfo.DeviceVersion
 														};
 
 														// Only a successful open that returns device info is
