@@ -1,6 +1,6 @@
 /// <summary>
-/// Interpreter of the vignette control (peripheral illumination correction) setting: off, low,
-/// normal or high. The pre-test checks read it through lllrtrr.lrltr.
+/// A graded camera correction setting (vignette control): bbk.l is off, then low, normal and high.
+/// l is null while the property is unavailable or its state unknown, else whether it is on.
 /// </summary>
 internal abstract class trtttr : ttlllt<trtttr.bbk>
 {
@@ -13,10 +13,12 @@ internal abstract class trtttr : ttlllt<trtttr.bbk>
         this.name = name;
     }
 
-    /// <summary>
-    /// Null when the setting is unavailable or its state unknown; otherwise true for any state
-    /// other than bbk.l (off).
-    /// </summary>
+    /// <summary>The property's access (absent, read-only or writable), for the pre-test checks.</summary>
+    public new ttlllr rl => this.source.trtlr();
+
+    /// <summary>The setting's name, for the pre-test check messages.</summary>
+    public string ll => this.name;
+
     public bool? l
     {
         get
@@ -30,13 +32,9 @@ internal abstract class trtttr : ttlllt<trtttr.bbk>
             {
                 return null;
             }
-            return state.Value != bbk.l;
+            return new bool?(state.Value != bbk.l);
         }
     }
-
-    public new ttlllr rl => this.source.trtlr();
-
-    public string ll => this.name;
 
     public enum bbk
     {
@@ -46,6 +44,10 @@ internal abstract class trtttr : ttlllt<trtttr.bbk>
         ll
     }
 }
+
+/// <summary>
+/// trtttr over a raw property of type t, mapped to the grades through lrrlr.
+/// </summary>
 internal class trtttt<t> : trtttr where t : struct, System.IEquatable<t>
 {
     private readonly ttllll<t, trtttr.bbk>[] mappings;

@@ -1,3 +1,4 @@
+global using rrtrtr = NORVOLIO.FoCal.Common.PointAnalysis;
 namespace NORVOLIO.FoCal.Common
 {
     using System.Collections.Generic;
@@ -31,6 +32,15 @@ namespace NORVOLIO.FoCal.Common
         {
             get { return this.filteredPoints; }
         }
+
+        // The names its callers use for the members below.
+        internal List<rrtrll> lrr => this.FilteredPoints;
+        public ltrtrt r() => this.LinearFit();
+        public tlrrrl ll() => this.PolynomialFit();
+        public ltrtrt lr(rlrltt positionType) => this.BestFit(positionType);
+        public ltrtrt lt() => this.BestFit();
+        public AccuracyFits rt() => this.Accuracy();
+        public rrtrll tl(int position) => this.PointAt(position);
 
         /// <summary>
         /// Initialize a new instance of the <see cref="PointAnalysis"/> class.
@@ -208,6 +218,12 @@ namespace NORVOLIO.FoCal.Common
             {
                 get { return ((this.First?.ltt ?? false) && (this.Second?.ltt ?? false) && (this.Third?.ltt ?? false) && (this.Fourth?.ltt ?? false) && (this.Fifth?.ltt ?? false)); }
             }
+
+            // The names its callers use.
+            public ltrtrt l => this.First;
+            public ltrtrt r => this.Second;
+            public ltrtrt t => this.Third;
+            public bool lt => this.IsValid;
         }
 
         /// <summary>
@@ -239,7 +255,7 @@ namespace NORVOLIO.FoCal.Common
                     }
                 }
             }
-            fit = new ltrtrt(measurements, this.minimumPosition, this.maximumPosition);
+            fit = new ltrtrt(measurements, this.minimumPosition, this.maximumPosition, null);
             this.linearFits.Add(positionType, fit);
             return fit;
         }
@@ -469,7 +485,7 @@ namespace NORVOLIO.FoCal.Common
                     {
                         if (point != null)
                         {
-                            statistics.l(point.rllrl(positionType??this.defaultPositionType));
+                            statistics.Add(point.rllrl(positionType??this.defaultPositionType));
                         }
                     }
                     // Returns null for fewer than two points, or when either statistic is 0, which
