@@ -44,6 +44,9 @@ internal abstract partial class rrtl : rrrt
     /// <summary>The shot a special-shot id points at, with its label; null for an unknown id.</summary>
     protected virtual rtll trtr(int id) => null;
 
+    /// <summary>The check of the chosen files against the test's rules; null when the view makes none.</summary>
+    protected abstract trrr ttrl();
+
     /// <summary>Help topic of the view.</summary>
     protected abstract rltllr.Code? tlr { get; }
 
