@@ -4,9 +4,20 @@
 /// </summary>
 internal abstract class trtttr : ttlllt<trtttr.bbk>
 {
+    private readonly trtrrr source;
+    private readonly string name;
+
     public trtttr(trtrrr source, string name) : base(source, name)
     {
+        this.source = source;
+        this.name = name;
     }
+
+    /// <summary>The property's access (absent, read-only or writable), for the pre-test checks.</summary>
+    public new ttlllr rl => this.source.trtlr();
+
+    /// <summary>The setting's name, for the pre-test check messages.</summary>
+    public string ll => this.name;
 
     public bool? l
     {
