@@ -814,7 +814,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
                 if (d?.rl == rlllltr.brb.t)
                 {
                     var cv = (IEnumerable<object>)d.tl();
-                    if (cv.Any(i => ((global::ttlrt.ttltry)i).Key == global::ttlrt.Key.Nothing_Prioritypriority_AF))
+                    if (cv.Any(i => Convert.ToInt32(i) == 3))
                     {
                         return 3;
                     }
