@@ -294,7 +294,9 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   {
    throw new System.Exception("Camera failed to focus in Live View");
   }
-  rlrrrr? focusRect = this.rrllr(2000)?.Data?.FocusRect;
+  // The AF frame is preferred, the zoom rectangle used only when the frame has none.
+  tltllr.EvfData frameData = this.rrllr(2000)?.Data;
+  rlrrrr? focusRect = frameData?.ViewRect ?? frameData?.FocusRect;
   if (focusRect.HasValue)
   {
    return new[] { focusRect.Value };
@@ -365,6 +367,123 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   {
    this.lllt(lltlltr.rrtl, new uint[] { 0u });
   }
+ }
+
+ // One live view frame (GetViewFinderData, lltlltr.rrrl): the JPEG and the blobs describing it,
+ // each an 8-byte header (length counting itself, type) and its payload: 1 image, 4 zoom, 5 zoom
+ // position, 8 AF points (their verdict goes to imc), 0x0D zoom rectangle, 0x0E output size.
+ // Null when no frame comes within l ms; a busy reply (0xA102) waits 100 ms.
+ public tltllr.EvfFrame rrllr(int l)
+ {
+  byte[] data = null;
+  int start = System.Environment.TickCount;
+  while (data == null)
+  {
+   if (System.Environment.TickCount - start > l)
+   {
+    ijz.Warning("No LV Frame received within timeout period (" + l + ")");
+    return null;
+   }
+   this.ExecuteRead((int)lltlltr.rrrl, new uint[] { 0x00100000 }, out byte[] received, out uint responseCode);
+   if (responseCode == rllllrl.llllt)
+   {
+    data = received;
+   }
+   else if (responseCode == 0xA102)
+   {
+    ijz.Warning("LV - busy, waiting...");
+    System.Threading.Thread.Sleep(100);
+   }
+  }
+
+  tltllr.EvfData info = new tltllr.EvfData();
+  byte[] image = null;
+  rlllllr reader = new rlllllr(data);
+  while (reader.Remaining >= 8)
+  {
+   uint length = reader.ReadUInt32();
+   uint id = reader.ReadUInt32();
+   if (length < 8 || length - 8 > reader.Remaining)
+   {
+    ijz.Warning($"Bad LV blob (length {length}, type 0x{id:X}, {reader.Remaining} bytes left) - ignoring the rest of the frame data");
+    break;
+   }
+   byte[] blob = reader.ReadBytes((int)length - 8);
+   if (id == 0 && blob.Length == 0)
+   {
+    break;
+   }
+   switch (id)
+   {
+    case 0x01:
+     image = blob;
+     break;
+    case 0x04:
+     info.Zoom = blob[0] switch { 1 => tltllr.EVFZoomValue.Fit, 5 => tltllr.EVFZoomValue.Zoom5x, 10 => tltllr.EVFZoomValue.Zoom10x, _ => (tltllr.EVFZoomValue?)null };
+     break;
+    case 0x05:
+     info.ZoomPosition = new rlrrlt((int)this.rrrt(blob, 0), (int)this.rrrt(blob, 4));
+     break;
+    case 0x0D:
+     info.FocusRect = this.ParseRect(blob);
+     break;
+    case 0x0E:
+     info.EVFSize = new rlrrtr((int)this.rrrt(blob, 0), (int)this.rrrt(blob, 4));
+     break;
+    case 0x08:
+    {
+     rlllllr pointReader = new rlllllr(blob);
+     uint count = pointReader.ReadUInt32();
+     if (count > pointReader.Remaining / 24)
+     {
+      ijz.Warning($"LV focus blob claims {count} points but has {pointReader.Remaining} bytes - ignoring it");
+      break;
+     }
+     bjr[] points = new bjr[count];
+     for (int i = 0; i < count; i++)
+     {
+      points[i] = new bjr(pointReader);
+     }
+     // One point gives the verdict by its state (0x11 focused, 0x12 failed, 0x14 servo); with
+     // several, any failed point outweighs the focused ones.
+     if (points.Length == 1)
+     {
+      info.ViewRect = points[0].t;
+      info.ViewPosition = new rlrrlt(points[0].t.gbc, points[0].t.gbd);
+      switch (points[0].l)
+      {
+       case 0x11: this.imc = LiveViewFocusResults.Success; break;
+       case 0x12: this.imc = LiveViewFocusResults.Failed; break;
+       case 0x14: this.imc = LiveViewFocusResults.Success_Servo; break;
+      }
+     }
+     else
+     {
+      int focused = System.Linq.Enumerable.Count(points, point => point.l == 0x01 || point.l == 0x11);
+      int failed = System.Linq.Enumerable.Count(points, point => point.l == 0x12);
+      if (failed > 0)
+      {
+       this.imc = LiveViewFocusResults.Failed;
+      }
+      else if (focused > 0)
+      {
+       this.imc = LiveViewFocusResults.Success;
+      }
+     }
+     break;
+    }
+   }
+  }
+
+  // Without a zoom rectangle, one is made from the zoom position and the output size divided by
+  // the zoom factor (5 unless 10x).
+  if (info.FocusRect == null && info.ZoomPosition.HasValue && info.Zoom.HasValue && info.EVFSize.HasValue)
+  {
+   int factor = info.Zoom.Value == tltllr.EVFZoomValue.Zoom10x ? 10 : 5;
+   info.FocusRect = new rlrrrr(info.ZoomPosition.Value.gay, info.ZoomPosition.Value.gaz, info.EVFSize.Value.gbp / factor, info.EVFSize.Value.r / factor);
+  }
+
+  return new tltllr.EvfFrame { ImageData = image, Data = info };
  }
 
  // Quick mode: the live view AF system (lrtrl) is 0.
@@ -584,7 +703,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         // Frame is not checked for null here, so a missing frame fails with a
         // NullReferenceException on the next line.
         var frame = this.rrllr(2000);
-        var prevZoom = frame.r.hpy;
+        var prevZoom = frame.Data.Zoom;
 
         ijz.Info("Setting EVF zoom to Fit");
 
@@ -597,8 +716,8 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         if (frame == null)
             throw new Exception("Failed to obtain LV information");
 
-        var cs = frame.r.lt;
-        var zs = frame.r.t;
+        var cs = frame.Data.EVFSize;
+        var zs = frame.Data.FocusRect;
 
         if (!zs.HasValue || !cs.HasValue)
             throw new Exception("Cannot determine ZR information");

@@ -5,7 +5,7 @@ namespace EOSDigital.API
     /// would, as in llrttlr), which the uses pin: rl deletes (0x9105), rt reads part of an object
     /// (0x9107), rrt and norvolio are the 37147/37148 UI lock pair, llll and lllr the 37160/37161
     /// release pair, ltll the 37181 OLC request, rrtt and rtll zoom, rrrt drives the lens, rrtl is
-    /// the depth-of-field preview.
+    /// the depth-of-field preview, rrrl reads a live view frame.
     /// </summary>
     internal enum lltlltr : uint
     {
@@ -25,6 +25,7 @@ namespace EOSDigital.API
         llll = 0x9128,
         lllr = 0x9129,
         ltll = 0x913D,
+        rrrl = 0x9153,
         rrrt = 0x9155,
         rrtl = 0x9156,
         rrtt = 0x9158,
