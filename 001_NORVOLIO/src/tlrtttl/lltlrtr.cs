@@ -493,9 +493,9 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         trtrrt previousAeMode = null;
         if (!lltrl.lrlrt.lt())
         {
-            if (this.lltrl.lrlrt.rt)
+            if (((ttlllt<trtrtl.bbh>)this.lltrl.lrlrt).rt)
             {
-                previousAeMode = lltrl.lrlrt.lr;
+                previousAeMode = ((ttlllt<trtrtl.bbh>)lltrl.lrlrt).lr;
                 ijz.Info("Setting AE mode to M");
                 this.lltrl.lrlrt.rr();
             }
@@ -537,7 +537,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             if (previousAeMode != null)
             {
                 ijz.Info("Restoring AE mode");
-                lltrl.lrlrt.lr = previousAeMode;
+                ((ttlllt<trtrtl.bbh>)lltrl.lrlrt).lr = previousAeMode;
             }
 
             if (previousMirrorLockup is { } mirrorLockup)
@@ -1063,7 +1063,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     /// </summary>
     private bool SwitchToManualMode()
     {
-        if (this.lltrl.lrlrt.rt)
+        if (((ttlllt<trtrtl.bbh>)this.lltrl.lrlrt).rt)
         {
             this.lltrl.lrlrt.rr();
             for (int att = 0; att < 5; att++)

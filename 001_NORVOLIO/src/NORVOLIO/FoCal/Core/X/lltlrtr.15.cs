@@ -211,7 +211,7 @@ namespace NORVOLIO.FoCal.Core.X
                 // A changed mode is ignored when lltrl.lrlrt.rt is true.
                 if (this.HasValueChanged(lltlltt.lrrl, stored.imh, current.imh) || this.HasValueChanged(lltlltt.lr, stored.imh, current.imh))
                 {
-                    if (this.lltrl.lrlrt.rt == false)
+                    if (((ttlllt<trtrtl.bbh>)this.lltrl.lrlrt).rt == false)
                     {
                         ijz.Info("Looks like user has changed AE Mode - ignoring Av, Tv and EC settings");
                         aeModeChanged = true;
