@@ -230,13 +230,18 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
  // Live view is on while the EVF output device (lrrrl) is not 0; starting it sends the feed to the PC (2).
  public bool rtltl()
  {
-  return this.rttr(lltlltt.lrrrl) && this.GetUIntProperty(lltlltt.lrrrl, 0) != 0u;
+  return this.rttl(lltlltt.lrrrl) && this.GetUIntProperty(lltlltt.lrrrl, 2500) != 0u;
  }
 
+ // Starting follows the readable EOS twin's StartLiveView: the start is stamped for rrlt, the DoF
+ // preview stopped, and two attempts each wait for up to three frames of 1.5 s, live view being
+ // turned off between them; then live view AF is moved off Quick mode (ttl; StopLiveView puts back
+ // what it found, ima).
  public void rrlll(bool l)
  {
   if (l == this.rtltl())
   {
+   ijz.Warning($"Live view state already {l}, ignoring");
    return;
   }
   if (!l)
@@ -244,17 +249,31 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
    this.StopLiveView();
    return;
   }
-  ijz.Info("Starting Live View...");
-  // Live view AF is moved off Quick mode; StopLiveView puts back what ttl found (ima).
-  this.ima = this.ttl();
-  System.Threading.ManualResetEvent updated = this.lrtl(lltlltt.lrrrl);
-  this.SetUIntProperty(lltlltt.lrrrl, 2u, EosDevice.bju.l, 2000);
-  // The mirror goes up as live view starts; rrlt measures from here.
   this.ilz = System.DateTime.Now;
-  if (!updated.WaitOne(2000))
+  this.lttl();
+  System.Threading.Thread.Sleep(500);
+  tltllr.EvfFrame frame = null;
+  for (int attempt = 0; attempt < 2 && frame == null; attempt++)
   {
-   ijz.Warning("No update event after enabling live view");
+   ijz.Info($"Enabling LV, attempt {attempt + 1}...");
+   this.SetUIntProperty(lltlltt.lrrrl, 2u, EosDevice.bju.l, 2000);
+   for (int wait = 0; wait < 3 && frame == null; wait++)
+   {
+    frame = this.rrllr(1500);
+   }
+   if (frame == null)
+   {
+    ijz.Warning("Failed to get LV frame - terminating LV");
+    this.SetUIntProperty(lltlltt.lrrrl, 0u, EosDevice.bju.t, 2500);
+    System.Threading.Thread.Sleep(1000);
+   }
   }
+  if (frame == null)
+  {
+   throw new System.Exception("Failed to received live view data after starting");
+  }
+  ijz.Success("Live view frame received OK");
+  this.ima = this.ttl();
  }
 
  public void tlr()
@@ -305,59 +324,98 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   return null;
  }
 
- // Hotkeys: the aperture and shutter speed are stored with the controls enabled; an Av or Tv
- // change seen after that (ilx, raised by tll and rtt) counts as the hotkey.
+ // Hotkeys, as the readable EOS twin's PushSettings/PopSettings/ConsumeLiveViewFlag: the aperture
+ // is kept in Av and the shutter speed in Tv (bjq l, r), each dial kept is moved to its safe end
+ // (widest, fastest), and the camera controls are enabled (t the rest-state flag, ll whether this
+ // push enabled them); an Av or Tv change seen after that (ilx, raised by tll and rtt) is the hotkey.
  public bool rtlrr(bool l)
  {
-  ijz.Info("Storing hotkey settings...");
   this.ily = new bjq { t = l };
-  try { this.ily.l = this.lltrl.lrlrl.lr; } catch { }
-  try { this.ily.r = this.lltrl.lrlrr.lr; } catch { }
+  try
+  {
+   if (this.lltrl.lrlrl.rt && this.lltrl.lrlrt.ll())
+   {
+    this.ily.l = this.lltrl.lrlrl.lr;
+   }
+  }
+  catch
+  {
+  }
+  try
+  {
+   if (this.lltrl.lrlrr.rt && this.lltrl.lrlrt.lr())
+   {
+    this.ily.r = this.lltrl.lrlrr.lr;
+   }
+  }
+  catch
+  {
+  }
+  ijz.Info("Pushed Hotkey settings.");
+  bool changed = false;
+  if (this.ily.l != null)
+  {
+   this.lltrl.lrlrl.r();
+   changed = true;
+  }
+  if (this.ily.r != null)
+  {
+   this.lltrl.lrlrr.SetFastest();
+   changed = true;
+  }
+  // A dial change raises the flag itself, so it is discarded after a second.
+  if (changed)
+  {
+   System.Threading.Thread.Sleep(1000);
+   this.rtlrl();
+  }
   this.ily.ll = this.rrttr(true, l);
-  this.ilx = false;
   return true;
  }
 
+ // The stored settings are kept, so they can be popped again.
  public bool rtlrt()
  {
   if (this.ily == null)
   {
-   return true;
-  }
-  ijz.Info("Restoring hotkey settings...");
-  try
-  {
-   if (this.ily.l != null && this.lltrl.lrlrt.l())
-   {
-    this.lltrl.lrlrl.lr = this.ily.l;
-   }
-  }
-  catch (System.Exception e)
-  {
-   ijz.Error("Exception trying to restore aperture: " + e.Message);
-  }
-  try
-  {
-   if (this.ily.r != null && this.lltrl.lrlrt.t())
-   {
-    this.lltrl.lrlrr.lr = this.ily.r;
-   }
-  }
-  catch (System.Exception e)
-  {
-   ijz.Error("Exception trying to restore shutter speed: " + e.Message);
+   return false;
   }
   if (this.ily.ll)
   {
    this.rrttr(false, this.ily.t);
   }
-  this.ily = null;
+  ijz.Info("Popping Hotkey settings.");
+  if (this.lltrl.lrlrt.l())
+  {
+   if (this.ily.l != null)
+   {
+    this.lltrl.lrlrl.lr = this.ily.l;
+   }
+   else
+   {
+    ijz.Warning("Av or M - expecting Av value, but it's null");
+   }
+  }
+  if (this.lltrl.lrlrt.lr())
+  {
+   if (this.ily.r != null)
+   {
+    this.lltrl.lrlrr.lr = this.ily.r;
+   }
+   else
+   {
+    ijz.Warning("Tv - expecting Tv value, but it's null");
+   }
+  }
   return true;
  }
 
+ // Reading the flag also clears it.
  public bool rtlrl()
  {
-  return this.ilx;
+  bool value = this.ilx;
+  this.ilx = false;
+  return value;
  }
 
  // Depth-of-field preview off (lltlltr.rrtl with 0), on cameras that have the operation.
