@@ -11,7 +11,6 @@ using PdfSharpCore.Fonts;
 using PdfSharpCore.Pdf;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Core.Resources;
-using NORVOLIO.FoCal.GUI.DocGen;
 
 namespace NORVOLIO.FoCal.Core
 {
