@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Microsoft.Data.Sqlite;
+using NORVOLIO.Debugging;
+
+/// <summary>A results database file (the tables rrltr creates), read and written through SQLite.</summary>
+internal class rrrlr : tlr
+{
+    private static readonly Logger Log = LogManager.GetCurrentClassLogger();
+
+    private readonly string path;
+    private readonly bool readOnly;
+
+    /// <param name="l">The database file.</param>
+    /// <param name="r">Open it for reading only.</param>
+    public rrrlr(string l, bool r)
+    {
+        path = l;
+        readOnly = r;
+    }
+
+    // ReadWrite rather than ReadWriteCreate, so that a missing database is never made empty here.
+    private SqliteConnection Open()
+    {
+        SqliteConnection connection = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Mode = readOnly ? SqliteOpenMode.ReadOnly : SqliteOpenMode.ReadWrite }.ToString());
+        connection.Open();
+        return connection;
+    }
+
+    private static SqliteCommand Command(SqliteConnection connection, string sql, params (string, object)[] parameters)
+    {
+        SqliteCommand command = connection.CreateCommand();
+        command.CommandText = sql;
+        foreach ((string name, object value) in parameters)
+            command.Parameters.AddWithValue(name, value ?? DBNull.Value);
+        return command;
+    }
+
+    /// <summary>Whether every result has its metadata row.</summary>
+    public static bool tr(SqliteConnection l)
+    {
+        using (SqliteCommand command = Command(l, "select count(*) from Results where UTID not in (select UTID from Metadata)"))
+            return Convert.ToInt64(command.ExecuteScalar()) == 0;
+    }
+
+    /// <summary>Whether the Metadata table has the column r.</summary>
+    public static bool tt(SqliteConnection l, string r)
+    {
+        using (SqliteCommand command = Command(l, "select count(*) from pragma_table_info('Metadata') where name = $name", ("$name", r)))
+            return Convert.ToInt64(command.ExecuteScalar()) > 0;
+    }
+
+    public rtt ttl()
+    {
+        if (!File.Exists(path))
+            return rtt.r;
+
+        try
+        {
+            using (SqliteConnection connection = Open())
+            {
+                using (SqliteCommand command = Command(connection, "select count(*) from Management"))
+                {
+                    if (Convert.ToInt64(command.ExecuteScalar()) == 0)
+                        return rtt.ll;
+                }
+
+                using (SqliteCommand command = Command(connection, "select count(*) from Results"))
+                    Log.Info($"Results database {path}: {command.ExecuteScalar()} results");
+
+                return rtt.l;
+            }
+        }
+        catch (SqliteException ex)
+        {
+            Log.Exception(ex, "Couldn't open the results database " + path);
+            // 26 is SQLITE_NOTADB; 1 (SQLITE_ERROR) is what a missing table gives.
+            return ex.SqliteErrorCode == 26 || ex.SqliteErrorCode == 1 ? rtt.ll : rtt.t;
+        }
+        catch (Exception ex)
+        {
+            Log.Exception(ex, "Couldn't open the results database " + path);
+            return rtt.lr;
+        }
+    }
+
+    public int ltl
+    {
+        get
+        {
+            if (!File.Exists(path))
+                return 0;
+
+            using (SqliteConnection connection = Open())
+            using (SqliteCommand command = Command(connection, "select count(*) from Results"))
+                return Convert.ToInt32(command.ExecuteScalar());
+        }
+    }
+
+    public string[] lrll(bool l)
+    {
+        List<string> lenses = new List<string>();
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, "select distinct L from Metadata where L is not null and L <> '' and ($all = 1 or L not in (select L from LensOverride where R <> 0)) order by L", ("$all", l ? 1 : 0)))
+        using (SqliteDataReader reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                lenses.Add(reader.GetString(0));
+        }
+        return lenses.ToArray();
+    }
+
+    public void rrlr(IEnumerable<uint> l, string r)
+    {
+        string name = r?.Trim();
+        using (SqliteConnection connection = Open())
+        using (SqliteTransaction transaction = connection.BeginTransaction())
+        {
+            foreach (uint id in l)
+            {
+                using (SqliteCommand command = string.IsNullOrEmpty(name)
+                    ? Command(connection, "delete from ResultCustomer where UTID = $id", ("$id", (long)id))
+                    : Command(connection, "insert or replace into ResultCustomer (UTID, Name) values ($id, $name)", ("$id", (long)id), ("$name", name)))
+                {
+                    command.Transaction = transaction;
+                    command.ExecuteNonQuery();
+                }
+            }
+            transaction.Commit();
+        }
+    }
+
+    public IReadOnlyDictionary<uint, string> rrll(IEnumerable<uint> l)
+    {
+        Dictionary<uint, string> names = new Dictionary<uint, string>();
+        using (SqliteConnection connection = Open())
+        {
+            foreach (uint id in l.Distinct())
+            {
+                using (SqliteCommand command = Command(connection, "select Name from ResultCustomer where UTID = $id", ("$id", (long)id)))
+                {
+                    if (command.ExecuteScalar() is string name)
+                        names[id] = name;
+                }
+            }
+        }
+        return names;
+    }
+
+    public IReadOnlyList<string> rrrl()
+    {
+        List<string> names = new List<string>();
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, "select distinct Name from ResultCustomer order by Name"))
+        using (SqliteDataReader reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                names.Add(reader.GetString(0));
+        }
+        return names;
+    }
+
+    // Body IDs are compared without leading zeros.
+    public string rrlt(string l, string r)
+    {
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, "select c.Name from ResultCustomer c join Metadata m on m.UTID = c.UTID where m.UCID = $ucid and ltrim(m.BI, '0') = ltrim($bi, '0') order by m.t desc limit 1", ("$ucid", l), ("$bi", r ?? "")))
+            return command.ExecuteScalar() as string;
+    }
+
+    public void rrtt(uint l, string r, int t)
+    {
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, "insert or replace into ResultSession (UTID, Session, Step) values ($id, $session, $step)", ("$id", (long)l), ("$session", r), ("$step", t)))
+            command.ExecuteNonQuery();
+    }
+
+    public (string, IReadOnlyList<(uint, int)>)? rtll(uint l)
+    {
+        using (SqliteConnection connection = Open())
+        {
+            string session;
+            using (SqliteCommand command = Command(connection, "select Session from ResultSession where UTID = $id", ("$id", (long)l)))
+                session = command.ExecuteScalar() as string;
+
+            if (session == null)
+                return null;
+
+            List<(uint, int)> results = new List<(uint, int)>();
+            using (SqliteCommand command = Command(connection, "select UTID, Step from ResultSession where Session = $session order by Step, UTID", ("$session", session)))
+            using (SqliteDataReader reader = command.ExecuteReader())
+            {
+                while (reader.Read())
+                    results.Add(((uint)reader.GetInt64(0), reader.GetInt32(1)));
+            }
+            return (session, results);
+        }
+    }
+}

@@ -1,0 +1,34 @@
+// The results store is also called IFoCalDb.
+global using IFoCalDb = tlr;
+using System.Collections.Generic;
+
+/// <summary>A results store: the user's own database, or the sample shown in its place.</summary>
+internal interface tlr
+{
+    /// <summary>Opens the store and says how that went.</summary>
+    rtt ttl();
+
+    /// <summary>Number of results held.</summary>
+    int ltl { get; }
+
+    /// <summary>Names of the lenses tested; l includes those marked retired.</summary>
+    string[] lrll(bool l);
+
+    /// <summary>Files the results l under customer r; an empty name removes them from any customer.</summary>
+    void rrlr(IEnumerable<uint> l, string r);
+
+    /// <summary>Customer of each of the results l that has one.</summary>
+    IReadOnlyDictionary<uint, string> rrll(IEnumerable<uint> l);
+
+    /// <summary>All customer names in use, sorted.</summary>
+    IReadOnlyList<string> rrrl();
+
+    /// <summary>Customer of the latest result of camera l with body r, or null.</summary>
+    string rrlt(string l, string r);
+
+    /// <summary>Records result l as step t of session r.</summary>
+    void rrtt(uint l, string r, int t);
+
+    /// <summary>Session of result l with every result of that session and its step, or null when it has none.</summary>
+    (string, IReadOnlyList<(uint, int)>)? rtll(uint l);
+}
