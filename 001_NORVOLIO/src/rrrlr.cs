@@ -198,4 +198,93 @@ internal class rrrlr : tlr
             return (session, results);
         }
     }
+
+    // Runs each statement once per key, in one transaction.
+    private void Each<T>(IEnumerable<T> l, string sql, Func<T, (string, object)[]> r)
+    {
+        using (SqliteConnection connection = Open())
+        using (SqliteTransaction transaction = connection.BeginTransaction())
+        {
+            foreach (T key in l)
+            {
+                using (SqliteCommand command = Command(connection, sql, r(key)))
+                {
+                    command.Transaction = transaction;
+                    command.ExecuteNonQuery();
+                }
+            }
+            transaction.Commit();
+        }
+    }
+
+    // The time a camera or lens was retired is kept with the flag; it is cleared when it is brought back.
+    public void rltr(IEnumerable<(string, string)> l, bool r) =>
+        Each(l, "insert into CameraOverride (UCID, BI, R, RT) values ($ucid, $bi, $r, $rt) on conflict (UCID, BI) do update set R = excluded.R, RT = excluded.RT",
+            key => new (string, object)[] { ("$ucid", key.Item1), ("$bi", key.Item2), ("$r", r ? 1 : 0), ("$rt", r ? DateTime.UtcNow.Ticks : null) });
+
+    public void rltt(IEnumerable<string> l, bool r) =>
+        Each(l, "insert into LensOverride (L, R, RT) values ($lens, $r, $rt) on conflict (L) do update set R = excluded.R, RT = excluded.RT",
+            key => new (string, object)[] { ("$lens", key), ("$r", r ? 1 : 0), ("$rt", r ? DateTime.UtcNow.Ticks : null) });
+
+    public void rrtl(IEnumerable<(string, string)> l, bool r) =>
+        Each(l, r ? "insert or ignore into OwnKit (UCID, BI) values ($ucid, $bi)" : "delete from OwnKit where UCID = $ucid and BI = $bi",
+            key => new (string, object)[] { ("$ucid", key.Item1), ("$bi", key.Item2) });
+
+    public HashSet<(string, string)> rrrt()
+    {
+        HashSet<(string, string)> own = new HashSet<(string, string)>();
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, "select UCID, BI from OwnKit"))
+        using (SqliteDataReader reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                own.Add((reader.GetString(0), reader.GetString(1)));
+        }
+        return own;
+    }
+
+    private void SetCamera(string column, string l, string r, string t) =>
+        Each(new[] { (l, r) }, $"insert into CameraOverride (UCID, BI, {column}) values ($ucid, $bi, $value) on conflict (UCID, BI) do update set {column} = excluded.{column}",
+            key => new (string, object)[] { ("$ucid", key.Item1), ("$bi", key.Item2), ("$value", t) });
+
+    private void SetLens(string column, string l, string r) =>
+        Each(new[] { l }, $"insert into LensOverride (L, {column}) values ($lens, $value) on conflict (L) do update set {column} = excluded.{column}",
+            key => new (string, object)[] { ("$lens", key), ("$value", r) });
+
+    public void rllt(string l, string r, string t) => SetCamera("Alias", l, r, t);
+
+    public void rlrl(string l, string r, string t) => SetCamera("Notes", l, r, t);
+
+    public void rlrt(string l, string r) => SetLens("Alias", l, r);
+
+    public void rltl(string l, string r) => SetLens("Notes", l, r);
+
+    // Metadata times are stored as ticks.
+    private static DateTime? Time(SqliteDataReader reader, int column) => reader.IsDBNull(column) ? null : new DateTime(reader.GetInt64(column));
+
+    public IEnumerable<(string l, string r, int t, DateTime? ll)> rtlt()
+    {
+        List<(string, string, int, DateTime?)> stats = new List<(string, string, int, DateTime?)>();
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, "select UCID, BI, count(*), max(t) from Metadata group by UCID, BI"))
+        using (SqliteDataReader reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                stats.Add((reader.GetString(0), reader.GetString(1), reader.GetInt32(2), Time(reader, 3)));
+        }
+        return stats;
+    }
+
+    public IEnumerable<(string l, int r, DateTime? t)> rtrl()
+    {
+        List<(string, int, DateTime?)> stats = new List<(string, int, DateTime?)>();
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, "select L, count(*), max(t) from Metadata where L is not null and L <> '' group by L"))
+        using (SqliteDataReader reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                stats.Add((reader.GetString(0), reader.GetInt32(1), Time(reader, 2)));
+        }
+        return stats;
+    }
 }

@@ -1,5 +1,6 @@
 // The results store is also called IFoCalDb.
 global using IFoCalDb = tlr;
+using System;
 using System.Collections.Generic;
 
 /// <summary>A results store: the user's own database, or the sample shown in its place.</summary>
@@ -31,4 +32,34 @@ internal interface tlr
 
     /// <summary>Session of result l with every result of that session and its step, or null when it has none.</summary>
     (string, IReadOnlyList<(uint, int)>)? rtll(uint l);
+
+    /// <summary>Marks the cameras l (camera id, body) retired, or not, as r says.</summary>
+    void rltr(IEnumerable<(string, string)> l, bool r);
+
+    /// <summary>Marks the lenses l retired, or not, as r says.</summary>
+    void rltt(IEnumerable<string> l, bool r);
+
+    /// <summary>Counts the cameras l (camera id, body) as the user's own kit, or not, as r says.</summary>
+    void rrtl(IEnumerable<(string, string)> l, bool r);
+
+    /// <summary>The cameras (camera id, body) counted as the user's own kit.</summary>
+    HashSet<(string, string)> rrrt();
+
+    /// <summary>Sets the alias of camera l with body r to t.</summary>
+    void rllt(string l, string r, string t);
+
+    /// <summary>Sets the notes of camera l with body r to t.</summary>
+    void rlrl(string l, string r, string t);
+
+    /// <summary>Sets the alias of lens l to r.</summary>
+    void rlrt(string l, string r);
+
+    /// <summary>Sets the notes of lens l to r.</summary>
+    void rltl(string l, string r);
+
+    /// <summary>For each camera id and body: the number of results and when the latest ran.</summary>
+    IEnumerable<(string l, string r, int t, DateTime? ll)> rtlt();
+
+    /// <summary>For each lens: the number of results and when the latest ran.</summary>
+    IEnumerable<(string l, int r, DateTime? t)> rtrl();
 }
