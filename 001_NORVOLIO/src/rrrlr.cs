@@ -287,4 +287,21 @@ internal class rrrlr : tlr
         }
         return stats;
     }
+
+    public int ResultCount => ltl;
+
+    public void SetCustomerName(IEnumerable<uint> ids, string name) => rrlr(ids, name);
+
+    public IReadOnlyDictionary<uint, string> GetCustomerNames()
+    {
+        Dictionary<uint, string> names = new Dictionary<uint, string>();
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, "select UTID, Name from ResultCustomer"))
+        using (SqliteDataReader reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                names[(uint)reader.GetInt64(0)] = reader.GetString(1);
+        }
+        return names;
+    }
 }

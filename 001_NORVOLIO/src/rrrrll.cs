@@ -86,6 +86,9 @@ internal class rrrrll
         public rrrllr m_Header;
         public tllrrr m_Rec;
         public byte[] m_TestData;
+        public rrrllr l { get => m_Header; set => m_Header = value; }
+        public tllrrr r { get => m_Rec; set => m_Rec = value; }
+        public byte[] t { get => m_TestData; set => m_TestData = value; }
 
         public aox()
         {

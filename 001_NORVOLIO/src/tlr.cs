@@ -62,4 +62,11 @@ internal interface tlr
 
     /// <summary>For each lens: the number of results and when the latest ran.</summary>
     IEnumerable<(string l, int r, DateTime? t)> rtrl();
+
+    // The same under the names the readable side (IFoCalDb: DbExtensions) uses.
+    int ResultCount { get; }
+    void SetCustomerName(IEnumerable<uint> ids, string name);
+
+    /// <summary>The customer of every result that has one.</summary>
+    IReadOnlyDictionary<uint, string> GetCustomerNames();
 }
