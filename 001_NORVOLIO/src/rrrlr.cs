@@ -1,3 +1,5 @@
+// The user's own results database is also called LiteFoCalDb.
+global using LiteFoCalDb = rrrlr;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,6 +21,11 @@ internal class rrrlr : tlr
     {
         path = l;
         readOnly = r;
+    }
+
+    /// <summary>The user's own results database.</summary>
+    public rrrlr() : this(rrrll.eky.Value, false)
+    {
     }
 
     // ReadWrite rather than ReadWriteCreate, so that a missing database is never made empty here.
