@@ -127,7 +127,7 @@ namespace NORVOLIO.FoCal.Core.X
             tltllr.CameraProperties snapshot = new tltllr.CameraProperties();
             snapshot.Name = this.tltr;
             snapshot.Source = this.tltt;
-            lltlrtr.bjw settings = this.llrtr();
+            lltlrtr.bjw settings = this.CaptureSettings();
             snapshot.Data = settings.rtt();
             return snapshot;
         }
@@ -153,7 +153,7 @@ namespace NORVOLIO.FoCal.Core.X
 
             // If the change counter moved during the restore, it waits 750 ms before returning.
             Int32 changeCount = Volatile.Read(ref this.ikb);
-            tltllr.RestoreSettingsResult result = this.lltll(settings, out message, restoreAll);
+            tltllr.RestoreSettingsResult result = this.RestoreSettings(settings, out message, restoreAll);
             if (Volatile.Read(ref this.ikb) != changeCount)
             {
                 Thread.Sleep(750);
@@ -174,7 +174,7 @@ namespace NORVOLIO.FoCal.Core.X
                 ijz.Error("Can't get changed camera props: body ID is different");
                 return null;
             }
-            lltlrtr.bjw current = this.llrtr();
+            lltlrtr.bjw current = this.CaptureSettings();
             lltlrtr.bjw stored = new lltlrtr.bjw();
             try
             {
