@@ -119,7 +119,7 @@ internal class HtmlParagraph
 
     public void AddColouredText(string text, NORVOLIO.Drawing.Color colour)
     {
-        content.Append("<span style=\"color:" + lttrtlr.l(colour) + "\">");
+        content.Append("<span style=\"color:" + HtmlDocument.ToHex(colour) + "\">");
         AddText(text);
         content.Append("</span>");
     }
