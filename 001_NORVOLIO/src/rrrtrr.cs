@@ -33,6 +33,24 @@ internal class rrrtrr
 	}
 
 	/// <summary>
+	/// Where l falls in the distribution: 0 at the minimum, 0.25 at the lower quartile, 0.5 at the
+	/// median and so on to 1 at the maximum, along straight lines between them. With r, values
+	/// beyond the ends give 0 or 1; without, the end lines carry on.
+	/// </summary>
+	public double rl(double l, bool r)
+	{
+		double[] points = { this.glz, this.gma, this.gmb, this.gmc, this.gmd };
+		int i = 0;
+		while (i < 3 && l > points[i + 1])
+		{
+			i++;
+		}
+		double span = points[i + 1] - points[i];
+		double position = 0.25 * i + (span > 0 ? 0.25 * (l - points[i]) / span : (l < points[i] ? 0 : 0.25));
+		return r ? Math.Max(0, Math.Min(1, position)) : position;
+	}
+
+	/// <summary>
 	/// The summary of values (sorted: already in ascending order), quartiles as
 	/// InquartileResults.interquartileRange works them out with method; null for no values.
 	/// </summary>

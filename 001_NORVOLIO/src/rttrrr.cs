@@ -136,7 +136,7 @@ internal class rttrrr : rrrltt {
         calFactors = new List<atw>();
         ghd = source;
         reader = data;
-        if (reader.lr != 0) {
+        if (reader.RemainingLength != 0) {
             switch (version) {
                 case 2:
                     ParseVersion2();
@@ -231,7 +231,7 @@ internal class rttrrr : rrrltt {
         ghc.Aperture = reader.ltr("Av", '|');
         points = new List<rrtrll>();
         int index = 0;
-        while (reader.lr != 0) {
+        while (reader.RemainingLength != 0) {
             rrtrll point = new rrtrll(index++);
             point.gnv = new rrtrll.apw();
             reader.rr('|');
@@ -251,7 +251,7 @@ internal class rttrrr : rrrltt {
         ghc.Dt = reader.lll("Defocus", '|');
         points = new List<rrtrll>();
         int index = 0;
-        while (reader.lr != 0) {
+        while (reader.RemainingLength != 0) {
             rrtrll point = new rrtrll(index++);
             point.gnv = new rrtrll.apw();
             reader.rr('|');
@@ -272,7 +272,7 @@ internal class rttrrr : rrrltt {
         ghc.Dt = reader.lll("Defocus", '|');
         points = new List<rrtrll>();
         int index = 0;
-        while (reader.lr != 0) {
+        while (reader.RemainingLength != 0) {
             rrtrll point = new rrtrll(index++);
             point.gnv = new rrtrll.apw();
             reader.rr('|');

@@ -109,7 +109,7 @@ internal class tlrlrr : rrrltt {
     this.reader = t;
     // An empty reader leaves results and presenter null, and every property that reads results
     // falls back to its default.
-    if (this.reader.lr == 0) return;
+    if (this.reader.RemainingLength == 0) return;
     switch (r) {
       // Versions sharing a case use the same layout. Any version not listed is logged and the
       // object is left unparsed.
@@ -177,7 +177,7 @@ internal class tlrlrr : rrrltt {
     this.points = [];
     var index = 0;
     while (true) {
-      if (this.reader.lr == 0) break;
+      if (this.reader.RemainingLength == 0) break;
       var point = new rrtrll(index++);
       point.gnv = new rrtrll.apw();
       this.reader.rr('|');
@@ -197,7 +197,7 @@ internal class tlrlrr : rrrltt {
     this.points = [];
     var index = 0;
     while (true) {
-      if (this.reader.lr == 0) break;
+      if (this.reader.RemainingLength == 0) break;
       var point = new rrtrll(index++);
       point.gnv = new rrtrll.apw();
       this.reader.rr('|');
@@ -218,7 +218,7 @@ internal class tlrlrr : rrrltt {
     this.points = [];
     var index = 0;
     while (true) {
-      if (this.reader.lr == 0) break;
+      if (this.reader.RemainingLength == 0) break;
       var point = new rrtrll(index++);
       point.gnv = new rrtrll.apw();
       this.reader.rr('|');

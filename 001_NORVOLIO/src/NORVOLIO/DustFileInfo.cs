@@ -97,7 +97,7 @@ namespace NORVOLIO
         {
             this.ghd = owner;
             this.reader = reader;
-            if (this.reader.lr == 0)
+            if (this.reader.RemainingLength == 0)
             {
                 return;
             }

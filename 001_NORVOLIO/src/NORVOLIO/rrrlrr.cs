@@ -42,7 +42,7 @@ namespace NORVOLIO
             ghd = l;
             reader = t;
             // An empty reader leaves the record unparsed.
-            if (reader.lr == 0)
+            if (reader.RemainingLength == 0)
                 return;
             switch (r)
             {

@@ -35,7 +35,7 @@ namespace NORVOLIO.FoCalIndex
             ghd = data;
             this.reader = reader;
             // A reader whose lr is zero leaves the object unparsed, with the lists null.
-            if (this.reader.lr == 0)
+            if (this.reader.RemainingLength == 0)
                 return;
 
             switch (version)

@@ -72,7 +72,7 @@ namespace NORVOLIO.FoCal.Common
         {
             this.ghd = instr;
             this.line = line;
-            if (this.line.lr == 0)
+            if (this.line.RemainingLength == 0)
             {
                 return;
             }
