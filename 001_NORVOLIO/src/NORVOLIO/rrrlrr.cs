@@ -68,7 +68,7 @@ namespace NORVOLIO
             summary.r = reader.rt("MaxSC", '|');
             summary.t = reader.lrr("LSA", '|');
             summary.ll = reader.lrr("MASA", '|');
-            summary.lr = reader.lrt("MAv", '|');
+            summary.lr = reader.lrt("MAv", '|', 0);
             summary.lt = reader.lrr("IA", '|');
             summary.rl = reader.rt("PHPC", '|');
         }

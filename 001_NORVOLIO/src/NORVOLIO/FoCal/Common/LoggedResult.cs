@@ -119,7 +119,7 @@ namespace NORVOLIO.FoCal.Common
                 {
                     // Stops once fewer than 7 characters remain, treating that as too short for
                     // another point field.
-                    if (this.line.lr < 7)
+                    if (this.line.RemainingLength < 7)
                     {
                         break;
                     }
@@ -158,7 +158,7 @@ namespace NORVOLIO.FoCal.Common
                 string text;
                 try
                 {
-                    if (this.line.lr < 7)
+                    if (this.line.RemainingLength < 7)
                     {
                         break;
                     }
