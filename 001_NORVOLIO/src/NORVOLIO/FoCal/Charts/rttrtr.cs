@@ -1,3 +1,4 @@
+global using rttrtr = NORVOLIO.FoCal.Charts.rttrtr;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+global using rltrtr = NORVOLIO.FoCal.Core.rltrtr;
 using System.Collections.Generic;
 
 namespace NORVOLIO.FoCal.Core

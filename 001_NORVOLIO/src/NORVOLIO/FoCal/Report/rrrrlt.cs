@@ -376,7 +376,7 @@ namespace NORVOLIO.FoCal.Report
                 r = text.ToString()
             };
             // Set before rendering so the chart is drawn with r enabled.
-            chart.r = true;
+            chart.lazy = true;
             section.t = visualiser.lt(chart, new rlrrtr(gir, gis));
 
             section.lr = giq;
@@ -537,7 +537,7 @@ namespace NORVOLIO.FoCal.Report
             // Adds one chart section for each item the visualiser lists in rlrl, in that order.
             foreach (var item in giw.rlrl)
             {
-                this.lll(item.l);
+                this.lll(item.ChartType);
             }
         }
     }

@@ -1,7 +1,5 @@
-using NORVOLIO.Common.Resources;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCal.Core.Analysis;
-using NORVOLIO.FoCal.Core.CRI;
 using System;
 using System.Collections.Generic;
 

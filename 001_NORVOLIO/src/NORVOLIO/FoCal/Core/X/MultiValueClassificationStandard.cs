@@ -1,3 +1,4 @@
+global using rrlltl = NORVOLIO.FoCal.Core.X.rrlltl;
 using NORVOLIO.FoCalDB;
 using System;
 using System.Linq;

@@ -5,8 +5,6 @@ using System.Linq;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common.Configuration;
 using NORVOLIO.FoCal.Common.Resources;
-using NORVOLIO.FoCal.Core.Logging.CSV;
-using NORVOLIO.FoCal.Core.Logging.Data;
 using NORVOLIO.FoCal.Core.Logging.Reports;
 
 namespace NORVOLIO.FoCal.Core.Logging.Reports
