@@ -471,7 +471,7 @@ internal abstract class rrrrrt
         NORVOLIO.Drawing.Color noColour = NORVOLIO.Drawing.Color.White;
         // The border is inset by one pixel so that the outline falls inside the drawable area. The
         // call below uses the first and third points of the returned list.
-        List<rlrrrl> border = rlrllr.lltl(new rlrrrt(0, 0, d.ltl - 1, d.ltr - 1));
+        List<rlrrrl> border = rlrllr.lltl(new rlrrrt(0, 0, d.Width - 1, d.Height - 1));
 
         d.llrr(border, warningColour, noColour, border[0], border[2], NORVOLIO.Drawing.Color.Black, 0);
     }

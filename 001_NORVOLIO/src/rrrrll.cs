@@ -97,7 +97,7 @@ internal class rrrrll
             rltl.lrrrll(m_Header);
             rltl.lrrrll(m_Rec);
             rltl.lrrltl(m_TestData);
-            return rltl.lrrlrt();
+            return rltl.lrrlrt(true);
         }
 
         public void tll(byte[] vdat)

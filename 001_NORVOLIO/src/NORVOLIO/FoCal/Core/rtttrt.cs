@@ -1,3 +1,4 @@
+global using rtttrt = NORVOLIO.FoCal.Core.rtttrt;
 using System;
 using System.Collections.Generic;
 using System.Linq;
