@@ -258,7 +258,7 @@ namespace NORVOLIO.FoCal.Report
             {
                 rlttlll formatter = new rlttlll(rrlrtl.l.tt, true);
                 details.Add($"{name} Result", formatter.r(channel.lrt));
-                details.Add($"{name} Confidence", new rrlltl(channel.lrr).lr.l);
+                details.Add($"{name} Confidence", ((NORVOLIO.FoCal.Core.X.rrllrr)new rrlltl(channel.lrr)).lr.l);
             }
             else
             {

@@ -42,8 +42,8 @@ internal class rttrtl : rrrrlt {
 
         // "Header" information
         Data.rrl(out short? min, out short? max);
-        gix.lr.Add(new(title: "Test " + Data.lll, content: rlttlll.t.t(min, max)));
-        gix.lr.Add(new(title: "Focus Mode", content: rttrlt.t(Data.ll)));
+        gix.lr.Add(new(title: "Test " + Data.lll, value: rlttlll.t.t(min, max)));
+        gix.lr.Add(new(title: "Focus Mode", value: rttrlt.t(Data.ll)));
 
         System.Text.StringBuilder sb = new();
         // A fraction such as 0.873 is shown as "87.3%". A null result prints "Unknown" rather than
@@ -55,7 +55,7 @@ internal class rttrtl : rrrrlt {
         else {
             sb.Append("Unknown");
         }
-        gix.lr.Add(new(title: "Consistency of Focus", content: sb.ToString()));
+        gix.lr.Add(new(title: "Consistency of Focus", value: sb.ToString()));
 
         lll(0);
         PrintAnalysisDetails(report: gix, analysis: Analysis);
@@ -77,7 +77,7 @@ internal class rttrtl : rrrrlt {
             rrtrll m = Data.t[i];
             rltrrt.ll section = new();
             // Shot sections are numbered from 1, so the first entry in Data.t is titled "1".
-            section.l = tl(right: (i + 1).ToString(), ms: m);
+            section.l = tl(title: (i + 1).ToString(), result: m);
             // Row 0 holds the column headings and row 1 holds this shot's values, which is why the
             // table has exactly two rows.
             rltrrt.lt table = new(2, qualityTableHdr.Length);
@@ -122,7 +122,7 @@ internal class rttrtl : rrrrlt {
                     section.lt = "Cropped analysed image is not available.";
                 }
 
-                tr(r: section, ms: m);
+                tr(section: section, result: m);
             
                 gix.lt.Add(section);
             }
