@@ -230,13 +230,18 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
  // Live view is on while the EVF output device (lrrrl) is not 0; starting it sends the feed to the PC (2).
  public bool rtltl()
  {
-  return this.rttr(lltlltt.lrrrl) && this.GetUIntProperty(lltlltt.lrrrl, 0) != 0u;
+  return this.rttl(lltlltt.lrrrl) && this.GetUIntProperty(lltlltt.lrrrl, 2500) != 0u;
  }
 
+ // Starting follows the readable EOS twin's StartLiveView: the start is stamped for rrlt, the DoF
+ // preview stopped, and two attempts each wait for up to three frames of 1.5 s, live view being
+ // turned off between them; then live view AF is moved off Quick mode (ttl; StopLiveView puts back
+ // what it found, ima).
  public void rrlll(bool l)
  {
   if (l == this.rtltl())
   {
+   ijz.Warning($"Live view state already {l}, ignoring");
    return;
   }
   if (!l)
@@ -244,15 +249,31 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
    this.StopLiveView();
    return;
   }
-  ijz.Info("Starting Live View...");
-  // Live view AF is moved off Quick mode; StopLiveView puts back what ttl found (ima).
-  this.ima = this.ttl();
-  System.Threading.ManualResetEvent updated = this.lrtl(lltlltt.lrrrl);
-  this.SetUIntProperty(lltlltt.lrrrl, 2u, EosDevice.bju.l, 2000);
-  if (!updated.WaitOne(2000))
+  this.ilz = System.DateTime.Now;
+  this.lttl();
+  System.Threading.Thread.Sleep(500);
+  tltllr.EvfFrame frame = null;
+  for (int attempt = 0; attempt < 2 && frame == null; attempt++)
   {
-   ijz.Warning("No update event after enabling live view");
+   ijz.Info($"Enabling LV, attempt {attempt + 1}...");
+   this.SetUIntProperty(lltlltt.lrrrl, 2u, EosDevice.bju.l, 2000);
+   for (int wait = 0; wait < 3 && frame == null; wait++)
+   {
+    frame = this.rrllr(1500);
+   }
+   if (frame == null)
+   {
+    ijz.Warning("Failed to get LV frame - terminating LV");
+    this.SetUIntProperty(lltlltt.lrrrl, 0u, EosDevice.bju.t, 2500);
+    System.Threading.Thread.Sleep(1000);
+   }
   }
+  if (frame == null)
+  {
+   throw new System.Exception("Failed to received live view data after starting");
+  }
+  ijz.Success("Live view frame received OK");
+  this.ima = this.ttl();
  }
 
  public void tlr()
@@ -292,7 +313,9 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   {
    throw new System.Exception("Camera failed to focus in Live View");
   }
-  rlrrrr? focusRect = this.rrllr(2000)?.Data?.FocusRect;
+  // The AF frame is preferred, the zoom rectangle used only when the frame has none.
+  tltllr.EvfData frameData = this.rrllr(2000)?.Data;
+  rlrrrr? focusRect = frameData?.ViewRect ?? frameData?.FocusRect;
   if (focusRect.HasValue)
   {
    return new[] { focusRect.Value };
@@ -301,59 +324,98 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   return null;
  }
 
- // Hotkeys: the aperture and shutter speed are stored with the controls enabled; an Av or Tv
- // change seen after that (ilx, raised by tll and rtt) counts as the hotkey.
+ // Hotkeys, as the readable EOS twin's PushSettings/PopSettings/ConsumeLiveViewFlag: the aperture
+ // is kept in Av and the shutter speed in Tv (bjq l, r), each dial kept is moved to its safe end
+ // (widest, fastest), and the camera controls are enabled (t the rest-state flag, ll whether this
+ // push enabled them); an Av or Tv change seen after that (ilx, raised by tll and rtt) is the hotkey.
  public bool rtlrr(bool l)
  {
-  ijz.Info("Storing hotkey settings...");
   this.ily = new bjq { t = l };
-  try { this.ily.l = this.lltrl.lrlrl.lr; } catch { }
-  try { this.ily.r = this.lltrl.lrlrr.lr; } catch { }
+  try
+  {
+   if (this.lltrl.lrlrl.rt && this.lltrl.lrlrt.ll())
+   {
+    this.ily.l = this.lltrl.lrlrl.lr;
+   }
+  }
+  catch
+  {
+  }
+  try
+  {
+   if (this.lltrl.lrlrr.rt && this.lltrl.lrlrt.lr())
+   {
+    this.ily.r = this.lltrl.lrlrr.lr;
+   }
+  }
+  catch
+  {
+  }
+  ijz.Info("Pushed Hotkey settings.");
+  bool changed = false;
+  if (this.ily.l != null)
+  {
+   this.lltrl.lrlrl.r();
+   changed = true;
+  }
+  if (this.ily.r != null)
+  {
+   this.lltrl.lrlrr.SetFastest();
+   changed = true;
+  }
+  // A dial change raises the flag itself, so it is discarded after a second.
+  if (changed)
+  {
+   System.Threading.Thread.Sleep(1000);
+   this.rtlrl();
+  }
   this.ily.ll = this.rrttr(true, l);
-  this.ilx = false;
   return true;
  }
 
+ // The stored settings are kept, so they can be popped again.
  public bool rtlrt()
  {
   if (this.ily == null)
   {
-   return true;
-  }
-  ijz.Info("Restoring hotkey settings...");
-  try
-  {
-   if (this.ily.l != null && this.lltrl.lrlrt.l())
-   {
-    this.lltrl.lrlrl.lr = this.ily.l;
-   }
-  }
-  catch (System.Exception e)
-  {
-   ijz.Error("Exception trying to restore aperture: " + e.Message);
-  }
-  try
-  {
-   if (this.ily.r != null && this.lltrl.lrlrt.t())
-   {
-    this.lltrl.lrlrr.lr = this.ily.r;
-   }
-  }
-  catch (System.Exception e)
-  {
-   ijz.Error("Exception trying to restore shutter speed: " + e.Message);
+   return false;
   }
   if (this.ily.ll)
   {
    this.rrttr(false, this.ily.t);
   }
-  this.ily = null;
+  ijz.Info("Popping Hotkey settings.");
+  if (this.lltrl.lrlrt.l())
+  {
+   if (this.ily.l != null)
+   {
+    this.lltrl.lrlrl.lr = this.ily.l;
+   }
+   else
+   {
+    ijz.Warning("Av or M - expecting Av value, but it's null");
+   }
+  }
+  if (this.lltrl.lrlrt.lr())
+  {
+   if (this.ily.r != null)
+   {
+    this.lltrl.lrlrr.lr = this.ily.r;
+   }
+   else
+   {
+    ijz.Warning("Tv - expecting Tv value, but it's null");
+   }
+  }
   return true;
  }
 
+ // Reading the flag also clears it.
  public bool rtlrl()
  {
-  return this.ilx;
+  bool value = this.ilx;
+  this.ilx = false;
+  return value;
  }
 
  // Depth-of-field preview off (lltlltr.rrtl with 0), on cameras that have the operation.
@@ -365,10 +427,133 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   }
  }
 
+ // One live view frame (GetViewFinderData, lltlltr.rrrl): the JPEG and the blobs describing it,
+ // each an 8-byte header (length counting itself, type) and its payload: 1 image, 4 zoom, 5 zoom
+ // position, 8 AF points (their verdict goes to imc), 0x0D zoom rectangle, 0x0E output size.
+ // Null when no frame comes within l ms; a busy reply (0xA102) waits 100 ms.
+ public tltllr.EvfFrame rrllr(int l)
+ {
+  byte[] data = null;
+  int start = System.Environment.TickCount;
+  while (data == null)
+  {
+   if (System.Environment.TickCount - start > l)
+   {
+    ijz.Warning("No LV Frame received within timeout period (" + l + ")");
+    return null;
+   }
+   this.ExecuteRead((int)lltlltr.rrrl, new uint[] { 0x00100000 }, out byte[] received, out uint responseCode);
+   if (responseCode == rllllrl.llllt)
+   {
+    data = received;
+   }
+   else if (responseCode == 0xA102)
+   {
+    ijz.Warning("LV - busy, waiting...");
+    System.Threading.Thread.Sleep(100);
+   }
+  }
+
+  tltllr.EvfData info = new tltllr.EvfData();
+  byte[] image = null;
+  rlllllr reader = new rlllllr(data);
+  while (reader.Remaining >= 8)
+  {
+   uint length = reader.ReadUInt32();
+   uint id = reader.ReadUInt32();
+   if (length < 8 || length - 8 > reader.Remaining)
+   {
+    ijz.Warning($"Bad LV blob (length {length}, type 0x{id:X}, {reader.Remaining} bytes left) - ignoring the rest of the frame data");
+    break;
+   }
+   byte[] blob = reader.ReadBytes((int)length - 8);
+   if (id == 0 && blob.Length == 0)
+   {
+    break;
+   }
+   switch (id)
+   {
+    case 0x01:
+     image = blob;
+     break;
+    case 0x04:
+     info.Zoom = blob[0] switch { 1 => tltllr.EVFZoomValue.Fit, 5 => tltllr.EVFZoomValue.Zoom5x, 10 => tltllr.EVFZoomValue.Zoom10x, _ => (tltllr.EVFZoomValue?)null };
+     break;
+    case 0x05:
+     info.ZoomPosition = new rlrrlt((int)this.rrrt(blob, 0), (int)this.rrrt(blob, 4));
+     break;
+    case 0x0D:
+     info.FocusRect = this.ParseRect(blob);
+     break;
+    case 0x0E:
+     info.EVFSize = new rlrrtr((int)this.rrrt(blob, 0), (int)this.rrrt(blob, 4));
+     break;
+    case 0x08:
+    {
+     rlllllr pointReader = new rlllllr(blob);
+     uint count = pointReader.ReadUInt32();
+     if (count > pointReader.Remaining / 24)
+     {
+      ijz.Warning($"LV focus blob claims {count} points but has {pointReader.Remaining} bytes - ignoring it");
+      break;
+     }
+     bjr[] points = new bjr[count];
+     for (int i = 0; i < count; i++)
+     {
+      points[i] = new bjr(pointReader);
+     }
+     // One point gives the verdict by its state (0x11 focused, 0x12 failed, 0x14 servo); with
+     // several, any failed point outweighs the focused ones.
+     if (points.Length == 1)
+     {
+      info.ViewRect = points[0].t;
+      info.ViewPosition = new rlrrlt(points[0].t.gbc, points[0].t.gbd);
+      switch (points[0].l)
+      {
+       case 0x11: this.imc = LiveViewFocusResults.Success; break;
+       case 0x12: this.imc = LiveViewFocusResults.Failed; break;
+       case 0x14: this.imc = LiveViewFocusResults.Success_Servo; break;
+      }
+     }
+     else
+     {
+      int focused = System.Linq.Enumerable.Count(points, point => point.l == 0x01 || point.l == 0x11);
+      int failed = System.Linq.Enumerable.Count(points, point => point.l == 0x12);
+      if (failed > 0)
+      {
+       this.imc = LiveViewFocusResults.Failed;
+      }
+      else if (focused > 0)
+      {
+       this.imc = LiveViewFocusResults.Success;
+      }
+     }
+     break;
+    }
+   }
+  }
+
+  // Without a zoom rectangle, one is made from the zoom position and the output size divided by
+  // the zoom factor (5 unless 10x).
+  if (info.FocusRect == null && info.ZoomPosition.HasValue && info.Zoom.HasValue && info.EVFSize.HasValue)
+  {
+   int factor = info.Zoom.Value == tltllr.EVFZoomValue.Zoom10x ? 10 : 5;
+   info.FocusRect = new rlrrrr(info.ZoomPosition.Value.gay, info.ZoomPosition.Value.gaz, info.EVFSize.Value.gbp / factor, info.EVFSize.Value.r / factor);
+  }
+
+  return new tltllr.EvfFrame { ImageData = image, Data = info };
+ }
+
  // Quick mode: the live view AF system (lrtrl) is 0.
  private bool rlrr()
  {
   return this.rttr(lltlltt.lrtrl) && this.GetUIntProperty(lltlltt.lrtrl, 0) == 0u;
+ }
+
+ // Milliseconds since the mirror went up with live view (ilz).
+ private int rrlt()
+ {
+  return (int)(System.DateTime.Now - this.ilz).TotalMilliseconds;
  }
 
  // A little-endian 32-bit value of camera data at the offset.
@@ -576,7 +761,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         // Frame is not checked for null here, so a missing frame fails with a
         // NullReferenceException on the next line.
         var frame = this.rrllr(2000);
-        var prevZoom = frame.r.hpy;
+        var prevZoom = frame.Data.Zoom;
 
         ijz.Info("Setting EVF zoom to Fit");
 
@@ -589,8 +774,8 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
         if (frame == null)
             throw new Exception("Failed to obtain LV information");
 
-        var cs = frame.r.lt;
-        var zs = frame.r.t;
+        var cs = frame.Data.EVFSize;
+        var zs = frame.Data.FocusRect;
 
         if (!zs.HasValue || !cs.HasValue)
             throw new Exception("Cannot determine ZR information");

@@ -96,6 +96,9 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     // Set by rrlrr to stop the shot download in rlrrt.
     bool downloadCancelled;
 
+    // Cleared as each shot starts.
+    bool iju;
+
     string ill;
 
     trlrtr ilm;
@@ -490,9 +493,9 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         trtrrt previousAeMode = null;
         if (!lltrl.lrlrt.lt())
         {
-            if (this.lltrl.lrlrt.rt)
+            if (((ttlllt<trtrtl.bbh>)this.lltrl.lrlrt).rt)
             {
-                previousAeMode = lltrl.lrlrt.lr;
+                previousAeMode = ((ttlllt<trtrtl.bbh>)lltrl.lrlrt).lr;
                 ijz.Info("Setting AE mode to M");
                 this.lltrl.lrlrt.rr();
             }
@@ -534,7 +537,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             if (previousAeMode != null)
             {
                 ijz.Info("Restoring AE mode");
-                lltrl.lrlrt.lr = previousAeMode;
+                ((ttlllt<trtrtl.bbh>)lltrl.lrlrt).lr = previousAeMode;
             }
 
             if (previousMirrorLockup is { } mirrorLockup)
@@ -566,6 +569,9 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     }
 
     private bool CanControlShutter => this.rrt(37160) && this.rrt(37161);
+
+    // Shots go through the release button (RR On/Off) where the camera has it.
+    private bool ho_ => this.CanControlShutter;
 
     private static string DescribeOutParams(string label, uint[] values, bool hexPrefix)
     {
@@ -987,14 +993,14 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             shot.MetaData = CameraPlatform.Current.PlatformServices.trlrl(data);
             if (shot.MetaData is { } metadata)
             {
-                this.lastShotInfo = metadata.t();
+                this.ilm = metadata.t();
                 // The serial number is captured only once, from the first shot that carries
                 // metadata.
-                if (this.trackSerialNumber && string.IsNullOrEmpty(this.serialNumber))
+                if (this.ilk && string.IsNullOrEmpty(this.ill))
                 {
-                    this.serialNumber = metadata.lr;
-                    ijz.Info("CSN Updated to [" + this.serialNumber + "]");
-                    this.rrr(this.serialNumber);
+                    this.ill = metadata.lr;
+                    ijz.Info("CSN Updated to [" + this.ill + "]");
+                    this.rrr(this.ill);
                 }
 
                 if (readAfma)
@@ -1057,7 +1063,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     /// </summary>
     private bool SwitchToManualMode()
     {
-        if (this.lltrl.lrlrt.rt)
+        if (((ttlllt<trtrtl.bbh>)this.lltrl.lrlrt).rt)
         {
             this.lltrl.lrlrt.rr();
             for (int att = 0; att < 5; att++)

@@ -653,7 +653,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
     private uint rlr(byte[] colorData, out uint responseParam)
     {
-        uint output = rl(37136, null, out uint[]? _, out responseParam, colorData);
+        uint output = ExecuteCommandWriteData(37136, null, out uint[]? _, out responseParam, colorData);
 
         // The counter is updated atomically because it can change from threads other than the one
         // that writes the color data.
@@ -693,7 +693,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
 
     #region Constructor
 
-    public lltlrtr(lllrtrt details, string cameraCode) : base(details.l, details.lt, details.ll)
+    public lltlrtr(lllrtrt details, string cameraCode) : base(details.l?.ToString(), details.lt, details.ll)
     {
         ikq = trllrl.rt(cameraCode);
 
@@ -976,7 +976,7 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
             return;
         }
 
-        ttltrt.l.l(bodyId, if_, tlrl);
+        ttltrt.l.Update(bodyId, if_, tlrl);
     }
 
     private void rrt()
