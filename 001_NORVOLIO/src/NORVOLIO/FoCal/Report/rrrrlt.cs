@@ -258,7 +258,7 @@ namespace NORVOLIO.FoCal.Report
             {
                 rlttlll formatter = new rlttlll(rrlrtl.l.tt, true);
                 details.Add($"{name} Result", formatter.r(channel.lrt));
-                details.Add($"{name} Confidence", new rrlltl(channel.lrr).lr.l);
+                details.Add($"{name} Confidence", ((NORVOLIO.FoCal.Core.X.rrllrr)new rrlltl(channel.lrr)).lr.l);
             }
             else
             {
@@ -376,7 +376,7 @@ namespace NORVOLIO.FoCal.Report
                 r = text.ToString()
             };
             // Set before rendering so the chart is drawn with r enabled.
-            chart.r = true;
+            chart.lazy = true;
             section.t = visualiser.lt(chart, new rlrrtr(gir, gis));
 
             section.lr = giq;
@@ -537,7 +537,7 @@ namespace NORVOLIO.FoCal.Report
             // Adds one chart section for each item the visualiser lists in rlrl, in that order.
             foreach (var item in giw.rlrl)
             {
-                this.lll(item.l);
+                this.lll(item.ChartType);
             }
         }
     }
