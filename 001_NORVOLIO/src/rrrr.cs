@@ -2213,8 +2213,8 @@ internal class rrrr : rrlrltt
                                 CheckRnpResourceVersion();
                                 if (LicenceServiceAccess.IsRegionMatch() == false)
                                 {
-                                    var nddd = lrlll.lrt(LicenceServiceAccess.GetRegionCode());
-                                    var oiun = lrlll.lrt(LicenceServiceAccess.GetCurrentRegion());
+                                    var nddd = lrlll.LookupCountry(LicenceServiceAccess.GetRegionCode());
+                                    var oiun = lrlll.LookupCountry(LicenceServiceAccess.GetCurrentRegion());
                                     rtlr(string.Format(NORVOLIO.FoCal.Common.Resources.Strings.tttll, nddd, oiun), NORVOLIO.FoCal.Common.Resources.Strings.lrltr);
                                 }
                             }

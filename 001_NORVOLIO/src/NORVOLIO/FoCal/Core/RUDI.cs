@@ -1,3 +1,4 @@
+global using lrlll = NORVOLIO.FoCal.Core.RUDI;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
