@@ -14,7 +14,12 @@ internal static class rllrlr
 	private const int SaltLength = 8;
 	private const int Iterations = 1000;
 
-	public static string t(string text, string password, bool salted)
+	public static string t(string text, string password, bool salted) => Encrypt(Encoding.UTF8.GetBytes(text), password, salted);
+
+	/// <summary>Encrypts the bytes l with password r (salted), as the old flat results file stores an entry.</summary>
+	public static string ll(byte[] l, string r) => Encrypt(l, r, true);
+
+	private static string Encrypt(byte[] plain, string password, bool salted)
 	{
 		byte[] salt = new byte[SaltLength];
 		if (salted)
@@ -38,7 +43,6 @@ internal static class rllrlr
 			output.Write(salt, 0, SaltLength);
 			using (CryptoStream crypto = new CryptoStream(output, aes.CreateEncryptor(), CryptoStreamMode.Write))
 			{
-				byte[] plain = Encoding.UTF8.GetBytes(text);
 				crypto.Write(plain, 0, plain.Length);
 			}
 			return System.Convert.ToBase64String(output.ToArray());
@@ -48,7 +52,10 @@ internal static class rllrlr
 	/// <summary>
 	/// Throws on text that t did not make with this password (bad Base64, wrong length or padding).
 	/// </summary>
-	public static string rl(string encrypted, string password)
+	public static string rl(string encrypted, string password) => Encoding.UTF8.GetString(rr(encrypted, password));
+
+	/// <summary>As rl, giving the decrypted bytes.</summary>
+	public static byte[] rr(string encrypted, string password)
 	{
 		byte[] data = System.Convert.FromBase64String(encrypted);
 		if (data.Length <= SaltLength)
@@ -61,8 +68,7 @@ internal static class rllrlr
 		using (Aes aes = Create(password, salt))
 		using (ICryptoTransform decryptor = aes.CreateDecryptor())
 		{
-			byte[] plain = decryptor.TransformFinalBlock(data, SaltLength, data.Length - SaltLength);
-			return Encoding.UTF8.GetString(plain);
+			return decryptor.TransformFinalBlock(data, SaltLength, data.Length - SaltLength);
 		}
 	}
 
