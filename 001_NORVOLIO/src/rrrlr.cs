@@ -311,4 +311,38 @@ internal class rrrlr : tlr
         }
         return names;
     }
+
+    private List<rltlt> Cameras(string where, params (string, object)[] parameters)
+    {
+        List<rltlt> cameras = new List<rltlt>();
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, "select UCID, BI, Alias, Notes, R from CameraOverride" + where, parameters))
+        using (SqliteDataReader reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                cameras.Add(new rltlt { l = reader.GetString(0), r = reader.GetString(1), t = reader.IsDBNull(2) ? null : reader.GetString(2), ll = reader.IsDBNull(3) ? null : reader.GetString(3), lr = reader.GetInt64(4) != 0 });
+        }
+        return cameras;
+    }
+
+    private List<rltrl> Lenses(string where, params (string, object)[] parameters)
+    {
+        List<rltrl> lenses = new List<rltrl>();
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, "select L, Alias, Notes, R from LensOverride" + where, parameters))
+        using (SqliteDataReader reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                lenses.Add(new rltrl { l = reader.GetString(0), r = reader.IsDBNull(1) ? null : reader.GetString(1), t = reader.IsDBNull(2) ? null : reader.GetString(2), ll = reader.GetInt64(3) != 0 });
+        }
+        return lenses;
+    }
+
+    public rltlt lttl(string l, string r) => Cameras(" where UCID = $ucid and BI = $bi", ("$ucid", l), ("$bi", r)).FirstOrDefault();
+
+    public rltrl lttr(string l) => Lenses(" where L = $lens", ("$lens", l)).FirstOrDefault();
+
+    public IEnumerable<rltlt> lttt() => Cameras("");
+
+    public IEnumerable<rltrl> rlll() => Lenses("");
 }

@@ -69,4 +69,16 @@ internal interface tlr
 
     /// <summary>The customer of every result that has one.</summary>
     IReadOnlyDictionary<uint, string> GetCustomerNames();
+
+    /// <summary>What is stored about camera l with body r (alias, notes, retired), or null.</summary>
+    rltlt lttl(string l, string r);
+
+    /// <summary>What is stored about lens l (alias, notes, retired), or null.</summary>
+    rltrl lttr(string l);
+
+    /// <summary>Everything stored about cameras.</summary>
+    IEnumerable<rltlt> lttt();
+
+    /// <summary>Everything stored about lenses.</summary>
+    IEnumerable<rltrl> rlll();
 }
