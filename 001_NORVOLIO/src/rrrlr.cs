@@ -345,4 +345,28 @@ internal class rrrlr : tlr
     public IEnumerable<rltlt> lttt() => Cameras("");
 
     public IEnumerable<rltrl> rlll() => Lenses("");
+
+    // Metadata rows, leaving out retired cameras and lenses unless $all is 1.
+    private const string Kept = " from Metadata m where ($all = 1 or (not exists (select 1 from CameraOverride c where c.UCID = m.UCID and c.BI = m.BI and c.R <> 0) and (m.L is null or m.L not in (select L from LensOverride where R <> 0))))";
+
+    private List<(string, string, string, DateTime)> LastTests(string sql, bool all)
+    {
+        List<(string, string, string, DateTime)> rows = new List<(string, string, string, DateTime)>();
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, sql, ("$all", all ? 1 : 0)))
+        using (SqliteDataReader reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                rows.Add((reader.GetString(0), reader.GetString(1), reader.IsDBNull(2) ? null : reader.GetString(2), new DateTime(reader.GetInt64(3))));
+        }
+        return rows;
+    }
+
+    public IEnumerable<rlttt> ltrr(bool l) =>
+        LastTests("select m.UCID, m.BI, m.L, max(m.t)" + Kept + " and m.L is not null and m.L <> '' group by m.UCID, m.BI, m.L", l)
+            .Select(row => new rlttt { l = row.Item1, r = row.Item2, t = row.Item3, ll = row.Item4 }).ToList();
+
+    public IEnumerable<rrlll> ltrt(bool l) =>
+        LastTests("select m.UCID, m.BI, m.L, max(m.t)" + Kept + " group by m.UCID, m.BI, m.L", l)
+            .Select(row => new rrlll { l = row.Item1, r = row.Item2, t = row.Item3, ll = row.Item4 }).ToList();
 }

@@ -81,4 +81,10 @@ internal interface tlr
 
     /// <summary>Everything stored about lenses.</summary>
     IEnumerable<rltrl> rlll();
+
+    /// <summary>Each camera, body and lens tested together, with the last test; l includes retired ones.</summary>
+    IEnumerable<rlttt> ltrr(bool l);
+
+    /// <summary>Each camera and body, with or without a lens, with the last test; l includes retired ones.</summary>
+    IEnumerable<rrlll> ltrt(bool l);
 }
