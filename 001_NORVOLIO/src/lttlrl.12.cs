@@ -230,12 +230,12 @@ partial class lttlrl
                 areaPoints.Add(new rlrrrl(areaPoints.Last().gba, owner.plotBounds.rt));
                 areaPoints.Add(new rlrrrl(areaPoints.First().gba, owner.plotBounds.rt));
                 areaPoints.Add(areaPoints.First());
-                lttrrl baseHsv = lttrrl.ll(series.tt);
-                lttrrl darkHsv = new lttrrl(1d, baseHsv.fvs, baseHsv.fvt, baseHsv.fvu * 0.8);
-                Color darkColor = darkHsv.l();
+                ColorHSV baseHsv = ColorHSV.FromColor(series.tt);
+                ColorHSV darkHsv = new ColorHSV(1d, baseHsv.H, baseHsv.S, baseHsv.V * 0.8);
+                Color darkColor = darkHsv.ToRGB();
                 float top = areaPoints.Min(p => p.gbb);
                 float bottom = areaPoints.Max(p => p.gbb);
-                float gradientX = owner.plotBounds.rl().gba;
+                float gradientX = owner.plotBounds.Center().gba;
                 canvas.llrr(areaPoints, Color.rl(80, series.tt), Color.rl(8, darkColor), new rlrrrl(gradientX, top), new rlrrrl(gradientX, bottom), Color.Black, 0f);
             }
         }
@@ -476,7 +476,7 @@ partial class lttlrl
                         float fraction = Math.Min(1f, (float)(point.t / data.lrr));
                         float height = range.Value.gbl * fraction;
                         rlrrrt bar = new rlrrrt(range.Value.gbi, owner.plotBounds.rt - height, range.Value.gbk, height);
-                        Color color = lttrtl.l(point.r / 20d);
+                        Color color = ColorUtils.ToTrafficLightRBY(point.r / 20d);
                         if (context.t.fvq)
                         {
                             FillBar(canvas, bar, Color.rl(128, color));

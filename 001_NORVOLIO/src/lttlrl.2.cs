@@ -16,7 +16,7 @@ partial class lttlrl
             {
                 foreach (lttltl.alx point in points)
                 {
-                    if (point != null && point.ll == null && System.Double.IsFinite(point.t))
+                    if (point != null && point.ll == null && !System.Double.IsInfinity(point.t) && !System.Double.IsNaN(point.t))
                     {
                         rlrrrl screen = ValueToScreen(point);
                         if (area.ll(screen))

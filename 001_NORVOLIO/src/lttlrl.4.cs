@@ -78,7 +78,7 @@ partial class lttlrl
             rlrrrt candidate = new rlrrrt(rect.gbi, top, rect.gbk, rect.gbl);
             if (!OverlapsOccupied(candidate))
             {
-                float distance = System.Math.Abs(candidate.rl().gbb - rect.rl().gbb);
+                float distance = System.Math.Abs(candidate.Center().gbb - rect.Center().gbb);
                 if ((double)distance < bestDistance)
                 {
                     bestDistance = (double)distance;

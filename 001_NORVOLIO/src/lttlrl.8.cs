@@ -19,7 +19,7 @@ partial class lttlrl
         {
             return;
         }
-        rlrrtr canvasSize = new rlrrtr(l.ltl, l.ltr);
+        rlrrtr canvasSize = new rlrrtr(l.Width, l.Height);
         rlrrtt imageSize = (rlrrtt)lr.l.lrt;
 
         float width = canvasSize.gbp * t;

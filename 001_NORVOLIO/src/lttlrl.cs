@@ -215,7 +215,7 @@ partial class lttlrl : System.IDisposable
                 // Fonts grow with width beyond 500 pixels unless a scale is given. For example, a
                 // width of 1000 gives a factor of 2 and a marker factor of 2 / 1.8, about 1.11.
                 float fontScale = (scaleOverride.HasValue ? scaleOverride.GetValueOrDefault() : System.Math.Max(1f, size.gbp / 500f)) * this.lllr;
-                this.fqj = System.Math.Clamp(fontScale / 1.8f, 1.0f, 1.6f);
+                this.fqj = System.Math.Min(System.Math.Max(fontScale / 1.8f, 1.0f), 1.6f);
                 int axisTitleFont = (int)(fql * fontScale);
                 int axisLabelFont = (int)(fqm * fontScale);
                 int markerFont = (int)(fqn * fontScale);

@@ -114,11 +114,11 @@ partial class Trakt
     public bool rl { get => IsRange; set => IsRange = value; }
     public Color rr { get => Colour; set => Colour = value; }
     public bool rt { get => HasValue; set => HasValue = value; }
-    public rlrllr.amv tl { get => Style; set => Style = value; }
-    public Color? tr { get => FillColour; set => FillColour = value; }
-    public Color? tt { get => BorderColour; set => BorderColour = value; }
-    public bool lll { get => Highlight; set => Highlight = value; }
-    public byte llr { get => Alpha; set => Alpha = value; }
+    public byte tl { get => Alpha; set => Alpha = value; }
+    public rlrllr.amv tr { get => Style; set => Style = value; }
+    public Color? tt { get => FillColour; set => FillColour = value; }
+    public Color? lll { get => BorderColour; set => BorderColour = value; }
+    public bool llr { get => Highlight; set => Highlight = value; }
   }
 
   public partial class ame
