@@ -65,7 +65,7 @@ namespace NORVOLIO
                 chartHeight = chartArea.gbl;
                 chartWidth = chartHeight * aspect;
             }
-            rlrrrt chartRect = new rlrrrt(chartArea.rl().gba - chartWidth / 2, chartArea.rl().gbb - chartHeight / 2,
+            rlrrrt chartRect = new rlrrrt(chartArea.Center().gba - chartWidth / 2, chartArea.Center().gbb - chartHeight / 2,
                 chartWidth, chartHeight);
             rlrlll chartImage = new rlrlll((int)chartRect.gbk, (int)chartRect.gbl);
             // Data units per chart pixel; dividing data coordinates by these maps them onto the

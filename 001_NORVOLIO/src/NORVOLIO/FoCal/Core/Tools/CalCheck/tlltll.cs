@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCal.Core.Analysis;
 using NORVOLIO.Drawing;
-using NORVOLIO.FoCal.Core.Image;
 using NORVOLIO.Serialisers;
 using NORVOLIO.Units;
 
