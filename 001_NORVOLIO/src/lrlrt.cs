@@ -206,7 +206,7 @@ internal class lrlrt
     {
         trt.rl.lltl = null;
         trt.rl.ltr();
-        rrrr.lrrt.lrrt();
+        rrrr.lrrt.ClearNoticeAlert();
     }
     internal static bool tl()
     {
@@ -869,7 +869,7 @@ internal class lrlrt
             if (trt.rl.llllt || this.preShotAlertRequested)
             {
                 log.Info("Triggering pre-shot alert");
-                rrrr.lrrt.ltlr(SoundTypes.PreShotAlert, 5000);
+                rrrr.lrrt.PlaySound(SoundTypes.PreShotAlert, 5000);
                 this.preShotAlertRequested = false;
             }
             rrrr.lrrt.trtt(true);
@@ -880,7 +880,7 @@ internal class lrlrt
             if (trt.rl.llllt)
             {
                 log.Info("Triggering post-shot alert");
-                rrrr.lrrt.ltlr(SoundTypes.PostShotAlert, 2500);
+                rrrr.lrrt.PlaySound(SoundTypes.PostShotAlert, 2500);
             }
         }
     }

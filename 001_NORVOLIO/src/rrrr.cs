@@ -911,7 +911,7 @@ internal class rrrr : rrlrltt
             log.Info("Disconnecting camera...");
             try
             {
-                o_.llr();
+                o_.CloseCamera();
                 log.Info("Disconnected.");
             }
             catch (Exception ex)

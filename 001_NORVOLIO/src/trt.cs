@@ -561,7 +561,10 @@ internal class trt
 		}
 	}
 
-	public int ltr
+	/// <summary>Callers that store several values call ltr() to write them out.</summary>
+	public void ltr() => Save();
+
+	public int KitWatchMode
 	{
 		get
 		{

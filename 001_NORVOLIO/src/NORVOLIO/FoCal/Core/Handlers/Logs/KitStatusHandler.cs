@@ -359,7 +359,7 @@ namespace NORVOLIO.FoCal.Core.Handlers.Logs
             if (!ttl.lr) return false;
 
             bool active;
-            switch ((WatchMode)trt.rl.ltr)
+            switch ((WatchMode)trt.rl.KitWatchMode)
             {
                 case WatchMode.Off:
                     active = false;
