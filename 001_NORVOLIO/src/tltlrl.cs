@@ -44,4 +44,17 @@ internal interface tltlrl
 	string rltlt();
 	IEnumerable<rlrrrr> rlrtr();
 	NORVOLIO.GCI.Common.Cameras.Manufacturers rtrlr();
+
+	// Typed with the camera types (tltllr), as lrlrt opens, watches and restores a camera through them.
+	tltllr.CameraDateTime llrrt { get; }
+	event Action<tltllr.norvolio> rttr;
+	event tltllr.ProgressHandler rttt;
+	event tltllr.ProgressCompleteHandler tlll;
+	tltllr.CameraOpenResults rlrrl(bool l);
+	tltllr.CameraProperties rrtll();
+	IEnumerable<string> rrtrl(tltllr.CameraProperties l);
+	void rrrtt(tltllr.CameraProperties l, out int? r);
+	void rrrtt(tltllr.CameraProperties l, out int? r, out int? t);
+	tltllr.RestoreSettingsResult rrtlr(tltllr.CameraProperties l, bool r, out string t);
+	tltllr.CaptureRecord rttrl(tltllr.CameraProperties l, Action r = null);
 }
