@@ -27,6 +27,9 @@ internal interface tltlrl
 	event Action<bool> llltt;
 
 	void rlrrr();
+	bool rrrlt();
+	tltllr.FocusInfo rrttl();
+	tltllr.ImageWithInfo rlrrt(tltllr.tll l, tltllr.FocusOperations r);
 	bool rrrrl();
 	bool rrrrr();
 	bool rrltt();
