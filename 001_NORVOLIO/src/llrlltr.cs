@@ -363,7 +363,7 @@ internal class llrlltr :
   /// </summary>
   protected override tltllr.EVFZoomValue ttrrl()
   {
-    switch ((int) t)
+    switch ((int) t_)
     {
       case 0:
         return tltllr.EVFZoomValue.Fit;

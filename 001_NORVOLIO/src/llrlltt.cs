@@ -336,7 +336,7 @@ internal class llrlltt :
   /// </summary>
   protected override tltllr.EVFZoomValue ttrrl()
   {
-    switch ((int) t)
+    switch ((int) t_)
     {
       case 0:
         return tltllr.EVFZoomValue.Fit;

@@ -367,7 +367,7 @@ internal class llrlrll :
   protected override tltllr.EVFZoomValue ttrrl()
   {
     // Index 1 is not listed, so it reads as Fit. Indexes 2–3 read as Zoom5x and 4–5 as Zoom10x.
-    switch ((int) base.t)
+    switch ((int) base.t_)
     {
       case 0:
         return tltllr.EVFZoomValue.Fit;

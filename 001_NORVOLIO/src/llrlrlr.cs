@@ -388,7 +388,7 @@ internal class llrlrlr :
   {
     // Only even indexes 2 and 4 read as Zoom5x, and 6–7 as Zoom10x; the odd values 1, 3 and 5 fall
     // back to Fit.
-    switch ((int) base.t)
+    switch ((int) base.t_)
     {
       case 0:
         return tltllr.EVFZoomValue.Fit;
