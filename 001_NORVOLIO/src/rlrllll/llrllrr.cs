@@ -1,3 +1,4 @@
+global using llrllrr = rlrllll.llrllrr;
 using System.Collections.Generic;
 using static rltllll;
 using static NORVOLIO.CameraTypes;

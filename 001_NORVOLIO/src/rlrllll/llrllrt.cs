@@ -1,3 +1,4 @@
+global using llrllrt = rlrllll.llrllrt;
 using System.Collections.Generic;
 using static rltllll;
 using static NORVOLIO.CameraTypes;

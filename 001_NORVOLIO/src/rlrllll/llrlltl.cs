@@ -1,3 +1,4 @@
+global using llrlltl = rlrllll.llrlltl;
 using System.Collections.Generic;
 using static rltllll;
 using static NORVOLIO.CameraTypes;

@@ -1,3 +1,4 @@
+global using llrltlr = NORVOLIO.FoCal.Core.X.llrltlr;
 using System.Collections.Generic;
 using System.Text;
 using LiveViewFrame = NORVOLIO.CameraTypes.EvfData;

@@ -1,3 +1,4 @@
+global using llrltlt = NORVOLIO.FoCal.Core.X.llrltlt;
 using System.Collections.Generic;
 using System.Text;
 using LiveViewFrame = NORVOLIO.CameraTypes.EvfData;

@@ -1,3 +1,4 @@
+global using llrltrl = NORVOLIO.FoCal.Core.X.llrltrl;
 using System.Collections.Generic;
 using System.Text;
 using LiveViewFrame = NORVOLIO.CameraTypes.EvfData;
