@@ -23,6 +23,7 @@ internal interface tltlrl
 	tltlrt tllr { get; }
 	trllrl llrtt { get; }
 	ttllrt llrtr { get; }
+	trtrrl lltrl { get; }
 
 	event Action<bool> llltt;
 
@@ -30,6 +31,7 @@ internal interface tltlrl
 	bool rrrlt();
 	tltllr.FocusInfo rrttl();
 	tltllr.ImageWithInfo rlrrt(tltllr.tll l, tltllr.FocusOperations r);
+	System.Threading.Tasks.Task<tltllr.CameraCaptureData> rttrt(tltllr.tll l, tltllr.FocusOperations r, tltllr.CameraObjectDestination t);
 	bool rrrrl();
 	bool rrrrr();
 	bool rrltt();
