@@ -1,4 +1,5 @@
 global using ttrrtt = NORVOLIO.Cameras.Settings.NikonSetting;
+global using tttltt = NORVOLIO.Cameras.Settings.NikonSettingValues;
 
 using System;
 using System.Collections.Generic;
