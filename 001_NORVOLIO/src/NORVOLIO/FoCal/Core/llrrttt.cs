@@ -508,7 +508,7 @@ namespace NORVOLIO.FoCal.Core
 												}
 
 												Log.Info("Closing device...");
-												d2.ltr();
+												d2.Close();
 										}
 										else
 										{
