@@ -822,8 +822,8 @@ internal class lrlrt
                 EventTypes.CameraSettingsTransferProgress,
                 new ttll()
                 {
-                    l = shown,
-                    r = total
+                    Transferred = shown,
+                    Total = total
                 });
             openProgress?.l((float)done * 100.0f / (float)total);
         }
@@ -842,8 +842,8 @@ internal class lrlrt
                 EventTypes.CameraTransferProgress,
                 new ttll()
                 {
-                    l = done,
-                    r = total
+                    Transferred = done,
+                    Total = total
                 });
             openProgress?.l((float)done * 100.0f / (float)total);
         }

@@ -7,6 +7,7 @@ global using tlrt = NORVOLIO.FoCal.Core.X.AppInfo;
 global using rtrt = NORVOLIO.FoCal.Core.X.AfmaSetting;
 global using tlll = NORVOLIO.FoCal.Core.X.BeforeAfterResult;
 global using ttrr = NORVOLIO.FoCal.Core.X.FineTuneCapabilities;
+global using ttll = NORVOLIO.FoCal.Core.X.TransferProgress;
 using NORVOLIO.Attributes;
 using NORVOLIO.FoCalDB;
 using System;
