@@ -1592,10 +1592,10 @@ internal class lrlrt
             // settings are saved at all.
             return result;
         }
-        result.r = settings?.Source;
-        if (result.r != null)
+        result.BodyId = settings?.Source;
+        if (result.BodyId != null)
         {
-            result.clw = CameraModelCatalog.FindModel(result.r)?.ltt;
+            result.Model = CameraModelCatalog.FindModel(result.BodyId)?.ltt;
         }
         return result;
     }

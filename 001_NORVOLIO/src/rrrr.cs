@@ -456,10 +456,10 @@ internal class rrrr : rrlrltt
         DateTime now = DateTime.Now;
         return new ttrl
         {
-            l = now.ToLocalTime().ToString("yyyy-MM-ddTHH:mm:ss"),
-            ll = now.IsDaylightSavingTime() ? 60 : 0,
-            t = TimeZoneInfo.Local.DisplayName,
-            r = (int)TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes
+            Time = now.ToLocalTime().ToString("yyyy-MM-ddTHH:mm:ss"),
+            DstOffset = now.IsDaylightSavingTime() ? 60 : 0,
+            TimeZoneName = TimeZoneInfo.Local.DisplayName,
+            TimeZoneOffset = (int)TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes
         };
     }
 
@@ -1072,7 +1072,7 @@ internal class rrrr : rrlrltt
         var settings = lrlrt.lrtr();
         if (settings != null)
         {
-            string name = settings.l();
+            string name = settings.GetDisplayName();
             settingsAlertId = trrt(lttl.t, string.Format(NORVOLIO.FoCal.Common.Resources.Strings.rlrttt, name), rrrl.r, NORVOLIO.FoCal.Common.Resources.Strings.rrtlt, true, null);
             log.Info("Unrestored settings available.");
             return;

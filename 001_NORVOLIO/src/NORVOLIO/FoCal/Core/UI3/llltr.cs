@@ -672,9 +672,9 @@ namespace NORVOLIO.FoCal.Core.UI3
             var ccg = new ttrl();
             // The time is formatted as sortable local text with no offset. The offset travels
             // separately in r.
-            ccg.l = ccf.l().ToString("yyyy-MM-ddTHH:mm:ss");            
-            ccg.r = ccf.r;
-            ccg.ll = ccf.t;
+            ccg.Time = ccf.l().ToString("yyyy-MM-ddTHH:mm:ss");            
+            ccg.TimeZoneOffset = ccf.r;
+            ccg.DstOffset = ccf.t;
             if (ccf.r != null)
             {
                 List<string> tzs = new List<string>();
@@ -683,14 +683,14 @@ namespace NORVOLIO.FoCal.Core.UI3
                     // Time zones are matched on base offset only, in whole minutes, so daylight
                     // saving is ignored. Several zones can share an offset; the first one in
                     // system order is shown.
-                    if ((int)i.BaseUtcOffset.TotalMinutes == ccg.r)
+                    if ((int)i.BaseUtcOffset.TotalMinutes == ccg.TimeZoneOffset)
                     {
                         tzs.Add(i.DisplayName);
                     }
                 }
                 // First() throws when no system zone has the reported offset, so an unusual offset
                 // makes this getter fail rather than return null.
-                ccg.t = tzs.First();
+                ccg.TimeZoneName = tzs.First();
             }
             return ccg;
         }

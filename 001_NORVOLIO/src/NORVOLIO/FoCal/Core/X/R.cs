@@ -8,6 +8,8 @@ global using rtrt = NORVOLIO.FoCal.Core.X.AfmaSetting;
 global using tlll = NORVOLIO.FoCal.Core.X.BeforeAfterResult;
 global using ttrr = NORVOLIO.FoCal.Core.X.FineTuneCapabilities;
 global using ttll = NORVOLIO.FoCal.Core.X.TransferProgress;
+global using tltr = NORVOLIO.FoCal.Core.X.CameraIdentity;
+global using ttrl = NORVOLIO.FoCal.Core.X.TimeInfo;
 using NORVOLIO.Attributes;
 using NORVOLIO.FoCalDB;
 using System;
