@@ -822,8 +822,8 @@ internal class lrlrt
                 EventTypes.CameraSettingsTransferProgress,
                 new ttll()
                 {
-                    l = shown,
-                    r = total
+                    Transferred = shown,
+                    Total = total
                 });
             openProgress?.l((float)done * 100.0f / (float)total);
         }
@@ -842,8 +842,8 @@ internal class lrlrt
                 EventTypes.CameraTransferProgress,
                 new ttll()
                 {
-                    l = done,
-                    r = total
+                    Transferred = done,
+                    Total = total
                 });
             openProgress?.l((float)done * 100.0f / (float)total);
         }
@@ -1592,10 +1592,10 @@ internal class lrlrt
             // settings are saved at all.
             return result;
         }
-        result.r = settings?.Source;
-        if (result.r != null)
+        result.BodyId = settings?.Source;
+        if (result.BodyId != null)
         {
-            result.clw = CameraModelCatalog.FindModel(result.r)?.ltt;
+            result.Model = CameraModelCatalog.FindModel(result.BodyId)?.ltt;
         }
         return result;
     }
