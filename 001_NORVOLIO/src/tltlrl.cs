@@ -24,6 +24,14 @@ internal interface tltlrl
 	trllrl llrtt { get; }
 	ttllrt llrtr { get; }
 	trtrrl lltrl { get; }
+	tltllr.rll ttlr { get; set; }
+	bool ttrt { get; set; }
+	int ttrl { get; set; }
+	int lllll { get; set; }
+	string llrrl { get; }
+	bool ttlt { get; }
+	string tlrt { get; }
+	tltllr.ttt tlrr { get; }
 
 	event Action<bool> llltt;
 
@@ -50,6 +58,14 @@ internal interface tltlrl
 	string rltlt();
 	IEnumerable<rlrrrr> rlrtr();
 	NORVOLIO.GCI.Common.Cameras.Manufacturers rtrlr();
+	tltllr.EvfFrame rrllr(int l);
+	bool rtltt();
+	string rtrlt();
+	bool rtltr();
+	bool rtlll();
+	bool rrlrt();
+	void rrlrr();
+	bool rlttr();
 
 	// Typed with the camera types (tltllr), as lrlrt opens, watches and restores a camera through them.
 	tltllr.CameraDateTime llrrt { get; }
