@@ -1,5 +1,4 @@
 using NORVOLIO.Cameras.Settings;
-using NORVOLIO.Utilities;
 using SettingGroups = NORVOLIO.Cameras.Settings.Groups;
 
 internal partial class tttltr : ttrtll

@@ -17,8 +17,11 @@ global using tttrrt = NORVOLIO.Cameras.Settings.MovieAfSpeedOptions;
 global using tttrtl = NORVOLIO.Cameras.Settings.BatteryLevelOptions;
 global using tttrtr = NORVOLIO.Cameras.Settings.IntegerOptions;
 global using ttttlt = NORVOLIO.Cameras.Settings.IntegerOptions;
+global using tttrll = NORVOLIO.Cameras.Settings.LabelledIntegerOptions;
 global using BurstMaxNumberOptions = NORVOLIO.Cameras.Settings.IntegerOptions;
 global using ttttlr = NORVOLIO.Cameras.Settings.ExposureDelayOptions;
+global using ttttll = NORVOLIO.Cameras.Settings.ExposureDelayOptions;
+global using tttrtt = NORVOLIO.Cameras.Settings.SecondsOptions;
 global using ttttrl = NORVOLIO.Cameras.Settings.ApertureOptions;
 global using ttttrr = NORVOLIO.Cameras.Settings.ShutterSpeedOptions;
 global using FlickerReductionShutterSpeedOptions = NORVOLIO.Cameras.Settings.ShutterSpeedOptions;
@@ -28,6 +31,7 @@ global using tttttr = NORVOLIO.Cameras.Settings.ShutterSpeedOptions;
 global using tttttt = NORVOLIO.Cameras.Settings.ColorTemperatureOptions;
 
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 
 namespace NORVOLIO.Cameras.Settings
@@ -334,24 +338,83 @@ namespace NORVOLIO.Cameras.Settings
         public override string r(object value) => Convert.ToInt64(value).ToString();
     }
 
-    /// <summary>Exposure delay in tenths of a second, 0 being Off: 5 is "0.5 s", 30 is "3 s".</summary>
-    internal class ExposureDelayOptions : NikonSettingValues
+    /// <summary>A number with words for some values, e.g. -1 and 255 as "Auto" and 12 as "12".</summary>
+    internal class LabelledIntegerOptions : NikonSettingValues
     {
+        private readonly Dictionary<long, string> labels;
+
+        public LabelledIntegerOptions(Dictionary<long, string> labels)
+        {
+            this.labels = labels;
+        }
+
         public override string r(object value)
         {
             long raw = Convert.ToInt64(value);
-            return raw == 0 ? "Off" : (raw / 10.0).ToString("0.#") + " s";
+            return this.labels.TryGetValue(raw, out string label) ? label : raw.ToString();
+        }
+
+        /// <summary>The first value with the given word, else the number in the text.</summary>
+        public override object t(string text)
+        {
+            foreach (KeyValuePair<long, string> label in this.labels)
+            {
+                if (label.Value == text)
+                {
+                    return label.Key;
+                }
+            }
+            return (long?)NikonSettingText.Number(text);
+        }
+    }
+
+    /// <summary>
+    /// A delay in tenths of a second, e.g. the exposure delay: 5 is "0.5 s" and 30 "3 s"; 0 is
+    /// "Off" unless the delay has no off state.
+    /// </summary>
+    internal class ExposureDelayOptions : NikonSettingValues
+    {
+        private readonly bool offWhenZero;
+
+        public ExposureDelayOptions(bool offWhenZero = true)
+        {
+            this.offWhenZero = offWhenZero;
+        }
+
+        public override string r(object value)
+        {
+            long raw = Convert.ToInt64(value);
+            return raw == 0 && this.offWhenZero ? "Off" : (raw / 10.0).ToString("0.#") + " s";
         }
 
         public override object t(string text)
         {
-            if (string.Equals(text?.Trim(), "Off", StringComparison.OrdinalIgnoreCase))
-            {
-                return 0L;
-            }
-            double? seconds = NikonSettingText.Number(text);
+            double? seconds = SecondsOptions.Seconds(text);
             return seconds.HasValue ? (object)(long)Math.Round(seconds.Value * 10) : null;
         }
+    }
+
+    /// <summary>A delay or interval in whole seconds, e.g. "3 s"; 0 is "Off" when the setting has an off state.</summary>
+    internal class SecondsOptions : NikonSettingValues
+    {
+        private readonly bool offWhenZero;
+
+        public SecondsOptions(bool offWhenZero)
+        {
+            this.offWhenZero = offWhenZero;
+        }
+
+        public override string r(object value)
+        {
+            long raw = Convert.ToInt64(value);
+            return raw == 0 && this.offWhenZero ? "Off" : raw + " s";
+        }
+
+        public override object t(string text) => (long?)Seconds(text);
+
+        /// <summary>Seconds in a text, with "Off" (any case) read as 0.</summary>
+        internal static double? Seconds(string text)
+            => string.Equals(text?.Trim(), "Off", StringComparison.OrdinalIgnoreCase) ? 0 : NikonSettingText.Number(text);
     }
 
     /// <summary>Aperture in hundredths, e.g. 560 as "f/5.6".</summary>

@@ -1,22 +1,4 @@
 using System.Collections.Generic;
-using NORVOLIO.Cameras.Tethering.PTP;
-using NORVOLIO.Foundations.API;
-using NORVOLIO.Foundations.Diagnostics;
-using NORVOLIO.Foundations.Extensions;
-using NORVOLIO.Foundations.Settings;
-using tettllttttlllltl;
-using tltrlttrltttlltt;
-using ttlltlttrlrll;
-using ttrlttrrtrrtltrt;
-using ttrtrrltttrttlt;
-using ttrtrtlltttrltrt;
-using ttrtrtltrrtltltt;
-using ttrtrtrrllltrttt;
-using ttrtrtrtltltltt;
-using ttrtrttrlltrrtt;
-using ttrtttllltrrrrrt;
-using ttrtttlllttrll;
-using ttrttttrrtttrtrr;
 using Settings = NORVOLIO.Cameras.Settings;
 
 namespace NORVOLIO.FoCal.X
