@@ -47,7 +47,7 @@ internal class rtrtrt : rrrltt
     {
         get
         {
-            return this.data.ll;
+            return this.data.ExtraPoints;
         }
     }
 
@@ -55,21 +55,21 @@ internal class rtrtrt : rrrltt
     {
         get
         {
-            return this.data.lr;
+            return this.data.LaterPoints;
         }
     }
 
-    public IEnumerable<List<tlllll.avg>> Curves
+    public IEnumerable<List<tlllll.BandAverage>> Curves
     {
         get
         {
-            return this.data.rl;
+            return this.data.PointBands;
         }
     }
 
     public override T lttll<T>()
     {
-        if (this.data?.lt is T found)
+        if (this.data?.Parent is T found)
         {
             return found;
         }
@@ -93,24 +93,24 @@ internal class rtrtrt : rrrltt
                 List<rrtrll> list = new List<rrtrll>();
                 // Order is lt first, then ll, then lr, then each stored group's non-null shots;
                 // repeated shots are kept as often as they appear.
-                if (this.data.lt != null)
+                if (this.data.Parent != null)
                 {
-                    list.Add(this.data.lt);
+                    list.Add(this.data.Parent);
                 }
                 tlllll source = this.data;
-                if (source != null && source.ll != null && source.ll.Any<rrtrll>())
+                if (source != null && source.ExtraPoints != null && source.ExtraPoints.Any<rrtrll>())
                 {
-                    list.AddRange(this.data.ll);
+                    list.AddRange(this.data.ExtraPoints);
                 }
                 tlllll source2 = this.data;
-                if (source2 != null && source2.lr != null && source2.lr.Any<rrtrll>())
+                if (source2 != null && source2.LaterPoints != null && source2.LaterPoints.Any<rrtrll>())
                 {
-                    list.AddRange(this.data.lr);
+                    list.AddRange(this.data.LaterPoints);
                 }
                 tlllll source3 = this.data;
-                if (source3 != null && source3.t != null)
+                if (source3 != null && source3.Points != null)
                 {
-                    foreach (KeyValuePair<int, List<rrtrll>> keyValuePair in this.data.t)
+                    foreach (KeyValuePair<int, List<rrtrll>> keyValuePair in this.data.Points)
                     {
                         if (keyValuePair.Value != null)
                         {
@@ -142,27 +142,27 @@ internal class rtrtrt : rrrltt
     {
         get
         {
-            return this.data.heq;
+            return this.data.ValuesSpecified;
         }
     }
 
     public int[] GetGroupKeys()
     {
-        if (this.data?.t == null)
+        if (this.data?.Points == null)
         {
             return null;
         }
-        return this.data.t.Keys.ToArray<int>();
+        return this.data.Points.Keys.ToArray<int>();
     }
 
     public rrtrll[] GetGroupShots(int key)
     {
-        if (this.data?.t == null)
+        if (this.data?.Points == null)
         {
             return null;
         }
         List<rrtrll> list;
-        if (this.data.t.TryGetValue(key, out list))
+        if (this.data.Points.TryGetValue(key, out list))
         {
             return list.ToArray();
         }
@@ -284,12 +284,12 @@ internal class rtrtrt : rrrltt
     {
         get
         {
-            if (this.data == null || this.data.hep == null)
+            if (this.data == null || this.data.Values == null)
             {
                 return null;
             }
             // Apertures are rounded to one decimal place so nearly equal values compare as equal.
-            return this.data.hep.ConvertAll<double>((float value) => Math.Round((double)value, 1));
+            return this.data.Values.ConvertAll<double>((float value) => Math.Round((double)value, 1));
         }
     }
 
@@ -395,7 +395,7 @@ internal class rtrtrt : rrrltt
     {
         this.ghd = l;
         this.ghb = r;
-        (this.data = new tlllll()).r(t, this);
+        (this.data = new tlllll()).Load(t, this);
         this.ghh = ll;
         this.analysis = new rtrttl(this);
     }

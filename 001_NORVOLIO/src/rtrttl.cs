@@ -335,30 +335,30 @@ internal class rtrttl : rrrrlr
 
     private double? MaxPointQuality()
     {
-        var allTpePoints = r?.t;
+        var allTpePoints = r?.Curves;
         if (allTpePoints == null)
             return null;
 
         if (!allTpePoints.Any())
             return null;
 
-        return allTpePoints.SelectMany(pointsList => pointsList.Select(x => x.lrtr)).Max();
+        return allTpePoints.SelectMany(pointsList => pointsList.Select(x => x.AverageError)).Max();
     }
 
     private double? EstimatedFocusOffset()
     {
-        var allTpePoints = r?.t;
+        var allTpePoints = r?.Curves;
         int numPositive = 0;
         int numNegative = 0;
         // The point lists are dereferenced without a null check, unlike MaxPointQuality, and each
         // list is assumed to have at least one entry.
         foreach (var pointList in allTpePoints)
         {
-            tlllll.avg p = pointList[0];
+            tlllll.BandAverage p = pointList[0];
             int maxIndex = 0;
             for (int i = 1; i < pointList.Count; i++)
             {
-                if (pointList[i].lrtr > p.lrtr)
+                if (pointList[i].AverageError > p.AverageError)
                 {
                     p = pointList[i];
                     maxIndex = i;
@@ -369,7 +369,7 @@ internal class rtrttl : rrrrlr
             // earliest index wins, because the comparison is strict.
             if (maxIndex > 0)
             {
-                if (p.lrtl < 0)
+                if (p.Band < 0)
                 {
                     numNegative++;
                 }

@@ -1,3 +1,4 @@
+global using tlllll = NORVOLIO.CentresAnnotation;
 using System;
 using System.Collections.Generic;
 
