@@ -69,4 +69,22 @@ internal interface tlr
 
     /// <summary>The customer of every result that has one.</summary>
     IReadOnlyDictionary<uint, string> GetCustomerNames();
+
+    /// <summary>What is stored about camera l with body r (alias, notes, retired), or null.</summary>
+    rltlt lttl(string l, string r);
+
+    /// <summary>What is stored about lens l (alias, notes, retired), or null.</summary>
+    rltrl lttr(string l);
+
+    /// <summary>Everything stored about cameras.</summary>
+    IEnumerable<rltlt> lttt();
+
+    /// <summary>Everything stored about lenses.</summary>
+    IEnumerable<rltrl> rlll();
+
+    /// <summary>Each camera, body and lens tested together, with the last test; l includes retired ones.</summary>
+    IEnumerable<rlttt> ltrr(bool l);
+
+    /// <summary>Each camera and body, with or without a lens, with the last test; l includes retired ones.</summary>
+    IEnumerable<rrlll> ltrt(bool l);
 }
