@@ -1,8 +1,9 @@
 using System.Collections.Generic;
-using Settings = NORVOLIO.Cameras.Settings;
 
 namespace NORVOLIO.FoCal.X
 {
+  using Settings = NORVOLIO.Cameras.Settings;
+
   /// <summary>
   /// One camera model's full property map. Every value-to-text table is a Dictionary keyed by
   /// object. A lookup finds a label only when the raw value is boxed as the same type as the key. A
