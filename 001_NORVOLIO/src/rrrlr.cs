@@ -1,3 +1,5 @@
+// The user's own results database is also called LiteFoCalDb.
+global using LiteFoCalDb = rrrlr;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,6 +21,11 @@ internal class rrrlr : tlr
     {
         path = l;
         readOnly = r;
+    }
+
+    /// <summary>The user's own results database.</summary>
+    public rrrlr() : this(rrrll.eky.Value, false)
+    {
     }
 
     // ReadWrite rather than ReadWriteCreate, so that a missing database is never made empty here.
@@ -304,4 +311,62 @@ internal class rrrlr : tlr
         }
         return names;
     }
+
+    private List<rltlt> Cameras(string where, params (string, object)[] parameters)
+    {
+        List<rltlt> cameras = new List<rltlt>();
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, "select UCID, BI, Alias, Notes, R from CameraOverride" + where, parameters))
+        using (SqliteDataReader reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                cameras.Add(new rltlt { l = reader.GetString(0), r = reader.GetString(1), t = reader.IsDBNull(2) ? null : reader.GetString(2), ll = reader.IsDBNull(3) ? null : reader.GetString(3), lr = reader.GetInt64(4) != 0 });
+        }
+        return cameras;
+    }
+
+    private List<rltrl> Lenses(string where, params (string, object)[] parameters)
+    {
+        List<rltrl> lenses = new List<rltrl>();
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, "select L, Alias, Notes, R from LensOverride" + where, parameters))
+        using (SqliteDataReader reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                lenses.Add(new rltrl { l = reader.GetString(0), r = reader.IsDBNull(1) ? null : reader.GetString(1), t = reader.IsDBNull(2) ? null : reader.GetString(2), ll = reader.GetInt64(3) != 0 });
+        }
+        return lenses;
+    }
+
+    public rltlt lttl(string l, string r) => Cameras(" where UCID = $ucid and BI = $bi", ("$ucid", l), ("$bi", r)).FirstOrDefault();
+
+    public rltrl lttr(string l) => Lenses(" where L = $lens", ("$lens", l)).FirstOrDefault();
+
+    public IEnumerable<rltlt> lttt() => Cameras("");
+
+    public IEnumerable<rltrl> rlll() => Lenses("");
+
+    // Metadata rows, leaving out retired cameras and lenses unless $all is 1.
+    private const string Kept = " from Metadata m where ($all = 1 or (not exists (select 1 from CameraOverride c where c.UCID = m.UCID and c.BI = m.BI and c.R <> 0) and (m.L is null or m.L not in (select L from LensOverride where R <> 0))))";
+
+    private List<(string, string, string, DateTime)> LastTests(string sql, bool all)
+    {
+        List<(string, string, string, DateTime)> rows = new List<(string, string, string, DateTime)>();
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, sql, ("$all", all ? 1 : 0)))
+        using (SqliteDataReader reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                rows.Add((reader.GetString(0), reader.GetString(1), reader.IsDBNull(2) ? null : reader.GetString(2), new DateTime(reader.GetInt64(3))));
+        }
+        return rows;
+    }
+
+    public IEnumerable<rlttt> ltrr(bool l) =>
+        LastTests("select m.UCID, m.BI, m.L, max(m.t)" + Kept + " and m.L is not null and m.L <> '' group by m.UCID, m.BI, m.L", l)
+            .Select(row => new rlttt { l = row.Item1, r = row.Item2, t = row.Item3, ll = row.Item4 }).ToList();
+
+    public IEnumerable<rrlll> ltrt(bool l) =>
+        LastTests("select m.UCID, m.BI, m.L, max(m.t)" + Kept + " group by m.UCID, m.BI, m.L", l)
+            .Select(row => new rrlll { l = row.Item1, r = row.Item2, t = row.Item3, ll = row.Item4 }).ToList();
 }

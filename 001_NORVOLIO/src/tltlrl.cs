@@ -23,10 +23,23 @@ internal interface tltlrl
 	tltlrt tllr { get; }
 	trllrl llrtt { get; }
 	ttllrt llrtr { get; }
+	trtrrl lltrl { get; }
+	tltllr.rll ttlr { get; set; }
+	bool ttrt { get; set; }
+	int ttrl { get; set; }
+	int lllll { get; set; }
+	string llrrl { get; }
+	bool ttlt { get; }
+	string tlrt { get; }
+	tltllr.ttt tlrr { get; }
 
 	event Action<bool> llltt;
 
 	void rlrrr();
+	bool rrrlt();
+	tltllr.FocusInfo rrttl();
+	tltllr.ImageWithInfo rlrrt(tltllr.tll l, tltllr.FocusOperations r);
+	System.Threading.Tasks.Task<tltllr.CameraCaptureData> rttrt(tltllr.tll l, tltllr.FocusOperations r, tltllr.CameraObjectDestination t);
 	bool rrrrl();
 	bool rrrrr();
 	bool rrltt();
@@ -45,4 +58,25 @@ internal interface tltlrl
 	string rltlt();
 	IEnumerable<rlrrrr> rlrtr();
 	NORVOLIO.GCI.Common.Cameras.Manufacturers rtrlr();
+	tltllr.EvfFrame rrllr(int l);
+	bool rtltt();
+	string rtrlt();
+	bool rtltr();
+	bool rtlll();
+	bool rrlrt();
+	void rrlrr();
+	bool rlttr();
+
+	// Typed with the camera types (tltllr), as lrlrt opens, watches and restores a camera through them.
+	tltllr.CameraDateTime llrrt { get; }
+	event Action<tltllr.norvolio> rttr;
+	event tltllr.ProgressHandler rttt;
+	event tltllr.ProgressCompleteHandler tlll;
+	tltllr.CameraOpenResults rlrrl(bool l);
+	tltllr.CameraProperties rrtll();
+	IEnumerable<string> rrtrl(tltllr.CameraProperties l);
+	void rrrtt(tltllr.CameraProperties l, out int? r);
+	void rrrtt(tltllr.CameraProperties l, out int? r, out int? t);
+	tltllr.RestoreSettingsResult rrtlr(tltllr.CameraProperties l, bool r, out string t);
+	tltllr.CaptureRecord rttrl(tltllr.CameraProperties l, Action r = null);
 }
