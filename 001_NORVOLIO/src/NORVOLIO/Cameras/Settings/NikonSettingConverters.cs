@@ -156,7 +156,7 @@ namespace NORVOLIO.Cameras.Settings
         public override string r(object value)
         {
             long raw = Convert.ToInt64(value);
-            return Axis((raw % 25) - 12, 2, "B", "A", "0.0") + " " + Axis((raw / 25) - 24, 4, "G", "M", "0.00");
+            return Axis((raw % 25) - 12, 2, "B", "A", "A-B", "0.0") + " " + Axis((raw / 25) - 24, 4, "G", "M", "G-M", "0.00");
         }
 
         /// <summary>Reads back "A1.5 G0.25" and the neutral "A-B 0.0 G-M 0.00" as the packed value.</summary>
@@ -168,11 +168,11 @@ namespace NORVOLIO.Cameras.Settings
             return ab.HasValue && gm.HasValue ? (object)((gm.Value + 24) * 25 + ab.Value + 12) : null;
         }
 
-        internal static string Axis(long steps, int perUnit, string minus, string plus, string format)
+        internal static string Axis(long steps, int perUnit, string minus, string plus, string neutral, string format)
         {
             if (steps == 0)
             {
-                return minus + "-" + plus + " " + 0.0.ToString(format);
+                return neutral + " " + 0.0.ToString(format);
             }
             return (steps < 0 ? minus : plus) + (Math.Abs(steps) / (double)perUnit).ToString(format);
         }
@@ -198,7 +198,7 @@ namespace NORVOLIO.Cameras.Settings
     internal class ColorTemperatureTuneOptions : NikonSettingValues
     {
         public override string r(object value)
-            => WhiteBalanceTuneOptions.Axis(Convert.ToInt64(value) - 24, 4, "G", "M", "0.00");
+            => WhiteBalanceTuneOptions.Axis(Convert.ToInt64(value) - 24, 4, "G", "M", "G-M", "0.00");
 
         public override object t(string text)
         {
