@@ -1,3 +1,4 @@
+global using rrrtlt = NORVOLIO.rrrlrr;
 using System.Collections.Generic;
 
 namespace NORVOLIO

@@ -1,3 +1,4 @@
+global using rrtllt = NORVOLIO.FoCalIndex.LegacyTestResult;
 using NORVOLIO.FoCalDB;
 using System.Collections.Generic;
 using NORVOLIO.Debugging;
