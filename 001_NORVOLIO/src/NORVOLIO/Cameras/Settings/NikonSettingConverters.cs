@@ -44,7 +44,7 @@ namespace NORVOLIO.Cameras.Settings
             => (value > 0 ? "+" : string.Empty) + value.ToString(format);
 
         /// <summary>
-        /// The number at the start of a text, after the given prefix if it has one, and before the first
+        /// The number at the start of a text, after the given prefix if any, and before the first
         /// space or suffix letter: "+0.7 EV" gives 0.7, "f/5.6" gives 5.6, "3 (Normal)" gives 3.
         /// </summary>
         public static double? Number(string text, string prefix = null)
