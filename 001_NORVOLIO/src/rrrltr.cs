@@ -22,5 +22,5 @@ internal class rrrltr<T> : AttributedValue<T>
 
     public T ggz => Value;
 
-    public FDBAttributes r => Attributes;
+    public FDBAttributes r { get => Attributes; set => Attributes = value; }
 }

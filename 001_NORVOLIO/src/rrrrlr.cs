@@ -23,6 +23,7 @@ internal abstract class rrrrlr
     private readonly rrrltt m_TestResults;
     private rrrrrl m_Summary;
     protected List<int> m_DiscreteFocusRange;
+    protected List<int> gii { get => m_DiscreteFocusRange; set => m_DiscreteFocusRange = value; }
     private rlrltt m_ADSType;
 
     protected rrrrlr(rrrltt testResult)

@@ -384,7 +384,7 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 
 				rrrtrr spreadResult = consistency.l(r.ll, farFirst)?.lr(region, out _);
 
-				if (rttrtt.l(spreadResult))
+				if (rttrtt.IsReferenceUsable(spreadResult))
 				{
 					rtltlr.lt(spreadResult, false, summary.ll);
 				}
@@ -393,7 +393,7 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 
 				rrrtrr timingResult = consistency.t(r.ll)?.lr(region, out _);
 
-				if (rttrtt.l(timingResult))
+				if (rttrtt.IsReferenceUsable(timingResult))
 				{
 					rtltlr.rr(timingResult, false, summary.lt);
 				}
