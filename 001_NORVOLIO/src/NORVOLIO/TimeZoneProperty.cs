@@ -93,7 +93,7 @@ namespace NORVOLIO
 		public override string tttrt()
 		{
 			StringBuilder stringBuilder = new StringBuilder();
-			string text = tltrrl.l(this.timeZoneId);
+			string text = tltrrl.l(this.timeZoneId, this.offsetMinutes);
 			stringBuilder.Append(text);
 			stringBuilder.Append("  (");
 			stringBuilder.Append(this.offsetMinutes);
@@ -138,7 +138,7 @@ namespace NORVOLIO
 			public override string ToString()
 			{
 				StringBuilder stringBuilder = new StringBuilder();
-				string text = tltrrl.l(this.ZoneId);
+				string text = tltrrl.l(this.ZoneId, this.OffsetMinutes);
 				stringBuilder.Append(text);
 				stringBuilder.Append("  (");
 				stringBuilder.Append(this.OffsetMinutes);

@@ -557,6 +557,31 @@ internal static class llrrttr
         _cameraRemoved?.Invoke();
     }
 
+    /// <summary>
+    /// Drops a camera its camera class has closed (given by its device id) and ends the kept-open
+    /// PTP/IP session, so the camera is connected afresh when it is found again.
+    /// </summary>
+    internal static void ForgetCamera(string deviceId)
+    {
+        lock (_lock)
+        {
+            if (!Cameras.Values.Any(camera => camera.l?.ToString() == deviceId))
+            {
+                Log.Info("Closed camera " + deviceId + " is not a PTP/IP camera found here - nothing to remove");
+                return;
+            }
+
+            Log.Info("PTP/IP camera " + deviceId + " closed - ending its session");
+            Cameras.Clear();
+            ResetClient(true);
+            _cameraRemoved?.Invoke();
+            if (_ipAddress != null)
+            {
+                StartSearcher();
+            }
+        }
+    }
+
     /// <summary>Sets the body id on a camera from its saved LLUID, if any.</summary>
     static void PopulateBodyId(lllrtrt camera)
     {

@@ -944,6 +944,8 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     public bool llllt => true;
 
+    public tltllr.FocusInfo rrttl() => this.ReadAfPoints();
+
     private tltllr.FocusInfo ReadAfPoints()
     {
         // Tries twice. After the second failure it returns null so the shot is kept without
@@ -993,12 +995,12 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             shot.MetaData = CameraPlatform.Current.PlatformServices.trlrl(data);
             if (shot.MetaData is { } metadata)
             {
-                this.ilm = metadata.t();
+                this.ilm = metadata.GetLensData();
                 // The serial number is captured only once, from the first shot that carries
                 // metadata.
                 if (this.ilk && string.IsNullOrEmpty(this.ill))
                 {
-                    this.ill = metadata.lr;
+                    this.ill = metadata.rltl;
                     ijz.Info("CSN Updated to [" + this.ill + "]");
                     this.rrr(this.ill);
                 }

@@ -249,6 +249,18 @@ namespace NORVOLIO.FoCal.Core.X
             remove => StateChanged -= value;
         }
 
+        event Action<tltllr.norvolio> tltlrl.rttr
+        {
+            add => DeviceStatusChanged += value;
+            remove => DeviceStatusChanged -= value;
+        }
+
+        event tltllr.ProgressCompleteHandler tltlrl.tlll
+        {
+            add => Notified += value;
+            remove => Notified -= value;
+        }
+
         /// <summary>
         /// This is lock-free subscribe: it combines with the current list, retries if another
         /// thread swapped the field in between, and each pass starts from the newest value.

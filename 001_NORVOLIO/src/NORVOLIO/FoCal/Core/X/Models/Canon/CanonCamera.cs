@@ -151,6 +151,28 @@ namespace NORVOLIO.FoCal.Core.X
             Cr3 = 0xB108,
         }
 
+        /// <summary>
+        /// The kind of an added object from its format code: JPEG, a Canon raw file (CRW, CR2,
+        /// CR3), another Canon format, or (Format0) a code the class does not know.
+        /// </summary>
+        private static tltllr.FormatKind ltrr(ushort format)
+        {
+            switch ((ObjectFormat)format)
+            {
+                case ObjectFormat.Jpeg:
+                    return tltllr.FormatKind.Format1;
+                case ObjectFormat.Crw:
+                case ObjectFormat.Cr2:
+                case ObjectFormat.Cr3:
+                    return tltllr.FormatKind.Format2;
+                case ObjectFormat.CanonFormatB104:
+                case ObjectFormat.CanonFormatB105:
+                    return tltllr.FormatKind.Format3;
+                default:
+                    return tltllr.FormatKind.Format0;
+            }
+        }
+
         public enum CameraModeSetting
         {
             Mode0 = 0,
