@@ -5,3 +5,4 @@ namespace NORVOLIO.Miscellaneous { }
 namespace NORVOLIO.Graphics { }
 namespace lrr { }
 namespace NORVOLIO.Extensions { }
+namespace llr { }

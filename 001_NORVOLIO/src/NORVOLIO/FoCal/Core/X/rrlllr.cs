@@ -1,3 +1,4 @@
+global using rrlllr = NORVOLIO.FoCal.Core.X.rrlllr;
 namespace NORVOLIO.FoCal.Core.X;
 
 /// <summary>
