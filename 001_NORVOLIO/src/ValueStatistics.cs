@@ -107,6 +107,8 @@ internal class ValueStatistics
         return (Median * scale).ToString(format) + unit;
     }
 
+    public string t(string format, string unit, double scale = 1.0) => FormatMedian(format, unit, scale);
+
     public string FormatMedianWithRange(string format, string unit, double scale = 1.0)
     {
         if (values.Count == 0)

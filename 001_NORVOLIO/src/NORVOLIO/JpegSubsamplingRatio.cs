@@ -1,3 +1,4 @@
+global using rlrlrll = NORVOLIO.JpegSubsamplingRatio;
 namespace NORVOLIO;
 
 internal enum JpegSubsamplingRatio
