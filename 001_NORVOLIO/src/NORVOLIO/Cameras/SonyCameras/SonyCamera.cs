@@ -4,6 +4,21 @@ using NORVOLIO.Cameras.Settings;
 using static NORVOLIO.Cameras.SonyCameras.SonyCameraFlags;
 
 namespace NORVOLIO.Cameras.SonyCameras;
+using SonyPropertyData = NORVOLIO.Cameras.Settings.NikonSetting;
+using BatteryLevelFormatter = NORVOLIO.Cameras.Settings.BatteryLevelOptions;
+using AngleLevelFormatter = NORVOLIO.Cameras.Settings.AngleLevelOptions;
+using SixthEvFormatter = NORVOLIO.Cameras.Settings.SixthEvStepOptions;
+using FocalLengthFormatter = NORVOLIO.Cameras.Settings.FocalLengthOptions;
+using ApertureFormatter = NORVOLIO.Cameras.Settings.ApertureOptions;
+using ExposureTimeFormatter = NORVOLIO.Cameras.Settings.ExposureTimeOptions;
+using ShutterSpeedFormatter = NORVOLIO.Cameras.Settings.ShutterSpeedOptions;
+using ExposureBiasFormatter = NORVOLIO.Cameras.Settings.ExposureBiasOptions;
+using DateTimeFormatter = NORVOLIO.Cameras.Settings.DateTimeOptions;
+using Ev2Formatter = NORVOLIO.Cameras.Settings.IsoAutoShutterTimeCorrectionOptions;
+using WbFineTuneFormatter = NORVOLIO.Cameras.Settings.WhiteBalanceTuneOptions;
+using ColorTemperatureFormatter = NORVOLIO.Cameras.Settings.ColorTemperatureOptions;
+using ColorTempFineTuneFormatter = NORVOLIO.Cameras.Settings.ColorTemperatureTuneOptions;
+using PresetDataValueFormatter = NORVOLIO.Cameras.Settings.WhiteBalancePresetValueOptions;
 
 /// <summary>
 /// The camera model that ties the static label tables to the property catalogue.
