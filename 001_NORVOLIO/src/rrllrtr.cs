@@ -1,3 +1,4 @@
+global using PropertyDefinition = rrllrtr;
 #nullable disable
 using System;
 using System.Collections.Generic;
