@@ -1,3 +1,4 @@
+global using FocalLengthRegion = NORVOLIO.FoCalDB.FocalLengthRegion;
 namespace NORVOLIO.FoCalDB
 {
     /// <summary>
