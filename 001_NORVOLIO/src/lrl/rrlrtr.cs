@@ -1,3 +1,4 @@
+global using rrlrtr = lrl.rrlrtr;
 using lrl;
 using lrr;
 using llr;

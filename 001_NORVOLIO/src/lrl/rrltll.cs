@@ -1,3 +1,4 @@
+global using rrltll = lrl.rrltll;
 using lrr;
 
 namespace lrl;

@@ -1,3 +1,4 @@
+global using rrltlr = lrl.rrltlr;
 using lrr;
 using NORVOLIO.Debugging;
 using System.Security.Cryptography;
