@@ -1,3 +1,4 @@
+global using rltrlrt = NORVOLIO.Networking.RNP.RNPServer;
 using System.Net.Sockets;
 using NORVOLIO.Debugging;
 using System;

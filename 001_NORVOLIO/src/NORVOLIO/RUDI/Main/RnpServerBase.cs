@@ -27,7 +27,7 @@ internal abstract class RnpServerBase : rlrtrrl
 		}
 		// Port 0 lets the OS choose a free port.
 		_listener = new rltrlrt(0);
-		((rltrlrr)_listener).l += ProcessPacket;
+		((rltrlrr)_listener).PacketReceived += ProcessPacket;
 	}
 
 	private rlrtrrr ProcessPacket(rlrtrrr packet)
