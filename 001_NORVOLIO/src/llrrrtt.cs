@@ -73,22 +73,22 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 	}
 
 	/// <summary>
-	/// The shot is always taken with lrr set to 1. The previous value is put back afterwards, even
-	/// when the shot comes back null. previousMode starts at 1, so nothing is restored when lrr was
+	/// The shot is always taken with StillCaptureMode set to 1. The previous value is put back afterwards, even
+	/// when the shot comes back null. previousMode starts at 1, so nothing is restored when it was
 	/// already 1.
 	/// </summary>
 	public tltllr.ImageWithInfo rlrrt(tltllr.tll target, tltllr.FocusOperations focusOperation)
 	{
 		ushort previousMode = 1;
-		if (this.lrr != 1)
+		if (StillCaptureMode != 1)
 		{
-			previousMode = this.lrr;
-			this.lrr = 1;
+			previousMode = StillCaptureMode;
+			StillCaptureMode = 1;
 		}
 		tltllr.ImageWithInfo shot = ttr(target, focusOperation);
 		if (previousMode != 1)
 		{
-			this.lrr = previousMode;
+			StillCaptureMode = previousMode;
 		}
 		if (shot == null)
 		{
@@ -124,7 +124,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		{
 			// If the camera is not ready within 2000, the write still goes ahead; only a warning
 			// is logged.
-			if (!rrr(2000u))
+			if (!rrr(2000))
 			{
 				Log.Warning("Camera not in Ready state");
 			}
@@ -191,7 +191,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 	{
 		set
 		{
-			llrll = 32786;
+			WhiteBalance = 32786;
 			// The value is rounded down to a multiple of 10, then clamped to the range 2500 to
 			// 10000. For example, 4567 becomes 4560, 12345 becomes 10000, and 100 becomes 2500.
 			ushort num = (ushort)(value / 10 * 10);
@@ -322,7 +322,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 			Log.Info("Mount adapter used - returning F-mount lens ID.");
 			return base.rltlr();
 		}
-		return new trrtlt
+		return new NORVOLIO.FoCal.Core.trrtlt
 		{
 			hwv = (int)rtlt,
 			hwr = trlrlr.l(rtrl),
@@ -395,7 +395,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		{
 			return null;
 		}
-		return rlrrrr.GetValueOrDefault().tr();
+		return rlrrrr.GetValueOrDefault().Center();
 	}
 
 	private rlrrrr? ReadLiveViewData()
@@ -409,11 +409,11 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		if (!num)
 		{
 			Log.Info("Quickly enabling live view (may be risky...)");
-			t(37377u, null, out var lpwstrDescription);
+			t(37377, null, out var lpwstrDescription);
 			if (lpwstrDescription != rllllrl.llllt)
 			{
 				Log.Info("Quick enabling failed - fully enabling Live View...");
-				rrlll(l: true);
+				rrlll(true);
 				flag = true;
 			}
 		}
@@ -423,12 +423,12 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 			if (flag)
 			{
 				Log.Info("Fully disabling Live View");
-				rrlll(l: false);
+				rrlll(false);
 			}
 			else
 			{
 				Log.Info("Quickly disabling live view (may be risky...)");
-				t(37378u, null, out var _);
+				t(37378, null, out var _);
 			}
 		}
 		return azm?.Data?.ViewRect;
@@ -478,7 +478,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		if (trtrt(20508u))
 		{
 			ushort value = rtr<ushort>(20508u);
-			if (!lrrrl.AsSpan().Contains(value))
+			if (!lrrrl.Contains(value))
 			{
 				lllr(20508u, rllllrl.llr(lrrlt));
 			}
@@ -486,7 +486,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		else if (trtrt(53341u))
 		{
 			ushort value2 = rtr<ushort>(53341u);
-			if (!lrrrl.AsSpan().Contains(value2))
+			if (!lrrrl.Contains(value2))
 			{
 				lllr(53341u, rllllrl.llr(lrrlt));
 			}
@@ -500,11 +500,11 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 		if (!num)
 		{
 			Log.Info("Quickly enabling live view (may be risky...)");
-			t(37377u, null, out var lpwstrDescription);
+			t(37377, null, out var lpwstrDescription);
 			if (lpwstrDescription != rllllrl.llllt)
 			{
 				Log.Info("Quick enabling failed - fully enabling Live View...");
-				rrlll(l: true);
+				rrlll(true);
 				flag = true;
 			}
 		}
@@ -516,12 +516,12 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 			if (flag)
 			{
 				Log.Info("Fully disabling Live View");
-				rrlll(l: false);
+				rrlll(false);
 			}
 			else
 			{
 				Log.Info("Quickly disabling live view (may be risky...)");
-				t(37378u, null, out var _);
+				t(37378, null, out var _);
 			}
 		}
 		return result;
@@ -584,14 +584,14 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 	protected sealed override tltllr.CameraCaptureData ttrtr(tltllr.tll target, tltllr.FocusOperations focusOperation, tltllr.CameraObjectDestination destination)
 	{
 		bool flag = destination == tltllr.CameraObjectDestination.Card;
-		if (!rrr(2000u))
+		if (!rrr(2000))
 		{
 			Log.Warning("Camera not in Ready state");
 		}
 		// lrr is set to 1 here but not restored in this method. rlrrt restores it.
-		if (this.lrr != 1)
+		if (StillCaptureMode != 1)
 		{
-			this.lrr = 1;
+			StillCaptureMode = 1;
 		}
 		Log.Trace($"AFMode is {ttlr}");
 		byte? valueNotNull = null;
@@ -611,7 +611,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 			{
 				tllll(target);
 			}
-			if (!rrr(3000u))
+			if (!rrr(3000))
 			{
 				Log.Warning("Camera not in ready state");
 			}
@@ -630,7 +630,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 			TimeSpan? timeSpan = null;
 			Log.Info("Waiting for Ready...");
 			// The camera has up to 6000 to report ready. If it does not, the code below throws.
-			if (tlt(6000u, new uint[1] { rllllrl.llllt }, out var readyResponse))
+			if (tlt(6000, new uint[1] { rllllrl.llllt }, out var readyResponse))
 			{
 				uint lpdwData = 0u;
 				Log.Info("Got Ready. Taking picture.");
@@ -649,19 +649,19 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 						// (uint.MaxValue). The second argument is 0 when the destination is the
 						// card and 1 otherwise. The AF time recorded here is the wall-clock
 						// duration of this call.
-						result = t(37383u, new uint[2]
+						result = t(37383, new uint[2]
 						{
 							uint.MaxValue - 1,
 							(!flag) ? 1u : 0u
 						}, out lpdwData);
 						DateTime now2 = DateTime.Now;
 						timeSpan = now2 - now;
-						Log.Info($"AF Time: {timeSpan.Value.TotalMicroseconds}uS");
+						Log.Info($"AF Time: {timeSpan.Value.TotalMilliseconds * 1000}uS");
 					}
 					else
 					{
 						Log.Info("Triggering capture with NO AF");
-						result = t(37383u, new uint[2]
+						result = t(37383, new uint[2]
 						{
 							uint.MaxValue,
 							(!flag) ? 1u : 0u
@@ -680,7 +680,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 						continue;
 					}
 					// lrtr runs before any of the non-BUSY failure exceptions below is thrown.
-					lrtr();
+					lrtr(false);
 					if (lpdwData == 40962)
 					{
 						throw new llltlrt("The camera failed to achieve focus");
@@ -713,7 +713,7 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 				}
 				if (lpdwData == rllllrl.lllrl)
 				{
-					lrtr();
+					lrtr(false);
 					throw new Exception("The camera stayed busy and didn't take the picture.");
 				}
 				// The wait for the shot to become available is up to 40000.
