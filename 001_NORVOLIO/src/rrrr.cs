@@ -2495,3 +2495,25 @@ internal class rrrr : rrlrltt
         t = 2,
     }
 }
+
+/// <summary>
+/// Controller of the History view (made by CreateStaticControllers). Its static rtr imports a
+/// history database file opened with the program (.db3, the compressed backup format) through the
+/// App controller's database import, which reports what was added. Declared here because a new
+/// file cannot name rrrr until it builds.
+/// </summary>
+[rrlrlll("History")]
+internal class llrrr : rrrt
+{
+    public llrrr() : base(new rrllrtr[0], new rrllrtl[0])
+    {
+    }
+
+    internal static void rtr(string path)
+    {
+        using (FileStream stream = File.OpenRead(path))
+        {
+            rrrr.lllrr(stream);
+        }
+    }
+}
