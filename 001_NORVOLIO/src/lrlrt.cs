@@ -687,7 +687,7 @@ internal class lrlrt
             {
                 if (!success.Value)
                 {
-                    string model = lrtr()?.l() ?? Strings.rlrtll;
+                    string model = lrtr()?.GetDisplayName() ?? Strings.rlrtll;
                     rrrr.lrrt.rtlr(string.Format(Strings.llrrlr, model), Strings.rlrttl);
                 }
                 else
@@ -939,7 +939,7 @@ internal class lrlrt
     /// <summary>
     /// The lens info from the current quick shot, or null when no quick shot is held.
     /// </summary>
-    public trlllr lrt => doq.Value?.t;
+    public trlllr lrt => doq.Value?.MetaData;
     private string GetLensIdString()
     {
         trltlr lensInfo = trltlr.l(this.lrt);
