@@ -1,26 +1,9 @@
 using System.Collections.Generic;
-using NORVOLIO.Cameras.Tethering.PTP;
-using NORVOLIO.Foundations.API;
-using NORVOLIO.Foundations.Diagnostics;
-using NORVOLIO.Foundations.Extensions;
-using NORVOLIO.Foundations.Settings;
-using tettllttttlllltl;
-using tltrlttrltttlltt;
-using ttlltlttrlrll;
-using ttrlttrrtrrtltrt;
-using ttrtrrltttrttlt;
-using ttrtrtlltttrltrt;
-using ttrtrtltrrtltltt;
-using ttrtrtrrllltrttt;
-using ttrtrtrtltltltt;
-using ttrtrttrlltrrtt;
-using ttrtttllltrrrrrt;
-using ttrtttlllttrll;
-using ttrttttrrtttrtrr;
-using Settings = NORVOLIO.Cameras.Settings;
 
 namespace NORVOLIO.FoCal.X
 {
+  using Settings = NORVOLIO.Cameras.Settings;
+
   /// <summary>
   /// One camera model's full property map. Every value-to-text table is a Dictionary keyed by
   /// object. A lookup finds a label only when the raw value is boxed as the same type as the key. A
