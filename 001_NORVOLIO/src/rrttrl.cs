@@ -29,7 +29,7 @@ internal class rrttrl
         // Built on first use and then shared; the check has no locking.
         if (cachedInstance == null)
         {
-            cachedInstance = new lttlrl.akb(rrttll.lt, rrlrtl.l.lrr);
+            cachedInstance = new lttlrl.akb(rrttll.Logo, rrlrtl.l.lrr);
         }
 
         return cachedInstance;

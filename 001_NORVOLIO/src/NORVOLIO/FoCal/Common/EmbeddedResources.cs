@@ -1,3 +1,4 @@
+global using rrttll = NORVOLIO.FoCal.Common.EmbeddedResources;
 using NORVOLIO.Drawing;
 using System.Reflection;
 using System.Text;

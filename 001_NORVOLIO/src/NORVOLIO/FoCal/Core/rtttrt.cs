@@ -252,8 +252,8 @@ class rtttrt : rrrrrt {
             }
             rlrrrt frameArea = new rlrrrt((image.lrr - width) / 2, (image.lrl - height) / 2, width, height);
             // The background picture is drawn only when options.r is off and one is loaded.
-            if (!options.r && rrttll.rt != null) {
-                canvas.tr(rrttll.rt, frameArea);
+            if (!options.r && rrttll.SensorImage != null) {
+                canvas.tr(rrttll.SensorImage, frameArea);
             }
             canvas.tlt(frameArea);
             CoordinateMapper mapper = new CoordinateMapper(frameArea, new rlrrrt(new rlrrrl(0, 0), frameSize.Value));
@@ -340,8 +340,8 @@ class rtttrt : rrrrrt {
 				height = width / 3 * 2;
 			}
 			rlrrrt frameArea = new rlrrrt((image.lrr - width) / 2, (image.lrl - height) / 2, width, height);
-			if (!options.r && rrttll.rt != null) {
-				canvas.tr(rrttll.rt, frameArea);
+			if (!options.r && rrttll.SensorImage != null) {
+				canvas.tr(rrttll.SensorImage, frameArea);
 			}
 			canvas.tlt(frameArea);
 			CoordinateMapper mapper = new CoordinateMapper(frameArea, new rlrrrt(new rlrrrl(0, 0), frameSize.Value));
@@ -405,8 +405,8 @@ class rtttrt : rrrrrt {
                 height = width / 3 * 2;
             }
             rlrrrt frameArea = new rlrrrt((image.lrr - width) / 2, (image.lrl - height) / 2, width, height);
-            if (!options.r && rrttll.rt != null) {
-                canvas.tr(rrttll.rt, frameArea);
+            if (!options.r && rrttll.SensorImage != null) {
+                canvas.tr(rrttll.SensorImage, frameArea);
             }
             canvas.tlt(frameArea);
             CoordinateMapper mapper = new CoordinateMapper(frameArea, new rlrrrt(new rlrrrl(0, 0), frameSize.Value));
