@@ -114,7 +114,7 @@ namespace NORVOLIO
             this.tll(l);
 
             // Don't forget to load the parent object
-            this.Parent?.lt(p);
+            this.Parent?.SetParent(p);
 
             if (this.Points != null)
             {
@@ -126,7 +126,7 @@ namespace NORVOLIO
                         {
                             if (point != null)
                             {
-                                point.lt(p);
+                                point.SetParent(p);
                             }
                         }
                     }
@@ -440,7 +440,7 @@ namespace NORVOLIO
             // Don't forget to load the parent object
             if (this.Point != null)
             {
-                this.Point.lt(p);
+                this.Point.SetParent(p);
             }
 
             if (this.OtherPoints != null)
@@ -449,7 +449,7 @@ namespace NORVOLIO
                 {
                     if (point != null)
                     {
-                        point.lt(p);
+                        point.SetParent(p);
                     }
                 }
             }
