@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NORVOLIO.Debugging;
+using NORVOLIO.FoCal.Core;
 
 internal static class lllrttr {
     /// <summary>

@@ -1,3 +1,8 @@
+global using lltrtrt = NORVOLIO.FoCal.Core.X.Models.Canon.CanonEosM;
+global using lltrttl = NORVOLIO.FoCal.Core.X.Models.Canon.CanonEosR;
+global using lltrttr = NORVOLIO.FoCal.Core.X.Models.Canon.CanonEosR5;
+global using lltrttt = NORVOLIO.FoCal.Core.X.Models.Canon.CanonEosR6;
+global using llttlll = NORVOLIO.FoCal.Core.X.Models.Canon.CanonEosRP;
 namespace NORVOLIO.FoCal.Core.X.Models.Canon
 {
     /// <summary>
