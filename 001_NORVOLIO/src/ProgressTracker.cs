@@ -1,3 +1,4 @@
+global using ttr = ProgressTracker;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,9 +10,9 @@ internal class ProgressTracker {
 
     private static Logger logger = LogManager.GetCurrentClassLogger();
     private DateTime? startTime, estimatedEnd;
-    private readonly List<Operation> operations = [];
+    private readonly List<cq> operations = [];
 
-    public TimeSpan? EstimatedRemaining {
+    public TimeSpan? lr {
         get {
             DateTime l = DateTime.Now;
             // An overdue end is moved to now, so the remaining time reports about zero rather than
@@ -27,7 +28,7 @@ internal class ProgressTracker {
             // While paused, the end is recalculated from now, so paused time pushes it out.
             if (operations.Any(l => l.IsPaused)) Recalculate();
             TimeSpan? l = estimatedEnd - startTime;
-            TimeSpan? r = EstimatedRemaining;
+            TimeSpan? r = lr;
             if (r is null) return null;
             // This is the share of the estimated span already elapsed, so a 100 s span with 25 s
             // left gives 75.
@@ -37,17 +38,17 @@ internal class ProgressTracker {
 
     public float PercentComplete {
         get {
-            int l = TotalOperations;
-            int r = CompletedOperations;
+            int l = rr;
+            int r = rt;
             // Zero totals give 0 rather than dividing by zero.
             if (l == 0) return 0f;
             return (float) r / l * 100f;
         }
     }
 
-    public int TotalOperations => operations.Sum(l => l.Total);
+    public int rr => operations.Sum(l => l.tt);
 
-    public int CompletedOperations => operations.Sum(l => l.Completed);
+    public int rt => operations.Sum(l => l.Completed);
 
     private void Start() {
         // Only the first Begin sets the start.
@@ -66,14 +67,14 @@ internal class ProgressTracker {
 
         Int64 l = 0;
 
-        foreach (Operation r in operations) if (r.Estimate.HasValue) l += r.Estimate.Value.Ticks;
+        foreach (cq r in operations) if (r.Estimate.HasValue) l += r.Estimate.Value.Ticks;
 
         // Estimates add up as if operations run one after another, so 2 min and 3 min end 5 min
         // from now.
         estimatedEnd = DateTime.Now + TimeSpan.FromTicks(l);
     }
 
-    public Operation AddOperation(Operation l) {
+    public cq t(cq l) {
 
         operations.Add(l);
 
@@ -83,7 +84,7 @@ internal class ProgressTracker {
         return l;
     }
 
-    internal class Operation {
+    internal class cq {
 
         /// <summary>
         /// Records the time at which <c>Begin()</c> was last called.
@@ -95,28 +96,28 @@ internal class ProgressTracker {
         private readonly List<Int64> durations = [];
         private Int64 pausedTicks;
 
-        public Operation(ProgressTracker l, Int32 r) {
+        public cq(ProgressTracker l, Int32 r) {
             tracker = l;
-            Total = r;
+            tt = r;
         }
 
         public bool IsPaused { get; private set; }
 
         public TimeSpan? Estimate { get; private set; }
 
-        public Int32 Total { get; set; }
+        public Int32 tt { get; set; }
 
         public Int32 Completed { get; private set; }
 
-        public Int32 Remaining => Total - Completed;
+        public Int32 Remaining => tt - Completed;
 
-        public void Begin() {
+        public void l() {
 
             lastStart = DateTime.Now;
 
             tracker.Start();
 
-            if (Completed >= Total) logger.Error($"Completed operations ({Completed}) is larger than total operations {Total}");
+            if (Completed >= tt) logger.Error($"Completed operations ({Completed}) is larger than total operations {tt}");
 
             // Paused time is counted per step and restarts with each Begin.
             pausedTicks = 0;
@@ -131,7 +132,7 @@ internal class ProgressTracker {
             }
         }
 
-        public void Advance() {
+        public void r() {
 
             Completed++;
 

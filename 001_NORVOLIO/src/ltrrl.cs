@@ -12,10 +12,11 @@ using NORVOLIO.Misc;
 using NORVOLIO.FoCal.Core;
 using NORVOLIO.FoCal.Core.Resources;
 using NORVOLIO.FoCal.Core.UI3;
-using Separators = trt.rl.rrlrr;
 
 internal abstract partial class ltrrl : IDisposable
 {
+    /// <summary>Joins the fields of a saved image's file name, after the "yyMMdd_HHmmss_" stamp.</summary>
+    private static class Separators { public const string llt = "_"; }
     private rlrrlt dxs = rlrrlt.t;
     private tllrrr.avl dxw = tllrrr.avl.r;
     private bool dxx = true;
