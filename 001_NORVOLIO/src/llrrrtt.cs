@@ -73,22 +73,22 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 	}
 
 	/// <summary>
-	/// The shot is always taken with StillCaptureMode set to 1. The previous value is put back afterwards, even
-	/// when the shot comes back null. previousMode starts at 1, so nothing is restored when it was
+	/// The shot is always taken with lrr set to 1. The previous value is put back afterwards, even
+	/// when the shot comes back null. previousMode starts at 1, so nothing is restored when lrr was
 	/// already 1.
 	/// </summary>
 	public tltllr.ImageWithInfo rlrrt(tltllr.tll target, tltllr.FocusOperations focusOperation)
 	{
 		ushort previousMode = 1;
-		if (StillCaptureMode != 1)
+		if (this.StillCaptureMode != 1)
 		{
-			previousMode = StillCaptureMode;
-			StillCaptureMode = 1;
+			previousMode = this.StillCaptureMode;
+			this.StillCaptureMode = 1;
 		}
 		tltllr.ImageWithInfo shot = ttr(target, focusOperation);
 		if (previousMode != 1)
 		{
-			StillCaptureMode = previousMode;
+			this.StillCaptureMode = previousMode;
 		}
 		if (shot == null)
 		{
@@ -589,9 +589,9 @@ internal abstract class llrrrtt : llrllrl, tltlrl
 			Log.Warning("Camera not in Ready state");
 		}
 		// lrr is set to 1 here but not restored in this method. rlrrt restores it.
-		if (StillCaptureMode != 1)
+		if (this.StillCaptureMode != 1)
 		{
-			StillCaptureMode = 1;
+			this.StillCaptureMode = 1;
 		}
 		Log.Trace($"AFMode is {ttlr}");
 		byte? valueNotNull = null;

@@ -206,7 +206,7 @@ internal class lrlrt
     {
         trt.rl.lltl = null;
         trt.rl.ltr();
-        rrrr.lrrt.lrrt();
+        rrrr.lrrt.ClearNoticeAlert();
     }
     internal static bool tl()
     {
@@ -687,7 +687,7 @@ internal class lrlrt
             {
                 if (!success.Value)
                 {
-                    string model = lrtr()?.l() ?? Strings.rlrtll;
+                    string model = lrtr()?.GetDisplayName() ?? Strings.rlrtll;
                     rrrr.lrrt.rtlr(string.Format(Strings.llrrlr, model), Strings.rlrttl);
                 }
                 else
@@ -822,8 +822,8 @@ internal class lrlrt
                 EventTypes.CameraSettingsTransferProgress,
                 new ttll()
                 {
-                    l = shown,
-                    r = total
+                    Transferred = shown,
+                    Total = total
                 });
             openProgress?.l((float)done * 100.0f / (float)total);
         }
@@ -842,8 +842,8 @@ internal class lrlrt
                 EventTypes.CameraTransferProgress,
                 new ttll()
                 {
-                    l = done,
-                    r = total
+                    Transferred = done,
+                    Total = total
                 });
             openProgress?.l((float)done * 100.0f / (float)total);
         }
@@ -869,7 +869,7 @@ internal class lrlrt
             if (trt.rl.llllt || this.preShotAlertRequested)
             {
                 log.Info("Triggering pre-shot alert");
-                rrrr.lrrt.ltlr(SoundTypes.PreShotAlert, 5000);
+                rrrr.lrrt.PlaySound(SoundTypes.PreShotAlert, 5000);
                 this.preShotAlertRequested = false;
             }
             rrrr.lrrt.trtt(true);
@@ -880,7 +880,7 @@ internal class lrlrt
             if (trt.rl.llllt)
             {
                 log.Info("Triggering post-shot alert");
-                rrrr.lrrt.ltlr(SoundTypes.PostShotAlert, 2500);
+                rrrr.lrrt.PlaySound(SoundTypes.PostShotAlert, 2500);
             }
         }
     }
@@ -939,7 +939,7 @@ internal class lrlrt
     /// <summary>
     /// The lens info from the current quick shot, or null when no quick shot is held.
     /// </summary>
-    public trlllr lrt => doq.Value?.t;
+    public trlllr lrt => doq.Value?.MetaData;
     private string GetLensIdString()
     {
         trltlr lensInfo = trltlr.l(this.lrt);
@@ -1592,10 +1592,10 @@ internal class lrlrt
             // settings are saved at all.
             return result;
         }
-        result.r = settings?.Source;
-        if (result.r != null)
+        result.BodyId = settings?.Source;
+        if (result.BodyId != null)
         {
-            result.clw = CameraModelCatalog.FindModel(result.r)?.ltt;
+            result.Model = CameraModelCatalog.FindModel(result.BodyId)?.ltt;
         }
         return result;
     }

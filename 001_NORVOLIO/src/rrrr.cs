@@ -456,10 +456,10 @@ internal class rrrr : rrlrltt
         DateTime now = DateTime.Now;
         return new ttrl
         {
-            l = now.ToLocalTime().ToString("yyyy-MM-ddTHH:mm:ss"),
-            ll = now.IsDaylightSavingTime() ? 60 : 0,
-            t = TimeZoneInfo.Local.DisplayName,
-            r = (int)TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes
+            Time = now.ToLocalTime().ToString("yyyy-MM-ddTHH:mm:ss"),
+            DstOffset = now.IsDaylightSavingTime() ? 60 : 0,
+            TimeZoneName = TimeZoneInfo.Local.DisplayName,
+            TimeZoneOffset = (int)TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes
         };
     }
 
@@ -911,7 +911,7 @@ internal class rrrr : rrlrltt
             log.Info("Disconnecting camera...");
             try
             {
-                o_.llr();
+                o_.CloseCamera();
                 log.Info("Disconnected.");
             }
             catch (Exception ex)
@@ -1072,7 +1072,7 @@ internal class rrrr : rrlrltt
         var settings = lrlrt.lrtr();
         if (settings != null)
         {
-            string name = settings.l();
+            string name = settings.GetDisplayName();
             settingsAlertId = trrt(lttl.t, string.Format(NORVOLIO.FoCal.Common.Resources.Strings.rlrttt, name), rrrl.r, NORVOLIO.FoCal.Common.Resources.Strings.rrtlt, true, null);
             log.Info("Unrestored settings available.");
             return;
@@ -2213,8 +2213,8 @@ internal class rrrr : rrlrltt
                                 CheckRnpResourceVersion();
                                 if (LicenceServiceAccess.IsRegionMatch() == false)
                                 {
-                                    var nddd = lrlll.lrt(LicenceServiceAccess.GetRegionCode());
-                                    var oiun = lrlll.lrt(LicenceServiceAccess.GetCurrentRegion());
+                                    var nddd = lrlll.LookupCountry(LicenceServiceAccess.GetRegionCode());
+                                    var oiun = lrlll.LookupCountry(LicenceServiceAccess.GetCurrentRegion());
                                     rtlr(string.Format(NORVOLIO.FoCal.Common.Resources.Strings.tttll, nddd, oiun), NORVOLIO.FoCal.Common.Resources.Strings.lrltr);
                                 }
                             }
@@ -2493,5 +2493,27 @@ internal class rrrr : rrlrltt
         l = 0,
         r = 1,
         t = 2,
+    }
+}
+
+/// <summary>
+/// Controller of the History view (made by CreateStaticControllers). Its static rtr imports a
+/// history database file opened with the program (.db3, the compressed backup format) through the
+/// App controller's database import, which reports what was added. Declared here because a new
+/// file cannot name rrrr until it builds.
+/// </summary>
+[rrlrlll("History")]
+internal class llrrr : rrrt
+{
+    public llrrr() : base(new rrllrtr[0], new rrllrtl[0])
+    {
+    }
+
+    internal static void rtr(string path)
+    {
+        using (FileStream stream = File.OpenRead(path))
+        {
+            rrrr.lllrr(stream);
+        }
     }
 }

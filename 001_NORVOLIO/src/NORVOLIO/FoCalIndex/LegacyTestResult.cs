@@ -1,3 +1,4 @@
+global using rrtllt = NORVOLIO.FoCalIndex.LegacyTestResult;
 using NORVOLIO.FoCalDB;
 using System.Collections.Generic;
 using NORVOLIO.Debugging;
@@ -35,7 +36,7 @@ namespace NORVOLIO.FoCalIndex
             ghd = data;
             this.reader = reader;
             // A reader whose lr is zero leaves the object unparsed, with the lists null.
-            if (this.reader.lr == 0)
+            if (this.reader.RemainingLength == 0)
                 return;
 
             switch (version)
