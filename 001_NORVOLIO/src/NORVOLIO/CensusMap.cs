@@ -90,7 +90,7 @@ namespace NORVOLIO
                 {
                     if (point != null)
                     {
-                        point.lt(p);
+                        point.SetParent(p);
                     }
                 }
             }
@@ -101,7 +101,7 @@ namespace NORVOLIO
             {
                 if (obj != null)
                 {
-                    obj.lt(p);
+                    obj.SetParent(p);
                 }
             }
         }

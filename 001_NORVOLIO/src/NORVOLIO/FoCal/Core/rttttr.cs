@@ -51,7 +51,7 @@ class rttttr : rltrrtl {
 		if (this.r != null) {
 			foreach (var item in this.r) {
 				if (item != null) {
-					item.lt(r);
+					item.SetParent(r);
 				}
 			}
 		}

@@ -25,7 +25,7 @@ class rttttt : rltrrtl {
 		if (this.r != null) {
 			foreach (var item in this.r) {
 				if (item != null) {
-					item.lt(r);
+					item.SetParent(r);
 				}
 			}
 		}

@@ -66,7 +66,7 @@ namespace NORVOLIO.FoCal.Core
             {
                 foreach (rrtrll item in this.t)
                 {
-                    item?.lt(r);
+                    item?.SetParent(r);
                 }
             }
 
@@ -75,7 +75,7 @@ namespace NORVOLIO.FoCal.Core
                 foreach (rrtrll item in hfg)
                 {
 
-                    item?.lt(r);
+                    item?.SetParent(r);
                 }
             }
 
@@ -83,7 +83,7 @@ namespace NORVOLIO.FoCal.Core
             {
                 foreach (rrtrll item in this.lr)
                 {
-                    item?.lt(r);
+                    item?.SetParent(r);
                 }
             }
 
@@ -91,7 +91,7 @@ namespace NORVOLIO.FoCal.Core
             {
                 foreach (rrtrll item in this.ll)
                 {
-                    item?.lt(r);
+                    item?.SetParent(r);
                 }
             }
         }
