@@ -17,8 +17,11 @@ global using tttrrt = NORVOLIO.Cameras.Settings.MovieAfSpeedOptions;
 global using tttrtl = NORVOLIO.Cameras.Settings.BatteryLevelOptions;
 global using tttrtr = NORVOLIO.Cameras.Settings.IntegerOptions;
 global using ttttlt = NORVOLIO.Cameras.Settings.IntegerOptions;
+global using tttrll = NORVOLIO.Cameras.Settings.LabelledIntegerOptions;
 global using BurstMaxNumberOptions = NORVOLIO.Cameras.Settings.IntegerOptions;
 global using ttttlr = NORVOLIO.Cameras.Settings.ExposureDelayOptions;
+global using ttttll = NORVOLIO.Cameras.Settings.ExposureDelayOptions;
+global using tttrtt = NORVOLIO.Cameras.Settings.SecondsOptions;
 global using ttttrl = NORVOLIO.Cameras.Settings.ApertureOptions;
 global using ttttrr = NORVOLIO.Cameras.Settings.ShutterSpeedOptions;
 global using FlickerReductionShutterSpeedOptions = NORVOLIO.Cameras.Settings.ShutterSpeedOptions;
@@ -28,6 +31,7 @@ global using tttttr = NORVOLIO.Cameras.Settings.ShutterSpeedOptions;
 global using tttttt = NORVOLIO.Cameras.Settings.ColorTemperatureOptions;
 
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 
 namespace NORVOLIO.Cameras.Settings
@@ -40,7 +44,7 @@ namespace NORVOLIO.Cameras.Settings
             => (value > 0 ? "+" : string.Empty) + value.ToString(format);
 
         /// <summary>
-        /// The number at the start of a text, after any of the given prefixes and before the first
+        /// The number at the start of a text, after the given prefix if any, and before the first
         /// space or suffix letter: "+0.7 EV" gives 0.7, "f/5.6" gives 5.6, "3 (Normal)" gives 3.
         /// </summary>
         public static double? Number(string text, string prefix = null)
@@ -152,7 +156,7 @@ namespace NORVOLIO.Cameras.Settings
         public override string r(object value)
         {
             long raw = Convert.ToInt64(value);
-            return Axis((raw % 25) - 12, 2, "B", "A", "0.0") + " " + Axis((raw / 25) - 24, 4, "G", "M", "0.00");
+            return Axis((raw % 25) - 12, 2, "B", "A", "A-B", "0.0") + " " + Axis((raw / 25) - 24, 4, "G", "M", "G-M", "0.00");
         }
 
         /// <summary>Reads back "A1.5 G0.25" and the neutral "A-B 0.0 G-M 0.00" as the packed value.</summary>
@@ -164,11 +168,11 @@ namespace NORVOLIO.Cameras.Settings
             return ab.HasValue && gm.HasValue ? (object)((gm.Value + 24) * 25 + ab.Value + 12) : null;
         }
 
-        internal static string Axis(long steps, int perUnit, string minus, string plus, string format)
+        internal static string Axis(long steps, int perUnit, string minus, string plus, string neutral, string format)
         {
             if (steps == 0)
             {
-                return minus + "-" + plus + " " + 0.0.ToString(format);
+                return neutral + " " + 0.0.ToString(format);
             }
             return (steps < 0 ? minus : plus) + (Math.Abs(steps) / (double)perUnit).ToString(format);
         }
@@ -194,7 +198,7 @@ namespace NORVOLIO.Cameras.Settings
     internal class ColorTemperatureTuneOptions : NikonSettingValues
     {
         public override string r(object value)
-            => WhiteBalanceTuneOptions.Axis(Convert.ToInt64(value) - 24, 4, "G", "M", "0.00");
+            => WhiteBalanceTuneOptions.Axis(Convert.ToInt64(value) - 24, 4, "G", "M", "G-M", "0.00");
 
         public override object t(string text)
         {
@@ -334,24 +338,83 @@ namespace NORVOLIO.Cameras.Settings
         public override string r(object value) => Convert.ToInt64(value).ToString();
     }
 
-    /// <summary>Exposure delay in tenths of a second, 0 being Off: 5 is "0.5 s", 30 is "3 s".</summary>
-    internal class ExposureDelayOptions : NikonSettingValues
+    /// <summary>A number with words for some values, e.g. -1 and 255 as "Auto" and 12 as "12".</summary>
+    internal class LabelledIntegerOptions : NikonSettingValues
     {
+        private readonly Dictionary<long, string> labels;
+
+        public LabelledIntegerOptions(Dictionary<long, string> labels)
+        {
+            this.labels = labels;
+        }
+
         public override string r(object value)
         {
             long raw = Convert.ToInt64(value);
-            return raw == 0 ? "Off" : (raw / 10.0).ToString("0.#") + " s";
+            return this.labels.TryGetValue(raw, out string label) ? label : raw.ToString();
+        }
+
+        /// <summary>The first value with the given word, else the number in the text.</summary>
+        public override object t(string text)
+        {
+            foreach (KeyValuePair<long, string> label in this.labels)
+            {
+                if (label.Value == text)
+                {
+                    return label.Key;
+                }
+            }
+            return (long?)NikonSettingText.Number(text);
+        }
+    }
+
+    /// <summary>
+    /// A delay in tenths of a second, e.g. the exposure delay: 5 is "0.5 s" and 30 "3 s"; 0 is
+    /// "Off" unless the delay has no off state.
+    /// </summary>
+    internal class ExposureDelayOptions : NikonSettingValues
+    {
+        private readonly bool offWhenZero;
+
+        public ExposureDelayOptions(bool offWhenZero = true)
+        {
+            this.offWhenZero = offWhenZero;
+        }
+
+        public override string r(object value)
+        {
+            long raw = Convert.ToInt64(value);
+            return raw == 0 && this.offWhenZero ? "Off" : (raw / 10.0).ToString("0.#") + " s";
         }
 
         public override object t(string text)
         {
-            if (string.Equals(text?.Trim(), "Off", StringComparison.OrdinalIgnoreCase))
-            {
-                return 0L;
-            }
-            double? seconds = NikonSettingText.Number(text);
+            double? seconds = SecondsOptions.Seconds(text);
             return seconds.HasValue ? (object)(long)Math.Round(seconds.Value * 10) : null;
         }
+    }
+
+    /// <summary>A delay or interval in whole seconds, e.g. "3 s"; 0 is "Off" when the setting has an off state.</summary>
+    internal class SecondsOptions : NikonSettingValues
+    {
+        private readonly bool offWhenZero;
+
+        public SecondsOptions(bool offWhenZero)
+        {
+            this.offWhenZero = offWhenZero;
+        }
+
+        public override string r(object value)
+        {
+            long raw = Convert.ToInt64(value);
+            return raw == 0 && this.offWhenZero ? "Off" : raw + " s";
+        }
+
+        public override object t(string text) => (long?)Seconds(text);
+
+        /// <summary>Seconds in a text, with "Off" (any case) read as 0.</summary>
+        internal static double? Seconds(string text)
+            => string.Equals(text?.Trim(), "Off", StringComparison.OrdinalIgnoreCase) ? 0 : NikonSettingText.Number(text);
     }
 
     /// <summary>Aperture in hundredths, e.g. 560 as "f/5.6".</summary>
