@@ -53,11 +53,11 @@ internal class rtrttl : rrrrlr
     {
         // This method is used only in the mode where the flag is set. In the other mode the model
         // curve is used instead.
-        if (!r.lr)
+        if (!r.UsesStoredGroups)
         {
             throw new System.Exception("Not supported for MTLV");
         }
-        var tpeList = r.lt;
+        var tpeList = r.WideOpenShots;
         if (tpeList == null)
             return null;
 
@@ -91,7 +91,7 @@ internal class rtrttl : rrrrlr
 
     private System.Collections.Generic.List<rlrrrl> BuildColourPoints(rrtrll[] l, rrtlrl r)
     {
-        if (!this.r.lr)
+        if (!this.r.UsesStoredGroups)
         {
             throw new System.Exception("Not supported for MTLV");
         }
@@ -121,17 +121,17 @@ internal class rtrttl : rrrrlr
 
     private System.Collections.Generic.SortedDictionary<double, ltrtrt> BuildApertureCurves(rrtlrl l)
     {
-        var indexes = r.l();
+        var indexes = r.GetGroupKeys();
 
         var pointsByAperture = new System.Collections.Generic.SortedDictionary<double, System.Collections.Generic.List<rlrrrl>>();
         foreach (var index in indexes)
         {
-            rrtrll[] tpeList = r.t(index);
+            rrtrll[] tpeList = r.GetSplitGroup(index);
             if (tpeList == null)
                 continue;
 
             double? tmq = null;
-            if (r.lr)
+            if (r.UsesStoredGroups)
             {
                 tmq = FindFocusIndex(rrtlrl.l, tpeList);
             }
@@ -169,7 +169,7 @@ internal class rtrttl : rrrrlr
 
     private double? FindFocusIndex(rrtlrl l, System.Collections.Generic.IEnumerable<rrtrll> r)
     {
-        if (!this.r.lr)
+        if (!this.r.UsesStoredGroups)
         {
             throw new System.Exception("Not supported for MTLV");
         }
@@ -180,7 +180,7 @@ internal class rtrttl : rrrrlr
             return null;
         }
 
-        var apertureList = this.r.rr;
+        var apertureList = this.r.ShotApertures;
         if (apertureList == null)
         {
             Log.Error("Can't get aperture list");
@@ -252,11 +252,11 @@ internal class rtrttl : rrrrlr
 
     public int? lt(rrtrll l)
     {
-        if (!r.lr)
+        if (!r.UsesStoredGroups)
         {
             throw new System.Exception("Not supported for MTLV");
         }
-        return r.ll(l);
+        return r.FindGroup(l);
     }
 
     public double? rl(int l)
@@ -269,7 +269,7 @@ internal class rtrttl : rrrrlr
         var q0 = ReferenceQuality();
         if (q0 == null)
             return null;
-        var tpes = r.lt.Where(tpe => tpe.gog == l);
+        var tpes = r.WideOpenShots.Where(tpe => tpe.gog == l);
         if (!tpes.Any())
             return null;
         var quality = tpes.Max(tpe => tpe.rllrl(base.rl));
@@ -290,7 +290,7 @@ internal class rtrttl : rrrrlr
     {
         // The focus range is 20 in one mode and 50 otherwise. tr still scales by 50/20, so indexes
         // cover ±50 units only at the full range of 20.
-        return r.lr ? 20 : DefaultFocusRange;
+        return r.UsesStoredGroups ? 20 : DefaultFocusRange;
     }
 
     private ltrtrt fp_
@@ -462,7 +462,7 @@ internal class rtrttl : rrrrlr
 
     private double? ReferenceQuality()
     {
-        rrtrll[] tpeList = r.lt;
+        rrtrll[] tpeList = r.WideOpenShots;
         if (tpeList == null || !tpeList.Any())
             return null;
         var qs = tpeList
@@ -480,7 +480,7 @@ internal class rtrttl : rrrrlr
     #region Provided quality curves
     public ltrtrt llr(rrtlrl l)
     {
-        if (r.lr)
+        if (r.UsesStoredGroups)
         {
             return focusCurves.l(l);
         }
@@ -599,7 +599,7 @@ internal class rtrttl : rrrrlr
 
     public System.Collections.Generic.SortedDictionary<double, double> ltr(rrtlrl l, double r)
     {
-        double[] apertures = this.r.rr;
+        double[] apertures = this.r.ShotApertures;
         System.Collections.Generic.SortedDictionary<double, double> value = new System.Collections.Generic.SortedDictionary<double, double>();
         foreach (double aperture in apertures)
         {
@@ -825,7 +825,7 @@ internal class rtrttl : rrrrlr
 
         return new ash
         {
-            r = r.rr.Min(),
+            r = r.ShotApertures.Min(),
             l = generic.lrt,
             t = generic.ltl
         };
@@ -833,7 +833,7 @@ internal class rtrttl : rrrrlr
 
     public System.Collections.Generic.SortedDictionary<double, double> norvolio(rrtlrl l)
     {
-        double[] apertures = this.r.rr;
+        double[] apertures = this.r.ShotApertures;
         System.Collections.Generic.SortedDictionary<double, double> value = new System.Collections.Generic.SortedDictionary<double, double>();
         foreach (double aperture in apertures)
         {
@@ -849,7 +849,7 @@ internal class rtrttl : rrrrlr
 
     public System.Collections.Generic.SortedDictionary<double, double> rtr(rrtlrl l)
     {
-        double[] apertures = this.r.rr;
+        double[] apertures = this.r.ShotApertures;
         System.Collections.Generic.SortedDictionary<double, double> value = new System.Collections.Generic.SortedDictionary<double, double>();
         foreach (double aperture in apertures)
         {
@@ -878,7 +878,7 @@ internal class rtrttl : rrrrlr
 
     public ash tll(rrtlrl l)
     {
-        var apertures = r.rr;
+        var apertures = r.ShotApertures;
 
         ash result = null;
 
@@ -932,14 +932,14 @@ internal class rtrttl : rrrrlr
     public override rrrltr<System.String> ltttl()
     {
 
-        if (r?.rr == null || r.rr.Length == 0)
+        if (r?.ShotApertures == null || r.ShotApertures.Length == 0)
         {
             return NORVOLIO.FoCal.Common.Resources.Strings.lrlrtl;
         }
 
         var tlc = tll(rrtlrl.l);
 
-        if (!r.lr)
+        if (!r.UsesStoredGroups)
         {
             return tlc != null ? $"Sharpest {lltt(tlc.r)}" : NORVOLIO.FoCal.Common.Resources.Strings.lrlrtl;
         }
@@ -957,7 +957,7 @@ internal class rtrttl : rrrrlr
 
         #region Sharpness
 
-        var apertures = r.rr ?? Array.Empty<double>();
+        var apertures = r.ShotApertures ?? Array.Empty<double>();
         double? maxAperture;
 
         // Prefer f/8 if present
@@ -1021,7 +1021,7 @@ internal class rtrttl : rrrrlr
     public double? trl()
     {
         double? max = null;
-        foreach (var s in r.ll)
+        foreach (var s in r.AllShots)
         {
             if (s != null)
             {
@@ -1041,7 +1041,7 @@ internal class rtrttl : rrrrlr
             return;
 
         var indexToAperture = new System.Collections.Generic.SortedDictionary<double, System.Collections.Generic.List<int>>();
-        foreach (var s in r.ll)
+        foreach (var s in r.AllShots)
         {
             if (s != null && s.gnv != null)
             {
@@ -1069,9 +1069,9 @@ internal class rtrttl : rrrrlr
     public rrtrll trr()
     {
         rrtrll max = null;
-        if (r?.ll == null)
+        if (r?.AllShots == null)
             return null;
-        foreach (var s in r.ll)
+        foreach (var s in r.AllShots)
         {
             if (s != null)
             {
@@ -1088,9 +1088,9 @@ internal class rtrttl : rrrrlr
     public rrtrll trt()
     {
         rrtrll min = null;
-        if (r?.ll == null)
+        if (r?.AllShots == null)
             return null;
-        foreach (var s in r.ll)
+        foreach (var s in r.AllShots)
         {
             if (s != null)
             {
@@ -1106,12 +1106,12 @@ internal class rtrttl : rrrrlr
 
     public rrtrll ttl()
     {
-        if (r?.ll == null)
+        if (r?.AllShots == null)
             return null;
-        if (r?.rl == null)
+        if (r?.Apertures == null)
             return null;
-        var index = r.rl.Min();
-        foreach (var s in r.ll)
+        var index = r.Apertures.Min();
+        foreach (var s in r.AllShots)
         {
             if (s?.gnv is  { } gnv)
             {
@@ -1127,17 +1127,17 @@ internal class rtrttl : rrrrlr
 
     public System.String ttr()
     {
-        return rrtrll.rll(r.ll, false);
+        return rrtrll.rll(r.AllShots, false);
     }
 
     public System.String ttt()
     {
-        return rrtrll.lrr(r.ll, false).t("0.0", "%", 100);
+        return rrtrll.lrr(r.AllShots, false).t("0.0", "%", 100);
     }
 
     public rrtrll llll(double l)
     {
-        foreach (var s in r.ll)
+        foreach (var s in r.AllShots)
         {
             if (s?.gnv is  { } gnv)
             {
@@ -1221,12 +1221,12 @@ internal class rtrttl : rrrrlr
     private asi BuildMetadata()
     {
         var meta = new asi(r);
-        if (r?.ll == null)
+        if (r?.AllShots == null)
         {
             return meta;
         }
 
-        meta.t.rr = this.r.ll.Count;
+        meta.t.rr = this.r.AllShots.Count;
 
         meta.ltl.rr = base.lll();
         meta.ltr.rr = lllr();
@@ -1283,25 +1283,25 @@ internal class rtrttl : rrrrlr
             meta.rlr.rr = extremeField.gnv.gop;
         }
 
-        meta.rt.rr = rrtrll.lrr(r.ll, false);
-        meta.tl.rr = rrtrll.lrt(r.ll, false);
-        meta.tr.rr = rrtrll.ltl(r.ll, false);
-        meta.tt.rr = rrtrll.ltr(r.ll, false);
+        meta.rt.rr = rrtrll.lrr(r.AllShots, false);
+        meta.tl.rr = rrtrll.lrt(r.AllShots, false);
+        meta.tr.rr = rrtrll.ltl(r.AllShots, false);
+        meta.tt.rr = rrtrll.ltr(r.AllShots, false);
 
-        meta.lll.rr = rrrrlr.tr(r.ll);
-        meta.llr.rr = rrtrll.rll(r.ll, false);
-        meta.llt.rr = rrtrll.rrl(r.ll, false);
-        meta.lrl.rr = rrtrll.rrr(r.ll, false);
+        meta.lll.rr = rrrrlr.tr(r.AllShots);
+        meta.llr.rr = rrtrll.rll(r.AllShots, false);
+        meta.llt.rr = rrtrll.rrl(r.AllShots, false);
+        meta.lrl.rr = rrtrll.rrr(r.AllShots, false);
 
         // The within-80 result is preferred. The beyond-80 result is the fallback.
-        var within80 = rrtrll.rlr(r.ll, false);
+        var within80 = rrtrll.rlr(r.AllShots, false);
         if (within80 != null)
         {
             meta.lrr.rr = new rtrtll.arw(within80, rtrtll.arw.l.t);
         }
         else
         {
-            var greater80 = rrtrll.rlt(r.ll, false);
+            var greater80 = rrtrll.rlt(r.AllShots, false);
             meta.lrr.rr = new rtrtll.arw(greater80, rtrtll.arw.l.r);
         }
 
@@ -1331,7 +1331,7 @@ internal class rtrttl : rrrrlr
 
     public System.Collections.Generic.IEnumerable<rlrrrl> lltl()
     {
-        return rrrrlr.rr(r.ll);
+        return rrrrlr.rr(r.AllShots);
     }
     #endregion
 
@@ -1342,7 +1342,7 @@ internal class rtrttl : rrrrlr
     {
         get
         {
-            var apertures = r?.rr;
+            var apertures = r?.ShotApertures;
             if (apertures == null)
                 return false;
             foreach (var aperture in apertures)
