@@ -489,7 +489,7 @@ internal class rtrttl : rrrrlr
 
     public double? llt(rrtlrl l)
     {
-        if (llr(l)?.lll is System.Collections.Generic.IEnumerable<rlrrrl> points)
+        if (llr(l)?.SourcePoints is System.Collections.Generic.IEnumerable<rlrrrl> points)
         {
             return points.Max(x => x.gbb);
         }
@@ -548,10 +548,10 @@ internal class rtrttl : rrrrlr
             return null;
         }
 
-        var (lkey, lvalue) = tuple.Lower.Value;
+        var (lkey, lvalue) = (tuple.Lower.Value.Key, tuple.Lower.Value.Value);
         var lb = lvalue.lr(r);
 
-        var (rkey, rvalue) = tuple.Upper.Value;
+        var (rkey, rvalue) = (tuple.Upper.Value.Key, tuple.Upper.Value.Value);
         var rb = rvalue.lr(r);
 
         // Linear interpolation between the nearest shot apertures on each side. For apertures 4
@@ -1429,7 +1429,7 @@ internal class rtrttl : rrrrlr
             lrt = new rtlrrt(NORVOLIO.FoCal.Common.Resources.Strings.rllltr, null);
             ltt = new rtlrrt(string.Format(NORVOLIO.FoCal.Common.Resources.Strings.rrrr, base.t), null);
             rll = new rtlrrt(string.Format(NORVOLIO.FoCal.Common.Resources.Strings.lttt, base.t), null);
-            var useGoldLogo = (l as rtrtrt)?.lr ?? true;
+            var useGoldLogo = (l as rtrtrt)?.UsesStoredGroups ?? true;
             string units = string.Format(NORVOLIO.FoCal.Common.Resources.Strings.lrttlr, useGoldLogo ? NORVOLIO.FoCal.Common.Resources.Strings.rlrrtt : null).Trim();
             rlt = new rtrrtt(units);
             lrr = new rtrtll(l?.norvolio());

@@ -1,3 +1,4 @@
+global using rrlttl = NORVOLIO.rrlttl;
 namespace NORVOLIO
 {
     static class rrlttl
