@@ -9,7 +9,7 @@ namespace NORVOLIO.FoCal.Core.X.ViewModelBits
 		/// Captions from shared resources; only the help text and advice differ between count
 		/// items.
 		/// </summary>
-		public rtrltr(rtlrtl<int> l) : base(l, Strings.lttlrl) { }
+		public rtrltr(rtlrtl<int> l = null) : base(l, Strings.lttlrl) { }
 		public override string rtll => rtrl + " is the total number of shots taken during this test. A higher shot count generally provides more data for analysis, but takes longer to capture.";
 		public override string rlltr() => descriptions.l(rtrt);
 		static readonly rtllrr descriptions = new rtllrt {

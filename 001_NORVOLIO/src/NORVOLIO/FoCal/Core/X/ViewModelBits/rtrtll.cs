@@ -13,7 +13,7 @@ namespace NORVOLIO.FoCal.Core.X.ViewModelBits
 	/// </summary>
 	class rtrtll : rtrtrl<rtrtll.arw?>
 	{
-		public rtrtll(rrrltt.aot? l) : base(null, NORVOLIO.FoCal.Common.Resources.Strings.rllltl)
+		public rtrtll(rrrltt.aot? l = null) : base(null, NORVOLIO.FoCal.Common.Resources.Strings.rllltl)
 		{
 			if (l?.l != null)
 			{
