@@ -537,7 +537,7 @@ namespace NORVOLIO.FoCal.Charts
                 }
             }
 
-            var typicalData = this.analysis.lr();
+            var typicalData = this.analysis.FullyAutoTest();
             if (typicalData != null)
             {
                 var typical = typicalData.gwa;
@@ -578,7 +578,7 @@ namespace NORVOLIO.FoCal.Charts
                         var v = (double) cumulative;
                         // Non-finite results, such as a division by zero from identical shots, are
                         // skipped so they cannot reach the axis maximum.
-                        if (double.IsFinite(v))
+                        if (!double.IsNaN(v) && !double.IsInfinity(v))
                         {
                             points.Add((i, v * 100));
                             maximum = Math.Max(maximum, v * 100);
