@@ -190,7 +190,7 @@ internal class rttrrr : rrrltt {
             // Points saved by a build older than 1.5 have one value passed through ltrltr.l and
             // stored back; this must run after parsing and before ltr is assembled, so the
             // corrected points are the ones kept.
-            if (!source.tl(out var major, out var minor)) {
+            if (!source.GetVersion(out var major, out var minor)) {
                 logger.WriteText2("FAD_C", "Failed to get FoCal version from DBE");
             }
             else if (major == 1 && minor < 5 && t != null) {

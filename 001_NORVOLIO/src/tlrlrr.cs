@@ -145,7 +145,7 @@ internal class tlrlrr : rrrltt {
     }
     int major;
     int minor;
-    if (l.tl(out major, out minor)) {
+    if (l.GetVersion(out major, out minor)) {
       // Points from FoCal 1.0 to 1.4 have their stored value re-derived through ltrltr before use.
       if (major == 1 && minor < 5 && this.points != null) foreach (var point in this.points) point.r(ltrltr.l(point.rllrl(rlrltt.l)));
     }
