@@ -1074,6 +1074,7 @@ internal abstract class rrrrrt
         public float frame_crop = 1;
 
         public int l { get => chart_type; set => chart_type = value; }
+        public bool r { get => lazy; set => lazy = value; }
 
         public apg(int chart_type)
         {
