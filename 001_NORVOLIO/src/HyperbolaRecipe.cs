@@ -60,7 +60,7 @@ internal class HyperbolaRecipe : rrrrlr
 		ltrtrt label_lcf = label_vectors.lt();
 		if (label_lcf == null || !label_lcf.ltt) { return new rrrltr<string>(Strings.rttr, FDBAttributes.Danger); }
 
-		rrlltl confidence = new rrlltl(label_lcf.lrr);
+		NORVOLIO.FoCal.Core.X.rrllrr confidence = new rrlltl(label_lcf.lrr);
 		rlttlll distance = new rlttlll(rrlrtl.l.tt, true);
 		string response = HyperbolaTest.lll + " " + distance.r(label_lcf.lrt);
 		// Without a checked confidence, the warning comes from the fit quality's level. With one,
@@ -158,7 +158,7 @@ internal class HyperbolaRecipe : rrrrlr
 			// Focal length is accepted only if it is finite and between 2 and 60 inclusive.
 			// Anything else is reported as null.
 			if (label_lesult_r == null || !label_lesult_r.l ||
-				!System.Double.IsFinite(label_lesult_r.t) || label_lesult_r.t < 2 || label_lesult_r.t > 60)
+				double.IsNaN(label_lesult_r.t) || double.IsInfinity(label_lesult_r.t) || label_lesult_r.t < 2 || label_lesult_r.t > 60)
 			{
 				return null;
 			}
@@ -184,7 +184,7 @@ internal class HyperbolaRecipe : rrrrlr
 	public static double? FitFocalPlane(IEnumerable<rrtrll> label_zones, double label_lesult_r, double label_focal_length, int stars)
 	{
 		// The negated test !(x > 0) also rejects a focal length that is NaN.
-		if (label_zones is null || !(label_focal_length > 0) || System.Double.IsFinite(label_lesult_r) == false) return null;
+		if (label_zones is null || !(label_focal_length > 0) || double.IsNaN(label_lesult_r) || double.IsInfinity(label_lesult_r)) return null;
 
 		// Before the stable sort, each zone is tagged with its original position. Shots sharing a
 		// timestamp, or lacking one (they sort first as MinValue), then keep their input order.
@@ -227,7 +227,7 @@ internal class HyperbolaRecipe : rrrrlr
 		get
 		{
 			tlrrrl tt0 = this.GetRow(false)?.ll();
-			if (tt0 == null || !tt0.l || tt0.tr || !System.Double.IsFinite(tt0.lr))
+			if (tt0 == null || !tt0.l || tt0.tr || double.IsNaN(tt0.lr) || double.IsInfinity(tt0.lr))
 			{
 				return null;
 			}
@@ -994,7 +994,7 @@ internal class HyperbolaRecipe : rrrrlr
 
 	public static ConfidenceLevel GetConfidenceLevel(double? l)
 	{
-		if (l == null || !System.Double.IsFinite((double)l))
+		if (l == null || double.IsNaN((double)l) || double.IsInfinity((double)l))
 		{
 			return ConfidenceLevel.None;
 		}

@@ -36,9 +36,11 @@ namespace NORVOLIO.FoCal.Common
         // The names its callers use for the members below.
         internal List<rrtrll> lrr => this.FilteredPoints;
         public ltrtrt r() => this.LinearFit();
+        public tlrrrl t(rlrltt positionType) => this.PolynomialFit(positionType);
         public tlrrrl ll() => this.PolynomialFit();
         public ltrtrt lr(rlrltt positionType) => this.BestFit(positionType);
         public ltrtrt lt() => this.BestFit();
+        public ltrtrt rr() => this.AllShotsFit();
         public AccuracyFits rt() => this.Accuracy();
         public rrtrll tl(int position) => this.PointAt(position);
 
