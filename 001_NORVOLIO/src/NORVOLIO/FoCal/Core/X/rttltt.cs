@@ -1,3 +1,4 @@
+using NORVOLIO.FoCalDB;
 namespace NORVOLIO.FoCal.Core.X;
 
 /// <summary>
