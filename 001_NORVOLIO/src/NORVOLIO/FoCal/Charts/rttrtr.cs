@@ -597,7 +597,7 @@ namespace NORVOLIO.FoCal.Charts
                 typical = typicalData.l(this.source.ll, this.analysis.rr)?.lr(this.source.rr, out _);
                 // A typical entry that the validity check rejects is discarded, so neither the
                 // band nor the axis depends on it.
-                if (!rttrtt.l(typical))
+                if (!rttrtt.IsReferenceUsable(typical))
                 {
                     typical = null;
                 }
@@ -931,7 +931,7 @@ namespace NORVOLIO.FoCal.Charts
                 {
                     var typicalGroup = this.analysis.ll()?.t(list [0]);
                     var typical = typicalGroup?.lr(this.source.rr, out _);
-                    if (typical != null && rttrtt.l(typical))
+                    if (typical != null && rttrtt.IsReferenceUsable(typical))
                     {
                         // Capture time is plotted in milliseconds without scaling, so the typical
                         // bounds are used as they are and the bands start at 0.
@@ -951,7 +951,7 @@ namespace NORVOLIO.FoCal.Charts
         {
             // Splits the key's label at the first ", " only, so part 0 is the AF type label and
             // part 1 is everything after it. For example, "Phase, Near" gives "Phase" and "Near".
-            var value = key.r().Split(", ", 2);
+            var value = key.r().Split(new[] { ", " }, 2, StringSplitOptions.None);
             // When the label has no ", ", index 1 falls back to the whole label instead of going
             // out of range.
             if (index >= value.Length)
