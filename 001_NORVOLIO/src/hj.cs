@@ -141,8 +141,8 @@ internal partial class hj : rrtl
             Mode = Analysis.lt,
             AlgorithmVersion = Analysis.lr,
         };
-        res.AutoPointCount = model != null && model.rl;
-        res.PointCount = model == null ? 0 : model.hes;
+        res.AutoPointCount = model != null && model.StayedLow;
+        res.PointCount = model == null ? 0 : model.Position;
         res.AfmaSettingName = kit.lll;
         res.Stopped = u_;
 

@@ -44,9 +44,9 @@ internal partial class ltlrt : ltrrl {
 
   private void SetTestInfo(AFTypes afType, int shotCount) {
     this.ttll<tlllrl>();
-    this.r.t = afType;
-    this.r.hes = (ushort)shotCount;
-    this.r.lt = 2;
+    this.r.Kind = afType;
+    this.r.Position = (ushort)shotCount;
+    this.r.ShowCount = 2;
   }
 
   private bool UsesFixedShotCount {
@@ -99,9 +99,9 @@ internal partial class ltlrt : ltrrl {
         // In fixed-count mode the run starts at 6 shots and may grow later. Otherwise the
         // configured shot count lll is used.
         this.SetTestInfo(this.ll.tt, this.UsesFixedShotCount ? 6 : this.ll.lll);
-        this.r.rl = this.UsesFixedShotCount;
-        this.r.rr = this.ll.ltl;
-        this.r.rt = dxm.lltll;
+        this.r.StayedLow = this.UsesFixedShotCount;
+        this.r.Pass = this.ll.ltl;
+        this.r.ModeChanged = dxm.lltll;
         return true;
       }
     } catch (System.Exception ex) {
@@ -163,7 +163,7 @@ internal partial class ltlrt : ltrrl {
         return tllrrr.avl.rt;
       }
 
-      this.trrt(result, this.r.lr);
+      this.trrt(result, this.r.OtherPoints);
       processed++;
       if (dyf) {
         return tllrrr.avl.rt;
@@ -190,7 +190,7 @@ internal partial class ltlrt : ltrrl {
       this.isFirstResult = false;
     }
 
-    this.trrt(l, this.r.lr);
+    this.trrt(l, this.r.OtherPoints);
   }
 
   private tllrrr.avl TakeShot(DefocusTypes defocusType, AFTypes afType, bool firstShot, int? index = null) {
@@ -313,7 +313,7 @@ internal partial class ltlrt : ltrrl {
 
             shotCount = requiredShots;
             // hes is a ushort, so a required shot count above 65535 would wrap.
-            this.r.hes = (ushort)requiredShots;
+            this.r.Position = (ushort)requiredShots;
           }
         }
 
@@ -329,7 +329,7 @@ internal partial class ltlrt : ltrrl {
 
   private int AddStoredResults(int maxCount) {
     this.lttr();
-    var last = System.Linq.Enumerable.LastOrDefault(this.r.lr);
+    var last = System.Linq.Enumerable.LastOrDefault(this.r.OtherPoints);
     int? focusPosition = last?.gnv?.tlr;
     if (last == null || focusPosition == null) {
       return 0;
@@ -346,7 +346,7 @@ internal partial class ltlrt : ltrrl {
 
     // Added results go in front of the live ones, so the most recent live result stays last in
     // r.lr.
-    this.r.lr.InsertRange(0, b);
+    this.r.OtherPoints.InsertRange(0, b);
     // Added results count toward expectedShotCount, so WaitForResults also waits for them.
     expectedShotCount += b.Count;
     this.tltl();
@@ -358,12 +358,12 @@ internal partial class ltlrt : ltrrl {
     this.lttr();
     // The wait is capped at 100 × 50 ms, about 5 seconds. After that the summary is built from
     // whatever results have arrived, even if fewer than expected.
-    for (var attempt = 0; attempt < 100 && (this.r.lr?.Count ?? 0) < expectedShotCount; attempt++) {
+    for (var attempt = 0; attempt < 100 && (this.r.OtherPoints?.Count ?? 0) < expectedShotCount; attempt++) {
       System.Threading.Thread.Sleep(50);
     }
 
-    var summary = rttrtt.AnalyzeWithSetSpread(System.Linq.Enumerable.ToList(this.r.lr), this.ll.tt);
-    logger.Info(rrlrrlt.l(3953) + expectedShotCount + rrlrrlt.l(3881) + this.r.lr.Count + rrlrrlt.l(3878) + summary);
+    var summary = rttrtt.AnalyzeWithSetSpread(System.Linq.Enumerable.ToList(this.r.OtherPoints), this.ll.tt);
+    logger.Info(rrlrrlt.l(3953) + expectedShotCount + rrlrrlt.l(3881) + this.r.OtherPoints.Count + rrlrrlt.l(3878) + summary);
     return summary;
   }
 
@@ -385,7 +385,7 @@ internal partial class ltlrt : ltrrl {
   }
 
   protected override rrrrtr llrrr(rrrrtr l) {
-    var results = this.r?.lr;
+    var results = this.r?.OtherPoints;
     var r = l as rrtrll;
     if (results == null || r == null) {
       return null;

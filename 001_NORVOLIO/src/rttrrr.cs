@@ -32,7 +32,7 @@ internal class rttrrr : rrrltt {
 
     public override bool ltrr {
         get {
-            List<rrtrll> list = ltr?.lr;
+            List<rrtrll> list = ltr?.OtherPoints;
             if (list != null) {
                 return list.Count > 0;
             }
@@ -48,16 +48,16 @@ internal class rttrrr : rrrltt {
     /// Never null: with no parsed data a new empty list is returned on each call, so adding to it
     /// changes nothing stored.
     /// </summary>
-    public List<rrtrll> t => ltr?.lr ?? new List<rrtrll>();
+    public List<rrtrll> t => ltr?.OtherPoints ?? new List<rrtrll>();
 
     /// <summary>
     /// Falls back to phase detect when no data has been parsed.
     /// </summary>
-    public AFTypes ll => ltr?.t ?? AFTypes.PhaseDetect;
+    public AFTypes ll => ltr?.Kind ?? AFTypes.PhaseDetect;
 
-    public int? lr => ltr?.hes;
+    public int? lr => ltr?.Position;
 
-    public rrtrll rl => ltr?.ll;
+    public rrtrll rl => ltr?.Point;
 
     /// <summary>
     /// Worked out from the points on first use and cached. A region that works out to Unknown is
@@ -95,7 +95,7 @@ internal class rttrrr : rrrltt {
         ghd = source;
         ghb = conditions;
         ltr = new tlllrl();
-        ltr.r(data, this);
+        ltr.Load(data, this);
         ghh = extraData;
         summary = new rttrrt(this);
     }
@@ -205,13 +205,13 @@ internal class rttrrr : rrrltt {
                 tlt(values, array);
             }
             ltr = new tlllrl();
-            ltr.lr = points;
-            ltr.t = afType;
-            ltr.ll = cdpPoint;
+            ltr.OtherPoints = points;
+            ltr.Kind = afType;
+            ltr.Point = cdpPoint;
             // A stored total point count wins; otherwise the total is the parsed count but never
             // below 10. Example: 7 parsed points with no TPC field gives 10, 14 gives 14.
-            ltr.hes = (ushort?)(totalPointCount ?? Math.Max(10, points.Count));
-            ltr.l();
+            ltr.Position = (ushort)(totalPointCount ?? Math.Max(10, points.Count));
+            ltr.FixUp();
             // ghb is derived from the parsed conditions and the final point list, so it has to
             // come after ltr.lr is set.
             ghb = rrtltt.CreateRecord(ghc, t);

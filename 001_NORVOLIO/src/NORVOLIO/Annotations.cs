@@ -1,4 +1,5 @@
 global using tlllll = NORVOLIO.CentresAnnotation;
+global using tlllrl = NORVOLIO.AFAnnotation;
 using System;
 using System.Collections.Generic;
 

@@ -31,9 +31,9 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 
 		internal rtltll ft_ => rtltlr.l(AlternateScale);
 
-		public int lr => r?.ltr?.lt ?? 1;
+		public int lr => r?.ltr?.ShowCount ?? 1;
 
-		public tllllr lt => r?.ltr?.rr ?? default;
+		public tllllr lt => r?.ltr?.Pass ?? default;
 
 		public bool rl => lt == tllllr.r;
 
@@ -99,7 +99,7 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 		public rtttlr t()
 		{
 			// A spread is only produced when rl is true and tt has a value.
-			if (r?.ltr == null || r.ltr.tt == null || !rl)
+			if (r?.ltr == null || r.ltr.Repeatability == null || !rl)
 			{
 				return null;
 			}
@@ -107,9 +107,9 @@ namespace NORVOLIO.FoCal.Core.X.Steps
 			// Skips null shots, rejected shots, and shots without a tlr value. The result is
 			// cached until lttrr runs.
 			return spread ??
-				(spread = rtttlr.Run(r.ltr.lr.Where(static shot => shot != null && !shot.rlrt && shot.gnv?.tlr != null).Select(static shot => new
+				(spread = rtttlr.Run(r.ltr.OtherPoints.Where(static shot => shot != null && !shot.rlrt && shot.gnv?.tlr != null).Select(static shot => new
 					rtttlr.Shot(shot.gnv.tlr.Value, shot.rllrl(rlrltt.l), shot.gnv.rrt, shot.gnv.norvolio)),
-					r.ltr.tt.Value, null, 3, 1));
+					r.ltr.Repeatability.Value, null, 3, 1));
 		}
 
 		public override rrrltr<string> ltttl()
