@@ -363,7 +363,7 @@ internal class HyperbolaRecipe : rrrrlr
 	/// </summary>
 	public int StarCount
 	{
-		get => this.starOverride ?? ResultSummary?.hey?.lr ?? 1;
+		get => this.starOverride ?? ResultSummary?.Settings?.Level ?? 1;
 		set { this.starOverride = value; this.lttrr(); }
 	}
 
@@ -500,7 +500,7 @@ internal class HyperbolaRecipe : rrrrlr
 		return null;
 	}
 
-	public tllrlt SummaryDetails => this.ResultSummary?.t;
+	public tllrlt SummaryDetails => this.ResultSummary?.Summary;
 
 	#endregion
 
@@ -1503,13 +1503,13 @@ internal class HyperbolaRecipe : rrrrlr
 		return null;
 	}
 
-	public int? FirstZoneClsa => this.ResultSummary?.lr?.gnv?.tlr;
+	public int? FirstZoneClsa => this.ResultSummary?.Earliest?.gnv?.tlr;
 
-	public int? SecondZoneClsa => this.ResultSummary?.lt?.gnv?.tlr;
+	public int? SecondZoneClsa => this.ResultSummary?.Latest?.gnv?.tlr;
 
-	public rrtrll.apv FirstZoneMode => this.ResultSummary?.lr?.gnv?.ltr;
+	public rrtrll.apv FirstZoneMode => this.ResultSummary?.Earliest?.gnv?.ltr;
 
-	public rrtrll.apv SecondZoneMode => this.ResultSummary?.lt?.gnv?.ltr;
+	public rrtrll.apv SecondZoneMode => this.ResultSummary?.Latest?.gnv?.ltr;
 
 	private Dictionary<int, List<double>> CollectDataSet(ZoneDataSet set, double minVp)
 	{

@@ -1,3 +1,5 @@
+global using tllrlr = NORVOLIO.AFCensus;
+global using tllrlt = NORVOLIO.AFCensusSummary;
 using System;
 using System.Collections.Generic;
 
@@ -177,7 +179,7 @@ namespace NORVOLIO
                 {
                     if (point != null)
                     {
-                        point.lt(p);
+                        point.SetParent(p);
                     }
                 }
             }

@@ -65,8 +65,8 @@ internal class rttltt : rrrrlt {
 		// For file sources, the configured range is not used. The tested range is the min and max
 		// of the points the processor actually holds.
 		if(this.dataHandler.ghb.lr != SourceModes.Files) {
-			if(this.dataHandler.ltr.hey.l != null) {
-				this.gix.lr.Add(new rltrtl("Tested " + this.dataHandler.lll + " Range", rlttlll.t.t(this.dataHandler.ltr.hey.l, this.dataHandler.ltr.hey.r)));
+			if(this.dataHandler.ltr.Settings.LowOffset != null) {
+				this.gix.lr.Add(new rltrtl("Tested " + this.dataHandler.lll + " Range", rlttlll.t.t(this.dataHandler.ltr.Settings.LowOffset, this.dataHandler.ltr.Settings.HighOffset)));
 			} else {
 				// With no configured lower bound, the full range of -20 to 20 is reported.
 				this.gix.lr.Add(new rltrtl("Tested " + this.dataHandler.lll + " Range", "Full (" + (-20).ToString() + " to " + 20.ToString() + ")"));
@@ -83,19 +83,19 @@ internal class rttltt : rrrrlt {
 		}
 
 		if(this.dataHandler.ghb.lr != SourceModes.Files) {
-			if(this.dataHandler.ltr.hey.t != null) {
-				this.gix.lr.Add(new rltrtl(this.dataHandler.lll + " Step Size", this.dataHandler.ltr.hey.t.Value.ToString()));
+			if(this.dataHandler.ltr.Settings.LowLimit != null) {
+				this.gix.lr.Add(new rltrtl(this.dataHandler.lll + " Step Size", this.dataHandler.ltr.Settings.LowLimit.Value.ToString()));
 			} else {
 				this.gix.lr.Add(new rltrtl(this.dataHandler.lll + " Step Size", "Auto"));
 			}
 
 			// A fixed shots-per-point setting takes precedence. Without it the run is
 			// consistency-driven, and the constraint is listed only when it is non-zero.
-			if(this.dataHandler.ltr.hey.ll == null) {
+			if(this.dataHandler.ltr.Settings.HighLimit == null) {
 				var consistency = this.dataHandler.ghb.hfd;
 				if(consistency!=null && consistency.r!=0) this.gix.lr.Add(new rltrtl("AF Consistency Constraint", consistency.r.ToString() + "%"));
 			} else {
-				this.gix.lr.Add(new rltrtl("Shots per " + this.dataHandler.lll, this.dataHandler.ltr.hey.ll.Value.ToString()));
+				this.gix.lr.Add(new rltrtl("Shots per " + this.dataHandler.lll, this.dataHandler.ltr.Settings.HighLimit.Value.ToString()));
 			}
 		}
 		this.gix.lr.Add(new rltrtl("Total Shot Count", this.dataHandler.t.Count.ToString()));
