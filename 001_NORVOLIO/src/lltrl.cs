@@ -353,21 +353,21 @@ internal class lltrl : rrrt
         // other shot, or a non-applicable case, leaves the summary unchanged.
         if (position == null || !applicable || position.l != 2)
             return;
-        switch (llltllr.ll(shot.gor, shot.ll, shot.lr))
+        switch (FocalLengthHelper.Classify(shot.gor, shot.ll, shot.lr))
         {
-            case llltllr.bdi.r:
+            case FocalLengthHelper.ZoomPosition.Wide:
                 summary.rt = "wide";
                 summary.rl = (int)position.t;
                 summary.tl = (int)position.ll;
                 break;
             // For the tele case the two position values are stored in the reverse order from wide,
             // so rl and tl keep the same meaning in the summary.
-            case llltllr.bdi.ll:
+            case FocalLengthHelper.ZoomPosition.Tele:
                 summary.rt = "tele";
                 summary.rl = (int)position.ll;
                 summary.tl = (int)position.t;
                 break;
-            case llltllr.bdi.t:
+            case FocalLengthHelper.ZoomPosition.Mid:
                 summary.rt = "mid";
                 break;
         }

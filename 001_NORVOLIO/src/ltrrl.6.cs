@@ -562,7 +562,7 @@
             if (lower == 0 || upper == 0 || midpoint == 0)
                 return null;
 
-            if (upper == lower || llltllr.ll(lower, upper, midpoint) != llltllr.bdi.t)
+            if (upper == lower || FocalLengthHelper.Classify(lower, upper, midpoint) != FocalLengthHelper.ZoomPosition.Mid)
                 return null;
 
             string formatted = tlrttt.r.r(midpoint);
@@ -608,7 +608,7 @@
                 if (dxm == null || dxm.lllrl == false)
                     return false;
 
-                return llltllr.ll(dxr, dxq, dxp) == llltllr.bdi.t;
+                return FocalLengthHelper.Classify(dxr, dxq, dxp) == FocalLengthHelper.ZoomPosition.Mid;
             }
         }
 
