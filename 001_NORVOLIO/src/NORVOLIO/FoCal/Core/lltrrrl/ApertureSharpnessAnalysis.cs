@@ -1,3 +1,4 @@
+global using tlrltt = NORVOLIO.FoCal.Core.lltrrrl.ApertureSharpnessAnalysis;
 using System;
 using System.Collections.Generic;
 using System.Linq;
