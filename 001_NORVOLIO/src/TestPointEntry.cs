@@ -1064,8 +1064,8 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
         {
             return afType switch
             {
-                AFTypes.PhaseDetect => tltlll.ll(lensInfo.tt(true, gnv.lll)),
-                AFTypes.LiveViewAF => tltlll.ll(lensInfo.tt(false, gnv.lll)),
+                AFTypes.PhaseDetect => tltlll.ll(lensInfo.AfMethod(true, gnv.lll)),
+                AFTypes.LiveViewAF => tltlll.ll(lensInfo.AfMethod(false, gnv.lll)),
                 AFTypes.None => Strings.lrltrl,
                 AFTypes.FoCalAF2 => Strings.rltrr,
                 _ => Strings.rlrtll

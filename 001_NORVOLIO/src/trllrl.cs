@@ -62,6 +62,30 @@ internal class trllrl
     public rlrrtr? tt => this.definition?.lrlr;
 
     public tltllr.SelectionMode[] rlt => this.definition?.ltlt;
+
+    /// <summary>Pixel pitch in µm: sensor width in mm times 1000 over the pixel width, as lrrrr shows it.</summary>
+    public float? rtt => this.rtr is rlrrtt size && this.tt is rlrrtr resolution ? size.gbq * 1000 / resolution.gbp : null;
+
+    public tltllr.rrl? ttr => this.definition?.lrrt;
+
+    /// <summary>
+    /// The AF method of a shot, by the rule the camera class applies when it reads focus info
+    /// (llrrllt): with several methods, live view (or a live-view body) is contrast detect (Mode2)
+    /// in area Mode3, else hybrid (Mode4), each only if the body lists it, otherwise Mode6; with
+    /// one method, live view uses it. Null without a definition. (Named apart from the property tt.)
+    /// </summary>
+    public tltllr.SelectionMode? AfMethod(bool phaseDetect, tltllr.FocusInfo.AreaMode area)
+    {
+        tltllr.SelectionMode[] methods = this.rlt;
+        if (methods == null)
+            return null;
+        if (methods.Length > 1)
+        {
+            tltllr.SelectionMode wanted = area == tltllr.FocusInfo.AreaMode.Mode3 ? tltllr.SelectionMode.Mode2 : tltllr.SelectionMode.Mode4;
+            return (this.definition.ltll || !phaseDetect) && methods.Contains(wanted) ? wanted : tltllr.SelectionMode.Mode6;
+        }
+        return !phaseDetect && methods.Any() ? methods.First() : default(tltllr.SelectionMode);
+    }
     public tltllr.FocusOperations[] trl => this.definition?.ltrt;
 
     /// <summary>Display name, e.g. "Nikon D850"; lr reads it back.</summary>
