@@ -14,7 +14,7 @@ internal static class AfMeasurementHelpers
         // A second value that is null, zero or negative skips evaluation and yields null.
         if (first != null && second > 0d)
         {
-            return rttltr.r(points, first.Value, second.Value, 3);
+            return rttltr.FitFocalPlane(points, first.Value, second.Value, 3);
         }
 
         return null;

@@ -1,3 +1,4 @@
+global using rttltr = HyperbolaRecipe;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCalDB;

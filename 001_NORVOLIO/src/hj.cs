@@ -340,7 +340,7 @@ internal partial class hj : rrtl
                         select p;
             foreach (var p in tests)
             {
-                double? width = (p.tr?.rlll as rttltr)?.lt;
+                double? width = (p.tr?.rlll as rttltr)?.PeakRatio;
                 if (width.HasValue)
                 {
                     // Only shots with a positive gop take part. With no such shots the stored

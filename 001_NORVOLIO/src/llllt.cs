@@ -329,7 +329,7 @@ internal partial class llllt: rrtl
         switch(s.tr?.rlll)
         {
             case tlrtlr afSer: return afSer.l();
-            case rttltr mtradSer: return mtradSer.ll();
+            case rttltr mtradSer: return mtradSer.GetZoneSummary();
             default: return null;
         }
     }

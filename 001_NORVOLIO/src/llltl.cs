@@ -144,7 +144,7 @@ internal partial class llltl : rrtl {
     protected override lrrtl trtt() {
         tltr();
         ResultStyle style = GetResultStyle(Runner?.lrr ?? false, rrr?.tr?.ghb?.ll);
-        return new ResultCard(rttltr.rtr(CurrentResult), ad_, GetAnalysisComparison(), GetVersionTwoNote(), GetDebugText(), CurrentResult?.lrr, style);
+        return new ResultCard(rttltr.GetScores(CurrentResult), ad_, GetAnalysisComparison(), GetVersionTwoNote(), GetDebugText(), CurrentResult?.SummaryDetails, style);
     }
 
     /// <summary>
@@ -172,12 +172,12 @@ internal partial class llltl : rrtl {
         try {
             // There is no note when no result exists, when the result's lrl is already 2 or more,
             // or when the runner's lrr flag is set.
-            if (CurrentResult == null || CurrentResult.lrl >= 2 || (Runner?.lrr ?? false)) {
+            if (CurrentResult == null || CurrentResult.StarCount >= 2 || (Runner?.lrr ?? false)) {
                 return null;
             }
 
-            double? versionOne = CurrentResult.ll;
-            double? versionTwo = CurrentResult.tl;
+            double? versionOne = CurrentResult.BestFocus;
+            double? versionTwo = CurrentResult.PeakFocus;
             string note = rtrrr.ll(versionOne, versionTwo);
             if (note != null) {
                 logger.Info($"Version 1 result {versionOne:F2}; the version 2 analysis gives {versionTwo:F2}");
@@ -197,7 +197,7 @@ internal partial class llltl : rrtl {
         rrrrlr result = test.tr?.rlll;
 
         if (result is rttltr current) {
-            return current.ll();
+            return current.GetZoneSummary();
         }
 
         if (result is tlrtlr older) {
@@ -212,7 +212,7 @@ internal partial class llltl : rrtl {
     }
 
     private rrtltl GetCurrentAnalysisInfo() {
-        return CurrentResult?.ll();
+        return CurrentResult?.GetZoneSummary();
     }
 
     protected override Dictionary<int, rtltlt> lllrr() {
@@ -222,36 +222,36 @@ internal partial class llltl : rrtl {
             return null;
         }
 
-        rttltr.atd data = rttltr.rtr(CurrentResult);
+        rttltr.Scores data = rttltr.GetScores(CurrentResult);
 
         // The integer keys follow RapidItem: 3 is AfmaResult, 4 Improvement, 1 Precision, 2
         // Detail02 and 13 Repeatability. Add writes 1 through 12 exactly once each, and a
         // duplicate key would throw.
         var rapidData = new Dictionary<int, rtltlt>
         {
-            { 3, data?.norvolio.r() },
-            { 4, data?.rtr.r() },
+            { 3, data?.ClfConfidence.r() },
+            { 4, data?.SharpnessScore.r() },
         };
 
         // Uses the primary precision when it has a value and falls back to tlt otherwise. When
         // data is null the chosen value is null and precision.r() is called on it.
-        rtrtrl<double?> precision = data == null || !data.trl.rr.HasValue ? data?.tlt : data.trl;
+        rtrtrl<double?> precision = data == null || !data.Confidence.rr.HasValue ? data?.FitQuality : data.Confidence;
         rapidData.Add(1, precision.r());
 
-        rapidData.Add(5, data?.rtt.r());
-        rapidData.Add(6, data?.tll.r());
-        rapidData.Add(7, data?.rt.r());
-        rapidData.Add(8, data?.tl.r());
-        rapidData.Add(9, data?.tr.r());
-        rapidData.Add(10, data?.tt.r());
-        rapidData.Add(11, data?.lll.r());
-        rapidData.Add(2, data?.rrt.r());
-        rapidData.Add(12, data?.trr.r());
+        rapidData.Add(5, data?.SecondNote.r());
+        rapidData.Add(6, data?.ThirdNote.r());
+        rapidData.Add(7, data?.PointCount.r());
+        rapidData.Add(8, data?.ValidatedPointCount.r());
+        rapidData.Add(9, data?.MaxVp.r());
+        rapidData.Add(10, data?.PeakRatio.r());
+        rapidData.Add(11, data?.FirstSpread.r());
+        rapidData.Add(2, data?.FirstNote.r());
+        rapidData.Add(12, data?.FocusModeNote.r());
 
         // Repeatability goes in only when its value is present. The indexer is used here, so it is
         // the one key that may be absent.
-        if (data != null && data.tlr.rtrr.HasValue) {
-            rapidData[13] = data.tlr.r();
+        if (data != null && data.FitOffset.rtrr.HasValue) {
+            rapidData[13] = data.FitOffset.r();
         }
 
         return rapidData;
@@ -292,7 +292,7 @@ internal partial class llltl : rrtl {
     }
 
     private int? GetBeforeCalibrationValue() {
-        rrtrll shot = (rrr?.tr?.rlll as rttltr)?.tl();
+        rrtrll shot = (rrr?.tr?.rlll as rttltr)?.GetEarliestZone();
         if (shot == null) {
             return null;
         }
@@ -300,7 +300,7 @@ internal partial class llltl : rrtl {
     }
 
     private int? GetRoundedResult() {
-        double? result = (rrr?.tr?.rlll as rttltr)?.ll;
+        double? result = (rrr?.tr?.rlll as rttltr)?.BestFocus;
         if (result.HasValue) {
             // Math.Round uses banker's rounding, so 2.5 becomes 2 and 3.5 becomes 4.
             return (int)Math.Round(result.Value);
@@ -340,7 +340,7 @@ internal partial class llltl : rrtl {
 
         ShotDetails details = trr<ShotDetails>(shot);
         // CurrentResult is dereferenced here without a null check.
-        double? peak = CurrentResult.llt;
+        double? peak = CurrentResult.PeakValue;
         // A missing or zero peak skips the fraction, which avoids dividing by zero. Example: 40
         // against a peak of 80 gives 0.5.
         if (peak.HasValue && peak.Value != 0d) {
@@ -406,16 +406,16 @@ internal partial class llltl : rrtl {
             case SpecialShot.BeforeCalibration:
                 // Null propagates through each step, so a missing result yields an rtll with a
                 // null index rather than failing.
-                rrtrll before = CurrentResult?.tl();
+                rrtrll before = CurrentResult?.GetEarliestZone();
                 int? beforeIndex = before?.rlrr;
                 logger.Info("SpecialShots.BeforeCalibration is " + beforeIndex);
                 return new rtll(beforeIndex, Strings.ltrt);
             case SpecialShot.AfterCalibration:
-                return new rtll(CurrentResult?.tr()?.rlrr, Strings.tlr);
+                return new rtll(CurrentResult?.GetBestFocusZone()?.rlrr, Strings.tlr);
             case SpecialShot.AlternateFirst:
-                return new rtll(CurrentResult?.rr()?.rlrr, Strings.rrlr);
+                return new rtll(CurrentResult?.GetMaxZone()?.rlrr, Strings.rrlr);
             case SpecialShot.AlternateSecond:
-                return new rtll(CurrentResult?.rt()?.rlrr, Strings.rrrltl);
+                return new rtll(CurrentResult?.GetMinZone()?.rlrr, Strings.rrrltl);
             case SpecialShot.Reference:
                 return new rtll(lltl(), Strings.ltrrtr);
             default:
@@ -634,7 +634,7 @@ internal partial class llltl : rrtl {
     }
 
     private class ResultCard : lrrtl {
-        private readonly rttltr.atd result;
+        private readonly rttltr.Scores result;
         private readonly string defaultText;
         private readonly string comparison;
         private readonly string versionTwoNote;
@@ -646,7 +646,7 @@ internal partial class llltl : rrtl {
             r((int)row, item);
         }
 
-        public ResultCard(rttltr.atd result, string defaultText, string comparison = null, string versionTwoNote = null, string debugText = null, tllrlt analysisDetails = null, ResultStyle style = ResultStyle.Standard) {
+        public ResultCard(rttltr.Scores result, string defaultText, string comparison = null, string versionTwoNote = null, string debugText = null, tllrlt analysisDetails = null, ResultStyle style = ResultStyle.Standard) {
             this.result = result;
             this.defaultText = defaultText;
             this.comparison = comparison;
@@ -666,19 +666,19 @@ internal partial class llltl : rrtl {
             // The special style shows only the result text, falling back to defaultText, plus
             // Detail18, and then stops, so none of the later rows appear.
             if (style == ResultStyle.Special) {
-                AddRow(ResultRow.AfmaResult, new tttr(Strings.rrtlrt, result.norvolio?.rtrl ?? defaultText, global::lttr.t));
-                AddRow(ResultRow.Detail18, tttr.FromScore(result.lrr));
+                AddRow(ResultRow.AfmaResult, new tttr(Strings.rrtlrt, result.ClfConfidence?.rtrl ?? defaultText, global::lttr.t));
+                AddRow(ResultRow.Detail18, tttr.FromScore(result.ZoneSpread));
                 return;
             }
 
-            AddRow(ResultRow.AfmaResult, tttr.FromScore(result.norvolio));
+            AddRow(ResultRow.AfmaResult, tttr.FromScore(result.ClfConfidence));
 
             // Chooses between the Precision row (20) and the PrecisionFallback row (5); exactly
             // one of them is added.
-            if (result.trl.rr.HasValue) {
-                AddRow(ResultRow.Precision, tttr.FromScore(result.trl));
+            if (result.Confidence.rr.HasValue) {
+                AddRow(ResultRow.Precision, tttr.FromScore(result.Confidence));
             } else {
-                AddRow(ResultRow.PrecisionFallback, tttr.FromScore(result.tlt));
+                AddRow(ResultRow.PrecisionFallback, tttr.FromScore(result.FitQuality));
             }
 
             if (versionTwoNote != null) {
@@ -692,7 +692,7 @@ internal partial class llltl : rrtl {
             // Repeatability is hidden for calibrated results. When it is not calibrated, the row
             // is always present, showing either the formatted value or a fallback label.
             if (style != ResultStyle.Calibrated) {
-                string repeatability = rtrrr.lr(result.tlr?.rr, defaultText);
+                string repeatability = rtrrr.lr(result.FitOffset?.rr, defaultText);
                 if (repeatability != null) {
                     AddRow(ResultRow.Repeatability, new tttr(repeatability, Strings.rrtltt));
                 } else {
@@ -709,21 +709,21 @@ internal partial class llltl : rrtl {
                 AddRow(ResultRow.Debug, new tttr(debugText, "Debug"));
             }
 
-            AddRow(ResultRow.Improvement, tttr.FromScore(result.rtr));
-            AddRow(ResultRow.Detail07, tttr.FromScore(result.rtt));
-            AddRow(ResultRow.Detail02, tttr.FromScore(result.t));
-            AddRow(ResultRow.Detail03, tttr.FromScore(result.rrt));
-            AddRow(ResultRow.Detail09, tttr.FromScore(result.rt));
-            AddRow(ResultRow.Detail10, tttr.FromScore(result.tl));
-            AddRow(ResultRow.Detail11, tttr.FromScore(result.tr));
-            AddRow(ResultRow.Detail12, tttr.FromScore(result.tt));
-            AddRow(ResultRow.Detail13, tttr.FromScore(result.lll));
-            AddRow(ResultRow.Detail14, tttr.FromScore(result.trr));
-            AddRow(ResultRow.Detail15, tttr.FromScore(result.llr));
-            AddRow(ResultRow.Detail16, tttr.FromScore(result.llt));
-            AddRow(ResultRow.Detail17, tttr.FromScore(result.lrl));
-            AddRow(ResultRow.Detail18, tttr.FromScore(result.lrr));
-            AddRow(ResultRow.Detail19, tttr.FromScore(result.lrt));
+            AddRow(ResultRow.Improvement, tttr.FromScore(result.SharpnessScore));
+            AddRow(ResultRow.Detail07, tttr.FromScore(result.SecondNote));
+            AddRow(ResultRow.Detail02, tttr.FromScore(result.WorstVectors));
+            AddRow(ResultRow.Detail03, tttr.FromScore(result.FirstNote));
+            AddRow(ResultRow.Detail09, tttr.FromScore(result.PointCount));
+            AddRow(ResultRow.Detail10, tttr.FromScore(result.ValidatedPointCount));
+            AddRow(ResultRow.Detail11, tttr.FromScore(result.MaxVp));
+            AddRow(ResultRow.Detail12, tttr.FromScore(result.PeakRatio));
+            AddRow(ResultRow.Detail13, tttr.FromScore(result.FirstSpread));
+            AddRow(ResultRow.Detail14, tttr.FromScore(result.FocusModeNote));
+            AddRow(ResultRow.Detail15, tttr.FromScore(result.SecondSpread));
+            AddRow(ResultRow.Detail16, tttr.FromScore(result.ThirdSpread));
+            AddRow(ResultRow.Detail17, tttr.FromScore(result.FourthSpread));
+            AddRow(ResultRow.Detail18, tttr.FromScore(result.ZoneSpread));
+            AddRow(ResultRow.Detail19, tttr.FromScore(result.AfSpread));
         }
 
         [rrlrllr(t = "FAResult")]
@@ -788,11 +788,11 @@ internal partial class llltl : rrtl {
             }
 
             // An absent or mistyped test.tr gives null data, and every field then shows empty.
-            rttltr.atd data = rttltr.rtr((test.tr as rttltl).rlll as rttltr);
+            rttltr.Scores data = rttltr.GetScores((test.tr as rttltl).rlll as rttltr);
 
-            item.AfmaResult = tttr.FromScore(data?.norvolio);
+            item.AfmaResult = tttr.FromScore(data?.ClfConfidence);
 
-            double? repeatability = data?.tlr?.rr;
+            double? repeatability = data?.FitOffset?.rr;
             // NaN and infinite values show "-". Example: 0.34 shows as "±0.3".
             if (repeatability.HasValue && !double.IsNaN(repeatability.Value) && !double.IsInfinity(repeatability.Value)) {
                 item.AfRepeatability = new tttr("±" + repeatability.Value.ToString("0.0"), Strings.rrtltt);
@@ -800,18 +800,18 @@ internal partial class llltl : rrtl {
                 item.AfRepeatability = new tttr("-", Strings.rrtltt);
             }
 
-            item.Improvement = tttr.FromScore(data?.rtr);
-            item.Precision = PrecisionItem(data?.trl?.rr);
+            item.Improvement = tttr.FromScore(data?.SharpnessScore);
+            item.Precision = PrecisionItem(data?.Confidence?.rr);
             return item;
         }
 
         private static tttr PrecisionItem(double? precision) {
-            switch (rttltr.rrt(precision)) {
-                case rttltr.asz.r:
+            switch (rttltr.GetConfidenceLevel(precision)) {
+                case rttltr.ConfidenceLevel.Low:
                     return new tttr(Strings.rtlllt, Strings.rrrtrr, global::lttr.rl);
-                case rttltr.asz.t:
+                case rttltr.ConfidenceLevel.Moderate:
                     return new tttr(Strings.rtllrl, Strings.rrrtrr, global::lttr.rr);
-                case rttltr.asz.ll:
+                case rttltr.ConfidenceLevel.High:
                     return new tttr(Strings.ttllr, Strings.rrrtrr, global::lttr.rt);
                 default:
                     return new tttr((string)null, Strings.rrrtrr);

@@ -416,13 +416,13 @@ internal class lltrl : rrrt
                 {
                     case rttltr cal:
                         {
-                            built.rl = cal.tl()?.gnv?.tlr;
-                            built.rr = cal.ll == null ? null : (int)Math.Round(cal.ll.Value);
-                            llt(built, cal.r?.ltr?.lr?.gnv, body.ghz?.ltl?.ttr == tltllr.rrl.t);
-                            built.tr = cal.rl;
-                            rttltr.atd calibration = rttltr.rtr(cal);
-                            built.tt = calibration?.rtr?.rr;
-                            built.lll = rttltr.rrt(calibration?.trl?.rr) switch { rttltr.asz.r => "high", rttltr.asz.t => "medium", rttltr.asz.ll => "low", _ => null };
+                            built.rl = cal.GetEarliestZone()?.gnv?.tlr;
+                            built.rr = cal.BestFocus == null ? null : (int)Math.Round(cal.BestFocus.Value);
+                            llt(built, cal.HyperbolaTest?.ltr?.lr?.gnv, body.ghz?.ltl?.ttr == tltllr.rrl.t);
+                            built.tr = cal.FitOffset;
+                            rttltr.Scores calibration = rttltr.GetScores(cal);
+                            built.tt = calibration?.SharpnessScore?.rr;
+                            built.lll = rttltr.GetConfidenceLevel(calibration?.Confidence?.rr) switch { rttltr.ConfidenceLevel.Low => "high", rttltr.ConfidenceLevel.Moderate => "medium", rttltr.ConfidenceLevel.High => "low", _ => null };
                             break;
                         }
                     case rttrrt sharpness:

@@ -27,11 +27,11 @@ internal class rtlrt
 
     public double lll;
 
-    public rttltr.asz llr
+    public rttltr.ConfidenceLevel llr
     {
         get
         {
-            return rttltr.rrt(rt);
+            return rttltr.GetConfidenceLevel(rt);
         }
     }
 
@@ -71,10 +71,10 @@ internal class rtlrt
             ll = record.ghz.ltl?.rr,
             lr = record.ghz.lrr,
             lt = record.ghz.ltt,
-            rl = payload.ll,
-            rr = payload.tl,
-            rt = payload.tt,
-            tl = payload.rl is double value && double.IsFinite(value) ? (double?)value : null,
+            rl = payload.BestFocus,
+            rr = payload.PeakFocus,
+            rt = payload.Precision,
+            tl = payload.FitOffset is double value && double.IsFinite(value) ? (double?)value : null,
             tr = range.Item1,
             tt = range.Item2,
             lll = range.Item3

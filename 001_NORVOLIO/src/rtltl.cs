@@ -41,7 +41,7 @@ internal class rtltl
 
         return new rtltl
         {
-            r = payload.ll
+            r = payload.BestFocus
         };
     }
 }

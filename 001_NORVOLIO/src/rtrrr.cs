@@ -32,7 +32,7 @@ internal static class rtrrr
   }
 
   public static string? ll(double? l, double? r) {
-    if ( !(rttltr.t(l, r)) ) return null;
+    if ( !(rttltr.IsAnomalous(l, r)) ) return null;
     rlttlll formatter = new rlttlll(rrlrtl.l.tt, true);
     return String.Format(NORVOLIO.FoCal.Common.Resources.Strings.rrtllt, formatter.r(r!.Value));
   }

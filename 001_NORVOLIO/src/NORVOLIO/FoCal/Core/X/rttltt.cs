@@ -48,13 +48,13 @@ internal class rttltt : rrrrlt {
 			rltrrt.lr.rl,
 			rltrrt.lr.lt
 		});
-		rttltr.atd tmp = rttltr.rtr(this.processor);
+		rttltr.Scores tmp = rttltr.GetScores(this.processor);
 		this.gix.tr = new rltrrt.rl {
-			l = tmp.norvolio,
-			r = tmp.rtr
+			l = tmp.ClfConfidence,
+			r = tmp.SharpnessScore
 		};
 
-		rrtrll startPoint = this.processor.tl();
+		rrtrll startPoint = this.processor.GetEarliestZone();
 		if(startPoint != null && startPoint.gnv != null) {
 			this.gix.lr.Add(new rltrtl("Starting " + this.dataHandler.lll, rlttlll.t.r(startPoint.gnv.tlr)));
 		} else {
@@ -71,7 +71,7 @@ internal class rttltt : rrrrlt {
 				this.gix.lr.Add(new rltrtl("Tested " + this.dataHandler.lll + " Range", "Full (" + (-20).ToString() + " to " + 20.ToString() + ")"));
 			}
 		} else if(this.processor != null) {
-			int[] points = this.processor.ttr();
+			int[] points = this.processor.GetClsaValues();
 			// Nothing is written when there are no points, so the range line can be absent from
 			// file-based reports.
 			if(points!=null && points.Length>0) {
@@ -101,7 +101,7 @@ internal class rttltt : rrrrlt {
 
 		// Uses the validated group only. Everything below, including the per-point tables, is
 		// skipped when it is null.
-		rrtrtr group = this.processor.rl(true);
+		rrtrtr group = this.processor.GetRow(true);
 		if(group != null) {
 			ltrtrt result = group.lr(rlrltt.l);
 			// The confidence row is shown only alongside a usable calculated value.
@@ -112,7 +112,7 @@ internal class rttltt : rrrrlt {
 			} else {
 				this.gix.lr.Add(new rltrtl("Calculated " + empty, "No result could be calculated"));
 			}
-			double? consistencyVal = this.processor.ltl;
+			double? consistencyVal = this.processor.FocusVariability;
 			if(consistencyVal.HasValue) {
 				this.gix.lr.Add(new rltrtl("Consistency of Focus", rltttlr.ll.r(consistencyVal)));
 			}
@@ -120,8 +120,8 @@ internal class rttltt : rrrrlt {
 			rltrrt.ll sub = null;
 			this.lll(0);
 
-			rrtrll before = this.processor.tl();
-			rrtrll after = this.processor.tr();
+			rrtrll before = this.processor.GetEarliestZone();
+			rrtrll after = this.processor.GetBestFocusZone();
 			sub = new rltrrt.ll();
 			sub.l = "Before/After Comparison";
 			// Both shots and both of their images must exist. Otherwise the comparison table is
@@ -151,8 +151,8 @@ internal class rttltt : rrrrlt {
 			columns.AddRange(new string[] { "Aperture", "Shutter Speed", "EV", "Colour Temperature", "Camera Temperature", "Quality Measure", "Optimised", "Ignored", "Defocus" });
 			columns.AddRange(new string[] { "Spectral Power (R/G/B)", "Red Quality", "Green Quality", "Blue Quality", NORVOLIO.FoCal.Common.Resources.Strings.lrrr, NORVOLIO.FoCal.Common.Resources.Strings.lrtrrt, NORVOLIO.FoCal.Common.Resources.Strings.lrtrtr, NORVOLIO.FoCal.Common.Resources.Strings.rtll });
 			string[] columnNames = columns.ToArray();
-			rrtrtr validGroup = this.processor.rl(true);
-			int[] testPoints = this.processor.ttr();
+			rrtrtr validGroup = this.processor.GetRow(true);
+			int[] testPoints = this.processor.GetClsaValues();
 			for(int i = 0; i < testPoints.Length; i++) {
 				int col = testPoints[i];
 				// The shot the validated group chose for this point. It is matched by reference
@@ -161,7 +161,7 @@ internal class rttltt : rrrrlt {
 				sub = new rltrrt.ll();
 				sub.l = empty + ": " + col.ToString();
 				sub.r = "The following table shows information obtained for this test point:";
-				rrtrll[] shots = this.processor.ttt(col);
+				rrtrll[] shots = this.processor.GetZonesAt(col);
 				// The extra row and column hold the shot labels and column headers. Data cells
 				// therefore start at index 1.
 				rltrrt.lt pointTable = new rltrrt.lt(1 + shots.Length, 1 + columnNames.Length);
@@ -249,7 +249,7 @@ internal class rttltt : rrrrlt {
 			rttltt.logger.Error("Processor is null!");
 			return false;
 		}
-		rrtrtr validGroup = dataProcessor.rl(true);
+		rrtrtr validGroup = dataProcessor.GetRow(true);
 		// The validated points come first, then all points. A missing validated group passes null
 		// for that block.
 		atFile.WriteLine("Validated Data Points");

@@ -67,7 +67,7 @@ namespace NORVOLIO.FoCal.Core.X.ViewModelBits
 		/// </summary>
 		public override string rlrll()
 		{
-			if (!rttltr.norvolio(rr)) return rttt!;
+			if (!rttltr.IsZero(rr)) return rttt!;
 			return String.Format(Strings.rrtrrl, rttt);
 		}
 
@@ -77,7 +77,7 @@ namespace NORVOLIO.FoCal.Core.X.ViewModelBits
 		/// </summary>
 		public override string rlltr()
 		{
-			if (!rttltr.norvolio(rr)) return descriptions.l(rtrt);
+			if (!rttltr.IsZero(rr)) return descriptions.l(rtrt);
 			return rlrll();
 		}
 
