@@ -7,6 +7,9 @@ namespace NORVOLIO
 {
     static class rrlttr
     {
+        // The AF adjustment's name when no test names one (rrrrlr.aoz), as rrrltt.lll falls back to.
+        public const string ltl = "AF Microadjustment";
+
         public static bool l(this BinaryReader l)
         {
             return l.ReadByte() != 0;
