@@ -177,7 +177,7 @@ namespace NORVOLIO
                 {
                     if (point != null)
                     {
-                        point.lt(p);
+                        point.SetParent(p);
                     }
                 }
             }
