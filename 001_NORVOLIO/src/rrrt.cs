@@ -9,7 +9,7 @@ using NORVOLIO.Debugging;
 /// from: the enum's names then label the ids in the log, and an id without an enum member, or a
 /// member without an entry, is logged as an error.
 /// </summary>
-internal abstract class rrrt : rrlltll
+internal abstract partial class rrrt : rrlltll
 {
     private static readonly Logger Log = LogManager.GetCurrentClassLogger();
 

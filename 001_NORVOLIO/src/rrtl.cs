@@ -63,6 +63,12 @@ internal abstract partial class rrtl : rrrt
     /// <summary>Why the test can't run with this camera, or null when it can.</summary>
     protected abstract rrlr? lllrl(tltlrl camera);
 
+    /// <summary>
+    /// A feature the test needs and the camera lacks (Test.CheckFeature): rt, the code llltl gives
+    /// a camera without that feature; null when it is not needed or is there.
+    /// </summary>
+    internal static rrlr? rttr(bool required, bool available) => !required || available ? null : rrlr.rt;
+
     /// <summary>A shot (or value) at index reached the view; the flag asks for the display to refresh.</summary>
     protected abstract void llllr(object item, int index, bool refresh);
 

@@ -971,6 +971,11 @@ namespace NORVOLIO.FoCal.Core.X
       return new DisplayValue(null, desc);
     }
 
+    // The information tables (lrrrr) name these l, lr and lt; internal, so the page never sees them twice.
+    internal static DisplayValue l(string desc) => FromDescription(desc);
+    internal string lr { get => Msg; set => Msg = value; }
+    internal string lt { get => Url; set => Url = value; }
+
     /// <summary>
     /// Any attribute not listed, including ones added later, maps to the neutral default.
     /// </summary>
