@@ -41,11 +41,11 @@ internal class SimplePropertyBinding<TController, TValue> : rrllrtr
         this.options = options;
     }
 
-    public static SimplePropertyBinding<TController, TValue> Create<TEnum>(TEnum id, System.Func<TController, System.Func<TValue>> getter, System.Func<TController, System.Func<TValue, TValue>> setter = null, HashSet<rrlltlt> options = null) where TEnum : Enum
+    public static SimplePropertyBinding<TController, TValue> Create<TEnum>(TEnum id, System.Func<TController, System.Func<TValue>> getter, System.Func<TController, System.Func<TValue, TValue>> setter = null, HashSet<rrlltlt> cacheableProperties = null) where TEnum : Enum
     {
         int value = System.Convert.ToInt32(id);
         string name = null;
         string description = null;
-        return new SimplePropertyBinding<TController, TValue>(value, name, description, getter, setter, options);
+        return new SimplePropertyBinding<TController, TValue>(value, name, description, getter, setter, cacheableProperties);
     }
 }

@@ -73,6 +73,9 @@ internal class trllrl
 
     public string trr => l(this.rlr);
 
+    /// <summary>The firmware update notice for a camera of this model running the given version, or null.</summary>
+    public string llt(string firmware) => NORVOLIO.FoCal.Core.FirmwareVersions.GetUpdateForModel(this, firmware);
+
     /// <summary>Lens-name table of the maker; Nikon Z bodies use the Nikon Z table.</summary>
     public trltrl? lrt => this.rlr switch
     {

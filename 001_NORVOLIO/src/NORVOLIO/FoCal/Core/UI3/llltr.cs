@@ -973,7 +973,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                     // report before the flag is cleared.
                     if (p?.r != null)
                     {
-                        sectionCameraProperties.Add(p.r.cmd, p.r.Text);
+                        sectionCameraProperties.Add(p.r.Desc, p.r.Text);
                     }
                 }
                 rltrrt.ll cameraProperties = new rltrrt.ll();
@@ -985,14 +985,14 @@ namespace NORVOLIO.FoCal.Core.UI3
             //
             {
                 var sectionLensProperties = new Dictionary<string, string>();
-                foreach (var p in r.lt())
+                foreach (var p in ((lrrrt)r).lt())
                 {
                     var pTest = p;
                     if (pTest?.r != null)
                     {
                         // The same rule applies here: null entries are skipped, and a duplicate
                         // property name throws from Add.
-                        sectionLensProperties.Add(p.r.cmd, p.r.Text);
+                        sectionLensProperties.Add(p.r.Desc, p.r.Text);
                     }
                 }
                 rltrrt.ll lensProperties = new rltrrt.ll();
