@@ -1,3 +1,4 @@
+global using NikonType2MakernoteDescriptor = FoCal.X.NikonMakerNoteDecoder;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

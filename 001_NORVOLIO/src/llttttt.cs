@@ -1,0 +1,13 @@
+/// <summary>
+/// Base of the maker-note decoders: holds the directory (ia_) whose tags they turn into typed
+/// values.
+/// </summary>
+internal abstract class llttttt<T> where T : llttrrr
+{
+	protected readonly T ia_;
+
+	protected llttttt(T directory)
+	{
+		this.ia_ = directory;
+	}
+}
