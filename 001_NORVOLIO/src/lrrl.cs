@@ -48,7 +48,7 @@ internal static class lrrl
                 {
                     // If this move fails, the exception is thrown again with the path added to its
                     // message. The finally block then removes the temp file.
-                    File.Move(tempPath, path, overwrite: true);
+                    File.Copy(tempPath, path, overwrite: true);
                 }
                 catch (UnauthorizedAccessException e)
                 {

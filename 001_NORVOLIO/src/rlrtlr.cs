@@ -6,8 +6,8 @@ internal static class rlrtlr
 	{
 		byte[] iv = new byte[16];
 		byte[] key = new byte[32];
-		RandomNumberGenerator.Fill(iv);
-		RandomNumberGenerator.Fill(key);
+		RandomNumberGenerator.Create().GetBytes(iv);
+		RandomNumberGenerator.Create().GetBytes(key);
 		byte[] buffer = rllrlr.tl(r, key, iv);
 		using (FileStream fileStream = File.Create(l))
 		{

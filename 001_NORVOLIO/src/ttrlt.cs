@@ -27,6 +27,11 @@ public class ttrlt : IDisposable
 
     public PixelFormat tr => this.format;
 
+    /// <summary>
+    /// True when l is this image or one over the same memory.
+    /// </summary>
+    public bool r(ttrlt l) => l != null && (l == this || l.data != IntPtr.Zero && l.data == this.data);
+
     private ttrlt(IntPtr data, int width, int height, int stride, PixelFormat format)
     {
         this.data = data;

@@ -47,7 +47,7 @@ namespace NORVOLIO.FoCalIndex
             {
                 RegionPrimary = reference is null || !reference.l ? null : reference.ll,
                 RegionSecondary = reference is null || !reference.l || reference.tt ? null : reference.t,
-                ScaleMedian = Median(scaled.Select(x => x.gnw.r)),
+                ScaleMedian = Median(scaled.Select(x => (double)x.gnw.r)),
                 OffsetMedian = Median(scaled.Select(x => x.gnw.l)),
                 WidthMedian = Median(valid.Where(x => x.gnv.gop > 0).Select(x => x.gnv.gop)),
                 LevelMedian = Median(valid.Where(x => x.gnv.lt > 0).Select(x => (double)x.gnv.lt)),
@@ -59,7 +59,7 @@ namespace NORVOLIO.FoCalIndex
         {
             // NaN and infinities are dropped before sorting; if nothing is left the median is
             // null.
-            var sorted = values.Where(double.IsFinite).OrderBy(v => v).ToArray();
+            var sorted = values.Where(v => Math.Abs(v) <= double.MaxValue).OrderBy(v => v).ToArray();
             if (sorted.Length == 0)
                 return null;
 
