@@ -72,6 +72,24 @@ internal static class rllrlr
 		}
 	}
 
+	/// <summary>AES-CBC with key r and IV t: tl encrypts l, tt decrypts it again.</summary>
+	public static byte[] tl(byte[] l, byte[] r, byte[] t) => Transform(l, r, t, true);
+
+	public static byte[] tt(byte[] l, byte[] r, byte[] t) => Transform(l, r, t, false);
+
+	private static byte[] Transform(byte[] data, byte[] key, byte[] iv, bool encrypt)
+	{
+		using (Aes aes = Aes.Create())
+		{
+			aes.Key = key;
+			aes.IV = iv;
+			using (ICryptoTransform transform = encrypt ? aes.CreateEncryptor() : aes.CreateDecryptor())
+			{
+				return transform.TransformFinalBlock(data, 0, data.Length);
+			}
+		}
+	}
+
 	private static Aes Create(string password, byte[] salt)
 	{
 		Aes aes = Aes.Create();

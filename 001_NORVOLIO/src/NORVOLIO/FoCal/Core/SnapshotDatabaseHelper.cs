@@ -1,3 +1,4 @@
+global using rlrtl = NORVOLIO.FoCal.Core.SnapshotDatabaseHelper;
 using System;
 using System.IO;
 using NORVOLIO.Debugging;
@@ -38,4 +39,6 @@ internal class SnapshotDatabaseHelper
             return database;
         }
     }
+
+    public static ISnapshotDatabase ll => Database;
 }
