@@ -15,6 +15,12 @@ internal abstract partial class AggregateReport
 
 	protected abstract string Subtitle { get; }
 
+	/// <summary>The report's title.</summary>
+	protected abstract string rlr { get; }
+
+	/// <summary>Start of the PDF file's name.</summary>
+	protected abstract string rll { get; }
+
 	protected const int ChartHeight = 150;
 
 	protected const int ChartPixelWidth = 1200;
