@@ -159,7 +159,7 @@ internal class HyperbolaRecipe : rrrrlr
 			// Focal length is accepted only if it is finite and between 2 and 60 inclusive.
 			// Anything else is reported as null.
 			if (label_lesult_r == null || !label_lesult_r.l ||
-				!System.Double.IsFinite(label_lesult_r.t) || label_lesult_r.t < 2 || label_lesult_r.t > 60)
+				System.Double.IsNaN(label_lesult_r.t) || System.Double.IsInfinity(label_lesult_r.t) || label_lesult_r.t < 2 || label_lesult_r.t > 60)
 			{
 				return null;
 			}
@@ -185,7 +185,7 @@ internal class HyperbolaRecipe : rrrrlr
 	public static double? FitFocalPlane(IEnumerable<rrtrll> label_zones, double label_lesult_r, double label_focal_length, int stars)
 	{
 		// The negated test !(x > 0) also rejects a focal length that is NaN.
-		if (label_zones is null || !(label_focal_length > 0) || System.Double.IsFinite(label_lesult_r) == false) return null;
+		if (label_zones is null || !(label_focal_length > 0) || System.Double.IsNaN(label_lesult_r) || System.Double.IsInfinity(label_lesult_r)) return null;
 
 		// Before the stable sort, each zone is tagged with its original position. Shots sharing a
 		// timestamp, or lacking one (they sort first as MinValue), then keep their input order.
@@ -228,7 +228,7 @@ internal class HyperbolaRecipe : rrrrlr
 		get
 		{
 			tlrrrl tt0 = this.GetRow(false)?.ll();
-			if (tt0 == null || !tt0.l || tt0.tr || !System.Double.IsFinite(tt0.lr))
+			if (tt0 == null || !tt0.l || tt0.tr || System.Double.IsNaN(tt0.lr) || System.Double.IsInfinity(tt0.lr))
 			{
 				return null;
 			}
@@ -242,7 +242,7 @@ internal class HyperbolaRecipe : rrrrlr
 	public double? PeakFocus
 	{
 		get {
-			ltrtrt label_lcf = this.GetRow(false)?.rr();
+			ltrtrt label_lcf = this.GetRow(false)?.AllShotsFit();
 
 			if (label_lcf == null || !label_lcf.ltt) { return null; }
 			return label_lcf.lrt;
@@ -269,7 +269,7 @@ internal class HyperbolaRecipe : rrrrlr
 		return true;
 	}
 
-	public rrtltl GetZoneSummary() => rrtltl.l(this.HyperbolaTest?.t, this.GetRow(true)?.t(rlrltt.l));
+	public rrtltl GetZoneSummary() => rrtltl.l(this.HyperbolaTest?.t, this.GetRow(true)?.PolynomialFit(rlrltt.l));
 
 
 	public double? PeakValue
@@ -906,7 +906,7 @@ internal class HyperbolaRecipe : rrrrlr
 		return result;
 	}
 
-	public IEnumerable<rlrrrl> GetPoints() => rrrrlr.rr(this.HyperbolaTest.t);
+	public IEnumerable<rlrrrl> GetPoints() => rrrrlr.CenteredPoints(this.HyperbolaTest.t);
 
 
 	/// <summary>
@@ -995,7 +995,7 @@ internal class HyperbolaRecipe : rrrrlr
 
 	public static ConfidenceLevel GetConfidenceLevel(double? l)
 	{
-		if (l == null || !System.Double.IsFinite((double)l))
+		if (l == null || System.Double.IsNaN((double)l) || System.Double.IsInfinity((double)l))
 		{
 			return ConfidenceLevel.None;
 		}

@@ -74,7 +74,7 @@ internal class rtlrt
             rl = payload.BestFocus,
             rr = payload.PeakFocus,
             rt = payload.Precision,
-            tl = payload.FitOffset is double value && double.IsFinite(value) ? (double?)value : null,
+            tl = payload.FitOffset is double value && !(double.IsNaN(value) || double.IsInfinity(value)) ? (double?)value : null,
             tr = range.Item1,
             tt = range.Item2,
             lll = range.Item3

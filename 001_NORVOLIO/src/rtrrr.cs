@@ -38,7 +38,7 @@ internal static class rtrrr
   }
 
   public static string? lr(double? l, string? r) {
-    if ( l.HasValue == false || !double.IsFinite(l.GetValueOrDefault()) ) return null;
+    if ( l.HasValue == false || double.IsNaN(l.GetValueOrDefault()) || double.IsInfinity(l.GetValueOrDefault()) ) return null;
     var name = (String.IsNullOrEmpty(r) ? NORVOLIO.FoCal.Common.Resources.Strings.ltl : r)!;
     return $"{String.Format(NORVOLIO.FoCal.Common.Resources.Strings.rrtrll, l.GetValueOrDefault().ToString(rrlrrlt.l(12399)), name)}";
   }
@@ -48,7 +48,7 @@ internal static class rtrrr
     if ( (l?.ll.HasValue != true) || (l.lr.HasValue != true) ) return null;
     first = l.ll!.Value;
     second = l.lr!.Value;
-    if ( !double.IsFinite(first) || !double.IsFinite(second) ) return null;
+    if ( double.IsNaN(first) || double.IsInfinity(first) || double.IsNaN(second) || double.IsInfinity(second) ) return null;
     return $"{String.Format(NORVOLIO.FoCal.Common.Resources.Strings.rrtrlt, first.ToString(rrlrrlt.l(12468)), second.ToString(rrlrrlt.l(12468)))}";
   }
 }
