@@ -1,6 +1,5 @@
 using NORVOLIO.Debugging;
 using System.Collections.Generic;
-using NORVOLIO.Device.OpticLens;
 using System;
 using System.Linq;
 

@@ -1,4 +1,3 @@
-using NORVOLIO.Firmware.Model;
 using System;
 using System.IO;
 
