@@ -1,3 +1,4 @@
+global using rttltr = HyperbolaRecipe;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCalDB;
@@ -60,7 +61,7 @@ internal class HyperbolaRecipe : rrrrlr
 		ltrtrt label_lcf = label_vectors.lt();
 		if (label_lcf == null || !label_lcf.ltt) { return new rrrltr<string>(Strings.rttr, FDBAttributes.Danger); }
 
-		rrlltl confidence = new rrlltl(label_lcf.lrr);
+		NORVOLIO.FoCal.Core.X.rrllrr confidence = new rrlltl(label_lcf.lrr);
 		rlttlll distance = new rlttlll(rrlrtl.l.tt, true);
 		string response = HyperbolaTest.lll + " " + distance.r(label_lcf.lrt);
 		// Without a checked confidence, the warning comes from the fit quality's level. With one,
@@ -158,7 +159,7 @@ internal class HyperbolaRecipe : rrrrlr
 			// Focal length is accepted only if it is finite and between 2 and 60 inclusive.
 			// Anything else is reported as null.
 			if (label_lesult_r == null || !label_lesult_r.l ||
-				!System.Double.IsFinite(label_lesult_r.t) || label_lesult_r.t < 2 || label_lesult_r.t > 60)
+				double.IsNaN(label_lesult_r.t) || double.IsInfinity(label_lesult_r.t) || label_lesult_r.t < 2 || label_lesult_r.t > 60)
 			{
 				return null;
 			}
@@ -184,7 +185,7 @@ internal class HyperbolaRecipe : rrrrlr
 	public static double? FitFocalPlane(IEnumerable<rrtrll> label_zones, double label_lesult_r, double label_focal_length, int stars)
 	{
 		// The negated test !(x > 0) also rejects a focal length that is NaN.
-		if (label_zones is null || !(label_focal_length > 0) || System.Double.IsFinite(label_lesult_r) == false) return null;
+		if (label_zones is null || !(label_focal_length > 0) || double.IsNaN(label_lesult_r) || double.IsInfinity(label_lesult_r)) return null;
 
 		// Before the stable sort, each zone is tagged with its original position. Shots sharing a
 		// timestamp, or lacking one (they sort first as MinValue), then keep their input order.
@@ -227,7 +228,7 @@ internal class HyperbolaRecipe : rrrrlr
 		get
 		{
 			tlrrrl tt0 = this.GetRow(false)?.ll();
-			if (tt0 == null || !tt0.l || tt0.tr || !System.Double.IsFinite(tt0.lr))
+			if (tt0 == null || !tt0.l || tt0.tr || double.IsNaN(tt0.lr) || double.IsInfinity(tt0.lr))
 			{
 				return null;
 			}
@@ -363,7 +364,7 @@ internal class HyperbolaRecipe : rrrrlr
 	/// </summary>
 	public int StarCount
 	{
-		get => this.starOverride ?? ResultSummary?.hey?.lr ?? 1;
+		get => this.starOverride ?? ResultSummary?.Settings?.Level ?? 1;
 		set { this.starOverride = value; this.lttrr(); }
 	}
 
@@ -500,7 +501,7 @@ internal class HyperbolaRecipe : rrrrlr
 		return null;
 	}
 
-	public tllrlt SummaryDetails => this.ResultSummary?.t;
+	public tllrlt SummaryDetails => this.ResultSummary?.Summary;
 
 	#endregion
 
@@ -994,7 +995,7 @@ internal class HyperbolaRecipe : rrrrlr
 
 	public static ConfidenceLevel GetConfidenceLevel(double? l)
 	{
-		if (l == null || !System.Double.IsFinite((double)l))
+		if (l == null || double.IsNaN((double)l) || double.IsInfinity((double)l))
 		{
 			return ConfidenceLevel.None;
 		}
@@ -1503,13 +1504,13 @@ internal class HyperbolaRecipe : rrrrlr
 		return null;
 	}
 
-	public int? FirstZoneClsa => this.ResultSummary?.lr?.gnv?.tlr;
+	public int? FirstZoneClsa => this.ResultSummary?.Earliest?.gnv?.tlr;
 
-	public int? SecondZoneClsa => this.ResultSummary?.lt?.gnv?.tlr;
+	public int? SecondZoneClsa => this.ResultSummary?.Latest?.gnv?.tlr;
 
-	public rrtrll.apv FirstZoneMode => this.ResultSummary?.lr?.gnv?.ltr;
+	public rrtrll.apv FirstZoneMode => this.ResultSummary?.Earliest?.gnv?.ltr;
 
-	public rrtrll.apv SecondZoneMode => this.ResultSummary?.lt?.gnv?.ltr;
+	public rrtrll.apv SecondZoneMode => this.ResultSummary?.Latest?.gnv?.ltr;
 
 	private Dictionary<int, List<double>> CollectDataSet(ZoneDataSet set, double minVp)
 	{

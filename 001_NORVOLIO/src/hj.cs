@@ -141,8 +141,8 @@ internal partial class hj : rrtl
             Mode = Analysis.lt,
             AlgorithmVersion = Analysis.lr,
         };
-        res.AutoPointCount = model != null && model.rl;
-        res.PointCount = model == null ? 0 : model.hes;
+        res.AutoPointCount = model != null && model.StayedLow;
+        res.PointCount = model == null ? 0 : model.Position;
         res.AfmaSettingName = kit.lll;
         res.Stopped = u_;
 
@@ -340,7 +340,7 @@ internal partial class hj : rrtl
                         select p;
             foreach (var p in tests)
             {
-                double? width = (p.tr?.rlll as rttltr)?.lt;
+                double? width = (p.tr?.rlll as rttltr)?.PeakRatio;
                 if (width.HasValue)
                 {
                     // Only shots with a positive gop take part. With no such shots the stored

@@ -1,4 +1,5 @@
 global using tlllll = NORVOLIO.CentresAnnotation;
+global using tlllrl = NORVOLIO.AFAnnotation;
 using System;
 using System.Collections.Generic;
 
@@ -114,7 +115,7 @@ namespace NORVOLIO
             this.tll(l);
 
             // Don't forget to load the parent object
-            this.Parent?.lt(p);
+            this.Parent?.SetParent(p);
 
             if (this.Points != null)
             {
@@ -126,7 +127,7 @@ namespace NORVOLIO
                         {
                             if (point != null)
                             {
-                                point.lt(p);
+                                point.SetParent(p);
                             }
                         }
                     }
@@ -440,7 +441,7 @@ namespace NORVOLIO
             // Don't forget to load the parent object
             if (this.Point != null)
             {
-                this.Point.lt(p);
+                this.Point.SetParent(p);
             }
 
             if (this.OtherPoints != null)
@@ -449,7 +450,7 @@ namespace NORVOLIO
                 {
                     if (point != null)
                     {
-                        point.lt(p);
+                        point.SetParent(p);
                     }
                 }
             }
