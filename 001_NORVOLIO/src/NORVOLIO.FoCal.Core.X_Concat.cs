@@ -1,5 +1,19 @@
 using System.Collections.Generic;
 using Groups = NORVOLIO.Cameras.Settings.Groups;
+using CameraProperty = NORVOLIO.Cameras.Settings.NikonSetting;
+using BatteryLevelFormatter = NORVOLIO.Cameras.Settings.BatteryLevelOptions;
+using SixthEvFormatter = NORVOLIO.Cameras.Settings.SixthEvStepOptions;
+using FocalLengthFormatter = NORVOLIO.Cameras.Settings.FocalLengthOptions;
+using ApertureFormatter = NORVOLIO.Cameras.Settings.ApertureOptions;
+using ExposureTimeFormatter = NORVOLIO.Cameras.Settings.ExposureTimeOptions;
+using ShutterSpeedFormatter = NORVOLIO.Cameras.Settings.ShutterSpeedOptions;
+using DateTimeFormatter = NORVOLIO.Cameras.Settings.DateTimeOptions;
+using ShutterTimeCorrectionFormatter = NORVOLIO.Cameras.Settings.IsoAutoShutterTimeCorrectionOptions;
+using AngleFormatter = NORVOLIO.Cameras.Settings.AngleLevelOptions;
+using ExposureBiasFormatter = NORVOLIO.Cameras.Settings.ExposureBiasOptions;
+using WhiteBalanceTuneFormatter = NORVOLIO.Cameras.Settings.WhiteBalanceTuneOptions;
+using WhiteBalancePresetFormatter = NORVOLIO.Cameras.Settings.WhiteBalancePresetValueOptions;
+using static NORVOLIO.Cameras.Settings.CameraPropertyFlags;
 
 internal class NikonDslrPropertyTable : NikonPropertyTable
 {

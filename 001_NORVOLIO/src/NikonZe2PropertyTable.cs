@@ -1,4 +1,24 @@
 using System.Collections.Generic;
+using CameraProperty = NORVOLIO.Cameras.Settings.NikonSetting;
+using BatteryLevelFormatter = NORVOLIO.Cameras.Settings.BatteryLevelOptions;
+using SixthEvFormatter = NORVOLIO.Cameras.Settings.SixthEvStepOptions;
+using FocalLengthFormatter = NORVOLIO.Cameras.Settings.FocalLengthOptions;
+using ApertureFormatter = NORVOLIO.Cameras.Settings.ApertureOptions;
+using ExposureTimeFormatter = NORVOLIO.Cameras.Settings.ExposureTimeOptions;
+using ShutterSpeedFormatter = NORVOLIO.Cameras.Settings.ShutterSpeedOptions;
+using DateTimeFormatter = NORVOLIO.Cameras.Settings.DateTimeOptions;
+using ShutterTimeCorrectionFormatter = NORVOLIO.Cameras.Settings.IsoAutoShutterTimeCorrectionOptions;
+using AngleLevelFormatter = NORVOLIO.Cameras.Settings.AngleLevelOptions;
+using ColorTemperatureFormatter = NORVOLIO.Cameras.Settings.ColorTemperatureOptions;
+using ColorTemperatureFineTuneFormatter = NORVOLIO.Cameras.Settings.ColorTemperatureTuneOptions;
+using LockOnAcrossFormatter = NORVOLIO.Cameras.Settings.LockOnAcrossOptions;
+using MovieAfSpeedFormatter = NORVOLIO.Cameras.Settings.MovieAfSpeedOptions;
+using MovieAfTrackingSensitivityFormatter = NORVOLIO.Cameras.Settings.MovieAfTrackingSensitivityOptions;
+using MovieScreenSizeFormatter = NORVOLIO.Cameras.Settings.MovieScreenSizeOptions;
+using TimeCodeOriginFormatter = NORVOLIO.Cameras.Settings.TimeCodeOriginOptions;
+using WbFineTuneFormatter = NORVOLIO.Cameras.Settings.WhiteBalanceTuneOptions;
+using WbPresetDataFormatter = NORVOLIO.Cameras.Settings.WhiteBalancePresetValueOptions;
+using static NORVOLIO.Cameras.Settings.CameraPropertyFlags;
 
 /// <summary>
 /// Describes every setting this camera model exposes over USB, keyed by property code. All value

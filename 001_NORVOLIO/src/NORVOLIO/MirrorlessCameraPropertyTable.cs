@@ -1,6 +1,14 @@
 using System;
 using System.Collections.Generic;
 using NORVOLIO.Cameras;
+using NORVOLIO.Cameras.Settings;
+using Settings = NORVOLIO.Cameras.Settings;
+using RemoteProperty = NORVOLIO.Cameras.Settings.NikonSetting;
+using LockOnOptions = NORVOLIO.Cameras.Settings.LockOnAcrossOptions;
+using PresetDataOptions = NORVOLIO.Cameras.Settings.WhiteBalancePresetValueOptions;
+using ShutterTimeCorrectionOptions = NORVOLIO.Cameras.Settings.IsoAutoShutterTimeCorrectionOptions;
+using SixthEvOptions = NORVOLIO.Cameras.Settings.SixthEvStepOptions;
+using static NORVOLIO.Cameras.Settings.CameraPropertyFlags;
 
 namespace NORVOLIO
 {
