@@ -1,4 +1,21 @@
 using System.Collections.Generic;
+using PropertySpecificationInfo = NORVOLIO.Cameras.Settings.NikonSetting;
+using AngleLevelConverter = NORVOLIO.Cameras.Settings.AngleLevelOptions;
+using ApertureConverter = NORVOLIO.Cameras.Settings.ApertureOptions;
+using BatteryLevelConverter = NORVOLIO.Cameras.Settings.BatteryLevelOptions;
+using CameraDateTimeConverter = NORVOLIO.Cameras.Settings.DateTimeOptions;
+using ColorTemperatureConverter = NORVOLIO.Cameras.Settings.ColorTemperatureOptions;
+using ColorTemperatureTuneConverter = NORVOLIO.Cameras.Settings.ColorTemperatureTuneOptions;
+using ExposureTimeConverter = NORVOLIO.Cameras.Settings.ExposureTimeOptions;
+using FocalLengthConverter = NORVOLIO.Cameras.Settings.FocalLengthOptions;
+using MovieAfSpeedConverter = NORVOLIO.Cameras.Settings.MovieAfSpeedOptions;
+using MovieAfTrackingSensitivityConverter = NORVOLIO.Cameras.Settings.MovieAfTrackingSensitivityOptions;
+using ShutterSpeedConverter = NORVOLIO.Cameras.Settings.ShutterSpeedOptions;
+using ShutterTimeCorrectionConverter = NORVOLIO.Cameras.Settings.IsoAutoShutterTimeCorrectionOptions;
+using SixthEvStepConverter = NORVOLIO.Cameras.Settings.SixthEvStepOptions;
+using WhiteBalancePresetValueConverter = NORVOLIO.Cameras.Settings.WhiteBalancePresetValueOptions;
+using WhiteBalanceTuneConverter = NORVOLIO.Cameras.Settings.WhiteBalanceTuneOptions;
+using static NORVOLIO.Cameras.Settings.CameraPropertyFlags;
 
 namespace NORVOLIO;
 

@@ -2,7 +2,7 @@ namespace NORVOLIO.Cameras.Settings;
 
 /// <summary>
 /// The names some camera property tables (NikonZe2PropertyTable, NikonDslrPropertyTable,
-/// MirrorlessCameraPropertyTable) give the two flags of a property definition: when the property is
+/// MirrorlessCameraPropertyTable, ConformanceLevel2) give the two flags of a property definition: when the property is
 /// read or set (Setting.CaptureType) and whether it can be written (Setting.Access). Each name is
 /// the flag the same property code has in the built tables (ttrrrt, tttltl and the others).
 /// </summary>
@@ -35,6 +35,19 @@ internal static class CameraPropertyFlags
         public const tltrlt ColorTemperatureTune = tltrlt.rr;
         public const tltrlt ObjectInfo = tltrlt.rt;
         public const tltrlt Action = tltrlt.tl;
+    }
+
+    internal static class PropertyFlags
+    {
+        public const tltrlt Standard = tltrlt.l;
+        public const tltrlt Device = tltrlt.r;
+        public const tltrlt DateTime = tltrlt.t;
+        public const tltrlt Text = tltrlt.ll;
+        public const tltrlt Movie = tltrlt.lr;
+        public const tltrlt FineTune = tltrlt.lt;
+        public const tltrlt ColorTemperatureTune = tltrlt.rr;
+        public const tltrlt ObjectInfo = tltrlt.rt;
+        public const tltrlt Reset = tltrlt.tl;
     }
 
     internal static class PropertyAccess
