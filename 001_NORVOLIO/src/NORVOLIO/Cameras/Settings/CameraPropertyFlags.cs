@@ -2,7 +2,7 @@ namespace NORVOLIO.Cameras.Settings;
 
 /// <summary>
 /// The names some camera property tables (NikonZe2PropertyTable, NikonDslrPropertyTable,
-/// MirrorlessCameraPropertyTable, ConformanceLevel2) give the two flags of a property definition: when the property is
+/// MirrorlessCameraPropertyTable, ConformanceLevel2, MetaD600) give the two flags of a property definition: when the property is
 /// read or set (Setting.CaptureType) and whether it can be written (Setting.Access). Each name is
 /// the flag the same property code has in the built tables (ttrrrt, tttltl and the others).
 /// </summary>
@@ -56,5 +56,25 @@ internal static class CameraPropertyFlags
         public const tltltl ReadOnly = tltltl.r;
         public const tltltl Conditional = tltltl.t;
         public const tltltl ReadWriteConditional = tltltl.t;
+    }
+
+    internal static class Category
+    {
+        public const tltrlt General = tltrlt.l;
+        public const tltrlt Advanced = tltrlt.r;
+        public const tltrlt DateTime = tltrlt.t;
+        public const tltrlt Text = tltrlt.ll;
+        public const tltrlt Movie = tltrlt.lr;
+        public const tltrlt WbTune = tltrlt.lt;
+        public const tltrlt WbColorTempTune = tltrlt.rr;
+        public const tltrlt ObjectInfo = tltrlt.rt;
+        public const tltrlt Reset = tltrlt.tl;
+    }
+
+    internal static class Availability
+    {
+        public const tltltl ReadWrite = tltltl.l;
+        public const tltltl ReadOnly = tltltl.r;
+        public const tltltl Conditional = tltltl.t;
     }
 }

@@ -2,6 +2,22 @@ using System;
 using System.Collections.Generic;
 
 using NORVOLIO.Cameras.Settings;
+using Metadata = LibNORVOLIO.Imaging.ttrtll;
+using DevicePropInfo = NORVOLIO.Cameras.Settings.NikonSetting;
+using APQDateTime = NORVOLIO.Cameras.Settings.DateTimeOptions;
+using APQWhiteBalanceData = NORVOLIO.Cameras.Settings.WhiteBalancePresetValueOptions;
+using Angle_LevelRollABS = NORVOLIO.Cameras.Settings.AngleLevelOptions;
+using Aperture_value = NORVOLIO.Cameras.Settings.ApertureOptions;
+using Battery_Level = NORVOLIO.Cameras.Settings.BatteryLevelOptions;
+using Exposure_Indicator = NORVOLIO.Cameras.Settings.SixthEvStepOptions;
+using Focal_Length = NORVOLIO.Cameras.Settings.FocalLengthOptions;
+using Shutter_Speed = NORVOLIO.Cameras.Settings.ExposureTimeOptions;
+using Shutter_Speed_Correction_Value = NORVOLIO.Cameras.Settings.IsoAutoShutterTimeCorrectionOptions;
+using Shutter_Speed_Shorter = NORVOLIO.Cameras.Settings.ShutterSpeedOptions;
+using Wb_Manual = NORVOLIO.Cameras.Settings.ColorTemperatureTuneOptions;
+using Wb_Temper = NORVOLIO.Cameras.Settings.ColorTemperatureOptions;
+using Wb_Tuning = NORVOLIO.Cameras.Settings.WhiteBalanceTuneOptions;
+using static NORVOLIO.Cameras.Settings.CameraPropertyFlags;
 #pragma warning disable CS8625
 
 namespace NORVOLIO.FoCal.Core.Nikon
