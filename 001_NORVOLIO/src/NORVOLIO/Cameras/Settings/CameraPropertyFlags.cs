@@ -2,7 +2,7 @@ namespace NORVOLIO.Cameras.Settings;
 
 /// <summary>
 /// The names some camera property tables (NikonZe2PropertyTable, NikonDslrPropertyTable,
-/// MirrorlessCameraPropertyTable, ConformanceLevel2, MetaD600) give the two flags of a property definition: when the property is
+/// MirrorlessCameraPropertyTable, ConformanceLevel2, MetaD600, CameraSettings) give the two flags of a property definition: when the property is
 /// read or set (Setting.CaptureType) and whether it can be written (Setting.Access). Each name is
 /// the flag the same property code has in the built tables (ttrrrt, tttltl and the others).
 /// </summary>
@@ -76,5 +76,25 @@ internal static class CameraPropertyFlags
         public const tltltl ReadWrite = tltltl.l;
         public const tltltl ReadOnly = tltltl.r;
         public const tltltl Conditional = tltltl.t;
+    }
+
+    internal static class SettingAccess
+    {
+        public const tltrlt DeviceProperty = tltrlt.l;
+        public const tltrlt Extended = tltrlt.r;
+        public const tltrlt DateTimeValue = tltrlt.t;
+        public const tltrlt SetupData = tltrlt.ll;
+        public const tltrlt MovieLiveView = tltrlt.lr;
+        public const tltrlt FineTune = tltrlt.lt;
+        public const tltrlt ColorTemperatureFineTune = tltrlt.rr;
+        public const tltrlt ObjectInfo = tltrlt.rt;
+        public const tltrlt Reset = tltrlt.tl;
+    }
+
+    internal static class SettingWriteMode
+    {
+        public const tltltl ReadWrite = tltltl.l;
+        public const tltltl ReadOnly = tltltl.r;
+        public const tltltl Restricted = tltltl.t;
     }
 }

@@ -1,4 +1,20 @@
 using System.Collections.Generic;
+using CameraSetting = NORVOLIO.Cameras.Settings.NikonSetting;
+using AngleLevelRange = NORVOLIO.Cameras.Settings.AngleLevelOptions;
+using ApertureRange = NORVOLIO.Cameras.Settings.ApertureOptions;
+using BatteryLevelRange = NORVOLIO.Cameras.Settings.BatteryLevelOptions;
+using ColorTemperatureFineTuneRange = NORVOLIO.Cameras.Settings.ColorTemperatureTuneOptions;
+using ColorTemperatureRange = NORVOLIO.Cameras.Settings.ColorTemperatureOptions;
+using DateTimeRange = NORVOLIO.Cameras.Settings.DateTimeOptions;
+using ExposureCompensationRange = NORVOLIO.Cameras.Settings.ExposureBiasOptions;
+using ExposureTimeRange = NORVOLIO.Cameras.Settings.ExposureTimeOptions;
+using FineTuneRange = NORVOLIO.Cameras.Settings.WhiteBalanceTuneOptions;
+using FocalLengthRange = NORVOLIO.Cameras.Settings.FocalLengthOptions;
+using PresetDataRange = NORVOLIO.Cameras.Settings.WhiteBalancePresetValueOptions;
+using ShutterSpeedRange = NORVOLIO.Cameras.Settings.ShutterSpeedOptions;
+using ShutterTimeCorrectionRange = NORVOLIO.Cameras.Settings.IsoAutoShutterTimeCorrectionOptions;
+using SixthStopRange = NORVOLIO.Cameras.Settings.SixthEvStepOptions;
+using static NORVOLIO.Cameras.Settings.CameraPropertyFlags;
 
 namespace NORVOLIO.Cameras.Settings
 {
