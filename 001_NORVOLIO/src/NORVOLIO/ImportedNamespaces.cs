@@ -6,3 +6,6 @@ namespace NORVOLIO.Graphics { }
 namespace lrr { }
 namespace NORVOLIO.Extensions { }
 namespace llr { }
+namespace NORVOLIO.Cameras.Collections.TypeDictionaries { }
+namespace NORVOLIO.Cameras.Collections.TypeDictionaries.Nikon { }
+namespace NORVOLIO.Cameras.Extensions { }

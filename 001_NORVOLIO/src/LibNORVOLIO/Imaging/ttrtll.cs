@@ -3,6 +3,7 @@ global using CameraPropertyTable = LibNORVOLIO.Imaging.ttrtll;
 global using NikonPropertyTable = LibNORVOLIO.Imaging.ttrtll;
 global using ConformanceLevel1 = LibNORVOLIO.Imaging.ttrtll;
 global using CameraSettingsBase = LibNORVOLIO.Imaging.ttrtll;
+global using NikonPropDescSet = LibNORVOLIO.Imaging.ttrtll;
 global using NorvolioRemoteControlledDevice = LibNORVOLIO.Imaging.ttrtll;
 using LibNORVOLIO.Formats.Nikon;
 using NORVOLIO.FoCal.Core.FoCalLib;

@@ -1,12 +1,31 @@
 using NORVOLIO.Cameras.Collections.TypeDictionaries;
 using NORVOLIO.Cameras.Collections.TypeDictionaries.Nikon;
 using NORVOLIO.Cameras.Extensions;
+using Desc = NORVOLIO.Cameras.Settings.NikonSetting;
+using AngleLevelConverter = NORVOLIO.Cameras.Settings.AngleLevelOptions;
+using ApertureConverter = NORVOLIO.Cameras.Settings.ApertureOptions;
+using BatteryLevelConverter = NORVOLIO.Cameras.Settings.BatteryLevelOptions;
+using ColorTempConverter = NORVOLIO.Cameras.Settings.ColorTemperatureOptions;
+using ColorTempFineTuneConverter = NORVOLIO.Cameras.Settings.ColorTemperatureTuneOptions;
+using DateTimeConverter = NORVOLIO.Cameras.Settings.DateTimeOptions;
+using ExposureTimeConverter = NORVOLIO.Cameras.Settings.ExposureTimeOptions;
+using FocalLengthConverter = NORVOLIO.Cameras.Settings.FocalLengthOptions;
+using LockOnConverter = NORVOLIO.Cameras.Settings.LockOnAcrossOptions;
+using MovieAfSpeedConverter = NORVOLIO.Cameras.Settings.MovieAfSpeedOptions;
+using MovieAfTrackingSensitivityConverter = NORVOLIO.Cameras.Settings.MovieAfTrackingSensitivityOptions;
+using ShutterSpeedConverter = NORVOLIO.Cameras.Settings.ShutterSpeedOptions;
+using ShutterTimeCorrectionConverter = NORVOLIO.Cameras.Settings.IsoAutoShutterTimeCorrectionOptions;
+using SixthEvConverter = NORVOLIO.Cameras.Settings.SixthEvStepOptions;
+using TimeCodeOriginConverter = NORVOLIO.Cameras.Settings.TimeCodeOriginOptions;
+using WbFineTuneConverter = NORVOLIO.Cameras.Settings.WhiteBalanceTuneOptions;
+using WbPresetDataConverter = NORVOLIO.Cameras.Settings.WhiteBalancePresetValueOptions;
+
+
+namespace NORVOLIO.Cameras.Collections.PropDescSet.ARS;
 
 using static NORVOLIO.Cameras.Collections.PropDescSet.ARS.PropFlags;
 using static NORVOLIO.Cameras.Settings.Groups;
 using static NORVOLIO.Cameras.Helpers.PropTypes.NikonPropFlags;
-
-namespace NORVOLIO.Cameras.Collections.PropDescSet.ARS;
 
 /// <summary>
 /// Describes every property of this camera model that the tool can show or change, and one lookup
