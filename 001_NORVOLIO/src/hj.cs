@@ -153,8 +153,8 @@ internal partial class hj : rrtl
             rtttlr afSpread = Analysis.t();
             res.ShotCount = kit.t.Count;
             res.AfSpread = afSpread?.AFSpread;
-            res.SlopeOffset = model?.tr;
-            res.CurveWidthSource = model != null ? model.lll : tllllt.l;
+            res.SlopeOffset = model?.MinimumNps;
+            res.CurveWidthSource = model != null ? model.State : tllllt.l;
             return res;
         }
 
