@@ -297,10 +297,6 @@ internal abstract partial class ltrrl : IDisposable
         double fraction = (done) / ((double)(total));
         this.tlt(string.Format(TestMsgStrings.tlrl, new rltttlr(0, false).r(fraction)));
     }
-    public void ReportNotRunning()
-    {
-        dxn.tt(TestStates.NotRunning);
-    }
     /// <summary>
     /// Ignores a missing image or missing info. A warning is shown only when tllt() is false.
     /// </summary>
@@ -476,16 +472,16 @@ internal abstract partial class ltrrl : IDisposable
         _ = global::trt.rl.lllrr;
     }
     /// <summary>
-    /// Marks the state before starting, then runs llrt on the thread pool and returns at once. The
+    /// Marks the state before starting, then runs Run on the thread pool and returns at once. The
     /// true return says the test was started, not that it succeeded.
     /// </summary>
     public bool llrl()
     {
         dxn.tt(TestStates.AboutToRun);
-        // Reset before the background run starts, so llrt never sees a stale value from an earlier
+        // Reset before the background run starts, so Run never sees a stale value from an earlier
         // run.
         dyf = false;
-        Task.Run(llrt);
+        Task.Run(Run);
         return true;
     }
     private bool llrr() => this.dxw == tllrrr.avl.l;
@@ -522,6 +518,9 @@ internal abstract partial class ltrrl : IDisposable
     private Task<rrtrll> dzt;
     private int? dzu;
     private bool dzw;
+    private bool dxt, dxz, dye, dyn, dyu, dzo;
+    private int? dxu, dzq;
+    private double dyr, dys;
     private bool dzy;
     private rrrrll eaa;
     private tllrrr eac;
@@ -645,71 +644,12 @@ internal abstract partial class ltrrl : IDisposable
         dzz.Set();
     }
 
-    /// <summary>
-    /// Drives one run on the thread llrl starts: the check before the test (llrll), the
-    /// preparation (llrlr), the measurements (llrlt), and then, whatever happened, the end step
-    /// (llrrl). The state goes back to not running and the finish event fires last.
-    /// </summary>
-    private void llrt()
+    /// <summary>Clears what one run leaves behind that Run does not reset itself.</summary>
+    private void lrtr()
     {
-        dxw = tllrrr.avl.l;
-        dzn = DateTime.UtcNow;
-        dzt = null;
         dzu = null;
         dzw = false;
-        dxv = false;
         eae = null;
-        ej_ = false;
         lock (eab) eaa = null;
-        lrr = true;
-        dxn.tt(TestStates.Running);
-        try
-        {
-            this.tlt(TestMsgStrings.TaskCheckingTestSetup);
-            // A reason a step already set (llr) is kept; otherwise the failed step names it.
-            if (!llrll())
-            {
-                if (dxw == tllrrr.avl.l)
-                    dxw = dyf ? tllrrr.avl.rt : tllrrr.avl.rl;
-            }
-            else if (dyf || !llrlr())
-            {
-                if (dxw == tllrrr.avl.l)
-                    dxw = dyf ? tllrrr.avl.rt : tllrrr.avl.tl;
-            }
-            else
-            {
-                this.tlt(TestMsgStrings.TaskStartingTest);
-                NotifyFullTestBeginning();
-                dxw = llrlt();
-            }
-        }
-        catch (Exception ex)
-        {
-            dxw = tllrrr.avl.tr;
-            this.rtt(TestMsgStrings.TestRunError, ex);
-        }
-        try
-        {
-            // A shot still analysed in the background belongs to this run's results.
-            this.lttr();
-            if (!llrrl() && dxw == tllrrr.avl.l)
-            {
-                dxw = tllrrr.avl.rr;
-            }
-        }
-        catch (Exception ex)
-        {
-            dxi.Exception(ex, "Test end step failed");
-            if (dxw == tllrrr.avl.l)
-            {
-                dxw = tllrrr.avl.tr;
-            }
-        }
-        lrr = false;
-        dxi.Info("Test ended: " + dxw.ToString());
-        this.ReportNotRunning();
-        this.trr(dxw == tllrrr.avl.l ? TestMsgStrings.TaskTestComplete : tllrrr.l(dxw));
-        this.rlt();
     }
 }

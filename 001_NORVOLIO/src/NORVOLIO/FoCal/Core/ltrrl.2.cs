@@ -223,6 +223,14 @@ using NORVOLIO.FoCal.Core;
         }
 
         /// <summary>
+        /// The user's answer when asked whether to go on (AskToContinue): l continue, r stop, t yes
+        /// </summary>
+        protected enum aae
+        {
+            l, r, t
+        }
+
+        /// <summary>
         /// Outcome of the target validation: l accepted, r rejected, t retry the shot
         /// </summary>
         protected enum aaf

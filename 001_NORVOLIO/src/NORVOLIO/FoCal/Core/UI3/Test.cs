@@ -5,9 +5,9 @@ using System.Threading;
 using NORVOLIO.FoCal.Core.Resources;
 using NORVOLIO.GUI;
 
-namespace NORVOLIO.FoCal.Core.UI3
-{
-    internal abstract partial class Test : IDisposable
+using NORVOLIO.FoCal.Core;
+using NORVOLIO.FoCal.Core.UI3;
+    internal abstract partial class ltrrl : IDisposable
     {
         private void Run()
         {
@@ -85,7 +85,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                             // The later restore then checks whether any saved settings exist.
                             dxw = tllrrr.avl.lr;
                         }
-                        tlr(new aac(TestMsgStrings.lttt));
+                        RaiseProgress(new aac(TestMsgStrings.lttt));
                         dxm.rrttr(false, false);
                         dxn.tt(TestStates.SettingsSaved);
                         if (global::llt.llll(dxm, out var failure) == 0)
@@ -129,7 +129,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                 }
                 lrr = false;
                 dxn.tl(false);
-                ltr();
+                NotifyFullTestBeginning();
                 dxn.tt(TestStates.NotRunning);
             }
             finally
@@ -163,7 +163,7 @@ namespace NORVOLIO.FoCal.Core.UI3
             }
 
             dxn.tl(true);
-            tlr(new aac(TestMsgStrings.rtrt));
+            RaiseProgress(new aac(TestMsgStrings.rtrt));
             // Returns without touching dzo, so Run's restore decision depends on the value dzo
             // already holds.
             if (tllt() || !llrr())
@@ -180,7 +180,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                 return;
             }
 
-            tlr(new aac(TestMsgStrings.ltrt));
+            RaiseProgress(new aac(TestMsgStrings.ltrt));
             if (dxm != null)
             {
                 dyt = null;
@@ -215,7 +215,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                 if (!connectionLost)
                 {
                     StringBuilder sb = new StringBuilder();
-                    sb.AppendLine(ltrrr.l(false));
+                    sb.AppendLine(BoolTextFormatter.FormatSnapLane(false));
                     tll(sb.ToString());
                     dxw = tllrrr.avl.tr;
                     try
@@ -247,7 +247,7 @@ namespace NORVOLIO.FoCal.Core.UI3
             {
                 dxi.Warning(rrlrrlt.l(31502) + dxw + rrlrrlt.l(31734));
                 dxw = tllrrr.avl.ll;
-                tll(ltrrr.l(true));
+                tll(BoolTextFormatter.FormatSnapLane(true));
             }
 
             dxi.Info(rrlrrlt.l(31707));
@@ -484,4 +484,3 @@ namespace NORVOLIO.FoCal.Core.UI3
             return aad.t;
         }
     }
-}
