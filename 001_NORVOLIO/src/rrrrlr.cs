@@ -146,6 +146,8 @@ internal abstract class rrrrlr
         return calibre.Average();
     }
 
+    public static IEnumerable<rlrrrl> rr(IEnumerable<rrtrll> alist) => CenteredPoints(alist);
+
     public static IEnumerable<rlrrrl> CenteredPoints(IEnumerable<rrtrll> alist)
     {
         // Center it around 0,0
@@ -230,7 +232,8 @@ internal abstract class rrrrlr
         return rttt;
     }
 
-    public float? rr => m_TestResults?.ghd?.m_Header?.ltl.rtt;
+    // Named apart from the static rr(shots) its callers use; rttrtr reads it as the scale.
+    public float? PixelSize => m_TestResults?.ghd?.m_Header?.ltl.rtt;
 
     public double? lll()
     {

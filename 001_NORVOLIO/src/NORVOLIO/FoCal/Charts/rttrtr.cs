@@ -703,7 +703,7 @@ namespace NORVOLIO.FoCal.Charts
                 t = this.XAxis(),
             };
 
-            var scale = ((rrrrlr) this.analysis).rr;
+            var scale = ((rrrrlr) this.analysis).PixelSize;
             // The y axis choice depends on whether a scale is present, because offsets are then
             // converted by the scale.
             area.ll = scale != null ? rrrrrt.aph.tr : rrrrrt.aph.tt;
