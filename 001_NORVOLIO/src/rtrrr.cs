@@ -45,9 +45,9 @@ internal static class rtrrr
 
   public static string? lt(tllrlt? l) {
     double first, second;
-    if ( (l?.ll.HasValue != true) || (l.lr.HasValue != true) ) return null;
-    first = l.ll!.Value;
-    second = l.lr!.Value;
+    if ( (l?.Tolerance1.HasValue != true) || (l.Tolerance3.HasValue != true) ) return null;
+    first = l.Tolerance1!.Value;
+    second = l.Tolerance3!.Value;
     if ( double.IsNaN(first) || double.IsInfinity(first) || double.IsNaN(second) || double.IsInfinity(second) ) return null;
     return $"{String.Format(NORVOLIO.FoCal.Common.Resources.Strings.rrtrlt, first.ToString(rrlrrlt.l(12468)), second.ToString(rrlrrlt.l(12468)))}";
   }

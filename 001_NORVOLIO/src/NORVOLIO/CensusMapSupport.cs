@@ -1,3 +1,5 @@
+global using tllrlr = NORVOLIO.AFCensus;
+global using tllrlt = NORVOLIO.AFCensusSummary;
 using System;
 using System.Collections.Generic;
 
