@@ -418,7 +418,7 @@ internal class lltrl : rrrt
                         {
                             built.rl = cal.GetEarliestZone()?.gnv?.tlr;
                             built.rr = cal.BestFocus == null ? null : (int)Math.Round(cal.BestFocus.Value);
-                            llt(built, cal.HyperbolaTest?.ltr?.lr?.gnv, body.ghz?.ltl?.ttr == tltllr.rrl.t);
+                            llt(built, cal.HyperbolaTest?.ltr?.Earliest?.gnv, body.ghz?.ltl?.ttr == tltllr.rrl.t);
                             built.tr = cal.FitOffset;
                             rttltr.Scores calibration = rttltr.GetScores(cal);
                             built.tt = calibration?.SharpnessScore?.rr;
