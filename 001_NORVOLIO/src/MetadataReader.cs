@@ -1,3 +1,7 @@
+using System.Text;
+using MetadataExtractor;
+using MetadataExtractor.Formats.Exif;
+using NORVOLIO.FoCal.Core.ExifReading;
 using NORVOLIO.GCI.Common.Cameras;
 
 internal class MetadataReader : IMetadataReader
@@ -13,7 +17,7 @@ internal class MetadataReader : IMetadataReader
     /// Exceptions from opening or reading the file are not caught. Only a null result is logged and
     /// returned as null.
     /// </summary>
-    public ImageMetadata GetMetadata(string path)
+    public ImageMetadata trlrl(string path)
     {
         ImageMetadata metadata;
         using (var fileStream = File.OpenRead(path)) metadata = ReadMetadata(fileStream);
@@ -22,7 +26,7 @@ internal class MetadataReader : IMetadataReader
             Log.Error("Error getting metadata for file: " + path);
             return null;
         }
-        metadata.FilePath = path;
+        metadata.rllr = path;
         return metadata;
     }
 
@@ -30,7 +34,7 @@ internal class MetadataReader : IMetadataReader
     /// Progress is reported before each file, counting from 1. Failed files are dropped, so the
     /// result can be shorter than paths.
     /// </summary>
-    public ImageMetadata[] GetMetadata(string[] paths, Action<string, int, int> progress)
+    public ImageMetadata[] trlrl(string[] paths, Action<string, int, int> progress)
     {
         if (paths == null) return null;
         var list = new List<ImageMetadata>();
@@ -38,7 +42,7 @@ internal class MetadataReader : IMetadataReader
         {
             var path = paths[index];
             if (progress != null) progress(path, index + 1, paths.Length);
-            var metadata = GetMetadata(path);
+            var metadata = trlrl(path);
             if (metadata == null) Log.Error("Failed to process metadata for " + path + ", ignoring.");
             else list.Add(metadata);
         }
@@ -48,7 +52,7 @@ internal class MetadataReader : IMetadataReader
     /// <summary>
     /// Unlike the path overload, FilePath stays unset here.
     /// </summary>
-    public ImageMetadata GetMetadata(byte[] imageBytes)
+    public ImageMetadata trlrl(byte[] imageBytes)
     {
         ImageMetadata metadata;
         using (var memoryStream = new MemoryStream(imageBytes)) metadata = ReadMetadata(memoryStream);
@@ -85,7 +89,7 @@ internal class MetadataReader : IMetadataReader
         return false;
     }
 
-    public byte[] GetPreviewImage(Stream stream, int index)
+    public byte[] trlrr(Stream stream, int index)
     {
         var previewReader = new PreviewImageReader(stream);
         return previewReader.Read(index);
@@ -148,9 +152,9 @@ internal class MetadataReader : IMetadataReader
     /// </summary>
     private ImageMetadata ReadMetadata(Stream stream)
     {
-        NikonMakernoteReader.Reset();
+        ltrltrr.t();
         state = new ParseState();
-        var directories = ImageMetadataReader.ReadMetadata(stream, null);
+        var directories = ImageMetadataReader.ReadMetadata(stream);
         // Computed before any reader runs. PostProcess uses it to report TIFF files as DNG.
         state.IsDng = directories.OfType<ExifDirectoryBase>().Any(p => p.ContainsTag(50706));
         foreach (var directory in directories)
@@ -163,8 +167,8 @@ internal class MetadataReader : IMetadataReader
         }
         var metadata = new ImageMetadata
         {
-            MetadataEngine = EngineName,
-            MetadataEngineVersion = EngineVersion
+            lttt = EngineName,
+            rlll = EngineVersion
         };
         // Exif directories get their own pass, so all Exif values are set before any makernote
         // reader runs.
@@ -177,7 +181,7 @@ internal class MetadataReader : IMetadataReader
                     new CanonMakernoteReader(metadata).Process(directory);
                     break;
                 case "Nikon Makernote":
-                    new NikonMakernoteReader(metadata, state).Process(directory);
+                    new ltrltrr(metadata, state).lltlrt(directory);
                     break;
                 case "Fujifilm Makernote":
                     new FujifilmMakernoteReader(metadata).Process(directory);
@@ -188,12 +192,12 @@ internal class MetadataReader : IMetadataReader
                 case "Casio Makernote":
                 case "Pentax MakernoteA":
                 case "Pentax Makernote5":
-                    new PentaxMakernoteReader(metadata).Process(directory);
+                    new ltrlttl(metadata).lltlrt(directory);
                     break;
                 case "Olympus Focus Info":
                 case "Olympus Equipment":
                 case "Olympus Camera Settings":
-                    new OlympusMakernoteReader(metadata).Process(directory);
+                    new ltrltrt(metadata).lltlrt(directory);
                     break;
                 case "File Type":
                     new FileTypeReader(metadata).Process(directory);
@@ -219,52 +223,52 @@ internal class MetadataReader : IMetadataReader
                 var array = state.LensInfo.Select(p => (float)p.ToDouble()).ToArray();
                 var num = array[0];
                 var num2 = array[1];
-                if (metadata.MinFocalLength.GetValueOrDefault() == 0d) metadata.MinFocalLength = num;
-                if (metadata.MaxFocalLength.GetValueOrDefault() == 0d) metadata.MaxFocalLength = num2;
-                NikonMakernoteReader.ApplyLensInfo(array, ref metadata);
-                NikonMakernoteReader.ApplyLensData(null, ref metadata);
+                if (metadata.rltt.GetValueOrDefault() == 0d) metadata.rltt = num;
+                if (metadata.rrll.GetValueOrDefault() == 0d) metadata.rrll = num2;
+                ltrltrr.l(array, ref metadata);
+                ltrltrr.ll(null, ref metadata);
             }
             else Log.Warning("Unhandled Lens Info");
         }
         // A null Afma is skipped. When AFMA is disabled or unknown, any reported adjustment is
         // discarded.
-        if (metadata.Afma?.Mode is AfmaInfo.AFMAModes.Disabled or AfmaInfo.AFMAModes.Unknown) 
+        if (metadata.tltt?.Mode is tltllr.AFMAModes.Disabled or tltllr.AFMAModes.Unknown) 
         {
-            Log.Debug($"Adjust TPAD ActualAFMA from {metadata.Afma.ActualAfma} to 0.");
-            metadata.Afma.ActualAfma = 0;
+            Log.Debug($"Adjust TPAD ActualAFMA from {metadata.tltt.Actual} to 0.");
+            metadata.tltt.Actual = 0;
         }
-        if (metadata.LensModel == null)
+        if (metadata.rrtl == null)
         {
             // The lens model takes precedence over the trimmed lens description. Both may be
             // missing, leaving LensModel null.
-            if (!string.IsNullOrEmpty(state.LensModel)) metadata.LensModel = state.LensModel;
-            else metadata.LensModel = state.LensDescription?.Trim();
+            if (!string.IsNullOrEmpty(state.LensModel)) metadata.rrtl = state.LensModel;
+            else metadata.rrtl = state.LensDescription?.Trim();
         }
         // TIFF is narrowed to DNG first, then by manufacturer. Other makers stay TIFF.
-        if (metadata.FileType == "TIFF")
+        if (metadata.rllt == "TIFF")
         {
-            if (state.IsDng)  metadata.FileType = "DNG";
+            if (state.IsDng)  metadata.rllt = "DNG";
             else
             {
                 switch (metadata.GetManufacturer())
                 {
                     case Manufacturers.Nikon:
-                        metadata.FileType = "NEF";
+                        metadata.rllt = "NEF";
                         break;
                     case Manufacturers.Pentax:
                     case Manufacturers.Ricoh:
-                        metadata.FileType = "PEF";
+                        metadata.rllt = "PEF";
                         break;
                     case Manufacturers.Sony:
-                        metadata.FileType = "ARW";
+                        metadata.rllt = "ARW";
                         break;
                 }
             }
         }
-        else if (metadata.FileType == "CRX") metadata.FileType = "CR3";
-        if (!string.IsNullOrEmpty(metadata.SerialNumber))
-            if ((metadata.Model?.Contains("EOS-1D") ?? false) && int.TryParse(metadata.SerialNumber, out var result) && result is >= 100000 and < 1000000)
-                metadata.SerialNumber = metadata.SerialNumber.TrimStart('0');
+        else if (metadata.rllt == "CRX") metadata.rllt = "CR3";
+        if (!string.IsNullOrEmpty(metadata.rltl))
+            if ((metadata.rlrt?.Contains("EOS-1D") ?? false) && int.TryParse(metadata.rltl, out var result) && result is >= 100000 and < 1000000)
+                metadata.rltl = metadata.rltl.TrimStart('0');
         return metadata;
     }
 
@@ -290,7 +294,7 @@ internal class MetadataReader : IMetadataReader
         stream.Seek(num3, SeekOrigin.Begin);
         var buffer = new byte[num2];
         // A short stream does not throw. The unread tail of the buffer stays zero.
-        stream.ReadAtLeast(buffer.AsSpan(0, (int)num2), (int)num2, false);
+        for (int read, total = 0; total < num2 && (read = stream.Read(buffer, total, (int)num2 - total)) > 0; total += read) { }
         return buffer;
     }
 
@@ -300,6 +304,7 @@ internal class MetadataReader : IMetadataReader
         public string LensDescription;
         public string LensModel;
         public bool IsDng;
+        public string FirmwareVersion;
     }
 
     private enum ScanState

@@ -1,3 +1,4 @@
+global using IMetadataReader = tltttl;
 using System;
 using System.IO;
 

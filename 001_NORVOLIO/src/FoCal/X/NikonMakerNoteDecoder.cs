@@ -1,4 +1,5 @@
 global using NikonType2MakernoteDescriptor = FoCal.X.NikonMakerNoteDecoder;
+global using ltrrrlr = FoCal.X.NikonMakerNoteDecoder;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,3 +1,4 @@
+global using ltrrlrl = MetadataExtractor.Formats.Image.DescriptorExtensions;
 using MetadataExtractor.Formats.Exif;
 using MetadataExtractor.Formats.Exif.Makernotes;
 using System;

@@ -1,4 +1,5 @@
 global using trlllr = NORVOLIO.FoCal.Core.Catalog.trlllr;
+global using ImageMetadata = NORVOLIO.FoCal.Core.Catalog.trlllr;
 using LiteDB;
 using NORVOLIO.Debugging;
 using NORVOLIO.GCI.Common.Cameras;

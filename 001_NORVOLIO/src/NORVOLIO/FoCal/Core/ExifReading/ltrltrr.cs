@@ -4,7 +4,7 @@ using MetadataExtractor;
 
 using NORVOLIO.Debugging;
 
-using static NORVOLIO.FoCal.Tltrtrl.ltrlrtl;
+using static MetadataReader;
 
 namespace NORVOLIO.FoCal.Core.ExifReading;
 
@@ -15,9 +15,9 @@ namespace NORVOLIO.FoCal.Core.ExifReading;
 internal class ltrltrr : ltrlrtt, ltrltrl
 {
     private static readonly Logger Log = LogManager.GetCurrentClassLogger();
-    private bof shotState;
+    private ParseState shotState;
 
-    public ltrltrr(trlllr info, bof state) : base(info)
+    public ltrltrr(trlllr info, ParseState state) : base(info)
     {
         this.shotState = state;
     }
@@ -39,17 +39,17 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                     {
                         // Lens data only fills fields that are still null, so values already set
                         // by tags read earlier in this directory take priority.
-                        ltrrrlr.bpg lensData = ltrrlrl.t<ltrrrlr.bpg>(directory, entry.Type);
+                        ltrrrlr.LensData lensData = ltrrlrl.DecodeAs<ltrrrlr.LensData>(directory, entry.Type);
 
-                        this.SetIfMissing<int>(ref this.iwh.rtlr, lensData.lr);
-                        this.SetIfMissing<double>(ref this.iwh.rtlt, lensData.lt);
-                        this.SetIfMissing<int>(ref this.iwh.rtrl, lensData.tr);
-                        this.SetIfMissing<double>(ref this.iwh.rtrr, lensData.rt);
-                        this.SetIfMissing<double>(ref this.iwh.rtrt, lensData.tl);
-                        this.SetIfMissing<double>(ref this.iwh.rltt, lensData.rl);
-                        this.SetIfMissing<double>(ref this.iwh.rrll, lensData.rr);
-                        this.SetIfMissing<double>(ref this.iwh.tlrl, lensData.t);
-                        this.SetIfMissing<double>(ref this.iwh.llrl, lensData.lll);
+                        this.SetIfMissing<int>(ref this.iwh.rtlr, lensData.LensIdNumber);
+                        this.SetIfMissing<double>(ref this.iwh.rtlt, lensData.LensFStops);
+                        this.SetIfMissing<int>(ref this.iwh.rtrl, lensData.McuVersion);
+                        this.SetIfMissing<double>(ref this.iwh.rtrr, lensData.MaxApertureAtMinFocal);
+                        this.SetIfMissing<double>(ref this.iwh.rtrt, lensData.MaxApertureAtMaxFocal);
+                        this.SetIfMissing<double>(ref this.iwh.rltt, lensData.MinFocalLength);
+                        this.SetIfMissing<double>(ref this.iwh.rrll, lensData.MaxFocalLength);
+                        this.SetIfMissing<double>(ref this.iwh.tlrl, lensData.FocusDistance);
+                        this.SetIfMissing<double>(ref this.iwh.llrl, lensData.MaxAperture);
                     }
                     break;
                 case 0x1d: this.iwh.rltl = directory.GetString(entry.Type); break;
@@ -83,24 +83,24 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                     if (this.iwh.rtlt.HasValue) Log.Warning($"Overwriting lens F stops ({this.iwh.rtlt.Value}) with value from LensStops tag ({fStops})");
                     this.iwh.rtlt = fStops;
                     break;
-                case 0xA7: this.iwh.tlll = (int?)ltrrlrl.r<uint>(directory, entry.Type); break;
+                case 0xA7: this.iwh.tlll = (int?)ltrrlrl.DecodeValue<uint>(directory, entry.Type); break;
                 case 0x91:
                     {
-                        ltrrrlr.bpf shotInfo = ltrrlrl.t<ltrrrlr.bpf>(directory, entry.Type);
+                        ltrrrlr.ShotInfo shotInfo = ltrrlrl.DecodeAs<ltrrrlr.ShotInfo>(directory, entry.Type);
                         if (shotInfo != null)
                         {
-                            this.shotState.t = shotInfo.ixu;
-                            if (shotInfo.r.HasValue)
+                            this.shotState.FirmwareVersion = shotInfo.FirmwareVersion;
+                            if (shotInfo.Kind.HasValue)
                             {
-                                switch (shotInfo.r.Value)
+                                switch (shotInfo.Kind.Value)
                                 {
-                                    case ltrrrlr.bpf.l.l: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode3; break;
-                                    case ltrrrlr.bpf.l.r: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode1; break;
-                                    case ltrrrlr.bpf.l.t: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
-                                    case ltrrrlr.bpf.l.ll: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode6; break;
-                                    case ltrrrlr.bpf.l.lr: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode6; break;
-                                    case ltrrrlr.bpf.l.lt: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
-                                    case ltrrrlr.bpf.l.rl: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
+                                    case ltrrrlr.ShotInfo.ShotKind.Value0: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode3; break;
+                                    case ltrrrlr.ShotInfo.ShotKind.Value1: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode1; break;
+                                    case ltrrrlr.ShotInfo.ShotKind.Value2: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
+                                    case ltrrrlr.ShotInfo.ShotKind.Value3: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode6; break;
+                                    case ltrrrlr.ShotInfo.ShotKind.Value4: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode6; break;
+                                    case ltrrrlr.ShotInfo.ShotKind.Value5: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
+                                    case ltrrrlr.ShotInfo.ShotKind.Value6: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
                                 }
                             }
                         }
@@ -108,73 +108,73 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                     break;
                 case 0xB7:
                     {
-                        ltrrrlr.bpe afInfo = ltrrlrl.t<ltrrrlr.bpe>(directory, entry.Type);
+                        ltrrrlr.AFInfo afInfo = ltrrlrl.DecodeAs<ltrrrlr.AFInfo>(directory, entry.Type);
 
-                        if (afInfo != null && afInfo.ixs != null)
+                        if (afInfo != null && afInfo.ContrastDetectAF != null)
                         {
                             // Two layouts exist: when the flag is false the point list and primary
                             // point come from the tag; when it is true, points come from an area
                             // rectangle.
-                            if (afInfo.ixs == false)
+                            if (afInfo.ContrastDetectAF == false)
                             {
-                                switch (afInfo.ixt)
+                                switch (afInfo.AreaMode)
                                 {
-                                    case ltrrrlr.bpe.l.l:
-                                    case ltrrrlr.bpe.l.tr:
-                                    case ltrrrlr.bpe.l.ltl: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode1; break;
-                                    case ltrrrlr.bpe.l.r:
-                                    case ltrrrlr.bpe.l.t:
-                                    case ltrrrlr.bpe.l.lr:
-                                    case ltrrrlr.bpe.l.lt:
-                                    case ltrrrlr.bpe.l.rl:
-                                    case ltrrrlr.bpe.l.rr:
-                                    case ltrrrlr.bpe.l.rt:
-                                    case ltrrrlr.bpe.l.tl:
-                                    case ltrrrlr.bpe.l.tt:
-                                    case ltrrrlr.bpe.l.lll:
-                                    case ltrrrlr.bpe.l.llt:
-                                    case ltrrrlr.bpe.l.lrl:
-                                    case ltrrrlr.bpe.l.ltr:
-                                    case ltrrrlr.bpe.l.rrt: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
-                                    case ltrrrlr.bpe.l.norvolio: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode0; break;
-                                    case ltrrrlr.bpe.l.rlr: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode3; break;
+                                    case ltrrrlr.AFInfo.AFAreaMode.SingleArea:
+                                    case ltrrrlr.AFInfo.AFAreaMode.SingleAreaWide:
+                                    case ltrrrlr.AFInfo.AFAreaMode.ContrastSingle: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode1; break;
+                                    case ltrrrlr.AFInfo.AFAreaMode.DynamicArea:
+                                    case ltrrrlr.AFInfo.AFAreaMode.DynamicAreaClosestSubject:
+                                    case ltrrrlr.AFInfo.AFAreaMode.DynamicArea9Points:
+                                    case ltrrrlr.AFInfo.AFAreaMode.DynamicArea21Points:
+                                    case ltrrrlr.AFInfo.AFAreaMode.DynamicArea51Points:
+                                    case ltrrrlr.AFInfo.AFAreaMode.DynamicArea51Points3DTracking:
+                                    case ltrrrlr.AFInfo.AFAreaMode.AutoArea:
+                                    case ltrrrlr.AFInfo.AFAreaMode.DynamicArea3DTracking:
+                                    case ltrrrlr.AFInfo.AFAreaMode.DynamicAreaWide:
+                                    case ltrrrlr.AFInfo.AFAreaMode.DynamicAreaWide3DTracking:
+                                    case ltrrrlr.AFInfo.AFAreaMode.DynamicArea25Points:
+                                    case ltrrrlr.AFInfo.AFAreaMode.DynamicArea72Points:
+                                    case ltrrrlr.AFInfo.AFAreaMode.ContrastAuto:
+                                    case ltrrrlr.AFInfo.AFAreaMode.Auto: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
+                                    case ltrrrlr.AFInfo.AFAreaMode.Unknown: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode0; break;
+                                    case ltrrrlr.AFInfo.AFAreaMode.Pinpoint: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode3; break;
                                 }
                                 tltttt.lr afPoints = new();
                                 // Stored point indices are zero-based and are shifted to one-based
                                 // here, so stored 0 becomes 1.
-                                afPoints.hqo = afInfo.rl?.Select(static x => (ushort)(x + 1)).ToArray();
+                                afPoints.hqo = afInfo.AFPointsUsed?.Select(static x => (ushort)(x + 1)).ToArray();
                                 // A primary point of zero counts as none, so hqp stays unset.
-                                if ((afInfo.lt ?? 0) != 0)
+                                if ((afInfo.PrimaryAFPoint ?? 0) != 0)
                                 {
-                                    afPoints.hqp = [afInfo.lt.Value];
+                                    afPoints.hqp = [afInfo.PrimaryAFPoint.Value];
                                 }
                                 this.iwh.trlt = afPoints;
                             }
                             else
                             {
-                                switch (afInfo.ll)
+                                switch (afInfo.ContrastAreaMode)
                                 {
-                                    case ltrrrlr.bpe.r.r:
-                                    case ltrrrlr.bpe.r.t:
-                                    case ltrrrlr.bpe.r.lt:
-                                    case ltrrrlr.bpe.r.tr: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode1; break;
-                                    case ltrrrlr.bpe.r.ll:
-                                    case ltrrrlr.bpe.r.lr:
-                                    case ltrrrlr.bpe.r.rl:
-                                    case ltrrrlr.bpe.r.rr:
-                                    case ltrrrlr.bpe.r.rt:
-                                    case ltrrrlr.bpe.r.tt:
-                                    case ltrrrlr.bpe.r.llt:
-                                    case ltrrrlr.bpe.r.lrl:
-                                    case ltrrrlr.bpe.r.lrr:
-                                    case ltrrrlr.bpe.r.ltr:
-                                    case ltrrrlr.bpe.r.ltt: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
-                                    case ltrrrlr.bpe.r.lll:
-                                    case ltrrrlr.bpe.r.llr:
-                                    case ltrrrlr.bpe.r.lrt:
-                                    case ltrrrlr.bpe.r.ltl:
-                                    case ltrrrlr.bpe.r.rll: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode0; break;
-                                    case ltrrrlr.bpe.r.tl: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode3; break;
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.ContrastDetectNormalArea:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.ContrastDetectWideArea:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.Single:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.Normal: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode1; break;
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.ContrastDetectFacePriority:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.ContrastDetectSubjectTracking:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.Auto:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.SubjectTracking:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.FacePriority:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.Wide:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.Auto2:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.AutoPeople:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.AutoAnimal:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.AutoVehicle:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.AutoAirplane: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode4; break;
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.WideSmall:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.WideLarge:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.NormalWideLandscape:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.AutoLandscape:
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.Unknown: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode0; break;
+                                    case ltrrrlr.AFInfo.ContrastAFAreaMode.Pinpoint: this.iwh.tlrt = tltllr.FocusInfo.AreaMode.Mode3; break;
                                 }
                                 this.iwh.trlr = this.GetAfPointDefinition(afInfo);
                                 tltttt.lr afPoints = new();
@@ -205,12 +205,12 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                     break;
                 case 0x1f:
                     {
-                        ltrrrlr.bpd vrInfo = ltrrlrl.t<ltrrrlr.bpd>(directory, entry.Type);
+                        ltrrrlr.VibrationReductionInfo vrInfo = ltrrlrl.DecodeAs<ltrrrlr.VibrationReductionInfo>(directory, entry.Type);
 
-                        if (vrInfo != null) this.iwh.tlrr = vrInfo.ixq;
+                        if (vrInfo != null) this.iwh.tlrr = vrInfo.Enabled;
                     }
                     break;
-                case 0x37: this.iwh.tllr = (int?)ltrrlrl.r<uint>(directory, entry.Type); break;
+                case 0x37: this.iwh.tllr = (int?)ltrrlrl.DecodeValue<uint>(directory, entry.Type); break;
                 case 0x07:
                     this.iwh.hqr = tltttt.r.rl;
                     // The mode defaults to rl when the tag is present but empty; text that is
@@ -286,27 +286,27 @@ internal class ltrltrr : ltrlrtt, ltrltrl
     /// Returns null when the image size, area position or area size is missing, or when both sizes
     /// equal rlrrtr.t.
     /// </summary>
-    private tltttt.ll? GetAfPointDefinition(ltrrrlr.bpe afInfo)
+    private tltttt.ll? GetAfPointDefinition(ltrrrlr.AFInfo afInfo)
     {
         rlrrtr? imageSize = null;
 
-        if (afInfo.rr != null && afInfo.rt != null)
+        if (afInfo.AFImageWidth != null && afInfo.AFImageHeight != null)
         {
-            imageSize = new rlrrtr((int)afInfo.rr, (int)afInfo.rt);
+            imageSize = new rlrrtr((int)afInfo.AFImageWidth, (int)afInfo.AFImageHeight);
         }
 
         rlrrlt? areaPosition = null;
 
-        if (afInfo.tl != null && afInfo.tr != null)
+        if (afInfo.AFAreaXPosition != null && afInfo.AFAreaYPosition != null)
         {
-            areaPosition = new rlrrlt((int)afInfo.tl, (int)afInfo.tr);
+            areaPosition = new rlrrlt((int)afInfo.AFAreaXPosition, (int)afInfo.AFAreaYPosition);
         }
 
         rlrrtr? areaSize = null;
 
-        if (afInfo.tt != null && afInfo.lll != null)
+        if (afInfo.AFAreaWidth != null && afInfo.AFAreaHeight != null)
         {
-            areaSize = new rlrrtr((int)afInfo.tt, (int)afInfo.lll);
+            areaSize = new rlrrtr((int)afInfo.AFAreaWidth, (int)afInfo.AFAreaHeight);
         }
 
         if (imageSize != null && imageSize == rlrrtr.t && areaSize != null && areaSize == rlrrtr.t)
