@@ -376,7 +376,7 @@ internal abstract partial class ltrrl : IDisposable
     {
         dxi.Info(rrlrrlt.l(17355));
         PlatformUtilities.OSTypes osType = PlatformUtilities.Instance.OSType;
-        if (osType != PlatformUtilities.OSTypes.Linux && osType != PlatformUtilities.OSTypes.MacOSX)
+        if (osType != PlatformUtilities.OSTypes.Linux && osType != PlatformUtilities.OSTypes.Mac)
         {
             // CompactOnce applies to the next full collection only, so the GC.Collect below
             // compacts the large object heap once before each shot.

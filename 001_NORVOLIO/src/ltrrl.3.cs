@@ -434,7 +434,7 @@ internal abstract partial class ltrrl : IDisposable
         rlrlll image = null;
         // A stabilised image (lt) takes precedence over rl. If neither flag is set, the image type
         // is unsupported and the user is asked whether to stop.
-        if (imageInfo.lt)
+        if (imageInfo.IsInPrimaryModelList)
         {
             try
             {
@@ -449,7 +449,7 @@ internal abstract partial class ltrrl : IDisposable
                 return null;
             }
         }
-        else if (imageInfo.rl)
+        else if (imageInfo.IsInSecondaryModelList)
         {
             trllrl settingsSource = trllrl.lr(imageInfo.rlrt);
             ttltlr settings = settingsSource != null ? settingsSource.ll<ttltlr>() : null;
@@ -524,7 +524,7 @@ internal abstract partial class ltrrl : IDisposable
             return null;
         }
         // Only 24bpp RGB, 32bpp RGB and 32bpp ARGB images are accepted.
-        if (image.llr != NORVOLIO.Drawing.Imaging.PixelFormat.Format24bppRgb && image.llr != NORVOLIO.Drawing.Imaging.PixelFormat.Format32bppRgb && image.llr != NORVOLIO.Drawing.Imaging.PixelFormat.Format32bppArgb)
+        if (image.PixelFormat != NORVOLIO.Drawing.Imaging.PixelFormat.Format24bppRgb && image.PixelFormat != NORVOLIO.Drawing.Imaging.PixelFormat.Format32bppRgb && image.PixelFormat != NORVOLIO.Drawing.Imaging.PixelFormat.Format32bppArgb)
         {
             if (this.rltt(imageInfo, TestMsgStrings.lrtl))
                 dyg = true;
@@ -613,7 +613,7 @@ internal abstract partial class ltrrl : IDisposable
         }
         result.gok = rrlrlr.lt;
         // goi records whether the image was loaded through the decoder path (rl).
-        if (imageInfo.rl)
+        if (imageInfo.IsInSecondaryModelList)
             result.goi = rrlrrr.t;
         else
             result.goi = rrlrrr.r;

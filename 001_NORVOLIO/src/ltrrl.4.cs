@@ -315,11 +315,11 @@ internal abstract partial class ltrrl : IDisposable
 
             if (m.r?.MetaData != null)
             {
-                if (m.r.MetaData.lt)
+                if (m.r.MetaData.IsInPrimaryModelList)
                 {
                     ret.goi = rrlrrr.r;
                 }
-                else if (m.r.MetaData.rl)
+                else if (m.r.MetaData.IsInSecondaryModelList)
                 {
                     ret.goi = rrlrrr.t;
                 }

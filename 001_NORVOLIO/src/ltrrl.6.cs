@@ -202,7 +202,7 @@
                         {
                             try
                             {
-                                image.lrr(path, rlrlll.amu.l);
+                                image.Save(path, rlrlll.SaveFormat.Png);
                             }
                             catch (Exception e)
                             {

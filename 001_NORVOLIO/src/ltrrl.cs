@@ -607,12 +607,19 @@ internal abstract partial class ltrrl : IDisposable
         return dyf || eq_;
     }
 
-    /// <summary>Sets the camera's adjustment value; a refused value is reported and gives false.</summary>
+    /// <summary>
+    /// Sets the camera's adjustment value; a refused value is reported and gives false. The first
+    /// change of a run keeps the camera's own value in dxu and sets dxt, so RestoreAdjustment
+    /// writes it back after the run.
+    /// </summary>
     protected bool ltlt(int value)
     {
         try
         {
+            if (!dxt)
+                dxu = dxm.ttrl;
             dxm.ttrl = value;
+            dxt = true;
             return true;
         }
         catch (Exception ex)

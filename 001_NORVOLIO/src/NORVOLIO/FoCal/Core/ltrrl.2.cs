@@ -360,7 +360,7 @@ using NORVOLIO.FoCal.Core;
                     // clamped origin no longer keeps the crop inside the image.
                     lrrrll cropRegion = new lrrrll(new rlrrrr(cropOrigin.gay, cropOrigin.gaz, 256, 256));
                     ttrlt crop = cropRegion.tltt(image);
-                    rlrlll shot = new rlrlll(crop, raw: false);
+                    rlrlll shot = new rlrlll(crop, false);
                     dxi.Debug("Kaminsky testing; imageCapturedTime " + shot.lrt.ToString());
                     ltrltr.aia result = ltrltr.ll(shot, out var _);
                     // Only statuses other than aib.r overwrite lastStatus, so a later result with

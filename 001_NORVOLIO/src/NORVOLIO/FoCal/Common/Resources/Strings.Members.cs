@@ -2050,6 +2050,24 @@ namespace NORVOLIO.FoCal.Common.Resources {
             }
         }
         
+        public static string lltlrr {
+            get {
+                return ResourceManager.GetString("lltlrr", resourceCulture);
+            }
+        }
+        
+        public static string lltlrt {
+            get {
+                return ResourceManager.GetString("lltlrt", resourceCulture);
+            }
+        }
+        
+        public static string lltltl {
+            get {
+                return ResourceManager.GetString("lltltl", resourceCulture);
+            }
+        }
+        
         public static string lltll {
             get {
                 return ResourceManager.GetString("lltll", resourceCulture);
