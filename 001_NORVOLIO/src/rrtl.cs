@@ -69,6 +69,12 @@ internal abstract partial class rrtl : rrrt
     /// </summary>
     internal static rrlr? rttr(bool required, bool available) => !required || available ? null : rrlr.rt;
 
+    /// <summary>The value the view shows for the shot at index.</summary>
+    public abstract object ttrt(int index);
+
+    /// <summary>The image of the shot at index.</summary>
+    protected abstract rlrlll ttrr(int index);
+
     /// <summary>A shot (or value) at index reached the view; the flag asks for the display to refresh.</summary>
     protected abstract void llllr(object item, int index, bool refresh);
 
