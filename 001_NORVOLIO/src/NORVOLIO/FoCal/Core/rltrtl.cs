@@ -1,3 +1,4 @@
+global using rltrtl = NORVOLIO.FoCal.Core.rltrtl;
 namespace NORVOLIO.FoCal.Core
 {
 	/// <summary>
