@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using NORVOLIO.Cameras;
 using NORVOLIO.Cameras.Settings;
-using Settings = NORVOLIO.Cameras.Settings;
 using RemoteProperty = NORVOLIO.Cameras.Settings.NikonSetting;
 using LockOnOptions = NORVOLIO.Cameras.Settings.LockOnAcrossOptions;
 using PresetDataOptions = NORVOLIO.Cameras.Settings.WhiteBalancePresetValueOptions;
@@ -12,6 +11,7 @@ using static NORVOLIO.Cameras.Settings.CameraPropertyFlags;
 
 namespace NORVOLIO
 {
+  using Settings = NORVOLIO.Cameras.Settings;
   /// <summary>
   /// Property table for one mirrorless camera model. Each raw-value table maps a camera value to
   /// its display label, and PropertyDefinitions ties those tables to property codes. The base class
