@@ -50,7 +50,7 @@ internal class rtlllt : rtlltt<rttrtt> {
             if (result.IsMissedAbove(settings)) {
                 // Severity runs linearly from 0.10 to 0.50 of lrl and is clamped. For example,
                 // 0.30 gives 0.5, which gives 19.
-                double severity = Math.Clamp((result.MissedFraction - 0.10) / (0.50 - 0.10), 0.0, 1.0);
+                double severity = Math.Min(Math.Max((result.MissedFraction - 0.10) / (0.50 - 0.10), 0.0), 1.0);
                 return (int)(39 * (1.0 - severity));
             }
             // Unflagged results stay above the flagged band, which tops out at 39.

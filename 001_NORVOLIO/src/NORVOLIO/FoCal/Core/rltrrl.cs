@@ -12,7 +12,7 @@ namespace NORVOLIO.FoCal.Core
 		/// </summary>
 		internal static ReadOnlySpan<TTo> l<TFrom, TTo>(in TFrom source, int length)
 		{
-			return MemoryMarshal.CreateReadOnlySpan(ref Unsafe.As<TFrom, TTo>(ref Unsafe.AsRef(in source)), length);
+			unsafe { return new ReadOnlySpan<TTo>(Unsafe.AsPointer(ref Unsafe.As<TFrom, TTo>(ref Unsafe.AsRef(in source))), length); }
 		}
 
 		/// <summary>
