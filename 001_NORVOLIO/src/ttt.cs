@@ -16,6 +16,13 @@ internal class ttt : CameraPlatform
 
 	public override IMTP Mtp => mtp ??= PlatformUtilities.Instance.MTPFactory();
 
+	/// <summary>
+	/// The image metadata reader, made on first use and then kept.
+	/// </summary>
+	private tltttl services;
+
+	public override tltttl PlatformServices => services ??= new MetadataReader();
+
 	public override Tmds.MDns.IServiceBrowser CreateServiceBrowser() => PlatformUtilities.Instance.CreateServiceBrowser();
 
 	/// <summary>

@@ -1,4 +1,6 @@
+global using CanonMakernoteReader = NORVOLIO.GCI.Metadata.MetaFromCanonManager;
 using MetadataExtractor;
+using MetadataExtractor.Formats.Image;
 using NORVOLIO.Debugging;
 using NORVOLIO.GCI.Common;
 using System;
@@ -68,7 +70,7 @@ namespace NORVOLIO.GCI.Metadata
 
 		private class CanonDriveInfo
 		{
-			public CanonMakernote.DriveModes? DriveMode;
+			public CanonMakernoteDescriptor.ContinuousDrive? DriveMode;
 			public float? SelfTimer;
 			public CanonCustomFunctions CustomFunctions;
 
@@ -81,18 +83,18 @@ namespace NORVOLIO.GCI.Metadata
 		{
 		}
 
-		public void Process(Directory directory)
+		public void Process(llttrrr directory)
 		{
 			if (directory.ContainsTag(12))
 			{
 				uint serial = directory.GetUInt32(12);
 				// The number is zero-padded to ten digits, so 1234567 becomes "0001234567".
-				Meta.SerialNumber = serial.ToString("D10");
+				Meta.rltl = serial.ToString("D10");
 			}
 
 			// A lens serial already set, for example from another directory, is kept; this tag is
 			// only a fallback.
-			if (string.IsNullOrEmpty(Meta.LensSerialNumber) && directory.ContainsTag(16409))
+			if (string.IsNullOrEmpty(Meta.rrtr) && directory.ContainsTag(16409))
 			{
 				byte[] lensInfo = directory.GetByteArray(16409);
 				if (lensInfo != null && lensInfo.Length >= 5)
@@ -101,79 +103,79 @@ namespace NORVOLIO.GCI.Metadata
 					// ten lowercase hex characters; an all-zero prefix leaves the serial unset.
 					if (lensInfo.Take(4).Any(b => b != 0))
 					{
-						Meta.LensSerialNumber = Convert.ToHexString(lensInfo, 0, 5).ToLowerInvariant();
+						Meta.rrtr = BitConverter.ToString(lensInfo, 0, 5).Replace("-", "").ToLowerInvariant();
 					}
 				}
 			}
 
-			Meta.MinFocalLength = DirectoryReader.GetValue<double>(directory, 49432);
-			Meta.MaxFocalLength = DirectoryReader.GetValue<double>(directory, 49431);
+			Meta.rltt = ltrrlrl.DecodeValue<double>(directory, 49432);
+			Meta.rrll = ltrrlrl.DecodeValue<double>(directory, 49431);
 
-			CanonMakernote.ProcessingInfo processingInfo = DirectoryReader.GetObject<CanonMakernote.ProcessingInfo>(directory, 160);
+			CanonMakernoteDescriptor.ProcessingInfo processingInfo = ltrrlrl.DecodeAs<CanonMakernoteDescriptor.ProcessingInfo>(directory, 160);
 			if (processingInfo != null)
 			{
-				Meta.ColorTemperature = processingInfo.ColorTemperature;
+				Meta.rttr = processingInfo.ColorTemperature;
 			}
 
-			int? cameraTemperature = DirectoryReader.GetValue<int>(directory, 50188);
+			int? cameraTemperature = ltrrlrl.DecodeValue<int>(directory, 50188);
 			// Casting to short first turns a value such as 65526 into -10, so readings below zero
 			// keep their sign.
-			Meta.CameraTemperature = cameraTemperature.HasValue ? (int)(short)cameraTemperature.Value : (int?)null;
+			Meta.rttt = cameraTemperature.HasValue ? (int)(short)cameraTemperature.Value : (int?)null;
 			// -128 is treated as "no reading". A missing value is already null and reads as 0
 			// here, so it is not affected.
-			if (Meta.CameraTemperature.GetValueOrDefault() == -128)
+			if (Meta.rttt.GetValueOrDefault() == -128)
 			{
-				Meta.CameraTemperature = null;
+				Meta.rttt = null;
 			}
 
-			CanonMakernote.FileInfo fileInfo = DirectoryReader.GetObject<CanonMakernote.FileInfo>(directory, 147);
+			CanonMakernoteDescriptor.FileInfo fileInfo = ltrrlrl.DecodeAs<CanonMakernoteDescriptor.FileInfo>(directory, 147);
 			if (fileInfo != null)
 			{
 				// Focus distance is set only when the upper bound is positive; the midpoint is
 				// rounded to two places, so bounds 1.2 and 1.5 give 1.35.
 				if (fileInfo.FocusDistanceUpper > 0f)
 				{
-					Meta.FocusDistance = Math.Round((fileInfo.FocusDistanceUpper + fileInfo.FocusDistanceLower) / 2d, 2);
+					Meta.tlrl = Math.Round((fileInfo.FocusDistanceUpper + fileInfo.FocusDistanceLower) / 2d, 2);
 				}
-				Meta.LiveViewShooting = fileInfo.LiveViewShooting;
+				Meta.tllt = fileInfo.LiveViewShooting;
 			}
 
-			CanonMakernote.AFMicroAdjustment microAdjustment = DirectoryReader.GetObject<CanonMakernote.AFMicroAdjustment>(directory, 16403);
+			CanonMakernoteDescriptor.AfMicroAdjustment microAdjustment = ltrrlrl.DecodeAs<CanonMakernoteDescriptor.AfMicroAdjustment>(directory, 16403);
 			if (microAdjustment != null)
 			{
 				ApplyAFMicroAdjustment(microAdjustment, Meta);
 			}
 
-			AFData.AFInfo afInfo = DirectoryReader.GetObject<AFData.AFInfo>(directory, 38);
+			CanonAfInfo.AfInfo2 afInfo = ltrrlrl.DecodeAs<CanonAfInfo.AfInfo2>(directory, 38);
 			if (afInfo != null)
 			{
 				ApplyAFInfo(afInfo, Meta);
 			}
 
-			CanonMakernote.CanonFocusModes? canonFocusMode = DirectoryReader.GetValue<CanonMakernote.CanonFocusModes>(directory, 49415);
+			CanonMakernoteDescriptor.FocusMode? canonFocusMode = ltrrlrl.DecodeValue<CanonMakernoteDescriptor.FocusMode>(directory, 49415);
 			if (canonFocusMode.HasValue)
 			{
 				switch (canonFocusMode.Value)
 				{
-				case CanonMakernote.CanonFocusModes.OneShot:
-					Meta.FocusMode = CaptureSettings.FocusModes.OneShot;
+				case CanonMakernoteDescriptor.FocusMode.OneShotAf:
+					Meta.hqr = tltttt.r.r;
 					break;
-				case CanonMakernote.CanonFocusModes.AIServo:
-				case CanonMakernote.CanonFocusModes.Continuous:
-					Meta.FocusMode = CaptureSettings.FocusModes.Continuous;
+				case CanonMakernoteDescriptor.FocusMode.AiServoAf:
+				case CanonMakernoteDescriptor.FocusMode.Continuous:
+					Meta.hqr = tltttt.r.t;
 					break;
-				case CanonMakernote.CanonFocusModes.AIFocus:
-					Meta.FocusMode = CaptureSettings.FocusModes.AIFocus;
+				case CanonMakernoteDescriptor.FocusMode.AiFocusAf:
+					Meta.hqr = tltttt.r.ll;
 					break;
-				case CanonMakernote.CanonFocusModes.ManualFocus:
-				case CanonMakernote.CanonFocusModes.ManualFocusAlt:
-					Meta.FocusMode = CaptureSettings.FocusModes.Manual;
+				case CanonMakernoteDescriptor.FocusMode.ManualFocus:
+				case CanonMakernoteDescriptor.FocusMode.ManualFocusAlternate:
+					Meta.hqr = tltttt.r.lr;
 					break;
-				case CanonMakernote.CanonFocusModes.PanFocus:
-					Meta.FocusMode = CaptureSettings.FocusModes.PanFocus;
+				case CanonMakernoteDescriptor.FocusMode.PanFocus:
+					Meta.hqr = tltttt.r.rl;
 					break;
 				default:
-					Meta.FocusMode = CaptureSettings.FocusModes.Unknown;
+					Meta.hqr = tltttt.r.l;
 					break;
 				}
 			}
@@ -182,38 +184,38 @@ namespace NORVOLIO.GCI.Metadata
 			// writes nothing to the record.
 			CanonDriveInfo driveInfo = new CanonDriveInfo();
 			string firmwareVersion = directory.GetDescription(7);
-			Meta.FirmwareVersion = firmwareVersion;
-			driveInfo.DriveMode = DirectoryReader.GetValue<CanonMakernote.DriveModes>(directory, 49413);
-			driveInfo.SelfTimer = DirectoryReader.GetValue<float>(directory, 49410);
-			driveInfo.CustomFunctions = DirectoryReader.GetObject<CanonCustomFunctions>(directory, 153);
-			Meta.MaxAperture = DirectoryReader.GetValue<double>(directory, 49434);
-			Meta.MinAperture = DirectoryReader.GetValue<double>(directory, 49435);
-			ushort? lensType = DirectoryReader.GetValue<ushort>(directory, 49430);
-			Meta.LensType = lensType;
-			Meta.LensModel = directory.GetDescription(149);
+			Meta.rttl = firmwareVersion;
+			driveInfo.DriveMode = ltrrlrl.DecodeValue<CanonMakernoteDescriptor.ContinuousDrive>(directory, 49413);
+			driveInfo.SelfTimer = ltrrlrl.DecodeValue<float>(directory, 49410);
+			driveInfo.CustomFunctions = ltrrlrl.DecodeAs<CanonCustomFunctions>(directory, 153);
+			Meta.llrl = ltrrlrl.DecodeValue<double>(directory, 49434);
+			Meta.lllt = ltrrlrl.DecodeValue<double>(directory, 49435);
+			ushort? lensType = ltrrlrl.DecodeValue<ushort>(directory, 49430);
+			Meta.rrtt = lensType;
+			Meta.rrtl = directory.GetDescription(149);
 			driveInfo.Apply(Meta);
 			// Apertures are rounded only after both have been read, so RoundAperture sees the raw
 			// values.
-			Meta.MaxAperture = RoundAperture(Meta.MaxAperture);
-			Meta.MinAperture = RoundAperture(Meta.MinAperture);
+			Meta.llrl = RoundAperture(Meta.llrl);
+			Meta.lllt = RoundAperture(Meta.lllt);
 		}
 
-		private void ApplyAFMicroAdjustment(CanonMakernote.AFMicroAdjustment microAdjustment, MetadataItem meta)
+		private void ApplyAFMicroAdjustment(CanonMakernoteDescriptor.AfMicroAdjustment microAdjustment, MetadataItem meta)
 		{
-			AFData.AFMAModes mode = AFData.AFMAModes.Unknown;
+			tltllr.AFMAModes mode = tltllr.AFMAModes.Unknown;
 			switch (microAdjustment.Mode)
 			{
-			case CanonMakernote.AFMicroAdjustment.Modes.Disabled:
-				mode = AFData.AFMAModes.Disabled;
+			case CanonMakernoteDescriptor.AfMicroAdjustment.AdjustMode.Disabled:
+				mode = tltllr.AFMAModes.Disabled;
 				break;
-			case CanonMakernote.AFMicroAdjustment.Modes.AdjustAll:
-				mode = AFData.AFMAModes.AllBySameAmount;
+			case CanonMakernoteDescriptor.AfMicroAdjustment.AdjustMode.AllBySameAmount:
+				mode = tltllr.AFMAModes.AllBySameAmount;
 				break;
-			case CanonMakernote.AFMicroAdjustment.Modes.AdjustByLens:
-				mode = AFData.AFMAModes.AdjustByLens;
+			case CanonMakernoteDescriptor.AfMicroAdjustment.AdjustMode.ByLens:
+				mode = tltllr.AFMAModes.AdjustByLens;
 				break;
-			case CanonMakernote.AFMicroAdjustment.Modes.Other:
-				mode = AFData.AFMAModes.Unknown;
+			case CanonMakernoteDescriptor.AfMicroAdjustment.AdjustMode.Unknown:
+				mode = tltllr.AFMAModes.Unknown;
 				break;
 			default:
 				// An unrecognised mode returns before AFMAEnabled, the value or the settings are
@@ -222,52 +224,52 @@ namespace NORVOLIO.GCI.Metadata
 				return;
 			}
 
-			if (mode == AFData.AFMAModes.AdjustByLens || mode == AFData.AFMAModes.AllBySameAmount)
+			if (mode == tltllr.AFMAModes.AdjustByLens || mode == tltllr.AFMAModes.AllBySameAmount)
 			{
-				meta.AFMAEnabled = true;
+				meta.tltl = true;
 			}
 			else
 			{
-				meta.AFMAEnabled = false;
+				meta.tltl = false;
 			}
 
-			if (microAdjustment.Value.HasValue)
+			if (microAdjustment.Actual.HasValue)
 			{
 				// The value is truncated to sbyte, so anything outside -128..127 wraps around.
-				meta.AFMAValue = (sbyte)microAdjustment.Value.Value.ToInt32();
+				meta.tltr = (sbyte)microAdjustment.Actual.Value.ToInt32();
 			}
 
 			// Settings are built only when both wide and tele values are present; Value copies the
 			// AFMAValue on the record, which may come from an earlier call if this one had no
 			// value.
-			if (microAdjustment.WideValue.HasValue && microAdjustment.TeleValue.HasValue)
+			if (microAdjustment.Wide.HasValue && microAdjustment.Tele.HasValue)
 			{
-				meta.AFMASettings = new AFData.AFMASettings();
-				meta.AFMASettings.Mode = mode;
-				meta.AFMASettings.Value = meta.AFMAValue;
-				meta.AFMASettings.Wide = (sbyte)microAdjustment.WideValue.Value.ToInt32();
-				meta.AFMASettings.Tele = (sbyte)microAdjustment.TeleValue.Value.ToInt32();
+				meta.tltt = new tltllr.AFMAData();
+				meta.tltt.Mode = mode;
+				meta.tltt.Actual = meta.tltr;
+				meta.tltt.Wide = (sbyte)microAdjustment.Wide.Value.ToInt32();
+				meta.tltt.Tele = (sbyte)microAdjustment.Tele.Value.ToInt32();
 			}
 		}
 
-		private void ApplyAFInfo(AFData.AFInfo afInfo, MetadataItem meta)
+		private void ApplyAFInfo(CanonAfInfo.AfInfo2 afInfo, MetadataItem meta)
 		{
-			meta.CaptureAFAreaMode = afInfo.AFAreaMode;
-			CaptureSettings.AFPointMap pointMap = new CaptureSettings.AFPointMap()
+			meta.tlrt = afInfo.AFAreaMode;
+			tltttt.ll pointMap = new tltttt.ll()
 			{
-				Width = afInfo.ImageSize.Width,
-				Height = afInfo.ImageSize.Height,
-				Points = new List<CaptureSettings.AFPoint>()
+				hql = afInfo.ImageSize.Width,
+				r = afInfo.ImageSize.Height,
+				t = new List<tltttt.t>()
 			};
 			List<ushort> inFocus = new List<ushort>();
 			List<ushort> selected = new List<ushort>();
 			// Every point goes into the map whatever its state; only the index lists are filtered.
-			foreach (AFData.AFPointInfo point in afInfo.Points)
+			foreach (CanonAfInfo.AfPoint point in afInfo.Points)
 			{
-				CaptureSettings.AFPoint mapPoint = new CaptureSettings.AFPoint();
-				mapPoint.Bounds = point.Bounds;
-				mapPoint.Index = (ushort)point.Index;
-				pointMap.Points.Add(mapPoint);
+				tltttt.t mapPoint = new tltttt.t();
+				mapPoint.r = point.Bounds;
+				mapPoint.l = (ushort)point.Index;
+				pointMap.t.Add(mapPoint);
 				if (point.InFocus)
 				{
 					inFocus.Add((ushort)point.Index);
@@ -277,13 +279,13 @@ namespace NORVOLIO.GCI.Metadata
 					selected.Add((ushort)point.Index);
 				}
 			}
-			meta.AFPointMap = pointMap;
-			CaptureSettings.AFPointStates states = new CaptureSettings.AFPointStates()
+			meta.trlr = pointMap;
+			tltttt.lr states = new tltttt.lr()
 			{
-				InFocus = inFocus.Any() ? inFocus.ToArray() : null,
-				Selected = selected.Any() ? selected.ToArray() : null
+				hqo = inFocus.Any() ? inFocus.ToArray() : null,
+				hqp = selected.Any() ? selected.ToArray() : null
 			};
-			meta.AFPointStates = states;
+			meta.trlt = states;
 		}
 	}
 }

@@ -1,3 +1,6 @@
+global using ExifReader = NORVOLIO.GCI.Metadata.MetaFromExifProcessor;
+global using FileTypeReader = NORVOLIO.GCI.Metadata.MetaFromFileTypeProcessor;
+global using FujifilmMakernoteReader = NORVOLIO.GCI.Metadata.MetaFromFujifilmProcessor;
 using MetadataExtractor;
 using NORVOLIO.Debugging;
 using NORVOLIO.GCI.Common;
@@ -10,14 +13,14 @@ namespace NORVOLIO.GCI.Metadata
 	{
 		private static readonly Logger log = LogManager.GetCurrentClassLogger();
 
-		private MetadataLoader.ExifExtras extras;
+		private MetadataReader.ParseState extras;
 
-		public MetaFromExifProcessor(MetadataItem meta, MetadataLoader.ExifExtras extras) : base(meta)
+		public MetaFromExifProcessor(MetadataItem meta, MetadataReader.ParseState extras) : base(meta)
 		{
 			this.extras = extras;
 		}
 
-		public void Process(Directory directory)
+		public void Process(llttrrr directory)
 		{
 			// Tags are handled in the order the directory lists them; tags not listed below are
 			// ignored.
@@ -27,117 +30,93 @@ namespace NORVOLIO.GCI.Metadata
 				switch (tag.Type)
 				{
 				case 271:
-					Meta.CameraMake = directory.GetDescription(tag.Type);
-					if (!string.IsNullOrEmpty(Meta.CameraMake))
+					Meta.rlrr = directory.GetDescription(tag.Type);
+					if (!string.IsNullOrEmpty(Meta.rlrr))
 					{
-						Meta.CameraMake = Meta.CameraMake.Trim();
+						Meta.rlrr = Meta.rlrr.Trim();
 					}
 					break;
 				case 272:
-					Meta.CameraModelName = directory.GetDescription(tag.Type);
+					Meta.rlrt = directory.GetDescription(tag.Type);
 					// The make is trimmed only when non-empty, while the model uses a
 					// null-conditional trim; both keep null as null.
-					Meta.CameraModelName = Meta.CameraModelName?.Trim();
+					Meta.rlrt = Meta.rlrt?.Trim();
 					break;
 				case 305:
-					// Software and lens specification go into the shared extras object, not onto
-					// the record.
-					extras.Software = directory.GetDescription(tag.Type);
+					// Software is the record's firmware text; lens specification and model go into
+					// the shared extras object, not onto the record.
+					Meta.rttl = directory.GetDescription(tag.Type);
 					break;
 				case 33434:
-					double? exposureTime = DirectoryReader.GetValue<double>(directory, tag.Type);
+					double? exposureTime = ltrrlrl.DecodeValue<double>(directory, tag.Type);
 					if (exposureTime.HasValue)
 					{
-						Meta.ExposureTime = NormaliseExposureTime(exposureTime.Value);
+						Meta.rrrl = NormaliseExposureTime(exposureTime.Value);
 					}
 					break;
 				case 33437:
-					double? fNumber = DirectoryReader.GetValue<double>(directory, tag.Type);
+					double? fNumber = ltrrlrl.DecodeValue<double>(directory, tag.Type);
 					if (fNumber.HasValue)
 					{
-						Meta.FNumber = fNumber.Value;
-					}
-					break;
-				case 34850:
-					ExposurePrograms? program = DirectoryReader.GetValue<ExposurePrograms>(directory, tag.Type);
-					if (program.HasValue)
-					{
-						switch (program.Value)
-						{
-						case ExposurePrograms.AperturePriority:
-							Meta.ExposureMode = CaptureSettings.ExposureModes.AperturePriority;
-							break;
-						case ExposurePrograms.Manual:
-							Meta.ExposureMode = CaptureSettings.ExposureModes.Manual;
-							break;
-						case ExposurePrograms.Program:
-							Meta.ExposureMode = CaptureSettings.ExposureModes.Program;
-							break;
-						case ExposurePrograms.ShutterPriority:
-							Meta.ExposureMode = CaptureSettings.ExposureModes.ShutterPriority;
-							break;
-						default:
-							Meta.ExposureMode = CaptureSettings.ExposureModes.Other;
-							break;
-						}
+						Meta.llt = fNumber.Value;
 					}
 					break;
 				case 34855:
-					int? iso = DirectoryReader.GetValue<int>(directory, tag.Type);
+					int? iso = ltrrlrl.DecodeValue<int>(directory, tag.Type);
 					if (iso.HasValue)
 					{
-						Meta.CaptureISO = iso.Value;
+						Meta.rrrr = iso.Value;
 					}
 					break;
 				case 36867:
-					DateTime? dateTaken = DirectoryReader.GetValue<DateTime>(directory, tag.Type);
+					DateTime? dateTaken = ltrrlrl.DecodeValue<DateTime>(directory, tag.Type);
 					if (dateTaken.HasValue)
 					{
-						Meta.DateTaken = dateTaken.Value;
+						Meta.rlrl = dateTaken.Value;
 					}
 					break;
 				case 37380:
 					// The value is read and discarded.
-					DirectoryReader.GetValue<Rational>(directory, tag.Type);
+					ltrrlrl.DecodeValue<Rational>(directory, tag.Type);
 					break;
 				case 37381:
 					// This overwrites any MaxAperture set earlier, and it is not rounded here.
-					Meta.MaxAperture = DirectoryReader.GetValue<double>(directory, tag.Type);
+					Meta.llrl = ltrrlrl.DecodeValue<double>(directory, tag.Type);
 					break;
 				case 37386:
-					double? focalLength = DirectoryReader.GetValue<double>(directory, tag.Type);
+					double? focalLength = ltrrlrl.DecodeValue<double>(directory, tag.Type);
 					if (focalLength.HasValue)
 					{
-						Meta.FocalLength = focalLength.Value;
+						Meta.rltr = focalLength.Value;
 					}
 					break;
 				case 41989:
-					int? focalLength35mm = DirectoryReader.GetValue<int>(directory, tag.Type);
+					int? focalLength35mm = ltrrlrl.DecodeValue<int>(directory, tag.Type);
 					if (focalLength35mm.HasValue)
 					{
-						Meta.FocalLength35mm = focalLength35mm.Value;
+						Meta.rrlr = focalLength35mm.Value;
 					}
 					break;
 				case 42033:
-					Meta.SerialNumber = directory.GetDescription(tag.Type);
+					Meta.rltl = directory.GetDescription(tag.Type);
 					break;
 				case 42034:
-					extras.LensSpecification = directory.GetRationalArray(tag.Type);
+					extras.LensInfo = directory.GetRationalArray(tag.Type);
 					break;
 				case 42036:
-					Meta.LensModel = directory.GetDescription(tag.Type);
+					extras.LensModel = directory.GetDescription(tag.Type);
 					break;
 				case 42037:
-					Meta.LensSerialNumber = directory.GetDescription(tag.Type);
+					Meta.rrtr = directory.GetDescription(tag.Type);
 					// An empty lens serial, or one that parses as the number zero such as "0000",
 					// is stored as null.
-					if (string.IsNullOrEmpty(Meta.LensSerialNumber))
+					if (string.IsNullOrEmpty(Meta.rrtr))
 					{
-						Meta.LensSerialNumber = null;
+						Meta.rrtr = null;
 					}
-					if (ulong.TryParse(Meta.LensSerialNumber, out ulong lensSerial) && lensSerial == 0ul)
+					if (ulong.TryParse(Meta.rrtr, out ulong lensSerial) && lensSerial == 0ul)
 					{
-						Meta.LensSerialNumber = null;
+						Meta.rrtr = null;
 					}
 					break;
 				}
@@ -153,7 +132,7 @@ namespace NORVOLIO.GCI.Metadata
 		{
 		}
 
-		public void Process(Directory directory)
+		public void Process(llttrrr directory)
 		{
 			foreach (Tag tag in directory.Tags)
 			{
@@ -161,23 +140,23 @@ namespace NORVOLIO.GCI.Metadata
 				{
 					// A file type already on the record is kept, but the ARW remapping below still
 					// runs against it.
-					if (string.IsNullOrEmpty(Meta.FileType))
+					if (string.IsNullOrEmpty(Meta.rllt))
 					{
-						Meta.FileType = directory.GetDescription(tag.Type);
+						Meta.rllt = directory.GetDescription(tag.Type);
 					}
 					// Here ARW is treated as a guess that depends on the maker: Nikon files become
 					// NEF, and Pentax or Ricoh files become TIFF.
 					Manufacturers manufacturer = Meta.GetManufacturer();
-					if (Meta.FileType == "ARW")
+					if (Meta.rllt == "ARW")
 					{
 						switch (manufacturer)
 						{
 						case Manufacturers.Nikon:
-							Meta.FileType = "NEF";
+							Meta.rllt = "NEF";
 							break;
 						case Manufacturers.Pentax:
 						case Manufacturers.Ricoh:
-							Meta.FileType = "TIFF";
+							Meta.rllt = "TIFF";
 							break;
 						}
 					}
@@ -194,21 +173,21 @@ namespace NORVOLIO.GCI.Metadata
 		{
 		}
 
-		public void Process(Directory directory)
+		public void Process(llttrrr directory)
 		{
 			if (directory.ContainsTag(16))
 			{
-				Meta.SerialNumber = directory.GetString(16);
+				Meta.rltl = directory.GetString(16);
 			}
 			if (directory.ContainsTag(5126))
 			{
 				Rational apertureAtMinFocal = directory.GetRational(5126);
-				Meta.MaxApertureAtMinFocal = apertureAtMinFocal.ToDouble();
+				Meta.rtrr = apertureAtMinFocal.ToDouble();
 			}
 			if (directory.ContainsTag(5127))
 			{
 				Rational apertureAtMaxFocal = directory.GetRational(5127);
-				Meta.MaxApertureAtMaxFocal = apertureAtMaxFocal.ToDouble();
+				Meta.rtrt = apertureAtMaxFocal.ToDouble();
 			}
 			if (directory.ContainsTag(5154))
 			{
@@ -217,7 +196,7 @@ namespace NORVOLIO.GCI.Metadata
 				// positive value counts as enabled.
 				if (stabilization != null && stabilization.Length > 2)
 				{
-					Meta.ImageStabilization = stabilization[1] > 0;
+					Meta.tlrr = stabilization[1] > 0;
 				}
 			}
 			if (directory.ContainsTag(4129))
@@ -225,7 +204,7 @@ namespace NORVOLIO.GCI.Metadata
 				ushort focusMode = directory.GetUInt16(4129);
 				if (focusMode == 1)
 				{
-					Meta.FocusMode = CaptureSettings.FocusModes.Manual;
+					Meta.hqr = tltttt.r.lr;
 					// Manual focus returns at once, so the AF area mode is not read.
 					return;
 				}
@@ -236,16 +215,16 @@ namespace NORVOLIO.GCI.Metadata
 					switch (directory.GetUInt16(4130))
 					{
 					case 0:
-						Meta.CaptureAFAreaMode = AFData.AFInfo.AFAreaModes.None;
+						Meta.tlrt = tltllr.FocusInfo.AreaMode.Mode0;
 						return;
 					case 1:
-						Meta.CaptureAFAreaMode = AFData.AFInfo.AFAreaModes.SinglePoint;
+						Meta.tlrt = tltllr.FocusInfo.AreaMode.Mode1;
 						return;
 					case 256:
-						Meta.CaptureAFAreaMode = AFData.AFInfo.AFAreaModes.Zone;
+						Meta.tlrt = tltllr.FocusInfo.AreaMode.Mode6;
 						return;
 					case 512:
-						Meta.CaptureAFAreaMode = AFData.AFInfo.AFAreaModes.WideTracking;
+						Meta.tlrt = tltllr.FocusInfo.AreaMode.Mode4;
 						return;
 					}
 					// Mapped area modes return early, so this line is reached only for codes that

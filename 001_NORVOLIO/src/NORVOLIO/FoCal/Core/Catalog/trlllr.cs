@@ -1,5 +1,6 @@
 global using trlllr = NORVOLIO.FoCal.Core.Catalog.trlllr;
 global using ImageMetadata = NORVOLIO.FoCal.Core.Catalog.trlllr;
+global using MetadataItem = NORVOLIO.FoCal.Core.Catalog.trlllr;
 using LiteDB;
 using NORVOLIO.Debugging;
 using NORVOLIO.GCI.Common.Cameras;
