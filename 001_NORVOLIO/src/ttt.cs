@@ -17,11 +17,10 @@ internal class ttt : CameraPlatform
 	public override IMTP Mtp => mtp ??= PlatformUtilities.Instance.MTPFactory();
 
 	/// <summary>
-	/// The image metadata reader, made on first use and then kept.
+	/// A new image metadata reader for each caller: a reader keeps its parse state while it reads,
+	/// so one must not read two files at once.
 	/// </summary>
-	private tltttl services;
-
-	public override tltttl PlatformServices => services ??= new MetadataReader();
+	public override tltttl PlatformServices => new MetadataReader();
 
 	public override Tmds.MDns.IServiceBrowser CreateServiceBrowser() => PlatformUtilities.Instance.CreateServiceBrowser();
 
