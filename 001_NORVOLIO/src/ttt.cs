@@ -16,6 +16,12 @@ internal class ttt : CameraPlatform
 
 	public override IMTP Mtp => mtp ??= PlatformUtilities.Instance.MTPFactory();
 
+	/// <summary>
+	/// A new image metadata reader for each caller: a reader keeps its parse state while it reads,
+	/// so one must not read two files at once.
+	/// </summary>
+	public override tltttl PlatformServices => new MetadataReader();
+
 	public override Tmds.MDns.IServiceBrowser CreateServiceBrowser() => PlatformUtilities.Instance.CreateServiceBrowser();
 
 	/// <summary>
