@@ -46,7 +46,7 @@ class Licence
 
 	internal static bool IsStd(string name)
 	{
-		return StringTable.Get(12249).Equals(name);
+		return StringTable.Lookup(12249).Equals(name);
 	}
 
 	/// <summary>
@@ -71,9 +71,9 @@ class Licence
 
 		// Runs before anything touches the licence store, so a build mismatch is reported as fatal
 		// rather than as a licence problem.
-		if (AppUtilities.Compare(StringTable.Get(11429), appVersion) != 0)
+		if (AppUtilities.llt(StringTable.Lookup(11429), appVersion) != 0)
 		{
-			log.Error(StringTable.Get(11414) + appVersion);
+			log.Error(StringTable.Lookup(11414) + appVersion);
 			return States.AssemblyVersionError;
 		}
 
@@ -108,10 +108,10 @@ class Licence
 		// then re-evaluate.
 		if (!LicenceKeyUtil.IsRefreshCurrent(licenceKey, lastOnlineCheck, LicenceKeyUtil.GetMajorVersion(appVersion)))
 		{
-			log.Warning(StringTable.Get(11558) + LicenceKeyUtil.IsOfflineKey(licenceKey)
-				+ StringTable.Get(11539) + appVersion
-				+ StringTable.Get(11771) + lastOnlineCheck.ToString(StringTable.Get(9857))
-				+ StringTable.Get(10100));
+			log.Warning(StringTable.Lookup(11558) + LicenceKeyUtil.IsOfflineKey(licenceKey)
+				+ StringTable.Lookup(11539) + appVersion
+				+ StringTable.Lookup(11771) + lastOnlineCheck.ToString(StringTable.Lookup(9857))
+				+ StringTable.Lookup(10100));
 			return States.RefreshOnline;
 		}
 
@@ -120,11 +120,11 @@ class Licence
 		// licensed version.
 		if (licenceInfo == null)
 		{
-			versionCompare = AppUtilities.Compare(StringTable.Get(16136), appVersion);
+			versionCompare = AppUtilities.llt(StringTable.Lookup(16136), appVersion);
 		}
 		else
 		{
-			versionCompare = AppUtilities.Compare(licenceInfo.Version, appVersion);
+			versionCompare = AppUtilities.llt(licenceInfo.Version, appVersion);
 		}
 
 		// A negative result means the licensed version is older than this app. The AllVersions
@@ -147,13 +147,13 @@ class Licence
 
 		if (LicenceFlags.StandardOnly)
 		{
-			log.Warning(StringTable.Get(16365));
+			log.Warning(StringTable.Lookup(16365));
 			return States.StandardLicense;
 		}
 
 		if (LicenceFlags.AllVersions)
 		{
-			log.Info(StringTable.Get(16335));
+			log.Info(StringTable.Lookup(16335));
 		}
 
 		return States.LicenseValid;
@@ -174,12 +174,12 @@ class Licence
 			return false;
 		}
 
-		log.Info(StringTable.Get(12183));
+		log.Info(StringTable.Lookup(12183));
 
 		try
 		{
 			OnlineService.Result result = await OnlineService.RefreshAsync(onlineUser, onlineToken);
-			log.Success(StringTable.Get(15477) + result.Success);
+			log.Success(StringTable.Lookup(15477) + result.Success);
 
 			if (result.Success)
 			{
@@ -190,7 +190,7 @@ class Licence
 		}
 		catch (Exception ex)
 		{
-			log.Error(StringTable.Get(15587) + ex.Message);
+			log.Error(StringTable.Lookup(15587) + ex.Message);
 		}
 
 		return false;
@@ -204,7 +204,7 @@ class Licence
 	public async System.Threading.Tasks.Task<Outcome> licenseStateSM(IMsgBox msgBoxFn, System.Action<string> setStatusMsg)
 	{
 		this.moveOnline = false;
-		log.Info(StringTable.Get(11332));
+		log.Info(StringTable.Lookup(11332));
 
 		// The online refresh starts at once but is awaited here for at most one second. It keeps
 		// running afterwards and is checked again in the RefreshOnline case.
@@ -222,7 +222,7 @@ class Licence
 		while (true)
 		{
 			States state = GetInstance().GetLicenseState();
-			log.Info(StringTable.Get(11544) + state.ToString());
+			log.Info(StringTable.Lookup(11544) + state.ToString());
 
 			switch (state)
 			{
@@ -234,21 +234,21 @@ class Licence
 
 				case States.StandardLicense:
 				{
-					string level = StringTable.Get(11752);
+					string level = StringTable.Lookup(11752);
 					Gui.MsgBox.Show(string.Format(Strings.LicenceLevelMessage, level), Strings.LicenceLevelTitle);
 					return Outcome.NotLicensed;
 				}
 
 				case States.MobileLicense:
 				{
-					string level = StringTable.Get(11669);
+					string level = StringTable.Lookup(11669);
 					Gui.MsgBox.Show(string.Format(Strings.LicenceLevelMessage, level), Strings.LicenceLevelTitle);
 					return Outcome.NotLicensed;
 				}
 
 				case States.CCOnlyLicense:
 				{
-					string level = StringTable.Get(10843);
+					string level = StringTable.Lookup(10843);
 					Gui.MsgBox.Show(string.Format(Strings.LicenceLevelMessage, level), Strings.LicenceLevelTitle);
 					return Outcome.NotLicensed;
 				}
@@ -261,14 +261,14 @@ class Licence
 
 					Task validateTask = Task.Run(async () =>
 					{
-						log.Info(StringTable.Get(12184));
+						log.Info(StringTable.Lookup(12184));
 						validateResult = await lms.ValidateAsync(AppSettings.Licence.Key, AppSettings.Licence.Owner);
-						log.Info(StringTable.Get(11263) + validateResult.ToString());
+						log.Info(StringTable.Lookup(11263) + validateResult.ToString());
 					});
 
-					log.Info(StringTable.Get(10975));
+					log.Info(StringTable.Lookup(10975));
 					validateTask.Wait();
-					log.Info(StringTable.Get(11124));
+					log.Info(StringTable.Lookup(11124));
 
 					// After a successful revalidation the licence is reloaded and the loop
 					// re-evaluates the state. Any other result ends with NotLicensed.
@@ -296,8 +296,8 @@ class Licence
 					if (this.moveOnline)
 					{
 						LicenceService.GetInstance().Validate(out LicenceService.Details licenceInfo);
-						string supportExpiry = licenceInfo.SupportExpiry.ToString(StringTable.Get(11019));
-						string licensedProduct = Gui.GetProductName() + StringTable.Get(11062) + VersionFormatter.ToDisplayString(licenceInfo.Version);
+						string supportExpiry = licenceInfo.SupportExpiry.ToString(StringTable.Lookup(11019));
+						string licensedProduct = Gui.GetProductName() + StringTable.Lookup(11062) + VersionFormatter.ToDisplayString(licenceInfo.Version);
 						Gui.MsgBox.Show(string.Format(Strings.VersionNotLicensedMessage, supportExpiry, licensedProduct), Strings.UpgradeTitle);
 						return Outcome.NotLicensed;
 					}
