@@ -1,3 +1,4 @@
+global using ltr = NORVOLIO.FoCal.Core.EnvCheckScreen;
 namespace NORVOLIO.FoCal.Core;
 
 internal class EnvCheckScreen : System.IComparable<EnvCheckScreen>
