@@ -2,7 +2,7 @@ using System.Linq;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Core.Resources;
 
-using lrttt = ltrrl.lrttt;
+using lrttt = NORVOLIO.FoCal.Core.lrttt;
 
 using trlltr = NORVOLIO.FoCal.Extensions.trlltr;
 using rrrrll = NORVOLIO.FoCal.Types.rrrrll;
