@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using NORVOLIO.FoCal.Core.Catalog;
+using SkiaSharp;
+using Xunit;
+
+public class MetadataTests
+{
+    // A JPEG as a camera writes it: make and model in IFD0, aperture and focal length in the Exif IFD.
+    private static byte[] JpegWithExif()
+    {
+        var tiff = new MemoryStream();
+        var w = new BinaryWriter(tiff);
+        void Entry(ushort tag, ushort type, uint count, uint value) { w.Write(tag); w.Write(type); w.Write(count); w.Write(value); }
+        w.Write(Encoding.ASCII.GetBytes("II")); w.Write((ushort)42); w.Write(8u);
+        w.Write((ushort)3);
+        Entry(271, 2, 18, 50);
+        Entry(272, 2, 11, 68);
+        Entry(34665, 4, 1, 80);
+        w.Write(0u);
+        w.Write(Encoding.ASCII.GetBytes("NIKON CORPORATION\0NIKON D850\0\0"));
+        w.Write((ushort)2);
+        Entry(33437, 5, 1, 110);
+        Entry(37386, 5, 1, 118);
+        w.Write(0u);
+        w.Write(28u); w.Write(10u); w.Write(850u); w.Write(10u);
+
+        byte[] jpeg;
+        using (var bitmap = new SKBitmap(16, 16))
+        using (var data = bitmap.Encode(SKEncodedImageFormat.Jpeg, 90))
+            jpeg = data.ToArray();
+        var app1 = new List<byte> { 0xFF, 0xE1, 0, 0 };
+        app1.AddRange(Encoding.ASCII.GetBytes("Exif\0\0"));
+        app1.AddRange(tiff.ToArray());
+        app1[2] = (byte)((app1.Count - 2) >> 8);
+        app1[3] = (byte)(app1.Count - 2);
+        var file = new List<byte>(jpeg.Length + app1.Count) { 0xFF, 0xD8 };
+        file.AddRange(app1);
+        file.AddRange(new ArraySegment<byte>(jpeg, 2, jpeg.Length - 2));
+        return file.ToArray();
+    }
+
+    [Fact]
+    public void PlatformReaderTakesTheShotsCameraApertureAndFocalLengthFromItsExif()
+    {
+        CameraPlatform.SetCurrent(new ttt());
+        trlllr shot = CameraPlatform.Current.PlatformServices.trlrl(JpegWithExif());
+
+        Assert.Equal("NIKON CORPORATION", shot.rlrr);
+        Assert.Equal("NIKON D850", shot.rlrt);
+        Assert.Equal(2.8, shot.llt.Value, 6);
+        Assert.Equal(85.0, shot.rltr.Value, 6);
+    }
+}
