@@ -144,16 +144,16 @@ class PolynomialRegression
             var XArray = min_array.ToArray();
             var YArray = max_array.ToArray();
 
-            var info = default(NORVOLIO.MathAccelerator.DotNetMatrix.NonLinearLeastSquares.Info);
-            var settings = NORVOLIO.MathAccelerator.DotNetMatrix.NonLinearLeastSquares.DefaultSettings;
+            var info = default(ltrtrr.ajb);
+            var settings = ltrtrr.fnp;
 
-            var nlls = new NORVOLIO.MathAccelerator.DotNetMatrix.NonLinearLeastSquares();
+            var nlls = new ltrtrr();
 
             // The solver starts from mean 0, sigma 1 and scale 1.
             var guess = new double[3] { 0, 1, 1 };
 
             // delegate to a normal distribution.
-            nlls.Solve(guess.Length, ref guess, min_array.Count, XArray, YArray, Compute, ref settings, ref info);
+            nlls.t(guess.Length, ref guess, min_array.Count, XArray, YArray, Compute, ref settings, ref info);
 
             _coefficients = guess;
 
@@ -162,12 +162,12 @@ class PolynomialRegression
             // Ready stays true only when the solver finished in fewer than four iterations.
             // Otherwise the iteration count is logged and the fit is marked not ready. An
             // exception is only written to the console, which leaves Ready false.
-            if(info.Iter < 4)
+            if(info.Iterations < 4)
             {
                 return;
             }
 
-            Logger.WriteText2("Guess", "# " + info.Iter.ToString());
+            Logger.WriteText2("Guess", "# " + info.Iterations.ToString());
 
             _ready = false;
         }
