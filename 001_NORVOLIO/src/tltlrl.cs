@@ -40,6 +40,7 @@ internal interface tltlrl
 	tltllr.FocusInfo rrttl();
 	tltllr.ImageWithInfo rlrrt(tltllr.tll l, tltllr.FocusOperations r);
 	System.Threading.Tasks.Task<tltllr.CameraCaptureData> rttrt(tltllr.tll l, tltllr.FocusOperations r, tltllr.CameraObjectDestination t);
+	System.Threading.Tasks.Task<NORVOLIO.tltlrr> rttrr(tltllr.tll l, tltllr.FocusOperations r, tltllr.CameraObjectDestination t);
 	bool rrrrl();
 	bool rrrrr();
 	bool rrltt();

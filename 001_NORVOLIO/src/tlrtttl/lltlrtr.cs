@@ -845,7 +845,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
         try
         {
-            shotObject = this.TakePictureAsync(l, r, tltllr.CameraObjectDestination.Internal).Result;
+            shotObject = this.rttrr(l, r, tltllr.CameraObjectDestination.Internal).Result;
         }
         catch (AggregateException ex)
         {

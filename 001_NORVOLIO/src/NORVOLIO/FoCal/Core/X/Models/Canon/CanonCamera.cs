@@ -56,7 +56,7 @@ namespace NORVOLIO.FoCal.Core.X
         /// Captures first, then waits for the image object, and attaches the capture result to the
         /// shot. Any failed step returns null instead of throwing.
         /// </summary>
-        public async Task<tltlrr> TakePictureAsync( tltllr.tll captureMode, tltllr.FocusOperations focusOperation, tltllr.CameraObjectDestination destination )
+        public async Task<tltlrr> rttrr( tltllr.tll captureMode, tltllr.FocusOperations focusOperation, tltllr.CameraObjectDestination destination )
         {
             ijz.Info( "Taking picture" );
 
