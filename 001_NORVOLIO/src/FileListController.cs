@@ -8,7 +8,6 @@ using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCal.Core.Resources;
 using NORVOLIO.FoCal.Core.UI3;
 using NORVOLIO.GUI;
-using trrr = NORVOLIO.FoCal.Core.lttllrr;
 using hssl = NORVOLIO.GCI.Common.Cameras.Manufacturers;
 
 internal class FileListController {
