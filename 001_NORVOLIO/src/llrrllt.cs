@@ -490,7 +490,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         using (var stream = new MemoryStream())
         {
             var sw = Stopwatch.StartNew();
-            bool transferred = lrlrr(stream, so).Result;
+            bool transferred = rtttt(stream, so).Result;
             sw.Stop();
 
             if (!transferred)

@@ -12,7 +12,7 @@ internal interface tltlrl
 	string llltl { get; }
 	string tttr { get; }
 	string tltr { get; }
-	int trtl { get; }
+	int trtl { get; set; }
 	int llrll { get; set; }
 	bool llrtl { get; }
 	bool tltl { get; }
@@ -41,6 +41,9 @@ internal interface tltlrl
 	tltllr.ImageWithInfo rlrrt(tltllr.tll l, tltllr.FocusOperations r);
 	System.Threading.Tasks.Task<tltllr.CameraCaptureData> rttrt(tltllr.tll l, tltllr.FocusOperations r, tltllr.CameraObjectDestination t);
 	System.Threading.Tasks.Task<NORVOLIO.tltlrr> rttrr(tltllr.tll l, tltllr.FocusOperations r, tltllr.CameraObjectDestination t);
+	System.Threading.Tasks.Task<NORVOLIO.tltlrr> rtttr(int l, tltllr.CameraObjectDestination r);
+	System.Threading.Tasks.Task<bool> rtttl(NORVOLIO.tltlrr l);
+	System.Threading.Tasks.Task<bool> rtttt(System.IO.Stream l, NORVOLIO.tltlrr r);
 	bool rrrrl();
 	bool rrrrr();
 	bool rrltt();

@@ -860,7 +860,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         using (var buffer = new MemoryStream())
         {
             var stopwatch = Stopwatch.StartNew();
-            var transferred = this.DownloadShotAsync(buffer, shotObject);
+            var transferred = this.rtttt(buffer, shotObject);
             stopwatch.Stop();
             if (!transferred.Result)
             {

@@ -16,7 +16,7 @@ namespace NORVOLIO {
         /// Deletes a shot's image object from the camera. Null throws ArgumentNullException and a
         /// shot that is not a bgj throws ArgumentException; both are logged before throwing.
         /// </summary>
-        protected async Task<bool> rltlr(tltlrr shot) {
+        public async Task<bool> rtttl(tltlrr shot) {
             if (shot == null) {
                 iet.Error("Supplied shot object is null");
                 throw new ArgumentNullException("Shot Object cannot be null");
@@ -50,7 +50,7 @@ namespace NORVOLIO {
         /// Polls tlrltl until it returns a shot or the timeout passes, and returns null on timeout.
         /// The loop has no delay, so it keeps a thread-pool thread busy for the whole wait.
         /// </summary>
-        protected async Task<tltlrr> rtttr(int timeoutMs = 0, tltllr.CameraObjectDestination destination = tltllr.CameraObjectDestination.Internal) {
+        public async Task<tltlrr> rtttr(int timeoutMs = 0, tltllr.CameraObjectDestination destination = tltllr.CameraObjectDestination.Internal) {
             return await Task.Run(() => {
                 // With the default timeoutMs of 0 the deadline is already reached, so no poll
                 // happens and null is returned at once.
@@ -108,7 +108,7 @@ namespace NORVOLIO {
         /// Saves the shot's image to output on a worker thread and returns the result of llrrlt. A
         /// null or wrongly typed shot throws the same way as the delete method.
         /// </summary>
-        public async Task<bool> lrlrr(System.IO.Stream? output, tltlrr shot) {
+        public async Task<bool> rtttt(System.IO.Stream? output, tltlrr shot) {
             if (shot == null) {
                 iet.Error("Supplied shot object is null");
                 throw new ArgumentNullException("Shot Object cannot be null");

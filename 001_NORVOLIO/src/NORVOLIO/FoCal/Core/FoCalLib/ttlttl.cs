@@ -411,7 +411,7 @@ class ttlttl
         ct = cancellationSource.Token;
         ct.ThrowIfCancellationRequested();
 
-        if (await camera.rtttt(shot.rr, stream))
+        if (await camera.rtttt(stream, shot.rr))
         {
             logger.Info("Shot successful.");
             if (lrt)

@@ -11,7 +11,7 @@ namespace NORVOLIO.FoCal.Core.X
         /// false. A shot whose t is 0 is treated as already handled and reports true without
         /// touching the camera.
         /// </summary>
-        public async Task<bool> DeleteShotAsync( tltlrr shot )
+        public async Task<bool> rtttl( tltlrr shot )
         {
             if( shot == null )
             {
@@ -42,7 +42,7 @@ namespace NORVOLIO.FoCal.Core.X
         /// <summary>
         /// Runs the blocking wait ltr on a pool thread; the timeout is passed through unchanged.
         /// </summary>
-        public async Task<tltlrr> WaitForImageObjectAsync( int timeout, tltllr.CameraObjectDestination destination )
+        public async Task<tltlrr> rtttr( int timeout, tltllr.CameraObjectDestination destination )
         {
             return await Task.Run( () => ltr( timeout, destination ) );
         }
@@ -72,7 +72,7 @@ namespace NORVOLIO.FoCal.Core.X
             ijz.Info( "Waiting for and processing image object..." );
             // Waits 40000 for the object to arrive; ltr gets the same destination the capture
             // used.
-            var shot = await WaitForImageObjectAsync( 40000, destination );
+            var shot = await rtttr( 40000, destination );
             if( shot == null )
             {
                 ijz.Error( "No image object arrived from the camera" );
@@ -86,10 +86,10 @@ namespace NORVOLIO.FoCal.Core.X
         }
 
         /// <summary>
-        /// The same argument checks as DeleteShotAsync, but every shot of the right type is passed
+        /// The same argument checks as rtttl, but every shot of the right type is passed
         /// on, including one whose t is 0.
         /// </summary>
-        public async Task<bool> DownloadShotAsync( Stream output, tltlrr shot )
+        public async Task<bool> rtttt( Stream output, tltlrr shot )
         {
             if( shot == null )
             {
