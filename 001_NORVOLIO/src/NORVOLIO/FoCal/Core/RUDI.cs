@@ -11,7 +11,6 @@ using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCal.Core.Resources;
 using NORVOLIO.FoCal.Core.UI3;
-using NORVOLIO.Utilities;
 
 // ReSharper disable once CheckNamespace
 namespace NORVOLIO.FoCal.Core;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NORVOLIO.Drawing;
-using NORVOLIO.Exceptions;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCal.Core.Image;
 using NORVOLIO.FoCalDB;

@@ -5,7 +5,6 @@ using global::NORVOLIO;
 using global::NORVOLIO.FoCalDB;
 using global::System.Text;
 using global::NORVOLIO.FoCal.Core.Services;
-using global::NORVOLIO.Utility;
 
 namespace NORVOLIO.FoCal.Core.Tests;
 
