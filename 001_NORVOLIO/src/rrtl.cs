@@ -44,12 +44,6 @@ internal abstract partial class rrtl : rrrt
     /// <summary>The shot a special-shot id points at, with its label; null for an unknown id.</summary>
     protected virtual rtll trtr(int id) => null;
 
-    /// <summary>Table of the view's settings.</summary>
-    protected abstract lrrtl ttll();
-
-    /// <summary>Table of the view's result.</summary>
-    protected abstract lrrtl trtt();
-
     /// <summary>The check of the chosen files against the test's rules; null when the view makes none.</summary>
     protected abstract trrr ttrl();
 

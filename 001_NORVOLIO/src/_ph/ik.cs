@@ -1,0 +1,1 @@
+internal class ik { } // knot placeholder

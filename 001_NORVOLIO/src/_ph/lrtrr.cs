@@ -1,0 +1,1 @@
+internal class lrtrr { } // knot placeholder

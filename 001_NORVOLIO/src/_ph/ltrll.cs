@@ -1,0 +1,1 @@
+internal class ltrll { } // knot placeholder

@@ -1,0 +1,1 @@
+internal class rllrl { } // knot placeholder

@@ -1,0 +1,1 @@
+internal class rrrtrl { } // knot placeholder

@@ -1,0 +1,1 @@
+internal class rttlrl { } // knot placeholder

@@ -1,0 +1,1 @@
+internal class tllltl { } // knot placeholder

@@ -1,0 +1,1 @@
+internal class tlltrt { } // knot placeholder

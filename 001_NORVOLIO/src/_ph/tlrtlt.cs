@@ -1,0 +1,1 @@
+internal class tlrtlt { } // knot placeholder
