@@ -1,0 +1,1 @@
+internal class lllrrlr { } // knot placeholder

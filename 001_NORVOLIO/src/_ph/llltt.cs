@@ -1,0 +1,1 @@
+internal class llltt { } // knot placeholder

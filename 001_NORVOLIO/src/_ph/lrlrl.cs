@@ -1,0 +1,1 @@
+internal class lrlrl { } // knot placeholder

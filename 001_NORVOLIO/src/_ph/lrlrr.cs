@@ -1,0 +1,1 @@
+internal class lrlrr { } // knot placeholder

@@ -1,0 +1,1 @@
+internal class rtrttt { } // knot placeholder

@@ -1,0 +1,1 @@
+internal class rttrlr { } // knot placeholder
