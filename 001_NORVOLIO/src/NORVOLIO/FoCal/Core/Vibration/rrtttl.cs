@@ -2,12 +2,10 @@ global using rrtttl = NORVOLIO.FoCal.Core.Vibration.rrtttl;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using NORVOLIO.Core;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCal.Core.Vibration.Analysis;
-using static NORVOLIO.FoCal.Core.Vibration.Analysis.ShutterSpeed;
 
 namespace NORVOLIO.FoCal.Core.Vibration;
 
@@ -83,7 +81,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
 
         IEnumerable<double>? weights = r.rt;
 
-        if (!ltttltl.r(weights))
+        if (!EnumerableExtensions.IsNullOrEmpty(weights))
         {
             rangeMessage += ", " + rlttttt.r.t(weights.Min(), weights.Max());
         }
@@ -138,7 +136,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
         }
 
         gii = [];
-        foreach ((_, List<int> v) in sorted)
+        foreach (List<int> v in sorted.Values)
         {
             foreach (int i in v)
             {
@@ -456,7 +454,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
 
         IEnumerable<double>? weights = r.rt;
 
-        if (!ltttltl.r(weights))
+        if (!EnumerableExtensions.IsNullOrEmpty(weights))
         {
             output.ll.rr = weights.Count();
             double lowest = weights.Min();
@@ -559,7 +557,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
         // Every item needs a non-null gnv, because SpeedScorePair reads gnv.goq directly.
         IOrderedEnumerable<KeyValuePair<double, double>> orderedItems = l.Select(SpeedScorePair).OrderBy(a => a.Key);
 
-        var evs = ltttrtl.l(orderedItems.Select(a => a.Value).ToArray(), r);
+        var evs = SmoothingExtensions.MovingAverage(orderedItems.Select(a => a.Value).ToArray(), r);
         var svs = orderedItems.Select(a => a.Key).ToArray();
 
         // The smoothing must return one value per input point, or speeds and scores would be
@@ -584,7 +582,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
     /// </summary>
     private IEnumerable<double>? FindCrossings(IEnumerable<KeyValuePair<double, double>> l, double r)
     {
-        if (ltttltl.r(l))
+        if (EnumerableExtensions.IsNullOrEmpty(l))
         {
             return null;
         }
@@ -633,7 +631,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
     /// </summary>
     private Dictionary<double, List<double>>? MatchedEvDifferences(IEnumerable<rrtrll> l, IEnumerable<rrtrll> r)
     {
-        if (ltttltl.r(l) || ltttltl.r(r))
+        if (EnumerableExtensions.IsNullOrEmpty(l) || EnumerableExtensions.IsNullOrEmpty(r))
         {
             return null;
         }
@@ -650,7 +648,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
             return output;
         }
 
-        foreach ((double key, double value) in stabilisedItems)
+        foreach ((double key, double value) in stabilisedItems.Select(p => (p.Key, p.Value)))
         {
             var ev = key;
             var @off = value;
@@ -679,7 +677,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
             // Find the value(s) we'd be looking for in stabilisation testing
             IEnumerable<double>? values = FindCrossings(unstabilisedItems, off);
 
-            if (ltttltl.r(values))
+            if (EnumerableExtensions.IsNullOrEmpty(values))
             {
                 continue;
             }
@@ -720,14 +718,14 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
 
     private Dictionary<double, double>? PickClosestToMean(Dictionary<double, List<double>> l)
     {
-        if (ltttltl.r(l))
+        if (EnumerableExtensions.IsNullOrEmpty(l))
         {
             return null;
         }
 
         IEnumerable<double>? allValues = l.Values.SelectMany(a => a);
 
-        if (ltttltl.r(allValues))
+        if (EnumerableExtensions.IsNullOrEmpty(allValues))
         {
             return null;
         }
@@ -779,7 +777,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
     {
         Dictionary<double, List<double>>? cmaqs = MatchedEvDifferences(l, r);
 
-        return ltttltl.r(cmaqs) ? null : PickClosestToMean(cmaqs);
+        return EnumerableExtensions.IsNullOrEmpty(cmaqs) ? null : PickClosestToMean(cmaqs);
     }
 
     private Dictionary<double, double>? gainsByShutterSpeed;
@@ -797,7 +795,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
         Dictionary<double, double>? gains = rtr();
 
         // The headline stops figure is the average of the per-speed gains, not their maximum.
-        return ltttltl.r(gains) ? null : ltttltr.rl(gains.Values);
+        return EnumerableExtensions.IsNullOrEmpty(gains) ? null : ltttltr.rl(gains.Values);
     }
 
     public lttttlr<double>? tll()
@@ -805,7 +803,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
         rrtrll[]? onTrack = r.t;
         rrtrll[]? offTrack = r.ll;
 
-        if (ltttltl.r(onTrack) || ltttltl.r(offTrack))
+        if (EnumerableExtensions.IsNullOrEmpty(onTrack) || EnumerableExtensions.IsNullOrEmpty(offTrack))
         {
             return null;
         }
@@ -860,7 +858,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
         double? currentNormalisedSpeed = null;
 
         // When we see a fail, that sets the fastest speed we care about
-        foreach ((double ev, double gain) in sortedSpeeds)
+        foreach ((double ev, double gain) in sortedSpeeds.Select(p => (p.Key, p.Value)))
         {
             bool isSuccess = gain > threashold;
             if (isSuccess)
