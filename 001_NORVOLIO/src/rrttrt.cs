@@ -98,7 +98,7 @@ internal class rrttrt : rrrltt
 
     public override rrrrlt ltrtt()
     {
-        return new rrtttr(ghd);
+        return new NORVOLIO.FoCal.Core.Logging.Reports.rrtttr(ghd);
     }
 
     public override bool lttt => true;
