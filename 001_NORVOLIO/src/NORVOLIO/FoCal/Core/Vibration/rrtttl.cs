@@ -432,7 +432,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
             }
 
             trlttl? brand = trlttl.rt(lens.ltt);
-            return brand is { ltl: false };
+            return brand is { DetailsFlag: false };
         }
     }
 
@@ -490,12 +490,12 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
         ltttlll? oim = rrtrll.rlr(r.l);
         if (oim is not null)
         {
-            output.lrr.rr = new rtrtll.arw(oim, rtrtll.arw.l.OffInverseMatch);
+            output.lrr.rr = new rtrtll.arw(oim, rtrtll.arw.l.t);
         }
         else
         {
             ltttlll om = rrtrll.rlt(r.l);
-            output.lrr.rr = new rtrtll.arw(om, rtrtll.arw.l.OffMatch);
+            output.lrr.rr = new rtrtll.arw(om, rtrtll.arw.l.r);
         }
 
         tllrrr.avk? tripod = r.ghb.hfd;
