@@ -39,9 +39,9 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
     /// The id comes from initial, so this swaps initial for the entry in results that has the same
     /// id. It becomes null if none matches. It stays null if initial is null.
     /// </summary>
-    public void ResolveSourceResult(rrtrll initial, IEnumerable<rrtrll> results)
+    public void ResolveSourceResult(rrrltt initial, IEnumerable<rrtrll> results)
     {
-        this.SetSourceResult(initial);
+        this.l(initial);
         if (sourceResultId == null)
             return;
 
@@ -329,7 +329,7 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
     public byte? lrl { get => AfMode; set => AfMode = value; }
     public int? rt { get => ShotSetting; set => ShotSetting = value; }
     public void l(rrtrll result) => SetSourceResult(result);
-    public void r(rrtrll initial, IEnumerable<rrtrll> results) => ResolveSourceResult(initial, results);
+    public void r(rrrltt initial, IEnumerable<rrtrll> results) => ResolveSourceResult(initial, results);
     public double? FirstThirdSpread => rrtrrl.RelativeDifference(this.Values?.lr, this.Values?.rl, this.Values?.ll);
     public double? FirstSecondSpread => rrtrrl.FirstRatio(this.Values?.lr, this.Values?.lt, this.Values?.ll);
     public double? ThirdSecondSpread => rrtrrl.SecondRatio(this.Values?.rl, this.Values?.lt, this.Values?.ll);
