@@ -285,6 +285,9 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
         lt = marker;
     }
 
+    // The short name ltrrl calls; it hides the base lr (last updated), which callers reach by a cast.
+    public new void lr(trlrrl marker) => SetPrimaryMarker(marker);
+
     public trlrrl trt
     {
         get
