@@ -1,1 +1,0 @@
-internal class rrllr { } // knot placeholder
