@@ -1,12 +1,9 @@
 using System.Linq;
 using NORVOLIO.Communication;
 using NORVOLIO.FoCal.Core.Resources;
-using NORVOLIO.Models;
-using NORVOLIO.Models.Enums;
 using NORVOLIO.SCPI;
 using NORVOLIO.SCPI.ENUMS;
 using NORVOLIO.Utils;
-using NORVOLIO.Utils.Extensions;
 
 /// <summary>
 /// Single Frequency Dual Channel

@@ -21,12 +21,6 @@ internal class rttrrl : rrltrr {
 	/// </summary>
 	private const int CurrentVersion = 7;
 	public int gzc;
-	private static (int, int)? storedRange;
-
-	public static (int, int)? r {
-		get => rttrrl.storedRange;
-		set => rttrrl.storedRange = value;
-	}
 
 	public rrtllr<rrrtrr> trt;
 	public rrtllr<rrrtrr> ttl;

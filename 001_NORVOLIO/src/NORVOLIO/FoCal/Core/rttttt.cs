@@ -1,3 +1,4 @@
+global using rttttt = NORVOLIO.FoCal.Core.rttttt;
 using System;
 using System.Collections.Generic;
 

@@ -459,11 +459,11 @@ internal class tllrtt : rrrrlr
         return new rlttlll(true, false).r(value) + " " + string.Format(Strings.rlt, unit);
     }
 
-    public TestResult GetResult() => this.GetCachedResult();
+    public awl GetResult() => this.GetCachedResult();
 
-    public static TestResult ResultFor(tllrtt test) => test?.GetResult() ?? new TestResult(null);
+    public static awl ResultFor(tllrtt test) => test?.GetResult() ?? new awl(null);
 
-    private TestResult GetCachedResult()
+    private awl GetCachedResult()
     {
         var profile = this.GetThresholdProfile();
         // For version 2, a changed check count makes the cached result stale.
@@ -480,9 +480,9 @@ internal class tllrtt : rrrrlr
         return this.cachedResult.Result;
     }
 
-    private TestResult CalculateResult()
+    private awl CalculateResult()
     {
-        var result = new TestResult(this.TestData);
+        var result = new awl(this.TestData);
         if (this.TestData?.lttl == null) return result;
 
         var profile = this.GetThresholdProfile();
@@ -1301,7 +1301,7 @@ internal class tllrtt : rrrrlr
         }
     }
 
-    public class TestResult : rrrrlr.aoz
+    public class awl : rrrrlr.aoz
     {
         public rtrtrl<int?> AfAdjustment;
         public readonly rtrtrl<double?> ReferenceError;
@@ -1342,7 +1342,7 @@ internal class tllrtt : rrrrlr
         public rtrtrl<tlrrtt> CalCheckGrade = new tlrtlr.azg();
         public rtrtrl<string> Algorithm = new rtlrrt("Algorithm", null);
 
-        public TestResult(tllrtr data) : base(data)
+        public awl(tllrtr data) : base(data)
         {
             // These metrics are built in the constructor because they need base.t, which exists
             // only after the base constructor has run.
@@ -1364,10 +1364,10 @@ internal class tllrtt : rrrrlr
     /// </summary>
     private class CachedResult
     {
-        public readonly TestResult Result;
+        public readonly awl Result;
         public readonly rttlrt Profile;
 
-        public CachedResult(TestResult result, rttlrt profile)
+        public CachedResult(awl result, rttlrt profile)
         {
             this.Result = result;
             this.Profile = profile;
