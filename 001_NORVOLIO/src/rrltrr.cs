@@ -51,4 +51,25 @@ internal abstract partial class rrltrr
 		}
 		return reader;
 	}
+
+	/// <summary>
+	/// The data of record r read from stream l and made into a T by ll; null when t (read the data)
+	/// is false, or the record or stream is missing or ends before the record's length.
+	/// </summary>
+	public static T tl<T>(Stream l, rrltrl r, bool t, Func<byte[], T> ll) where T : rrltrr
+	{
+		if (!t || l == null || r == null)
+		{
+			return null;
+		}
+		byte[] data = new byte[r.ll];
+		l.Seek(r.r, SeekOrigin.Begin);
+		int read = 0;
+		int count;
+		while (read < data.Length && (count = l.Read(data, read, data.Length - read)) > 0)
+		{
+			read += count;
+		}
+		return read == data.Length ? ll(data) : null;
+	}
 }

@@ -63,4 +63,13 @@ internal class rrrtrr
 		}
 		return new rrrtrr(l.Min(), quartiles.q25, quartiles.median, quartiles.q75, l.Max(), l.Average(), l.Count);
 	}
+
+	/// <summary>The summary l holds for region r, or for the nearest region it has one for.</summary>
+	public static rrrtrr l(rrtllr<rrrtrr> l, NORVOLIO.FoCalDB.FocalLengthRegion r) => l?.lr(r, out _);
+
+	/// <summary>Every value of the summary times r (a relative summary made absolute); the count stays.</summary>
+	public static rrrtrr operator *(rrrtrr l, double r)
+	{
+		return new rrrtrr(l.glz * r, l.gma * r, l.gmb * r, l.gmc * r, l.gmd * r, l.gme * r, l.rr);
+	}
 }

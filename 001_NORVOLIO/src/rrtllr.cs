@@ -31,4 +31,6 @@ internal class rrtllr<T> : NORVOLIO.FoCalIndex.FocalRegionSet<T>
     }
 
     public T lr(FocalLengthRegion region, out FocalLengthRegion actual) => GetBest(region, out actual);
+
+    public T ll(FocalLengthRegion region) => GetExact(region);
 }

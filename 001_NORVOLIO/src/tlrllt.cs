@@ -514,7 +514,7 @@ internal class tlrllt : rrltrr {
     public static double ltl(double from, double to) {
         // Stops go with the square of the f-number ratio, hence 2·log2; example: f/4 to f/8 is
         // 2·log2(2) = 2 stops.
-        return 2.0 * Math.Log2(to / from);
+        return 2.0 * Math.Log(to / from, 2);
     }
 
     /// <summary>Returns nearest value from list of candidates.</summary>
@@ -649,7 +649,7 @@ internal class tlrllt : rrltrr {
             writer.Write((float)entry.Value.gmb);
             writer.Write((float)entry.Value.gmc);
             // The sample count is clamped to fit a ushort.
-            writer.Write((ushort)Math.Clamp(entry.Value.rr, 0, ushort.MaxValue));
+            writer.Write((ushort)Math.Min(Math.Max(entry.Value.rr, 0), ushort.MaxValue));
         }
     }
 

@@ -1,1 +1,0 @@
-internal class rrltrl { } // knot placeholder

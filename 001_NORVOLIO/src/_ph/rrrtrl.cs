@@ -1,1 +1,0 @@
-internal class rrrtrl { } // knot placeholder

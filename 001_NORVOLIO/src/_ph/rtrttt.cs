@@ -1,1 +1,0 @@
-internal class rtrttt { } // knot placeholder

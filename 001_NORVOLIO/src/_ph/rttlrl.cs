@@ -1,1 +1,0 @@
-internal class rttlrl { } // knot placeholder

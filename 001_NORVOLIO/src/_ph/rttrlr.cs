@@ -1,1 +1,0 @@
-internal class rttrlr { } // knot placeholder

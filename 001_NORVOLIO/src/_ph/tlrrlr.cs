@@ -1,1 +1,0 @@
-internal class tlrrlr { } // knot placeholder

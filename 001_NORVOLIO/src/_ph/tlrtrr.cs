@@ -1,1 +1,0 @@
-internal class tlrtrr { } // knot placeholder

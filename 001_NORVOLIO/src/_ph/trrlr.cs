@@ -1,1 +1,0 @@
-internal class trrlr { } // knot placeholder
