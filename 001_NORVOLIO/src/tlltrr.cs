@@ -4,6 +4,8 @@ using System.Linq;
 
 internal static class tlltrr
 {
+    private static bool IsFinite(double value) => !double.IsNaN(value) && !double.IsInfinity(value);
+
     private static double Median(IEnumerable<double> values)
     {
         double[] sorted = values.OrderBy(static value => value).ToArray();
@@ -25,7 +27,7 @@ internal static class tlltrr
     public static List<(int Observation, double Offset)> t(tlrlll run)
     {
         return run.t
-            .Where(static x => x.l == tllttl.lt && !x.lr && x.t > 0 && double.IsFinite(x.t))
+            .Where(static x => x.l == tllttl.lt && !x.lr && x.t > 0 && IsFinite(x.t))
             .GroupBy(static x => x.r)
             .Select(static g => (
                 Observation: g.Key,
@@ -61,7 +63,7 @@ internal static class tlltrr
         double spread = LogSpread(values);
         // The spread is floored at settings.lrrl, so fewer than three samples (NaN spread) or
         // identical samples still give a usable nonzero scale.
-        result.ll = Math.Max(double.IsFinite(spread) ? spread : 0, settings.lrrl);
+        result.ll = Math.Max(IsFinite(spread) ? spread : 0, settings.lrrl);
         // 1.2533 is the large-sample ratio of the median's standard error to the mean's
         // (sqrt(pi/2)). With ll = 0.1 and 16 values this gives 0.1 * 1.2533 / 4 ≈ 0.031.
         result.lr = 1.2533 * result.ll / Math.Sqrt(values.Count);
@@ -119,12 +121,12 @@ internal static class tlltrr
         double logRatio = Math.Log(fit.ll) - Math.Log(result.t);
         // The fit's own uncertainty is preferred. Otherwise its residual spread is divided by the
         // square root of the step count.
-        double fitError = double.IsFinite(fit.lt) ? fit.lt : fit.rl / Math.Sqrt(steps.Count);
+        double fitError = IsFinite(fit.lt) ? fit.lt : fit.rl / Math.Sqrt(steps.Count);
         double error = Math.Sqrt(fitError * fitError + result.lr * result.lr);
         result.lll = tlltrt.lt(logRatio);
         result.llr = tlltrt.lt(logRatio - error);
         result.llt = tlltrt.lt(logRatio + error);
-        result.l = double.IsFinite(result.lll);
+        result.l = IsFinite(result.lll);
         return result;
     }
 
@@ -335,7 +337,7 @@ internal static class tlltrr
         // The error is the larger of the propagated per-run error and 1.2 times the scatter-based
         // standard error.
         summary.ll = Math.Max(propagated, 1.2 * deviation / Math.Sqrt(count));
-        if (offset != 0 && double.IsFinite(scale) && scale > 0)
+        if (offset != 0 && IsFinite(scale) && scale > 0)
         {
             summary.rr = offset;
             // The offset is given in scaled units, so it is divided by scale before being removed

@@ -1,1 +1,0 @@
-internal class tlltrt { } // knot placeholder
