@@ -343,8 +343,8 @@ internal class tllrtt : rrrrlr
                 this.Details.lr?.Count() ?? 0
             };
 
-            // The five counts from the shot and data lists are combined by rlrrtlt.rrrlr.
-            return rlrrtlt.rrrlr<int>(counts);
+            // The five counts from the shot and data lists: the largest is the number of shots.
+            return counts.Max();
         }
     }
 
@@ -1024,6 +1024,11 @@ internal class tllrtt : rrrrlr
             gth = Strings.rttt, r = Strings.rttt, t = Strings.rrrrll, ll = Strings.lrllrt, lr = Strings.llttlt
         };
 
+        public RequiredAdjustmentMetric(string unit) : base(AdjustmentThresholds, "Required Adjustment", Labels, Descriptions)
+        {
+            this.unit = unit;
+        }
+
         protected override double? rllrt(double? value) => value;
 
         protected override string rlltl(double? value) => FormatAdjustment(value, this.unit);
@@ -1047,6 +1052,11 @@ internal class tllrtt : rrrrlr
             gth = Strings.rttt, r = Strings.rttt, t = Strings.rrrrll, ll = Strings.lrllrt, lr = Strings.llttlt
         };
 
+        public MeasuredAdjustmentMetric(string unit) : base(AdjustmentThresholds, "Measured Adjustment", Labels, Descriptions)
+        {
+            this.unit = unit;
+        }
+
         protected override double? rllrt(double? value) => value;
 
         protected override string rlltl(double? value) => FormatAdjustment(value, this.unit);
@@ -1069,6 +1079,11 @@ internal class tllrtt : rrrrlr
         private static readonly rtllrr Labels = new rtllrr {
             gth = Strings.rttt, r = Strings.rttt, t = Strings.rrrrll, ll = Strings.lrllrt, lr = Strings.llttlt
         };
+
+        public ReferenceAdjustmentMetric(string unit) : base(ReferenceAdjustmentThresholds, "Reference Adjustment", Labels, Descriptions)
+        {
+            this.unit = unit;
+        }
 
         protected override double? rllrt(double? value) => value;
 
@@ -1193,6 +1208,11 @@ internal class tllrtt : rrrrlr
             ll = "The error of the reference focus data is high. It is recommended you investigate this further - either by re-running this test or using other FoCal tools."
         };
 
+        public ReferenceErrorMetric(string unit) : base(AdjustmentThresholds, "Reference Error")
+        {
+            this.unit = unit;
+        }
+
         protected override double? rllrt(double? value) => value;
 
         protected override string rlltl(double? value) => FormatAdjustment(value, this.unit);
@@ -1213,6 +1233,11 @@ internal class tllrtt : rrrrlr
             t = "The error in the autofocus system is acceptable but you may want to rerun the test.",
             ll = "The error in the autofocus system is high. It is recommended you investigate this further - either by re-running this test or using other FoCal tools."
         };
+
+        public AutofocusErrorMetric(string unit) : base(AdjustmentThresholds, "Autofocus Error")
+        {
+            this.unit = unit;
+        }
 
         protected override double? rllrt(double? value) => value;
 
@@ -1239,6 +1264,11 @@ internal class tllrtt : rrrrlr
             gth = Strings.rttt, r = Strings.rttt, t = Strings.rrrrll, ll = Strings.lrllrt, lr = Strings.llttlt
         };
 
+        public AutofocusVariationMetric(string unit, rtlrtl<double?> thresholds) : base(thresholds, "Autofocus Variation", Labels, Descriptions)
+        {
+            this.unit = unit;
+        }
+
         protected override double? rllrt(double? value) => value;
 
         protected override string rlltl(double? value) => FormatAdjustment(value, this.unit);
@@ -1261,6 +1291,11 @@ internal class tllrtt : rrrrlr
         private static readonly rtllrr Labels = new rtllrr {
             gth = Strings.rttt, r = Strings.rttt, t = Strings.rrrrll, ll = Strings.lrllrt, lr = Strings.llttlt
         };
+
+        public ReferenceVariationMetric(string unit, rtlrtl<double?> thresholds) : base(thresholds, "Reference Variation", Labels, Descriptions)
+        {
+            this.unit = unit;
+        }
 
         protected override double? rllrt(double? value) => value;
 
