@@ -23,6 +23,9 @@ internal class tllrl
     /// <summary>The camera's focus check: l centred (or the check is off), r unreadable, t not centred.</summary>
     public enum ahh { l, r, t }
 
+    /// <summary>How a measurement ended: l done, r failed, t no peak, ll stopped, lr not centred, lt unstable, rl not confirmed.</summary>
+    public enum ahi { l, r, t, ll, lr, lt, rl }
+
     public bool lll()
     {
         var tester = new LiveViewFocusTester(camera);

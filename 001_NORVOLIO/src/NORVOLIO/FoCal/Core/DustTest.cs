@@ -1,14 +1,13 @@
+global using rtttrl = NORVOLIO.FoCal.Core.DustTest;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using NORVOLIO.Common.Extensions;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCal.Core.FDB;
 using NORVOLIO.FoCalDB;
-using static NORVOLIO.FoCal.Core.Imaging.ImageHelper;
 using FDBAttributes = NORVOLIO.FoCalDB.FDBAttributes;
 
 namespace NORVOLIO.FoCal.Core;
@@ -560,7 +559,7 @@ internal class DustTest : rrrrlr
         {
             // The distance is measured from the dust position to the clump, whose hel is its first
             // dust's position.
-            var distance = clump.ll(dust.hex);
+            var distance = clump.DistanceTo(dust.hex);
             if (nearest == null || distance < nearestDistance)
             {
                 nearest = clump;

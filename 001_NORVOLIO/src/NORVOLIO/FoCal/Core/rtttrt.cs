@@ -226,7 +226,7 @@ class rtttrt : rrrrrt {
 
 	private rlrlll DrawCoverageMap(string title, rlrrtr size, apg options, out List<apf> regions) {
         regions = new List<apf>();
-        rlrrtr? frameSize = this.analysis.r();
+        rlrrtr? frameSize = this.analysis.GetImageSize();
         if (!frameSize.HasValue) {
             return rrrrrt.tt(size, title);
         }
@@ -258,7 +258,7 @@ class rtttrt : rrrrrt {
             canvas.tlt(frameArea);
             CoordinateMapper mapper = new CoordinateMapper(frameArea, new rlrrrt(new rlrrrl(0, 0), frameSize.Value));
 
-			List<rttttl> clusters = this.analysis.tl();
+			List<rttttl> clusters = this.analysis.GetDustClumps();
             List<double> pointValues = new List<double>();
             if (this.results != null && this.results.ll != null) {
 				foreach (tllltr result in this.results.ll) {
@@ -321,7 +321,7 @@ class rtttrt : rrrrrt {
 	/// </summary>
 	private rlrlll DrawStrengthMap(string title, rlrrtr size, apg options, out List<apf> regions) {
 		regions = new List<apf>();
-		rlrrtr? frameSize = this.analysis.r();
+		rlrrtr? frameSize = this.analysis.GetImageSize();
 		if (!frameSize.HasValue) {
 			return rrrrrt.tt(size, title);
 		}
@@ -346,7 +346,7 @@ class rtttrt : rrrrrt {
 			canvas.tlt(frameArea);
 			CoordinateMapper mapper = new CoordinateMapper(frameArea, new rlrrrt(new rlrrrl(0, 0), frameSize.Value));
 
-            List<rttttl> clusters = this.analysis.tl();
+            List<rttttl> clusters = this.analysis.GetDustClumps();
 			List<rttttl> drawOrder = new List<rttttl>();
 			foreach (rttttl cluster in clusters) {
 				if (!(this.selected != null && this.selected.l == cluster)) {
@@ -386,7 +386,7 @@ class rtttrt : rrrrrt {
 	/// </summary>
 	private rlrlll DrawFlaggedMap(string title, rlrrtr size, apg options, out List<apf> regions) {
         regions = new List<apf>();
-        rlrrtr? frameSize = this.analysis.r();
+        rlrrtr? frameSize = this.analysis.GetImageSize();
         if (!frameSize.HasValue) {
             return rrrrrt.tt(size, title);
         }
@@ -411,7 +411,7 @@ class rtttrt : rrrrrt {
             canvas.tlt(frameArea);
             CoordinateMapper mapper = new CoordinateMapper(frameArea, new rlrrrt(new rlrrrl(0, 0), frameSize.Value));
 
-			List<rttttl> clusters = this.analysis.tl();
+			List<rttttl> clusters = this.analysis.GetDustClumps();
 			List<rttttl> drawOrder = new List<rttttl>();
 			foreach (rttttl cluster in clusters) {
 				if (!(this.selected != null && this.selected.l == cluster)) {
@@ -481,10 +481,10 @@ class rtttrt : rrrrrt {
                 {
                     int position = index.Value;
                     // Results with no analysis entry for their value are not plotted.
-                    rtttrl.auw measurement = this.analysis.lr(value);
+                    rtttrl.DustAreaData measurement = this.analysis.GetDaData(value);
                     if (measurement != null)
                     {
-                        chart.tl("Data Points", new lttltl.alx(position, measurement.t, result, this.rr(result)));
+                        chart.tl("Data Points", new lttltl.alx(position, measurement.Count, result, this.rr(result)));
                     }
                 }
             }
@@ -520,9 +520,9 @@ class rtttrt : rrrrrt {
 				int? index = this.FindCategoryIndex(categories, value);
 				if (index.HasValue) {
 					int position = index.Value;
-					rtttrl.auw measurement = this.analysis.lr(value);
+					rtttrl.DustAreaData measurement = this.analysis.GetDaData(value);
 					if (measurement != null) {
-						chart.tl("Data Points", new lttltl.alx(position, measurement.lt * 100, result, this.rr(result)));
+						chart.tl("Data Points", new lttltl.alx(position, measurement.AreaRatio * 100, result, this.rr(result)));
 					}
 				}
 			}
@@ -563,9 +563,9 @@ class rtttrt : rrrrrt {
 				int? index = this.FindCategoryIndex(categories, value);
 				if (index.HasValue) {
 					int position = index.Value;
-					rtttrl.auw measurement = this.analysis.lr(value);
+					rtttrl.DustAreaData measurement = this.analysis.GetDaData(value);
 					if (measurement != null) {
-						chart.tl("Data Points", new lttltl.alx(position, measurement.rl, result, this.rr(result)));
+						chart.tl("Data Points", new lttltl.alx(position, measurement.WeightedAreaPerMillion, result, this.rr(result)));
 					}
 				}
 			}

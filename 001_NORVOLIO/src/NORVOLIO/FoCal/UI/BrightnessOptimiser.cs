@@ -1,8 +1,6 @@
+global using tllrl = NORVOLIO.FoCal.UI.BrightnessOptimiser;
 using NORVOLIO.FoCal.Core;
 using NORVOLIO.FoCal.Core.Resources;
-using NORVOLIO.Configuration;
-using NORVOLIO.FileManagement;
-using NORVOLIO.FoCal.Core.Contracts;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+global using ltlll = NORVOLIO.FoCal.Core.Tests.ltlll;
 using global::NORVOLIO.FoCal.Core.Resources;
 using global::NORVOLIO.Debugging;
 using global::NORVOLIO.FoCal.Core.UI3;
@@ -154,6 +155,42 @@ internal class ltlll : ltrrl
 			pointIndex++;
 		}
 		return null;
+	}
+
+	/// <summary>
+	/// Shots at the camera's current setting and on a ring around it, then on a second ring around
+	/// the sharpest point the first ring shows (moved a random step off it, as session.rt draws).
+	/// </summary>
+	protected override tllrrr.avl llrlt()
+	{
+		session = AFCheckThresholds.For(false);
+		defocusType = ttrr(tl.lrr, tl.hpf).First();
+		int setting = dxm.ttrl;
+		List<(int Steps, int Shots)> ring = session.tr(setting).ConvertAll(p => (p.StartHold, p.EndHold));
+		int ringShots = ring.Sum(p => p.Shots);
+		totalSteps = ringShots + session.tt(setting).Sum(p => p.EndHold);
+		stepsDone = 0;
+		int done = 0;
+		tllrrr.avl? failure = RunShots(ring, (point, shot, shots, completed) => UpdateProgress(0, done += completed ? 1 : 0, ringShots, completed));
+		if (failure.HasValue)
+		{
+			return failure.Value;
+		}
+		ApplyAFData();
+		tlrtlr.aza first = r()?.r();
+		int centre = session.rt(first?.l?.Success == true ? first.l.r : setting, Rng, out _);
+		ring = session.tt(centre).ConvertAll(p => (p.StartHold, p.EndHold));
+		ringShots = ring.Sum(p => p.Shots);
+		done = 0;
+		failure = ring.Count == 0 ? null : RunShots(ring, (point, shot, shots, completed) => UpdateProgress(1, done += completed ? 1 : 0, ringShots, completed));
+		if (failure.HasValue)
+		{
+			return failure.Value;
+		}
+		ApplyAFData();
+		progress = 100;
+		ReportProgress();
+		return tllrrr.avl.l;
 	}
 
 	private static List<CheckStepKinds> BuildSteps(bool byAperture, int numAperture)
