@@ -59,6 +59,9 @@ namespace NORVOLIO.FoCal.Core.Tests
 
         public lrtt Progress => progress;
 
+        /// <summary>The check's progress as the view shows it; null before the steps are set.</summary>
+        public lrtr rl() => progress.TakeSnapshot();
+
         private static CheckStepKinds[] GetCheckSteps(int shotCount)
         {
             // With 1 shot or fewer the Confirm step is left out. For example, 1 gives Focus,

@@ -53,6 +53,9 @@ internal class ltlll : ltrrl
 
 	public lrtt tr => progressReporter;
 
+	/// <summary>The run's progress as the view shows it; null before the steps are set.</summary>
+	public lrtr rr() => progressReporter.TakeSnapshot();
+
 	public ltlll(tltlrl devices)
 		: base(devices, rrlrrlt.l(3271), global::trt.rl.rltl, new tlrtrl(), isSharedBacklash: true)
 	{
@@ -158,20 +161,22 @@ internal class ltlll : ltrrl
 	}
 
 	/// <summary>
-	/// Shots at the camera's current setting and on a ring around it, then on a second ring around
-	/// the sharpest point the first ring shows (moved a random step off it, as session.rt draws).
+	/// Shots at the camera's current setting, then on a ring around it, then on a second ring around
+	/// the sharpest point those show (moved a random step off it, as session.rt draws); each
+	/// phase is one Measure step of the progress.
 	/// </summary>
 	protected override tllrrr.avl llrlt()
 	{
 		session = AFCheckThresholds.For(false);
 		defocusType = ttrr(tl.lrr, tl.hpf).First();
 		int setting = dxm.ttrl;
+		rt.lr = setting;
 		List<(int Steps, int Shots)> ring = session.tr(setting).ConvertAll(p => (p.StartHold, p.EndHold));
-		int ringShots = ring.Sum(p => p.Shots);
-		totalSteps = ringShots + session.tt(setting).Sum(p => p.EndHold);
+		totalSteps = ring.Sum(p => p.Shots) + session.tt(setting).Sum(p => p.EndHold);
 		stepsDone = 0;
-		int done = 0;
-		tllrrr.avl? failure = RunShots(ring, (point, shot, shots, completed) => UpdateProgress(0, done += completed ? 1 : 0, ringShots, completed));
+		List<CheckStepKinds> steps = BuildSteps(false, 1);
+		tr.Traverse(steps);
+		tllrrr.avl? failure = RunPhase(0, ring.GetRange(0, 1)) ?? RunPhase(1, ring.GetRange(1, ring.Count - 1));
 		if (failure.HasValue)
 		{
 			return failure.Value;
@@ -179,18 +184,22 @@ internal class ltlll : ltrrl
 		ApplyAFData();
 		tlrtlr.aza first = r()?.r();
 		int centre = session.rt(first?.l?.Success == true ? first.l.r : setting, Rng, out _);
-		ring = session.tt(centre).ConvertAll(p => (p.StartHold, p.EndHold));
-		ringShots = ring.Sum(p => p.Shots);
-		done = 0;
-		failure = ring.Count == 0 ? null : RunShots(ring, (point, shot, shots, completed) => UpdateProgress(1, done += completed ? 1 : 0, ringShots, completed));
+		failure = RunPhase(2, session.tt(centre).ConvertAll(p => (p.StartHold, p.EndHold)));
 		if (failure.HasValue)
 		{
 			return failure.Value;
 		}
+		tr.SetStep(steps.IndexOf(CheckStepKinds.LensCurve));
 		ApplyAFData();
-		progress = 100;
-		ReportProgress();
+		tr.Complete();
 		return tllrrr.avl.l;
+
+		tllrrr.avl? RunPhase(int phase, List<(int Steps, int Shots)> points)
+		{
+			int total = points.Sum(p => p.Shots);
+			int done = 0;
+			return total == 0 ? null : RunShots(points, (point, shot, shots, completed) => UpdateProgress(phase, completed ? done++ : done, total, completed));
+		}
 	}
 
 	private static List<CheckStepKinds> BuildSteps(bool byAperture, int numAperture)
@@ -217,15 +226,15 @@ internal class ltlll : ltrrl
 	{
 		if (num_of_optical_steps == 0)
 		{
-			tr.r(0, ((double)(optical_step + (completed ? 1 : 0)) + 1.0) / (double)(total_optical_steps + 1));
+			tr.SetStep(0, ((double)(optical_step + (completed ? 1 : 0)) + 1.0) / (double)(total_optical_steps + 1));
 		}
 		else if (optical_step == 0 && !completed)
 		{
-			tr.r(num_of_optical_steps * 2 - 1, 0.0);
+			tr.SetStep(num_of_optical_steps * 2 - 1, 0.0);
 		}
 		else
 		{
-			tr.r(num_of_optical_steps * 2, (double)(optical_step + (completed ? 1 : 0)) / (double)total_optical_steps);
+			tr.SetStep(num_of_optical_steps * 2, (double)(optical_step + (completed ? 1 : 0)) / (double)total_optical_steps);
 		}
 	}
 

@@ -1,3 +1,5 @@
+global using lrtt = NORVOLIO.FoCal.Core.UI.CheckingProgress;
+global using lrtr = NORVOLIO.FoCal.Core.UI.CheckingProgressState;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,1 +1,0 @@
-internal class lrtt { } // knot placeholder

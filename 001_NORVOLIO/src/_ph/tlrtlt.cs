@@ -1,1 +1,0 @@
-internal class tlrtlt { } // knot placeholder
