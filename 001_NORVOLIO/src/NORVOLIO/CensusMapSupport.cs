@@ -1,5 +1,6 @@
 global using tllrlr = NORVOLIO.AFCensus;
 global using tllrlt = NORVOLIO.AFCensusSummary;
+global using tlllrt = NORVOLIO.HotPixelDetection;
 using System;
 using System.Collections.Generic;
 

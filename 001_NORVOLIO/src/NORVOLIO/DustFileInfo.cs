@@ -37,7 +37,7 @@ namespace NORVOLIO
             {
                 // Skips null entries and entries without a ttl value; the result is null when
                 // there are no entries at all.
-                return this.Entries?.Where(entry => (entry != null) && (entry.ttl != null)).Select(entry => entry.ttl);
+                return this.Entries?.Where(entry => (entry != null) && (entry.Image != null)).Select(entry => entry.Image);
             }
         }
 
@@ -49,7 +49,7 @@ namespace NORVOLIO
         public List<double> RoundedValues
         {
             // Rounds to one decimal place; null when no data or no values were loaded.
-            get { return this.data?.hev?.ConvertAll(value => Math.Round(value, 1)); }
+            get { return this.data?.Values?.ConvertAll(value => Math.Round(value, 1)); }
         }
 
         #endregion
@@ -59,7 +59,7 @@ namespace NORVOLIO
 
         public List<tllltr> Entries
         {
-            get { return this.data?.hew; }
+            get { return this.data?.Records; }
         }
 
         // The names the dust test reads: ll the entries, t the tested radii, rll their range.
@@ -82,7 +82,7 @@ namespace NORVOLIO
             this.ghd = owner;
             this.ghb = header;
             this.data = new tllltl();
-            this.data.l(content, this);
+            this.data.Load(content, this);
             this.ghh = properties;
             this.details = new rtttrl(this);
         }
@@ -129,16 +129,16 @@ namespace NORVOLIO
                 this.tlt(entryProperties, items);
                 foreach (tllltr entry in this.entries)
                 {
-                    entry.rrr = entry.rr as string;
+                    entry.Reference = entry.rr as string;
                 }
             }
             this.data = new tllltl();
             if (this.values != null)
             {
                 // Values are narrowed to float in the stored model.
-                this.data.hev = this.values.ConvertAll(value => (float)value);
+                this.data.Values = this.values.ConvertAll(value => (float)value);
             }
-            this.data.hew = this.entries;
+            this.data.Records = this.entries;
             // The header depends on ghc, which each reader method sets, so this must run after the
             // version switch.
             this.ghb = rrtltt.l(this.ghc, null);
@@ -193,11 +193,11 @@ namespace NORVOLIO
                 decoder.lrrrr(bytes);
                 ltrrrr.aio record = decoder.gdq();
                 tllltr entry = new tllltr(id);
-                entry.trt = tllltl.r(record);
+                entry.Detection = tllltl.FromPacket(record);
                 this.entries.Add(entry);
             }
             // Entries are ordered by the decoded record's r key.
-            this.entries.Sort((left, right) => left.trt.r.CompareTo(right.trt.r));
+            this.entries.Sort((left, right) => left.Detection.Threshold.CompareTo(right.Detection.Threshold));
         }
         /// <summary>
         /// Same as version 21, with two optional tick counts per entry converted to DateTime values
@@ -231,7 +231,7 @@ namespace NORVOLIO
                 decoder.lrrrr(bytes);
                 ltrrrr.aio record = decoder.gdq();
                 tllltr entry = new tllltr(id);
-                entry.trt = tllltl.r(record);
+                entry.Detection = tllltl.FromPacket(record);
                 if (firstTicks.HasValue)
                 {
                     entry.lr = new DateTime?(new DateTime(firstTicks.Value));
@@ -242,7 +242,7 @@ namespace NORVOLIO
                 }
                 this.entries.Add(entry);
             }
-            this.entries.Sort((left, right) => left.trt.r.CompareTo(right.trt.r));
+            this.entries.Sort((left, right) => left.Detection.Threshold.CompareTo(right.Detection.Threshold));
         }
 
         #endregion
@@ -263,7 +263,7 @@ namespace NORVOLIO
         {
             get
             {
-                return this.Entries.Where(entry => (entry != null) && (entry.ttl != null)).Select(entry => entry.ttl);
+                return this.Entries.Where(entry => (entry != null) && (entry.Image != null)).Select(entry => entry.Image);
             }
         }
 

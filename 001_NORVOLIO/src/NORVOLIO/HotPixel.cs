@@ -1,3 +1,4 @@
+global using tllltt = NORVOLIO.HotPixel;
 using System.Text;
 
 namespace NORVOLIO

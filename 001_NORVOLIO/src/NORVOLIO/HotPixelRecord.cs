@@ -1,3 +1,4 @@
+global using tllltr = NORVOLIO.HotPixelRecord;
 namespace NORVOLIO
 {
     /// <summary>

@@ -1,3 +1,4 @@
+global using tllltl = NORVOLIO.HotPixelsContainer;
 using System;
 using System.Collections.Generic;
 

@@ -1,3 +1,4 @@
+global using rtttrr = NORVOLIO.FoCal.Core.DustReport;
 using System.Collections.Generic;
 using NORVOLIO.Debugging;
 

@@ -109,12 +109,12 @@ internal class DustTest : rrrrlr
         foreach (var item in items)
         {
             // Items with no result have no radius to group by and are left out of gii.
-            if (item == null || item.trt == null)
+            if (item == null || item.Detection == null)
             {
                 continue;
             }
 
-            var radius = item.trt.r;
+            var radius = item.Detection.Threshold;
             if (!indexesByRadius.ContainsKey(radius))
             {
                 indexesByRadius.Add(radius, []);
@@ -154,7 +154,7 @@ internal class DustTest : rrrrlr
 
         // Only the first item is read, so all items are assumed to share its image size; its trt
         // must not be null.
-        return TestSuite.ll[0].trt.l;
+        return TestSuite.ll[0].Detection.Frame;
     }
 
     /// <inheritdoc />
@@ -473,12 +473,12 @@ internal class DustTest : rrrrlr
 
         foreach (var item in TestSuite.ll)
         {
-            var radius = item.trt.r;
+            var radius = item.Detection.Threshold;
             // GetDaData returns null when there are no clumps or no image size, and data is not
             // checked before use.
             DustAreaData data = GetDaData(radius);
             var dust = data.HighestValue;
-            if (dust != null && (highestValueDust.Dust == null || dust.t > highestValueDust.Dust.t))
+            if (dust != null && (highestValueDust.Dust == null || dust.Darkness > highestValueDust.Dust.Darkness))
             {
                 highestValueDust.Dust = dust;
                 highestValueDust.Image = item;
@@ -490,7 +490,7 @@ internal class DustTest : rrrrlr
                 continue;
             }
 
-            if (largestAreaDust.Dust == null || dust.r > largestAreaDust.Dust.r)
+            if (largestAreaDust.Dust == null || dust.Coverage > largestAreaDust.Dust.Coverage)
             {
                 largestAreaDust.Dust = dust;
                 largestAreaDust.Image = item;
@@ -536,15 +536,15 @@ internal class DustTest : rrrrlr
         var clumps = new List<rttttl>();
         for (var index = 0; index < TestSuite.ll.Count; index++)
         {
-            tlllrt result = TestSuite.ll[index].trt;
+            tlllrt result = TestSuite.ll[index].Detection;
             if (result == null)
             {
                 continue;
             }
 
-            foreach (var dust in result.t)
+            foreach (var dust in result.Pixels)
             {
-                AddToNearestClump(result.r, dust, ref clumps);
+                AddToNearestClump(result.Threshold, dust, ref clumps);
             }
         }
 
@@ -559,7 +559,7 @@ internal class DustTest : rrrrlr
         {
             // The distance is measured from the dust position to the clump, whose hel is its first
             // dust's position.
-            var distance = clump.DistanceTo(dust.hex);
+            var distance = clump.DistanceTo(dust.Position);
             if (nearest == null || distance < nearestDistance)
             {
                 nearest = clump;
@@ -574,7 +574,7 @@ internal class DustTest : rrrrlr
         {
             var newClump = new rttttl
             {
-                hel = dust.hex
+                hel = dust.Position
             };
 
             newClump.t(radius, dust);
@@ -606,7 +606,7 @@ internal class DustTest : rrrrlr
 
         // The crop is centred on the dust position; near the image edge its origin can be
         // negative.
-        var crop = new lrrrll(new rlrrrr(dust.hex.gay - size.gbp / 2, dust.hex.gaz - size.r / 2, size.gbp, size.r));
+        var crop = new lrrrll(new rlrrrr(dust.Position.gay - size.gbp / 2, dust.Position.gaz - size.r / 2, size.gbp, size.r));
         var source = rlrlll.tl(path);
         // The crop is copied into a new image before the source is disposed, so the result does
         // not depend on the loaded full image.
@@ -636,23 +636,23 @@ internal class DustTest : rrrrlr
             {
                 // Only the first item with a matching radius is used, and every later branch
                 // breaks, so a missing or empty path leaves that radius out of the result.
-                if (item.trt.r != radius)
+                if (item.Detection.Threshold != radius)
                 {
                     continue;
                 }
 
-                if (string.IsNullOrEmpty(item.rrr))
+                if (string.IsNullOrEmpty(item.Reference))
                 {
                     break;
                 }
 
-                if (!File.Exists(item.rrr))
+                if (!File.Exists(item.Reference))
                 {
                     break;
                 }
 
                 logger.Trace("Loading full DA bitmap");
-                var source = rlrlll.tl(item.rrr);
+                var source = rlrlll.tl(item.Reference);
                 var cropped = new rlrlll(crop.tltt(source.llt), false);
                 // The caller owns the returned DustImage objects and must dispose them to free the
                 // cropped bitmaps.
@@ -688,24 +688,24 @@ internal class DustTest : rrrrlr
 
         var largestArea = GetLargestAreaDust();
         var largestAreaText = new StringBuilder();
-        largestAreaText.Append(tllltt.l(largestArea.Dust));
+        largestAreaText.Append(tllltt.Describe(largestArea.Dust));
         // This checks the field and then reads through the local; both refer to the same object
         // that GetLargestAreaDust returned.
-        if (largestAreaDust?.Image?.trt != null)
+        if (largestAreaDust?.Image?.Detection != null)
         {
             largestAreaText.Append(", ");
-            largestAreaText.Append(rlttllt.r.r(largestArea.Image.trt.r));
+            largestAreaText.Append(rlttllt.r.r(largestArea.Image.Detection.Threshold));
         }
 
         info.LargestAreaDustText = largestAreaText.ToString();
 
         var highestValue = GetHighestValueDust();
         var highestValueText = new StringBuilder();
-        highestValueText.Append(tllltt.l(highestValue.Dust));
-        if (highestValue?.Image?.trt != null)
+        highestValueText.Append(tllltt.Describe(highestValue.Dust));
+        if (highestValue?.Image?.Detection != null)
         {
             highestValueText.Append(", ");
-            highestValueText.Append(rlttllt.r.r(highestValue.Image.trt.r));
+            highestValueText.Append(rlttllt.r.r(highestValue.Image.Detection.Threshold));
         }
 
         info.HighestValueDustText = highestValueText.ToString();
@@ -765,7 +765,7 @@ internal class DustTest : rrrrlr
                 var area = 0d;
                 foreach (var dust in dusts)
                 {
-                    area += dust.r;
+                    area += dust.Coverage;
                 }
 
                 return area;
@@ -781,7 +781,7 @@ internal class DustTest : rrrrlr
                 var sum = 0d;
                 foreach (var dust in dusts)
                 {
-                    sum += dust.t * dust.r;
+                    sum += dust.Darkness * dust.Coverage;
                 }
 
                 // Each dust's value times its area is summed and scaled to the image; for example,
@@ -798,7 +798,7 @@ internal class DustTest : rrrrlr
                 tllltt highest = null;
                 foreach (var dust in dusts)
                 {
-                    if (highest == null || dust.t > highest.t)
+                    if (highest == null || dust.Darkness > highest.Darkness)
                     {
                         highest = dust;
                     }
@@ -815,7 +815,7 @@ internal class DustTest : rrrrlr
                 tllltt largest = null;
                 foreach (var dust in dusts)
                 {
-                    if (largest == null || dust.r > largest.r)
+                    if (largest == null || dust.Coverage > largest.Coverage)
                     {
                         largest = dust;
                     }

@@ -262,7 +262,7 @@ class rtttrt : rrrrrt {
             List<double> pointValues = new List<double>();
             if (this.results != null && this.results.ll != null) {
 				foreach (tllltr result in this.results.ll) {
-					pointValues.Add(result.trt.r);
+					pointValues.Add(result.Detection.Threshold);
 				}
                 pointValues.Sort();
             }
@@ -475,7 +475,7 @@ class rtttrt : rrrrrt {
 
         if (this.results != null) {
             foreach (tllltr result in this.results.ll) {
-                double value = result.trt.r;
+                double value = result.Detection.Threshold;
                 int? index = this.FindCategoryIndex(categories, value);
                 if (index.HasValue)
                 {
@@ -516,7 +516,7 @@ class rtttrt : rrrrrt {
         }
         if (this.results != null) {
 			foreach (tllltr result in this.results.ll) {
-				double value = result.trt.r;
+				double value = result.Detection.Threshold;
 				int? index = this.FindCategoryIndex(categories, value);
 				if (index.HasValue) {
 					int position = index.Value;
@@ -559,7 +559,7 @@ class rtttrt : rrrrrt {
 
         if (this.results != null) {
 			foreach (tllltr result in this.results.ll) {
-				double value = result.trt.r;
+				double value = result.Detection.Threshold;
 				int? index = this.FindCategoryIndex(categories, value);
 				if (index.HasValue) {
 					int position = index.Value;

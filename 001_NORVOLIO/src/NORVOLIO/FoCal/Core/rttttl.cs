@@ -40,8 +40,8 @@ class rttttl {
 		List<int> xs = new List<int>();
 		List<int> ys = new List<int>();
 		foreach (var kvp in this.entries) {
-			xs.Add(kvp.Value.hex.gay);
-			ys.Add(kvp.Value.hex.gaz);
+			xs.Add(kvp.Value.Position.gay);
+			ys.Add(kvp.Value.Position.gaz);
 		}
 		// Averages are truncated to whole units, so the centre can sit up to one unit from the
 		// true mean.
@@ -99,7 +99,7 @@ class rttttl {
             }
             float total = 0;
             foreach (var kvp in this.entries) {
-				total += kvp.Value.lt;
+				total += kvp.Value.Diameter;
             }
             return total / this.entries.Count;
         }
@@ -115,8 +115,8 @@ class rttttl {
 			}
 			double? maximum = null;
 			foreach (var kvp in this.entries) {
-                if (maximum == null || kvp.Value.t > maximum) {
-                    maximum = kvp.Value.t;
+                if (maximum == null || kvp.Value.Darkness > maximum) {
+                    maximum = kvp.Value.Darkness;
                 }
 			}
 			return maximum ?? 0;
@@ -126,7 +126,7 @@ class rttttl {
     void CountFlagged(out float ratio, out int total) {
         int flagged = 0;
         foreach (var kvp in this.entries) {
-            if (kvp.Value.ll) {
+            if (kvp.Value.PossibleHotPixel) {
                 flagged++;
             }
         }

@@ -1,3 +1,4 @@
+global using rrlllt = NORVOLIO.FoCal.Core.X.rrlllt;
 using NORVOLIO.GCI.Common.Cameras;
 using System;
 using System.Collections.Generic;
