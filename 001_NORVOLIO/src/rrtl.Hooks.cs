@@ -20,11 +20,44 @@ internal abstract partial class rrtl
     /// <summary>The card of the test's result.</summary>
     protected abstract lrrtl trtt();
 
-    /// <summary>The details the view shows for a shot of the result; null for a shot it has none for.</summary>
-    protected abstract object ttlr(rrrrtr item);
+    /// <summary>The details the view shows for a shot of the result; null for a shot it has none for
+    /// (and for a view without shots, as ImageInfo).</summary>
+    protected virtual object ttlr(rrrrtr item) => null;
+
+    /// <summary>Adds the view's own lines to the comparison summary of a result (twin: Test.AddComparisonDetails).</summary>
+    protected virtual void trrr(ltlr summary, rrltrr data)
+    {
+    }
 
     /// <summary>The special shots the view offers in its menu.</summary>
     protected abstract rrtt[] rtt { get; }
+
+    /// <summary>
+    /// The details of one shot of the result (twin: Test.ShotInfo); the views' own shot classes add
+    /// their fields. ShotDetailsView.trr/trt fill it.
+    /// </summary>
+    [rrlrltl]
+    internal class fj
+    {
+        [rltrttl("uid", false)]
+        public int Uid;
+        [rltrttl("imageSource", false)]
+        public tttr ImageSource;
+        [rltrttl("q", false)]
+        public tttr Quality;
+        [rltrttl("av", false)]
+        public tttr Av;
+        [rltrttl("tv", false)]
+        public tttr Tv;
+        [rltrttl("iso", false)]
+        public tttr Iso;
+        [rltrttl("focalLength", false)]
+        public tttr FocalLength;
+        [rltrttl("focusMethod", false)]
+        public tttr FocusMethod;
+        [rltrttl("afCapTime", false)]
+        public tttr AfCapTime;
+    }
 
     /// <summary>
     /// A short summary of a test result in the history (twin: Test.ResultSummary in

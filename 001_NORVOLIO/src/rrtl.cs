@@ -7,7 +7,7 @@ using System.Collections.Generic;
 /// built yet (lrrtl reports, rrrrll history, rrtt/rlrlll special shots, trrr file checks, the
 /// ltrrl runner) belong in this partial class too and are added with those types.
 /// </summary>
-internal abstract partial class rrtl : rrrt
+internal abstract partial class rrtl : ShotDetailsView
 {
     /// <summary>Kind of test the view runs; the support check reports it with the view's result.</summary>
     protected readonly rlll Kind;
@@ -69,8 +69,8 @@ internal abstract partial class rrtl : rrrt
     /// </summary>
     internal static rrlr? rttr(bool required, bool available) => !required || available ? null : rrlr.rt;
 
-    /// <summary>The value the view shows for the shot at index.</summary>
-    public abstract object ttrt(int index);
+    /// <summary>The value the view shows for the shot at index; null for a view without shots (ImageInfo).</summary>
+    public virtual object ttrt(int index) => null;
 
     /// <summary>The image of the shot at index.</summary>
     protected abstract rlrlll ttrr(int index);

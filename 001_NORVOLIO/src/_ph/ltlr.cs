@@ -1,1 +1,0 @@
-internal class ltlr { } // knot placeholder

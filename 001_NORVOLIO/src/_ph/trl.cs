@@ -1,1 +1,0 @@
-internal class trl { } // knot placeholder

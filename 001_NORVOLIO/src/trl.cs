@@ -1,0 +1,1 @@
+internal class trl { internal class ce { } }
