@@ -145,7 +145,7 @@ class FileRenamer : rrtl {
         throw new NotSupportedException("Camera mode is not supported for this test");
     }
 
-    protected override void tttr() {
+    protected override void StartFileTest() {
         throw new NotSupportedException("File mode is not supported for this test");
     }
 

@@ -58,7 +58,7 @@ internal class ImageInfoController : rrtl
     private string GetPreviewImage() => global::rrrr.llt(_preview, rlrlll.amu.r, default(int?));
 
     protected override void tttl() => throw new NotSupportedException("Camera mode is not supported for this test");
-    protected override void tttr() => throw new NotSupportedException("File mode is not supported for this test");
+    protected override void StartFileTest() => throw new NotSupportedException("File mode is not supported for this test");
     protected override int[] rtr => throw new NotSupportedException();
     protected override rrtt[] rtt => throw new NotSupportedException();
     protected override rlrlll ttrr(int index) => throw new NotSupportedException();

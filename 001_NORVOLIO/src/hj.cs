@@ -364,7 +364,7 @@ internal partial class hj : rrtl
         }
     }
 
-    protected override void tttr()
+    protected override void StartFileTest()
     {
         Panel.ll.ll = cjr.SelectedFiles;
         Panel.ll.lr = cjr.AnalysisResult;

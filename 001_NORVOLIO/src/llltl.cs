@@ -156,7 +156,7 @@ internal partial class llltl : rrtl {
             return ResultStyle.Calibrated;
         }
 
-        bool special = global::rrtl.rrr(range)
+        bool special = global::rrtl.IsFailedRun(range)
             || range == tllrrr.avl.rr
             || range == tllrrr.avl.tl
             || range == tllrrr.avl.tr;
@@ -363,7 +363,7 @@ internal partial class llltl : rrtl {
         Runner.llrl();
     }
 
-    protected override void tttr() {
+    protected override void StartFileTest() {
         Runner.t.ll = cjr.SelectedFiles;
         Runner.t.lr = cjr.AnalysisResult;
         Runner.t.lrrt = rrtrlt.aqk.r;

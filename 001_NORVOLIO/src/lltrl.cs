@@ -271,7 +271,7 @@ internal class lltrl : rrrt
         try
         {
             test.rtr();
-            if (!test.rrt())
+            if (!test.StartTest())
             {
                 Log.Error($"Kit Check: {test.rlt} didn't start");
                 return (ltrtt.ll, default);

@@ -567,6 +567,12 @@ internal abstract partial class ltrrl : IDisposable
         return previous;
     }
 
+    /// <summary>Sets the view the run reports to (messages, state, running test): MsgBoxRelay, given by rrtl.lrtl.</summary>
+    public void l(ltltr listener)
+    {
+        dxn = listener;
+    }
+
     /// <summary>The camera and lens the run's images came from.</summary>
     protected rrlltt ll() => dxy;
 

@@ -34,7 +34,7 @@ internal abstract partial class rrtl
 
     /// <summary>
     /// The details of one shot of the result (twin: Test.ShotInfo); the views' own shot classes add
-    /// their fields. ShotDetailsView.trr/trt fill it.
+    /// their fields. TestViewBase.trr/trt fill it.
     /// </summary>
     [rrlrltl]
     internal class fj

@@ -1,4 +1,10 @@
+global using ltll = rrtl;
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using NORVOLIO.Debugging;
+using NORVOLIO.FoCal.Common.Resources;
+using NORVOLIO.FoCal.Core.UI3;
 
 /// <summary>
 /// Base of the test and tool view controllers (llltl, hj, lllrt, llllt, llttt, ImageInfoController,
@@ -7,7 +13,7 @@ using System.Collections.Generic;
 /// built yet (lrrtl reports, rrrrll history, rrtt/rlrlll special shots, trrr file checks, the
 /// ltrrl runner) belong in this partial class too and are added with those types.
 /// </summary>
-internal abstract partial class rrtl : ShotDetailsView
+internal abstract partial class rrtl : TestViewBase
 {
     /// <summary>Kind of test the view runs; the support check reports it with the view's result.</summary>
     protected readonly rlll Kind;
@@ -18,7 +24,7 @@ internal abstract partial class rrtl : ShotDetailsView
     /// <summary>The controller id rrrr gave the view.</summary>
     protected readonly int Id;
 
-    protected rrtl(rlll kind, int id, rrllrtr[] properties, rrllrtl[] actions) : base(properties, actions)
+    protected rrtl(rlll kind, int id, rrllrtr[] properties, rrllrtl[] actions) : base(properties.Concat(BaseProperties).ToArray(), actions.Concat(BaseActions).ToArray())
     {
         Kind = kind;
         Id = id;
@@ -35,8 +41,8 @@ internal abstract partial class rrtl : ShotDetailsView
     /// <summary>Starts the test with the camera.</summary>
     protected abstract void tttl();
 
-    /// <summary>Starts the test on the chosen files.</summary>
-    protected abstract void tttr();
+    /// <summary>Starts the test on the chosen files (named apart from tttr, the DisplayValue type the views use).</summary>
+    protected abstract void StartFileTest();
 
     /// <summary>Ids of the special shots shown when the view opens.</summary>
     protected abstract int[] rtr { get; }
@@ -67,7 +73,7 @@ internal abstract partial class rrtl : ShotDetailsView
     /// A feature the test needs and the camera lacks (Test.CheckFeature): rt, the code llltl gives
     /// a camera without that feature; null when it is not needed or is there.
     /// </summary>
-    internal static rrlr? rttr(bool required, bool available) => !required || available ? null : rrlr.rt;
+    internal static rrlr? rttr(bool required, bool available) => !required || available ? null : global::rrlr.rt;
 
     /// <summary>The value the view shows for the shot at index; null for a view without shots (ImageInfo).</summary>
     public virtual object ttrt(int index) => null;
@@ -80,11 +86,6 @@ internal abstract partial class rrtl : ShotDetailsView
 
     /// <summary>The camera went away.</summary>
     public virtual void trtl()
-    {
-    }
-
-    /// <summary>Puts the view back to its state before any test.</summary>
-    public virtual void trrt()
     {
     }
 

@@ -1,7 +1,4 @@
-global using lttr = NORVOLIO.FoCal.Core.lttr;
-
-namespace NORVOLIO.FoCal.Core;
-
+// Global, as the views name it (global::lttr); lrrrr.cs names it NORVOLIO.FoCal.Core.lttr (8 lines to point here).
 /// <summary>
 /// How a displayed value is marked (DisplayValue.Attr): l is neutral; r info, t warning and ll
 /// danger; lt excellent, rl good, rr acceptable and rt poor. The numbers follow the order of the

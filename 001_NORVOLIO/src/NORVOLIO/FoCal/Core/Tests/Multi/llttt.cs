@@ -314,7 +314,7 @@ internal partial class llttt : rrtl
     protected override void ttlt(int index, int? subIndex, object oldValue, object newValue)
     {
         global::rrrr.lrrt.r(EventTypes.SettingsUpdated);
-        this.tlt();
+        this.rtr();
         global::rrrr.lrrt.r(EventTypes.DataUpdate);
     }
 
@@ -386,7 +386,7 @@ internal partial class llttt : rrtl
     /// <summary>
     /// This test has only a live mode, so the file-mode entry point always throws.
     /// </summary>
-    protected override void tttr()
+    protected override void StartFileTest()
     {
         throw new NotSupportedException("File mode is not supported for this test");
     }
