@@ -1,1 +1,0 @@
-internal class ik { } // knot placeholder
