@@ -1,1 +1,0 @@
-internal class lrlrr { } // knot placeholder
