@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common.Resources;
+using Cell = NORVOLIO.FoCal.Core.X.DisplayValue;
 
 /// <summary>
 /// The aperture sharpness view, on files and with the camera (twin: FirmTest/Tests/AvS.cs, of
@@ -38,14 +39,14 @@ internal class ik : rrtl
 
     private void OnRunnerChanged(object sender, EventArgs e)
     {
-        tltl(null);
+        this.tltl(null);
     }
 
-    protected override lrrtl ttll() => new SettingsSummary(tllr());
+    protected override lrrtl ttll() => new SettingsSummary(this.tllr());
 
     protected override lrrtl trtt()
     {
-        tltr();
+        this.tltr();
         return new ResultSummary(tlrltt.CreateResults(Analysis), Analysis);
     }
 
@@ -89,15 +90,15 @@ internal class ik : rrtl
         };
     }
 
-    private ShotRow[] ShotRows() => rrtr<ShotRow>(ShotRow.FromTest)?.ToArray();
+    private ShotRow[] ShotRows() => this.rrtr<ShotRow>(ShotRow.FromTest)?.ToArray();
 
-    protected override object ttlr(rrrrtr shot) => trr<rrtl.fj>(shot as rrtrll);
+    protected override object ttlr(rrrrtr shot) => this.trr<rrtl.fj>(shot as rrtrll);
 
     protected override void tttl()
     {
         // Without the zoom (focus) set in Target Setup the user confirms first; declining leaves
         // the settings as they were.
-        if (!lrllt.ZoomApplied && !lr(Strings.AvSStartWithoutFocus, false)) return;
+        if (!lrllt.ZoomApplied && !this.lr(Strings.AvSStartWithoutFocus, false)) return;
 
         Runner.T.lrrt = rrtrlt.aqk.l;
         Runner.llrl();
@@ -122,7 +123,7 @@ internal class ik : rrtl
                 new rrtt((int)SpecialShot.Wide, Strings.WideShot),
             };
             // The reference shot is offered only when there is one.
-            if (lltl().HasValue) res.Add(new rrtt((int)SpecialShot.Reference, Strings.ReferenceShot));
+            if (this.lltl().HasValue) res.Add(new rrtt((int)SpecialShot.Reference, Strings.ReferenceShot));
             return res.ToArray();
         }
     }
@@ -138,16 +139,16 @@ internal class ik : rrtl
             return new rtll(best.HasValue ? Analysis?.FindShot(best.Value)?.rlrr : null, Strings.BestShot);
         case SpecialShot.Sharpest: return new rtll(Analysis?.GetSharpestShot()?.rlrr, Strings.SharpestShot);
         case SpecialShot.Wide: return new rtll(Analysis?.GetWideOpenShot()?.rlrr, Strings.WideShot);
-        case SpecialShot.Reference: return new rtll(lltl(), Strings.ReferenceShot);
+        case SpecialShot.Reference: return new rtll(this.lltl(), Strings.ReferenceShot);
         default:
             log.Error($"Unsupported special shot: {shot}");
             return null;
         }
     }
 
-    public override object ttrt(int shot) => lltt(shot);
+    public override object ttrt(int shot) => this.lltt(shot);
 
-    protected override rlrlll ttrr(int shot) => llrt(shot);
+    protected override rlrlll ttrr(int shot) => this.llrt(shot);
 
     protected override trrr ttrl()
     {
@@ -172,7 +173,7 @@ internal class ik : rrtl
     /// <summary>The test sets the aperture, so the camera must have that setting (twin: ComponentRequired ApertureControl).</summary>
     protected override rrlr? lllrl(tltlrl camera) => rttr(true, camera.lltrl.lrlrl.rr);
 
-    protected override void llllr(object shot, int index, bool refresh) => rrlr(shot as rrrrtr, refresh);
+    protected override void llllr(object shot, int index, bool refresh) => this.rrlr(shot as rrrrtr, refresh);
 
     private static readonly Logger log = LogManager.GetCurrentClassLogger(null);
 
@@ -222,7 +223,7 @@ internal class ik : rrtl
             this.analysis = analysis;
         }
 
-        private void Show(ResultRow key, rtrtlt value) => r((int)key, tttr.FromScore(value));
+        private void Show(ResultRow key, rtrtlt value) => r((int)key, Cell.FromScore(value));
 
         protected override void tr()
         {
@@ -287,9 +288,9 @@ internal class ik : rrtl
 
             // A test without an analysis still gives a row, with empty values.
             tlrltt.Results result = tlrltt.CreateResults(test.tr?.rlll as tlrltt);
-            row.Best = tttr.FromScore(result.BestAperture);
-            row.WideQualChange = tttr.FromScore(result.WideOpenDrop);
-            row.Sharpest = tttr.FromScore(result.SharpestRangeText);
+            row.Best = Cell.FromScore(result.BestAperture);
+            row.WideQualChange = Cell.FromScore(result.WideOpenDrop);
+            row.Sharpest = Cell.FromScore(result.SharpestRangeText);
             return row;
         }
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common.Resources;
+using Cell = NORVOLIO.FoCal.Core.X.DisplayValue;
 
 /// <summary>
 /// The stabilisation (VR) test view (twin: Core/X/StabilisationTest.cs, of another version): it
@@ -45,7 +46,7 @@ internal class lrlrr : rrtl
 
     protected override lrrtl trtt()
     {
-        tltr();
+        this.tltr();
         return new ResultSummary(rrtttl.ltt(Analysis));
     }
 
@@ -71,9 +72,9 @@ internal class lrlrr : rrtl
         };
     }
 
-    private ShotRow[] ShotRows() => rrtr<ShotRow>(ShotRow.FromTest)?.ToArray();
+    private ShotRow[] ShotRows() => this.rrtr<ShotRow>(ShotRow.FromTest)?.ToArray();
 
-    protected override object ttlr(rrrrtr shot) => trr<rrtl.fj>(shot as rrtrll);
+    protected override object ttlr(rrrrtr shot) => this.trr<rrtl.fj>(shot as rrtrll);
 
     protected override void tttl()
     {
@@ -95,7 +96,7 @@ internal class lrlrr : rrtl
                 new rrtt((int)SpecialShot.Hold, Strings.VRTest_Shot_Hold),
             };
             // The reference shot is offered only when there is one.
-            if (lltl().HasValue) list.Add(new rrtt((int)SpecialShot.Reference, Strings.VRTest_Shot_Reference));
+            if (this.lltl().HasValue) list.Add(new rrtt((int)SpecialShot.Reference, Strings.VRTest_Shot_Reference));
             return list.ToArray();
         }
     }
@@ -108,16 +109,16 @@ internal class lrlrr : rrtl
         {
         case SpecialShot.Base: return new rtll(Analysis?.llt()?.rlrr, Strings.VRTest_Shot_Base);
         case SpecialShot.Hold: return new rtll(Analysis?.lrl()?.rlrr, Strings.VRTest_Shot_Hold);
-        case SpecialShot.Reference: return new rtll(lltl(), Strings.VRTest_Shot_Reference);
+        case SpecialShot.Reference: return new rtll(this.lltl(), Strings.VRTest_Shot_Reference);
         default:
             log.Error($"Unsupported special shot: {shot}");
             return null;
         }
     }
 
-    public override object ttrt(int shot) => lltt(shot);
+    public override object ttrt(int shot) => this.lltt(shot);
 
-    protected override rlrlll ttrr(int shot) => llrt(shot);
+    protected override rlrlll ttrr(int shot) => this.llrt(shot);
 
     protected override trrr ttrl() => null;
 
@@ -133,7 +134,7 @@ internal class lrlrr : rrtl
     /// <summary>The test shoots in live view (twin: RequiresLiveView).</summary>
     protected override rrlr? lllrl(tltlrl camera) => camera.rrltt() ? null : global::rrlr.tl;
 
-    protected override void llllr(object shot, int index, bool refresh) => rrlr(shot as rrrrtr, refresh);
+    protected override void llllr(object shot, int index, bool refresh) => this.rrlr(shot as rrrrtr, refresh);
 
     internal static rrllrtl[] ActionBindings { get; } = new rrllrtl[0];
 
@@ -152,7 +153,7 @@ internal class lrlrr : rrtl
             this.results = results;
         }
 
-        private void Show(ResultRow key, rtrtlt value) => r((int)key, tttr.FromScore(value));
+        private void Show(ResultRow key, rtrtlt value) => r((int)key, Cell.FromScore(value));
 
         /// <summary>The rows go in this order; their ids are the ResultRow values.</summary>
         protected override void tr()
@@ -193,8 +194,8 @@ internal class lrlrr : rrtl
             if (row == null) return null;
 
             rrtttl.are results = rrtttl.ltt(test.tr?.rlll as rrtttl);
-            row.TvRange = tttr.FromScore(results.lr);
-            row.Stops = tttr.FromScore(results.rl);
+            row.TvRange = Cell.FromScore(results.lr);
+            row.Stops = Cell.FromScore(results.rl);
             return row;
         }
     }

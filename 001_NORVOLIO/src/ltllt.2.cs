@@ -67,7 +67,7 @@ internal class ltllt : ltrrl
 
         try
         {
-            if (!rt(new HashSet<zv> { zv.l, zv.ll, zv.lt, zv.rt, zv.tl, zv.tr, zv.lll, zv.llr, zv.llt }))
+            if (!this.rt(new HashSet<zv> { zv.l, zv.ll, zv.lt, zv.rt, zv.tl, zv.tr, zv.lll, zv.llr, zv.llt }))
                 return false;
             SetApertures(dxm.lltrl.lrlrl.tr);
             return true;
