@@ -152,11 +152,13 @@ internal class ik : rrtl
 
     protected override trrr ttrl()
     {
-        // One lens and at least five shots (tlrlrr takes a test with fewer as unusable).
+        // One lens and at least five apertures: ltllt keeps one shot per aperture, and tlrlrr takes
+        // a test with fewer than five as unusable.
         var options = new FileListController.ValidationRules
         {
             FileCount = 5,
             LensRange = new FileListController.Range { Min = 1, Max = 1 },
+            ApertureRange = new FileListController.Range { Min = 5 },
         };
         return cjr.Validate(options);
     }
