@@ -1,1 +1,0 @@
-internal class llttr { } // knot placeholder

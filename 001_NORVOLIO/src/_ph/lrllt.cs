@@ -1,1 +1,0 @@
-internal class lrllt { } // knot placeholder
