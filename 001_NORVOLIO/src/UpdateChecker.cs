@@ -456,6 +456,15 @@ internal class UpdateChecker {
     }
 
     /// <summary>
+    /// The package whose latest version is the running one, from any channel; null until a check
+    /// has seen it.
+    /// </summary>
+    public PackageInfo GetCurrent() {
+        string currentVersion = NORVOLIO.FoCal.Core.PlatformUtilities.Instance.GetAppVersionPlusOSIDString(false);
+        return packages.Values.FirstOrDefault(package => NORVOLIO.FoCal.Core.AppUtilities.llt(package.LatestVersion, currentVersion) == 0);
+    }
+
+    /// <summary>
     /// Only channels at or below the requested one are candidates. After sorting, the newest comes
     /// first, and it is returned only if it is newer than the running version; otherwise the result
     /// is null.

@@ -1,1 +1,0 @@
-internal class lltrt { } // knot placeholder
