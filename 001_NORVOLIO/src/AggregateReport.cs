@@ -1,3 +1,4 @@
+global using rllrl = AggregateReport;
 using NORVOLIO.Debugging;
 using NORVOLIO.Drawing;
 using System;
@@ -11,9 +12,9 @@ internal abstract partial class AggregateReport
 {
 	private static readonly Logger Log = LogManager.GetCurrentClassLogger();
 
-	protected abstract string SubjectName { get; }
+	protected string SubjectName => llrl;
 
-	protected abstract string Subtitle { get; }
+	protected string Subtitle => llrr;
 
 	/// <summary>The report's title.</summary>
 	protected abstract string rlr { get; }
@@ -35,7 +36,7 @@ internal abstract partial class AggregateReport
 
 	private const int MaxAfCheckRows = 20;
 
-	protected abstract void AddSections();
+	protected void AddSections() => norvolio();
 
 	/// <summary>
 	/// Builds the report once and caches it; later calls return the same object without running
@@ -616,7 +617,7 @@ internal abstract partial class AggregateReport
 		try
 		{
 			rlrll renderer = new rlrll(GetReport(), progress);
-			renderer.lrr(output);
+			renderer.Save(output);
 			return true;
 		}
 		catch (Exception e)
@@ -625,4 +626,48 @@ internal abstract partial class AggregateReport
 			return false;
 		}
 	}
+
+	// The names the obfuscated reports (rllrr, rlltr, rlltt) and HistoryReport use for the members
+	// above; the abstract ones are the parts each report gives.
+	protected abstract string llrl { get; }
+
+	protected abstract string llrr { get; }
+
+	protected abstract void norvolio();
+
+	public string r() => GetFileName();
+
+	public bool rrt(Stream output, Action<string, int> progress) => Render(output, progress);
+
+	protected void rl(string label, string value) => AddSummary(label, value);
+
+	protected void ll(string title, string text = null, Dictionary<string, string> details = null, bool newPage = false) => AddText(title, text, details, newPage);
+
+	protected void lr(string title, lttltl chart, string text = null, int width = 1200, int height = 800, bool newPage = false) => AddChart(title, chart, text, width, height, newPage);
+
+	protected void lt(string title, rltrrt.lt table, string text = null, bool newPage = false) => AddTable(title, table, text, newPage);
+
+	protected void lrt(llrrt.oa[] precise, llrrt.oa[] handsFree) => AddLatestAfCheck(precise, handsFree);
+
+	protected static lttltl rt(string title, string xAxisTitle, string yAxisTitle, IReadOnlyList<(string Name, Color Color, IReadOnlyList<(DateTime, double)>)> series, IReadOnlyList<lttltl.amd> markers = null, (double Min, double Max)? range = null) => CreateTimeChart(title, xAxisTitle, yAxisTitle, series, markers, range);
+
+	protected static lttltl rrl(string title, IReadOnlyList<(string Name, double Value)> scores, Color color) => CreateScoreChart(title, scores, color);
+
+	protected static double tl(IEnumerable<double> values, double factor, double minimum = 0.0) => ScaleLimit(values, factor, minimum);
+
+	protected static string tr(IEnumerable<(string Name, Color Color, IReadOnlyList<(DateTime, double)>)> series, (double Min, double Max) range) => OffScaleNote(series, range);
+
+	protected static string tt(llrrt.ok trend, string itemsName, bool singleItem) => DescribeChanges(trend, itemsName, singleItem);
+
+	protected static string lll(double perDay) => FormatSpotsPerMonth(perDay);
+
+	protected static string llr(double rate, int? missed = null, int? total = null) => FormatMissRate(rate, missed, total);
+
+	protected static string llt(double steps) => FormatSteps(steps);
+
+	protected static string lrl(double share) => DescribeShare(share);
+
+	protected static string rlt(IEnumerable<llrrt.oz> items) => MissingDataNote(items);
+
+	internal static llrrt.oa[] ltl(llrrt.ob[] results) => ToAfChecks(results);
 }

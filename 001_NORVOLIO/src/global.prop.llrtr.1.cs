@@ -148,7 +148,7 @@ internal class HistoryReportController : rrrt
             return false;
         }
 
-        var data = new rllrr(that.ucid, that.body);
+        var data = new NORVOLIO.rllrr(that.ucid, that.body);
         this.SendToEmail(data, NORVOLIO.FoCal.Core.Resources.UIMsgStrings.rrrlr);
         return true;
     }
