@@ -209,7 +209,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
             .t<tltllr.StateChange>(result.rtr,
                            state,
                            (tltllr.StateChange value) => {
-                               return tlrttr.r.l(value);
+                               return NORVOLIO.FoCal.Core.X.Formatting.BatteryLevelFormatter.Instance.Format(value == null ? null : new NORVOLIO.FoCal.Core.X.CameraState.BatteryInfo { Level = (NORVOLIO.FoCal.Core.X.CameraState.BatteryInfo.Levels)value.From, Percent = value.Code });
                            });
         // A null state, or a value not listed here, leaves the row's style unchanged.
         switch (state?.From) {
@@ -431,7 +431,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
             .t<tltttt.r>(result.llll,
                          record.hqr,
                          (tltttt.r value) => {
-                             return trllll.r(value);
+                             return NORVOLIO.FoCal.Core.FocusModeNames.ToDisplayName(value);
                          });
         this.ApplySpec(ref result, spec);
         return result;

@@ -123,7 +123,7 @@ internal static class rrlrl {
                     command.ExecuteNonQuery();
                 }
 
-                rrltr.rr(connection, null);
+                NORVOLIO.FoCal.Core.Collector.Core.rrltr.rr(connection, null);
             }
 
             // The move happens only after the connection is closed, so the file is complete when
@@ -351,7 +351,7 @@ internal static class rrlrl {
 
                 string adsCache = Path.Combine(SampleFolder, "ads.cache");
 
-                rrlrtt.llr(File.Exists(adsCache) ? File.ReadAllLines(adsCache) : Array.Empty<string>());
+                global::lrl.rrlrtt.llr(File.Exists(adsCache) ? File.ReadAllLines(adsCache) : Array.Empty<string>());
 
                 // The database is published only after its extra caches are set up, so readers
                 // never see it half ready.
@@ -390,7 +390,7 @@ internal static class rrlrl {
 
         // Passing null clears what the sample set up, so the user's results show without it.
         rrlrtr.ll(null);
-        rrlrtt.llr(null);
+        global::lrl.rrlrtt.llr(null);
 
         RaiseSwitched();
         PublishState();

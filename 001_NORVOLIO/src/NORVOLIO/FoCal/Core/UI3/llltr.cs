@@ -62,7 +62,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                 rrrt.lt<llltr, llltr.ko>(ko.rl, (llltr llltr) => llltr.LensFrame),
                 rrrt.ll<llltr, lrrtr.yh, llltr.ko>(ko.rr, (llltr llltr) => llltr.LensFrame),
                 rrrt.lr<llltr, lrrtr.yh, llltr.ko>(ko.rt, (llltr llltr) => llltr.LensFrame),
-                rrlltrr<llltr, rrtr[]>.l<ko>(ko.tl, (llltr llltr) => llltr.GetCameraList),
+                IndexedPropertyBinding<llltr, rrtr[]>.Create<ko>(ko.tl, (llltr llltr) => llltr.GetCameraList, null),
                 SimplePropertyBinding<llltr, string>.Create<ko>(ko.tr, (llltr llltr) => llltr.GetMisidentifiedUrl,
                     cacheableProperties: new HashSet<rrlltlt>() { rrlltlt.r /* After connectivity changes */ }),
                 SimplePropertyBinding<llltr, rrtt[]>.Create<ko>(ko.llt, (llltr llltr) => llltr.GetCameras),
@@ -376,7 +376,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                 var tostr = l.llrrt;
                 //
                 var msg = new StringBuilder();
-                msg.Append(string.Format(Common.Resources.Strings.ttrrt, tostr.l()));
+                msg.Append(string.Format(Common.Resources.Strings.ttrrt, tostr.ToLocalTime()));
                 // The t capability gets an extra note instead of the time zone details. Other
                 // capabilities get only the confirmation line.
                 if (ccf != tltllr.ttr.t)
@@ -549,7 +549,7 @@ namespace NORVOLIO.FoCal.Core.UI3
         /// </summary>
         private void DisconnectCamera()
         {
-            cameras.llr();
+            cameras.CloseCamera();
             // The state is reset only after the disconnect call returns. If it throws, the
             // previous state remains.
             operationState = kq.l;
@@ -672,10 +672,10 @@ namespace NORVOLIO.FoCal.Core.UI3
             var ccg = new ttrl();
             // The time is formatted as sortable local text with no offset. The offset travels
             // separately in r.
-            ccg.Time = ccf.l().ToString("yyyy-MM-ddTHH:mm:ss");            
-            ccg.TimeZoneOffset = ccf.r;
-            ccg.DstOffset = ccf.t;
-            if (ccf.r != null)
+            ccg.Time = ccf.ToLocalTime().ToString("yyyy-MM-ddTHH:mm:ss");            
+            ccg.TimeZoneOffset = ccf.TimeZoneOffsetMinutes;
+            ccg.DstOffset = ccf.DaylightSavingOffsetMinutes;
+            if (ccf.TimeZoneOffsetMinutes != null)
             {
                 List<string> tzs = new List<string>();
                 foreach (var i in TimeZoneInfo.GetSystemTimeZones())
