@@ -10,7 +10,6 @@ using NORVOLIO.FoCal.Core.Function;
 using NORVOLIO.FoCal.Core.Function.Parameters;
 using NORVOLIO.FoCal.Common.Function;
 using NORVOLIO.FoCal.Common.Resources;
-using NORVOLIO.FoCal.Core.System;
 using NORVOLIO.FoCalDB;
 
 namespace NORVOLIO.FoCal.Core.Database;
