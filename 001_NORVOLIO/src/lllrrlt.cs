@@ -1,13 +1,13 @@
 using System.Linq;
 
 /// <summary>
-/// The file access (trtltr) of a Canon camera: its cards, objects and thumbnails through the camera's
+/// The file access (trtltr) of an MTP camera: its cards, objects and thumbnails through the camera's
 /// standard PTP storage and object operations.
 /// </summary>
 internal class lllrrlt : trtltr {
-    private readonly lltlrtr camera;
+    private readonly rllllrl camera;
 
-    public lllrrlt(lltlrtr camera) {
+    public lllrrlt(rllllrl camera) {
         this.camera = camera;
     }
 

@@ -32,6 +32,7 @@ internal interface tltlrl
 	bool ttlt { get; }
 	string tlrt { get; }
 	tltllr.ttt tlrr { get; }
+	trtltr tllt { get; }
 
 	event Action<bool> llltt;
 

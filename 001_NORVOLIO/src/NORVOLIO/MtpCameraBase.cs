@@ -28,4 +28,8 @@ internal class MtpCameraBase : rllllrl
   }
 
   protected string MtpVersion => this.jgw?.Version;
+
+  // The camera's cards through the standard storage and object operations.
+  public trtltr tllt => this.files ??= new lllrrlt(this);
+  private trtltr files;
 }

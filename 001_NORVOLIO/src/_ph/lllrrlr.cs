@@ -1,1 +1,0 @@
-internal class lllrrlr { } // knot placeholder
