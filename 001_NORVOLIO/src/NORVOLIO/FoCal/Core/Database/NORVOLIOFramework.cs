@@ -31,3 +31,12 @@ internal class NORVOLIOFramework
     /// </summary>
     public static IFoCalDb ActiveDB => RemoteDatabase.Instance ?? FoCalDB;
 }
+
+/// <summary>
+///     A results database on another machine. This version connects to none (no server, address or client for one
+///     exists in it), so none is ever in use and the local database stays active.
+/// </summary>
+internal static class RemoteDatabase
+{
+    public static IFoCalDb? Instance => null;
+}
