@@ -104,7 +104,7 @@ internal class ik : rrtl
         Runner.llrl();
     }
 
-    protected override void tttr()
+    protected override void StartFileTest()
     {
         Runner.T.points = cjr.SelectedFiles;
         Runner.T.prevResults = cjr.AnalysisResult;

@@ -226,7 +226,7 @@ internal partial class llllt: rrtl
         LiveRun.llrl();
     }
 
-    protected override void tttr() => throw new NotSupportedException("File mode is not supported for this test");
+    protected override void StartFileTest() => throw new NotSupportedException("File mode is not supported for this test");
 
     protected override rrtt[] rtt
     {

@@ -292,7 +292,7 @@ internal partial class lllrt : rrtl
 		}
 	}
 
-	protected override void tttr()
+	protected override void StartFileTest()
 	{
 		throw new NotSupportedException("File mode is not supported for this test");
 	}

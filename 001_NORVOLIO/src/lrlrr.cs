@@ -84,7 +84,7 @@ internal class lrlrr : rrtl
         global::rrrr.lrrt.rtll(Strings.VRTest_NoShotsToTake, Strings.VRTest_NoShotsToTake_Title);
     }
 
-    protected override void tttr() => throw new NotSupportedException("File mode is not supported for this test");
+    protected override void StartFileTest() => throw new NotSupportedException("File mode is not supported for this test");
 
     protected override rrtt[] rtt
     {

@@ -214,17 +214,17 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
         // A null state, or a value not listed here, leaves the row's style unchanged.
         switch (state?.From) {
         case tltllr.StateChange.Phase.Phase1:
-            result.rtr.Attr = NORVOLIO.FoCal.Core.lttr.lt;
+            result.rtr.Attr = lttr.lt;
             break;
         case tltllr.StateChange.Phase.Phase2:
         case tltllr.StateChange.Phase.Phase3:
-            result.rtr.Attr = NORVOLIO.FoCal.Core.lttr.rl;
+            result.rtr.Attr = lttr.rl;
             break;
         case tltllr.StateChange.Phase.Phase4:
-            result.rtr.Attr = NORVOLIO.FoCal.Core.lttr.t;
+            result.rtr.Attr = lttr.t;
             break;
         case tltllr.StateChange.Phase.Phase5:
-            result.rtr.Attr = NORVOLIO.FoCal.Core.lttr.ll;
+            result.rtr.Attr = lttr.ll;
             break;
         }
         this
@@ -248,7 +248,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
                            current,
                            null);
             if (device.lltrl.lrlrl.t) {
-                result.tlt.Attr = NORVOLIO.FoCal.Core.lttr.t;
+                result.tlt.Attr = lttr.t;
                 result.tlt.lr = UIMsgStrings.llttt;
             }
         }
@@ -267,7 +267,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
             // The same warning is applied whenever the primary flag is set, so it shows whether
             // the current value or only the range was present.
             if (device.lltrl.lrlrl.t) {
-                result.tlt.Attr = NORVOLIO.FoCal.Core.lttr.t;
+                result.tlt.Attr = lttr.t;
                 result.tlt.lr = UIMsgStrings.llttt;
             }
         }
@@ -295,7 +295,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
                            range,
                            null);
             if (device.lltrl.lrlrr.r) {
-                result.tlt.Attr = NORVOLIO.FoCal.Core.lttr.t;
+                result.tlt.Attr = lttr.t;
                 result.tlt.lr = UIMsgStrings.llttt;
             }
         }
@@ -380,7 +380,7 @@ internal class lrrrr : lrrrt<lrrrr.xw> {
                 .rrl
                 .Text =
                     record.rlrt;
-            result.rrl.Attr = NORVOLIO.FoCal.Core.lttr.t;
+            result.rrl.Attr = lttr.t;
             result.rrl.lr = NORVOLIO.FoCal.Common.Resources.Strings.rlrtrr;
         }
         this
