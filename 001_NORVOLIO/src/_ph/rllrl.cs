@@ -1,1 +1,0 @@
-internal class rllrl { } // knot placeholder
