@@ -1,7 +1,8 @@
 /// <summary>
-/// An entry of a history group, as the results store lists them (rrllt.t.lltr; HistoryManager.GetEntries).
-/// Nothing in the program reads an entry's contents, so it declares none.
+/// An entry of the results a history query selects (rrllt.t.lltr; HistoryManager.GetEntries): the
+/// result's id (l).
 /// </summary>
 internal class rrllr
 {
+    public uint l;
 }

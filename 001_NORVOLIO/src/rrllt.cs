@@ -7,4 +7,7 @@ internal static class rrllt
 
     /// <summary>The user's own results database.</summary>
     public static tlr r => own.Value;
+
+    /// <summary>The results the history shows: the sample while it is shown (rrlrl), else the user's own.</summary>
+    public static tlr t => rrlrl.rt ?? r;
 }

@@ -369,4 +369,123 @@ internal class rrrlr : tlr
     public IEnumerable<rrlll> ltrt(bool l) =>
         LastTests("select m.UCID, m.BI, m.L, max(m.t)" + Kept + " group by m.UCID, m.BI, m.L", l)
             .Select(row => new rrlll { l = row.Item1, r = row.Item2, t = row.Item3, ll = row.Item4 }).ToList();
+
+    // Results of the user's own kit: those of the bodies marked as own.
+    private const string OwnOnly = "exists (select 1 from OwnKit o where o.UCID = m.UCID and o.BI = m.BI)";
+
+    private List<T> Rows<T>(string sql, Func<SqliteDataReader, T> row, params (string, object)[] parameters)
+    {
+        List<T> rows = new List<T>();
+        using (SqliteConnection connection = Open())
+        using (SqliteCommand command = Command(connection, sql, parameters))
+        using (SqliteDataReader reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+                rows.Add(row(reader));
+        }
+        return rows;
+    }
+
+    // The conditions a query sets on the Metadata rows (m), with their values added to r. Focal
+    // bounds rl and rr are tenths, as NTF and XTF store them. The database keeps no groups, so a
+    // query by group (tr) selects nothing; tt names no stored property and narrows nothing.
+    private static string Where(tll l, List<(string, object)> r)
+    {
+        List<string> terms = new List<string>();
+        void Term(object value, string sql, string name)
+        {
+            if (value == null)
+                return;
+            terms.Add(sql);
+            r.Add((name, value));
+        }
+        Term(l?.bzo, "m.UTID = $id", "$id");
+        Term(l?.r, "m.UCID = $ucid", "$ucid");
+        Term(l?.t, "m.BI = $bi", "$bi");
+        Term(l?.ll, "m.L = $lens", "$lens");
+        Term(l?.lt is rrrrll.TestTypes type ? (object)(long)(ushort)type : null, "m.TT = $tt", "$tt");
+        Term(l?.rl, "m.NTF >= $low", "$low");
+        Term(l?.rr, "m.XTF <= $high", "$high");
+        if (l?.lll == true)
+            terms.Add(OwnOnly);
+        if (l?.tr != null)
+            terms.Add("0 = 1");
+        return terms.Count == 0 ? "" : " where " + string.Join(" and ", terms);
+    }
+
+    private List<T> Query<T>(tll l, string columns, Func<SqliteDataReader, T> row)
+    {
+        List<(string, object)> parameters = new List<(string, object)>();
+        string where = Where(l, parameters);
+        return Rows($"select {columns} from Metadata m join Results res on res.UTID = m.UTID{where} order by m.t", row, parameters.ToArray());
+    }
+
+    // A stored result from its header (H), test header (TH) and test data (TDE); null, with a
+    // warning, for one that can't be decoded.
+    private static rrrrll Result(SqliteDataReader reader)
+    {
+        try
+        {
+            rrrrll.aox record = new rrrrll.aox { l = new rrrllr(), r = new tllrrr(), t = (byte[])reader["TDE"] };
+            record.l.tll((byte[])reader["H"]);
+            record.r.tll((byte[])reader["TH"]);
+            return new rrrrll(record, null);
+        }
+        catch (Exception ex)
+        {
+            Log.Warning($"Skipping unreadable result {reader["UTID"]}: {ex.Message}");
+            return null;
+        }
+    }
+
+    public rrlrr[] lltt(bool l) =>
+        Rows("select m.UCID, m.BI, max(m.t) from Metadata m" + (l ? " where " + OwnOnly : "") + " group by m.UCID, m.BI order by m.UCID, m.BI",
+            reader => new rrlrr { l = reader.GetString(0), r = reader.GetString(1), t = reader.GetInt64(2) }).ToArray();
+
+    public string[] lrlr(tll l, bool r)
+    {
+        List<(string, object)> parameters = new List<(string, object)> { ("$all", r ? 1 : 0) };
+        string where = Where(l, parameters);
+        return Rows("select distinct m.L from Metadata m" + (where == "" ? " where" : where + " and") + " m.L is not null and m.L <> '' and ($all = 1 or m.L not in (select L from LensOverride where R <> 0)) order by m.L",
+            reader => reader.GetString(0), parameters.ToArray()).ToArray();
+    }
+
+    public IEnumerable<rrrrll> lllt(tll l) => Query(l, "m.UTID, res.H, res.TH, res.TDE", Result).Where(result => result != null).ToList();
+
+    public rrrrll llrr(tll l) => lllt(l).FirstOrDefault();
+
+    public IEnumerable<rrllr> lltr(tll l) => Query(l, "m.UTID", reader => new rrllr { l = (uint)reader.GetInt64(0) });
+
+    public IEnumerable<rtrtr> llrl(tll l) =>
+        Query(l, "m.UTID, m.t, m.UCID, m.BI, m.L", reader => new rtrtr { l = (uint)reader.GetInt64(0), r = new DateTime(reader.GetInt64(1)), t = reader.GetString(2), ll = reader.GetString(3), lr = reader.IsDBNull(4) ? null : reader.GetString(4) });
+
+    private List<rlttl> Tests(string where, params (string, object)[] parameters) =>
+        Rows("select m.UTID, m.t, m.UCID, m.BI, m.L, m.TT from Metadata m" + where, reader => new rlttl
+        {
+            lt = (uint)reader.GetInt64(0),
+            l = new DateTime(reader.GetInt64(1)),
+            r = reader.GetString(2),
+            t = reader.GetString(3),
+            ll = reader.IsDBNull(4) ? null : reader.GetString(4),
+            lr = (rrrrll.TestTypes)reader.GetInt32(5)
+        }, parameters);
+
+    public rlttl ltrl(bool l) => Tests((l ? " where " + OwnOnly : "") + " order by m.t desc limit 1").FirstOrDefault();
+
+    // Times are stored as local ticks, so the window is turned into local time first.
+    public IEnumerable<rlttl> ltlt(DateTime l, DateTime r, rrrrll.TestTypes[] t, bool ll)
+    {
+        List<(string, object)> parameters = new List<(string, object)> { ("$from", l.ToLocalTime().Ticks), ("$to", r.ToLocalTime().Ticks) };
+        string types = "";
+        if (t != null && t.Length > 0)
+        {
+            types = " and m.TT in (" + string.Join(",", t.Select((type, i) => "$tt" + i)) + ")";
+            parameters.AddRange(t.Select((type, i) => ("$tt" + i, (object)(long)(ushort)type)));
+        }
+        return Tests(" where m.t >= $from and m.t <= $to" + types + (ll ? " and " + OwnOnly : "") + " order by m.t", parameters.ToArray());
+    }
+
+    public HashSet<(string, string, string)> rrrr() =>
+        new HashSet<(string, string, string)>(Rows("select distinct m.UCID, m.BI, m.L from Metadata m where m.L is not null and (m.L in (select L from LensOverride where R <> 0) or exists (select 1 from CameraOverride c where c.UCID = m.UCID and c.BI = m.BI and c.R <> 0))",
+            reader => (reader.GetString(0), reader.GetString(1), reader.GetString(2))));
 }

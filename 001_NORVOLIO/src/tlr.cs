@@ -87,4 +87,34 @@ internal interface tlr
 
     /// <summary>Each camera and body, with or without a lens, with the last test; l includes retired ones.</summary>
     IEnumerable<rrlll> ltrt(bool l);
+
+    // The history's queries. A query (tll) narrows the results by each field it sets; l in the
+    // others limits them to the user's own kit (the bodies marked as own).
+
+    /// <summary>Each camera and body tested, with the time of its last test; l: own kit only.</summary>
+    rrlrr[] lltt(bool l);
+
+    /// <summary>Names of the lenses of the results l selects; r includes those marked retired.</summary>
+    string[] lrlr(tll l, bool r);
+
+    /// <summary>The results l selects, oldest first.</summary>
+    IEnumerable<rrrrll> lllt(tll l);
+
+    /// <summary>The first result l selects, or null.</summary>
+    rrrrll llrr(tll l);
+
+    /// <summary>The entries of the results l selects.</summary>
+    IEnumerable<rrllr> lltr(tll l);
+
+    /// <summary>A summary (id, time, camera, body, lens) of each result l selects, oldest first.</summary>
+    IEnumerable<rtrtr> llrl(tll l);
+
+    /// <summary>The latest test, or null; l: own kit only.</summary>
+    rlttl ltrl(bool l);
+
+    /// <summary>The tests of the kinds t (all kinds for none) that ran from l to r, oldest first; ll: own kit only.</summary>
+    IEnumerable<rlttl> ltlt(DateTime l, DateTime r, rrrrll.TestTypes[] t, bool ll);
+
+    /// <summary>The camera, body and lens combinations tested whose camera or lens is marked retired.</summary>
+    HashSet<(string, string, string)> rrrr();
 }
