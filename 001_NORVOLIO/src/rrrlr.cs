@@ -454,6 +454,10 @@ internal class rrrlr : tlr
 
     public rrrrll llrr(tll l) => lllt(l).FirstOrDefault();
 
+    public IEnumerable<uint> lllr(tll l) => Query(l, "m.UTID", reader => (uint)reader.GetInt64(0));
+
+    public rrrrll llrt(uint l) => llrr(new tll { bzo = l });
+
     public IEnumerable<rrllr> lltr(tll l) => Query(l, "m.UTID", reader => new rrllr { l = (uint)reader.GetInt64(0) });
 
     public IEnumerable<rtrtr> llrl(tll l) =>

@@ -103,6 +103,12 @@ internal interface tlr
     /// <summary>The first result l selects, or null.</summary>
     rrrrll llrr(tll l);
 
+    /// <summary>The ids of the results l selects, oldest first.</summary>
+    IEnumerable<uint> lllr(tll l);
+
+    /// <summary>The result with id l, or null.</summary>
+    rrrrll llrt(uint l);
+
     /// <summary>The entries of the results l selects.</summary>
     IEnumerable<rrllr> lltr(tll l);
 
