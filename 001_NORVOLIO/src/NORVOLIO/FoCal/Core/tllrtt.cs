@@ -1,3 +1,4 @@
+global using tllrtt = NORVOLIO.FoCal.Core.tllrtt;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -53,7 +54,7 @@ internal class tllrtt : rrrrlr
 
     public rttttr Details => this.TestData.ltr;
 
-    public rttlrt GetThresholdProfile() => this.ll<rttlrt>(this.TestData, rrrrll.TestTypes.FullyAuto);
+    public rttlrt GetThresholdProfile() => base.ll<rttlrt>(this.TestData, rrrrll.TestTypes.FullyAuto);
 
     public int AlgorithmVersion => this.TestData?.ltr?.tr ?? 1;
 
@@ -432,6 +433,21 @@ internal class tllrtt : rrrrlr
     public rrrtll MedianShot() => this.Median(this.BestMeasurements.Measured);
     public rrrtll BestShot() => this.Best(this.BestMeasurements.Measured);
     public rrrtll WorstShot() => this.Worst(this.BestMeasurements.Measured);
+
+    // The names the callers (lllrt, tlltll, RModel_InternalDataExplorer) use for the members above.
+    public rrrtll lrl() => this.MedianReference();
+    public rrrtll lrr() => this.BestReference();
+    public rrrtll lrt() => this.WorstReference();
+    public rrrtll ltl() => this.MedianShot();
+    public rrrtll ltr() => this.BestShot();
+    public rrrtll ltt() => this.WorstShot();
+    public tlltrl r() => this.GetCalCheckResult();
+    public awl rlt() => this.GetResult();
+    public static awl rrl(tllrtt test) => ResultFor(test);
+    public int ll => this.AlgorithmVersion;
+    public new rttttr t => this.Details;
+    /// <summary>True for an AF Check (its data's rr flag), which also rates with the strict preset.</summary>
+    public new bool lr => this.Details?.rr ?? false;
 
     private int? GetTestAfAdjustment()
     {
@@ -1376,6 +1392,45 @@ internal class tllrtt : rrrrlr
         public rtrtrl<double?> CalCheckScore = new tlrtlr.azf();
         public rtrtrl<tlrrtt> CalCheckGrade = new tlrtlr.azg();
         public rtrtrl<string> Algorithm = new rtlrrt("Algorithm", null);
+
+        // The names the callers use for the results above.
+        public new rtrtrl<int> t => this.ImageCount;
+        public rtrtrl<ltttlll> rt => this.ShotMetricA;
+        public rtrtrl<ltttlll> tl => this.ShotMetricB;
+        public rtrtrl<ltttlll> tr => this.ShotMetricC;
+        public rtrtrl<ltttlll> tt => this.ShotMetricD;
+        public rtrtrl<ltttlll> lll => this.ShotMetricE;
+        public rtrtrl<ltttlll> trr => this.ShotMetricF;
+        public rtrtrl<string> llt => this.ShotInfoB;
+        public rtrtrl<string> lrl => this.ShotInfoC;
+        public rtrtrl<rtrtll.arw> lrr => this.ShotSetting;
+        public rtrtrl<string> lrt => this.IssueSummary;
+        public rtrtrl<double?> rtt => this.MeasuredPerformance;
+        public rtrtrl<double?> tlt => this.Reliability;
+        public rtrtrl<int> lrlt => this.ShotCount;
+        public rtrtrl<int?> lrrl => this.AfAdjustment;
+        public rtrtrl<double?> lrrr => this.ConsistencyRatio;
+        public rtrtrl<double?> lrrt => this.ReferenceConsistency;
+        public rtrtrl<double?> lrtl => this.AutofocusConsistency;
+        public rtrtrl<double?> lrtr => this.ReferenceError;
+        public rtrtrl<double?> lrtt => this.AutofocusError;
+        public rtrtrl<double?> ltll => this.ReferenceVariation;
+        public rtrtrl<double?> ltlr => this.AutofocusVariation;
+        public rtrtrl<double?> ltlt => this.MeasuredAdjustment;
+        public rtrtrl<double?> ltrl => this.ReferenceAdjustment;
+        public rtrtrl<double?> ltrr => this.MaximumQuality;
+        public rtrtrl<string> ltrt => this.Comparison;
+        public rtrtrl<double?> lttl => this.RequiredAdjustment;
+        public rtrtrl<double?> lttr => this.Performance;
+        public rtrtrl<double?> lttt => this.PotentialImprovement;
+        public rtrtrl<double?> rlll => this.AveragePeakQuality;
+        public rtrtrl<double?> rllr => this.AverageMeasuredQuality;
+        public tlltrl rllt => this.CalCheck;
+        public rtrtrl<tlrrtl> rlrl => this.CalCheckStatus;
+        public rtrtrl<tlrrtr> rlrr => this.CalCheckDetail;
+        public rtrtrl<double?> rlrt => this.CalCheckScore;
+        public rtrtrl<tlrrtt> rltl => this.CalCheckGrade;
+        public rtrtrl<string> rltr => this.Algorithm;
 
         public awl(tllrtr data) : base(data)
         {
