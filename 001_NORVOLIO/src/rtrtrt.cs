@@ -1,3 +1,4 @@
+using NORVOLIO.FoCal.Core.Reporting;
 using System;
 using System.Linq;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using NORVOLIO.FoCal.Core.X;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCalDB;
 using System;

@@ -441,7 +441,7 @@ internal class tllrtt : rrrrlr
     public rrrtll ltl() => this.MedianShot();
     public rrrtll ltr() => this.BestShot();
     public rrrtll ltt() => this.WorstShot();
-    public tlltrl r() => this.GetCalCheckResult();
+    public tllrtr r => this.TestData;
     public awl rlt() => this.GetResult();
     public static awl rrl(tllrtt test) => ResultFor(test);
     public int ll => this.AlgorithmVersion;

@@ -315,6 +315,9 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
         public readonly double Aperture;
         public readonly rrrtrr Limits;
 
+        public double l => Aperture;
+        public rrrtrr r => Limits;
+
         public CornerPoint(double aperture, rrrtrr limits) {
             Aperture = aperture;
             Limits = limits;
@@ -322,6 +325,16 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
     }
 
     private CornerPoint[] cornerParameters;
+
+    // The names the callers (ApertureTestSummary, tlrlrl, lltrl) use.
+    public tlrltl l(rlrltt metric) => GetCurve(metric);
+    public tlrltl r() => GetCurve();
+    public new double[] t => Apertures;
+    public double? lrr() => GetLensValue();
+    public CornerPoint[] ltt() => GetCornerParameters();
+    public rrtrll? lrl() => GetWideOpenShot();
+    public tlrllt tt() => GetApertureTest();
+    public static ayh rrr(ApertureSharpnessAnalysis analysis) => CreateResults(analysis);
 
     public CornerPoint[] GetCornerParameters() {
         // ??= caches only a non-null result. A null result, such as when there is no test aperture
@@ -430,12 +443,12 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
     #region Image Parameters
 
     /// <summary>
-    /// A null analysis still gives an empty Results object instead of null.
+    /// A null analysis still gives an empty results object (ayh) instead of null.
     /// </summary>
-    public static Results CreateResults(ApertureSharpnessAnalysis analysis) => analysis?.BuildResults() ?? new Results(null);
+    public static ayh CreateResults(ApertureSharpnessAnalysis analysis) => analysis?.BuildResults() ?? new ayh(null);
 
-    private Results BuildResults() {
-        var results = new Results(TestData);
+    private ayh BuildResults() {
+        var results = new ayh(TestData);
         if (TestData?.t == null) {
             return results;
         }
@@ -762,7 +775,7 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
         return shots.Where(shot => shot?.gnv != null).Select(shot => ((double)shot.gnv.gop, shot.rllrl(metric)));
     }
 
-    public class Results : rrrrlr.aoz {
+    public class ayh : rrrrlr.aoz {
         public (double Min, double Max)? SharpestRange;
         public bool HasCurve;
         public double? CurvePeak;
@@ -797,8 +810,15 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
         public readonly rtrtrl<rtrtll.arw> ShotRange = new rtrtll(null);
         public readonly rtrtrl<string> RepeatStatus = new rtlrrt(Strings.rllltr, null);
 
-        public Results(rrrltt data) : base(data) {
+        public ayh(rrrltt data) : base(data) {
         }
+
+        // The names lltrl reads the results by.
+        public rtrtrl<double?> rlr => this.BestAperture;
+        public (double Min, double Max)? rrlr => this.SharpestRange;
+        public bool rrrt => this.FalloffConsistent;
+        public bool rrtl => this.TestFlag;
+        public rtrtrl<double?> rttr => this.BestStopsDown;
     }
 
     private class WideOpenDropResult(rtlrtl<double?> scale) : rtlltt<double?>(scale, Strings.rrrlll) {
