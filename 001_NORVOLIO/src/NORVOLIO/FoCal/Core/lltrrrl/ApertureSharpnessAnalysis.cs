@@ -334,7 +334,7 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
     public CornerPoint[] ltt() => GetCornerParameters();
     public rrtrll? lrl() => GetWideOpenShot();
     public tlrllt tt() => GetApertureTest();
-    public static ayh rrr(ApertureSharpnessAnalysis analysis) => CreateResults(analysis);
+    public static ayh rrr(ApertureSharpnessAnalysis analysis) => analysis?.BuildResults() ?? new ayh(null);
 
     public CornerPoint[] GetCornerParameters() {
         // ??= caches only a non-null result. A null result, such as when there is no test aperture
@@ -443,9 +443,9 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
     #region Image Parameters
 
     /// <summary>
-    /// A null analysis still gives an empty results object (ayh) instead of null.
+    /// A null analysis still gives an empty Results object instead of null.
     /// </summary>
-    public static ayh CreateResults(ApertureSharpnessAnalysis analysis) => analysis?.BuildResults() ?? new ayh(null);
+    public static Results CreateResults(ApertureSharpnessAnalysis analysis) => analysis?.BuildResults() ?? new Results(null);
 
     private ayh BuildResults() {
         var results = new ayh(TestData);
@@ -775,7 +775,7 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
         return shots.Where(shot => shot?.gnv != null).Select(shot => ((double)shot.gnv.gop, shot.rllrl(metric)));
     }
 
-    public class ayh : rrrrlr.aoz {
+    public class Results : rrrrlr.aoz {
         public (double Min, double Max)? SharpestRange;
         public bool HasCurve;
         public double? CurvePeak;
@@ -810,10 +810,12 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
         public readonly rtrtrl<rtrtll.arw> ShotRange = new rtrtll(null);
         public readonly rtrtrl<string> RepeatStatus = new rtlrrt(Strings.rllltr, null);
 
-        public ayh(rrrltt data) : base(data) {
+        public Results(rrrltt data) : base(data) {
         }
+    }
 
-        // The names lltrl reads the results by.
+    /// <summary>The results under the names lltrl reads them by.</summary>
+    public class ayh(rrrltt data) : Results(data) {
         public rtrtrl<double?> rlr => this.BestAperture;
         public (double Min, double Max)? rrlr => this.SharpestRange;
         public bool rrrt => this.FalloffConsistent;
