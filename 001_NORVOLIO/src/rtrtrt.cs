@@ -147,6 +147,12 @@ internal class rtrtrt : rrrltt
         }
     }
 
+    // The names its callers (rtlrr, rtrttr, llttt, rtrttl) use: the shots, and whether the data
+    // holds stored group values.
+    public new List<rrtrll> ll => this.AllShots;
+
+    public new bool lr => this.UsesStoredGroups;
+
     public int[] GetGroupKeys()
     {
         if (this.data?.Points == null)
