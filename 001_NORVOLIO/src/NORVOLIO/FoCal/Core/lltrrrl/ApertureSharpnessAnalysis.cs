@@ -315,6 +315,9 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
         public readonly double Aperture;
         public readonly rrrtrr Limits;
 
+        public double l => Aperture;
+        public rrrtrr r => Limits;
+
         public CornerPoint(double aperture, rrrtrr limits) {
             Aperture = aperture;
             Limits = limits;
@@ -322,6 +325,16 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
     }
 
     private CornerPoint[] cornerParameters;
+
+    // The names the callers (ApertureTestSummary, tlrlrl, lltrl) use.
+    public tlrltl l(rlrltt metric) => GetCurve(metric);
+    public tlrltl r() => GetCurve();
+    public new double[] t => Apertures;
+    public double? lrr() => GetLensValue();
+    public CornerPoint[] ltt() => GetCornerParameters();
+    public rrtrll? lrl() => GetWideOpenShot();
+    public tlrllt tt() => GetApertureTest();
+    public static ayh rrr(ApertureSharpnessAnalysis analysis) => analysis?.BuildResults() ?? new ayh(null);
 
     public CornerPoint[] GetCornerParameters() {
         // ??= caches only a non-null result. A null result, such as when there is no test aperture
@@ -434,8 +447,8 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
     /// </summary>
     public static Results CreateResults(ApertureSharpnessAnalysis analysis) => analysis?.BuildResults() ?? new Results(null);
 
-    private Results BuildResults() {
-        var results = new Results(TestData);
+    private ayh BuildResults() {
+        var results = new ayh(TestData);
         if (TestData?.t == null) {
             return results;
         }
@@ -799,6 +812,15 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
 
         public Results(rrrltt data) : base(data) {
         }
+    }
+
+    /// <summary>The results under the names lltrl reads them by.</summary>
+    public class ayh(rrrltt data) : Results(data) {
+        public rtrtrl<double?> rlr => this.BestAperture;
+        public (double Min, double Max)? rrlr => this.SharpestRange;
+        public bool rrrt => this.FalloffConsistent;
+        public bool rrtl => this.TestFlag;
+        public rtrtrl<double?> rttr => this.BestStopsDown;
     }
 
     private class WideOpenDropResult(rtlrtl<double?> scale) : rtlltt<double?>(scale, Strings.rrrlll) {
