@@ -57,7 +57,7 @@ internal class ltlll : ltrrl
 	public lrtr rr() => progressReporter.TakeSnapshot();
 
 	public ltlll(tltlrl devices)
-		: base(devices, rrlrrlt.l(3271), global::trt.rl.rltl, new tlrtrl(), isSharedBacklash: true)
+		: base(devices, rrlrrlt.l(3271), global::trt.rl.rltl, new tlrtrl(), true)
 	{
 		progressReporter = new lrtt(ReportProgress);
 	}
@@ -144,7 +144,7 @@ internal class ltlll : ltrrl
 			{
 				if (dyf)
 				{
-					return tllrrr.avl.zr;
+					return tllrrr.avl.rt;
 				}
 				trr(string.Format(TestMsgStrings.rllrl, dxm.llltl, rlttlll.t.r(steps)));
 				step_shot_completed(pointIndex, shot, shots, arg4: false);
