@@ -652,6 +652,27 @@ namespace NORVOLIO.FoCal.UI
             }
         }
 
+        /// <summary>
+        /// One calibration check run (Rgb.rttrr) through this optimiser's position source, with live
+        /// view on for its readings; a cancel is recorded in the check's flags.
+        /// </summary>
+        public tlrlll MeasureCheck(tlltrt settings)
+        {
+            bool isLive = controller.rtltl();
+
+            if (!isLive)
+                controller.rrlll(true);
+
+            try
+            {
+                return new NORVOLIO.FoCal.Core.Rgb.rttrr(new PositionSource(this), settings, IsCancelled).lr();
+            }
+            finally
+            {
+                controller.rrlll(isLive);
+            }
+        }
+
         public bool OptimiseAndConfirm()
         {
             return Optimise(0d, null, true).Succeeded;

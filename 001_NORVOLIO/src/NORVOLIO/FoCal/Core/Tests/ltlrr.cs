@@ -72,7 +72,7 @@ namespace NORVOLIO.FoCal.Core.Tests
             // ttll must run before r is read, because r is ead cast to tllltl and is null if ead
             // has another type.
             this.ttll<tllltl>();
-            this.r.hev = distances.ConvertAll<float>((double distance) => (float)distance);
+            this.r.Values = distances.ConvertAll<float>((double distance) => (float)distance);
         }
 
         protected override bool llrll()
@@ -234,15 +234,15 @@ namespace NORVOLIO.FoCal.Core.Tests
                 }
                 capture.Dispose();
                 tllltr result = new tllltr(tllrrt.l());
-                result.ttl = loaded;
-                result.trt = tllltl.r(analysis);
-                result.rrr = entry.rllr;
+                result.Image = loaded;
+                result.Detection = tllltl.FromPacket(analysis);
+                result.Reference = entry.rllr;
                 if (entry.rlrl.HasValue)
                 {
                     result.ll = new DateTime?(entry.rlrl.Value.ToUniversalTime());
                 }
                 result.lr = new DateTime?(DateTime.UtcNow);
-                this.r.hew.Add(result);
+                this.r.Records.Add(result);
                 recorded++;
                 this.tltl();
                 // rlr is called twice in a row here, while AnalyseCapture calls it once.
@@ -486,7 +486,7 @@ namespace NORVOLIO.FoCal.Core.Tests
             };
             tllltr record = new tllltr(tllrrt.l());
             ltrrl.zt capture;
-            record.ttl = this.rllt(shot, aag, out capture);
+            record.Image = this.rllt(shot, aag, out capture);
             // The shot is disposed once rllt returns. Only capture is used after this point.
             shot.Dispose();
             if (this.tllt())
@@ -540,14 +540,14 @@ namespace NORVOLIO.FoCal.Core.Tests
                 capture.Dispose();
                 return tllrrr.avl.tl;
             }
-            record.trt = tllltl.r(analysis);
+            record.Detection = tllltl.FromPacket(analysis);
             if (capture.r != null)
             {
                 record.ll = capture.r.hpq;
-                record.rrr = capture.r.r;
+                record.Reference = capture.r.r;
             }
             record.lr = new DateTime?(DateTime.UtcNow);
-            this.r.hew.Add(record);
+            this.r.Records.Add(record);
             this.tltl();
             this.rlr();
             // Here the record is already added to hew before the check runs, so a declined prompt
@@ -592,7 +592,7 @@ namespace NORVOLIO.FoCal.Core.Tests
             }
             // Results are only saved through trtt when at least one analysis was recorded.
             // Otherwise closing succeeds with nothing saved.
-            if (this.r != null && this.r.hew != null && this.r.hew.Count > 0)
+            if (this.r != null && this.r.Records != null && this.r.Records.Count > 0)
             {
                 return this.trtt(this.dxy, global::llll.t(), this.dzn);
             }
