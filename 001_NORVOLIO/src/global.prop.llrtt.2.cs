@@ -70,7 +70,7 @@ internal class ImageInfoController : rrtl
     protected override rrlr? lllrl(tltlrl info) => throw new NotSupportedException();
     protected override void llllr(object value, int index, bool flag) => throw new NotSupportedException();
 
-    private void Export() => llltr.trr(_cameraInfo, _lensInfo, _preview);
+    private void Export() => NORVOLIO.FoCal.Core.UI3.llltr.trr(_cameraInfo, _lensInfo, _preview);
 
     /// <summary>
     /// Runs on a worker thread. Every path raises FileLoaded through the finally block, and the

@@ -117,7 +117,7 @@ internal class lltrl : rrrt
     private void Run()
     {
         // The camera is checked first so that r() does not run without one.
-        if (rrrr.lrrt.lrrr == null || !r().r)
+        if (rrrr.lrrt.lrrr == null || !r().Supported)
         {
             Log.Error("Kit Check can't start: no camera, or it isn't available for this camera or licence");
             return;

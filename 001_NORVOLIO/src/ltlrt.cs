@@ -39,7 +39,7 @@ internal partial class ltlrt : ltrrl {
     // Returns the first defocus type that rttrtt.lr rejects, or the first type if every type
     // passes. An empty list throws because of First.
     var defocusTypes = System.Linq.Enumerable.ToList(ltrrl.ttrr(l.lrr, l.dtv));
-    return System.Linq.Enumerable.FirstOrDefault(defocusTypes, type => !rttrtt.IsNearCode((byte)type), System.Linq.Enumerable.First(defocusTypes));
+    return System.Linq.Enumerable.First(System.Linq.Enumerable.DefaultIfEmpty(System.Linq.Enumerable.Where(defocusTypes, type => !rttrtt.IsNearCode((byte)type)), System.Linq.Enumerable.First(defocusTypes)));
   }
 
   private void SetTestInfo(AFTypes afType, int shotCount) {

@@ -1,3 +1,4 @@
+global using lrtrl = NORVOLIO.FoCal.Core.lrtrl;
 using System;
 using System.Collections.Generic;
 using NORVOLIO.FoCal.Common.Resources;

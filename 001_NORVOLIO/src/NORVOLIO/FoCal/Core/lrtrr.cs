@@ -1,3 +1,4 @@
+global using lrtrr = NORVOLIO.FoCal.Core.lrtrr;
 using System.Collections.Generic;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCalDB;

@@ -1,1 +1,0 @@
-internal class lrtrl { } // knot placeholder

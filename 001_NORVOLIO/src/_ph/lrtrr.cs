@@ -1,1 +1,0 @@
-internal class lrtrr { } // knot placeholder
