@@ -1,3 +1,4 @@
+global using ltlll = NORVOLIO.FoCal.Core.Tests.ltlll;
 using global::NORVOLIO.FoCal.Core.Resources;
 using global::NORVOLIO.Debugging;
 using global::NORVOLIO.FoCal.Core.UI3;
@@ -51,6 +52,9 @@ internal class ltlll : ltrrl
 	}
 
 	public lrtt tr => progressReporter;
+
+	/// <summary>The run's progress as the view shows it; null before the steps are set.</summary>
+	public lrtr rr() => progressReporter.TakeSnapshot();
 
 	public ltlll(tltlrl devices)
 		: base(devices, rrlrrlt.l(3271), global::trt.rl.rltl, new tlrtrl(), isSharedBacklash: true)
@@ -156,6 +160,48 @@ internal class ltlll : ltrrl
 		return null;
 	}
 
+	/// <summary>
+	/// Shots at the camera's current setting, then on a ring around it, then on a second ring around
+	/// the sharpest point those show (moved a random step off it, as session.rt draws); each
+	/// phase is one Measure step of the progress.
+	/// </summary>
+	protected override tllrrr.avl llrlt()
+	{
+		session = AFCheckThresholds.For(false);
+		defocusType = ttrr(tl.lrr, tl.hpf).First();
+		int setting = dxm.ttrl;
+		rt.lr = setting;
+		List<(int Steps, int Shots)> ring = session.tr(setting).ConvertAll(p => (p.StartHold, p.EndHold));
+		totalSteps = ring.Sum(p => p.Shots) + session.tt(setting).Sum(p => p.EndHold);
+		stepsDone = 0;
+		List<CheckStepKinds> steps = BuildSteps(false, 1);
+		tr.Traverse(steps);
+		tllrrr.avl? failure = RunPhase(0, ring.GetRange(0, 1)) ?? RunPhase(1, ring.GetRange(1, ring.Count - 1));
+		if (failure.HasValue)
+		{
+			return failure.Value;
+		}
+		ApplyAFData();
+		tlrtlr.aza first = r()?.r();
+		int centre = session.rt(first?.l?.Success == true ? first.l.r : setting, Rng, out _);
+		failure = RunPhase(2, session.tt(centre).ConvertAll(p => (p.StartHold, p.EndHold)));
+		if (failure.HasValue)
+		{
+			return failure.Value;
+		}
+		tr.SetStep(steps.IndexOf(CheckStepKinds.LensCurve));
+		ApplyAFData();
+		tr.Complete();
+		return tllrrr.avl.l;
+
+		tllrrr.avl? RunPhase(int phase, List<(int Steps, int Shots)> points)
+		{
+			int total = points.Sum(p => p.Shots);
+			int done = 0;
+			return total == 0 ? null : RunShots(points, (point, shot, shots, completed) => UpdateProgress(phase, completed ? done++ : done, total, completed));
+		}
+	}
+
 	private static List<CheckStepKinds> BuildSteps(bool byAperture, int numAperture)
 	{
 		CheckStepKinds checkStepKinds = (byAperture ? CheckStepKinds.Aperture : CheckStepKinds.Lens);
@@ -180,15 +226,15 @@ internal class ltlll : ltrrl
 	{
 		if (num_of_optical_steps == 0)
 		{
-			tr.r(0, ((double)(optical_step + (completed ? 1 : 0)) + 1.0) / (double)(total_optical_steps + 1));
+			tr.SetStep(0, ((double)(optical_step + (completed ? 1 : 0)) + 1.0) / (double)(total_optical_steps + 1));
 		}
 		else if (optical_step == 0 && !completed)
 		{
-			tr.r(num_of_optical_steps * 2 - 1, 0.0);
+			tr.SetStep(num_of_optical_steps * 2 - 1, 0.0);
 		}
 		else
 		{
-			tr.r(num_of_optical_steps * 2, (double)(optical_step + (completed ? 1 : 0)) / (double)total_optical_steps);
+			tr.SetStep(num_of_optical_steps * 2, (double)(optical_step + (completed ? 1 : 0)) / (double)total_optical_steps);
 		}
 	}
 
