@@ -458,8 +458,8 @@ internal partial class llltl : rrtl {
                 HistoryItem item = HistoryItem.Create(test);
                 if (item != null) {
                     // Missing ids yield null for both texts.
-                    item.SetupChange = setupChanges.GetValueOrDefault(item.ckg);
-                    item.NewAnalysis = newAnalysis.GetValueOrDefault(item.ckg);
+                    item.SetupChange = setupChanges.TryGetValue(item.ckg, out string change) ? change : null;
+                    item.NewAnalysis = newAnalysis.TryGetValue(item.ckg, out string note) ? note : null;
                 }
                 return item;
             })
@@ -817,6 +817,11 @@ internal partial class llltl : rrtl {
                     return new tttr((string)null, Strings.rrrtrr);
             }
         }
+    }
+
+    /// <summary>The view's own actions: none (ModeEntries is empty).</summary>
+    [rrlrllr(t = "FA")]
+    internal enum kb : int {
     }
 
     [rrlrllr(t = "FA")]

@@ -642,6 +642,22 @@ internal abstract partial class ltrrl : IDisposable
         return answer == ButtonMeanings.Continue ? 0 : 1;
     }
 
+    /// <summary>
+    /// Keeps where the camera's selected AF point sits from the centre of its area (dyq), so that
+    /// LocaliseImage can start its search there; null when no point is selected.
+    /// </summary>
+    private void tl(tltllr.FocusInfo focus)
+    {
+        tltllr.FocusPoint point = focus?.Points?.Find(p => p.IsSelected);
+        if (point == null)
+        {
+            dyq = null;
+            return;
+        }
+        dyq = new rlrrlt(point.Rect.gbc + point.Rect.gbe / 2 - (focus.Area.gbc + focus.Area.gbe / 2),
+                         point.Rect.gbd + point.Rect.gbf / 2 - (focus.Area.gbd + focus.Area.gbf / 2));
+    }
+
     /// <summary>Tells the view that new results are there.</summary>
     protected void rlr()
     {

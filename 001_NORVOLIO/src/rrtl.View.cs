@@ -210,6 +210,9 @@ internal abstract partial class rrtl
     /// <summary>The apertures of the shown result's shots, in the order taken; null without a result.</summary>
     protected double[] tllr() => y_?.lttl?.OfType<rrtrll>().Select(shot => shot.gnv?.gop).Where(av => av.HasValue).Select(av => av.Value).ToArray();
 
+    /// <summary>The apertures the view offers to choose from: those of the shown result's shots, each once.</summary>
+    protected double?[] tllt() => tllr()?.Distinct().Select(av => (double?)av).ToArray();
+
     /// <summary>Puts the view back to its state before any test (twin: Test.ResetState).</summary>
     public virtual void trrt()
     {

@@ -440,7 +440,7 @@ using NORVOLIO.FoCal.Core.UI3;
                 // These two calls must stay paired around the dialog.
                 dxm.rrttr(true, false);
                 dxi.Info(rrlrrlt.l(30134));
-                global::rrrr.lrrt.ltrr(global::rrrr.SpeechPhrases.ReviewScreen);
+                global::rrrr.lrrt.SpeakPhrase(global::rrrr.SpeechPhrases.ReviewScreen);
                 var stopButton = new rttr(TestMsgStrings.rrrtl, ButtonMeanings.Stop, global::lttl.ll);
                 rttr[] buttons = offerYes
                     ? new rttr[] { rttr.Continue, new rttr(TestMsgStrings.rrrtr, ButtonMeanings.Yes, global::lttl.t), stopButton }
