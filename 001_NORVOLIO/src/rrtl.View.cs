@@ -18,6 +18,7 @@ internal abstract partial class rrtl
     private int? selected;
     private ltrr? mode;
     private TestStates state = TestStates.NotRunning;
+    private (uint utid, rrtltl summary)? lastRun;
 
     /// <summary>Properties every test view has (twin: Test.TestProperties, same ids).</summary>
     [rrlrllr(t = "Test")]
@@ -311,5 +312,76 @@ internal abstract partial class rrtl
             log.Exception(e, "Building comparison details");
         }
         return summary;
+    }
+
+    /// <summary>
+    /// How the setup of the shown result differs from the closest earlier one of the given kinds
+    /// (or the view's own) (twin: Test.CompareToLastRun); null while a test runs or without a result.
+    /// The earlier summary is kept per result, so the history is searched once for each.
+    /// </summary>
+    protected string rrrr(Func<rrtltl> mine, Func<rrrrll, rrtltl> other, params rrrrll.TestTypes[] types)
+    {
+        try
+        {
+            rrrrll shown = rrr;
+            if (shown?.ghz == null || cjk?.lrr == true)
+                return null;
+            rrtltl current = mine();
+            if (current == null)
+                return null;
+            uint utid = shown.ghz.rlr;
+            if (!lastRun.HasValue || lastRun.Value.utid != utid)
+                lastRun = (utid, FindPreviousSummary(shown, other, types));
+            rrtlrt difference = rrtltr.l(lastRun.Value.summary, current);
+            if (difference != rrtlrt.l)
+                log.Info($"Setup changed since the previous test: {difference}");
+            return rtrrt.l(difference);
+        }
+        catch (Exception e)
+        {
+            log.Exception(e, "Setup comparison failed");
+            return null;
+        }
+    }
+
+    /// <summary>The summary of the closest earlier result, by time and lens focal length (twin: Test.FindPreviousSettings).</summary>
+    private rrtltl FindPreviousSummary(rrrrll current, Func<rrrrll, rrtltl> other, rrrrll.TestTypes[] types)
+    {
+        rrrrll.TestTypes[] kinds = types != null && types.Length != 0 ? types : new[] { HistoryManager.ToTestType(Kind) };
+        IEnumerable<rrrrll> candidates = kinds
+            .SelectMany(kind => rrlt(kind) ?? Enumerable.Empty<rrrrll>())
+            .Where(h => h?.ghz != null && h.ghz.rlr != current.ghz.rlr);
+        rrrrll previous = rtrrr.t(candidates, h => h.ghz.ggi, h => rtlrr.l(h).Item3, current.ghz.ggi, rtlrr.l(current).Item3, 20);
+        if (previous != null && kinds.Length > 1)
+            log.Info($"Setup compared with the result {previous.ghz.rlr} at {previous.ghz.ggi:o}");
+        return previous == null ? null : other(previous);
+    }
+
+    /// <summary>
+    /// For each listed result, how its setup differs from the result before it (twin:
+    /// Test.CompareHistoryList); other results count as earlier ones without being listed. A
+    /// result whose summary can't be read counts as one without a summary.
+    /// </summary>
+    internal static Dictionary<uint, string> cke(IReadOnlyCollection<rrrrll> data, Func<rrrrll, rrtltl> chosen, IEnumerable<rrrrll> other = null)
+    {
+        rrtltl Summary(rrrrll result)
+        {
+            try
+            {
+                return chosen(result);
+            }
+            catch (Exception e)
+            {
+                log.Exception(e, $"No setup for {result.ghz.rlr}");
+                return null;
+            }
+        }
+
+        Dictionary<uint, rrtlrt> comparison = rtrrr.r(
+            data.Where(d => d?.ghz != null).Select(d => (d.ghz.rlr, d.ghz.ggi, rtlrr.l(d).Item3, Summary(d))),
+            other?.Where(d => d?.ghz != null).Select(d => (d.ghz.ggi, rtlrr.l(d).Item3, Summary(d))));
+        if (comparison.Count > 0)
+            log.Info($"History list: {comparison.Count} of {data.Count} result(s) changed setup since the previous test");
+        return comparison.ToDictionary(c => c.Key, c => rtrrt.l(c.Value));
     }
 }
