@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common.Resources;
-using NORVOLIO.FoCal.Core.X;
 
 /// <summary>
 /// The MultiFile ("Explore (File)") test view: it runs ltltt over the chosen image files and shows
@@ -80,7 +79,7 @@ internal class llttr : rrtl
         throw new NotSupportedException("Camera mode is not supported for this test");
     }
 
-    protected override void tttr()
+    protected override void StartFileTest()
     {
         Runner.t.ll = cjr.SelectedFiles;
         Runner.t.lr = cjr.AnalysisResult;
@@ -160,18 +159,18 @@ internal class llttr : rrtl
 
         protected override void tr()
         {
-            r((int)td.r, new DisplayValue(summary.l?.r(), Strings.rllrtr, global::lttt.ll));
-            r((int)td.t, DisplayValue.FromScore(summary.t));
-            r((int)td.ll, DisplayValue.FromScore(summary.rt));
-            r((int)td.lr, DisplayValue.FromScore(summary.tl));
-            r((int)td.lt, DisplayValue.FromScore(summary.tr));
-            r((int)td.rl, DisplayValue.FromScore(summary.tt));
-            r((int)td.rr, DisplayValue.FromScore(summary.lll));
-            r((int)td.rt, DisplayValue.FromScore(summary.llr));
-            r((int)td.tl, DisplayValue.FromScore(summary.llt));
-            r((int)td.tr, DisplayValue.FromScore(summary.lrl));
-            r((int)td.tt, DisplayValue.FromScore(summary.lrr));
-            r((int)td.lll, DisplayValue.FromScore(summary.lrt));
+            r((int)td.r, new tttr(summary.l?.r(), Strings.rllrtr, global::lttt.ll));
+            r((int)td.t, tttr.FromScore(summary.t));
+            r((int)td.ll, tttr.FromScore(summary.rt));
+            r((int)td.lr, tttr.FromScore(summary.tl));
+            r((int)td.lt, tttr.FromScore(summary.tr));
+            r((int)td.rl, tttr.FromScore(summary.tt));
+            r((int)td.rr, tttr.FromScore(summary.lll));
+            r((int)td.rt, tttr.FromScore(summary.llr));
+            r((int)td.tl, tttr.FromScore(summary.llt));
+            r((int)td.tr, tttr.FromScore(summary.lrl));
+            r((int)td.tt, tttr.FromScore(summary.lrr));
+            r((int)td.lll, tttr.FromScore(summary.lrt));
         }
 
         /// <summary>Row keys; tr adds them in this order.</summary>
@@ -217,7 +216,7 @@ internal class llttr : rrtl
             {
                 row.Afma = lowest.Value == highest.Value
                     ? new tttr(rlttlll.t.r((double)lowest.Value), test.tr.lll)
-                    : new tttr(Strings.llttrr, test.tr.lll, lttr.ll);
+                    : new tttr(Strings.llttrr, test.tr.lll, global::lttr.ll);
             }
             else
             {
