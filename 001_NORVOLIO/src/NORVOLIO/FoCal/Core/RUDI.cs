@@ -1,4 +1,3 @@
-global using lrlll = NORVOLIO.FoCal.Core.RUDI;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
