@@ -236,14 +236,14 @@ class PdfReportWriter : rltrrr
 		}
 		if (testInfo != null)
 		{
-			infoRows.Add(new rltrtl("Source Mode", ltrrl.t(testInfo.rlr)));
+			infoRows.Add(new rltrtl("Source Mode", NORVOLIO.FoCal.Core.X.rrlrrt.l(testInfo.rlr)));
 			switch (testInfo.rlr)
 			{
 				// Camera sources with an unknown connection type add no connection row.
-				case SourceModes.Camera when testInfo.rlt != ConnectionTypes.Unknown:
+				case SourceModes.Camera when testInfo.rlt != rrlrrl.l:
 					{
 						StringBuilder connection = new StringBuilder();
-						connection.Append(rrlrlt.l(testInfo.rlt));
+						connection.Append(NORVOLIO.FoCal.Core.X.rrlrlt.l(testInfo.rlt));
 						if (!string.IsNullOrEmpty(testInfo.rrl))
 						{
 							connection.Append($" ({testInfo.rrl})");
@@ -259,7 +259,7 @@ class PdfReportWriter : rltrrr
 						// times are known.
 						if (firstCapture.HasValue && lastCapture.HasValue)
 						{
-							infoRows.Add(new rltrtl("File Capture Time", new rrlllrr(firstCapture.Value, lastCapture.Value, true).ToString()));
+							infoRows.Add(new rltrtl("File Capture Time", new NORVOLIO.Text.Formatting.DateTimeRangeFormatter(firstCapture.Value, lastCapture.Value, true).ToString()));
 						}
 					}
 					break;
@@ -510,7 +510,7 @@ class PdfReportWriter : rltrrr
 								gridTable.AddColumn(Unit.FromCentimeter(4.0)).Format.Alignment = ParagraphAlignment.Left;
 								// The first column is fixed at 4 cm. The remaining lr - 1 columns
 								// use the default width, which the line estimate treats as 2.5 cm.
-								for (int column = 1; column < detail.llr.lr; column++)
+								for (int column = 1; column < detail.llr.ColumnCount; column++)
 								{
 									gridTable.AddColumn();
 								}
@@ -518,7 +518,7 @@ class PdfReportWriter : rltrrr
 								for (int gridRow = 0; gridRow < detail.llr.jux; gridRow++)
 								{
 									int rowLines = 1;
-									for (int gridColumn = 0; gridColumn < detail.llr.lr; gridColumn++)
+									for (int gridColumn = 0; gridColumn < detail.llr.ColumnCount; gridColumn++)
 									{
 										rowLines = Math.Max(rowLines, EstimateLineCount(detail.llr.l(gridColumn, gridRow), (gridColumn == 0) ? 4.0 : 2.5));
 									}
@@ -537,7 +537,7 @@ class PdfReportWriter : rltrrr
 									{
 										gridRowEntry.Shading.Color = Colors.PaleGoldenrod;
 									}
-									for (int gridColumnIndex = 0; gridColumnIndex < detail.llr.lr; gridColumnIndex++)
+									for (int gridColumnIndex = 0; gridColumnIndex < detail.llr.ColumnCount; gridColumnIndex++)
 									{
 										Cell cell = gridRowEntry.Cells[gridColumnIndex];
 										string cellText = detail.llr.l(gridColumnIndex, gridRowIndex);
