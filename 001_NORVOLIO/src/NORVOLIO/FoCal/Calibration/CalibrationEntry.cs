@@ -41,7 +41,7 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
     /// </summary>
     public void ResolveSourceResult(rrrltt initial, IEnumerable<rrtrll> results)
     {
-        this.SetSourceResult(initial);
+        this.l(initial);
         if (sourceResultId == null)
             return;
 
@@ -365,7 +365,7 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
     public string FirstSecondSpreadText => rltttlr.ll.r(FirstSecondSpread);
     public string ThirdSecondSpreadText => rltttlr.ll.r(ThirdSecondSpread);
 
-    public string DefaultText => rrtrll.t(rrlrrr.r);
+    public string DefaultText => rrtrll.ImageTypeName(rrlrrr.r);
 
     public class ScaleFactors
     {
