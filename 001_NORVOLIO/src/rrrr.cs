@@ -671,7 +671,7 @@ internal class rrrr : rrlrltt
             { ViewTypes.CamApertureSharpness, AddControllerFactory((id) => { return new ik(id, true); }) },
             { ViewTypes.CamDustAnalysis, AddControllerFactory((id) => { return new llltt(id, true); }) },
             { ViewTypes.TargetSetup, AddControllerFactory((id) => { return new lrllt(id); }) },
-            { ViewTypes.MultiTest, AddControllerFactory((id) => { return new llttt(id, true); }) },
+            { ViewTypes.MultiTest, AddControllerFactory((id) => { return new NORVOLIO.FoCal.Core.Tests.Multi.llttt(id, true); }) },
             { ViewTypes.CalCheck, AddControllerFactory((id) => { return new lllrt(id, true); }) },
             { ViewTypes.KitCheck, AddController(new lltrl()) },
             { ViewTypes.VRTest, AddControllerFactory((id) => { return new lrlrr(id, true); }) },
@@ -746,7 +746,7 @@ internal class rrrr : rrlrltt
             case rrrrll.TestTypes.DustAnalysis:
                 return AddControllerFactory((id) => { return new llltt(id, false); });
             case rrrrll.TestTypes.MultiTest:
-                return AddControllerFactory((id) => { return new llttt(id, false); });
+                return AddControllerFactory((id) => { return new NORVOLIO.FoCal.Core.Tests.Multi.llttt(id, false); });
             case rrrrll.TestTypes.CalCheck:
                 return AddControllerFactory((id) => { return new lllrt(id, false); });
             case rrrrll.TestTypes.AFCheck:
