@@ -2,6 +2,7 @@ global using rtrtt = NORVOLIO.ForceBalance.ForceBalanceRow;
 using System.Collections.Generic;
 using System.Linq;
 using NORVOLIO.Data;
+using NORVOLIO.FoCal.Core;
 
 namespace NORVOLIO.ForceBalance;
 

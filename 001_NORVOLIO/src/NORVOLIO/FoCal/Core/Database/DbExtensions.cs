@@ -258,7 +258,7 @@ internal static class DbExtensions
 
         // Files that have been deleted since the result was recorded are dropped, so the entry
         // count written matches the entries actually written.
-        var additionalData = AdditionalData.GetAdditionalDataFiles(result.AdditionalDataInfo)?.ToList();
+        var additionalData = AdditionalData.GetAdditionalDataFiles(result)?.ToList();
 
         if (additionalData != null)
         {
@@ -284,7 +284,7 @@ internal static class DbExtensions
     {
         var sb = new StringBuilder();
 
-        foreach (var (id, name) in customerNames)
+        foreach (var (id, name) in customerNames.Select(p => (p.Key, p.Value)))
         {
             // Tabs and line breaks in names are replaced with spaces because they are the field
             // and record separators.
@@ -305,7 +305,7 @@ internal static class DbExtensions
     {
         var idsByName = new Dictionary<string, List<uint>>();
 
-        foreach (var line in Encoding.UTF8.GetString(data).Split('\n', StringSplitOptions.None))
+        foreach (var line in Encoding.UTF8.GetString(data).Split(new[] { '\n' }, StringSplitOptions.None))
         {
             var tab = line.IndexOf('\t');
             // Lines without a tab after a numeric id, including the empty final piece after the
@@ -326,7 +326,7 @@ internal static class DbExtensions
             }
         }
 
-        foreach (var (name, ids) in idsByName)
+        foreach (var (name, ids) in idsByName.Select(p => (p.Key, p.Value)))
         {
             NORVOLIOFramework.FoCalDB.SetCustomerName(ids, name);
         }
@@ -492,7 +492,7 @@ internal static class DbExtensions
                 var bytes = Encoding.ASCII.GetBytes(sb.ToString());
 
                 // Write to stream
-                gz.Write(bytes);
+                gz.Write(bytes, 0, bytes.Length);
 
                 written++;
                 if (resultCount > 0 && written % 50 == 0)
