@@ -265,6 +265,8 @@ internal class lllrrlr : ttltrl, tltlrl
 
     public IEnumerable<string> rrtrl(tltllr.CameraProperties l) => l.Source != tltt ? null : Enumerable.Empty<string>();
 
+    public tltllr.CameraProperties rrrtr(tltllr.CameraProperties l, int r) => throw FileOnly("Recording settings");
+
     public void rrrtt(tltllr.CameraProperties l, out int? r) => r = null;
 
     public void rrrtt(tltllr.CameraProperties l, out int? r, out int? t) => (r, t) = (null, null);
@@ -309,6 +311,14 @@ internal class lllrrlr : ttltrl, tltlrl
 
     public void tlr() => Log.Info("No live view to stop");
 
+    public void tllll(tltllr.tll l)
+    {
+        if (l != tltllr.tll.None)
+        {
+            throw FileOnly("Driving the lens");
+        }
+    }
+
     public tltllr.EvfFrame rrllr(int l) => null;
 
     public bool rtltl() => false;
@@ -343,6 +353,37 @@ internal class lllrrlr : ttltrl, tltlrl
     public string llrrl => null;
 
     public tltllr.CameraDateTime llrrt => null;
+
+    /// <summary>The camera's time is neither read nor set.</summary>
+    public tltllr.ttr llrrr => tltllr.ttr.l;
+
+    public tltllr.ttl rtrll(tltllr.CameraDateTime l) => throw FileOnly("Setting the camera time");
+
+    /// <summary>
+    /// The battery as the standard property gives it: a level from 0 to 100, banded as the camera classes band it
+    /// (above 80, 60, 20, 10, else the last band); none when the camera does not report it.
+    /// </summary>
+    public tltllr.StateChange trlt
+    {
+        get
+        {
+            tltllr.StateChange state = new tltllr.StateChange { Flag = false, From = tltllr.StateChange.Phase.Phase0, To = tltllr.StateChange.Phase.Phase0 };
+            if (trtrt(0x5001))
+            {
+                byte level = BatteryLevel;
+                state.Code = level;
+                state.From = level > 80 ? tltllr.StateChange.Phase.Phase1 : level > 60 ? tltllr.StateChange.Phase.Phase2 : level > 20 ? tltllr.StateChange.Phase.Phase3 : level > 10 ? tltllr.StateChange.Phase.Phase4 : tltllr.StateChange.Phase.Phase5;
+            }
+
+            return state;
+        }
+    }
+
+    public IEnumerable<tltllr.StringPair> rltrl() => null;
+
+    public bool trlr => false;
+
+    public bool? llltr => null;
 
     public trlrtr rltlr() => null;
 

@@ -84,4 +84,12 @@ internal interface tltlrl
 	void rrrtt(tltllr.CameraProperties l, out int? r, out int? t);
 	tltllr.RestoreSettingsResult rrtlr(tltllr.CameraProperties l, bool r, out string t);
 	tltllr.CaptureRecord rttrl(tltllr.CameraProperties l, Action r = null);
+	tltllr.CameraProperties rrrtr(tltllr.CameraProperties l, int r);
+	tltllr.StateChange trlt { get; }
+	tltllr.ttr llrrr { get; }
+	tltllr.ttl rtrll(tltllr.CameraDateTime l);
+	IEnumerable<tltllr.StringPair> rltrl();
+	bool trlr { get; }
+	bool? llltr { get; }
+	void tllll(tltllr.tll l);
 }
