@@ -22,7 +22,7 @@ internal class SnapshotDatabaseHelper
             if (database == null)
             {
                 // Without the snapshot feature this returns null and the file is never touched.
-                if (!LicenceHelper.HasFeature(LicenceFeature.Snapshots))
+                if (!global::ttl.r(rltrlr.rlr))
                 {
                     return null;
                 }

@@ -4408,9 +4408,9 @@ namespace NORVOLIO.FoCal.Common.Resources {
             }
         }
         
-        public static string t {
+        public static global::System.Resources.ResourceManager t {
             get {
-                return ResourceManager.GetString("t", resourceCulture);
+                return ResourceManager;
             }
         }
         

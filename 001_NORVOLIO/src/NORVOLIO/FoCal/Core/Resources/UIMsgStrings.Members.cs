@@ -1322,9 +1322,9 @@ namespace NORVOLIO.FoCal.Core.Resources {
             }
         }
         
-        public static string t {
+        public static global::System.Resources.ResourceManager t {
             get {
-                return ResourceManager.GetString("t", resourceCulture);
+                return ResourceManager;
             }
         }
         

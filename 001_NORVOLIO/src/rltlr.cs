@@ -1,0 +1,20 @@
+/// <summary>
+/// The names shown for cameras and lenses: the name their owner gave them (History manage), else the camera's
+/// model name (or its id) and the lens's own name.
+/// </summary>
+internal static class rltlr
+{
+    /// <summary>Camera l (its id) with body r.</summary>
+    public static string l(string l, string r)
+    {
+        string alias = rrllt.t.lttl(l, r)?.t;
+        return !string.IsNullOrWhiteSpace(alias) ? alias : trllrl.rt(l)?.ltt ?? l;
+    }
+
+    /// <summary>Lens l.</summary>
+    public static string r(string l)
+    {
+        string alias = l == null ? null : rrllt.t.lttr(l)?.r;
+        return !string.IsNullOrWhiteSpace(alias) ? alias : l;
+    }
+}
