@@ -1751,6 +1751,7 @@ internal class SnapshotsView : rrrt
     internal class UISetting
     {
         [rltrttl("usid")] public string Usid;
+        public string dlf => Usid;
         [rltrttl("name")] public string Name;
         [rltrttl("index")] public int Index;
         [rltrttl("group")] public NORVOLIO.Cameras.Settings.Groups Group;

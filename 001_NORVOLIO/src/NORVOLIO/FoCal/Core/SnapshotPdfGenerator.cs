@@ -1,3 +1,4 @@
+global using ltttt = NORVOLIO.FoCal.Core.SnapshotPdfGenerator;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -46,6 +47,8 @@ namespace NORVOLIO.FoCal.Core
             this._unitHandler = trllrl.rt(this._snapshotDetails.l.SourceUCID);
             this._crs = llrlllt.l(this._snapshotDetails.l.SourceUCID);
         }
+
+        public void ltt(string l) => Generate(l);
 
         public void Generate(string absolutePdfPath)
         {

@@ -1,3 +1,4 @@
+global using tttt = NORVOLIO.FoCal.Core.X.ShareHelper;
 using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
@@ -8,6 +9,8 @@ namespace NORVOLIO.FoCal.Core.X
 {
   internal static class ShareHelper
   {
+    internal static void l(string path, Action write, Func<Exception, string> errorMessage, Action onNotShared) => WriteAndShare(path, write, errorMessage, onNotShared);
+
     internal static void WriteAndShare(string path, Action write, Func<Exception, string> errorMessage, Action onNotShared)
     {
       // The write runs on the thread pool and this method returns at once; the continuation runs
@@ -78,7 +81,7 @@ namespace NORVOLIO.FoCal.Core.X
       // The counters are read before the stopwatch starts so their deltas cover exactly the
       // measured call; other threads touching the same counters are counted too.
       long resultsBefore = rrrlr.llr;
-      long lookupsBefore = rltlr.r;
+      long lookupsBefore = rltlr.lt;
       Stopwatch stopwatch = Stopwatch.StartNew();
       try
       {
@@ -87,7 +90,7 @@ namespace NORVOLIO.FoCal.Core.X
       finally
       {
         Log.Info($"Timing: {name} took {stopwatch.ElapsedMilliseconds} ms " +
-          $"({rrrlr.llr - resultsBefore} results loaded, {rltlr.r - lookupsBefore} display-name lookups)");
+          $"({rrrlr.llr - resultsBefore} results loaded, {rltlr.lt - lookupsBefore} display-name lookups)");
       }
     }
 
