@@ -1,4 +1,5 @@
 global using tttt = NORVOLIO.FoCal.Core.X.ShareHelper;
+global using lllll = NORVOLIO.FoCal.Core.X.Timing;
 using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
@@ -60,6 +61,8 @@ namespace NORVOLIO.FoCal.Core.X
   }
   internal static class Timing
   {
+    public static Func<TArg, TResult> l<TArg, TResult>(string name, Func<TArg, TResult> func) => WithTiming(name, func);
+
     public static Func<TArg, TResult> WithTiming<TArg, TResult>(string name, Func<TArg, TResult> func)
     {
       // A null argument gives a label of the bare name, otherwise the label is name(arg), for

@@ -198,7 +198,7 @@ namespace NORVOLIO.FoCal.Core.Handlers.Logs
                         Body = t.t,
                         Lens = rltlr.r(t.ll),
                         Type = HistoryManager.FromTestType(t.lr),
-                        AfCheck = t.lr == rrrrll.TestTypes.CalCheck ? findings.GetValueOrDefault(t.lt) : null
+                        AfCheck = t.lr == rrrrll.TestTypes.CalCheck ? findings.TryGetValue(t.lt, out var finding) ? finding : null : null
                     })
                     .Concat(GetAfCheckEntries(scope, from, to))
                     .OrderBy(e => e.TsTicks)
@@ -354,6 +354,8 @@ namespace NORVOLIO.FoCal.Core.Handlers.Logs
         /// Auto mode turns on when rrrl returns at least one entry; Off and On force the result.
         /// Nothing applies at all while ttl.lr is false.
         /// </summary>
+        internal static bool tl() => OwnKitActive();
+
         internal static bool OwnKitActive()
         {
             if (!ttl.lr) return false;
