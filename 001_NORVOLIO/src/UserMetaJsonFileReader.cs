@@ -1,3 +1,4 @@
+global using lrrrl = UserMetaJsonFileReader;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -52,6 +53,9 @@ class UserMetaJsonFileReader
     }
 
 
+
+    /// <summary>The user config read by Process (as the file list keeps it).</summary>
+    public trlrrr rr => UserConfig;
 
     #endregion props
 
@@ -191,5 +195,7 @@ class UserMetaJsonFileReader
 
         return null;
     }
+
+    public IEnumerable<string> t() => Process();
     #endregion methods
 }

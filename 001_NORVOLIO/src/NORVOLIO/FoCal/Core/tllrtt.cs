@@ -278,6 +278,9 @@ internal class tllrtt : rrrrlr
         }
     }
 
+    /// <summary>The measurements the report lists (the ones the result is worked out from).</summary>
+    internal MeasurementSet gc_ => this.BestMeasurements;
+
     internal MeasurementSet BestMeasurements {
         get {
             // With no peak data, shot-to-shot comparison is the only option.
@@ -701,6 +704,10 @@ internal class tllrtt : rrrrlr
 
         public Measurement(rlrltt settings) { this.settings = settings; }
 
+        public rrrtll r => Measured;
+        public rrrtll t => Reference;
+        public double? ll => Performance;
+
         public double? Performance =>
             Measured == null || Reference == null ? null :
                 QualityRatio(Measured.rllrl(settings), Reference.rllrl(settings));
@@ -752,6 +759,7 @@ internal class tllrtt : rrrrlr
         }
 
         public Measurement[] Measurements => this.measurements;
+        public Measurement[] rl => this.Measurements;
         public rrrtll[] Measured => this.measured;
         public rrrtll[] References => this.references;
         public DataType MeasuredType => this.measuredType;

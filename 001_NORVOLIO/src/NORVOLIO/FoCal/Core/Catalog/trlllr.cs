@@ -139,6 +139,9 @@ public class trlllr : rltrrtt
     [BsonIgnore]
     public string Label => this.rltl;
 
+    [BsonIgnore]
+    public new string lr => this.Label;
+
     public tltllr.FocusInfo GetFocusPoints()
     {
         // With no points listed, the method returns null rather than an empty layout. Callers must
@@ -427,6 +430,8 @@ public class trlllr : rltrrtt
         }
         return this.cachedName;
     }
+
+    public string tr() => GetFormattedName();
 
     [BsonIgnore]
     public bool HasExtraData => this.l != null;
