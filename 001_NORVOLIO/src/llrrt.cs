@@ -3,7 +3,7 @@
 /// scores the history analyses build for it (rtltt, rtllt, rtrll, GroupSummaryBuilder).
 /// </summary>
 [rrlrlll("HistoryAnalysis")]
-internal class llrrt : rrrt
+internal partial class llrrt : rrrt
 {
     public llrrt() : base(new rrllrtr[0], new rrllrtl[0])
     {
@@ -21,6 +21,9 @@ internal class llrrt : rrrt
         public tlrrtt ll;
 
         public static nz l(rrrtl a) => new nz { cwl = a.rt, cwm = a.tl, t = a.tr, ll = a.tt };
+
+        /// <summary>Reads it from a Calibration Check row (the hands-free AF Check of version 2).</summary>
+        public static nz r(rtrtt a) => new nz { cwl = a.lll, cwm = a.llr, t = a.llt, ll = a.lrl };
     }
 
     /// <summary>One AF Check in a report: date (l), its verdict (t), who and what it tested, and the lens region (rl).</summary>
@@ -142,9 +145,25 @@ internal class llrrt : rrrt
         public double? ltl;
     }
 
-    /// <summary>Measured values that rtltt.t turns into seven scores.</summary>
+    /// <summary>
+    /// A camera body's summary (lll): lenses tested (lrt), last calibration (lrr), whether there is
+    /// anything to score (t) and the scores (rlt, from rtltt.t); the measured values: focus bias
+    /// (ll), shot-to-shot variation (lr) over rr AF Consistency tests with rl of lt shots missed,
+    /// AF repeatability (rt) over tl Focus Calibrations, calibration stability (tr), best peak
+    /// sharpness (tt) on lens lll, dust spots now (llr), dust a day (llt), AF Checks that needed
+    /// work (lrl).
+    /// </summary>
     public sealed class pc
     {
+        public int lrt;
+        public string lrr;
+        public bool t;
+        public oz[] rlt;
+        public int? rl;
+        public int? lt;
+        public int rr;
+        public int tl;
+        public string lll;
         public double? ll;
         public double? lr;
         public double? rt;

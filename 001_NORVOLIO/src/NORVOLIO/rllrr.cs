@@ -1,8 +1,4 @@
 using NORVOLIO.Drawing;
-using llrrt = NORVOLIO.Review.Review.rlrlr<llrr.rtrtt.llrrt>;
-using lrlt = NORVOLIO.llrrt.ltlr;
-using rlrrl = NORVOLIO.Report.Chart.lttltl;
-using rllrll = NORVOLIO.Report.Chart.ltr;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +6,6 @@ using System.Linq;
 
 namespace NORVOLIO
 {
-	using lttltl = NORVOLIO.Report.Chart.lttltl.l;
 	internal class rllrr : rllrl
 	{
 		private readonly string cameraModel;
@@ -49,7 +44,7 @@ namespace NORVOLIO
 			AddPersonality (w);
 			AddFocusBiasTable (fo);
 			AddAdjustmentTrend (a);
-			rll (lens, af, "Lens", static x => x.lt);
+			AddAfCheckTable (lens, af, "Lens", static x => x.lt);
 			AddDustTrend (d);
 		}
 
@@ -59,7 +54,7 @@ namespace NORVOLIO
 			rl ("Serial number", serialNumber ?? "—");
 			rl ("Lenses tested", (w?.lrt ?? 0).ToString ());
 			if (w != null)
-				rl ("Last calibrated", lrlt.r (w.lrr, "never"));
+				rl ("Last calibrated", llrrt.ltlr.r (w.lrr, "never"));
 			if (w?.ll != null)
 				rl ("Body focus bias", Signed (w.ll.Value) + " units");
 			if (w?.lr != null) {
@@ -103,7 +98,7 @@ namespace NORVOLIO
 			if (w.llt != null)                                  tx ["Dust building up"]           = rllrl.lll (w.llt.Value);
 			// Always added, so the figures table is never empty and the count check below always
 			// passes.
-			tx ["Last calibrated"] = lrlt.r (w.lrr, "never");
+			tx ["Last calibrated"] = llrrt.ltlr.r (w.lrr, "never");
 			if (tx.Count > 0) ll ("Camera Personality figures", null, tx, false);
 		}
 
@@ -206,7 +201,7 @@ namespace NORVOLIO
 		/// Zero prints as "+0.0"; negative values already carry their own minus sign.
 		/// </summary>
 		private static string Signed (double l) => (l >= 0 ? "+" : "") + l.ToString ("F1");
-		private static string FormatWhen (string l) => rllrl.rlr (l);
+		private static string FormatWhen (string l) => FormatDate (l);
 		/// <summary>
 		/// Codes other than the three known ones pass through unchanged, and null becomes an empty
 		/// string.
