@@ -281,6 +281,9 @@ namespace NORVOLIO
         {
         }
 
+        // Width under the short name the Kit Check context (lltrl) reads.
+        public double? r => this.Width;
+
         public byte[] rtt()
         {
             rltrrrt l = new rltrrrl(version);
