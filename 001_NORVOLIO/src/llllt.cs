@@ -316,7 +316,7 @@ internal partial class llllt: rrtl
                             {
                                 var res = gz.l(s);
                                 if(res is not null)
-                                    res.setupChange = faMap.GetValueOrDefault(res.ckg);
+                                    res.setupChange = faMap.TryGetValue(res.ckg, out var change) ? change : null;
                                 return res;
                             })
                     .Where(static s => s is not null)
@@ -384,6 +384,12 @@ internal partial class llllt: rrtl
         rr,
         rt,
         tl
+    }
+
+    /// <summary>Commands of this test: it has none of its own.</summary>
+    [rrlrllr(t = TestName)]
+    public enum gv
+    {
     }
 
     [rrlrllr(t = TestName)]

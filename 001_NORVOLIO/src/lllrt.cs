@@ -491,7 +491,7 @@ internal partial class lllrt : rrtl
 		this.lastCamera = ab_;
 
 		// We track the last camera we were in. When we change cameras, we modify the defaults.
-		if (ltlrl.lt(ab_))
+		if (ltlrl.IsSupported(ab_))
 		{
 			log.Info("CalCheck: setting default PeakSearchInterval for Auto for this camera");
 			// -1 is the setting value the settings report shows with the first named label, and 0
@@ -519,6 +519,12 @@ internal partial class lllrt : rrtl
 	/// <summary>
 	/// Specific Statistics for this test.
 	/// </summary>
+	/// <summary>Commands of this test: it has none of its own.</summary>
+	[rrlrllr(t = "CalCheck")]
+	public enum ji
+	{
+	}
+
 	[rrlrllr(t = "CalCheck")]
 	public enum jj
 	{

@@ -3,11 +3,13 @@ using System.Collections.Generic;
 /// <summary>
 /// One calibration check run: its readings (t), the scan direction (lr) and step (lt), the
 /// reference level (rr), the flags raised (rl), the measured values copied from the step
-/// analysis (rt to lrr) and the adjustment found (r).
+/// analysis (rt to lrr), the adjustment found (r) and the id of the shot taken where the run ended (l).
 /// </summary>
 internal class tlrlll : rltrrtl
 {
     private const byte Version = 1;
+
+    public int? l;
 
     public double? r;
 
@@ -56,6 +58,7 @@ internal class tlrlll : rltrrtl
         {
             writer.lrrltl(value);
         }
+        writer.lrrltl(this.l);
         return writer.lrrlrt(true);
     }
 
@@ -82,6 +85,7 @@ internal class tlrlll : rltrrtl
         this.llt = reader.lrrtlt();
         this.lrl = reader.lrrtlt();
         this.lrr = reader.lrrtlt();
+        this.l = reader.lrtltt();
         reader.Dispose();
     }
 }

@@ -182,6 +182,12 @@ internal partial class tlrtlr : rrrrlr
 		return annotation;
 	}
 
+	/// <summary>The run's medians (RunSummary) that the view's setup-change check compares.</summary>
+	public rrtltl l()
+	{
+		return rrtltl.l(Results?.lttl.OfType<rrtrll>(), null);
+	}
+
 	public static azh rt(tlrtlr _view)
 	{
 		return _view?.rr() ?? new azh(null);

@@ -4114,6 +4114,12 @@ namespace NORVOLIO.FoCal.Common.Resources {
             }
         }
         
+        public static string rrtttl {
+            get {
+                return ResourceManager.GetString("rrtttl", resourceCulture);
+            }
+        }
+        
         public static string rt {
             get {
                 return ResourceManager.GetString("rt", resourceCulture);
