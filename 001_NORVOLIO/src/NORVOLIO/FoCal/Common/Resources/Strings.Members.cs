@@ -4414,9 +4414,9 @@ namespace NORVOLIO.FoCal.Common.Resources {
             }
         }
         
-        public static string t {
+        public static global::System.Resources.ResourceManager t {
             get {
-                return ResourceManager.GetString("t", resourceCulture);
+                return ResourceManager;
             }
         }
         
