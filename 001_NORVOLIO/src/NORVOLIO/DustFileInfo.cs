@@ -141,7 +141,7 @@ namespace NORVOLIO
             this.data.Records = this.entries;
             // The header depends on ghc, which each reader method sets, so this must run after the
             // version switch.
-            this.ghb = rrtltt.l(this.ghc, null);
+            this.ghb = rrtltt.CreateRecord(this.ghc, null);
             this.details = new rtttrl(this);
         }
         /// <summary>

@@ -543,8 +543,8 @@ namespace NORVOLIO.FoCal.Core.Tests
             record.Detection = tllltl.FromPacket(analysis);
             if (capture.r != null)
             {
-                record.ll = capture.r.hpq;
-                record.Reference = capture.r.r;
+                record.ll = capture.r.Timestamp;
+                record.Reference = capture.r.Label;
             }
             record.lr = new DateTime?(DateTime.UtcNow);
             this.r.Records.Add(record);
