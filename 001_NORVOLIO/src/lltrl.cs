@@ -93,7 +93,7 @@ internal class lltrl : rrrt
     {
         lock (sync)
             change();
-        rrrr.lrrt.r(NORVOLIO.FoCal.Core.UI3.EventTypes.KitCheckUpdate);
+        rrrr.lrrt.r(NORVOLIO.FoCal.Core.UI3.EventTypes.KitCheckUpdate, null);
     }
 
     private void Start()
@@ -227,7 +227,7 @@ internal class lltrl : rrrt
         // cu_ is cleared here as well as in RunSafe's finally block, so the running flag drops
         // before the completion handling below.
         cu_ = false;
-        rrrr.lrrt.r(NORVOLIO.FoCal.Core.UI3.EventTypes.RunningTestUpdate);
+        rrrr.lrrt.r(NORVOLIO.FoCal.Core.UI3.EventTypes.RunningTestUpdate, null);
         Log.Info($"Kit Check session {session} finished: {state}");
         if (state == lttll.t)
             targetSetup.tltl(rrrrll.ll(rrrrll.TestTypes.KitCheck));
@@ -509,7 +509,7 @@ internal class lltrl : rrrt
         {
             cu_ = false;
             Interlocked.Exchange(ref startGuard, 0);
-            rrrr.lrrt.r(NORVOLIO.FoCal.Core.UI3.EventTypes.RunningTestUpdate);
+            rrrr.lrrt.r(NORVOLIO.FoCal.Core.UI3.EventTypes.RunningTestUpdate, null);
         }
     }
 
@@ -526,7 +526,7 @@ internal class lltrl : rrrt
             // stopRequested follows what the runner reports after lrlr, so the session stops only
             // when the runner confirms it; otherwise the step is treated as paused and the loop
             // goes on.
-            stopRequested = runner.lrl;
+            stopRequested = runner.llr == tllrrr.avl.rt;
             Log.Info(stopRequested ? "Kit Check stopped by the user" : "Kit Check step paused, not stopped");
         }
     }

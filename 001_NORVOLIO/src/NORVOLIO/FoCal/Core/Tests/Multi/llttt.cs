@@ -313,9 +313,9 @@ internal partial class llttt : rrtl
     /// </summary>
     protected override void ttlt(int index, int? subIndex, object oldValue, object newValue)
     {
-        global::rrrr.lrrt.r(EventTypes.SettingsUpdated);
+        global::rrrr.lrrt.r(EventTypes.SettingsUpdated, null);
         this.rtr();
-        global::rrrr.lrrt.r(EventTypes.DataUpdate);
+        global::rrrr.lrrt.r(EventTypes.DataUpdate, null);
     }
 
     protected override lrrtl ttll()
