@@ -1,3 +1,4 @@
+using NORVOLIO.FoCal.Core.Reporting;
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -145,6 +146,12 @@ internal class rtrtrt : rrrltt
             return this.data.ValuesSpecified;
         }
     }
+
+    // The names its callers (rtlrr, rtrttr, llttt, rtrttl) use: the shots, and whether the data
+    // holds stored group values.
+    public new List<rrtrll> ll => this.AllShots;
+
+    public new bool lr => this.UsesStoredGroups;
 
     public int[] GetGroupKeys()
     {
