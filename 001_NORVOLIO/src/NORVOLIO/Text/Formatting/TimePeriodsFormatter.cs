@@ -1,3 +1,4 @@
+global using rrlllrl = NORVOLIO.Text.Formatting.GeneralDateTimeFormatter;
 using NORVOLIO.Debugging;
 using NORVOLIO.Text.Resources;
 using System;
