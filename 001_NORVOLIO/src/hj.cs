@@ -996,6 +996,12 @@ internal partial class hj : rrtl
         None = 3,
     }
 
+    /// <summary>The view's own actions: none (ResultBindings is empty).</summary>
+    [rrlrllr(t = "AFC")]
+    internal enum hy : int
+    {
+    }
+
     [rrlrllr(t = "AFC")]
     public enum Setting : int
     {

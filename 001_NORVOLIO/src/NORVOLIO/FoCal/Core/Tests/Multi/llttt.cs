@@ -48,6 +48,12 @@ internal partial class llttt : rrtl
     /// The members are descriptor keys, paired with entries in settingDescriptors, so renaming or
     /// reordering them changes which descriptor a key names.
     /// </summary>
+    /// <summary>The view's own actions: none (IndicatorDescriptors is empty).</summary>
+    [rrlrllr(t = "Multi")]
+    internal enum te
+    {
+    }
+
     [rrlrllr(t = "Multi")]
     public enum tf
     {
