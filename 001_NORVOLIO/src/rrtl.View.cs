@@ -268,7 +268,7 @@ internal abstract partial class rrtl
         return support;
     }
 
-    /// <summary>Support of the view's test on files (twin: Test.GetAvailability(bool)): the licence, and a test that runs on files.</summary>
+    /// <summary>Support of the view's test on files (twin: Test.GetAvailability(bool)): a licence, and a test that isn't camera-only.</summary>
     internal trtr rtrr(bool licensed)
     {
         trtr support = new trtr(Kind, false) { HelpUrl = tlr.HasValue ? rltllr.GetHelpURL(tlr.Value) : null };
@@ -277,7 +277,7 @@ internal abstract partial class rrtl
             support.Reason = Strings.rlltlt;
             support.ReasonCode = global::rrlr.lt;
         }
-        else if (trr || !trt)
+        else if (trl)
         {
             support.Reason = Strings.lcCameraRequired;
         }

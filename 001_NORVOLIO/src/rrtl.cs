@@ -58,12 +58,13 @@ internal abstract partial class rrtl : TestViewBase
 
     protected abstract bool tlt { get; }
 
+    /// <summary>The test runs with a camera only (twin: Test.CameraOnly; AF Check and CalCheck, whose file-mode members throw).</summary>
     protected virtual bool trl => false;
 
-    /// <summary>The test needs a connected camera.</summary>
+    /// <summary>A flag of the view for camera mode (true for AF consistency and Multi); not read here.</summary>
     protected abstract bool trr { get; }
 
-    /// <summary>The test can run on files.</summary>
+    /// <summary>A flag of the view for file mode (camera-only views throw on it); not read here.</summary>
     protected abstract bool trt { get; }
 
     /// <summary>Why the test can't run with this camera, or null when it can.</summary>
