@@ -1,4 +1,3 @@
-// 001_NORVOLIO/src/rrtl.Hooks.cs (h54 draft: names rrrrll, lrrtl, rrrrtr, rrtt, tttr, HistoryManager; commit when they build)
 /// <summary>
 /// The hooks of rrtl over the test-result types (rrrrll history, lrrtl cards, rrrrtr shots, rrtt
 /// special-shot menu), as the views (llltl, hj, lllrt, llllt, llttt, FileRenamer) override them.
