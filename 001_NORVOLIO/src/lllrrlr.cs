@@ -319,6 +319,10 @@ internal class lllrrlr : ttltrl, tltlrl
         }
     }
 
+    public void rrlrl(tltllr.EVFZoomValue l) => throw FileOnly("Live view zoom");
+
+    public int rrllt(tltllr.Polarity l, tltllr.rr r, int t) => throw FileOnly("Driving the lens");
+
     public tltllr.EvfFrame rrllr(int l) => null;
 
     public bool rtltl() => false;
@@ -339,6 +343,10 @@ internal class lllrrlr : ttltrl, tltlrl
     public bool lllrl => false;
 
     public bool lltll => false;
+
+    public bool lllrr => false;
+
+    public bool lllrt => false;
 
     public bool ttlt => false;
 

@@ -92,4 +92,8 @@ internal interface tltlrl
 	bool trlr { get; }
 	bool? llltr { get; }
 	void tllll(tltllr.tll l);
+	void rrlrl(tltllr.EVFZoomValue l);
+	int rrllt(tltllr.Polarity l, tltllr.rr r, int t);
+	bool lllrr { get; }
+	bool lllrt { get; }
 }

@@ -1,0 +1,15 @@
+namespace NORVOLIO.FoCal.Core.X
+{
+    // The camera interface's (tltlrl) names for the live view zoom and the lens drive, and its two readings
+    // that the Nikon class gives in the same terms.
+    partial class lltlrtr
+    {
+        public void rrlrl(tltllr.EVFZoomValue l) => SetZoom(l);
+
+        public int rrllt(tltllr.Polarity l, tltllr.rr r, int t) => Drive(l, r, t);
+
+        public bool lllrr => rrlrt();
+
+        public bool lllrt => tltl;
+    }
+}
