@@ -96,4 +96,5 @@ internal interface tltlrl
 	int rrllt(tltllr.Polarity l, tltllr.rr r, int t);
 	bool lllrr { get; }
 	bool lllrt { get; }
+	bool? lltlr { get; }
 }

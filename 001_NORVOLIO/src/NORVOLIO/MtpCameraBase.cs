@@ -1,4 +1,5 @@
 global using ttltrl = NORVOLIO.MtpCameraBase;
+using System.Linq;
 using NORVOLIO.Debugging;
 using NORVOLIO.MTP;
 
@@ -32,4 +33,15 @@ internal class MtpCameraBase : rllllrl
   // The camera's cards through the standard storage and object operations.
   public trtltr tllt => this.files ??= new lllrrlt(this);
   private trtltr files;
+
+  // Whether a card holds a store: a storage id's high half is its slot (1 or 2), a low half of 0 means no store.
+  // Null when the camera does not list its storages.
+  public bool? lltlr
+  {
+    get
+    {
+      uint[] ids = this.GetStorageIds(out uint responseCode);
+      return ids != null && responseCode == llllt ? ids.Any(id => (id & 0xFFFF) != 0 && (id >> 16) is 1 or 2) : null;
+    }
+  }
 }
