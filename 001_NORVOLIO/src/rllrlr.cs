@@ -31,10 +31,7 @@ internal static class rllrlr
 		}
 		else
 		{
-			using (SHA256 sha = SHA256.Create())
-			{
-				System.Array.Copy(sha.ComputeHash(Encoding.UTF8.GetBytes(password)), salt, SaltLength);
-			}
+			salt = PasswordSalt(password);
 		}
 
 		using (Aes aes = Create(password, salt))
@@ -88,6 +85,26 @@ internal static class rllrlr
 				return transform.TransformFinalBlock(data, 0, data.Length);
 			}
 		}
+	}
+
+	/// <summary>Key r and IV t for tl/tt from password l alone (its salt taken from the password, as unsalted t does); ll asks for a 256-bit key, else 128-bit.</summary>
+	public static void l(string l, out byte[] r, out byte[] t, bool ll)
+	{
+		using (Rfc2898DeriveBytes derive = new Rfc2898DeriveBytes(l, PasswordSalt(l), Iterations))
+		{
+			r = derive.GetBytes(ll ? 32 : 16);
+			t = derive.GetBytes(16);
+		}
+	}
+
+	private static byte[] PasswordSalt(string password)
+	{
+		byte[] salt = new byte[SaltLength];
+		using (SHA256 sha = SHA256.Create())
+		{
+			System.Array.Copy(sha.ComputeHash(Encoding.UTF8.GetBytes(password)), salt, SaltLength);
+		}
+		return salt;
 	}
 
 	private static Aes Create(string password, byte[] salt)

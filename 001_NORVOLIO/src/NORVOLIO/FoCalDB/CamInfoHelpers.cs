@@ -2,13 +2,15 @@ using System;
 using System.Linq;
 using NORVOLIO.GCI.Common;
 using NORVOLIO.GCI.Common.Cameras;
+using ICamera = tltlrl;
+using CommonShotMetadata = NORVOLIO.FoCal.Core.Catalog.trlllr;
 // ReSharper disable once CheckNamespace
 namespace NORVOLIO.FoCalDB
 {
     /// <summary>
     /// DB-friendly data aggregated from camera DevInfo and/or ShotMeta 
     /// </summary>
-    public static class CamInfoHelpers
+    internal static class CamInfoHelpers
     {
         /// <summary>
         /// Builds one normalized identity from the live camera, the shot metadata, or both.
@@ -23,14 +25,14 @@ namespace NORVOLIO.FoCalDB
             }
             var result = new NormalizedCameraInfo()
             {
-                Manufacturer = camera.BrandId,
-                Model = camera.ModelNum,
-                SerialNumber = camera.UnitNumber,
-                FirmwareVersion = camera.FWVersion,
+                Manufacturer = camera.rtrlr(),
+                Model = camera.tltr,
+                SerialNumber = camera.tltt,
+                FirmwareVersion = camera.tttr,
                 Sensor = new LIDIinfo()
             };
-            result.Sensor.lidiPanelLabel = camera.IdentifyCameraSensor()?.NormalizedUniqueId;
-            result.Sensor.lidiPackedId = camera.CameraSensorId;
+            result.Sensor.lidiPanelLabel = camera.rltlr()?.trltt();
+            result.Sensor.lidiPackedId = camera.rltlt();
             return result;
         }
 
@@ -42,17 +44,17 @@ namespace NORVOLIO.FoCalDB
             }
             var result = new NormalizedCameraInfo()
             {
-                Manufacturer = shotMeta.Make,
-                Model = shotMeta.CamModel,
-                FirmwareVersion = shotMeta.FWVersion,
-                SerialNumber = shotMeta.SerialNum,
+                Manufacturer = shotMeta.GetManufacturer(),
+                Model = shotMeta.rlrt,
+                FirmwareVersion = shotMeta.rttl,
+                SerialNumber = shotMeta.rltl,
                 Sensor = new LIDIinfo()
             };
-            LIDI idMeta = shotMeta.IdentifyCameraSensor();
-            result.Sensor.lidiPanelLabel = idMeta?.NormalizedUniqueId;
+            trlrtr idMeta = shotMeta.GetLensData();
+            result.Sensor.lidiPanelLabel = idMeta?.trltt();
             // Prefers the LIDI packed id and falls back to the LID one when it is null.
-            result.Sensor.lidiPackedId = shotMeta.LIDIPackedId ?? shotMeta.LIDPackedId;
-            result.UalaSetId = shotMeta.UalaSetId;
+            result.Sensor.lidiPackedId = shotMeta.rrrt ?? shotMeta.rrtl;
+            result.UalaSetId = shotMeta.rrtr;
             return result;
         }
 

@@ -354,7 +354,7 @@ namespace NORVOLIO.FoCal.Core.Collector.Core
             string parameters = string.Join(",", metadata.Keys.Select(key => $"@{key}"));
             using (SqliteCommand insert = new SqliteCommand($"insert into Metadata ({columns}) values ({parameters})", connection))
             {
-                foreach ((string name, object value) in metadata)
+                foreach ((string name, object value) in metadata.Select(p => (p.Key, p.Value)))
                 {
                     insert.Parameters.AddWithValue($"@{name}", value);
                 }
@@ -376,7 +376,7 @@ namespace NORVOLIO.FoCal.Core.Collector.Core
             rrrrll entry;
             try
             {
-                entry = new rrrrll(result);
+                entry = new rrrrll(result, null);
             }
             catch (Exception e)
             {
@@ -512,7 +512,7 @@ namespace NORVOLIO.FoCal.Core.Collector.Core
 
                 // The file length is the total for the progress reports. The (int) casts below
                 // truncate position and length for files of 2 GiB or more.
-                long totalLength = textDb.rr;
+                long totalLength = textDb.FileLength;
                 using (SqliteConnection connection = OpenConnection())
                 {
                     rtt openResult = textDb.lr();

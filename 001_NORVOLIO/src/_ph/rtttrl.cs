@@ -1,1 +1,0 @@
-internal class rtttrl { } // knot placeholder

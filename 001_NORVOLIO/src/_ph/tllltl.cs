@@ -1,1 +1,0 @@
-internal class tllltl { } // knot placeholder
