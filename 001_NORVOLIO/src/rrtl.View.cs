@@ -18,6 +18,7 @@ internal abstract partial class rrtl
     private int? selected;
     private ltrr? mode;
     private TestStates state = TestStates.NotRunning;
+    private FileListController files;
     private (uint utid, rrtltl summary)? lastRun;
 
     /// <summary>Properties every test view has (twin: Test.TestProperties, same ids).</summary>
@@ -34,6 +35,8 @@ internal abstract partial class rrtl
         Results = 1018,
         Settings = 1021,
         Crop = 1022,
+        Files = 1027,
+        FileStatus = 1029,
         HelpUrl = 1032,
         ComparisonData = 1050,
     }
@@ -43,6 +46,9 @@ internal abstract partial class rrtl
     public enum TestCommands
     {
         StartTest = 1000,
+        AddFiles = 1001,
+        ClearFiles = 1003,
+        RemoveSelectedFiles = 1004,
         ResetState = 1012,
     }
 
@@ -58,6 +64,8 @@ internal abstract partial class rrtl
         SimplePropertyBinding<rrtl, lrrtl.yf[]>.Create(TestProperties.Results, t => () => (t.ag_ = t.trtt())?.t()),
         SimplePropertyBinding<rrtl, lrrtl.yf[]>.Create(TestProperties.Settings, t => () => t.ttll()?.t()),
         IndexedPropertyBinding<rrtl, string>.Create(TestProperties.Crop, t => uid => global::rrrr.llt(t.ttrr(uid), rlrlll.amu.r, default(int?)), null),
+        SimplePropertyBinding<rrtl, FileListController.FileRow[]>.Create(TestProperties.Files, t => t.cjr.GetFileRows),
+        SimplePropertyBinding<rrtl, FileListController.FileListInfo>.Create(TestProperties.FileStatus, t => t.cjr.GetFileListInfo),
         SimplePropertyBinding<rrtl, string>.Create(TestProperties.HelpUrl, t => () => t.tlr.HasValue ? rltllr.GetHelpURL(t.tlr.Value) : null),
         SimplePropertyBinding<rrtl, ltlr>.Create(TestProperties.ComparisonData, t => t.GetComparisonData),
     };
@@ -65,6 +73,9 @@ internal abstract partial class rrtl
     private static readonly rrllrtl[] BaseActions =
     {
         rrllrlr<rrtl, bool>.l(TestCommands.StartTest, t => t.StartTest),
+        rrllrrl<rrtl>.l(TestCommands.AddFiles, t => t.cjr.AddFiles),
+        rrllrrl<rrtl>.l(TestCommands.ClearFiles, t => t.ClearFiles),
+        rrllrrl<rrtl>.l(TestCommands.RemoveSelectedFiles, t => t.cjr.RemoveSelected),
         rrllrrl<rrtl>.l(TestCommands.ResetState, t => t.trrt),
     };
 
@@ -154,6 +165,13 @@ internal abstract partial class rrtl
         return true;
     }
 
+    /// <summary>Takes every file off the list.</summary>
+    private void ClearFiles()
+    {
+        cjr.SelectAll();
+        cjr.RemoveSelected();
+    }
+
     /// <summary>Takes the runner's latest result as the view's result, when it has one.</summary>
     protected void tltr()
     {
@@ -185,6 +203,9 @@ internal abstract partial class rrtl
     {
         _ = HistoryManager.Instance.ReloadAsync();
     }
+
+    /// <summary>The files the view's test runs on in file mode (twin: Test.fileList).</summary>
+    protected FileListController cjr => files ??= new FileListController(global::rrrr.lrrt.lrtt);
 
     /// <summary>The shot the user selected (twin: Test.GetSelectedUid).</summary>
     protected int? lltl() => selected;
