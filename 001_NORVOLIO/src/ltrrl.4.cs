@@ -462,7 +462,7 @@ internal abstract partial class ltrrl : IDisposable
             // already attached is never replaced.
             if (((rrrrtr)result).rl != null)
                 throw new Exception(rrlrrlt.l(23118));
-            result.l(dzx.ToArray());
+            result.SetAfDefinitions(dzx.ToArray());
         }
     }
 

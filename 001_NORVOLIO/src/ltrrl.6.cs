@@ -159,7 +159,7 @@
         /// </summary>
         private void trtr(rrtrll result)
         {
-            var image = (result == null ? null : result.rr) as rlrlll;
+            var image = (result == null ? null : ((rrrrtr)result).rr) as rlrlll;
             if (image != null)
                 ttlt(result.rlrr, new rlrlll(image));
 
