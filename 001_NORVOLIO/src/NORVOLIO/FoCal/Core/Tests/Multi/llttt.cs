@@ -48,6 +48,12 @@ internal partial class llttt : rrtl
     /// The members are descriptor keys, paired with entries in settingDescriptors, so renaming or
     /// reordering them changes which descriptor a key names.
     /// </summary>
+    /// <summary>The view's own actions: none (IndicatorDescriptors is empty).</summary>
+    [rrlrllr(t = "Multi")]
+    internal enum te
+    {
+    }
+
     [rrlrllr(t = "Multi")]
     public enum tf
     {
@@ -313,9 +319,9 @@ internal partial class llttt : rrtl
     /// </summary>
     protected override void ttlt(int index, int? subIndex, object oldValue, object newValue)
     {
-        global::rrrr.lrrt.r(EventTypes.SettingsUpdated);
+        global::rrrr.lrrt.r(EventTypes.SettingsUpdated, null);
         this.rtr();
-        global::rrrr.lrrt.r(EventTypes.DataUpdate);
+        global::rrrr.lrrt.r(EventTypes.DataUpdate, null);
     }
 
     protected override lrrtl ttll()
