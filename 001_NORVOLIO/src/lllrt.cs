@@ -505,7 +505,7 @@ internal partial class lllrt : rrtl
 			TestUi.t.ltll = 0;
 		}
 
-		tlr();
+		rtr();
 		global::rrrr.lrrt.r(EventTypes.TestSettingsUpdate, null);
 	}
 
