@@ -70,5 +70,5 @@ internal abstract class TestViewBase : rrrt
     }
 
     /// <summary>The target is set up, or the user chose to go on without it (Kit Check asks this before its first step).</summary>
-    internal bool norvolio() => lrllt.ZoomApplied || lr(Strings.llrltl, false);
+    internal bool norvolio() => lrllt.rl || lr(Strings.llrltl, false);
 }

@@ -98,7 +98,7 @@ internal class ik : rrtl
     {
         // Without the zoom (focus) set in Target Setup the user confirms first; declining leaves
         // the settings as they were.
-        if (!lrllt.ZoomApplied && !this.lr(Strings.AvSStartWithoutFocus, false)) return;
+        if (!lrllt.rl && !this.lr(Strings.AvSStartWithoutFocus, false)) return;
 
         Runner.T.lrrt = rrtrlt.aqk.l;
         Runner.llrl();

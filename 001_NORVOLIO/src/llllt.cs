@@ -218,7 +218,7 @@ internal partial class llllt: rrtl
     {
         // If lrllt.rl is false, the user must confirm through lr before the live run starts;
         // declining leaves the settings untouched.
-        if(!lrllt.ZoomApplied && !lr(CommonStrings.llrltl, false))
+        if(!lrllt.rl && !lr(CommonStrings.llrltl, false))
             return;
 
         // The mode is set before llrl is called so the run starts with it.

@@ -285,7 +285,7 @@ internal partial class lllrt : rrtl
 	{
 		// The dialog is skipped when lrllt.rl is set; otherwise the change is applied only when
 		// the user confirms.
-		if (lrllt.ZoomApplied || this.lr(Strings.llrltl, false))
+		if (lrllt.rl || this.lr(Strings.llrltl, false))
 		{
 			this.TestUi.t.lrrt = rrtrlt.aqk.l;
 			this.TestUi.llrl();

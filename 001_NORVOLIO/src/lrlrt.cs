@@ -179,7 +179,7 @@ internal class lrlrt
             }
             this.SetState(ww.ll, Strings.llttl);
         }
-        lrllt.ResetState();
+        lrllt.rrr();
 
         // Make sure we clear the VR test data
         int tid = rrrr.lrrt.ttl(ViewTypes.VRTest);

@@ -1,10 +1,10 @@
-global using lrlrl = Extra.Update;
 using System;
 using System.Collections.Generic;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Core.Services;
 using NORVOLIO.FoCal.Core.Resources;
 using NORVOLIO.FoCal.Core.UI3;
+using NORVOLIO.FoCal.Modules;
 using NORVOLIO.FoCal.Core.Config;
 
 using i = Extra.Update.Interface;

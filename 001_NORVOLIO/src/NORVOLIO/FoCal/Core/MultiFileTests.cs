@@ -1,4 +1,3 @@
-global using llttr = NORVOLIO.FoCal.Core.MultiFileTests;
 using System;
 using System.Collections.Generic;
 using System.Linq;

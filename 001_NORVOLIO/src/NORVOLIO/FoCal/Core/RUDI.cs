@@ -10,6 +10,7 @@ using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCal.Core.Resources;
 using NORVOLIO.FoCal.Core.UI3;
+using NORVOLIO.Utilities;
 
 // ReSharper disable once CheckNamespace
 namespace NORVOLIO.FoCal.Core;
@@ -330,9 +331,9 @@ class RUDI : Module
             // Integer math, so the result truncates toward zero; for Current = 3 and Total = 7 it
             // reports 42. A Total of zero throws DivideByZeroException, and the exception escapes
             // into the firmware upload callback.
-            int percentage = status.lttl * 100 / status.lttr;
+            int percentage = status.Current * 100 / status.Total;
             MessageHandler.ReportProgress(percentage);
-            _logger.Info($"RUDI Status: {status.lttl}/{status.lttr}: {status.lttt}");
+            _logger.Info($"RUDI Status: {status.Current}/{status.Total}: {status.Message}");
             return;
         }
         _logger.Error("RUDI Status packet received, but it's null");

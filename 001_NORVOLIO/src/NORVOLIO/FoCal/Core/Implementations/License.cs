@@ -1,4 +1,3 @@
-global using lltrt = NORVOLIO.FoCal.Core.Implementations.License;
 using System;
 using System.Collections.Generic;
 using System.Linq;

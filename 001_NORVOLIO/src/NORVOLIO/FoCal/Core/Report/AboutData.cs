@@ -1,18 +1,20 @@
-global using llllr = NORVOLIO.FoCal.Core.Report.AboutData;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Text;
+using NORVOLIO.Camera;
 using NORVOLIO.Core;
 using NORVOLIO.Core.MTP;
 using NORVOLIO.Debugging;
+using NORVOLIO.Devices.Charging;
 using NORVOLIO.FoCal.Common.Resources;
 using NORVOLIO.FoCal.Core.PDF;
 using NORVOLIO.FoCal.Core.Resources;
 using NORVOLIO.FoCal.Core.UI3;
 using NORVOLIO.FoCal.Core.Web;
 using NORVOLIO.FoCal.Network;
+using NORVOLIO.GCI.API.Dto;
 using NORVOLIO.GCI.Common.Cameras;
 namespace NORVOLIO.FoCal.Core.Report
 {

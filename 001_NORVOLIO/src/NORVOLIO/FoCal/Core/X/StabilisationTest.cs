@@ -1,4 +1,3 @@
-global using lrlrr = NORVOLIO.FoCal.Core.X.StabilisationTest;
 using System;
 using System.Collections.Generic;
 using System.Linq;

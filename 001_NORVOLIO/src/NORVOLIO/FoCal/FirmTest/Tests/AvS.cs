@@ -1,4 +1,3 @@
-global using ik = NORVOLIO.FoCal.FirmTest.Tests.AvS;
 using NORVOLIO;
 using NORVOLIO.FoCal.Common;
 using NORVOLIO.FoCal.Common.Resources;

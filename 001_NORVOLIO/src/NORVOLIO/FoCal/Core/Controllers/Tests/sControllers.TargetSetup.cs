@@ -1,4 +1,3 @@
-global using lrllt = NORVOLIO.FoCal.Core.Controllers.Tests.TargetSetup;
 using System;
 using System.Collections.Generic;
 using System.Linq;
