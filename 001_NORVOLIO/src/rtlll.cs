@@ -30,6 +30,31 @@ internal static class rtlll
     /// <summary>Aperture Sharpness tests.</summary>
     public static List<rrttl> t(tll l) => Read(l, rrrrll.TestTypes.ApertureSharpness, rrttl.r, null);
 
+    /// <summary>AF Consistency tests.</summary>
+    public static List<rrrtt> ll(tll l) => Read(l, rrrrll.TestTypes.AFConsistency, rrrtt.l, null);
+
+    /// <summary>
+    /// Dust Analysis l as the dust history reads it, or null when it has no analysis or image size: the spots are
+    /// the clumps DustTest counts as dust, each with its centre and the share of the image its mean size covers.
+    /// </summary>
+    public static rtllr tl(rrrrll l)
+    {
+        if (l?.ghz == null || l.tr?.rlll is not rtttrl dust || dust.GetImageSize() is not rlrrtr size)
+            return null;
+        List<NORVOLIO.FoCal.Core.rttttl> spots = (dust.GetDustClumps() ?? new List<NORVOLIO.FoCal.Core.rttttl>()).Where(x => x.lr == NORVOLIO.FoCal.Core.rttttl.avf.ll).ToList();
+        double area = (double)size.gbp * size.r;
+        return new rtllr
+        {
+            t = l.ghz.ggi,
+            eua = rrrrll.ll(l.ghz.ll),
+            ll = l.ghz.ltl?.rr,
+            lr = l.ghz.lrr,
+            rl = spots.Count,
+            rr = dust.TestSuite.ll.Count(),
+            lt = spots.Select(x => new rtllr.afu { l = x.hel.gay, r = x.hel.gaz, t = Math.PI * x.lt * x.lt / 4 / area }).ToArray()
+        };
+    }
+
     // Tests that give no row (unreadable, failed) are left out; their null is kept too, so they are not read again.
     private static List<T> Read<T>(tll query, rrrrll.TestTypes type, Func<rrrrll, T> summary, Action<int> progress) where T : class
     {
