@@ -312,7 +312,7 @@ internal partial class hj : rrtl
     {
         // Setup stops unless lrllt.rl is set or the prompt is accepted. Panel.ll is only changed
         // after that gate.
-        if (!lrllt.ZoomApplied && !this.lr(Strings.llrltl, false)) return;
+        if (!lrllt.rl && !this.lr(Strings.llrltl, false)) return;
 
         Panel.ll.lrrt = rrtrlt.aqk.l;
         this.LoadCurveWidth();
@@ -994,6 +994,12 @@ internal partial class hj : rrtl
         PhaseDetect = 1,
         LiveView = 2,
         None = 3,
+    }
+
+    /// <summary>The view's own actions: none (ResultBindings is empty).</summary>
+    [rrlrllr(t = "AFC")]
+    internal enum hy : int
+    {
     }
 
     [rrlrllr(t = "AFC")]

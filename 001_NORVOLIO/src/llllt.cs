@@ -218,7 +218,7 @@ internal partial class llllt: rrtl
     {
         // If lrllt.rl is false, the user must confirm through lr before the live run starts;
         // declining leaves the settings untouched.
-        if(!lrllt.ZoomApplied && !lr(CommonStrings.llrltl, false))
+        if(!lrllt.rl && !lr(CommonStrings.llrltl, false))
             return;
 
         // The mode is set before llrl is called so the run starts with it.
@@ -316,7 +316,7 @@ internal partial class llllt: rrtl
                             {
                                 var res = gz.l(s);
                                 if(res is not null)
-                                    res.setupChange = faMap.GetValueOrDefault(res.ckg);
+                                    res.setupChange = faMap.TryGetValue(res.ckg, out var change) ? change : null;
                                 return res;
                             })
                     .Where(static s => s is not null)
@@ -384,6 +384,12 @@ internal partial class llllt: rrtl
         rr,
         rt,
         tl
+    }
+
+    /// <summary>Commands of this test: it has none of its own.</summary>
+    [rrlrllr(t = TestName)]
+    public enum gv
+    {
     }
 
     [rrlrllr(t = TestName)]

@@ -285,7 +285,7 @@ internal partial class lllrt : rrtl
 	{
 		// The dialog is skipped when lrllt.rl is set; otherwise the change is applied only when
 		// the user confirms.
-		if (lrllt.ZoomApplied || this.lr(Strings.llrltl, false))
+		if (lrllt.rl || this.lr(Strings.llrltl, false))
 		{
 			this.TestUi.t.lrrt = rrtrlt.aqk.l;
 			this.TestUi.llrl();
@@ -491,7 +491,7 @@ internal partial class lllrt : rrtl
 		this.lastCamera = ab_;
 
 		// We track the last camera we were in. When we change cameras, we modify the defaults.
-		if (ltlrl.lt(ab_))
+		if (ltlrl.IsSupported(ab_))
 		{
 			log.Info("CalCheck: setting default PeakSearchInterval for Auto for this camera");
 			// -1 is the setting value the settings report shows with the first named label, and 0
@@ -505,7 +505,7 @@ internal partial class lllrt : rrtl
 			TestUi.t.ltll = 0;
 		}
 
-		tlr();
+		rtr();
 		global::rrrr.lrrt.r(EventTypes.TestSettingsUpdate, null);
 	}
 
@@ -519,6 +519,12 @@ internal partial class lllrt : rrtl
 	/// <summary>
 	/// Specific Statistics for this test.
 	/// </summary>
+	/// <summary>Commands of this test: it has none of its own.</summary>
+	[rrlrllr(t = "CalCheck")]
+	public enum ji
+	{
+	}
+
 	[rrlrllr(t = "CalCheck")]
 	public enum jj
 	{
