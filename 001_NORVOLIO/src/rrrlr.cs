@@ -420,10 +420,14 @@ internal class rrrlr : tlr
         return Rows($"select {columns} from Metadata m join Results res on res.UTID = m.UTID{where} order by m.t", row, parameters.ToArray());
     }
 
+    /// <summary>How many results have been read from the database (the Timing log reports it).</summary>
+    internal static long llr;
+
     // A stored result from its header (H), test header (TH) and test data (TDE); null, with a
     // warning, for one that can't be decoded.
     private static rrrrll Result(SqliteDataReader reader)
     {
+        System.Threading.Interlocked.Increment(ref llr);
         try
         {
             rrrrll.aox record = new rrrrll.aox { l = new rrrllr(), r = new tllrrr(), t = (byte[])reader["TDE"] };
