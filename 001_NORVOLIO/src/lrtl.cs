@@ -29,10 +29,10 @@ internal static class lrtl
     /// The choice as the view shows it: without a camera the Precise method, otherwise the chosen
     /// one, where automatic (0) gives Precise, the method that reads the camera's fine-tune range.
     /// </summary>
-    public static lrrt ll(tltlrl camera)
+    public static llllt.lrrt ll(tltlrl camera)
     {
         AFCheckMethods setting = l(camera);
-        lrrt resolution = new lrrt { setting = setting, resolved = AFCheckMethods.Precise, automaticGives = AFCheckMethods.Precise };
+        llllt.lrrt resolution = new llllt.lrrt { setting = setting, resolved = AFCheckMethods.Precise, automaticGives = AFCheckMethods.Precise };
         if (camera == null)
             return resolution;
         resolution.hasChoice = true;

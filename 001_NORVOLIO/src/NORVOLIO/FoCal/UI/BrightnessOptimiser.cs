@@ -1,4 +1,3 @@
-global using tllrl = NORVOLIO.FoCal.UI.BrightnessOptimiser;
 using NORVOLIO.FoCal.Core;
 using NORVOLIO.FoCal.Core.Resources;
 using System;
