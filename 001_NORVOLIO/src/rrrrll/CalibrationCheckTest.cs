@@ -40,6 +40,8 @@ namespace NORVOLIO.FoCal.Core.Tests
         }
 
         public tlltlr Settings => (tlltlr)dxj;
+        /// <summary>The settings under the name the view (lllrt) reads them by.</summary>
+        public new tlltlr t => Settings;
         public tllrtr GetChecklist() => trll<tllrtr>();
         public tllrtt GetStepView() => trlr<tllrtt>();
         private void OnStatusText(string text) {}
@@ -195,6 +197,77 @@ namespace NORVOLIO.FoCal.Core.Tests
                 return false;
             return true;
         }
+        /// <summary>
+        /// Whether the camera's focus reading can be used: it reports focus reached (flag) and an
+        /// offset. Otherwise the operator is told, as for a missing reading.
+        /// </summary>
+        private bool lll(int? offset, bool? flag)
+        {
+            if (flag == true && offset.HasValue)
+                return true;
+            log.Warning($"FC: focus reading not usable (offset {offset?.ToString() ?? "none"}, flag {flag?.ToString() ?? "none"})");
+            tll(string.Format(TestMsgStrings.tlrt, dxm.llltl));
+            return false;
+        }
+
+        /// <summary>
+        /// Asks the operator whether to take the focus reading again; true for Retry. Without
+        /// asking, or when the test runs without a user (ei_), the answer is fallback.
+        /// </summary>
+        private bool llt(bool ask, bool fallback)
+        {
+            if (!ask || ei_)
+                return fallback;
+            return rrrr.lrrt.rrtl(string.Format(TestMsgStrings.tlrt, dxm.llltl), Strings.rltrt, global::ltrt.t, rttr.RetryCancel, false).l == ButtonMeanings.Retry;
+        }
+
+        /// <summary>
+        /// The check as its version 2 runs it (Settings.ltlr 2 and up): after the camera's setup
+        /// check, Settings.lll level runs through the optimiser's position source, each kept in
+        /// Results.rl, which tllrtt rates; progress shows the Focus, Sweep, Confirm and Results
+        /// steps.
+        /// </summary>
+        private tllrrr.avl llt()
+        {
+            CheckStepKinds[] steps = GetCheckSteps(Settings.lll);
+            progress.Traverse(steps);
+            Results.lt = dxm.lltrl.lrlrl.lt;
+            tllrl optimiser = new tllrl(dxm, message => tlt(message), tllt);
+            while (true)
+            {
+                tllrl.AutoOffsetResult setup = optimiser.CheckAutoOffset();
+                if (setup == tllrl.AutoOffsetResult.Ok)
+                    break;
+                if (setup == tllrl.AutoOffsetResult.Failed || !RecoverCameraState())
+                    return tllrrr.avl.tl;
+            }
+            tlltrt checkSettings = tlltrt.l(false);
+            DefocusTypes defocusType = ltrrl.ttrr(Settings.lrr, Settings.hgu).First();
+            for (int check = 0; check < Settings.lll; ++check)
+            {
+                if (tllt())
+                    return tllrrr.avl.rt;
+                // The first run is the sweep, the later ones confirm it.
+                CheckStepKinds kind = check == 0 || steps.Length < 4 ? CheckStepKinds.Sweep : CheckStepKinds.Confirm;
+                progress.SetStep(Array.IndexOf(steps, kind), kind == CheckStepKinds.Sweep ? 0 : (double)(check - 1) / Math.Max(1, Settings.lll - 1));
+                trr(string.Format(NORVOLIO.FoCal.Core.Resources.TestMsgStrings.ltrtl, check + 1));
+                tlrlll run = optimiser.MeasureCheck(checkSettings);
+                // The shot where the run left the focus is the check's picture.
+                tllrrr.avl status = TakeShot(defocusType, AFTypes.None);
+                if (status != tllrrr.avl.l)
+                    return status;
+                run.l = Results.r.Last().rlrr;
+                Results.rl.Add(run);
+                tltl();
+                rlr();
+                if (tllt())
+                    return tllrrr.avl.rt;
+            }
+            progress.SetStep(Array.IndexOf(steps, CheckStepKinds.Results));
+            progress.Complete();
+            return tllrrr.avl.l;
+        }
+
         private tllrrr.avl MapConfirmationOutcome(tllrl.ahi outcome)
         {
             switch (outcome)
