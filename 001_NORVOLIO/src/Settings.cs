@@ -448,10 +448,10 @@ internal class Settings : Page
             // Reports success or failure to the user. No exception is handled here.
             if( PlatformUtilities.Instance.ResetAppPermissions() )
             {
-                App3.Instance.Messages.WriteInfoMsg( UIMsgStrings.ResetOSPermissionsResult_success );
+                rrrr.lrrt.lrtr.WriteInfoMsg( UIMsgStrings.ResetOSPermissionsResult_success );
                 return;
             }
-            App3.Instance.Messages.WriteErrorMsg( UIMsgStrings.ResetOSPermissionsResult_failed );
+            rrrr.lrrt.lrtr.WriteErrorMsg( UIMsgStrings.ResetOSPermissionsResult_failed );
         } );
     }
 
@@ -463,7 +463,7 @@ internal class Settings : Page
         App3.ImageCache.Clear();
         ThemeManager.Current.Reload();
         AppUtilities.ReloadResources();
-        App3.Instance.RefreshUI( null );
+        rrrr.lrrt.rl( null );
     }
 
     /// <summary>Handle RevealConfigDir.</summary>
@@ -489,6 +489,16 @@ internal class Settings : Page
 
         logger.Info( "Revealing config dir" );
         PlatformUtilities.Instance.RevealConfigDirectory();
+    }
+
+    /// <summary>Whether the notice with this id was closed before (its "seen" flag).</summary>
+    public static bool rr( int id ) => LocalSettings.Instance.SeenNotices.Split(':').Contains( id.ToString() );
+
+    /// <summary>Set the "seen" flag of the notice with this id.</summary>
+    public static void rl( int id )
+    {
+        if( !rr( id ) )
+            LocalSettings.Instance.SeenNotices += ":" + id;
     }
 
     /// <summary>Add a USB device ID to the list of skipped blocked devices.</summary>
@@ -561,7 +571,7 @@ internal class Settings : Page
             // Clearing the skip list also turns the blocked-device warning back on, so the user is
             // warned again about any device they had skipped.
             LocalSettings.Instance.WarnOnBlockedUsbDevice = true;
-            App3.Instance.Messages.WriteInfoMsg( UIMsgStrings.SkippedBlockedUsbDevicesCleared );
+            rrrr.lrrt.lrtr.WriteInfoMsg( UIMsgStrings.SkippedBlockedUsbDevicesCleared );
         } );
     }
 
@@ -571,16 +581,16 @@ internal class Settings : Page
         Task.Run( () =>
         {
             // Only an explicit No cancels the reset. Any other dialog result goes ahead with it.
-            if( App3.Instance.Messages.FireMsgBox( UIMsgStrings.ResetProgramSettings_Msg, UIMsgStrings.ResetProgramSettings_Title, GUIDefs.MsgBoxButtons.YesNo, GUIDefs.MsgBoxIcon.Warning ) == GUIDefs.DialogResult.No)
+            if( rrrr.lrrt.lrtr.FireMsgBox( UIMsgStrings.ResetProgramSettings_Msg, UIMsgStrings.ResetProgramSettings_Title, GUIDefs.MsgBoxButtons.YesNo, GUIDefs.MsgBoxIcon.Warning ) == GUIDefs.DialogResult.No)
                 return;
 
             // Stored state is cleared and local settings are committed before the platform reset
             // and restart. This keeps the restart from bringing back stale state.
             StoredState.Clear();
-            LocalSettings.Instance.Commit();
+            LocalSettings.Instance.Save();
             PlatformUtilities.Instance.ResetProgramSettings();
-            App3.Instance.ShowInfo( UIMsgStrings.ResetProgramSettings_Done, Strings.ResetProgramSettingsTitle );
-            App3.Instance.RestartApplication();
+            rrrr.lrrt.rtlt( UIMsgStrings.ResetProgramSettings_Done, Strings.ResetProgramSettingsTitle );
+            rrrr.lrrt.tttr();
         } );
     }
 
@@ -591,12 +601,12 @@ internal class Settings : Page
         {
             // Only an explicit Yes resets. Closing the dialog or any other answer keeps the
             // settings.
-            if( App3.Instance.ShowMessageBox( Strings.ResetAllSettings_Msg,
+            if( rrrr.lrrt.rrtl( Strings.ResetAllSettings_Msg,
                                               Strings.ResetAllSettings_Title,
-                                              MessageBoxButtonSet.Default,
-                                              MessageBoxIcon.Warning,
+                                              ltrt.t,
+                                              rttr.YesNo,
                                               false
-                                            ).ButtonMeaning != ButtonMeanings.Yes )
+                                            ).l != ButtonMeanings.Yes )
                 return;
 
             bool DoNotSaveWrongPaths = false;
@@ -606,8 +616,8 @@ internal class Settings : Page
             LocalSettings.Instance.ResetToDefaults(DoNotSaveWrongPaths);
             StoredState.Clear();
             PlatformUtilities.Instance.ResetProgramSettings();
-            App3.Instance.ShowInfo( UIMsgStrings.ResetAllSettings_Done, Strings.ResetProgramSettingsTitle );
-            App3.Instance.RestartApplication();
+            rrrr.lrrt.rtlt( UIMsgStrings.ResetAllSettings_Done, Strings.ResetProgramSettingsTitle );
+            rrrr.lrrt.tttr();
         } );
     }
 
@@ -617,13 +627,13 @@ internal class Settings : Page
         logger.Info( $"Set logging enabled to {enabled}" );
         // A repeated value returns early, so the message box and the start or stop of logging do
         // not run twice.
-        if( LocalSettings.Instance.LoggingEnabled == enabled )
+        if( LocalSettings.Instance.rtlr == enabled )
         {
             logger.Info( "Ignoring log state change as it's not a change" );
             return enabled;
         }
 
-        LocalSettings.Instance.LoggingEnabled = enabled;
+        LocalSettings.Instance.rtlr = enabled;
         // Applying the change runs on a background task because ApplyLoggingState shows a modal
         // message box. The setter returns straight away.
         Task.Run( () => ApplyLoggingState( enabled ) );
@@ -638,18 +648,18 @@ internal class Settings : Page
         if( enabled )
         {
             logger.Info( "Enabling logging..." );
-            App3.Instance.ShowMessageBox( Strings.LoggingEnabled_Msg, Strings.Logging_Title, MessageBoxButtonSet.Default, MessageBoxIcon.Information, false );
-            AppUtilities.StartLogging( null );
-            App3.Instance.NotifyLoggingChanged();
+            rrrr.lrrt.rrtl( Strings.LoggingEnabled_Msg, Strings.Logging_Title, ltrt.ll, rttr.OkOnly, false );
+            AppUtilities.ll( null );
+            rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
             return;
         }
 
-        if( AppUtilities.IsLogging )
+        if( AppUtilities.l_ )
         {
             logger.Info( "Disabling logging..." );
-            App3.Instance.ShowMessageBox( Strings.LoggingDisabled_Msg, Strings.Logging_Title, MessageBoxButtonSet.Ok, MessageBoxIcon.Information, false );
-            AppUtilities.StopLogging();
-            App3.Instance.NotifyLoggingChanged();
+            rrrr.lrrt.rrtl( Strings.LoggingDisabled_Msg, Strings.Logging_Title, ltrt.ll, rttr.OkOnly, false );
+            AppUtilities.lr();
+            rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
             return;
         }
 
@@ -680,7 +690,7 @@ internal class Settings : Page
             // Reads the stored flag again inside the task, so the message appears only if
             // developer mode is still on when the task runs.
             if( LocalSettings.Instance.DeveloperMode )
-                App3.Instance.ShowMessageBox( Strings.DeveloperModeEnabled_Msg, Strings.DeveloperMode_Title, MessageBoxButtonSet.Default, MessageBoxIcon.Information, false );
+                rrrr.lrrt.rrtl( Strings.DeveloperModeEnabled_Msg, Strings.DeveloperMode_Title, ltrt.ll, rttr.OkOnly, false );
         } );
         return value;
     }
@@ -704,7 +714,7 @@ internal class Settings : Page
         if( !ReportLogo.IsSupported )
             return;
 
-        FileChooser chooser = new FileChooser( App3.Instance.Dialogs.ShowFileChooser );
+        FileChooser chooser = new FileChooser( rrrr.lrrt.lrtt.ShowFileChooser );
         string path = chooser.GetForOpen( null, UIMsgStrings.ChooseReportLogo_Title, UIMsgStrings.FILTER_ImageFiles + "|*.png;*.jpg;*.jpeg" );
         if( string.IsNullOrEmpty( path ) )
             return;
@@ -712,7 +722,7 @@ internal class Settings : Page
         // A non-null return is an error text to show the user. Null means the logo was set.
         string error = ReportLogo.SetFromFile( path );
         if( error != null )
-            App3.Instance.ShowError( error, UIMsgStrings.ReportLogoError_Title );
+            rrrr.lrrt.rtll( error, UIMsgStrings.ReportLogoError_Title );
     }
 
     /// <summary>Handle ClearReportLogo.</summary>
@@ -737,19 +747,19 @@ internal class Settings : Page
         // returned.
         if( IPAddress.TryParse( value, out address ) )
         {
-            LocalSettings.Instance.RemoteServerAddress = value;
+            LocalSettings.Instance.tlr = value;
             LocalSettings.Instance.Save();
             RemoteServer.Rebind( address );
         }
         else if( string.IsNullOrEmpty( value ) )
         {
-            LocalSettings.Instance.RemoteServerAddress = value;
+            LocalSettings.Instance.tlr = value;
             LocalSettings.Instance.Save();
             // This branch is reached only when TryParse failed, so the address passed to Rebind is
             // null.
             RemoteServer.Rebind( address );
         }
-        return LocalSettings.Instance.RemoteServerAddress;
+        return LocalSettings.Instance.tlr;
     }
 
     /// <summary>Start or stop the discovery service.</summary>
@@ -763,7 +773,7 @@ internal class Settings : Page
             DiscoveryService.Stop();
 
         LocalSettings.Instance.DiscoveryEnabled = value;
-        App3.Instance.NotifyEvent( EventTypes.SysInfoUpdated, null );
+        rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
         return value;
     }
 
@@ -775,14 +785,14 @@ internal class Settings : Page
             IPAddress address = RemoteServer.DefaultAddress;
             // An empty stored address starts the server with null. An address that is set but
             // cannot be parsed falls back to RemoteServer.DefaultAddress.
-            if( string.IsNullOrEmpty( LocalSettings.Instance.RemoteServerAddress ) )
+            if( string.IsNullOrEmpty( LocalSettings.Instance.tlr ) )
             {
                 address = null;
             }
             else
             {
                 IPAddress parsed;
-                if( IPAddress.TryParse( LocalSettings.Instance.RemoteServerAddress, out parsed ) )
+                if( IPAddress.TryParse( LocalSettings.Instance.tlr, out parsed ) )
                     address = parsed;
             }
             RemoteServer.Start( address, RemoteServerConfig.Load() );
@@ -795,7 +805,7 @@ internal class Settings : Page
         // The flag is stored only after Start or Stop has returned. If either one throws, the
         // stored value stays unchanged.
         LocalSettings.Instance.RemoteServerEnabled = value;
-        App3.Instance.NotifyEvent( EventTypes.SysInfoUpdated, null );
+        rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
         return value;
     }
 
@@ -815,7 +825,7 @@ internal class Settings : Page
         LocalSettings.Instance.ExtendedCameraControl = value;
 
         if( changed )
-            App3.Instance.NotifyEvent( EventTypes.SysInfoUpdated, null );
+            rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
 
         // Non-short-circuit & on two bools. Both sides are evaluated, and the result is true only
         // when the value changed and it is now on.
@@ -828,25 +838,25 @@ internal class Settings : Page
                 // straight to confirmation.
                 if( camera != null && !camera.SupportsExtendedControl() )
                 {
-                    App3.Instance.ShowWarning( UIMsgStrings.ExtendedCameraControlUnsupported_Msg, UIMsgStrings.ExtendedCameraControlUnsupported_Title );
+                    rrrr.lrrt.rtlr( UIMsgStrings.ExtendedCameraControlUnsupported_Msg, UIMsgStrings.ExtendedCameraControlUnsupported_Title );
                     // Rolls the setting back in the background. Both events are raised so the UI
                     // shows the reverted value, because the setter has already returned true.
                     LocalSettings.Instance.ExtendedCameraControl = false;
-                    App3.Instance.NotifyEvent( EventTypes.SysInfoUpdated, null );
-                    App3.Instance.NotifyEvent( EventTypes.SettingsUpdated, null );
+                    rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
+                    rrrr.lrrt.r( EventTypes.SettingsUpdated, null );
                     return;
                 }
 
-                if( App3.Instance.ShowMessageBox( Strings.ExtendedCameraControlConfirm_Msg,
+                if( rrrr.lrrt.rrtl( Strings.ExtendedCameraControlConfirm_Msg,
                                                   Strings.ExtendedCameraControlConfirm_Title,
-                                                  MessageBoxButtonSet.YesNo,
-                                                  MessageBoxIcon.Question,
+                                                  ltrt.lr,
+                                                  rttr.YesNo,
                                                   false
-                                                ).ButtonMeaning != ButtonMeanings.Yes )
+                                                ).l != ButtonMeanings.Yes )
                 {
                     LocalSettings.Instance.ExtendedCameraControl = false;
-                    App3.Instance.NotifyEvent( EventTypes.SysInfoUpdated, null );
-                    App3.Instance.NotifyEvent( EventTypes.SettingsUpdated, null );
+                    rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
+                    rrrr.lrrt.r( EventTypes.SettingsUpdated, null );
                 }
             } );
         }
@@ -896,13 +906,13 @@ internal class Settings : Page
 
     private double SetUIScale( double value )
     {
-        LocalSettings.Instance.UIScale = value;
+        LocalSettings.Instance.lllrl = value;
         Task.Run( () =>
         {
             // The refresh is delayed by 250 ms and run off the calling thread, so the setter
             // returns before the UI is rebuilt at the new scale.
             Task.Delay( 250 ).Wait();
-            App3.Instance.RefreshUI( null );
+            rrrr.lrrt.rl( null );
         } );
         return value;
     }
@@ -912,7 +922,7 @@ internal class Settings : Page
         long? size = AdditionalDataCache.GetSize();
         // A null size is shown as the localised "unknown" text rather than as zero.
         if( size.HasValue )
-            return SizeFormatter.Default.Format( size );
+            return rlttrlt.r.r( size );
         return Strings.Unknown;
     }
 
@@ -920,7 +930,7 @@ internal class Settings : Page
     {
         long size;
         if( AdsDataCache.TryGetSize( out size ) )
-            return SizeFormatter.Default.Format( new long?( size ) );
+            return rlttrlt.r.r( new long?( size ) );
         return Strings.Unknown;
     }
     #endregion Non-static declarations
@@ -1003,7 +1013,7 @@ internal class Settings : Page
     static string GetDeveloperKey() => LocalSettings.Instance.DeveloperKey;
     static string SetDeveloperKey(string value) => LocalSettings.Instance.DeveloperKey = value;
 
-    static bool GetLoggingEnabled() => LocalSettings.Instance.LoggingEnabled;
+    static bool GetLoggingEnabled() => LocalSettings.Instance.rtlr;
 
     static string GetLoggingTag() => LocalSettings.Instance.LoggingTag;
     static string SetLoggingTag(string value) => LocalSettings.Instance.LoggingTag = value;
@@ -1023,27 +1033,27 @@ internal class Settings : Page
     static int GetOption53() => LocalSettings.Instance.Option53;
     static int SetOption53(int value) => LocalSettings.Instance.Option53 = value;
 
-    static int GetKitStalenessThresholdDays() => LocalSettings.Instance.KitStalenessThresholdDays;
-    static int SetKitStalenessThresholdDays(int value) => LocalSettings.Instance.KitStalenessThresholdDays = value;
+    static int GetKitStalenessThresholdDays() => LocalSettings.Instance.llt;
+    static int SetKitStalenessThresholdDays(int value) => LocalSettings.Instance.llt = value;
 
-    static int GetKitTimelineMonths() => LocalSettings.Instance.KitTimelineMonths;
-    static int SetKitTimelineMonths(int value) => LocalSettings.Instance.KitTimelineMonths = value;
+    static int GetKitTimelineMonths() => LocalSettings.Instance.lrl;
+    static int SetKitTimelineMonths(int value) => LocalSettings.Instance.lrl = value;
 
-    static bool GetMaintenanceWatchEnabled() => LocalSettings.Instance.MaintenanceWatchEnabled;
-    static bool SetMaintenanceWatchEnabled(bool value) => LocalSettings.Instance.MaintenanceWatchEnabled = value;
+    static bool GetMaintenanceWatchEnabled() => LocalSettings.Instance.ltt;
+    static bool SetMaintenanceWatchEnabled(bool value) => LocalSettings.Instance.ltt = value;
 
-    static int GetMaintenanceScoreWarningThreshold() => LocalSettings.Instance.MaintenanceScoreWarningThreshold;
-    static int SetMaintenanceScoreWarningThreshold(int value) => LocalSettings.Instance.MaintenanceScoreWarningThreshold = value;
+    static int GetMaintenanceScoreWarningThreshold() => LocalSettings.Instance.rll;
+    static int SetMaintenanceScoreWarningThreshold(int value) => LocalSettings.Instance.rll = value;
 
-    static int GetMaintenanceScoreCriticalThreshold() => LocalSettings.Instance.MaintenanceScoreCriticalThreshold;
-    static int SetMaintenanceScoreCriticalThreshold(int value) => LocalSettings.Instance.MaintenanceScoreCriticalThreshold = value;
+    static int GetMaintenanceScoreCriticalThreshold() => LocalSettings.Instance.rlr;
+    static int SetMaintenanceScoreCriticalThreshold(int value) => LocalSettings.Instance.rlr = value;
 
     static bool GetIsDarkMode() => LocalSettings.Instance.IsDarkMode;
     static bool SetIsDarkMode(bool Value)
     {
         LocalSettings.Instance.IsDarkMode = Value;
         // Display listeners are notified after the write, so they read the new value.
-        App3.Instance.NotifyDisplaySettingsChanged();
+        rrrr.lrrt.r( EventTypes.SettingsUpdated, null );
         return LocalSettings.Instance.IsDarkMode;
     }
 
@@ -1051,7 +1061,7 @@ internal class Settings : Page
     static bool SetHistogramShowMean(bool value)
     {
         LocalSettings.Instance.HistogramShowMean = value;
-        App3.Instance.NotifyDisplaySettingsChanged();
+        rrrr.lrrt.r( EventTypes.SettingsUpdated, null );
         return LocalSettings.Instance.HistogramShowMean;
     }
 
@@ -1084,16 +1094,16 @@ internal class Settings : Page
     static bool GetOption26() => LocalSettings.Instance.Option26;
     static bool SetOption26(bool value) => LocalSettings.Instance.Option26 = value;
 
-    static bool GetPlaySoundForActiveMeasurements() => LocalSettings.Instance.PlaySoundForActiveMeasurements;
-    static bool SetPlaySoundForActiveMeasurements(bool value) => LocalSettings.Instance.PlaySoundForActiveMeasurements = value;
+    static bool GetPlaySoundForActiveMeasurements() => LocalSettings.Instance.llllt;
+    static bool SetPlaySoundForActiveMeasurements(bool value) => LocalSettings.Instance.llllt = value;
 
     static bool GetOption47() => LocalSettings.Instance.Option47;
     static bool SetOption47(bool value) => LocalSettings.Instance.Option47 = value;
 
-    static double GetUIScale() => LocalSettings.Instance.UIScale;
+    static double GetUIScale() => LocalSettings.Instance.lllrl;
 
-    static int GetMaxConcurrency() => LocalSettings.Instance.MaxConcurrency;
-    static int SetMaxConcurrency(int value) => LocalSettings.Instance.MaxConcurrency = value;
+    static int GetMaxConcurrency() => LocalSettings.Instance.lttl;
+    static int SetMaxConcurrency(int value) => LocalSettings.Instance.lttl = value;
 
     static bool GetOption48() => LocalSettings.Instance.Option48;
     static bool SetOption48(bool value) => LocalSettings.Instance.Option48 = value;
@@ -1110,7 +1120,7 @@ internal class Settings : Page
         LocalSettings.Instance.Option51 = value;
         // Listeners on system information are told about this change, unlike most of the plain
         // setters.
-        App3.Instance.NotifyEvent( EventTypes.SysInfoUpdated, null );
+        rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
         return value;
     }
 
@@ -1118,7 +1128,7 @@ internal class Settings : Page
 
     static bool GetRemoteServerEnabled() => LocalSettings.Instance.RemoteServerEnabled;
 
-    static string GetRemoteServerAddress() => LocalSettings.Instance.RemoteServerAddress;
+    static string GetRemoteServerAddress() => LocalSettings.Instance.tlr;
 
     static string GetVariableNameTest() => LocalSettings.Instance.VariableNameTest;
 
@@ -1167,7 +1177,7 @@ internal class Settings : Page
 
                 if(buff == null)
                 {
-                    App3.Instance.Messages.WriteWarningMsg(UIMsgStrings.CameraDataDataBufferNull);
+                    rrrr.lrrt.lrtr.WriteWarningMsg(UIMsgStrings.CameraDataDataBufferNull);
                     return;
                 }
 
@@ -1182,7 +1192,7 @@ internal class Settings : Page
                 filename.Append("_CamInfo.fci");
                 var uniqueFileName = FileNameUtilities.MakeUniqueFileName(filename.ToString(), false);
 
-                FileChooser chooser = new FileChooser( App3.Instance.Dialogs.ShowFileChooser );
+                FileChooser chooser = new FileChooser( rrrr.lrrt.lrtt.ShowFileChooser );
                 string savePath = chooser.SuggestAndGetSave( UIMsgStrings.Export,
                                                              uniqueFileName,
                                                              UIMsgStrings.FILTER_FocusCameraInformationFiles + "|*.FCI|"+
@@ -1195,23 +1205,23 @@ internal class Settings : Page
                 {
                     try
                     {
-                        FileUtilities.WriteFileFromBytes(savePath, buff);
+                        File.WriteAllBytes(savePath, buff);
                     }
                     catch(Exception Ex)
                     {
                         logger.Exception(Ex, "Camera information file save failed" );
-                        App3.Instance.Messages.WriteErrorMsg(UIMsgStrings.CameraDataSaveFailed);
+                        rrrr.lrrt.lrtr.WriteErrorMsg(UIMsgStrings.CameraDataSaveFailed);
                         return;
                     }
 
-                    App3.Instance.Messages.WriteInfoMsg(UIMsgStrings.CameraDataSaved);
+                    rrrr.lrrt.lrtr.WriteInfoMsg(UIMsgStrings.CameraDataSaved);
                 }
             }
             finally
             {
                 // Raised on every path after a camera was found, including early returns and
                 // exceptions, so listeners waiting for completion are always released.
-                App3.Instance.NotifyEvent( EventTypes.OperationComplete, null );
+                rrrr.lrrt.r( EventTypes.OperationComplete, null );
             }
         } );
     }

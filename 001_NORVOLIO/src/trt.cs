@@ -3,7 +3,7 @@ using System;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Core;
 
-internal class trt
+internal partial class trt
 {
 	private const string EncodedPasswordPrefix = "FKC141229**:";
 
