@@ -58,7 +58,6 @@ internal partial class trt
 	public bool Option51 { get => GetBool((cl)176, false); set => SetBool((cl)176, value); }
 	public bool DiscoveryEnabled { get => GetBool((cl)177, false); set => SetBool((cl)177, value); }
 	public bool RemoteServerEnabled { get => GetBool((cl)178, false); set => SetBool((cl)178, value); }
-	public string VariableNameTest { get => GetString((cl)179, ""); set => SetString((cl)179, value); }
 	public bool DebuggingWindowOpen { get => GetBool((cl)180, false); set => SetBool((cl)180, value); }
 	public int Option69 { get => GetInt((cl)181, 0); set => SetInt((cl)181, value); }
 	// The ids of the notices the user has closed, each after a ':' (Settings.rr / Settings.rl).

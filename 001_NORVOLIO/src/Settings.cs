@@ -152,17 +152,11 @@ internal class Settings : Page
     {
         ActionCommandMapping<Settings>.Create( Commands.ClearSkippedBlockedUsbDevices, p => p.OnClearSkippedBlockedUsbDevices ),
         ActionCommandMapping<Settings>.Create( Commands.ResetAllSettings, p => p.OnResetAllSettings ),
-        ActionCommandMapping<Settings>.Create( Commands.ExportCameraInformationFile, p => p.OnExportCameraInformationFile ),
-        ActionCommandMapping<Settings>.Create( Commands.EnterLoggingTag, p => p.OnEnterLoggingTag ),
-        ActionCommandMapping<Settings>.Create( Commands.EnterDeveloperKey, p => p.OnEnterDeveloperKey ),
-        ActionCommandMapping<Settings>.Create( Commands.ClearLargeDataCache, p => p.OnClearLargeDataCache ),
         ParamCommandMapping<Settings, ushort>.Create( Commands.AddSkippedBlockedUsbDevice, p => AddSkippedBlockedUsbDevice, ParameterConverters.ToUShort ),
         ActionCommandMapping<Settings>.Create( Commands.RevealConfigDir, p => p.OnRevealConfigDir ),
         ActionCommandMapping<Settings>.Create( Commands.ReloadUI, p => p.OnReloadUI ),
         ActionCommandMapping<Settings>.Create( Commands.ResetOSPermissions, p => p.OnResetOSPermissions ),
         ActionCommandMapping<Settings>.Create( Commands.ResetProgramSettings, p => p.OnResetProgramSettings ),
-        ActionCommandMapping<Settings>.Create( Commands.ChooseReportLogo, p => p.OnChooseReportLogo ),
-        ActionCommandMapping<Settings>.Create( Commands.ClearReportLogo, p => p.OnClearReportLogo ),
         ActionCommandMapping<Settings>.Create( Commands.OpenOSSettings, p => p.OnOpenOSSettings ),
         ActionCommandMapping<Settings>.Create( Commands.OpenStoreListing, p => p.OnOpenStoreListing ),
         ActionCommandMapping<Settings>.Create( Commands.OpenStoreReviewPage, p => p.OnOpenStoreReviewPage ),
@@ -297,8 +291,6 @@ internal class Settings : Page
                           , GetMaintenanceScoreCriticalThreshold
                           , SetMaintenanceScoreCriticalThreshold
                           ),
-        ValueSettingMapping<Settings, string>.Create( Setting.AdditionalDataCacheSize, p => p.GetAdditionalDataCacheSize, null, null ),
-        ValueSettingMapping<Settings, string>.Create( Setting.LargeDataCacheSize, p => p.GetLargeDataCacheSize, null, null ),
         CreateMapping<bool>( Setting.IsDarkMode
                            , GetIsDarkMode
                            , SetIsDarkMode
@@ -344,7 +336,6 @@ internal class Settings : Page
                            , GetOption26
                            , SetOption26
                            ),
-        ValueSettingMapping<Settings, int[]>.Create( Setting.IsoValues, p => p.GetIsoValues, null, null ),
         ValueSettingMapping<Settings, int[]>.Create( Setting.ColourTemperatureValues, p => p.GetColourTemperatureValues, null, null ),
         ValueSettingMapping<Settings, int?>.Create( Setting.CurrentIso, p => p.GetCurrentIso, null, null ),
         CreateMapping<bool>( Setting.PlaySoundForActiveMeasurements
@@ -383,10 +374,6 @@ internal class Settings : Page
         ValueSettingMapping<Settings, bool>.Create( Setting.DiscoveryEnabled, p => GetDiscoveryEnabled, p => p.SetDiscoveryEnabled, null ),
         ValueSettingMapping<Settings, bool>.Create( Setting.RemoteServerEnabled, p => GetRemoteServerEnabled, p => p.SetRemoteServerEnabled, null ),
         ValueSettingMapping<Settings, string>.Create( Setting.RemoteServerAddress, p => GetRemoteServerAddress, p => p.SetRemoteServerAddress, null ),
-        CreateMapping<string>( Setting.VariableNameTest
-                             , GetVariableNameTest
-                             , SetVariableNameTest
-                             ),
         CreateMapping<bool>( Setting.DebuggingWindowOpen
                            , GetDebuggingWindowOpen
                            , SetDebuggingWindowOpen
@@ -395,7 +382,6 @@ internal class Settings : Page
                           , GetOption69
                           , SetOption69
                           ),
-        ValueSettingMapping<Settings, string>.Create( Setting.ReportLogo, p => GetReportLogo, null, null ),
     };
 
     /// <summary>Command mappings of this page.</summary>
@@ -458,11 +444,6 @@ internal class Settings : Page
     /// <summary>Handle ReloadUI.</summary>
     private void OnReloadUI()
     {
-        // The image cache is cleared before the theme and resources are reloaded, so the refresh
-        // uses fresh images rather than cached ones from the old theme.
-        App3.ImageCache.Clear();
-        ThemeManager.Current.Reload();
-        AppUtilities.ReloadResources();
         rrrr.lrrt.rl( null );
     }
 
@@ -584,9 +565,7 @@ internal class Settings : Page
             if( rrrr.lrrt.lrtr.FireMsgBox( UIMsgStrings.ResetProgramSettings_Msg, UIMsgStrings.ResetProgramSettings_Title, GUIDefs.MsgBoxButtons.YesNo, GUIDefs.MsgBoxIcon.Warning ) == GUIDefs.DialogResult.No)
                 return;
 
-            // Stored state is cleared and local settings are committed before the platform reset
-            // and restart. This keeps the restart from bringing back stale state.
-            StoredState.Clear();
+            // Local settings are committed before the platform reset and restart.
             LocalSettings.Instance.Save();
             PlatformUtilities.Instance.ResetProgramSettings();
             rrrr.lrrt.rtlt( UIMsgStrings.ResetProgramSettings_Done, Strings.ResetProgramSettingsTitle );
@@ -611,10 +590,9 @@ internal class Settings : Page
 
             bool DoNotSaveWrongPaths = false;
 
-            // Settings go back to defaults before stored state is cleared and the application
-            // restarts. The restarted process then starts from defaults only.
+            // Settings go back to defaults before the application restarts. The restarted
+            // process then starts from defaults only.
             LocalSettings.Instance.ResetToDefaults(DoNotSaveWrongPaths);
-            StoredState.Clear();
             PlatformUtilities.Instance.ResetProgramSettings();
             rrrr.lrrt.rtlt( UIMsgStrings.ResetAllSettings_Done, Strings.ResetProgramSettingsTitle );
             rrrr.lrrt.tttr();
@@ -666,17 +644,6 @@ internal class Settings : Page
         logger.Error( "Request to disable logging, but apparently it's not logging" );
     }
 
-    /// <summary>Handle EnterLoggingTag.</summary>
-    private void OnEnterLoggingTag()
-    {
-        bool accepted;
-        // The tag is stored whether or not the prompt was accepted. Only an accepted prompt turns
-        // logging on.
-        LocalSettings.Instance.LoggingTag = PromptForString( LocalSettings.Instance.LoggingTag, UIMsgStrings.EnterLoggingTag, out accepted );
-        if( accepted )
-            SetLoggingEnabled( true );
-    }
-
     /// <summary>Set whether developer mode is enabled.</summary>
     private bool SetDeveloperMode( bool value )
     {
@@ -695,83 +662,20 @@ internal class Settings : Page
         return value;
     }
 
-    /// <summary>Handle EnterDeveloperKey.</summary>
-    private void OnEnterDeveloperKey()
-    {
-        bool accepted;
-        // The key is written back even if the prompt is cancelled. Developer mode is switched on
-        // only when the prompt is accepted.
-        LocalSettings.Instance.DeveloperKey = PromptForString( LocalSettings.Instance.DeveloperKey, UIMsgStrings.EnterDeveloperKey, out accepted );
-        if( accepted )
-            SetDeveloperMode( true );
-    }
-
-    /// <summary>Handle ChooseReportLogo.</summary>
-    private void OnChooseReportLogo()
-    {
-        // On platforms without report logo support, the command does nothing and no dialog is
-        // shown.
-        if( !ReportLogo.IsSupported )
-            return;
-
-        FileChooser chooser = new FileChooser( rrrr.lrrt.lrtt.ShowFileChooser );
-        string path = chooser.GetForOpen( null, UIMsgStrings.ChooseReportLogo_Title, UIMsgStrings.FILTER_ImageFiles + "|*.png;*.jpg;*.jpeg" );
-        if( string.IsNullOrEmpty( path ) )
-            return;
-
-        // A non-null return is an error text to show the user. Null means the logo was set.
-        string error = ReportLogo.SetFromFile( path );
-        if( error != null )
-            rrrr.lrrt.rtll( error, UIMsgStrings.ReportLogoError_Title );
-    }
-
-    /// <summary>Handle ClearReportLogo.</summary>
-    private void OnClearReportLogo()
-    {
-        if( ReportLogo.IsSupported )
-            ReportLogo.Clear();
-    }
-
-    /// <summary>Handle ClearLargeDataCache.</summary>
-    private void OnClearLargeDataCache()
-    {
-        AdsDataCache.Clear();
-    }
-
     /// <summary>Set the address the remote server binds to.</summary>
     private string SetRemoteServerAddress( string value )
     {
         IPAddress address;
-        // Only a parseable IP address or an empty value is stored and rebinds the server. Any
-        // other text leaves the stored address as it was, and the previously stored address is
-        // returned.
-        if( IPAddress.TryParse( value, out address ) )
-        {
+        // Only a parseable IP address or an empty value is stored. Any other text leaves the
+        // stored address as it was, and the previously stored address is returned.
+        if( IPAddress.TryParse( value, out address ) || string.IsNullOrEmpty( value ) )
             LocalSettings.Instance.tlr = value;
-            LocalSettings.Instance.Save();
-            RemoteServer.Rebind( address );
-        }
-        else if( string.IsNullOrEmpty( value ) )
-        {
-            LocalSettings.Instance.tlr = value;
-            LocalSettings.Instance.Save();
-            // This branch is reached only when TryParse failed, so the address passed to Rebind is
-            // null.
-            RemoteServer.Rebind( address );
-        }
         return LocalSettings.Instance.tlr;
     }
 
     /// <summary>Start or stop the discovery service.</summary>
     private bool SetDiscoveryEnabled( bool value )
     {
-        // The service is started or stopped before the flag is stored. SysInfoUpdated then tells
-        // listeners about the new state.
-        if( value )
-            DiscoveryService.Start();
-        else
-            DiscoveryService.Stop();
-
         LocalSettings.Instance.DiscoveryEnabled = value;
         rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
         return value;
@@ -780,30 +684,6 @@ internal class Settings : Page
     /// <summary>Start or stop the remote server.</summary>
     private bool SetRemoteServerEnabled( bool value )
     {
-        if( value )
-        {
-            IPAddress address = RemoteServer.DefaultAddress;
-            // An empty stored address starts the server with null. An address that is set but
-            // cannot be parsed falls back to RemoteServer.DefaultAddress.
-            if( string.IsNullOrEmpty( LocalSettings.Instance.tlr ) )
-            {
-                address = null;
-            }
-            else
-            {
-                IPAddress parsed;
-                if( IPAddress.TryParse( LocalSettings.Instance.tlr, out parsed ) )
-                    address = parsed;
-            }
-            RemoteServer.Start( address, RemoteServerConfig.Load() );
-        }
-        else
-        {
-            RemoteServer.Stop();
-        }
-
-        // The flag is stored only after Start or Stop has returned. If either one throws, the
-        // stored value stays unchanged.
         LocalSettings.Instance.RemoteServerEnabled = value;
         rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
         return value;
@@ -833,20 +713,6 @@ internal class Settings : Page
         {
             Task.Run( () =>
             {
-                var camera = App3.Instance.CurrentCamera;
-                // With no camera connected, the support check is skipped and the user goes
-                // straight to confirmation.
-                if( camera != null && !camera.SupportsExtendedControl() )
-                {
-                    rrrr.lrrt.rtlr( UIMsgStrings.ExtendedCameraControlUnsupported_Msg, UIMsgStrings.ExtendedCameraControlUnsupported_Title );
-                    // Rolls the setting back in the background. Both events are raised so the UI
-                    // shows the reverted value, because the setter has already returned true.
-                    LocalSettings.Instance.ExtendedCameraControl = false;
-                    rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
-                    rrrr.lrrt.r( EventTypes.SettingsUpdated, null );
-                    return;
-                }
-
                 if( rrrr.lrrt.rrtl( Strings.ExtendedCameraControlConfirm_Msg,
                                                   Strings.ExtendedCameraControlConfirm_Title,
                                                   ltrt.lr,
@@ -876,27 +742,9 @@ internal class Settings : Page
         return values.ToArray();
     }
 
-    private int[] GetIsoValues()
-    {
-        var camera = App3.Instance.CurrentCamera;
-        List<int> values = new List<int>();
-        // 0 is always the first entry. Any 0 the camera reports is skipped so that it does not
-        // appear twice. With no camera, the result is { 0 }.
-        values.Add( 0 );
-        if( camera != null )
-        {
-            foreach( int iso in camera.SupportedIsoValues )
-            {
-                if( iso != 0 )
-                    values.Add( iso );
-            }
-        }
-        return values.ToArray();
-    }
-
     private int? GetCurrentIso()
     {
-        return App3.Instance.CurrentCamera?.Status?.Iso;
+        return rrrr.lrrt.lrrr?.trtl;
     }
 
     private int GetSystemProcessorCount()
@@ -917,22 +765,6 @@ internal class Settings : Page
         return value;
     }
 
-    private string GetAdditionalDataCacheSize()
-    {
-        long? size = AdditionalDataCache.GetSize();
-        // A null size is shown as the localised "unknown" text rather than as zero.
-        if( size.HasValue )
-            return rlttrlt.r.r( size );
-        return Strings.Unknown;
-    }
-
-    private string GetLargeDataCacheSize()
-    {
-        long size;
-        if( AdsDataCache.TryGetSize( out size ) )
-            return rlttrlt.r.r( new long?( size ) );
-        return Strings.Unknown;
-    }
     #endregion Non-static declarations
 
 
@@ -966,9 +798,6 @@ internal class Settings : Page
     static int GetAdditionalDataCacheMaximum() => LocalSettings.Instance.AdditionalDataCacheMaximum;
     static int SetAdditionalDataCacheMaximum(int value)
     {
-        // The cache limit is applied before it is stored. If SetMaximumSize throws, the stored
-        // maximum is left unchanged.
-        AdditionalDataCache.SetMaximumSize( value );
         return LocalSettings.Instance.AdditionalDataCacheMaximum = value;
     }
 
@@ -1130,100 +959,11 @@ internal class Settings : Page
 
     static string GetRemoteServerAddress() => LocalSettings.Instance.tlr;
 
-    static string GetVariableNameTest() => LocalSettings.Instance.VariableNameTest;
-
-    static string SetVariableNameTest( string value )
-    {
-        // Invalid names are ignored. The return value then shows the previous name, so the UI
-        // snaps back.
-        if( VariableNames.IsValid(value) )
-            LocalSettings.Instance.VariableNameTest = value ?? "";
-        return LocalSettings.Instance.VariableNameTest;
-    }
-
     static bool GetDebuggingWindowOpen() => LocalSettings.Instance.DebuggingWindowOpen;
     static bool SetDebuggingWindowOpen( bool value ) => LocalSettings.Instance.DebuggingWindowOpen = value;
 
     static int GetOption69() => LocalSettings.Instance.Option69;
     static int SetOption69(int value) => LocalSettings.Instance.Option69 = value;
 
-    static string GetReportLogo()
-    {
-        // Null means the platform has no report logo support.
-        if( !ReportLogo.IsSupported )
-            return null;
-        return ReportLogo.GetDescription();
-    }
-
     #endregion Setting Getters/Setters
-
-
-    #region Command handlers
-
-    /// <summary>Handle ExportCameraInformationFile - saves the connected camera's information data in one file</summary>
-    private void OnExportCameraInformationFile()
-    {
-        Task.Run( () =>
-        {
-            var device = App3.Instance.CurrentCamera;
-            // With no camera connected the task returns before the try block, so no
-            // OperationComplete event is raised.
-            if(device == null)
-                return;
-
-            try
-            {
-                byte[] buff = device.GetCameraInformationData();
-
-                if(buff == null)
-                {
-                    rrrr.lrrt.lrtr.WriteWarningMsg(UIMsgStrings.CameraDataDataBufferNull);
-                    return;
-                }
-
-                StringBuilder filename = new StringBuilder();
-                // The local timestamp prefix plus make and model give names such as
-                // "240101_120000_Make_Model_CamInfo.fci". MakeUniqueFileName then adjusts the name
-                // so it does not clash.
-                filename.Append( DateTime.Now.ToString("yyMMdd_HHmmss_") );
-                filename.Append(device.Manufacturer);
-                filename.Append("_");
-                filename.Append(device.ModelName);
-                filename.Append("_CamInfo.fci");
-                var uniqueFileName = FileNameUtilities.MakeUniqueFileName(filename.ToString(), false);
-
-                FileChooser chooser = new FileChooser( rrrr.lrrt.lrtt.ShowFileChooser );
-                string savePath = chooser.SuggestAndGetSave( UIMsgStrings.Export,
-                                                             uniqueFileName,
-                                                             UIMsgStrings.FILTER_FocusCameraInformationFiles + "|*.FCI|"+
-                                                             UIMsgStrings.FILTER_FocusCameraInformationFilesAll + "|*.*"
-                                                           );
-
-                // An empty path means the user cancelled. Nothing is written and no message is
-                // shown.
-                if(!String.IsNullOrEmpty(savePath))
-                {
-                    try
-                    {
-                        File.WriteAllBytes(savePath, buff);
-                    }
-                    catch(Exception Ex)
-                    {
-                        logger.Exception(Ex, "Camera information file save failed" );
-                        rrrr.lrrt.lrtr.WriteErrorMsg(UIMsgStrings.CameraDataSaveFailed);
-                        return;
-                    }
-
-                    rrrr.lrrt.lrtr.WriteInfoMsg(UIMsgStrings.CameraDataSaved);
-                }
-            }
-            finally
-            {
-                // Raised on every path after a camera was found, including early returns and
-                // exceptions, so listeners waiting for completion are always released.
-                rrrr.lrrt.r( EventTypes.OperationComplete, null );
-            }
-        } );
-    }
-    #endregion Command handlers
 }
