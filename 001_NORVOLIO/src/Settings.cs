@@ -673,7 +673,7 @@ internal class Settings : Page
         return LocalSettings.Instance.tlr;
     }
 
-    /// <summary>Start or stop the discovery service.</summary>
+    /// <summary>Set whether discovery is enabled (no discovery service in this version reads it).</summary>
     private bool SetDiscoveryEnabled( bool value )
     {
         LocalSettings.Instance.DiscoveryEnabled = value;
@@ -681,7 +681,7 @@ internal class Settings : Page
         return value;
     }
 
-    /// <summary>Start or stop the remote server.</summary>
+    /// <summary>Set whether the remote server is enabled (no remote server in this version reads it).</summary>
     private bool SetRemoteServerEnabled( bool value )
     {
         LocalSettings.Instance.RemoteServerEnabled = value;
@@ -696,11 +696,11 @@ internal class Settings : Page
         return PlatformUtilities.Instance.StoreUtils != null;
     }
 
-    /// <summary>Set extended camera control, checking support and asking the user when it is switched on.</summary>
+    /// <summary>Set extended camera control, asking the user when it is switched on.</summary>
     private bool SetExtendedCameraControl( bool value )
     {
         // The change is worked out before the write. This way SysInfoUpdated fires, and the
-        // support check and confirmation run, only on a real change.
+        // confirmation runs, only on a real change.
         bool changed = LocalSettings.Instance.ExtendedCameraControl != value;
         LocalSettings.Instance.ExtendedCameraControl = value;
 
