@@ -9,6 +9,10 @@ internal class rrrtt
     public string ll;
     public string lr;
     public string lt;
+    // The offset, roll offset and count a paused test's save (rtrtl) holds; a saved record gives none.
+    public double rl;
+    public double rr;
+    public int rt;
     public rrrtr tl;
     public double tr;
     public double tt;
@@ -31,7 +35,7 @@ internal class rrrtt
             ll = record.ghz.ltl?.rr,
             lr = record.ghz.lrr,
             lt = record.ghz.ltt,
-            tl = stats == null ? null : new rrrtr { ll = stats.Spread, lr = stats.MissedCount, r = stats.ShotCount },
+            tl = stats == null ? null : new rrrtr { ll = stats.Spread, lr = stats.MissedCount, r = stats.ShotCount, t = double.IsNaN(stats.TypicalQuality) || double.IsInfinity(stats.TypicalQuality) ? null : stats.TypicalQuality, lt = stats.Noise, rl = stats.SpreadWithoutNoise },
             tr = range.Item1,
             tt = range.Item2,
             lll = range.Item3
