@@ -10,6 +10,9 @@ internal static class AnalysisCalls
 	/// <summary>The statistics of the near shots (rttrrt.NearStats).</summary>
 	public static rttrtt r(this rttrrt l) => l.NearStats();
 
+	/// <summary>The best scoring shot (rttrrt.HighestScoringShot).</summary>
+	public static rrtrll rr(this rttrrt l) => l.HighestScoringShot();
+
 	/// <summary>The summary of the results (rttrrt.BuildSummary).</summary>
 	public static rttrrt.aty lrr(this rttrrt l) => l.BuildSummary();
 

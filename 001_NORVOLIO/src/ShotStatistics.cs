@@ -203,6 +203,8 @@ internal sealed class ShotStatistics
     /// 0.030.
     /// </summary>
     public bool IsSpreadAbove(rrrtrr reference) => !IsReferenceUsable(reference) ? IsSpreadHigh : Spread is double spread && ToThousandths(spread) > ToThousandths(reference.gmc);
+    // The name hj and lltrl call IsSpreadAbove by.
+    public bool r(rrrtrr reference) => IsSpreadAbove(reference);
     public static long ToThousandths(double value) => (long)Math.Round(value * 1000.0, MidpointRounding.AwayFromZero);
     /// <summary>
     /// Both the absolute and the fractional minimum must be met before the reference is consulted.
