@@ -334,6 +334,7 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
     public CornerPoint[] ltt() => GetCornerParameters();
     public rrtrll? lrl() => GetWideOpenShot();
     public tlrllt tt() => GetApertureTest();
+    public new string lll() => GetDescription();
     public static ayh rrr(ApertureSharpnessAnalysis analysis) => analysis?.BuildResults() ?? new ayh(null);
 
     public CornerPoint[] GetCornerParameters() {
