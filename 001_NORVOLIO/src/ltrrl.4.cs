@@ -225,7 +225,7 @@ internal abstract partial class ltrrl : IDisposable
                     throw new Exception(rrlrrlt.l(24056));
             }
             ret.gom = m.r?.CameraData?.LensOperationTime;
-            ret.ll(aFt.l);
+            ret.SetSecondaryMarker(aFt.l);
             ret.gol = timing?.Regions;
             if (aFt.trlr != null)
                 ret.t = this.rtrr(aFt.trlr);
