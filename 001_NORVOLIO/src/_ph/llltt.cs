@@ -1,1 +1,0 @@
-internal class llltt { } // knot placeholder
