@@ -450,7 +450,7 @@ internal partial class llltl : rrtl {
             return null;
         }
 
-        Dictionary<uint, string> setupChanges = global::rrtl.cke(tests, GetAnalysisInfo, rrlt(rrrrll.TestTypes.Setup));
+        Dictionary<uint, string> setupChanges = global::rrtl.cke(tests, GetAnalysisInfo, rrlt(rrrrll.TestTypes.AFCheck));
         Dictionary<uint, string> newAnalysis = GetNewAnalysisValues();
 
         return tests

@@ -317,20 +317,20 @@ internal class lltrl : rrrt
         if (calibration.llr != default)
             return;
         rttltr values = calibration.ll();
-        tllrlt table = calibration.r?.t;
+        tllrlt table = calibration.r?.Summary;
         ctx.PointId = calibration.lr;
         ctx.ValueA = calibration.dvv;
         ctx.ValueB = table?.r;
         ctx.ValueC = values?.rl;
         ctx.AltPointId = values?.tl()?.gnv?.tlr;
         ctx.IsValid = !calibration.ltl;
-        ctx.ValueD = calibration.r?.hez?.LastOrDefault()?.gnv?.gop;
+        ctx.ValueD = calibration.r?.Points?.LastOrDefault()?.gnv?.gop;
         ctx.Points = calibration.eg_.ToList();
         // If reading the focus mode throws, ctx.AfType stays at its default, and BuildArgs then uses
         // that default for AF Consistency.
         try
         {
-            ctx.AfType = calibration.lr();
+            ctx.AfType = calibration.FocusType();
         }
         catch (Exception ex)
         {

@@ -249,6 +249,13 @@ internal abstract partial class rrtl
     /// </summary>
     protected IEnumerable<rrrrll> rrlt(rrrrll.TestTypes? type = null)
     {
+        tll filter = rrrl(type);
+        return filter == null ? null : rrllt.t.lllt(filter);
+    }
+
+    /// <summary>The filter rrlt reads the history with (twin: Test.GetHistoryFilter); null when there is no result to match.</summary>
+    protected tll rrrl(rrrrll.TestTypes? type = null)
+    {
         rrrllr header = rrr?.ghz;
         trllrl camera = header == null ? null : trllrl.lr(header.lrt);
         if (camera == null)
@@ -256,8 +263,11 @@ internal abstract partial class rrtl
             log.Warning("Unable to determine history filter");
             return null;
         }
-        return rrllt.t.lllt(new tll { lt = type ?? HistoryManager.ToTestType(Kind), r = camera.rr, t = header.lrr, ll = header.ltt });
+        return new tll { lt = type ?? HistoryManager.ToTestType(Kind), r = camera.rr, t = header.lrr, ll = header.ltt };
     }
+
+    /// <summary>The shown result's chart with the given id (twin: Test.GetChart, same size); null without a result.</summary>
+    protected rlrlll llrr(int chart) => rrr?.tt?.lt(new rrrrrt.apg(chart), new rlrrtr(1050, 700));
 
     /// <summary>The view's items of each earlier result (twin: Test.LINQHistory); results without one are left out.</summary>
     protected IEnumerable<T> rrtr<T>(Func<rrrrll, T> item) => rrlt()?.Select(item).Where(x => x != null);

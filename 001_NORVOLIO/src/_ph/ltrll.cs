@@ -1,1 +1,0 @@
-internal class ltrll { } // knot placeholder
