@@ -621,7 +621,7 @@ internal abstract partial class ltrrl : IDisposable
         {
             result.lr(options.l);
             result.gnz = rrrl(options.l);
-            result.goa = new byte?((byte)rrlt(options.l.trtr));
+            result.goa = new byte?((byte)rrlt(options.l.AF_Type));
         }
         return result;
     }

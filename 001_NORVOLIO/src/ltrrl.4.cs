@@ -225,7 +225,7 @@ internal abstract partial class ltrrl : IDisposable
                     throw new Exception(rrlrrlt.l(24056));
             }
             ret.gom = m.r?.CameraData?.LensOperationTime;
-            ret.ll(aFt.l);
+            ret.SetSecondaryMarker(aFt.l);
             ret.gol = timing?.Regions;
             if (aFt.trlr != null)
                 ret.t = this.rtrr(aFt.trlr);
@@ -260,8 +260,8 @@ internal abstract partial class ltrrl : IDisposable
                 if (len != null)
                 {
                     ret.gof = new rrtrll.aqa();
-                    ret.gof.l = len.l;
-                    ret.gof.r = len.r;
+                    ret.gof.l = len.Offset;
+                    ret.gof.r = len.Spread;
                 }
 
             }

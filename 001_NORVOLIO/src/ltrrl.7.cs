@@ -102,3 +102,14 @@ internal abstract partial class ltrrl : IDisposable
 internal class llltltl : Exception
 {
 }
+
+/// <summary>The exposure flag of a measured crop (ltrltt.l) as the user reads it, like LocalTextExtensions.</summary>
+internal static class ExposureTextExtensions
+{
+    public static string ToLocalString(this ltrltr.aia.aib v) => v switch
+    {
+        ltrltr.aia.aib.ll => NORVOLIO.FoCal.Common.Resources.Strings.TooDark,
+        ltrltr.aia.aib.t => NORVOLIO.FoCal.Common.Resources.Strings.TooBright,
+        _ => string.Format(NORVOLIO.FoCal.Common.Resources.Strings.rlrtrt, (int)v),
+    };
+}

@@ -1,3 +1,4 @@
+global using lttllrl = NORVOLIO.FoCal.Core.X.DualPixelOffset;
 using System;
 
 /// <summary>
@@ -6,4 +7,6 @@ using System;
 /// </summary>
 internal interface lttllrt : IDisposable
 {
+    /// <summary>Measures the state at the given offset from the image centre (the dual-pixel shift).</summary>
+    lttllrl llttlt(rlrrlt settings);
 }

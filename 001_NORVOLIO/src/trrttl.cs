@@ -1031,6 +1031,9 @@ internal abstract class trtrtl : ttlllt<trtrtl.bbh>
     {
     }
 
+    /// <summary>The camera's name for the state l (what a message asks the user to set).</summary>
+    public string l(trtrtl.bbh l) => this.trtrr(this.trtrl(l));
+
     public bool l()
     {
         trtrtl.bbh? state = this.trtlt(base.lr);
@@ -1501,4 +1504,5 @@ internal interface trtrrl
     trtrtl lrlrt { get; }
     trttll lrltl { get; }
     trttrt lrrll { get; }
+    trtttr lrltr { get; }
 }

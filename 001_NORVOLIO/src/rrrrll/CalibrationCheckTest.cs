@@ -40,6 +40,8 @@ namespace NORVOLIO.FoCal.Core.Tests
         }
 
         public tlltlr Settings => (tlltlr)dxj;
+        /// <summary>The settings under the name the CalCheck view (lllrt) reads them by.</summary>
+        public new tlltlr t => Settings;
         public tllrtr GetChecklist() => trll<tllrtr>();
         public tllrtt GetStepView() => trlr<tllrtt>();
         private void OnStatusText(string text) {}

@@ -77,6 +77,8 @@ internal class DualPixelRawProcessor : lttllrt, IDisposable {
 		return state.first.Image;
 	}
 
+	public DualPixelOffset llttlt( rlrrlt settings ) => Analyse( settings );
+
 	public DualPixelOffset Analyse( rlrrlt settings ) {
 		this.Report( "Analysing..." );
 
