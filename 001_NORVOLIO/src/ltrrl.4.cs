@@ -260,8 +260,8 @@ internal abstract partial class ltrrl : IDisposable
                 if (len != null)
                 {
                     ret.gof = new rrtrll.aqa();
-                    ret.gof.l = len.l;
-                    ret.gof.r = len.r;
+                    ret.gof.l = len.Offset;
+                    ret.gof.r = len.Spread;
                 }
 
             }
