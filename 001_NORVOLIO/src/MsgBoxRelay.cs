@@ -13,6 +13,8 @@ using static NORVOLIO.GUI.GUIDefs;
 internal class MsgBoxRelay(ltll owner) : ltltr, IMsgBox
 {
 	private readonly ltll view = owner;
+	// The App controller: the type lrrt (AF Check method choice) would hide rrrr.lrrt imported by using static.
+	private static rrrr lrrt => rrrr.lrrt;
 	
 	public DialogResult FireMsgBox(string message, string caption, MsgBoxButtons buttons,
 		MsgBoxIcon icon)
@@ -28,7 +30,7 @@ internal class MsgBoxRelay(ltll owner) : ltltr, IMsgBox
 	
 	public void l(string text)
 	{
-		lrrt.ltrl(text);
+		lrrt.Speak(text);
 	}
 	
 	/// <summary>

@@ -10,6 +10,9 @@ using static rrrr;
 /// </summary>
 internal class PromptMsgBox : IMsgBox
 {
+	// The App controller: the type lrrt (AF Check method choice) would hide rrrr.lrrt imported by using static.
+	private static rrrr lrrt => rrrr.lrrt;
+
 	private rttr[] ToButtons(GUIDefs.MsgBoxButtons buttons)
 	{
 		switch (buttons)

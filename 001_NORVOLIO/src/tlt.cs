@@ -11,4 +11,11 @@ internal static class tlt
 
     /// <summary>The cameras of known makers found on USB and through the relay.</summary>
     public static List<lllrtrt> tt() => llrrttt.rr(llrrttt.bip.rl);
+
+    /// <summary>The Camera view's run command: brings the USB interface up (llrrttt.l) when it was never started; true when the interfaces are up.</summary>
+    public static bool tr()
+    {
+        if (!llrrttt.rlt) llrrttt.l();
+        return lt;
+    }
 }

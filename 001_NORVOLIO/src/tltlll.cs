@@ -60,4 +60,7 @@ static class tltlll
         tltllr.FocusInfo.AreaMode.Mode99 => "Unknown",
         _ => Unknown(value)
     };
+
+    /// <summary>The camera's USB socket; null (no camera definition) reads as unknown.</summary>
+    public static string lr(NORVOLIO.GCI.Common.Cameras.USBConnectorTypes? value) => NORVOLIO.USBConnectorTypesExtensions.ToDisplayName(value ?? NORVOLIO.GCI.Common.Cameras.USBConnectorTypes.Unknown);
 }

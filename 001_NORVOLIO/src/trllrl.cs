@@ -68,6 +68,9 @@ internal class trllrl
 
     public tltllr.rrl? ttr => this.definition?.lrrt;
 
+    /// <summary>The body's USB socket, as the camera info shows it (tltlll.lr).</summary>
+    public USBConnectorTypes? lrr => this.definition?.rllt;
+
     /// <summary>
     /// The AF method of a shot, by the rule the camera class applies when it reads focus info
     /// (llrrllt): with several methods, live view (or a live-view body) is contrast detect (Mode2)

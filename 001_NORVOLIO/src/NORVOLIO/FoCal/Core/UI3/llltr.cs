@@ -458,7 +458,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                     if (global::ttl.r(rltrlr.tt))
                     {
                         rrrr.lrrt.rrtl(
-                            string.Format(Common.Resources.Strings.ttrll, camera.ltt, camera.rt),
+                            string.Format(Common.Resources.Strings.ttrll, camera.ltt, camera.HelpUrl),
                             Common.Resources.Strings.tltl, ltrt.ll, rttr.OkOnly, false
                         );
                     }
@@ -629,7 +629,7 @@ namespace NORVOLIO.FoCal.Core.UI3
 
             // The camera's battery scale maps onto kp in reverse order. Unknown values fall back
             // to kp.l, the same value used for "no camera" or "no data".
-            switch (battery.hpo)
+            switch (battery.From)
             {
                 case tltllr.StateChange.Phase.Phase0:
                     return kp.l;
@@ -866,7 +866,7 @@ namespace NORVOLIO.FoCal.Core.UI3
             StringBuilder sb = new StringBuilder();
             // Only the two battery states handled here produce a warning. Every other level yields
             // null, so no battery line is added.
-            switch (battery.hpo)
+            switch (battery.From)
             {
                 case tltllr.StateChange.Phase.Phase4:
                     sb.Append(string.Format(Common.Resources.Strings.ttltt, Common.Resources.Strings.ttllr));
