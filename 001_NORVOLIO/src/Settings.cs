@@ -152,17 +152,11 @@ internal class Settings : Page
     {
         ActionCommandMapping<Settings>.Create( Commands.ClearSkippedBlockedUsbDevices, p => p.OnClearSkippedBlockedUsbDevices ),
         ActionCommandMapping<Settings>.Create( Commands.ResetAllSettings, p => p.OnResetAllSettings ),
-        ActionCommandMapping<Settings>.Create( Commands.ExportCameraInformationFile, p => p.OnExportCameraInformationFile ),
-        ActionCommandMapping<Settings>.Create( Commands.EnterLoggingTag, p => p.OnEnterLoggingTag ),
-        ActionCommandMapping<Settings>.Create( Commands.EnterDeveloperKey, p => p.OnEnterDeveloperKey ),
-        ActionCommandMapping<Settings>.Create( Commands.ClearLargeDataCache, p => p.OnClearLargeDataCache ),
         ParamCommandMapping<Settings, ushort>.Create( Commands.AddSkippedBlockedUsbDevice, p => AddSkippedBlockedUsbDevice, ParameterConverters.ToUShort ),
         ActionCommandMapping<Settings>.Create( Commands.RevealConfigDir, p => p.OnRevealConfigDir ),
         ActionCommandMapping<Settings>.Create( Commands.ReloadUI, p => p.OnReloadUI ),
         ActionCommandMapping<Settings>.Create( Commands.ResetOSPermissions, p => p.OnResetOSPermissions ),
         ActionCommandMapping<Settings>.Create( Commands.ResetProgramSettings, p => p.OnResetProgramSettings ),
-        ActionCommandMapping<Settings>.Create( Commands.ChooseReportLogo, p => p.OnChooseReportLogo ),
-        ActionCommandMapping<Settings>.Create( Commands.ClearReportLogo, p => p.OnClearReportLogo ),
         ActionCommandMapping<Settings>.Create( Commands.OpenOSSettings, p => p.OnOpenOSSettings ),
         ActionCommandMapping<Settings>.Create( Commands.OpenStoreListing, p => p.OnOpenStoreListing ),
         ActionCommandMapping<Settings>.Create( Commands.OpenStoreReviewPage, p => p.OnOpenStoreReviewPage ),
@@ -297,8 +291,6 @@ internal class Settings : Page
                           , GetMaintenanceScoreCriticalThreshold
                           , SetMaintenanceScoreCriticalThreshold
                           ),
-        ValueSettingMapping<Settings, string>.Create( Setting.AdditionalDataCacheSize, p => p.GetAdditionalDataCacheSize, null, null ),
-        ValueSettingMapping<Settings, string>.Create( Setting.LargeDataCacheSize, p => p.GetLargeDataCacheSize, null, null ),
         CreateMapping<bool>( Setting.IsDarkMode
                            , GetIsDarkMode
                            , SetIsDarkMode
@@ -344,7 +336,6 @@ internal class Settings : Page
                            , GetOption26
                            , SetOption26
                            ),
-        ValueSettingMapping<Settings, int[]>.Create( Setting.IsoValues, p => p.GetIsoValues, null, null ),
         ValueSettingMapping<Settings, int[]>.Create( Setting.ColourTemperatureValues, p => p.GetColourTemperatureValues, null, null ),
         ValueSettingMapping<Settings, int?>.Create( Setting.CurrentIso, p => p.GetCurrentIso, null, null ),
         CreateMapping<bool>( Setting.PlaySoundForActiveMeasurements
@@ -383,10 +374,6 @@ internal class Settings : Page
         ValueSettingMapping<Settings, bool>.Create( Setting.DiscoveryEnabled, p => GetDiscoveryEnabled, p => p.SetDiscoveryEnabled, null ),
         ValueSettingMapping<Settings, bool>.Create( Setting.RemoteServerEnabled, p => GetRemoteServerEnabled, p => p.SetRemoteServerEnabled, null ),
         ValueSettingMapping<Settings, string>.Create( Setting.RemoteServerAddress, p => GetRemoteServerAddress, p => p.SetRemoteServerAddress, null ),
-        CreateMapping<string>( Setting.VariableNameTest
-                             , GetVariableNameTest
-                             , SetVariableNameTest
-                             ),
         CreateMapping<bool>( Setting.DebuggingWindowOpen
                            , GetDebuggingWindowOpen
                            , SetDebuggingWindowOpen
@@ -395,7 +382,6 @@ internal class Settings : Page
                           , GetOption69
                           , SetOption69
                           ),
-        ValueSettingMapping<Settings, string>.Create( Setting.ReportLogo, p => GetReportLogo, null, null ),
     };
 
     /// <summary>Command mappings of this page.</summary>
@@ -448,22 +434,17 @@ internal class Settings : Page
             // Reports success or failure to the user. No exception is handled here.
             if( PlatformUtilities.Instance.ResetAppPermissions() )
             {
-                App3.Instance.Messages.WriteInfoMsg( UIMsgStrings.ResetOSPermissionsResult_success );
+                rrrr.lrrt.lrtr.WriteInfoMsg( UIMsgStrings.ResetOSPermissionsResult_success );
                 return;
             }
-            App3.Instance.Messages.WriteErrorMsg( UIMsgStrings.ResetOSPermissionsResult_failed );
+            rrrr.lrrt.lrtr.WriteErrorMsg( UIMsgStrings.ResetOSPermissionsResult_failed );
         } );
     }
 
     /// <summary>Handle ReloadUI.</summary>
     private void OnReloadUI()
     {
-        // The image cache is cleared before the theme and resources are reloaded, so the refresh
-        // uses fresh images rather than cached ones from the old theme.
-        App3.ImageCache.Clear();
-        ThemeManager.Current.Reload();
-        AppUtilities.ReloadResources();
-        App3.Instance.RefreshUI( null );
+        rrrr.lrrt.rl( null );
     }
 
     /// <summary>Handle RevealConfigDir.</summary>
@@ -489,6 +470,16 @@ internal class Settings : Page
 
         logger.Info( "Revealing config dir" );
         PlatformUtilities.Instance.RevealConfigDirectory();
+    }
+
+    /// <summary>Whether the notice with this id was closed before (its "seen" flag).</summary>
+    public static bool rr( int id ) => LocalSettings.Instance.SeenNotices.Split(':').Contains( id.ToString() );
+
+    /// <summary>Set the "seen" flag of the notice with this id.</summary>
+    public static void rl( int id )
+    {
+        if( !rr( id ) )
+            LocalSettings.Instance.SeenNotices += ":" + id;
     }
 
     /// <summary>Add a USB device ID to the list of skipped blocked devices.</summary>
@@ -561,7 +552,7 @@ internal class Settings : Page
             // Clearing the skip list also turns the blocked-device warning back on, so the user is
             // warned again about any device they had skipped.
             LocalSettings.Instance.WarnOnBlockedUsbDevice = true;
-            App3.Instance.Messages.WriteInfoMsg( UIMsgStrings.SkippedBlockedUsbDevicesCleared );
+            rrrr.lrrt.lrtr.WriteInfoMsg( UIMsgStrings.SkippedBlockedUsbDevicesCleared );
         } );
     }
 
@@ -571,16 +562,14 @@ internal class Settings : Page
         Task.Run( () =>
         {
             // Only an explicit No cancels the reset. Any other dialog result goes ahead with it.
-            if( App3.Instance.Messages.FireMsgBox( UIMsgStrings.ResetProgramSettings_Msg, UIMsgStrings.ResetProgramSettings_Title, GUIDefs.MsgBoxButtons.YesNo, GUIDefs.MsgBoxIcon.Warning ) == GUIDefs.DialogResult.No)
+            if( rrrr.lrrt.lrtr.FireMsgBox( UIMsgStrings.ResetProgramSettings_Msg, UIMsgStrings.ResetProgramSettings_Title, GUIDefs.MsgBoxButtons.YesNo, GUIDefs.MsgBoxIcon.Warning ) == GUIDefs.DialogResult.No)
                 return;
 
-            // Stored state is cleared and local settings are committed before the platform reset
-            // and restart. This keeps the restart from bringing back stale state.
-            StoredState.Clear();
-            LocalSettings.Instance.Commit();
+            // Local settings are committed before the platform reset and restart.
+            LocalSettings.Instance.Save();
             PlatformUtilities.Instance.ResetProgramSettings();
-            App3.Instance.ShowInfo( UIMsgStrings.ResetProgramSettings_Done, Strings.ResetProgramSettingsTitle );
-            App3.Instance.RestartApplication();
+            rrrr.lrrt.rtlt( UIMsgStrings.ResetProgramSettings_Done, Strings.ResetProgramSettingsTitle );
+            rrrr.lrrt.tttr();
         } );
     }
 
@@ -591,23 +580,22 @@ internal class Settings : Page
         {
             // Only an explicit Yes resets. Closing the dialog or any other answer keeps the
             // settings.
-            if( App3.Instance.ShowMessageBox( Strings.ResetAllSettings_Msg,
+            if( rrrr.lrrt.rrtl( Strings.ResetAllSettings_Msg,
                                               Strings.ResetAllSettings_Title,
-                                              MessageBoxButtonSet.Default,
-                                              MessageBoxIcon.Warning,
+                                              ltrt.t,
+                                              rttr.YesNo,
                                               false
-                                            ).ButtonMeaning != ButtonMeanings.Yes )
+                                            ).l != ButtonMeanings.Yes )
                 return;
 
             bool DoNotSaveWrongPaths = false;
 
-            // Settings go back to defaults before stored state is cleared and the application
-            // restarts. The restarted process then starts from defaults only.
+            // Settings go back to defaults before the application restarts. The restarted
+            // process then starts from defaults only.
             LocalSettings.Instance.ResetToDefaults(DoNotSaveWrongPaths);
-            StoredState.Clear();
             PlatformUtilities.Instance.ResetProgramSettings();
-            App3.Instance.ShowInfo( UIMsgStrings.ResetAllSettings_Done, Strings.ResetProgramSettingsTitle );
-            App3.Instance.RestartApplication();
+            rrrr.lrrt.rtlt( UIMsgStrings.ResetAllSettings_Done, Strings.ResetProgramSettingsTitle );
+            rrrr.lrrt.tttr();
         } );
     }
 
@@ -617,13 +605,13 @@ internal class Settings : Page
         logger.Info( $"Set logging enabled to {enabled}" );
         // A repeated value returns early, so the message box and the start or stop of logging do
         // not run twice.
-        if( LocalSettings.Instance.LoggingEnabled == enabled )
+        if( LocalSettings.Instance.rtlr == enabled )
         {
             logger.Info( "Ignoring log state change as it's not a change" );
             return enabled;
         }
 
-        LocalSettings.Instance.LoggingEnabled = enabled;
+        LocalSettings.Instance.rtlr = enabled;
         // Applying the change runs on a background task because ApplyLoggingState shows a modal
         // message box. The setter returns straight away.
         Task.Run( () => ApplyLoggingState( enabled ) );
@@ -638,33 +626,22 @@ internal class Settings : Page
         if( enabled )
         {
             logger.Info( "Enabling logging..." );
-            App3.Instance.ShowMessageBox( Strings.LoggingEnabled_Msg, Strings.Logging_Title, MessageBoxButtonSet.Default, MessageBoxIcon.Information, false );
-            AppUtilities.StartLogging( null );
-            App3.Instance.NotifyLoggingChanged();
+            rrrr.lrrt.rrtl( Strings.LoggingEnabled_Msg, Strings.Logging_Title, ltrt.ll, rttr.OkOnly, false );
+            AppUtilities.ll( null );
+            rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
             return;
         }
 
-        if( AppUtilities.IsLogging )
+        if( AppUtilities.l_ )
         {
             logger.Info( "Disabling logging..." );
-            App3.Instance.ShowMessageBox( Strings.LoggingDisabled_Msg, Strings.Logging_Title, MessageBoxButtonSet.Ok, MessageBoxIcon.Information, false );
-            AppUtilities.StopLogging();
-            App3.Instance.NotifyLoggingChanged();
+            rrrr.lrrt.rrtl( Strings.LoggingDisabled_Msg, Strings.Logging_Title, ltrt.ll, rttr.OkOnly, false );
+            AppUtilities.lr();
+            rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
             return;
         }
 
         logger.Error( "Request to disable logging, but apparently it's not logging" );
-    }
-
-    /// <summary>Handle EnterLoggingTag.</summary>
-    private void OnEnterLoggingTag()
-    {
-        bool accepted;
-        // The tag is stored whether or not the prompt was accepted. Only an accepted prompt turns
-        // logging on.
-        LocalSettings.Instance.LoggingTag = PromptForString( LocalSettings.Instance.LoggingTag, UIMsgStrings.EnterLoggingTag, out accepted );
-        if( accepted )
-            SetLoggingEnabled( true );
     }
 
     /// <summary>Set whether developer mode is enabled.</summary>
@@ -680,122 +657,35 @@ internal class Settings : Page
             // Reads the stored flag again inside the task, so the message appears only if
             // developer mode is still on when the task runs.
             if( LocalSettings.Instance.DeveloperMode )
-                App3.Instance.ShowMessageBox( Strings.DeveloperModeEnabled_Msg, Strings.DeveloperMode_Title, MessageBoxButtonSet.Default, MessageBoxIcon.Information, false );
+                rrrr.lrrt.rrtl( Strings.DeveloperModeEnabled_Msg, Strings.DeveloperMode_Title, ltrt.ll, rttr.OkOnly, false );
         } );
         return value;
-    }
-
-    /// <summary>Handle EnterDeveloperKey.</summary>
-    private void OnEnterDeveloperKey()
-    {
-        bool accepted;
-        // The key is written back even if the prompt is cancelled. Developer mode is switched on
-        // only when the prompt is accepted.
-        LocalSettings.Instance.DeveloperKey = PromptForString( LocalSettings.Instance.DeveloperKey, UIMsgStrings.EnterDeveloperKey, out accepted );
-        if( accepted )
-            SetDeveloperMode( true );
-    }
-
-    /// <summary>Handle ChooseReportLogo.</summary>
-    private void OnChooseReportLogo()
-    {
-        // On platforms without report logo support, the command does nothing and no dialog is
-        // shown.
-        if( !ReportLogo.IsSupported )
-            return;
-
-        FileChooser chooser = new FileChooser( App3.Instance.Dialogs.ShowFileChooser );
-        string path = chooser.GetForOpen( null, UIMsgStrings.ChooseReportLogo_Title, UIMsgStrings.FILTER_ImageFiles + "|*.png;*.jpg;*.jpeg" );
-        if( string.IsNullOrEmpty( path ) )
-            return;
-
-        // A non-null return is an error text to show the user. Null means the logo was set.
-        string error = ReportLogo.SetFromFile( path );
-        if( error != null )
-            App3.Instance.ShowError( error, UIMsgStrings.ReportLogoError_Title );
-    }
-
-    /// <summary>Handle ClearReportLogo.</summary>
-    private void OnClearReportLogo()
-    {
-        if( ReportLogo.IsSupported )
-            ReportLogo.Clear();
-    }
-
-    /// <summary>Handle ClearLargeDataCache.</summary>
-    private void OnClearLargeDataCache()
-    {
-        AdsDataCache.Clear();
     }
 
     /// <summary>Set the address the remote server binds to.</summary>
     private string SetRemoteServerAddress( string value )
     {
         IPAddress address;
-        // Only a parseable IP address or an empty value is stored and rebinds the server. Any
-        // other text leaves the stored address as it was, and the previously stored address is
-        // returned.
-        if( IPAddress.TryParse( value, out address ) )
-        {
-            LocalSettings.Instance.RemoteServerAddress = value;
-            LocalSettings.Instance.Save();
-            RemoteServer.Rebind( address );
-        }
-        else if( string.IsNullOrEmpty( value ) )
-        {
-            LocalSettings.Instance.RemoteServerAddress = value;
-            LocalSettings.Instance.Save();
-            // This branch is reached only when TryParse failed, so the address passed to Rebind is
-            // null.
-            RemoteServer.Rebind( address );
-        }
-        return LocalSettings.Instance.RemoteServerAddress;
+        // Only a parseable IP address or an empty value is stored. Any other text leaves the
+        // stored address as it was, and the previously stored address is returned.
+        if( IPAddress.TryParse( value, out address ) || string.IsNullOrEmpty( value ) )
+            LocalSettings.Instance.tlr = value;
+        return LocalSettings.Instance.tlr;
     }
 
-    /// <summary>Start or stop the discovery service.</summary>
+    /// <summary>Set whether discovery is enabled (no discovery service in this version reads it).</summary>
     private bool SetDiscoveryEnabled( bool value )
     {
-        // The service is started or stopped before the flag is stored. SysInfoUpdated then tells
-        // listeners about the new state.
-        if( value )
-            DiscoveryService.Start();
-        else
-            DiscoveryService.Stop();
-
         LocalSettings.Instance.DiscoveryEnabled = value;
-        App3.Instance.NotifyEvent( EventTypes.SysInfoUpdated, null );
+        rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
         return value;
     }
 
-    /// <summary>Start or stop the remote server.</summary>
+    /// <summary>Set whether the remote server is enabled (no remote server in this version reads it).</summary>
     private bool SetRemoteServerEnabled( bool value )
     {
-        if( value )
-        {
-            IPAddress address = RemoteServer.DefaultAddress;
-            // An empty stored address starts the server with null. An address that is set but
-            // cannot be parsed falls back to RemoteServer.DefaultAddress.
-            if( string.IsNullOrEmpty( LocalSettings.Instance.RemoteServerAddress ) )
-            {
-                address = null;
-            }
-            else
-            {
-                IPAddress parsed;
-                if( IPAddress.TryParse( LocalSettings.Instance.RemoteServerAddress, out parsed ) )
-                    address = parsed;
-            }
-            RemoteServer.Start( address, RemoteServerConfig.Load() );
-        }
-        else
-        {
-            RemoteServer.Stop();
-        }
-
-        // The flag is stored only after Start or Stop has returned. If either one throws, the
-        // stored value stays unchanged.
         LocalSettings.Instance.RemoteServerEnabled = value;
-        App3.Instance.NotifyEvent( EventTypes.SysInfoUpdated, null );
+        rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
         return value;
     }
 
@@ -806,16 +696,16 @@ internal class Settings : Page
         return PlatformUtilities.Instance.StoreUtils != null;
     }
 
-    /// <summary>Set extended camera control, checking support and asking the user when it is switched on.</summary>
+    /// <summary>Set extended camera control, asking the user when it is switched on.</summary>
     private bool SetExtendedCameraControl( bool value )
     {
         // The change is worked out before the write. This way SysInfoUpdated fires, and the
-        // support check and confirmation run, only on a real change.
+        // confirmation runs, only on a real change.
         bool changed = LocalSettings.Instance.ExtendedCameraControl != value;
         LocalSettings.Instance.ExtendedCameraControl = value;
 
         if( changed )
-            App3.Instance.NotifyEvent( EventTypes.SysInfoUpdated, null );
+            rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
 
         // Non-short-circuit & on two bools. Both sides are evaluated, and the result is true only
         // when the value changed and it is now on.
@@ -823,30 +713,16 @@ internal class Settings : Page
         {
             Task.Run( () =>
             {
-                var camera = App3.Instance.CurrentCamera;
-                // With no camera connected, the support check is skipped and the user goes
-                // straight to confirmation.
-                if( camera != null && !camera.SupportsExtendedControl() )
-                {
-                    App3.Instance.ShowWarning( UIMsgStrings.ExtendedCameraControlUnsupported_Msg, UIMsgStrings.ExtendedCameraControlUnsupported_Title );
-                    // Rolls the setting back in the background. Both events are raised so the UI
-                    // shows the reverted value, because the setter has already returned true.
-                    LocalSettings.Instance.ExtendedCameraControl = false;
-                    App3.Instance.NotifyEvent( EventTypes.SysInfoUpdated, null );
-                    App3.Instance.NotifyEvent( EventTypes.SettingsUpdated, null );
-                    return;
-                }
-
-                if( App3.Instance.ShowMessageBox( Strings.ExtendedCameraControlConfirm_Msg,
+                if( rrrr.lrrt.rrtl( Strings.ExtendedCameraControlConfirm_Msg,
                                                   Strings.ExtendedCameraControlConfirm_Title,
-                                                  MessageBoxButtonSet.YesNo,
-                                                  MessageBoxIcon.Question,
+                                                  ltrt.lr,
+                                                  rttr.YesNo,
                                                   false
-                                                ).ButtonMeaning != ButtonMeanings.Yes )
+                                                ).l != ButtonMeanings.Yes )
                 {
                     LocalSettings.Instance.ExtendedCameraControl = false;
-                    App3.Instance.NotifyEvent( EventTypes.SysInfoUpdated, null );
-                    App3.Instance.NotifyEvent( EventTypes.SettingsUpdated, null );
+                    rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
+                    rrrr.lrrt.r( EventTypes.SettingsUpdated, null );
                 }
             } );
         }
@@ -866,27 +742,9 @@ internal class Settings : Page
         return values.ToArray();
     }
 
-    private int[] GetIsoValues()
-    {
-        var camera = App3.Instance.CurrentCamera;
-        List<int> values = new List<int>();
-        // 0 is always the first entry. Any 0 the camera reports is skipped so that it does not
-        // appear twice. With no camera, the result is { 0 }.
-        values.Add( 0 );
-        if( camera != null )
-        {
-            foreach( int iso in camera.SupportedIsoValues )
-            {
-                if( iso != 0 )
-                    values.Add( iso );
-            }
-        }
-        return values.ToArray();
-    }
-
     private int? GetCurrentIso()
     {
-        return App3.Instance.CurrentCamera?.Status?.Iso;
+        return rrrr.lrrt.lrrr?.trtl;
     }
 
     private int GetSystemProcessorCount()
@@ -896,33 +754,17 @@ internal class Settings : Page
 
     private double SetUIScale( double value )
     {
-        LocalSettings.Instance.UIScale = value;
+        LocalSettings.Instance.lllrl = value;
         Task.Run( () =>
         {
             // The refresh is delayed by 250 ms and run off the calling thread, so the setter
             // returns before the UI is rebuilt at the new scale.
             Task.Delay( 250 ).Wait();
-            App3.Instance.RefreshUI( null );
+            rrrr.lrrt.rl( null );
         } );
         return value;
     }
 
-    private string GetAdditionalDataCacheSize()
-    {
-        long? size = AdditionalDataCache.GetSize();
-        // A null size is shown as the localised "unknown" text rather than as zero.
-        if( size.HasValue )
-            return SizeFormatter.Default.Format( size );
-        return Strings.Unknown;
-    }
-
-    private string GetLargeDataCacheSize()
-    {
-        long size;
-        if( AdsDataCache.TryGetSize( out size ) )
-            return SizeFormatter.Default.Format( new long?( size ) );
-        return Strings.Unknown;
-    }
     #endregion Non-static declarations
 
 
@@ -956,9 +798,6 @@ internal class Settings : Page
     static int GetAdditionalDataCacheMaximum() => LocalSettings.Instance.AdditionalDataCacheMaximum;
     static int SetAdditionalDataCacheMaximum(int value)
     {
-        // The cache limit is applied before it is stored. If SetMaximumSize throws, the stored
-        // maximum is left unchanged.
-        AdditionalDataCache.SetMaximumSize( value );
         return LocalSettings.Instance.AdditionalDataCacheMaximum = value;
     }
 
@@ -1003,7 +842,7 @@ internal class Settings : Page
     static string GetDeveloperKey() => LocalSettings.Instance.DeveloperKey;
     static string SetDeveloperKey(string value) => LocalSettings.Instance.DeveloperKey = value;
 
-    static bool GetLoggingEnabled() => LocalSettings.Instance.LoggingEnabled;
+    static bool GetLoggingEnabled() => LocalSettings.Instance.rtlr;
 
     static string GetLoggingTag() => LocalSettings.Instance.LoggingTag;
     static string SetLoggingTag(string value) => LocalSettings.Instance.LoggingTag = value;
@@ -1023,27 +862,27 @@ internal class Settings : Page
     static int GetOption53() => LocalSettings.Instance.Option53;
     static int SetOption53(int value) => LocalSettings.Instance.Option53 = value;
 
-    static int GetKitStalenessThresholdDays() => LocalSettings.Instance.KitStalenessThresholdDays;
-    static int SetKitStalenessThresholdDays(int value) => LocalSettings.Instance.KitStalenessThresholdDays = value;
+    static int GetKitStalenessThresholdDays() => LocalSettings.Instance.llt;
+    static int SetKitStalenessThresholdDays(int value) => LocalSettings.Instance.llt = value;
 
-    static int GetKitTimelineMonths() => LocalSettings.Instance.KitTimelineMonths;
-    static int SetKitTimelineMonths(int value) => LocalSettings.Instance.KitTimelineMonths = value;
+    static int GetKitTimelineMonths() => LocalSettings.Instance.lrl;
+    static int SetKitTimelineMonths(int value) => LocalSettings.Instance.lrl = value;
 
-    static bool GetMaintenanceWatchEnabled() => LocalSettings.Instance.MaintenanceWatchEnabled;
-    static bool SetMaintenanceWatchEnabled(bool value) => LocalSettings.Instance.MaintenanceWatchEnabled = value;
+    static bool GetMaintenanceWatchEnabled() => LocalSettings.Instance.ltt;
+    static bool SetMaintenanceWatchEnabled(bool value) => LocalSettings.Instance.ltt = value;
 
-    static int GetMaintenanceScoreWarningThreshold() => LocalSettings.Instance.MaintenanceScoreWarningThreshold;
-    static int SetMaintenanceScoreWarningThreshold(int value) => LocalSettings.Instance.MaintenanceScoreWarningThreshold = value;
+    static int GetMaintenanceScoreWarningThreshold() => LocalSettings.Instance.rll;
+    static int SetMaintenanceScoreWarningThreshold(int value) => LocalSettings.Instance.rll = value;
 
-    static int GetMaintenanceScoreCriticalThreshold() => LocalSettings.Instance.MaintenanceScoreCriticalThreshold;
-    static int SetMaintenanceScoreCriticalThreshold(int value) => LocalSettings.Instance.MaintenanceScoreCriticalThreshold = value;
+    static int GetMaintenanceScoreCriticalThreshold() => LocalSettings.Instance.rlr;
+    static int SetMaintenanceScoreCriticalThreshold(int value) => LocalSettings.Instance.rlr = value;
 
     static bool GetIsDarkMode() => LocalSettings.Instance.IsDarkMode;
     static bool SetIsDarkMode(bool Value)
     {
         LocalSettings.Instance.IsDarkMode = Value;
         // Display listeners are notified after the write, so they read the new value.
-        App3.Instance.NotifyDisplaySettingsChanged();
+        rrrr.lrrt.r( EventTypes.SettingsUpdated, null );
         return LocalSettings.Instance.IsDarkMode;
     }
 
@@ -1051,7 +890,7 @@ internal class Settings : Page
     static bool SetHistogramShowMean(bool value)
     {
         LocalSettings.Instance.HistogramShowMean = value;
-        App3.Instance.NotifyDisplaySettingsChanged();
+        rrrr.lrrt.r( EventTypes.SettingsUpdated, null );
         return LocalSettings.Instance.HistogramShowMean;
     }
 
@@ -1084,16 +923,16 @@ internal class Settings : Page
     static bool GetOption26() => LocalSettings.Instance.Option26;
     static bool SetOption26(bool value) => LocalSettings.Instance.Option26 = value;
 
-    static bool GetPlaySoundForActiveMeasurements() => LocalSettings.Instance.PlaySoundForActiveMeasurements;
-    static bool SetPlaySoundForActiveMeasurements(bool value) => LocalSettings.Instance.PlaySoundForActiveMeasurements = value;
+    static bool GetPlaySoundForActiveMeasurements() => LocalSettings.Instance.llllt;
+    static bool SetPlaySoundForActiveMeasurements(bool value) => LocalSettings.Instance.llllt = value;
 
     static bool GetOption47() => LocalSettings.Instance.Option47;
     static bool SetOption47(bool value) => LocalSettings.Instance.Option47 = value;
 
-    static double GetUIScale() => LocalSettings.Instance.UIScale;
+    static double GetUIScale() => LocalSettings.Instance.lllrl;
 
-    static int GetMaxConcurrency() => LocalSettings.Instance.MaxConcurrency;
-    static int SetMaxConcurrency(int value) => LocalSettings.Instance.MaxConcurrency = value;
+    static int GetMaxConcurrency() => LocalSettings.Instance.lttl;
+    static int SetMaxConcurrency(int value) => LocalSettings.Instance.lttl = value;
 
     static bool GetOption48() => LocalSettings.Instance.Option48;
     static bool SetOption48(bool value) => LocalSettings.Instance.Option48 = value;
@@ -1110,7 +949,7 @@ internal class Settings : Page
         LocalSettings.Instance.Option51 = value;
         // Listeners on system information are told about this change, unlike most of the plain
         // setters.
-        App3.Instance.NotifyEvent( EventTypes.SysInfoUpdated, null );
+        rrrr.lrrt.r( EventTypes.SysInfoUpdated, null );
         return value;
     }
 
@@ -1118,18 +957,7 @@ internal class Settings : Page
 
     static bool GetRemoteServerEnabled() => LocalSettings.Instance.RemoteServerEnabled;
 
-    static string GetRemoteServerAddress() => LocalSettings.Instance.RemoteServerAddress;
-
-    static string GetVariableNameTest() => LocalSettings.Instance.VariableNameTest;
-
-    static string SetVariableNameTest( string value )
-    {
-        // Invalid names are ignored. The return value then shows the previous name, so the UI
-        // snaps back.
-        if( VariableNames.IsValid(value) )
-            LocalSettings.Instance.VariableNameTest = value ?? "";
-        return LocalSettings.Instance.VariableNameTest;
-    }
+    static string GetRemoteServerAddress() => LocalSettings.Instance.tlr;
 
     static bool GetDebuggingWindowOpen() => LocalSettings.Instance.DebuggingWindowOpen;
     static bool SetDebuggingWindowOpen( bool value ) => LocalSettings.Instance.DebuggingWindowOpen = value;
@@ -1137,83 +965,5 @@ internal class Settings : Page
     static int GetOption69() => LocalSettings.Instance.Option69;
     static int SetOption69(int value) => LocalSettings.Instance.Option69 = value;
 
-    static string GetReportLogo()
-    {
-        // Null means the platform has no report logo support.
-        if( !ReportLogo.IsSupported )
-            return null;
-        return ReportLogo.GetDescription();
-    }
-
     #endregion Setting Getters/Setters
-
-
-    #region Command handlers
-
-    /// <summary>Handle ExportCameraInformationFile - saves the connected camera's information data in one file</summary>
-    private void OnExportCameraInformationFile()
-    {
-        Task.Run( () =>
-        {
-            var device = App3.Instance.CurrentCamera;
-            // With no camera connected the task returns before the try block, so no
-            // OperationComplete event is raised.
-            if(device == null)
-                return;
-
-            try
-            {
-                byte[] buff = device.GetCameraInformationData();
-
-                if(buff == null)
-                {
-                    App3.Instance.Messages.WriteWarningMsg(UIMsgStrings.CameraDataDataBufferNull);
-                    return;
-                }
-
-                StringBuilder filename = new StringBuilder();
-                // The local timestamp prefix plus make and model give names such as
-                // "240101_120000_Make_Model_CamInfo.fci". MakeUniqueFileName then adjusts the name
-                // so it does not clash.
-                filename.Append( DateTime.Now.ToString("yyMMdd_HHmmss_") );
-                filename.Append(device.Manufacturer);
-                filename.Append("_");
-                filename.Append(device.ModelName);
-                filename.Append("_CamInfo.fci");
-                var uniqueFileName = FileNameUtilities.MakeUniqueFileName(filename.ToString(), false);
-
-                FileChooser chooser = new FileChooser( App3.Instance.Dialogs.ShowFileChooser );
-                string savePath = chooser.SuggestAndGetSave( UIMsgStrings.Export,
-                                                             uniqueFileName,
-                                                             UIMsgStrings.FILTER_FocusCameraInformationFiles + "|*.FCI|"+
-                                                             UIMsgStrings.FILTER_FocusCameraInformationFilesAll + "|*.*"
-                                                           );
-
-                // An empty path means the user cancelled. Nothing is written and no message is
-                // shown.
-                if(!String.IsNullOrEmpty(savePath))
-                {
-                    try
-                    {
-                        FileUtilities.WriteFileFromBytes(savePath, buff);
-                    }
-                    catch(Exception Ex)
-                    {
-                        logger.Exception(Ex, "Camera information file save failed" );
-                        App3.Instance.Messages.WriteErrorMsg(UIMsgStrings.CameraDataSaveFailed);
-                        return;
-                    }
-
-                    App3.Instance.Messages.WriteInfoMsg(UIMsgStrings.CameraDataSaved);
-                }
-            }
-            finally
-            {
-                // Raised on every path after a camera was found, including early returns and
-                // exceptions, so listeners waiting for completion are always released.
-                App3.Instance.NotifyEvent( EventTypes.OperationComplete, null );
-            }
-        } );
-    }
-    #endregion Command handlers
 }
