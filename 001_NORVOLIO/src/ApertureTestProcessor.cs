@@ -46,7 +46,7 @@ class ApertureTestProcessor
             .ToDictionary(group => group.Key, group => group.ToArray());
 
         // Only aperture tests go on for processing; other types stay grouped but unused here.
-        if (this._testsByType.TryGetValue(rrrrll.TestTypes.Aperture, out var apertureTests))
+        if (this._testsByType.TryGetValue(rrrrll.TestTypes.FullyAuto, out var apertureTests))
         {
             ProcessApertureTests(apertureTests);
         }
