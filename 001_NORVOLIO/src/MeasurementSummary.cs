@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NORVOLIO.Debugging;
+using NORVOLIO.FoCal.Core;
 
 internal class MeasurementSummary{
 	private static readonly Logger		Log = LogManager.GetCurrentClassLogger(null);
@@ -53,7 +54,7 @@ internal class MeasurementSummary{
 		if(test.ghb.ll != 0)return null;
 		// Returns null unless the record has ghz and its tr is an rtttlt whose ghb.ll is zero;
 		// callers must handle a null summary.
-		List<rttttl> entries=new rtttrl(test).tl();
+		List<rttttl> entries=new rtttrl(test).GetDustClumps();
 		List<Sample> samples=new List<Sample>();
 		double[] levels=default;
 		if(entries != null)
@@ -71,7 +72,7 @@ internal class MeasurementSummary{
 				samples.Add(new Sample(){
 						X		= entry.hel.gay,
 						Y		= entry.hel.gaz,
-						Value	= peak!=null?peak.r:0.0,
+						Value	= peak!=null?peak.Coverage:0.0,
 						Offset	= entry.rl,
 						Flag	= false
 				});
