@@ -27,44 +27,44 @@ internal partial class ValueTable {
 
     public string ToHtml() {
 
-        var table = new lttrtrl();
-        var tableRow = new lttrtrt();
+        var table = new HtmlTable();
+        var tableRow = new HtmlRow();
         // This empty corner cell sits above the title column, so each heading lines up over its
         // values.
-        tableRow.t(new lttrtrr((rlrltl)"", default));
+        tableRow.AddCell(new HtmlCell((rlrltl)"", default));
 
         foreach (var column in columns) {
 
             var heading = (string)column;
-            tableRow.t(new lttrtrr((rlrltl)heading, default));
+            tableRow.AddCell(new HtmlCell((rlrltl)heading, default));
 
         }
 
-        table.l(tableRow);
+        table.SetHeader(tableRow);
 
         // This is chosen once, so every value cell in the table shares the same class.
         var valueClass = centred ? "value_centred" : "value";
 
         foreach (var row in rows) {
 
-            tableRow = new lttrtrt();
+            tableRow = new HtmlRow();
             // The title is always stored first in each row, so index 0 gets the title class and
             // value cells start at index 1.
-            tableRow.t(new lttrtrr(row[0], "class='title'"));
+            tableRow.AddCell(new HtmlCell(row[0], "class='title'"));
 
             for (var index = 1; index < row.Count; index++) {
                 var attributes = new System.Text.StringBuilder();
                 attributes.Append("class='");
                 attributes.Append(valueClass);
                 attributes.Append("'");
-                tableRow.t(new lttrtrr(row[index], attributes.ToString()));
+                tableRow.AddCell(new HtmlCell(row[index], attributes.ToString()));
             }
 
-            table.r(tableRow);
+            table.AddRow(tableRow);
 
         }
 
-        return table.t();
+        return table.ToHtml();
 
     }
 
