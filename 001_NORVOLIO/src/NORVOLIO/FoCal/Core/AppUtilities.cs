@@ -326,6 +326,8 @@ namespace NORVOLIO.FoCal.Core
 
             CameraPlatform.SetCurrent(new ttt());
             X.rrlrtl.SetInstance(new lllt());
+            // The camera links (the USB MTP host) start once the camera platform is set.
+            UsbSupport.InitUsb(null);
 
             return true;
         }

@@ -28,11 +28,11 @@ namespace NORVOLIO.FoCal.Core
         {
             try
             {
-                if (RudiApi.ArmUsb?.Version?.Contains("NORVOLIO-NCI 3.1.1.9040") == true)
+                if (CameraPlatform.Current?.Mtp?.Version?.Contains("NORVOLIO-NCI 3.1.1.9040") == true)
                 {
                     return InitStates.ForcePasstrough;
                 }
-                RudiSession.Init();
+                llrrttt.l();
                 return InitStates.UsbOk;
             }
             catch (DllNotFoundException ex)
@@ -77,12 +77,12 @@ namespace NORVOLIO.FoCal.Core
             }
             IPEndPoint ep = new(target, port);
 
-            if (RudiSession.IsNetworkInitialised)
+            if (llrrttt.rrr)
             {
                 logger.Info("RNP is already initialised - terminating now");
                 try
                 {
-                    RudiSession.Shutdown();
+                    llrrttt.lr();
                 }
                 catch (Exception ex)
                 {
@@ -92,7 +92,7 @@ namespace NORVOLIO.FoCal.Core
             logger.Info($"Attempting to init RUDI at {ep}");
             try
             {
-                RudiSession.Init(ep);
+                llrrttt.r(ep);
             }
             catch (Exception ex)
             {
@@ -103,23 +103,10 @@ namespace NORVOLIO.FoCal.Core
         }
 
 
-        /// <summary>
-        /// Initialize SerialGw API
-        /// </summary>
-        public static InitStates InitSerialHid()
-        {
-            // Handlers are added on every call, so calling this more than once fires duplicate
-            // notifications.
-            RudiSerial.BoardConnected += OnBoardConnected;
-            RudiSerial.BoardDisconnected += OnBoardDisconnected;
-            RudiSerial.Init();
-            return InitStates.UsbOk;
-        }
-
         public static InitStates InitRudi()
         {
-            RudiHidng.BoardConnected += OnBoardConnected;
-            RudiHidng.BoardDisconnected += OnBoardDisconnected;
+            llrrttr.CameraFound += OnBoardConnected;
+            llrrttr.CameraRemoved += OnBoardDisconnected;
             IPAddress ip;
 
             // If the setting is not an IP: empty gives null, and any other text falls back to the
@@ -129,10 +116,10 @@ namespace NORVOLIO.FoCal.Core
                 if (string.IsNullOrEmpty(trt.rl.tlr))
                     ip = null;
                 else
-                    ip = RudiHidng.LocalHost;
+                    ip = llrrttr.ihy;
             }
 
-            RudiHidng.Init(ip,ThisDevice());
+            llrrttr.r(ip,ThisDevice());
             return InitStates.UsbOk;
         }
 
@@ -148,7 +135,7 @@ namespace NORVOLIO.FoCal.Core
 
         public static void ShutdownNetwork()
         {
-            RudiSession.Shutdown();
+            llrrttt.lr();
         }
 
         public static InitStates InitCamerasLocal(ICameraInterface camInterface, IMsgBox vm) 
@@ -169,8 +156,8 @@ namespace NORVOLIO.FoCal.Core
 
         public static void UninitRudi()
         {
-            if (RudiSession.IsInitialised)
-                RudiSession.Uninit();
+            if (llrrttt.rlt)
+                llrrttt.lt();
         }
 
 
@@ -180,7 +167,7 @@ namespace NORVOLIO.FoCal.Core
             get
             {
                 // False only while a session exists but is not yet in its init state.
-                return !RudiSession.IsInitialised || RudiSession.IsInit;
+                return !llrrttt.rlt || llrrttt.rrl;
             }
         }
         public static bool CheckUsbPermission()
@@ -191,7 +178,7 @@ namespace NORVOLIO.FoCal.Core
             {
                 // Shown on a background task so the caller gets false without waiting for the
                 // dialog.
-                System.Threading.Tasks.Task.Run(() => NORVOLIOMessageBox.Show(reason, Resources.UIMsgStrings.trr));
+                System.Threading.Tasks.Task.Run(() => global::rrrr.lrrt.rtll(reason, Resources.UIMsgStrings.trr));
                 return false;
             }
             return true;
@@ -201,32 +188,24 @@ namespace NORVOLIO.FoCal.Core
         /// Returns null, not an empty list, when camera permission is refused. Empty or null
         /// results from any link are skipped.
         /// </summary>
-        public static List<CamDesc> EnumUsbDevices()
+        internal static List<lllrtrt> EnumUsbDevices()
         {
-            List<CamDesc> camlist = new();
-            if (RudiSession.IsInitialised)
+            List<lllrtrt> camlist = new();
+            if (llrrttt.rlt)
             {
                 if (!CheckUsbPermission())
                 {
                     return null;
                 }
-                var csi = RudiSession.EnumerateCSIs(RudiSession.BoardConnectionInterface.Rigs);
+                var csi = llrrttt.rr(llrrttt.bip.rl);
                 if (csi != null)
                 {
                     camlist.AddRange(csi);
                 }
             }
-            if (RudiSerial.IsInitialised)
+            if (llrrttr.lrt)
             {
-                var sec = RudiSerial.Enumerate();
-                if (sec != null)
-                {
-                    camlist.AddRange(sec);
-                }
-            }
-            if (RudiHidng.IsInitialised)
-            {
-                var nec = RudiHidng.Enumerate();
+                var nec = llrrttr.lrr();
                 if (nec != null)
                 {
                     camlist.AddRange(nec);
@@ -236,7 +215,7 @@ namespace NORVOLIO.FoCal.Core
             {
                 foreach (var li in cameraInterface.GetCameras())
                 {
-                    var ce = new CamDesc(li.Handle, li.Description, null, li.LLUID, null) { UsingLocalCamera = true, SerialNumber = li.SerialNumber };
+                    var ce = new lllrtrt(li.Handle, li.Description, null, li.LLUID, null) { rl = true, lr = li.SerialNumber };
                     camlist.Add(ce);
                 }
             }
@@ -250,7 +229,7 @@ namespace NORVOLIO.FoCal.Core
         public static Guid ThisDevice()
         {
             
-            var id = RudiAgentIdentity.Instance.Value;
+            var id = global::llt.l().trl();
 
             var part0 = (byte)((id & 0xff) ^ 0x7F);
             var part1 = (byte)(((id>>8) & 0xff) ^ 0XD8);
