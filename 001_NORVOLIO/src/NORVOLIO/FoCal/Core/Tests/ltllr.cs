@@ -24,7 +24,7 @@ internal class ltllr : ltrrl
 	protected override bool lllt => false;
 
 	public ltllr(tltlrl devices)
-		: base(devices, rrlrrlt.l(5552), 0.0, new lrrtt(), isSharedBacklash: false)
+		: base(devices, rrlrrlt.l(5552), 0.0, new lrrtt(), false)
 	{
 	}
 
@@ -57,7 +57,7 @@ internal class ltllr : ltrrl
 		ltl = false;
 		try
 		{
-			dxm.rrlll(auto_upload: true);
+			dxm.rrlll(true);
 		}
 		catch (Exception exception)
 		{
@@ -131,7 +131,7 @@ internal class ltllr : ltrrl
 		return true;
 	}
 
-	public void r(int mask)
+	public void tr(int mask)
 	{
 		this.mask = mask;
 		maskChanged = true;
