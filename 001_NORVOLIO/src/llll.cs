@@ -1,10 +1,10 @@
 using NORVOLIO.FoCal.Core;
 
 /// <summary>
-/// What a test records with its results about the run: the program's environment (t) and the
-/// test settings in force (r).
+/// What a test records with its results about the run: the program's environment (t), the
+/// test settings in force (r) and where a shot's target was found (l).
 /// </summary>
-internal static partial class llll
+internal static class llll
 {
 	/// <summary>
 	/// The program version (l), the operating system (r), the runtime (t) and the build's git hash
@@ -21,6 +21,12 @@ internal static partial class llll
 			ll = platform?.ApplicationGitHash
 		};
 	}
+
+	/// <summary>
+	/// A shot's tracking data from the target finder's result: the offset measured at (lr), the
+	/// offset earlier shots found (lt) and the target's offset in this shot (rl, null when not found).
+	/// </summary>
+	public static rrtrll.apy l(trl.ce l) => new rrtrll.apy { lr = l.lrl, lt = l.t, rl = l.llr };
 
 	/// <summary>
 	/// The settings the test ran with: target validation (t) and the mirror lockup delay (rl).

@@ -16,6 +16,9 @@ internal class rrrtrr
 	public double gme;
 	public int rr;
 
+	/// <summary>The spread between the quartiles (gmc - gma).</summary>
+	public double rt => this.gmc - this.gma;
+
 	public rrrtrr(double glz, double gma, double gmb, double gmc, double gmd, double gme, int rr)
 	{
 		this.glz = glz;
