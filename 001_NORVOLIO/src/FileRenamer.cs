@@ -64,12 +64,12 @@ class FileRenamer : rrtl {
             case NameElement.Aperture:
                 return rlttttt.r.r(file.llt);
             case NameElement.AperturValue:
-                switch(file.t) {
-                    case trlllr.azy.r:
+                switch(file.FlagState) {
+                    case trlllr.TriState.Yes:
                         var phys7DWINV2 = rlttlll.t;
                         double? x = file.tltr;
                         return phys7DWINV2.r(x);
-                    case trlllr.azy.t:
+                    case trlllr.TriState.No:
                         return NORVOLIO.FoCal.Common.Resources.Strings.rttrl;
                     default:
                         return NORVOLIO.FoCal.Common.Resources.Strings.rlrtll;

@@ -1,3 +1,4 @@
+global using ltrlrlt = FileTypeLookup;
 using MetadataExtractor.Util;
 
 internal static class FileTypeLookup
@@ -14,4 +15,13 @@ internal static class FileTypeLookup
         else return fileType;
         return FileType.Unknown;
     }
+
+    /// <summary>The short name ImageInfo calls FromExtension by.</summary>
+    public static FileType l(string extension) => FromExtension(extension);
+}
+
+/// <summary>The file type's long name (MetadataExtractor's), as ImageInfo shows it beside the raw format.</summary>
+internal static class lrlllrr
+{
+    public static string r(FileType type) => FileTypeExtensions.GetLongName(type);
 }

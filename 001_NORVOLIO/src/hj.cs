@@ -631,6 +631,12 @@ internal partial class hj : rrtl
 
         internal ResultTable RegionTable { get; private set; }
 
+        /// <summary>A per-region statistic as the report shows it (rtltrl): its median, in percent.</summary>
+        private string rl(ltttlll value) => value?.t("0.0", "%", 100.0) ?? "-";
+
+        /// <summary>The focus and capture time as the report shows it (rtrlll): median and range in ms.</summary>
+        private string rr(ltttlll value) => value?.FormatMedianWithRange("0", "mS", 1.0) ?? "-";
+
         private void ShowPerRegion<T>(ResultRow key, rttrrt.atx<T> values, Func<T, string> format, string title)
         {
             Show(key, PerRegion(values, format, title));

@@ -302,8 +302,8 @@ internal class lltrl : rrrt
     private static AfPointScore BuildFocusCheck(ltlrt afQc, lrtlt args)
     {
         rttrtt check = afQc.l()?.l();
-        rrtrll last = afQc.r?.lr?.LastOrDefault(shot => shot != null && !shot.rlrt);
-        AfPointScore ctx = check == null ? null : AfPointScore.Create(check.TypicalQuality, check.Spread, last, args.tt, ltlrt.r(args));
+        rrtrll last = afQc.r?.OtherPoints?.LastOrDefault(shot => shot != null && !shot.rlrt);
+        AfPointScore ctx = check == null ? null : AfPointScore.Create(check.TypicalQuality, check.Spread, last, args.tt, ltlrt.GetDefocusType(args));
         Log.Info(ctx == null
             ? "Kit Check: no focus check before Aperture Sharpness (AF Consistency gave no typical sharpness)"
             : $"Kit Check focus check: typical Q {check.TypicalQuality:0}, spread {check.Spread:P1}, target {ctx.Score:0}, last AF Consistency shot {ctx.Measure:0} at f/{ctx.PointValue:0.0#}");
@@ -321,8 +321,8 @@ internal class lltrl : rrrt
         ctx.PointId = calibration.lr;
         ctx.ValueA = calibration.dvv;
         ctx.ValueB = table?.r;
-        ctx.ValueC = values?.rl;
-        ctx.AltPointId = values?.tl()?.gnv?.tlr;
+        ctx.ValueC = values?.FitOffset;
+        ctx.AltPointId = values?.GetEarliestZone()?.gnv?.tlr;
         ctx.IsValid = !calibration.ltl;
         ctx.ValueD = calibration.r?.Points?.LastOrDefault()?.gnv?.gop;
         ctx.Points = calibration.eg_.ToList();
