@@ -26,6 +26,14 @@ internal abstract partial class ltrrl : IDisposable
         return true;
     }
 
+    /// <summary>Ends the run after a failure it has reported (no live view frame): the loops read dyf and stop.</summary>
+    protected void lr()
+    {
+        dxi.Info("Test stopped after a failure");
+        dyf = true;
+        dzz.Set();
+    }
+
     /// <summary>
     /// Checks the target was found in the shot (ce.l 0). When it wasn't, the user is asked to
     /// centre it: a new shot when they continue (aaf.t), the shot is rejected when they stop (aaf.r).
