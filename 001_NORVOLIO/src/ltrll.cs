@@ -38,7 +38,8 @@ internal class ltrll : ltrrl
     {
         if (!rt(new HashSet<zv> { zv.l, zv.ll, zv.lt, zv.rt, zv.tl, zv.tr, zv.lll, zv.llr, zv.llt }))
             return false;
-        double? widest = dxm.lltrl.lrlrl.tr?.Min();
+        List<double> apertures = dxm.lltrl.lrlrl.tr?.ToList();
+        double? widest = apertures?.Count > 0 ? apertures.Min() : null;
         if (widest == null)
         {
             tll(TestMsgStrings.noApertures);
