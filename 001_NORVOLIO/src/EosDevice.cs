@@ -427,6 +427,29 @@ internal abstract partial class lltlrtr : ttltrl, tltlrl
   }
  }
 
+ // Depth-of-field preview on or off (lltlltr.rrtl with 1 or 0), only in live view, as the readable EOS
+ // twin's LiveViewDoFPreview; the view is given 500 ms to settle. A camera without the operation has
+ // it always off.
+ public bool llrlr
+ {
+  set
+  {
+   if (!this.rtltl())
+   {
+    throw new System.InvalidOperationException("DoFP is only available during Live View");
+   }
+   if (this.rrt((ushort)lltlltr.rrtl))
+   {
+    this.lllt(lltlltr.rrtl, new uint[] { value ? 1u : 0u });
+    System.Threading.Thread.Sleep(500);
+   }
+   else if (value)
+   {
+    throw new System.NotSupportedException("Camera does not support depth-of-field preview");
+   }
+  }
+ }
+
  // One live view frame (GetViewFinderData, lltlltr.rrrl): the JPEG and the blobs describing it,
  // each an 8-byte header (length counting itself, type) and its payload: 1 image, 4 zoom, 5 zoom
  // position, 8 AF points (their verdict goes to imc), 0x0D zoom rectangle, 0x0E output size.

@@ -327,6 +327,8 @@ internal class lllrrlr : ttltrl, tltlrl
 
     public bool rtltl() => false;
 
+    public bool llrlr { set => throw FileOnly("Depth-of-field preview"); }
+
     public tltllr.FocusInfo rrttl() => null;
 
     /// <summary>The selectable AF points cannot be read, so all count.</summary>

@@ -480,6 +480,8 @@ internal class rrrlr : tlr
 
     public rlttl ltrl(bool l) => Tests((l ? " where " + OwnOnly : "") + " order by m.t desc limit 1").FirstOrDefault();
 
+    public rlttl ltlr(bool l) => Tests((l ? " where " + OwnOnly : "") + " order by m.t limit 1").FirstOrDefault();
+
     // Times are stored as local ticks, so the window is turned into local time first.
     public IEnumerable<rlttl> ltlt(DateTime l, DateTime r, rrrrll.TestTypes[] t, bool ll)
     {

@@ -16,6 +16,9 @@ internal class rrrtrr
 	public double gme;
 	public int rr;
 
+	/// <summary>The interquartile range: the spread of the middle half of the values (gma to gmc).</summary>
+	public double rt => this.gmc - this.gma;
+
 	public rrrtrr(double glz, double gma, double gmb, double gmc, double gmd, double gme, int rr)
 	{
 		this.glz = glz;

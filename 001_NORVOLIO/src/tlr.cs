@@ -118,6 +118,9 @@ internal interface tlr
     /// <summary>The latest test, or null; l: own kit only.</summary>
     rlttl ltrl(bool l);
 
+    /// <summary>The earliest test, or null; l: own kit only.</summary>
+    rlttl ltlr(bool l);
+
     /// <summary>The tests of the kinds t (all kinds for none) that ran from l to r, oldest first; ll: own kit only.</summary>
     IEnumerable<rlttl> ltlt(DateTime l, DateTime r, rrrrll.TestTypes[] t, bool ll);
 

@@ -50,6 +50,8 @@ internal interface tltlrl
 	bool rrltt();
 	bool rtlrt();
 	bool rtltl();
+	// Depth-of-field preview in live view (the readable EOS twin's LiveViewDoFPreview): on stops the lens down.
+	bool llrlr { set; }
 	bool rtlrl();
 	bool rtlrr(bool l);
 	bool rtrtt(bool l);

@@ -103,6 +103,10 @@ internal class trllrl
     /// <summary>The firmware update notice for a camera of this model running the given version, or null.</summary>
     public string llt(string firmware) => NORVOLIO.FoCal.Core.FirmwareVersions.GetUpdateForModel(this, firmware);
 
+    /// <summary>Whether the body stabilises its sensor, as rrtttl reads it (named apart from the method llt); a
+    /// per-model fact, so unset.</summary>
+    public bool? InBodyStabilisation;
+
     /// <summary>Lens-name table of the maker; Nikon Z bodies use the Nikon Z table.</summary>
     public trltrl? lrt => this.rlr switch
     {

@@ -426,7 +426,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
             rrrllr? lens = r?.ghd?.ghz;
             // False unless the lens record explicitly has ltl.llt false and a non-empty ltt. Only
             // then is the brand looked up and checked for ltl false.
-            if (lens is not { ltl.llt: false } || string.IsNullOrEmpty(lens.ltt))
+            if (lens is not { ltl.InBodyStabilisation: false } || string.IsNullOrEmpty(lens.ltt))
             {
                 return false;
             }
