@@ -42,6 +42,8 @@ internal class trllrl
     public rlrrtt? rtr;
     public int? tl;
     public int? rrr;
+    // The model fact the runner checks before testing a stabilised lens (it warns unless true); unset, like the others.
+    public bool? ttl;
 
     private trllrl(string id, Manufacturers maker, ttllrt definition)
     {
