@@ -27,4 +27,15 @@ internal static class rrtrlr
             default: return Strings.General_Unknown_Value;
         }
     }
+
+    /// <summary>The AF method (aqm: r phase detect, t live view, as llltl maps them to PDAF/LVAF).</summary>
+    public static string t(rrtrlt.aqm method)
+    {
+        switch (method)
+        {
+            case rrtrlt.aqm.r: return Strings.PhaseDetect;
+            case rrtrlt.aqm.t: return Strings.LiveViewAF;
+            default: return Strings.General_Unknown_Value;
+        }
+    }
 }
