@@ -266,6 +266,7 @@ internal class lllrrlr : ttltrl, tltlrl
     public IEnumerable<string> rrtrl(tltllr.CameraProperties l) => l.Source != tltt ? null : Enumerable.Empty<string>();
 
     public tltllr.CameraProperties rrrtr(tltllr.CameraProperties l, int r) => throw FileOnly("Recording settings");
+    public tltllr.CameraProperties rrrtr(tltllr.CameraProperties l, int r, int t) => throw FileOnly("Recording settings");
 
     public void rrrtt(tltllr.CameraProperties l, out int? r) => r = null;
 

@@ -87,6 +87,7 @@ internal interface tltlrl
 	tltllr.RestoreSettingsResult rrtlr(tltllr.CameraProperties l, bool r, out string t);
 	tltllr.CaptureRecord rttrl(tltllr.CameraProperties l, Action r = null);
 	tltllr.CameraProperties rrrtr(tltllr.CameraProperties l, int r);
+	tltllr.CameraProperties rrrtr(tltllr.CameraProperties l, int r, int t);
 	tltllr.StateChange trlt { get; }
 	tltllr.ttr llrrr { get; }
 	tltllr.ttl rtrll(tltllr.CameraDateTime l);
