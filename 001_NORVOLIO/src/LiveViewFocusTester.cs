@@ -231,11 +231,11 @@ internal class LiveViewFocusTester {
         }
         return details.IsDisplayFocusCentred;
     }
-    public tllrl.ahh CheckFocusState() {
+    public tllrl.AutoOffsetResult CheckFocusState() {
         // When disabled, the check reports the same result as a passed check, and the camera is
         // not touched.
         if (!this.Enabled) {
-            return tllrl.ahh.l;
+            return tllrl.AutoOffsetResult.Ok;
         }
         bool wasLiveViewOn = camera.rtltl();
         if (!wasLiveViewOn) {
@@ -250,13 +250,13 @@ internal class LiveViewFocusTester {
                 // a reading of false.
                 if (!focusState.HasValue) {
                     fae.Error(rrlrrlt.l(2481));
-                    return tllrl.ahh.r;
+                    return tllrl.AutoOffsetResult.Failed;
                 }
                 if (!focusState.Value) {
-                    return tllrl.ahh.t;
+                    return tllrl.AutoOffsetResult.NotOrthogonal;
                 }
             }
-            return tllrl.ahh.l;
+            return tllrl.AutoOffsetResult.Ok;
         } finally {
             camera.rrlll(wasLiveViewOn);
         }

@@ -127,7 +127,7 @@ internal abstract partial class ltrrl : IDisposable
                                 // body is read at tll.l, regardless of the requested defocus
                                 // target.
                                 tllrl af = new tllrl(dxm, new Action<string>(this.llltr), new Func<bool>(this.tllt));
-                                if (!af.lll())
+                                if (!af.OptimiseAndConfirm())
                                     throw new llltlrt();
                                 bodyResults = dxm.rlrrt(tltllr.tll.l, tltllr.FocusOperations.None);
                                 break;

@@ -268,15 +268,15 @@ namespace NORVOLIO.FoCal.Core.Tests
             return tllrrr.avl.l;
         }
 
-        private tllrrr.avl MapConfirmationOutcome(tllrl.ahi outcome)
+        private tllrrr.avl MapConfirmationOutcome(tllrl.OptimisationStatus outcome)
         {
             switch (outcome)
             {
-                case tllrl.ahi.l:
+                case tllrl.OptimisationStatus.Ok:
                 {
                     return tllrrr.avl.l;
                 }
-                case tllrl.ahi.t:
+                case tllrl.OptimisationStatus.PeakNotFound:
                 {
                     // Retry asks the caller to redo the step. Any other answer breaks out of the
                     // switch to the stop return at the end.
@@ -285,16 +285,16 @@ namespace NORVOLIO.FoCal.Core.Tests
                         return tllrrr.avl.ltr;
                     break;
                 }
-                case tllrl.ahi.ll:
+                case tllrl.OptimisationStatus.Cancelled:
                 { 
                     return tllrrr.avl.rt; 
                 }
-                case tllrl.ahi.r:
+                case tllrl.OptimisationStatus.Failed:
                 {
                     log.Error(@"FC/Step2: No value received");
                     return tllrrr.avl.tl;
                 }
-                case tllrl.ahi.lr:
+                case tllrl.OptimisationStatus.NotOrthogonal:
                 {
                     log.Error(@"FC/Step2: Camera state did not clean up after Confirmation, Stopping test");
                     // Retries only if the operator does not stop during camera recovery; otherwise
@@ -302,7 +302,7 @@ namespace NORVOLIO.FoCal.Core.Tests
                     if(RecoverCameraState()) return tllrrr.avl.ltr;
                     return tllrrr.avl.tl;
                 }
-                case tllrl.ahi.lt:
+                case tllrl.OptimisationStatus.Unstable:
                 {
                     if(rrrr.lrrt.rrtl(Strings.rtrr + "use regular cameralink process " + Strings.rtrt +
                             " press " + Strings.rrrrlr, Strings.rltrt, global::ltrt.t, rttr.RetryCancel, false).l != ButtonMeanings.Retry)
@@ -312,7 +312,7 @@ namespace NORVOLIO.FoCal.Core.Tests
                     }
                     return tllrrr.avl.ltr;
                 }
-                case tllrl.ahi.rl:
+                case tllrl.OptimisationStatus.ConfirmationFailed:
                 {
                     log.Error(@"FC/Step2: mag network error no recovery");
                     // This outcome cannot be recovered and ends the test through an exception
@@ -483,18 +483,18 @@ namespace NORVOLIO.FoCal.Core.Tests
                                 bool fixDone = false;
                                 while (!fixDone)
                                 {
-                                    switch (confirmation.rl())
+                                    switch (confirmation.CheckAutoOffset())
                                     {
-                                        case tllrl.ahh.l:
+                                        case tllrl.AutoOffsetResult.Ok:
                                             log.Success(@"FC/Step2: NIKON fix completed.");
                                             fixDone = true;
                                             break;
-                                        case tllrl.ahh.r:
+                                        case tllrl.AutoOffsetResult.Failed:
                                             dxm.rrlll(false);
                                             log.Error(@"FC/Step2: NIKON fix failed.");
                                             tll(NORVOLIO.FoCal.Core.Resources.TestMsgStrings.lltrl);
                                             return tllrrr.avl.tl;
-                                        case tllrl.ahh.t:
+                                        case tllrl.AutoOffsetResult.NotOrthogonal:
                                             if (!RecoverCameraState())
                                             {
                                                 dxm.rrlll(false);
@@ -752,7 +752,7 @@ namespace NORVOLIO.FoCal.Core.Tests
                 {
                     // Any outcome other than success returns the mapped status without touching
                     // the results.
-                    tllrl.ahi outcome = confirmation.tr(out result);
+                    tllrl.OptimisationStatus outcome = confirmation.MeasureBaseline(out result);
                     tllrrr.avl mapped = MapConfirmationOutcome(outcome);
                     if (mapped != tllrrr.avl.l)
                         return mapped;
@@ -820,7 +820,7 @@ namespace NORVOLIO.FoCal.Core.Tests
                     status = tttl(Settings.llt);
                     if (status != tllrrr.avl.l)
                         return status;
-                    tllrl.ahj correctionOutcome = confirmation.llr(startOffset, lastConfirmation, false);
+                    tllrl.OptimisationResult correctionOutcome = confirmation.Optimise(startOffset, lastConfirmation, false);
                     // A missing correction result ends the test with an exception instead of a
                     // status.
                     if (correctionOutcome == null)
@@ -828,18 +828,18 @@ namespace NORVOLIO.FoCal.Core.Tests
                         log.Critical(@"FC/Step2: no correction result received");
                         throw new Exception(@"No correction result received");
                     }
-                    if (correctionOutcome.lr)
+                    if (correctionOutcome.Succeeded)
                     {
-                        tllrl.ahk applied = correctionOutcome.ll;
+                        tllrl.OptimisationProfiles applied = correctionOutcome.Profiles;
                         // A success with no applied data counts as success but stores nothing.
                         if (applied == null)
                             return tllrrr.avl.l;
                         tllrrl correction;
                         // An analyzer result is stored as given. Otherwise the last stored
                         // correction is copied and fromAnalyzer stays false.
-                        if (correctionOutcome.ll.r != null)
+                        if (correctionOutcome.Profiles.Best != null)
                         {
-                            correction = applied.r;
+                            correction = applied.Best;
                             fromAnalyzer = true;
                         }
                         else
@@ -849,7 +849,7 @@ namespace NORVOLIO.FoCal.Core.Tests
                         StoreCorrection(correction);
                         return tllrrr.avl.l;
                     }
-                    tllrrr.avl mapped = MapConfirmationOutcome(correctionOutcome.t);
+                    tllrrr.avl mapped = MapConfirmationOutcome(correctionOutcome.Status);
                     if (mapped != tllrrr.avl.l)
                         return mapped;
                     return tllrrr.avl.l;

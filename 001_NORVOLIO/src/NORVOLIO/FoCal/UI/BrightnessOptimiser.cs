@@ -1,3 +1,4 @@
+global using tllrl = NORVOLIO.FoCal.UI.BrightnessOptimiser;
 using NORVOLIO.FoCal.Core;
 using NORVOLIO.FoCal.Core.Resources;
 using System;
