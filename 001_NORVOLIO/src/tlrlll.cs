@@ -7,7 +7,7 @@ using System.Collections.Generic;
 /// </summary>
 internal class tlrlll : rltrrtl
 {
-    private const byte Version = 1;
+    private const byte Version = 2;
 
     public int? l;
 
@@ -65,7 +65,7 @@ internal class tlrlll : rltrrtl
     public void tll(byte[] data)
     {
         rltrrrl reader = new rltrrrl(data, out byte version);
-        if (version != Version)
+        if (version != 1 && version != Version)
         {
             throw new System.Exception("Invalid version");
         }
@@ -85,7 +85,8 @@ internal class tlrlll : rltrrtl
         this.llt = reader.lrrtlt();
         this.lrl = reader.lrrtlt();
         this.lrr = reader.lrrtlt();
-        this.l = reader.lrtltt();
+        // Version 1 has no shot id.
+        this.l = version >= 2 ? reader.lrtltt() : null;
         reader.Dispose();
     }
 }
