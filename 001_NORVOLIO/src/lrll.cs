@@ -72,6 +72,7 @@ internal static class lrll
             case NORVOLIO.FoCal.Core.PlatformUtilities.OSTypes.Android:
                 return CheckAndroidApp();
             case NORVOLIO.FoCal.Core.PlatformUtilities.OSTypes.Mac:
+            case NORVOLIO.FoCal.Core.PlatformUtilities.OSTypes.Linux:
             case NORVOLIO.FoCal.Core.PlatformUtilities.OSTypes.Windows:
                 return CheckDesktopApp();
             case NORVOLIO.FoCal.Core.PlatformUtilities.OSTypes.iOS:
@@ -89,6 +90,7 @@ internal static class lrll
             case NORVOLIO.FoCal.Core.PlatformUtilities.OSTypes.Android:
                 return CheckAndroidCore();
             case NORVOLIO.FoCal.Core.PlatformUtilities.OSTypes.Mac:
+            case NORVOLIO.FoCal.Core.PlatformUtilities.OSTypes.Linux:
             case NORVOLIO.FoCal.Core.PlatformUtilities.OSTypes.Windows:
                 return CheckDesktopCore();
             case NORVOLIO.FoCal.Core.PlatformUtilities.OSTypes.iOS:

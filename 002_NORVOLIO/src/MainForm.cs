@@ -460,7 +460,18 @@ internal sealed class MainForm : Form, IUI3Delegate
 	{
 		base.OnHandleCreated(inArgs);
 		//Dynamically add commands to the system menu
-		var sysMenu = GetSystemMenu(Handle, false);
+		IntPtr sysMenu;
+		try
+		{
+			sysMenu = GetSystemMenu(Handle, false);
+		}
+		catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+		{
+			// No user32 (Mono): the same commands go on the form's own menu.
+			_logger.Warning("No system menu on this system: " + ex.Message);
+			AddWindowMenu();
+			return;
+		}
 		AppendMenu(sysMenu, MF_SEPARATOR, 0, string.Empty);
 		// These IDs must match the cases in HandleSysCommand: 3 reloads the home UI, and 6, 4, 7
 		// and 5 go to Comms, Home, Settings and Start.
@@ -470,6 +481,21 @@ internal sealed class MainForm : Form, IUI3Delegate
 		AppendMenu(sysMenu, MF_STRING, 4, StringTable.Lookup(18004));
 		AppendMenu(sysMenu, MF_STRING, 7, StringTable.Lookup(18088));
 		AppendMenu(sysMenu, MF_STRING, 5, StringTable.Lookup(18062));
+	}
+
+	/// <summary>The system menu's commands as a menu of the form; each item runs its id through HandleSysCommand.</summary>
+	private void AddWindowMenu()
+	{
+		var window = new MenuItem("&Window");
+		foreach (var (id, text) in new[] { (3, 17926), (6, 18019), (4, 18004), (7, 18088), (5, 18062) })
+		{
+			window.MenuItems.Add(StringTable.Lookup(text), (sender, e) =>
+			{
+				Message m = Message.Create(Handle, WM_SYSCOMMAND, (IntPtr)id, IntPtr.Zero);
+				HandleSysCommand(ref m);
+			});
+		}
+		Menu = new MainMenu(new[] { window });
 	}
 
 	private void HandleSysCommand(ref Message m)
