@@ -267,6 +267,7 @@ internal class lllrrlr : ttltrl, tltlrl
 
     public tltllr.CameraProperties rrrtr(tltllr.CameraProperties l, int r) => throw FileOnly("Recording settings");
     public tltllr.CameraProperties rrrtr(tltllr.CameraProperties l, int r, int t) => throw FileOnly("Recording settings");
+    public tltllr.rt rrtrr() => throw FileOnly("Setting the focus point");
 
     public void rrrtt(tltllr.CameraProperties l, out int? r) => r = null;
 

@@ -88,6 +88,7 @@ internal interface tltlrl
 	tltllr.CaptureRecord rttrl(tltllr.CameraProperties l, Action r = null);
 	tltllr.CameraProperties rrrtr(tltllr.CameraProperties l, int r);
 	tltllr.CameraProperties rrrtr(tltllr.CameraProperties l, int r, int t);
+	tltllr.rt rrtrr();
 	tltllr.StateChange trlt { get; }
 	tltllr.ttr llrrr { get; }
 	tltllr.ttl rtrll(tltllr.CameraDateTime l);

@@ -11,5 +11,13 @@ namespace NORVOLIO.FoCal.Core.X
         public bool lllrr => rrlrt();
 
         public bool lllrt => tltl;
+
+        // No operation of this class picks the centre focus point, so the request is logged and
+        // answered as not done (r), as the Nikon class answers a camera that doesn't take the point.
+        public tltllr.rt rrtrr()
+        {
+            NORVOLIO.Debugging.LogManager.GetCurrentClassLogger().Warning("Setting the centre focus point is not supported on this camera");
+            return tltllr.rt.r;
+        }
     }
 }
