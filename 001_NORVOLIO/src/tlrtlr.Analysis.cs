@@ -157,7 +157,7 @@ internal partial class tlrtlr : rrrrlr
 	}
 
 	// GetAnnotation
-	public new azh rr()
+	public azh rr()
 	{
 		aza analysis = r();
 		// With no results the annotation still carries the analysis but every field keeps its
