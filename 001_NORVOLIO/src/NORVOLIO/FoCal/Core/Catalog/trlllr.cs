@@ -142,6 +142,10 @@ public class trlllr : rltrrtt
     [BsonIgnore]
     public new string lr => this.Label;
 
+    /// <summary>The body firmware version, as the camera view shows it beside the serial (lr).</summary>
+    [BsonIgnore]
+    public new string ll => this.rttl;
+
     public tltllr.FocusInfo GetFocusPoints()
     {
         // With no points listed, the method returns null rather than an empty layout. Callers must
