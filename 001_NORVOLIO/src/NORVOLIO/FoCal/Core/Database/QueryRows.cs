@@ -30,7 +30,7 @@ internal class ResultListEntry
     public string?              Serial;
     public string?              Model;
     public string?              Name;
-    public TestResult.TestTypes TestType;
+    public TestRecord.TestTypes TestType;
     public uint                 Id;
 }
 
@@ -39,9 +39,9 @@ internal static class CalibrationTestTypes
     /// <summary>
     /// Test types that count as calibration runs.
     /// </summary>
-    public static readonly TestResult.TestTypes[] All =
+    public static readonly TestRecord.TestTypes[] All =
     [
-        TestResult.TestTypes.FullyAuto, TestResult.TestTypes.CalCheck, TestResult.TestTypes.AFCheck
+        TestRecord.TestTypes.FullyAuto, TestRecord.TestTypes.CalCheck, TestRecord.TestTypes.AFCheck
     ];
 }
 
