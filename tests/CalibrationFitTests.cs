@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using NORVOLIO.FoCal.Common;
+using Xunit;
+
+public class CalibrationFitTests
+{
+    // Quality of a shot at each fine-tune value: a focus curve peaking at the given value.
+    private static List<TestPointEntry> FocusCurve(double peak)
+    {
+        var shots = new List<TestPointEntry>();
+        for (int position = -20; position <= 20; position += 2)
+        {
+            var shot = new TestPointEntry(shots.Count) { gnv = new TestPointEntry.apw() };
+            shot.gnv.l(position, true);
+            shot.r(0.2 + 0.7 * Math.Exp(-Math.Pow((position - peak) / 8.0, 2)));
+            shots.Add(shot);
+        }
+        return shots;
+    }
+
+    [Fact]
+    public void CalibrationFitPutsTheBestFineTuneAtThePeakOfTheFocusCurve()
+    {
+        foreach (int version in new[] { 1, 2 })
+        {
+            CurveFit fit = new PointAnalysis(rlrltt.l, FocusCurve(6), -20, 20, 0, version).lt();
+            Assert.True(fit.ltt, $"version {version}: no fit");
+            Assert.InRange(fit.lrt, 5.0, 7.0);
+        }
+    }
+}
