@@ -1,3 +1,4 @@
+using System.Linq;
 using NORVOLIO;
 using NORVOLIO.Drawing;
 using NORVOLIO.FoCal.Core.X;
@@ -5,29 +6,31 @@ using Xunit;
 
 public class DustAnalysisTests
 {
-    private static rlrlll Grey(int size, int level, rlrrrt? spot = null)
+    private static rlrlll Grey(int size, int level, params rlrrrt[] spots)
     {
         var image = new rlrlll(size, size);
         using (var context = new DrawingContext(image, false))
         {
             context.FillRectangle(Color.FromArgb(level, level, level), new rlrrrt(0, 0, size, size));
-            if (spot.HasValue)
-                context.FillRectangle(Color.FromArgb(level - 40, level - 40, level - 40), spot.Value);
+            foreach (rlrrrt spot in spots)
+                context.FillRectangle(Color.FromArgb(level - 40, level - 40, level - 40), spot);
         }
         return image;
     }
 
     [Fact]
-    public void DustPassFindsTheDarkSpotWhereItIsAndNothingOnAFlatSky()
+    public void DustPassFindsTheDarkSpotWhereItIsTellsAHotPixelFromDustAndFindsNothingOnAFlatSky()
     {
         bool stop = false;
-        ltrrrr.aio dusty = new ltrrrr().ll(Grey(256, 200, new rlrrrt(100, 60, 6, 6)), 16, ref stop, 0, null);
+        ltrrrr.aio dusty = new ltrrrr().ll(Grey(256, 200, new rlrrrt(100, 60, 6, 6), new rlrrrt(30, 200, 1, 1)), 16, ref stop, 0, null);
         ltrrrr.aio clean = new ltrrrr().ll(Grey(256, 200), 16, ref stop, 0, null);
 
-        ltrrrr.aiq spot = Assert.Single(dusty.t);
+        Assert.Equal(2, dusty.t.Count);
+        ltrrrr.aiq spot = dusty.t.Single(s => !s.ll);
         Assert.InRange(spot.l.gay, 101, 104);
         Assert.InRange(spot.l.gaz, 61, 64);
-        Assert.False(spot.ll);
+        ltrrrr.aiq hot = dusty.t.Single(s => s.ll);
+        Assert.Equal((30, 200), (hot.l.gay, hot.l.gaz));
         Assert.Equal(16, dusty.r);
         Assert.Empty(clean.t);
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using NORVOLIO.FoCal.Core;
+using NORVOLIO.FoCal.Core.Catalog;
 using NORVOLIO.FoCal.Core.Security;
 using NORVOLIO.Licensing;
 using NORVOLIO.MTP;
@@ -11,13 +12,20 @@ using NORVOLIO.MTP;
 /// The platform the tests start the program on, as the Windows shell hands in its own: its data
 /// and config folders in a fresh temp directory. The program is started once per test run (its
 /// settings store and App controller are one per process), by Start(), which sets the platform
-/// as AppUtilities.InitUI3 does first. (InitUI3 itself can't run here: its licence step loads
+/// and loads the settings store (making the data folder), then sets the camera platform and the
+/// test services as AppUtilities.InitUI3 does. (InitUI3 itself can't run here: its licence step loads
 /// LicenceKey, whose static names come from the hidden string table.)
 /// </summary>
 internal sealed class TestPlatform : PlatformUtilities
 {
     private static readonly string Root = Path.Combine(Path.GetTempPath(), "norvolio-tests-" + Guid.NewGuid().ToString("N"));
-    private static readonly Lazy<bool> Init = new Lazy<bool>(() => { SetPlatformUtilities(new TestPlatform()); return true; });
+    private static readonly Lazy<bool> Init = new Lazy<bool>(() => { 
+        SetPlatformUtilities(new TestPlatform());
+        _ = trt.rl;
+        CameraPlatform.SetCurrent(new ttt());
+        NORVOLIO.FoCal.Core.X.rrlrtl.SetInstance(new lllt());
+        return true;
+     });
 
     public static void Start() => _ = Init.Value;
 
