@@ -44,4 +44,21 @@ public class DustAnalysisTests
         stop = false;
         Assert.Empty(new ltrrrr().ll(image, 8, ref stop, 50, null).t);
     }
+
+    [Fact]
+    public void DustResultKeepsItsSpotsAndHotPixelFlagsThroughTheFormTheTestStores()
+    {
+        bool stop = false;
+        ltrrrr.aio analysis = new ltrrrr().ll(Grey(256, 200, new rlrrrt(100, 60, 6, 6), new rlrrrt(30, 200, 1, 1)), 11, ref stop, 0, null);
+        var stored = new HotPixelsContainer();
+        stored.Records.Add(new HotPixelRecord(1) { Reference = "sky.jpg", Detection = HotPixelsContainer.FromPacket(analysis) });
+
+        var read = new HotPixelsContainer();
+        read.Load(stored.rtt(), null);
+
+        HotPixelDetection detection = read.Records.Single().Detection;
+        Assert.Equal(11, detection.Threshold);
+        Assert.Equal(analysis.l, detection.Frame);
+        Assert.Equal(analysis.t.Select(s => (s.l, s.ll, s.r)), detection.Pixels.Select(p => (p.Position, p.PossibleHotPixel, p.Coverage)));
+    }
 }

@@ -10,22 +10,22 @@ using NORVOLIO.MTP;
 
 /// <summary>
 /// The platform the tests start the program on, as the Windows shell hands in its own: its data
-/// and config folders in a fresh temp directory. The program is started once per test run (its
-/// settings store and App controller are one per process), by Start(), which sets the platform
-/// and loads the settings store (making the data folder), then sets the camera platform and the
-/// test services as AppUtilities.InitUI3 does. (InitUI3 itself can't run here: its licence step loads
-/// LicenceKey, whose static names come from the hidden string table.)
+/// and config folders in a fresh temp directory. Start() does, once per run, the steps of
+/// AppUtilities.InitUI3 the tests need: the platform, the settings store (which makes the data
+/// folder), the camera platform and the test services. InitUI3 itself can't run here: its
+/// licence step loads LicenceKey, whose static names come from the hidden string table.
 /// </summary>
 internal sealed class TestPlatform : PlatformUtilities
 {
     private static readonly string Root = Path.Combine(Path.GetTempPath(), "norvolio-tests-" + Guid.NewGuid().ToString("N"));
-    private static readonly Lazy<bool> Init = new Lazy<bool>(() => { 
+    private static readonly Lazy<bool> Init = new Lazy<bool>(() =>
+    {
         SetPlatformUtilities(new TestPlatform());
         _ = trt.rl;
         CameraPlatform.SetCurrent(new ttt());
         NORVOLIO.FoCal.Core.X.rrlrtl.SetInstance(new lllt());
         return true;
-     });
+    });
 
     public static void Start() => _ = Init.Value;
 
