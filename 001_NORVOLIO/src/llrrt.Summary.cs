@@ -62,11 +62,7 @@ internal partial class llrrt
 
     /// <summary>The AFMA results of Focus Calibrations and MultiTests in time order, each with its kind as GroupSummaryBuilder tells them apart.</summary>
     private List<rrtlr> Afma(of key) =>
-        Tests(key, rrrrll.TestTypes.FullyAuto).Select(rtlrt.l).Where(x => x?.rl != null)
-            .Select(x => new rrtlr { t = x.ll, ll = x.lr, lr = x.lt, r = x.t, lt = x.rl.Value, rl = rrlrrlt.l(14642), rt = x.tr, tl = x.tt, tr = x.lll })
-        .Concat(Tests(key, rrrrll.TestTypes.MultiTest).Select(x => rtrlt.r(x)).Where(x => x?.rl != null)
-            .Select(x => new rrtlr { t = x.ll, ll = x.lr, lr = x.lt, r = x.t, lt = x.rl.Value, rl = rrlrrlt.l(14641), rt = x.rr, tl = x.rt, tr = x.tl }))
-        .OrderBy(x => x.r).ToList();
+        rrtlt.l(Tests(key, rrrrll.TestTypes.FullyAuto).Select(rtlrt.l), Tests(key, rrrrll.TestTypes.MultiTest).Select(x => rtrlt.r(x)));
 
     /// <summary>The camera's name for the AF adjustment, from its tests.</summary>
     private string Adjustment(of key) =>
