@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using LibNORVOLIO.Formats.Nikon;
+using NORVOLIO;
+using NORVOLIO.Cameras.Settings;
+using NORVOLIO.FoCal.Core.X;
+using NORVOLIO.MTP;
+using Xunit;
+
+public class NikonPtpTests
+{
+    private const uint VendorProp32 = 0x0001D1A0;
+
+    // A Nikon body on USB: answers each operation with the data set a camera sends back.
+    private sealed class NikonBody : IMTP
+    {
+        public readonly List<(ushort op, uint[] parameters)> Requests = new List<(ushort, uint[])>();
+
+        private static byte[] Data(Action<BinaryWriter> write)
+        {
+            var stream = new MemoryStream();
+            using (var w = new BinaryWriter(stream))
+                write(w);
+            return stream.ToArray();
+        }
+
+        private static void Codes(BinaryWriter w, params ushort[] codes) { w.Write((uint)codes.Length); foreach (ushort c in codes) w.Write(c); }
+        private static void Text(BinaryWriter w, string s) { w.Write((byte)(s.Length + 1)); w.Write(Encoding.Unicode.GetBytes(s + "\0")); }
+
+        public uint ExecuteCommandReadData(int handle, ushort opCode, uint[] parameters, out uint[] responseParams, out uint responseCode, out byte[] data)
+        {
+            Requests.Add((opCode, parameters));
+            responseParams = new uint[0];
+            responseCode = 0x2001;
+            switch (opCode)
+            {
+                case 0x1001: // GetDeviceInfo
+                    data = Data(w =>
+                    {
+                        w.Write((ushort)100); w.Write(10u); w.Write((ushort)100); Text(w, "microsoft.com: 1.0"); w.Write((ushort)0);
+                        Codes(w, 0x1001, 0x1002, 0x1014, 0x9439, 0x943A);
+                        Codes(w);
+                        Codes(w, 0x5007);
+                        Codes(w); Codes(w);
+                        Text(w, "Nikon Corporation"); Text(w, "Z 7"); Text(w, "V1.00"); Text(w, "3001234");
+                    });
+                    return 0;
+                case 0x9439 when parameters[0] == 13: // GetVendorCodes: property codes
+                    data = Data(w => { w.Write(1u); w.Write(VendorProp32); });
+                    return 0;
+                case 0x9439: // GetVendorCodes: operation codes
+                    data = Data(w => w.Write(0u));
+                    return 0;
+                case 0x1014 when parameters[0] == 0x5007: // GetDevicePropDesc: aperture, UINT16, list of values
+                    data = Data(w => { w.Write((ushort)0x5007); w.Write((ushort)4); w.Write((byte)1); w.Write((ushort)400); w.Write((ushort)560); w.Write((byte)2); w.Write((ushort)3); w.Write((ushort)280); w.Write((ushort)400); w.Write((ushort)560); });
+                    return 0;
+                case 0x943A when parameters[0] == VendorProp32: // GetDevicePropDescEx: 32-bit code, INT8, range
+                    data = Data(w => { w.Write(VendorProp32); w.Write((ushort)1); w.Write((byte)0); w.Write((sbyte)0); w.Write((sbyte)-2); w.Write((byte)1); w.Write((sbyte)-5); w.Write((sbyte)5); w.Write((sbyte)1); });
+                    return 0;
+            }
+            data = null;
+            responseCode = 0x2005;
+            return 0;
+        }
+
+        public string Version => "test";
+        public bool IsLocal => true;
+        public bool IsConnected => true;
+        public int AcquireMaxTimeout => 1000;
+        public int SuggestedTransferBlockSize => 4096;
+        public void Init() { }
+        public void Terminate() { }
+        public int GetDevices(out string[] devices) { devices = new[] { "usb:nikon" }; return 0; }
+        public int GetUSBDeviceInfo(string device, out string manufacturer, out string product, out string serial) { manufacturer = "Nikon"; product = "Z 7"; serial = "3001234"; return 0; }
+        public int OpenDevice(string device, out int handle) { handle = 1; return 0; }
+        public int CloseDevice(int handle) => 0;
+        public uint ExecuteCommandNoData(int handle, ushort opCode, uint[] parameters, out uint[] responseParams, out uint responseCode) { responseParams = new uint[0]; responseCode = 0x2001; return 0; }
+        public uint ExecuteCommandWriteData(int handle, ushort opCode, uint[] parameters, out uint[] responseParams, out uint responseCode, byte[] data) { responseParams = new uint[0]; responseCode = 0x2001; return 0; }
+    }
+
+    [Fact]
+    public void NikonOpenLearnsTheVendor32BitCodesAndReadsEachPropertyDescriptionInItsOwnLayout()
+    {
+        var body = new NikonBody();
+        var camera = new ttltrr("3001234", "usb:nikon", body);
+
+        Assert.Equal(CameraTypes.CameraOpenResults.Success, camera.rlrrl());
+
+        rlllltr aperture = camera.trttl(0x5007);
+        Assert.Equal(0x5007u, aperture.l);
+        Assert.True(aperture.ll);
+        Assert.Equal(new object[] { (ushort)280, (ushort)400, (ushort)560 }, aperture.tl());
+        Assert.Equal((ushort)560, aperture.r<ushort>());
+
+        rlllltr vendor = camera.trttl(VendorProp32);
+        Assert.Equal(VendorProp32, vendor.l);
+        Assert.Equal(rlllltr.brb.ll, vendor.rl);
+        Assert.Equal((sbyte)-2, vendor.r<sbyte>());
+        Assert.Equal(((object)(sbyte)-5, (object)(sbyte)5, (object)(sbyte)1), (vendor.tt().l, vendor.tt().r, vendor.tt().t));
+        Assert.Contains(body.Requests, r => r.op == 0x943A && r.parameters.SequenceEqual(new[] { VendorProp32 }));
+        Assert.DoesNotContain(body.Requests, r => r.op == 0x1014 && r.parameters[0] == VendorProp32);
+    }
+
+    // A saved camera setting as the settings views hold it: its USID and the description the camera sent.
+    private static SettingEntity Setting(uint code, Action<BinaryWriter> description)
+    {
+        var stream = new MemoryStream();
+        using (var w = new BinaryWriter(stream))
+        {
+            w.Write((ushort)code);
+            description(w);
+        }
+        return new SettingEntity { USID = code.ToString(), Data = rlllltr.lll(stream.ToArray(), rlllltr.brd.l).rtt() };
+    }
+
+    [Fact]
+    public void NikonZTableShowsTheCamerasRawValuesAsTheUiTextAndTurnsAChosenTextBackIntoTheRawValue()
+    {
+        var table = new tttltl();
+        SettingEntity aperture = Setting(0x5007, w => { w.Write((ushort)4); w.Write((byte)1); w.Write((ushort)400); w.Write((ushort)560); w.Write((byte)2); w.Write((ushort)3); w.Write((ushort)280); w.Write((ushort)400); w.Write((ushort)560); });
+        SettingEntity fineTune = Setting(0xd05a, w => { w.Write((ushort)1); w.Write((byte)1); w.Write((sbyte)0); w.Write((sbyte)4); w.Write((byte)1); w.Write((sbyte)-6); w.Write((sbyte)6); w.Write((sbyte)1); });
+
+        Assert.Equal("f/5.6", table.tlrrt(aperture));
+        Assert.Equal(new[] { "f/2.8", "f/4.0", "f/5.6" }, table.tltlt(aperture));
+        Assert.Equal("+0.7 EV", table.tlrrt(fineTune));
+
+        SettingEntity wider = table.tltll(aperture, "f/4.0");
+        Assert.Equal(("f/4.0", (long?)400), (table.tlrrt(wider), table.tlrtl(wider)));
+        SettingEntity darker = table.tltll(fineTune, "-1.0 EV");
+        Assert.Equal(("-1.0 EV", (long?)-6), (table.tlrrt(darker), table.tlrtl(darker)));
+        Assert.Null(table.tltll(aperture, "f/8.0"));
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+using System.Linq;
+using Microsoft.Data.Sqlite;
+using NORVOLIO.FoCal.Core.Collector.Core;
+using Xunit;
+
+public class ResultsStoreTests
+{
+    [Fact]
+    public void CameraAliasNotesAndRetiredFlagSavedSeparatelyAreAllFoundByTheHistoryManageLookup()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "norvolio-results-" + Guid.NewGuid().ToString("N") + ".db");
+        using (var connection = new SqliteConnection("Data Source=" + path))
+        {
+            connection.Open();
+            rrltr.lt(connection);
+        }
+        var store = new rrrlr(path, false);
+
+        store.rllt("NZ7", "0031234", "Studio Z7");
+        store.rlrl("NZ7", "0031234", "AF +3 at 85mm");
+        store.rltr(new[] { ("NZ7", "0031234") }, true);
+
+        rltlt camera = store.lttl("NZ7", "0031234");
+        Assert.Equal(("Studio Z7", "AF +3 at 85mm", true), (camera.t, camera.ll, camera.lr));
+        Assert.Null(store.lttl("NZ7", "0039999"));
+
+        store.rltr(new[] { ("NZ7", "0031234") }, false);
+        store.rllt("NZ7", "0031234", "Travel Z7");
+        camera = store.lttt().Single();
+        Assert.Equal(("Travel Z7", "AF +3 at 85mm", false), (camera.t, camera.ll, camera.lr));
+    }
+}
