@@ -258,6 +258,23 @@ internal class lllrrlr : ttltrl, tltlrl
 
     public int lllll { get; set; }
 
+    /// <summary>No shot is taken on it, so it has nowhere to save one, and no half-press; only none (0) is accepted.</summary>
+    public tltllr.CameraObjectDestination[] lltlt => null;
+
+    bool tltlrl.llllt => false;
+
+    int tltlrl.llllr
+    {
+        get => 0;
+        set
+        {
+            if (value != 0)
+            {
+                throw FileOnly("Half-pressing the shutter");
+            }
+        }
+    }
+
     public void rltrt() => throw FileOnly("Setting the image format");
 
     /// <summary>A record of the body only: no settings are read from it.</summary>

@@ -437,6 +437,9 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
         }
     }
 
+    /// <summary>The camera's memory, and the card while one holds a store (twin: DSLRController.CaptureDestinationOptions).</summary>
+    public CameraObjectDestination[] lltlt => lltlr == true ? new[] { CameraObjectDestination.Internal, CameraObjectDestination.Card } : new[] { CameraObjectDestination.Internal };
+
     /// <summary>
     /// Takes a shot for the focus operation r, downloads the JPEG, restores the live-view state and
     /// zoom, and wraps the data with its fine-tune information. For LVAF, fine-tune data counts

@@ -527,8 +527,8 @@ internal abstract partial class ltrrl : IDisposable
     protected rltrrtl ead;
     private Dictionary<int, object> eae;
     protected ttr eaf;
-    private bool el_, em_, eo_, ep_, eq_;
-    protected bool en_;
+    private bool em_, eo_, ep_, eq_;
+    protected bool en_, el_;
     /// <summary>Set while the run continues an earlier one: range checks and warnings are skipped.</summary>
     public bool eh_;
     /// <summary>Set by the caller that runs the test without a user (Kit Check): errors are logged, not shown.</summary>

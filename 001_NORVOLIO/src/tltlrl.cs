@@ -101,4 +101,8 @@ internal interface tltlrl
 	bool lllrr { get; }
 	bool lllrt { get; }
 	bool? lltlr { get; }
+	// Where a shot can be saved; the half-press before a full shutter press, in ms (0: none), and whether the camera has it.
+	tltllr.CameraObjectDestination[] lltlt { get; }
+	int llllr { get; set; }
+	bool llllt { get; }
 }

@@ -3,14 +3,7 @@ using NORVOLIO.Debugging;
 using NORVOLIO.FoCal.Core.Resources;
 
 using lrttt = NORVOLIO.FoCal.Core.lrttt;
-
-using trlltr = NORVOLIO.FoCal.Extensions.trlltr;
-using rrrrll = NORVOLIO.FoCal.Types.rrrrll;
-
-
-using rrttrt = NORVOLIO.FoCal.Types.rrttrt;
-using rrrrtr = NORVOLIO.FoCal.Types.rrrrtr;
-using rlrlll = NORVOLIO.FoCal.Types.rlrlll;
+using NORVOLIO.FoCal.Core.FoCalLib;
 
 namespace NORVOLIO.FoCal.Root
 {
@@ -105,7 +98,7 @@ namespace NORVOLIO.FoCal.Root
       {
          switch (this.t.lrrt)
          {
-            case rrtrlt.aqk.r: return RunTest ();
+            case rrtrlt.aqk.l: return RunTest ();
          }
          throw new System.NotSupportedException ();
       }
@@ -130,12 +123,12 @@ namespace NORVOLIO.FoCal.Root
          var hf = this.t.lltl.Select (l => l.rrrl);
 
          r.hff = hf.ToList ();
-         logger.Trace (rrlrrlt.l (2897) + rlttttt.r.ll (r.hff));
+         logger.Trace (rrlrrlt.l (2897) + rlttttt.r.FormatList (r.hff));
          // Throws DivideByZeroException when no focus positions are configured, so the test stops
          // before any pass is shot or the worker is started.
          _ = 100 / r.hff.Count;
          trr (TestMsgStrings.rlrtr);
-         store = new NORVOLIO.FoCal.Root.trl (dxm.tltr);
+         store = new trl (dxm.tltr);
 
          if (dyf == true)
             return tllrrr.avl.rt;
@@ -278,8 +271,8 @@ namespace NORVOLIO.FoCal.Root
                      : NORVOLIO.FoCal.Core.Resources.SpeechStrings.lt);
             }
 
-            global::rrrr.lrrt.ltrl (nnt);
-            global::rrrr.lrrt.rrtr (nt + System.Environment.NewLine, NORVOLIO.FoCal.Common.Resources.Strings.lllr, global::ltrt.ll);
+            global::rrrr.lrrt.Speak (nnt);
+            global::rrrr.lrrt.rrtr (nt + System.Environment.NewLine, NORVOLIO.FoCal.Common.Resources.Strings.lllr, global::ltrt.ll, false);
             // A short pause after the text and voice prompts, before shooting starts.
             System.Threading.Thread.Sleep (500);
 
@@ -309,7 +302,7 @@ namespace NORVOLIO.FoCal.Root
             if (dyf)
                return tllrrr.avl.rt;
 
-            global::rrrr.lrrt.ltlr (NORVOLIO.FoCal.Core.UI3.SoundTypes.NotifySuccess, 0);
+            global::rrrr.lrrt.PlaySound (NORVOLIO.FoCal.Core.UI3.SoundTypes.NotifySuccess, 0);
 
             if (dyf)
                return tllrrr.avl.rt;
@@ -336,7 +329,7 @@ namespace NORVOLIO.FoCal.Root
          logger.Info (rrlrrlt.l (6583));
 
          trr (TestMsgStrings.rlrrl);
-         lltt (null);
+         RestoreAfterTest (null);
          logger.Info (rrlrrlt.l (5684));
          trr (TestMsgStrings.rltrt);
          // Waits for every queued image to be analysed and deleted before the step reports
