@@ -8,8 +8,8 @@ using Cell = NORVOLIO.FoCal.Core.X.DisplayValue;
 /// <summary>
 /// The stabilisation (VR) test view (twin: Core/X/StabilisationTest.cs, of another version): it
 /// shows the rrtttl analysis of VR results. The twin plans its shots from an EV it measures with
-/// the camera; this version has no exposure measurement and no shot planner, so the measured EV
-/// stays empty (lrlrt clears it for each new camera) and a camera run ends at "no shots to take".
+/// the camera; this version has no exposure measurement, so the measured EV stays empty (lrlrt
+/// clears it for each new camera) and its runner ltrrt plans the shots (PlanShots) from its settings.
 /// </summary>
 [rrlrlll("VR")]
 internal class lrlrr : rrtl
@@ -26,12 +26,15 @@ internal class lrlrr : rrtl
 
     private rrtttl Analysis => z_ as rrtttl;
 
-    /// <summary>withSession: the twin's VR session (its runner) would be made here; see the class note.</summary>
+    private NORVOLIO.FoCal.Root.ltrrt Runner => cjk as NORVOLIO.FoCal.Root.ltrrt;
+
+    /// <summary>withSession: the VR camera runner ltrrt is made (the twin's VR session); not for a test opened from the history.</summary>
     public lrlrr(int id, bool withSession)
         : base(global::rlll.tr, id, SettingBindings, ActionBindings)
     {
         lll<Setting>(SettingBindings);
         llr<Command>(ActionBindings);
+        if (withSession) lrtl(new NORVOLIO.FoCal.Root.ltrrt(ab_));
     }
 
     /// <summary>Only the EV is cleared: shots are planned again only after a new measurement.</summary>
@@ -78,10 +81,15 @@ internal class lrlrr : rrtl
 
     protected override void tttl()
     {
-        // The twin starts only with a planned bracket of shots, and planning needs a measured EV,
-        // which nothing in this version takes.
-        log.Warning($"VR test not started: no shots to take (measured EV {measuredEV?.ToString() ?? "none"})");
-        global::rrrr.lrrt.rtll(Strings.VRTest_NoShotsToTake, Strings.VRTest_NoShotsToTake_Title);
+        // As the twin, the test starts only with planned shots; the runner plans them from its settings and the camera's speeds.
+        if (!Runner.PlanShots())
+        {
+            log.Warning($"VR test not started: no shots to take (measured EV {measuredEV?.ToString() ?? "none"})");
+            global::rrrr.lrrt.rtll(Strings.VRTest_NoShotsToTake, Strings.VRTest_NoShotsToTake_Title);
+            return;
+        }
+        Runner.t.lrrt = rrtrlt.aqk.l;
+        Runner.llrl();
     }
 
     protected override void StartFileTest() => throw new NotSupportedException("File mode is not supported for this test");

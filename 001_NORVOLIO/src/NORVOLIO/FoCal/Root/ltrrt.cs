@@ -29,6 +29,29 @@ namespace NORVOLIO.FoCal.Root
          rl (service);
       }
 
+      /// <summary>
+      /// Plans the shot list lltl: from the fastest speed llll to the slowest lllr, one stop apart,
+      /// the nearest speed the camera offers in that range (each speed once), every speed rrr times
+      /// in a row. Aperture and ISO stay as the camera has them. False when no speed fits.
+      /// </summary>
+      public bool PlanShots ()
+      {
+         var offered = (this.tt?.lltrl?.lrlrr.tr ?? System.Linq.Enumerable.Empty<double> ())
+            .Where (l => l >= this.t.llll / 1.26 && l <= this.t.lllr * 1.26).ToList ();
+         var shots = new System.Collections.Generic.List<trlltr.bae> ();
+         for (var speed = this.t.llll; offered.Count > 0 && speed <= this.t.lllr * 1.26; speed *= 2)
+         {
+            var nearest = offered.OrderBy (l => System.Math.Abs (System.Math.Log (l / speed))).First ();
+            if (shots.Any (l => l.rrrl == nearest))
+               continue;
+            for (int i = 0; i < this.t.rrr; i++)
+               shots.Add (new trlltr.bae () { rrrl = nearest });
+         }
+         this.t.lltl = shots;
+         logger.Info ("VR shots planned: " + shots.Count + " at " + string.Join (", ", shots.Select (l => l.rrrl).Distinct ()) + " s");
+         return shots.Count > 0;
+      }
+
       protected override bool llrll ()
       {
          if (this.t.lrrt == rrtrlt.aqk.r)
