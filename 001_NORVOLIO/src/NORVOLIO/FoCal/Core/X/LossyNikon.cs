@@ -843,7 +843,7 @@ namespace NORVOLIO.FoCal.Core.X
         {
             // Each part must fit a byte or null is returned, so "1x300" gives null rather than
             // wrapping.
-            string[] split = s?.Split("x");
+            string[] split = s?.Split('x');
             if (split != null)
             {
                 if (split.Length == 2)
