@@ -89,7 +89,7 @@ internal class AutoFocusSystem
             }
             // Fits the mapped points with a polynomial of 5 degrees of freedom without slope
             // correction.
-            PolynomialResults newCCd = new PolynomialResults(newScurveData, DegreesOfFreedom: 5, correctForSlope: false);
+            PolynomialResults newCCd = new PolynomialResults(newScurveData, 5, false);
             if (newCCd.ResultsAreValid)
             {
                 return newCCd;

@@ -41,7 +41,7 @@ internal sealed class FocusPeakSearch {
         var points = samples
             .Where(s => s.Position >= MinAdjustment && !(s.Position > MaxAdjustment))
             .Select(s => ((double)s.Position, s.Score));
-        return PeakFitter.Fit(points, null);
+        return tlrrrt.l(points, null);
     }
 
     public static List<int> GetSweepPositions(int current, int min, int max, int count, int exclusionRadius) {
@@ -390,7 +390,7 @@ internal sealed class FocusPeakSearch {
     }
 
     private bool RegisterFailure(int position) {
-        failureCounts[position] = failureCounts.GetValueOrDefault(position) + 1;
+        failureCounts[position] = failureCounts.TryGetValue(position, out int n) ? n + 1 : 1;
         if (failureCounts[position] < settings.MaxFailuresPerPosition)
             return false;
 

@@ -1,6 +1,6 @@
 using System.Linq;
 
-internal class tlrrrl
+internal partial class tlrrrl
 {
     public bool l;
     public double r = double.NaN;

@@ -1,3 +1,4 @@
+global using XYPoint = rlrrrl;
 using System;
 public struct rlrrlt : rltrrtl, IEquatable<rlrrlt>
 {

@@ -1,3 +1,4 @@
+global using QuadraticCoefficients = rrrtrl;
 using System.IO;
 
 /// <summary>
@@ -14,6 +15,9 @@ internal class rrrtrl
 	public double[] gks;
 	public double[] gkt;
 	public double gkz;
+
+	/// <summary>The median polynomial (gkr), as AutoFocusSystem names it.</summary>
+	public double[] Offset => this.gkr;
 
 	public rrrtrl(BinaryReader l)
 	{

@@ -33,4 +33,7 @@ internal class rrtllr<T> : NORVOLIO.FoCalIndex.FocalRegionSet<T>
     public T lr(FocalLengthRegion region, out FocalLengthRegion actual) => GetBest(region, out actual);
 
     public T ll(FocalLengthRegion region) => GetExact(region);
+
+    /// <summary>lr under the name AutoFocusSystem uses.</summary>
+    public T getCoeffsForOptimal(FocalLengthRegion region, out FocalLengthRegion actual) => GetBest(region, out actual);
 }

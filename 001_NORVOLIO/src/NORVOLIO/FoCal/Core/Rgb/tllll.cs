@@ -1,6 +1,6 @@
 namespace NORVOLIO.FoCal.Core.Rgb;
 
-internal sealed class tllll
+internal sealed partial class tllll
 {
     public rtttt l;
     public int? r;

@@ -8,7 +8,7 @@ using System.Text;
 
 namespace NORVOLIO.FoCal.Core.X;
 
-class PolynomialFit
+partial class PolynomialFit
 {
     private static NORVOLIO.Debugging.Logger logger = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger(null);
     private double[] coefficients;

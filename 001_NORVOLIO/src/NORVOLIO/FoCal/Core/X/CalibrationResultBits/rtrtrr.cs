@@ -13,7 +13,7 @@ namespace NORVOLIO.FoCal.Core.X.CalibrationResultBits
 	/// Stored calibration curves. Each curve uses seven coefficients of a 6th-degree polynomial,
 	/// highest power first.
 	/// </summary>
-	class rtrtrr : rrltrr
+	partial class rtrtrr : rrltrr
 	{
 		public const string gtz = "MTAD";
 		public const int gua = 1;
