@@ -29,6 +29,9 @@ internal class trllrl
         .Select(field => new trllrl((string)field.GetRawConstantValue(), makers.FirstOrDefault(m => field.Name.StartsWith(m.ToString())), null))
         .ToDictionary(model => model.rr, StringComparer.OrdinalIgnoreCase);
 
+    /// <summary>Every model of the catalogue, in the order NORVOLIO.CameraModels lists them.</summary>
+    public static IEnumerable<trllrl> All => models.Values;
+
     public readonly string rr;
     public readonly Manufacturers rlr;
 

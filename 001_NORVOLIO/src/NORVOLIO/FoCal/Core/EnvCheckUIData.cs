@@ -11,6 +11,13 @@ internal class EnvCheckScreen : System.IComparable<EnvCheckScreen>
 
     public int? rs;
 
+    /// <summary>The title, state and text under the names EnvCheck.ll sets them by.</summary>
+    public string r { get => Title; set => Title = value; }
+
+    public EnvCheckEnum l { get => State; set => State = value; }
+
+    public string t { get => Description; set => Description = value; }
+
     /// <summary>
     /// Screens sort by State in the order EnvCheckEnum declares. A null other throws.
     /// </summary>
