@@ -55,8 +55,8 @@ internal class CanonShutterSpeedInterpreter : trttrr
 }
 
 /// <summary>
-/// Canon exposure modes (32-bit codes): 0 Program, 1 Tv, 2 Av, 3 Manual; other modes have no
-/// entry.
+/// Canon exposure modes (32-bit codes): 0 Program, 1 Tv, 2 Av, 3 Manual, 9 Auto, 7/0x10/0x11
+/// C1-C3 (as ML_AutoExposureMode lists them); scene and other modes have no entry.
 /// </summary>
 internal class CanonExposureModeInterpreter : trtrtr<uint>
 {
@@ -72,5 +72,9 @@ internal class CanonExposureModeInterpreter : trtrtr<uint>
         new (1, bbh.t, "Shutter Priority AE"),
         new (2, bbh.r, "Aperture Priority AE"),
         new (3, bbh.ll, "Manual"),
+        new (9, bbh.lr, "Auto"),
+        new (7, bbh.tl, "Custom 1 (C1)"),
+        new (0x10, bbh.tr, "Custom 2 (C2)"),
+        new (0x11, bbh.tt, "Custom 3 (C3)"),
     ];
 }
