@@ -69,7 +69,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 		protected override void ttrtl()
 		{
 			base.ttrtl();
-			ifx.lrlrt = new lllltlt(new lllrlll(this));
+			ifx.lrlrt = new NORVOLIO.ExposureModeBasicInterpreter(new lllrlll(this));
 			ifx.lrltr = new VignetteControlProperty(new lllrltr(this));
 		}
 
