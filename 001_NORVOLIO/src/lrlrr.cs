@@ -37,7 +37,7 @@ internal class lrlrr : rrtl
         if (withSession) lrtl(new NORVOLIO.FoCal.Root.ltrrt(ab_));
     }
 
-    /// <summary>Only the EV is cleared: shots are planned again only after a new measurement.</summary>
+    /// <summary>Only the EV is cleared (lrlrt, for each new camera).</summary>
     public void ResetMeasuredEV()
     {
         log.Info("Resetting Measured EV");
@@ -138,6 +138,9 @@ internal class lrlrr : rrtl
     protected override bool trr => true;
 
     protected override bool trt => throw new NotSupportedException();
+
+    /// <summary>Camera only, as AF Check and CalCheck: its file-mode members throw and its runner ltrrt refuses files.</summary>
+    protected override bool trl => true;
 
     /// <summary>The test shoots in live view (twin: RequiresLiveView).</summary>
     protected override rrlr? lllrl(tltlrl camera) => camera.rrltt() ? null : global::rrlr.tl;

@@ -26,6 +26,20 @@ internal abstract partial class ltrrl : IDisposable
         return true;
     }
 
+    /// <summary>
+    /// Hands the run the camera it is to shoot with (twin: controller.Camera = Camera before a camera
+    /// test starts): the progress handler moves to it and the kept identity of the old one is dropped.
+    /// </summary>
+    internal void SetCamera(tltlrl camera)
+    {
+        if (ReferenceEquals(dxm, camera))
+            return;
+        UnsubscribeProgress();
+        dxm = camera;
+        dxy = null;
+        SubscribeProgress();
+    }
+
     /// <summary>Ends the run after a failure it has reported (no live view frame): the loops read dyf and stop.</summary>
     protected void lr()
     {

@@ -156,6 +156,7 @@ internal abstract partial class rrtl
                 log.Warning($"{Kind} can't start: {support.Reason}");
                 return false;
             }
+            cjk?.SetCamera(ab_);
             tttl();
         }
         else
