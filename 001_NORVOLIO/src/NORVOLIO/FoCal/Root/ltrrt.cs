@@ -39,7 +39,7 @@ namespace NORVOLIO.FoCal.Root
          var offered = (this.tt?.lltrl?.lrlrr.tr ?? System.Linq.Enumerable.Empty<double> ())
             .Where (l => l >= this.t.llll / 1.26 && l <= this.t.lllr * 1.26).ToList ();
          var shots = new System.Collections.Generic.List<trlltr.bae> ();
-         for (var speed = this.t.llll; offered.Count > 0 && speed <= this.t.lllr * 1.26; speed *= 2)
+         for (var speed = this.t.llll; offered.Count > 0 && speed > 0 && speed <= this.t.lllr * 1.26; speed *= 2)
          {
             var nearest = offered.OrderBy (l => System.Math.Abs (System.Math.Log (l / speed))).First ();
             if (shots.Any (l => l.rrrl == nearest))
