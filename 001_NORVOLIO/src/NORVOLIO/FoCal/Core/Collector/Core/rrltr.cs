@@ -676,6 +676,10 @@ namespace NORVOLIO.FoCal.Core.Collector.Core
                 return false;
             }
 
+            // The first result of a new install: the database is made first, as trl does.
+            if (!File.Exists(rrrll.eky.Value))
+                rtr();
+
             byte[] header = result.l.rtt();
             byte[] testHeader = result.r.rtt();
             byte[] testData = result.t;
