@@ -1,0 +1,25 @@
+using System.Linq;
+using NORVOLIO.FoCal.Core.X.Steps;
+using Xunit;
+
+public class AfConsistencyTests
+{
+    private static TestPointEntry Shot(double quality, bool excluded = false)
+    {
+        var shot = new TestPointEntry(0) { rlrt = excluded };
+        shot.r(quality);
+        return shot;
+    }
+
+    [Fact]
+    public void ConsistencyIsTheMeanShotOverTheBestLeavingOutShotsTheUserExcludedUnlessAsked()
+    {
+        TestPointEntry[] shots = { Shot(0.8), Shot(1.0), Shot(0.9), Shot(0.1, excluded: true) };
+
+        Assert.Equal(0.9, rttrrt.ConsistencyOf(shots, rlrltt.l), 9);
+        Assert.Equal(0.7, rttrrt.ConsistencyOf(shots, rlrltt.l, includeRejected: true), 9);
+        Assert.Equal(1.0, rttrrt.ConsistencyOf(shots.Take(1), rlrltt.l));
+        Assert.Equal(0.0, rttrrt.ConsistencyOf(shots.Skip(3), rlrltt.l));
+        Assert.Equal(0.0, rttrrt.ConsistencyOf(new[] { Shot(0), Shot(0) }, rlrltt.l));
+    }
+}
