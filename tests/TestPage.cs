@@ -18,6 +18,8 @@ internal sealed class TestPage : IUI3Delegate
     public readonly JavascriptServer Server;
     public readonly UI Ui;
     public string[] ChosenFiles;
+    public readonly List<FileChooser.Config> Choosers = new List<FileChooser.Config>();
+    public readonly List<string> Reloads = new List<string>();
 
     public TestPage()
     {
@@ -58,8 +60,8 @@ internal sealed class TestPage : IUI3Delegate
 
     public void SplashState(bool inShowSplash) { }
     public void SetWindowTitle(string title) { }
-    public void ReloadUI(string url) { }
-    public string[] ShowFileChooser(FileChooser.Config config) => ChosenFiles;
+    public void ReloadUI(string url) { lock (Reloads) Reloads.Add(url ?? ""); }
+    public string[] ShowFileChooser(FileChooser.Config config) { lock (Choosers) Choosers.Add(config); return ChosenFiles; }
     public void CopyImageToClipboard(byte[] pngBytes) { }
     public bool Speak(string text) => false;
     public bool ShareFile(string path) => false;

@@ -52,7 +52,8 @@ internal sealed class TestPlatform : PlatformUtilities
     public override ISystemID SystemIDFactory => null;
     public override string ApplicationVersionString => "1.0.0";
     public override string ApplicationGitHash => "0";
-    public override void RevealPath(string path) { }
+    public static readonly List<string> Revealed = new List<string>();
+    public override void RevealPath(string path) { lock (Revealed) Revealed.Add(path); }
     public override bool SupportsRevealPath => false;
     public override string RuntimeVersion => Environment.Version.ToString();
     public override string DocsPath => Path.Combine(Root, "Docs");

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using NORVOLIO.FoCal.Core;
 using NORVOLIO.FoCal.Core.UI3;
+using NORVOLIO.GUI;
 using Xunit;
 
 public class UiMessageTests
@@ -31,5 +33,29 @@ public class UiMessageTests
 
         string prefix = "{\"type\":2,\"data\":{\"id\":" + (int)EventTypes.DeviceListUpdated + ",";
         Assert.Equal(new[] { prefix + "\"data\":true}}", prefix + "\"data\":false}}" }, page.Received(2, m => m.StartsWith(prefix)));
+    }
+}
+
+public class AppCommandTests
+{
+    [Fact]
+    public void PageCommandsRevealTheDocsAndTargetFoldersReloadTheUiAndOfferTheTargetPdfUnderItsName()
+    {
+        var page = new TestPage().Attach();
+        lock (TestPlatform.Revealed) TestPlatform.Revealed.Clear();
+        page.Send("{\"id\":\"action\",\"txnid\":1,\"data\":[0,9,0]}");
+        page.Send("{\"id\":\"action\",\"txnid\":2,\"data\":[0,9,1]}");
+        page.Send("{\"id\":\"action\",\"txnid\":3,\"data\":[0,12,null]}");
+        page.Send("{\"id\":\"action\",\"txnid\":4,\"data\":[0,19,\"Save target\"]}");
+        page.Send("{\"id\":\"action\",\"txnid\":5,\"data\":[0,18,null]}");
+        var answers = page.Received(5, m => m.StartsWith("{\"type\":1,"));
+
+        Assert.Equal(5, answers.Count);
+        Assert.Equal(new[] { PlatformUtilities.Instance.DocsPath, PlatformUtilities.Instance.TargetImagePath }, TestPlatform.Revealed);
+        Assert.Single(page.Reloads);
+        FileChooser.Config save = Assert.Single(page.Choosers);
+        Assert.Equal((FileChooser.Types.SaveFileChooser, "Save target", "FoCal Target.pdf", "PDF|*.pdf"), (save.ChooserType, save.Title, save.InitialPath, save.Filter));
+        Assert.Equal("{\"type\":1,\"data\":{\"txnid\":4,\"status\":1,\"data\":false}}", answers[3]);
+        Assert.Equal("{\"type\":1,\"data\":{\"txnid\":5,\"status\":1,\"data\":false}}", answers[4]);
     }
 }
