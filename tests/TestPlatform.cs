@@ -14,8 +14,6 @@ using NORVOLIO.MTP;
 /// AppUtilities.InitUI3 the tests need: the platform, the settings store (which makes the data
 /// folder), the camera platform and the test services. InitUI3 itself can't run here: its
 /// licence step loads LicenceKey, whose static names come from the hidden string table.
-/// The lens-name database the App controller's resources (llrr) load is not part of the sources
-/// (lid.dat): an empty one of the program's own format is loaded in its place, as an update is.
 /// </summary>
 internal sealed class TestPlatform : PlatformUtilities
 {
@@ -26,7 +24,6 @@ internal sealed class TestPlatform : PlatformUtilities
         _ = trt.rl;
         CameraPlatform.SetCurrent(new ttt());
         NORVOLIO.FoCal.Core.X.rrlrtl.SetInstance(new lllt());
-        NORVOLIO.GCI.Common.LensName2.LensIdDatabase.UpdateFrom(new trtllr { ttrl = DateTime.UtcNow, ttrr = 1, ttrt = new trtllt(), tttl = new trtllt(), tttr = new trtllt(), tttt = new trtllt(), lllll = new trtllt(), llllr = new trtllt() }.rtt());
         return true;
     });
 
