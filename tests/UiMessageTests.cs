@@ -25,6 +25,28 @@ public class UiMessageTests
     }
 
     [Fact]
+    public void BadOrUnknownCallsDoNotStopTheQueueAndAnswersWhileThePageIsAwayWaitForItInOrder()
+    {
+        var page = new TestPage();
+        page.Server.Pause();
+        page.Send("{\"id\":\"getProp\",\"txnid\":1,\"data\":[0,10,null]");
+        page.Send("{\"id\":\"launch\",\"txnid\":2,\"data\":[]}");
+        page.Send("{\"id\":\"setProp\",\"txnid\":3,\"data\":[0,10,null,80]}");
+        page.Send("{\"id\":\"action\",\"txnid\":4,\"data\":[0,99,null]}");
+        page.Send("{\"id\":\"action\",\"txnid\":5,\"data\":[0,6,null]}");
+        System.Threading.Thread.Sleep(300);
+        Assert.Empty(page.Received(0));
+
+        page.Server.Resume();
+        List<string> answers = page.Received(4);
+        Assert.Equal(4, answers.Count);
+        Assert.Equal("{\"type\":1,\"data\":{\"txnid\":2,\"status\":1,\"data\":null}}", answers[0]);
+        Assert.Equal("{\"type\":1,\"data\":{\"txnid\":3,\"status\":2,\"data\":\"rrrr: property tr (10) cannot be written\"}}", answers[1]);
+        Assert.Equal("{\"type\":1,\"data\":{\"txnid\":4,\"status\":2,\"data\":\"rrrr: unknown action 99\"}}", answers[2]);
+        Assert.StartsWith("{\"type\":1,\"data\":{\"txnid\":5,\"status\":1,\"data\":", answers[3]);
+    }
+
+    [Fact]
     public void UsbArrivalAndRemovalReachTheAttachedPageAsDeviceListUpdatesInOrder()
     {
         var page = new TestPage().Attach();
