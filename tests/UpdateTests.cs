@@ -35,5 +35,12 @@ public class UpdateTests
         Assert.Equal(Expected("Beta", "2.0.0"), Offer(UpdateChecker.UpdateChannels.Beta));
         Assert.Equal(Expected("Beta", "2.0.0"), Offer(UpdateChecker.UpdateChannels.Alpha));
         Assert.Equal(UpdateChecker.UpdateChannels.Alpha, view.GetValue((int)lrlrl.Globals.Channel, null));
+
+        // A later feed replaces the stable build with an older one and leaves out the beta, which is kept.
+        File.WriteAllText(feed, "<updates>" + Package("Stable", "0.9.0") + "</updates>");
+        for (int wait = 0; wait < 20 && !UpdateChecker.Instance.CheckAsync(UpdateChecker.UpdateChannels.Stable).Result; wait++)
+            Thread.Sleep(50);
+        Assert.Equal("null", Offer(UpdateChecker.UpdateChannels.Stable));
+        Assert.Equal(Expected("Beta", "2.0.0"), Offer(UpdateChecker.UpdateChannels.Beta));
     }
 }
