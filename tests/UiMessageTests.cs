@@ -81,3 +81,31 @@ public class AppCommandTests
         Assert.Equal("{\"type\":1,\"data\":{\"txnid\":5,\"status\":1,\"data\":false}}", answers[4]);
     }
 }
+
+public class ViewControllerTests
+{
+    [Fact]
+    public void APerTestViewControllerAnswersThePageUntilItIsRemovedAndAnUnknownTestKindGetsNone()
+    {
+        var page = new TestPage();
+        int id = rrrr.lrrt.lllr(rrrrll.TestTypes.FullyAuto).Value;
+        int other = rrrr.lrrt.lllr(rrrrll.TestTypes.ApertureSharpness).Value;
+        Assert.NotEqual(id, other);
+        Assert.IsType<llltl>(rrrr.lrrt.llrl(id));
+        Assert.IsType<ik>(rrrr.lrrt.llrl(other));
+
+        page.Send("{\"id\":\"getProp\",\"txnid\":1,\"data\":[" + id + ",1000,null]}");
+        page.Send("{\"id\":\"getProp\",\"txnid\":2,\"data\":[" + other + ",1002,null]}");
+        Assert.Equal(2, page.Received(2).Count);
+        Assert.True(rrrr.lrrt.llll(id));
+        Assert.False(rrrr.lrrt.llll(id));
+        page.Send("{\"id\":\"getProp\",\"txnid\":3,\"data\":[" + id + ",1000,null]}");
+        List<string> answers = page.Received(3);
+
+        Assert.Equal("{\"type\":1,\"data\":{\"txnid\":1,\"status\":1,\"data\":" + (int)TestStates.NotRunning + "}}", answers[0]);
+        Assert.Equal("{\"type\":1,\"data\":{\"txnid\":2,\"status\":1,\"data\":" + (int)ltrr.t + "}}", answers[1]);
+        Assert.Equal("{\"type\":1,\"data\":{\"txnid\":3,\"status\":2,\"data\":\"Unknown UI controller: " + id + "\"}}", answers[2]);
+        Assert.Null(rrrr.lrrt.lllr(rrrrll.TestTypes.Unknown));
+        Assert.True(rrrr.lrrt.llll(other));
+    }
+}
