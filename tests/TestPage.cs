@@ -20,6 +20,8 @@ internal sealed class TestPage : IUI3Delegate
     public string[] ChosenFiles;
     public readonly List<FileChooser.Config> Choosers = new List<FileChooser.Config>();
     public readonly List<string> Reloads = new List<string>();
+    public bool SpeaksNatively;
+    public readonly List<string> Spoken = new List<string>();
 
     public TestPage()
     {
@@ -63,6 +65,6 @@ internal sealed class TestPage : IUI3Delegate
     public void ReloadUI(string url) { lock (Reloads) Reloads.Add(url ?? ""); }
     public string[] ShowFileChooser(FileChooser.Config config) { lock (Choosers) Choosers.Add(config); return ChosenFiles; }
     public void CopyImageToClipboard(byte[] pngBytes) { }
-    public bool Speak(string text) => false;
+    public bool Speak(string text) { lock (Spoken) Spoken.Add(text); return SpeaksNatively; }
     public bool ShareFile(string path) => false;
 }
