@@ -8,7 +8,7 @@ using NORVOLIO.GCI.Common.Cameras;
 /// A camera model of the catalogue: its model id (rr, as in NORVOLIO.CameraModels and the camera
 /// classes), its maker and the names and lens table that follow from them. Models are looked up by
 /// id (rt) or by the name a camera or an image file reports (lr).
-/// The per-model facts (definition, sensor, AF layout, fixed lens, ...) have no source in this
+/// The per-model facts (sensor, AF layout, fixed lens, ...) have no source in this
 /// program; they stay unset, and what is computed from them stays null.
 /// </summary>
 internal class trllrl
@@ -26,7 +26,7 @@ internal class trllrl
     private static readonly Dictionary<string, trllrl> models = typeof(NORVOLIO.CameraModels)
         .GetFields(BindingFlags.Public | BindingFlags.Static)
         .Where(field => field.IsLiteral && field.FieldType == typeof(string))
-        .Select(field => new trllrl((string)field.GetRawConstantValue(), makers.FirstOrDefault(m => field.Name.StartsWith(m.ToString())), null))
+        .Select(field => new trllrl((string)field.GetRawConstantValue(), makers.FirstOrDefault(m => field.Name.StartsWith(m.ToString()))))
         .ToDictionary(model => model.rr, StringComparer.OrdinalIgnoreCase);
 
     /// <summary>Every model of the catalogue, in the order NORVOLIO.CameraModels lists them.</summary>
@@ -35,8 +35,10 @@ internal class trllrl
     public readonly string rr;
     public readonly Manufacturers rlr;
 
-    // The model's stored definition. No store of definitions exists in this program, so the
-    // catalogue passes none and what is read from it stays null.
+    // The model's definition, of its maker's type (Canon: ttltlr). No store of per-model facts exists in
+    // this program, so it holds what the catalogue knows: the maker (llrl, whose AF adjustment name the
+    // camera classes show), the model id (llrt), the display name (lrtt) and the lens table (lrtr); the
+    // facts stay at their unknown defaults, and what is computed from them stays null.
     private readonly ttllrt definition;
 
     public string tr;
@@ -48,11 +50,13 @@ internal class trllrl
     // The model fact the runner checks before testing a stabilised lens (it warns unless true); unset, like the others.
     public bool? ttl;
 
-    private trllrl(string id, Manufacturers maker, ttllrt definition)
+    private trllrl(string id, Manufacturers maker)
     {
         this.rr = id;
         this.rlr = maker;
-        this.definition = definition;
+        this.definition = maker == Manufacturers.Canon ? new ttltlr() : new ttllrt();
+        (this.definition.llrl, this.definition.llrt, this.definition.lrtt) = (maker, id, this.ltt);
+        this.definition.lrtr = this.lrt ?? this.definition.lrtr;
     }
 
     public ttllrt t() => this.definition;
@@ -63,8 +67,8 @@ internal class trllrl
     public tltllr.SensorLayout ttt => this.definition?.lrrr;
 
     /// <summary>Circle of confusion and sensor resolution, as the camera classes read them.</summary>
-    public double? lll => this.definition?.lrll;
-    public rlrrtr? tt => this.definition?.lrlr;
+    public double? lll => this.definition.lrll > 0 ? this.definition.lrll : null;
+    public rlrrtr? tt => this.definition.lrlr.gbp > 0 ? this.definition.lrlr : null;
 
     public tltllr.SelectionMode[] rlt => this.definition?.ltlt;
 

@@ -1,3 +1,4 @@
+global using ttltlr = NORVOLIO.CameraFeatureFlags;
 using System;
 
 
@@ -5,6 +6,16 @@ using System;
 namespace NORVOLIO;
 
 #nullable enable
+/// <summary>
+/// A Canon body's definition (ttltlr, the camera class's iko, from trllrl.ll): the facts common to every
+/// maker (ttllrt) plus the Canon ones its camera class reads. r, ll and lr are reported as they
+/// are (rtltt, rrttt, rttlr); t lets mirror lockup be shot from the computer; llt asks for live
+/// view AF to be started explicitly; lll reads a non-zero HDR value as PQ on; tl says the shutter
+/// button half-press can be controlled and lt that it uses the other custom-function mapping; tr
+/// expects no such control; rt forces focus info off; llr says whether spot metering exists
+/// (unknown when null); tt means RAW files are CR3 rather than CR2; rr and rl offer peripheral
+/// illumination and diffraction correction.
+/// </summary>
 internal class CameraFeatureFlags : ttllrt, rltrrtl
 {
   private const int SerializationVersion = 9;
