@@ -57,6 +57,7 @@ internal class trllrl
         this.definition = maker == Manufacturers.Canon ? new ttltlr() : new ttllrt();
         (this.definition.llrl, this.definition.llrt, this.definition.lrtt) = (maker, id, this.ltt);
         this.definition.lrtr = this.lrt ?? this.definition.lrtr;
+        this.definition.ltlt = new tltllr.SelectionMode[0]; // as a stored record reads back with none listed (ttllrt.tll)
     }
 
     public ttllrt t() => this.definition;
@@ -84,12 +85,12 @@ internal class trllrl
     /// The AF method of a shot, by the rule the camera class applies when it reads focus info
     /// (llrrllt): with several methods, live view (or a live-view body) is contrast detect (Mode2)
     /// in area Mode3, else hybrid (Mode4), each only if the body lists it, otherwise Mode6; with
-    /// one method, live view uses it. Null without a definition. (Named apart from the property tt.)
+    /// one method, live view uses it. Null while the body lists none. (Named apart from the property tt.)
     /// </summary>
     public tltllr.SelectionMode? AfMethod(bool phaseDetect, tltllr.FocusInfo.AreaMode area)
     {
         tltllr.SelectionMode[] methods = this.rlt;
-        if (methods == null)
+        if (!(methods?.Length > 0))
             return null;
         if (methods.Length > 1)
         {
