@@ -9,7 +9,7 @@ using NORVOLIO.GUI;
 /// <summary>
 /// The page side of the UI as the browser control gives it to the core: calls go in through
 /// JavascriptServer, the core's answers and events come back as the onCoreRx(...) script it runs.
-/// Attach() makes it the App controller's UI (rrrr.tt) as the shell does at start; the UI is then
+/// Attach() makes it the App controller's UI (UI3MainInterface.Initialise) as the shell does at start; the UI is then
 /// taken as served from elsewhere (config "rrr", the UI port), since the UI archive is not in the sources.
 /// </summary>
 internal sealed class TestPage : IUI3Delegate
@@ -38,7 +38,7 @@ internal sealed class TestPage : IUI3Delegate
     public TestPage Attach()
     {
         rlrtrl.rr.ll("rrr = " + UI.HTTP_SERVE_PORT, null);
-        rrrr.lrrt.tt(this, Ui);
+        UI3MainInterface.Initialise(this, Ui);
         return this;
     }
 
