@@ -85,7 +85,7 @@ public class AppCommandTests
 public class ViewControllerTests
 {
     [Fact]
-    public void APerTestViewControllerAnswersThePageUntilItIsRemovedAndAnUnknownTestKindGetsNone()
+    public void APerTestViewControllerAnswersThePageAndSwitchesItsModeUntilItIsRemovedAndAnUnknownTestKindGetsNone()
     {
         var page = new TestPage();
         int id = rrrr.lrrt.lllr(rrrrll.TestTypes.FullyAuto).Value;
@@ -100,11 +100,13 @@ public class ViewControllerTests
         Assert.True(rrrr.lrrt.llll(id));
         Assert.False(rrrr.lrrt.llll(id));
         page.Send("{\"id\":\"getProp\",\"txnid\":3,\"data\":[" + id + ",1000,null]}");
-        List<string> answers = page.Received(3);
+        page.Send("{\"id\":\"setProp\",\"txnid\":4,\"data\":[" + other + ",1002,null," + (int)ltrr.r + "]}");
+        List<string> answers = page.Received(4);
 
         Assert.Equal("{\"type\":1,\"data\":{\"txnid\":1,\"status\":1,\"data\":" + (int)TestStates.NotRunning + "}}", answers[0]);
         Assert.Equal("{\"type\":1,\"data\":{\"txnid\":2,\"status\":1,\"data\":" + (int)ltrr.t + "}}", answers[1]);
         Assert.Equal("{\"type\":1,\"data\":{\"txnid\":3,\"status\":2,\"data\":\"Unknown UI controller: " + id + "\"}}", answers[2]);
+        Assert.Equal("{\"type\":1,\"data\":{\"txnid\":4,\"status\":1,\"data\":" + (int)ltrr.r + "}}", answers[3]);
         Assert.Null(rrrr.lrrt.lllr(rrrrll.TestTypes.Unknown));
         Assert.True(rrrr.lrrt.llll(other));
     }

@@ -55,7 +55,7 @@ internal abstract partial class rrtl
     private static readonly rrllrtr[] BaseProperties =
     {
         SimplePropertyBinding<rrtl, TestStates>.Create(TestProperties.State, t => () => t.rrt),
-        SimplePropertyBinding<rrtl, ltrr?>.Create(TestProperties.Mode, t => () => t.t_, t => value => t.mode = value),
+        SimplePropertyBinding<rrtl, ltrr>.Create(TestProperties.Mode, t => () => t.t_.Value, t => value => (t.mode = value).Value),
         SimplePropertyBinding<rrtl, int?>.Create(TestProperties.SelectedUid, t => t.lltl, t => uid => t.selected = uid),
         IndexedPropertyBinding<rrtl, object>.Create(TestProperties.ShotInfo, t => t.lltt, null),
         IndexedPropertyBinding<rrtl, object>.Create(TestProperties.ShotData, t => t.ttrt, null),
