@@ -93,10 +93,13 @@ internal abstract partial class rrtl : TestViewBase
     /// <summary>
     /// A special shot: the index of the shot it points at (null while the test has none) and its label.
     /// </summary>
+    [rrlrltl]
     internal class rtll
     {
+        [rltrttl("uid", false)]
         internal readonly int? l;
 
+        [rltrttl("desc", false)]
         internal readonly string r;
 
         internal rtll(int? shot, string label)
