@@ -50,6 +50,7 @@ internal abstract partial class rrtl
         ClearFiles = 1003,
         RemoveSelectedFiles = 1004,
         ResetState = 1012,
+        ToggleFileSelection = 1014,
     }
 
     private static readonly rrllrtr[] BaseProperties =
@@ -77,6 +78,7 @@ internal abstract partial class rrtl
         rrllrrl<rrtl>.l(TestCommands.ClearFiles, t => t.ClearFiles),
         rrllrrl<rrtl>.l(TestCommands.RemoveSelectedFiles, t => t.cjr.RemoveSelected),
         rrllrrl<rrtl>.l(TestCommands.ResetState, t => t.trrt),
+        rrllrrr<rrtl, int>.l(TestCommands.ToggleFileSelection, t => t.cjr.ToggleSelection, rrlrltt.lt),
     };
 
     /// <summary>The runner of the view's test; set once by the view with lrtl.</summary>
