@@ -50,12 +50,13 @@ internal abstract partial class rrtl
         ClearFiles = 1003,
         RemoveSelectedFiles = 1004,
         ResetState = 1012,
+        ToggleFileSelection = 1014,
     }
 
     private static readonly rrllrtr[] BaseProperties =
     {
         SimplePropertyBinding<rrtl, TestStates>.Create(TestProperties.State, t => () => t.rrt),
-        SimplePropertyBinding<rrtl, ltrr?>.Create(TestProperties.Mode, t => () => t.t_, t => value => t.mode = value),
+        SimplePropertyBinding<rrtl, ltrr>.Create(TestProperties.Mode, t => () => t.t_.Value, t => value => (t.mode = value).Value),
         SimplePropertyBinding<rrtl, int?>.Create(TestProperties.SelectedUid, t => t.lltl, t => uid => t.selected = uid),
         IndexedPropertyBinding<rrtl, object>.Create(TestProperties.ShotInfo, t => t.lltt, null),
         IndexedPropertyBinding<rrtl, object>.Create(TestProperties.ShotData, t => t.ttrt, null),
@@ -77,6 +78,7 @@ internal abstract partial class rrtl
         rrllrrl<rrtl>.l(TestCommands.ClearFiles, t => t.ClearFiles),
         rrllrrl<rrtl>.l(TestCommands.RemoveSelectedFiles, t => t.cjr.RemoveSelected),
         rrllrrl<rrtl>.l(TestCommands.ResetState, t => t.trrt),
+        rrllrrr<rrtl, int>.l(TestCommands.ToggleFileSelection, t => t.cjr.ToggleSelection, rrlrltt.lt),
     };
 
     /// <summary>The runner of the view's test; set once by the view with lrtl.</summary>
