@@ -15,7 +15,7 @@ public class NikonPtpTests
     private const uint VendorProp32 = 0x0001D1A0;
 
     // A Nikon body on USB: answers each operation with the data set a camera sends back.
-    private sealed class NikonBody : IMTP
+    internal sealed class NikonBody : IMTP
     {
         public readonly List<(ushort op, uint[] parameters)> Requests = new List<(ushort, uint[])>();
 
