@@ -35,7 +35,7 @@ namespace NORVOLIO.CLI.MTPIP
       friendlyName = fn;
     }
 
-    public bool isConnected => command?.connected ?? false;
+    public bool isConnected => command?.IsConnected ?? false;
 
     /// <summary>
     /// Setup happens in steps: the command channel connects, the camera acks it, the event channel
@@ -71,7 +71,7 @@ namespace NORVOLIO.CLI.MTPIP
         return false;
 
       logger.Info("Initialising Command Channel...");
-      command.SendPacket(request.ToBytes());
+      command.Send(request.ToBytes());
 
       // Hooked up only after the init request has been sent, so a failed connect never fires it.
       command.Disconnected += Command_Disconnected;
@@ -115,7 +115,7 @@ namespace NORVOLIO.CLI.MTPIP
       }
 
       logger.Info("Initialising Event Channel...");
-      events.SendPacket(request.ToBytes());
+      events.Send(request.ToBytes());
 
       //Ignoring events for the moment
     }
@@ -135,8 +135,8 @@ namespace NORVOLIO.CLI.MTPIP
           logger.Info("Command Channel initialised OK.");
           PTPIPInitCommandAck ack = packet as PTPIPInitCommandAck;
           // connectionID is later sent as the protocol value of every operation request.
-          connectionID = ack.connectionNumber;
-          ReceiveCommandChannelInit(ack.eventConnection);
+          connectionID = ack.ProtocolVersion;
+          ReceiveCommandChannelInit(ack.ConnectionNumber);
           break;
 
         case PacketTypes.OperationResponsePacket:
@@ -169,37 +169,37 @@ namespace NORVOLIO.CLI.MTPIP
           // End data packets also carry payload, so they feed the same buffer as normal data
           // packets.
           PTPIPEndDataPacket end = (PTPIPEndDataPacket)packet;
-          if (end.data != null)
+          if (end.Payload != null)
           {
-            if (transactions.TryGetValue(end.transactionID, out var endDataTransaction))
+            if (transactions.TryGetValue(end.TransactionId, out var endDataTransaction))
             {
-              endDataTransaction.Data_Packet(end.data);
+              endDataTransaction.Data_Packet(end.Payload);
             }
             else
             {
-              logger.Warning($"EndDataPacket for unknown TID {end.transactionID} - ignoring");
+              logger.Warning($"EndDataPacket for unknown TID {end.TransactionId} - ignoring");
             }
           }
           break;
 
         case PacketTypes.DataPacket:
           PTPIPDataPacket normal = (PTPIPDataPacket)packet;
-          if (normal.data != null)
+          if (normal.Payload != null)
           {
-            if (transactions.TryGetValue(normal.tid, out var dataTransaction))
+            if (transactions.TryGetValue(normal.TransactionId, out var dataTransaction))
             {
-              dataTransaction.Data_Packet(normal.data);
+              dataTransaction.Data_Packet(normal.Payload);
             }
             else
             {
-              logger.Warning($"DataPacket for unknown TID {normal.tid} - ignoring");
+              logger.Warning($"DataPacket for unknown TID {normal.TransactionId} - ignoring");
             }
           }
           break;
 
         case PacketTypes.InitFail:
           PTPIPInitFail fail = (PTPIPInitFail)packet;
-          logger.Error($"Init Failed, Reason={fail.reason}");
+          logger.Error($"Init Failed, Reason={fail.Reason}");
           isInitialised = false;
           mrsInit.Set();
           break;
@@ -229,7 +229,7 @@ namespace NORVOLIO.CLI.MTPIP
         case PacketTypes.Event:
           logger.Info("Event received: " + packet.ToString());
           PTPIPEventRequestPacket request = packet as PTPIPEventRequestPacket;
-          if ((request != null) && (request.code == 0x4008))
+          if ((request != null) && (request.EventCode == 0x4008))
           {
             logger.Info("Received DeviceInfoChanged event");
           }
@@ -269,21 +269,21 @@ namespace NORVOLIO.CLI.MTPIP
       {
         try
         {
-          command.SendPacket(operation.ToBytes());
+          command.Send(operation.ToBytes());
           if (senddata != null)
           {
             // An outgoing data phase is sent as one start packet plus one end packet that holds
             // the whole payload.
             PTPIPStartDataPacket start = new PTPIPStartDataPacket(operation.tid, (ulong)senddata.Length);
-            command.SendPacket(start.ToBytes());
+            command.Send(start.ToBytes());
 
             PTPIPEndDataPacket datapacket = new PTPIPEndDataPacket(operation.tid, senddata);
-            command.SendPacket(datapacket.ToBytes());
+            command.Send(datapacket.ToBytes());
           }
         }
         catch (Exception e)
         {
-          logger.Warning($"PTP/IP: sending operation 0x{operation.commandCode:X4} (TID {operation.tid}) failed: {PTPIPChannel.Describe(e)}");
+          logger.Warning($"PTP/IP: sending operation 0x{operation.commandCode:X4} (TID {operation.tid}) failed: {PTPIPChannel.DescribeException(e)}");
           throw;
         }
 
@@ -291,7 +291,7 @@ namespace NORVOLIO.CLI.MTPIP
         // download keeps going as long as some packet arrives every 5 s.
         while (!transaction.completed.Wait(this.timeout))
         {
-          long idle = Environment.TickCount - Math.Max(transaction.lastActivity, command.lastReceiveTick);
+          long idle = Environment.TickCount - Math.Max(transaction.lastActivity, command.LastDataTicks);
           if (idle >= this.timeout)
           {
             logger.Warning($"PTP/IP operation 0x{operation.commandCode:X4} (TID {operation.tid}) timed out: nothing for {idle} ms, {transaction.dataReceived} of {transaction.dataExpected} data bytes received");

@@ -1,3 +1,4 @@
+global using llrllll = NORVOLIO.CLI.MTPIP.PTPIPPacket;
 using System.Reflection.PortableExecutable;
 using NORVOLIO.Cameras;
 using NORVOLIO.Cameras.PTPIP;
@@ -11,6 +12,7 @@ namespace NORVOLIO.CLI.MTPIP
     protected BinaryReader reader;
 
     public PacketTypes type => _type;
+    public PacketTypes lrt => _type;
 
     public PTPIPPacket(PacketTypes type)
     {
@@ -22,6 +24,8 @@ namespace NORVOLIO.CLI.MTPIP
       _type = type;
       this.reader = reader;
     }
+
+    public static PTPIPPacket? l(byte[] message) => Create(message);
 
     public static PTPIPPacket? Create(byte[] message)
     {
