@@ -27,6 +27,9 @@ public class NikonPtpTests
             return stream.ToArray();
         }
 
+        public const uint Card = 0x00010001;
+        public static readonly (uint handle, string name, ushort format, uint size)[] CardObjects = { (1, "DCIM", 0x3001, 0), (2, "DSC_0001.JPG", 0x3801, 5000), (3, "DSC_0002.NEF", 0xB101, 25000000) };
+
         private static void Codes(BinaryWriter w, params ushort[] codes) { w.Write((uint)codes.Length); foreach (ushort c in codes) w.Write(c); }
         private static void Text(BinaryWriter w, string s) { w.Write((byte)(s.Length + 1)); w.Write(Encoding.Unicode.GetBytes(s + "\0")); }
 
@@ -59,6 +62,24 @@ public class NikonPtpTests
                     return 0;
                 case 0x943A when parameters[0] == VendorProp32: // GetDevicePropDescEx: 32-bit code, INT8, range
                     data = Data(w => { w.Write(VendorProp32); w.Write((ushort)1); w.Write((byte)0); w.Write((sbyte)0); w.Write((sbyte)-2); w.Write((byte)1); w.Write((sbyte)-5); w.Write((sbyte)5); w.Write((sbyte)1); });
+                    return 0;
+                case 0x1004: // GetStorageIDs: one card, in slot 1
+                    data = Data(w => { w.Write(1u); w.Write(Card); });
+                    return 0;
+                case 0x1005: // GetStorageInfo: removable, read-write, 64 GB with 32 GB free
+                    data = Data(w => { w.Write((ushort)4); w.Write((ushort)2); w.Write((ushort)0); w.Write(64000000000ul); w.Write(32000000000ul); w.Write(1000u); Text(w, "SD"); Text(w, "NIKON"); });
+                    return 0;
+                case 0x1007: // GetObjectHandles
+                    data = Data(w => { w.Write((uint)CardObjects.Length); foreach (var o in CardObjects) w.Write(o.handle); });
+                    return 0;
+                case 0x1008 when parameters[0] <= CardObjects.Length: // GetObjectInfo
+                    var ob = CardObjects[parameters[0] - 1];
+                    data = Data(w =>
+                    {
+                        w.Write(Card); w.Write(ob.format); w.Write((ushort)0); w.Write(ob.size); w.Write((ushort)0x3801); w.Write(160u * 120); w.Write(160u); w.Write(120u);
+                        w.Write(6000u); w.Write(4000u); w.Write(24u); w.Write(1u); w.Write((ushort)(ob.format == 0x3001 ? 1 : 0)); w.Write(0u); w.Write(0u);
+                        Text(w, ob.name); Text(w, "20240314T140509"); Text(w, "20240314T140509"); w.Write((byte)0);
+                    });
                     return 0;
             }
             data = null;
