@@ -8,7 +8,7 @@ public class FileManagerTests
     public void FileManagerShowsTheConnectedCamerasCardCountsItsFilesByKindLeavingOutFoldersAndSelectsTheJpegs()
     {
         TestPlatform.Start();
-        Assert.Equal(lllrttr.CreateCameraResult.OK, lllrttr.t(new lllrtrt("usb:camera", "Canon EOS 5D4", null, "3001234", new NikonPtpTests.NikonBody()), lllrttl.l, out tltlrl camera));
+        Assert.Equal(lllrttr.CreateCameraResult.OK, lllrttr.t(new lllrtrt("usb:camera", "NIKON D850", null, "3001234", new NikonPtpTests.NikonBody()), lllrttl.l, out tltlrl camera));
         var context = new lrlrt();
         typeof(lrlrt).GetProperty(nameof(lrlrt.llr)).SetValue(context, camera);
         ICmsTestResultValueReference view = new FileManager(context);

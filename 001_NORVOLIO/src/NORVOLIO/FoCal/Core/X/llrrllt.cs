@@ -767,6 +767,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 		}
 
 		ifb = llrlllt.l(modelName);
+		ifz = new lllrrlt(this);
 
 		ttrtl();
 		iev = callbackMinLogMsgLevel;
