@@ -142,7 +142,7 @@ internal abstract partial class rrtl
         runner.t += (sender, args) => tltr();
     }
 
-    /// <summary>Starts the test in the chosen mode, or stops it while it runs (twin: Test.StartTest); false when it can't start.</summary>
+    /// <summary>Starts the test in the chosen mode, or stops it while it runs (twin: Test.StartTest); false when it can't start: the camera can't run it, or the chosen files fail the view's rules (ttrl).</summary>
     internal bool StartTest()
     {
         if (cjk?.lrr == true)
@@ -163,6 +163,12 @@ internal abstract partial class rrtl
         }
         else
         {
+            var check = ttrl();
+            if (check?.State == NORVOLIO.FoCal.Core.lttllrr.Outcome.Failed)
+            {
+                log.Warning($"{Kind} can't start: {check.Message}");
+                return false;
+            }
             StartFileTest();
         }
         return true;
