@@ -2,7 +2,11 @@
 // classes), the Windows API MediaDevice reaches USB cameras through. WPD is Windows-only and not on
 // this machine. Here the device manager lists one device, a plain stand-in PTP camera
 // (StandInCamera, below), and PortableDevice runs the MTP vendor-extension commands against it;
-// the property store (IPortableDeviceValues) is a working in-memory one. Only the members the
+// the property store (IPortableDeviceValues) is a working in-memory one. The stand-in names itself
+// as a body the program supports (Nikon Corporation, D850), so the camera list takes it and the
+// program's own Nikon camera code opens it; it still speaks only standard PTP and answers any
+// vendor operation with "operation not supported", so that code stops where it first needs one.
+// As WPD's MTP driver does, opening the device opens the PTP session. Only the members the
 // program calls, under the names it calls them; the comments give the WPD method each one stands for.
 using System.Runtime.InteropServices;
 using System.Text;
@@ -214,6 +218,7 @@ public class NullDeviceManager : IPropertyCallback
         if (deviceId != StandInCamera.DeviceId)
             throw DeviceFactory.NoDevice(deviceId);
         camera = new StandInCamera();
+        camera.Execute(0x1002, new[] { 1u }, null, out _, out _);  // WPD's MTP driver opens the session itself
     }
 
     public void llrr()
@@ -406,8 +411,8 @@ public class NullDeviceManager : IPropertyCallback
 internal sealed class StandInCamera
 {
     public const string DeviceId = @"\\?\usb#vid_0000&pid_0000#standin#{6ac27878-a6fa-4155-ba85-f98f491d4f33}";
-    public const string Manufacturer = "NORVOLIO";
-    public const string Model = "Stand-in camera";
+    public const string Manufacturer = "Nikon Corporation";
+    public const string Model = "D850";
     public const string Description = "Stand-in PTP camera";
 
     private const ushort OK = 0x2001, GeneralError = 0x2002, SessionNotOpen = 0x2003, OperationNotSupported = 0x2005,

@@ -11,7 +11,7 @@ public class UsbDeviceHostTests
         Assert.Equal(0, usb.GetDevices(out string[] devices));
         string id = Assert.Single(devices);
         Assert.Equal(0, usb.GetUSBDeviceInfo(id, out string maker, out string name, out string features));
-        Assert.Equal(("NORVOLIO", "Stand-in camera", id), (maker, name, features));
+        Assert.Equal(("Nikon Corporation", "D850", id), (maker, name, features));
 
         Assert.Equal(4, usb.GetUSBDeviceInfo(id + "x", out maker, out name, out features));
         Assert.Equal((null, null, null), (maker, name, features));
