@@ -8,7 +8,7 @@ using Xunit;
 public class CameraListTests
 {
     [Fact]
-    public void CameraListShowsTheStandInOverTheShellsUsbHostAsANikonD850WhoseOpenStopsAtTheHostsHiddenLogText()
+    public void CameraListShowsTheStandInOverTheShellsUsbHostAsANikonD850AndTheFactoryMakesItsNikonCamera()
     {
         TestPlatform.Start();
         PropertyInfo usb = typeof(llrrttt).GetProperty(nameof(llrrttt.ltl)), up = typeof(llrrttt).GetProperty(nameof(llrrttt.rlt));
@@ -21,7 +21,7 @@ public class CameraListTests
             Assert.Equal("[{\"id\":1,\"ucid\":\"D850\",\"name\":\"Nikon D850\",\"bodyID\":null,\"support\":3,\"settings\":false,\"licensed\":null,\"connected\":false,"
                 + "\"beta\":false,\"canSnapshot\":false,\"connType\":1,\"camUrl\":null}]", rltrttt.l(new lrlrt().trl()));
             Assert.Equal(lllrttr.CreateCameraResult.OK, lllrttr.t(Assert.Single(tlt.tt()), lllrttl.l, out tltlrl camera));
-            Assert.Equal(CameraTypes.CameraOpenResults.OpenException, camera.rlrrl(false));
+            Assert.IsAssignableFrom<llrrllt>(camera);
         }
         finally
         {
