@@ -6,6 +6,7 @@ using System.Text;
 using LibNORVOLIO.Formats.Nikon;
 using NORVOLIO;
 using NORVOLIO.Cameras.Settings;
+using NORVOLIO.FoCal.Core;
 using NORVOLIO.FoCal.Core.X;
 using NORVOLIO.MTP;
 using Xunit;
@@ -18,6 +19,8 @@ public class NikonPtpTests
     internal sealed class NikonBody : IMTP
     {
         public readonly List<(ushort op, uint[] parameters)> Requests = new List<(ushort, uint[])>();
+        // Live view's state (0xD1A2), zoom (0xD1A3) and the UINT8 settings a live view start writes, as the body holds them.
+        public readonly Dictionary<ushort, byte> Settings = new Dictionary<ushort, byte> { [0xD1A2] = 0, [0xD1A3] = 0, [0xD161] = 1, [0xD1AC] = 1, [0xD1A5] = 1, [0xD05D] = 1, [0xD061] = 1 };
 
         private static byte[] Data(Action<BinaryWriter> write)
         {
@@ -46,7 +49,7 @@ public class NikonPtpTests
                         w.Write((ushort)100); w.Write(10u); w.Write((ushort)100); Text(w, "microsoft.com: 1.0"); w.Write((ushort)0);
                         Codes(w, 0x1001, 0x1002, 0x1014, 0x9439, 0x943A);
                         Codes(w);
-                        Codes(w, 0x5007);
+                        Codes(w, new ushort[] { 0x5007, 0xD1A4 }.Concat(Settings.Keys).ToArray());
                         Codes(w); Codes(w);
                         Text(w, "Nikon Corporation"); Text(w, "Z 7"); Text(w, "V1.00"); Text(w, "3001234");
                     });
@@ -59,6 +62,12 @@ public class NikonPtpTests
                     return 0;
                 case 0x1014 when parameters[0] == 0x5007: // GetDevicePropDesc: aperture, UINT16, list of values
                     data = Data(w => { w.Write((ushort)0x5007); w.Write((ushort)4); w.Write((byte)1); w.Write((ushort)400); w.Write((ushort)560); w.Write((byte)2); w.Write((ushort)3); w.Write((ushort)280); w.Write((ushort)400); w.Write((ushort)560); });
+                    return 0;
+                case 0x1014 when parameters[0] == 0xD1A4: // GetDevicePropDesc: live view prohibited, UINT32, none
+                    data = Data(w => { w.Write((ushort)0xD1A4); w.Write((ushort)6); w.Write((byte)0); w.Write(0u); w.Write(0u); w.Write((byte)0); });
+                    return 0;
+                case 0x1014 when Settings.TryGetValue((ushort)parameters[0], out byte value): // GetDevicePropDesc: UINT8, all writable but the live view status
+                    data = Data(w => { w.Write((ushort)parameters[0]); w.Write((ushort)2); w.Write((byte)(parameters[0] == 0xD1A2 ? 0 : 1)); w.Write((byte)0); w.Write(value); w.Write((byte)0); });
                     return 0;
                 case 0x943A when parameters[0] == VendorProp32: // GetDevicePropDescEx: 32-bit code, INT8, range
                     data = Data(w => { w.Write(VendorProp32); w.Write((ushort)1); w.Write((byte)0); w.Write((sbyte)0); w.Write((sbyte)-2); w.Write((byte)1); w.Write((sbyte)-5); w.Write((sbyte)5); w.Write((sbyte)1); });
@@ -98,8 +107,18 @@ public class NikonPtpTests
         public int GetUSBDeviceInfo(string device, out string manufacturer, out string product, out string serial) { manufacturer = "Nikon"; product = "Z 7"; serial = "3001234"; return 0; }
         public int OpenDevice(string device, out int handle) { handle = 1; return 0; }
         public int CloseDevice(int handle) => 0;
-        public uint ExecuteCommandNoData(int handle, ushort opCode, uint[] parameters, out uint[] responseParams, out uint responseCode) { responseParams = new uint[0]; responseCode = 0x2001; return 0; }
-        public uint ExecuteCommandWriteData(int handle, ushort opCode, uint[] parameters, out uint[] responseParams, out uint responseCode, byte[] data) { responseParams = new uint[0]; responseCode = 0x2001; return 0; }
+        public uint ExecuteCommandNoData(int handle, ushort opCode, uint[] parameters, out uint[] responseParams, out uint responseCode)
+        {
+            if (opCode == 0x9201 || opCode == 0x9202) // StartLiveView, EndLiveView
+                Settings[0xD1A2] = (byte)(opCode == 0x9201 ? 1 : 0);
+            responseParams = new uint[0]; responseCode = 0x2001; return 0;
+        }
+        public uint ExecuteCommandWriteData(int handle, ushort opCode, uint[] parameters, out uint[] responseParams, out uint responseCode, byte[] data)
+        {
+            if (opCode == 0x1016 && Settings.ContainsKey((ushort)parameters[0])) // SetDevicePropValue
+                Settings[(ushort)parameters[0]] = data[0];
+            responseParams = new uint[0]; responseCode = 0x2001; return 0;
+        }
     }
 
     [Fact]
@@ -153,5 +172,22 @@ public class NikonPtpTests
         SettingEntity darker = table.tltll(fineTune, "-1.0 EV");
         Assert.Equal(("-1.0 EV", (long?)-6), (table.tlrrt(darker), table.tlrtl(darker)));
         Assert.Null(table.tltll(aperture, "f/8.0"));
+    }
+
+    [Fact]
+    public void EndingNikonLiveViewPutsBackTheSettingsTheCameraHadBeforeLiveViewStarted()
+    {
+        TestPlatform.Start();
+        var body = new NikonBody();
+        Assert.Equal(lllrttr.CreateCameraResult.OK, lllrttr.t(new lllrtrt("usb:camera", "NIKON D750", null, "3001234", body), lllrttl.l, out tltlrl camera));
+        var d750 = Assert.IsType<llrltlt>(camera);
+        Assert.Equal(CameraTypes.CameraOpenResults.Success, d750.rlrrl());
+        var before = new Dictionary<ushort, byte>(body.Settings);
+
+        d750.rrlll(true);
+        Assert.Equal((1, 0, 2), (body.Settings[0xD1A2], body.Settings[0xD161], body.Settings[0xD1AC]));
+
+        d750.rrlll(false);
+        Assert.Equal(before, body.Settings);
     }
 }

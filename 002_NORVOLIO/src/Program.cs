@@ -113,7 +113,7 @@ static class Program
 		int? port = config.UIPort;
 		if (port.HasValue)
 		{
-			UI3MainInterface.SetUI("http://localhost", port.Value);
+			UI3MainInterface.SetUI("localhost", port.Value);
 		}
 
 		// ResetSettings is handed to the UI module so it can reset user settings without knowing

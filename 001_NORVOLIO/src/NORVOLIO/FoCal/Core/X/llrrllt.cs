@@ -1204,6 +1204,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 			throw new Exception("Live View is already active!");
 		}
 		ifc = 0;
+		ifd = rr();
 
 		if (trtrt(0xD061))
 		{
