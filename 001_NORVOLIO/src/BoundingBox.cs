@@ -117,8 +117,8 @@ internal class BoundingBox {
 	public bool Contains(BoundingBox other) {
 		PixelSize corner = Corner;
 		PixelSize otherCorner = other.Corner;
-		return Origin.Width >= other.Origin.Width && Origin.Height >= other.Origin.Height && corner.Width <= otherCorner.Width
-			&& corner.Height <= otherCorner.Height;
+		return Origin.Width <= other.Origin.Width && Origin.Height <= other.Origin.Height && corner.Width >= otherCorner.Width
+			&& corner.Height >= otherCorner.Height;
 	}
 
 	/// <summary>
