@@ -29,4 +29,18 @@ public class CalibrationFitTests
             Assert.InRange(fit.lrt, 5.0, 7.0);
         }
     }
+
+    [Fact]
+    public void CalibrationFitSolvesLevelsBackToPointsOnTheCurve()
+    {
+        foreach (int version in new[] { 1, 2 })
+        {
+            CurveFit fit = new PointAnalysis(rlrltt.l, FocusCurve(6), -20, 20, 0, version).lt();
+            double level = fit.ltl * 0.9;
+            Assert.True(fit.lt(level, out double lower, out double upper), $"version {version}: no solution");
+            Assert.Equal(level, fit.lr(lower).Value, 3);
+            Assert.Equal(level, fit.lr(upper).Value, 3);
+        }
+        Assert.False(CurveFit.FromParameters(6, 0.9, 8, null, -20, 20).lt(0, out _, out _), "level 0 solved");
+    }
 }

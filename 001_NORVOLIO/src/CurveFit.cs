@@ -394,11 +394,11 @@ partial class CurveFit
         {
             double num6 = 1.0 / (value - num4);
             double num7 = Math.Sqrt(num6 * num6 - num5);
-            lower = (num7 - num5) * num3 + num;
-            upper = (0.0 - (num7 - num5)) * num3 + num;
-            // A level above the height or at or below the offset leaves NaN rather than throwing,
-            // and is reported as false.
-            return !double.IsNaN(lower) && !double.IsNaN(upper);
+            lower = num7 * num3 + num;
+            upper = (0.0 - num7) * num3 + num;
+            // A level above the height leaves NaN rather than throwing, and a level at or below the
+            // offset is rejected; both are reported as false.
+            return value > num4 && !double.IsNaN(lower) && !double.IsNaN(upper);
         }
         catch (Exception ex)
         {
