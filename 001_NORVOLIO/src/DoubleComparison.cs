@@ -19,8 +19,8 @@ internal static class DoubleComparison
 
     public static bool IsWithinRelative(this double value, double other, double tolerance)
     {
-        // Relative to the first value: a zero first value gives infinity or NaN, and a negative
-        // one makes the result always true.
-        return Math.Abs(value - other) / value < tolerance;
+        // Relative to the magnitude of the first value; equal values always match, including
+        // when the first value is zero.
+        return value == other || Math.Abs(value - other) < tolerance * Math.Abs(value);
     }
 }
