@@ -27,11 +27,12 @@ internal static class DriftAnalyzer
             .Where(HasEnoughHistory)
             .Select(series => Fit(series, first))
             .Where(fit => fit.Slope is not null)];
-        double slope, meanValue;
+        double slope, meanValue, meanDay;
         if (fits.Count > 0)
         {
             slope = RobustStats.Median(fits.Select(fit => fit.Slope!.Value));
             meanValue = RobustStats.Median(fits.Select(fit => fit.MeanValue));
+            meanDay = RobustStats.Median(fits.Select(fit => fit.MeanDay));
         }
         else
         {
@@ -48,10 +49,9 @@ internal static class DriftAnalyzer
             }
             slope = overall.Slope.Value;
             meanValue = overall.MeanValue;
+            meanDay = overall.MeanDay;
         }
-        // Centres the line on the raw point mean day, not the daily-median mean day used in the
-        // fits.
-        double meanDay = points.Average(point => (point.Timestamp - first).TotalDays);
+        // Centres the line on the daily-median mean day used in the fits.
         // Example: meanValue 2, slope 0.01, span 100, meanDay 40 gives end 2.6, start 1.6, total
         // change 1.0.
         double endValue = meanValue + (slope * (spanDays - meanDay));
