@@ -100,6 +100,9 @@ namespace EOSDigital.API
             rltrrrr reader = new rltrrrl(data, out version);
             // Any version other than 2 is rejected before the existing tables are replaced.
             if (version != 2) throw new System.Exception("Invalid version");	// Currently just versions we have written
+            this.mutex.WaitOne();
+            try
+            {
             this.mainProperties = new Dictionary<uint, byte[]>();
             int count, i;
             uint code;
@@ -119,6 +122,11 @@ namespace EOSDigital.API
                 code = reader.lrtltr();
                 value = reader.lrtltl();
                 this.extendedProperties.Add(code, value);
+            }
+            }
+            finally
+            {
+                this.mutex.ReleaseMutex();
             }
             reader.Dispose();
 		}
