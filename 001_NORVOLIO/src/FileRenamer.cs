@@ -111,10 +111,14 @@ class FileRenamer : rrtl {
         var selectedFiles = cjr.SelectedFiles;
         foreach(trlllr item in selectedFiles) {
             var newFilename = BuildFileName(item, arrStringForSingleControl, true);
+            string baseName = Path.Combine(Path.GetDirectoryName(newFilename), Path.GetFileNameWithoutExtension(newFilename));
+            string extension = Path.GetExtension(newFilename);
+            for(int n = 1; File.Exists(newFilename) && !string.Equals(newFilename, item.rllr, StringComparison.OrdinalIgnoreCase); n++) {
+                newFilename = baseName + "_" + n + extension;
+            }
             log.Info(newFilename);
             // File.Move throws if the target already exists, e.g. two shots in the same second
-            // with the same settings; that stops the loop, leaving earlier files renamed and later
-            // ones untouched.
+            // with the same settings, so a numeric suffix is added above until the name is free.
             System.IO.File.Move(item.rllr, newFilename);
         }
 
