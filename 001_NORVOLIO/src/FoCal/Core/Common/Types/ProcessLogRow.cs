@@ -380,7 +380,7 @@ internal class ProcessLogRow
         {
             // Yes, so lookup what we have
             var vlookup = (from pair in this._ValueMap
-                           where (pair.Value == search)
+                           where (pair.Value?.Trim() == search?.Trim())
                            select pair);
             // Do we have a match?
             if (!vlookup.Any())
