@@ -228,7 +228,12 @@ internal class FocusAnalysis : ImageCollectionAnalysis
         }
 
         // One shot cannot vary, so it counts as fully consistent. If every row is null or
-        // invalidated the list is empty, and Max() below then throws.
+        // invalidated the list is empty, and it scores 0 like an empty set.
+        if (fdi.Count == 0)
+        {
+            return 0d;
+        }
+
         if (fdi.Count == 1)
         {
             return 1d;
