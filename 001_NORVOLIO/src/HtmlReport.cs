@@ -87,15 +87,15 @@ internal class HtmlReport
 
     public void AddList(IEnumerable<string> items)
     {
-        // Each item is stored as its own fragment after an "<li>" fragment, so Save wraps every
-        // tag and item in its own paragraph.
-        parts.Add("<ul>");
+        // The whole list is stored as one fragment, so Save wraps it in a single paragraph.
+        StringBuilder stringBuilder = new StringBuilder();
+        stringBuilder.Append("<ul>");
         foreach (string item in items)
         {
-            parts.Add("<li>");
-            parts.Add(item);
+            stringBuilder.Append($"<li>{item}</li>");
         }
-        parts.Add("</ul>");
+        stringBuilder.Append("</ul>");
+        parts.Add(stringBuilder.ToString());
     }
 
     public void AddRaw(string html)
