@@ -23,4 +23,22 @@ public class WebUiTests
             server.Stop();
         }
     }
+
+    [Fact]
+    public void StaticServerStopsWhenItsPortIsAlreadyTaken()
+    {
+        int port = PortHelper.GetFreePort();
+        var blocker = new System.Net.Sockets.TcpListener(IPAddress.Loopback, port);
+        blocker.Start();
+        try
+        {
+            var server = new StaticHttpServer(path => null);
+            server.Start(port, false);
+            Assert.True(System.Threading.Tasks.Task.Run(() => server.Stop()).Wait(5000), "Stop hung");
+        }
+        finally
+        {
+            blocker.Stop();
+        }
+    }
 }

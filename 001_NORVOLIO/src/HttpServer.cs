@@ -58,6 +58,12 @@ internal class HttpServer
             // Start listening.
             this.listener.Start();
         }
+        catch
+        {
+            // Nothing will run the loop, so release anyone waiting in Stop.
+            this.stoppedEvent.Set();
+            throw;
+        }
         finally
         {
             // Runs even if creating or starting the listener throws, so a caller waiting on it is
@@ -92,6 +98,9 @@ internal class HttpServer
                     if (exceptionCount < 3)
                     {
                         Log.Info("Recreating the socket");
+
+                        // Release the old socket before binding the port again.
+                        this.listener.Stop();
 
                         // Instantiate TCP Listener. 
                         this.listener = new TcpListener(allowRemote ? IPAddress.Any : IPAddress.Loopback, this.port);
