@@ -348,8 +348,9 @@ internal class HyperbolaRecipe : rrrrlr
 			double? result = null;
 			foreach (rrtrll label_portion in this.HyperbolaTest.t)
 			{
-				// Null zone entries are not skipped here. Because the first value always replaces
-				// a null result, the maximum starts from whatever the first zone holds.
+				// Null zone entries are skipped. Because the first value always replaces
+				// a null result, the maximum starts from whatever the first non-null zone holds.
+				if (label_portion == null) { continue; }
 				if (result == null || label_portion.rllrl(base.rl) > result)
 				{
 					result = label_portion.rllrl(base.rl);
@@ -1136,7 +1137,7 @@ internal class HyperbolaRecipe : rrrrlr
 		}
 
 
-		var label_fm = this.HyperbolaTest.ghb.hfd;
+		var label_fm = this.HyperbolaTest.ghb?.hfd;
 		if (label_fm != null)
 		{
 			// The focus mode note depends on whether hfd.t is 0, 1, or above 1. A negative value
