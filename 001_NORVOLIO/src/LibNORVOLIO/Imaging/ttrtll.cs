@@ -462,9 +462,8 @@ namespace LibNORVOLIO.Imaging
             switch (l(setting.USID))
             {
                 case bcl.r:
-                    // No null check on the definition here, unlike tlrrt. An unknown property code
-                    // throws NullReferenceException.
-                    return this.FindDefinition(setting).r(this.ReadPropertyDescriptor(setting).lr());
+                    // An unknown property code gives null, as in tlrrt.
+                    return this.FindDefinition(setting)?.r(this.ReadPropertyDescriptor(setting).lr());
                 case bcl.t:
                     return this.tl(setting);
                 default:
@@ -897,6 +896,10 @@ namespace LibNORVOLIO.Imaging
             {
                 case tltltt.t:
                     string[] options = this.tltlt(setting);
+                    if (options == null)
+                    {
+                        return 0;
+                    }
                     if (options.Contains(text))
                     {
                         match = text;
