@@ -32,8 +32,8 @@ internal class ApertureInterpreter : trtrtt
 
     public override trtrrt trtrl(double value)
     {
-        // Writes are always 16-bit, and the cast truncates, so f/5.6 becomes 560.
-        return new trtrlt<ushort>((ushort)(value * 100));
+        // Writes are always 16-bit, and the value is rounded to the nearest whole number, so f/5.6 becomes 560.
+        return new trtrlt<ushort>((ushort)System.Math.Round(value * 100));
     }
 
 #pragma warning restore RS0030
