@@ -9,6 +9,7 @@ namespace NORVOLIO
         const int TileSize = 20;
 
         System.Collections.Concurrent.ConcurrentBag<Cluster> clusters = null!;
+        readonly object clusterLock = new();
 
         /// <summary>
         /// Returns the first cluster whose bounds contain the point. The bag is unordered, so when
@@ -30,8 +31,8 @@ namespace NORVOLIO
         int processedEntries;
         /// <summary>
         /// Scans one band of tiles. Only tiles with enough spread after brightness levelling become
-        /// entries. Runs in parallel over rows, so cluster lookup and creation can race between
-        /// threads.
+        /// entries. Runs in parallel over rows; cluster lookup and creation are done together
+        /// under one lock.
         /// </summary>
         void ScanRow(int y, ttrlt image, double mean)
         {
@@ -74,16 +75,19 @@ namespace NORVOLIO
                     // Size scales darkness to at most 400. Contrast stays 0 here and is measured
                     // later per cluster.
                     DetectionEntry entry = new(new rlrrlt(x, y), darkness * 400, 0, isDark);
-                    var cluster = FindCluster(center);
-                    if (cluster != null)
+                    lock (clusterLock)
                     {
-                        cluster.Add(entry);
-                    }
-                    else
-                    {
-                        cluster = new Cluster();
-                        clusters.Add(cluster);
-                        cluster.Add(entry);
+                        var cluster = FindCluster(center);
+                        if (cluster != null)
+                        {
+                            cluster.Add(entry);
+                        }
+                        else
+                        {
+                            cluster = new Cluster();
+                            clusters.Add(cluster);
+                            cluster.Add(entry);
+                        }
                     }
                 }
                 tile.Dispose();
