@@ -734,7 +734,7 @@ namespace NORVOLIO
                 int hashCode = 1839936511;
                 hashCode = hashCode * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this.Name);
                 hashCode = hashCode * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(this.Source);
-                hashCode = hashCode * -1521134295 + System.Collections.Generic.EqualityComparer<byte[]>.Default.GetHashCode(this.Data);
+                hashCode = hashCode * -1521134295 + (this.Data == null ? 0 : ((System.Collections.IStructuralEquatable)this.Data).GetHashCode(System.Collections.Generic.EqualityComparer<byte>.Default));
                 return hashCode;
             }
 
