@@ -21,7 +21,10 @@ namespace NORVOLIO
             // is in millimetres.
             var spread = aperture * circleOfConfusion * (distance * 1000 - focalLength) / (focalLength * focalLength);
             var near = distance * 1000 / (1 + spread);
-            var depth = distance * 1000 / (1 - spread) - near;
+            // At or beyond the hyperfocal distance the far limit is unbounded, so the same fixed
+            // 10000000 used by GetFocusRange stands in for it.
+            var far = spread >= 1 ? 10000000 : distance * 1000 / (1 - spread);
+            var depth = far - near;
             return depth;
         }
 
