@@ -198,8 +198,9 @@ namespace NORVOLIO.Drawing.Graph {
                 if (double.IsNaN(max)) max=peak;
                 
                 // Padding of 1% each way, e.g. 50..100 becomes 49.5..101.
-                min*=0.99; max*=1.01;
+                min-=Math.Abs(min)*0.01; max+=Math.Abs(max)*0.01;
                 double diff = max-min;
+                if (diff==0) diff=1;
                 seg=area.Width/(float)arrayHolder;
                 int last = values[0].line;
                 PointF? previous = null;
