@@ -31,18 +31,19 @@ namespace NORVOLIO.Drawing.Graph {
             private int arrayHolder;
 
             /// <summary>
-            /// The oldest sample is dropped first so the window stays at the given size, then the
-            /// list is sorted because the quartile helper is handed the sorted list.
+            /// The oldest sample is dropped first so the window stays at the given size, then a
+            /// copy is sorted because the quartile helper is handed a sorted list.
             /// </summary>
             public void Add(double v) {
                 vals.Add(v);
                 while (vals.Count>arrayHolder) {
                     vals.RemoveAt(0);
                 }
-                vals.Sort();
+                List<double> sorted=new List<double>(vals);
+                sorted.Sort();
                 // Asks for quartiles; index 1 and 3 become the band edges and index 2 the plotted
                 // centre value.
-                double[] q = GraphHelper.Quantile(vals, 4, false);
+                double[] q = GraphHelper.Quantile(sorted, 4, false);
                 min = q[1];
                 max = q[3];
                 avg = q[2];
@@ -264,9 +265,10 @@ namespace NORVOLIO.Drawing.Graph {
                     min=Math.Min(min, value.min);
                 }
                 // Pads the range by 1%, e.g. 100..200 becomes 99..202, so extremes do not sit on
-                // the border; with a single constant value diff can still be zero.
+                // the border; when all values are zero diff is zero and is then taken as 1.
                 min*=0.99; max*=1.01;
                 double diff = max-min;
+                if (diff==0) diff=1;
                 seg=area.Width/(float)arrayHolder;
                 for (int i = 0; i<values.Count; i++) {
                     // Column i spans from i*seg to (i+1)*seg; with 100 kept entries on a 500 px
