@@ -806,7 +806,7 @@ namespace NORVOLIO.FoCal.Charts
                     {
                         var chartx = i + 1;
                         var b = value[i];
-                        if (dictionary.TryGetValue(b, out var d))
+                        if (b != null && dictionary.TryGetValue(b, out var d))
                         {
                             chart.tl(ps, new lttltl.alx(chartx, d, b, false, b.rlrt, this.rr(b)));
                             chart.tl(ls, new lttltl.alx(chartx, d));
