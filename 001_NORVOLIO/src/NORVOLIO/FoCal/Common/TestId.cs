@@ -130,16 +130,16 @@ namespace NORVOLIO.FoCal.Common
         {
             if (utid1 is null)
             {
-                return false;
+                return utid2 is null;
             }
             return utid1.Equals(utid2);
         }
 
         public static bool operator !=(TestId utid1, TestId utid2)
         {
-            if (utid1 is null || utid2 is null)
+            if (utid1 is null)
             {
-                return false;
+                return !(utid2 is null);
             }
             return !utid1.Equals(utid2);
         }
