@@ -467,8 +467,7 @@ namespace NORVOLIO.FoCal.Core
         static bool isRunning = false;
         public static bool IsRunning { get { return isRunning; } private set { isRunning = value; } }
         /// <summary>
-        /// Never set in the code shown, so Run with waitForTermination blocks the calling thread
-        /// indefinitely.
+        /// Set by Shutdown, which releases the calling thread of Run with waitForTermination.
         /// </summary>
         static ManualResetEvent terminationEvent = new(initialState: false);
 
@@ -536,6 +535,7 @@ namespace NORVOLIO.FoCal.Core
         public static void Shutdown()
         {
             Log.Info($"Shutting down...");
+            terminationEvent.Set();
             // The mutex is null on platforms other than Windows, so nothing is released there.
             // ReleaseMutex must be called on the thread that created the mutex.
             instanceMutex?.ReleaseMutex();
