@@ -613,8 +613,9 @@ internal class rrrttt: rllttl
             var reference = this.analysis.l();
             if (reference != null)
             {
-                // The result of lr is used without a null check here, unlike in the other charts.
+                // Without a result from lr, no bands are drawn, as in the other charts.
                 var typical = reference.rrr.lr(this.session.rr, out _);
+                if (typical == null) return chart;
                 var upperLimit = typical.edm;
                 var lowerLimit = typical.edo;
                 // The bands start at 0, so only positive centring values are shaded.
