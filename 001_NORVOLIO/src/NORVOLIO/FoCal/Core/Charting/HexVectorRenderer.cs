@@ -797,12 +797,12 @@ namespace NORVOLIO.FoCal.Core.Charting
                 markers.Add(new LineChart.Marker(Color.FromArgb(160, BlueChannelColor), fits.Blue.BestFocus, "B (" + formatter.Format(fits.Blue.BestFocus) + ")", ChartStyles.LabelSide.Left));
             }
 
-            if (fits.Horizontal.IsValid && fits.Horizontal.Confidence > MinimumFitConfidence)
+            if ((fits.Horizontal?.IsValid ?? false) && fits.Horizontal.Confidence > MinimumFitConfidence)
             {
                 markers.Add(new LineChart.Marker(Color.FromArgb(160, HorizontalChannelColor), fits.Horizontal.BestFocus, "H (" + formatter.Format(fits.Horizontal.BestFocus) + ")", ChartStyles.LabelSide.Left));
             }
 
-            if (fits.Vertical.IsValid && fits.Vertical.Confidence > MinimumFitConfidence)
+            if ((fits.Vertical?.IsValid ?? false) && fits.Vertical.Confidence > MinimumFitConfidence)
             {
                 markers.Add(new LineChart.Marker(Color.FromArgb(160, VerticalChannelColor), fits.Vertical.BestFocus, "V (" + formatter.Format(fits.Vertical.BestFocus) + ")", ChartStyles.LabelSide.Left));
             }
