@@ -138,10 +138,10 @@ class ChartMultiTest : ChartBase
         _legacy_viewLongitude = _legacy_viewLongitude <= 0 ? 0 : _legacy_viewLongitude >= 360 ? 360 : _legacy_viewLongitude;
         // Latitude is clamped to 0..180.
         _legacy_viewLatitude = _legacy_viewLatitude <= 0 ? 0 : _legacy_viewLatitude >= 180 ? 180 : _legacy_viewLatitude;
-        // Below 300 the distance is set to 100, not to 300. For example, 350 minus 100 gives 250,
-        // which becomes 100, and the next zoom-in then sees a value under 300 and sets 100 again.
+        // Below 300 the distance is set to 300. For example, 350 minus 100 gives 250, which
+        // becomes 300, and the next zoom-in then gives 400.
         // The upper limit is 2000.
-        _legacy_viewDistance = _legacy_viewDistance < 300 ? 100 : _legacy_viewDistance > 2000 ? 2000 : _legacy_viewDistance;
+        _legacy_viewDistance = _legacy_viewDistance < 300 ? 300 : _legacy_viewDistance > 2000 ? 2000 : _legacy_viewDistance;
 
         UpdateChart(opt.Request);
     }
