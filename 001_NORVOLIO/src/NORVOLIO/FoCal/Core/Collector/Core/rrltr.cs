@@ -215,15 +215,15 @@ namespace NORVOLIO.FoCal.Core.Collector.Core
             }
 
             SqliteCommand insert = new SqliteCommand("insert into Results (UTID,H,TH,TDE) values (@utid,@header,@testHeader,@tde)", connection);
-            byte[] header = entry.ghz.rtt();
-            byte[] testHeader = entry.tr.ghb.rtt();
-            byte[] testData = entry.tr.ltrt.rtt();
-            insert.Parameters.Add("@utid", SqliteType.Integer).Value = utid;
-            insert.Parameters.Add("@header", SqliteType.Blob).Value = header;
-            insert.Parameters.Add("@testHeader", SqliteType.Blob).Value = testHeader;
-            insert.Parameters.Add("@tde", SqliteType.Blob).Value = testData;
             try
             {
+                byte[] header = entry.ghz.rtt();
+                byte[] testHeader = entry.tr.ghb.rtt();
+                byte[] testData = entry.tr.ltrt.rtt();
+                insert.Parameters.Add("@utid", SqliteType.Integer).Value = utid;
+                insert.Parameters.Add("@header", SqliteType.Blob).Value = header;
+                insert.Parameters.Add("@testHeader", SqliteType.Blob).Value = testHeader;
+                insert.Parameters.Add("@tde", SqliteType.Blob).Value = testData;
                 insert.ExecuteNonQuery();
                 return AddResult.Added;
             }
@@ -647,9 +647,12 @@ namespace NORVOLIO.FoCal.Core.Collector.Core
                 rtr();
             }
 
-            // The boolean result is ignored, so this method returns true even when the TextDB
-            // fails to open. A missing TextDB still throws.
-            MergeTextDb(progress);
+            // When the TextDB fails to open, this method returns false without the follow-up
+            // steps. A missing TextDB still throws.
+            if (!MergeTextDb(progress))
+            {
+                return false;
+            }
 
             rrltl.t(true);
             rrltl.ll();
