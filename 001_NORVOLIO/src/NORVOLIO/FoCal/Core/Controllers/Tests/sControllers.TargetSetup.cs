@@ -237,7 +237,9 @@ namespace NORVOLIO.FoCal.Core.Controllers.Tests
                 }
 
                 // Store images
+                _capturedImage_Resized?.Dispose();
                 _capturedImage_Resized = imgResized;
+                _capturedImage_ROI?.Dispose();
                 _capturedImage_ROI = imgROI;
             }
 
@@ -572,7 +574,7 @@ namespace NORVOLIO.FoCal.Core.Controllers.Tests
                 {
                     // The starting chart mode comes from the AF type; any other type is logged and
                     // charted as phase detect.
-                    _chartMode = CHARTMODE_LVAF_FINESEARCH;
+                    _chartMode = CHARTMODE_PD;
                     break;
                 }
                 case AFTypes.LiveViewAF:
