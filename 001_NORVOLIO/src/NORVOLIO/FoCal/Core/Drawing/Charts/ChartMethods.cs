@@ -598,7 +598,7 @@ internal class ChartMethods : ChartExtents
         // Half-height of the Y axis: the largest upper-factor extent plus the absolute offset,
         // with a minimum of 5. When no point has a peak, the 0 default leaves it at 5.
         double range = Math.Max(5d, peaks
-            .Select(item => item.Point.UpperFactor * scale + Math.Abs(OffsetAt(item.Number)))
+            .Select(item => Math.Max(1d, Math.Abs(item.Point.PeakPosition)) * item.Point.UpperFactor * scale + Math.Abs(OffsetAt(item.Number)))
             .DefaultIfEmpty(0d)
             .Max());
         // Adds 15% headroom and rounds up, so a range of 5 becomes ±6.
