@@ -250,14 +250,15 @@ namespace NORVOLIO.FoCal.Core
                   log.Info($"Updating stored firmware list...");
                   DownloadList();
                   stored = trt.rl.trrt;
+                  parts = stored.Split(new char[] { ',', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
                }
 
                // Now generate a list of firmware versions from the info. Ignore first item (date stamp) and last item ("END").
 
                bool valid = false;
 
-               // Parses the parts split before any re-download, so a fresh download only takes
-               // effect on the next refresh.
+               // Parses the parts of the stored list, split again after any re-download, so a fresh
+               // download takes effect in this refresh.
                for (int i = 1; i < parts.Length; i++)
                {
                   string entry = parts[i];
