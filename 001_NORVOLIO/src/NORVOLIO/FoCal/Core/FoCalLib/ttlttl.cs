@@ -116,6 +116,8 @@ class ttlttl
 
         ttlttr currentShot;
 
+        try
+        {
         while (true)
         {
             // Cancellation is checked only between camera steps; a call already running completes
@@ -184,10 +186,14 @@ class ttlttl
             }
         }
 
-        logger.Info("Marking shotTaken collection as complete.");
-        // Lets TransferQueuedShots end once the queue empties; without it the downloader and rr
-        // would wait forever.
-        shotsToTransfer.CompleteAdding();
+        }
+        finally
+        {
+            logger.Info("Marking shotTaken collection as complete.");
+            // Lets TransferQueuedShots end once the queue empties; without it the downloader and rr
+            // would wait forever.
+            shotsToTransfer.CompleteAdding();
+        }
 
         return true;
     }
@@ -371,7 +377,7 @@ class ttlttl
                 return true;
             }
 
-            if (!shotsToTransfer.TryTake(out ttlttr shot, Timeout.Infinite)) continue;
+            if (!shotsToTransfer.TryTake(out ttlttr shot, Timeout.Infinite, ct)) continue;
             await TransferShot(shot);
         }
     }
