@@ -874,7 +874,7 @@ namespace NORVOLIO.FoCal.Core.Handlers.Logs
                     return Array.Empty<DustStatus>();
                 }
                 // Without a scan every body passes; with one, only the scan's own bodies pass.
-                bodies = bodies.Where(b => OverrideMatches(scope, b.l, b.r, null) && (idle?.IncludesBody(b.l, b.r) ?? true)).ToArray();
+                bodies = bodies.Where(b => OverrideMatches(scope, b.l, b.r, scope?.t) && (idle?.IncludesBody(b.l, b.r) ?? true)).ToArray();
                 if (bodies.Length == 0)
                 {
                     return Array.Empty<DustStatus>();
