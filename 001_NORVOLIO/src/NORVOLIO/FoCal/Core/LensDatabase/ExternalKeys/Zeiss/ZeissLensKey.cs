@@ -122,6 +122,8 @@ internal class ZeissLensKey : IExternalLensKey
 				key.IsPlanar = true;
 			if (token.Contains("MAKRO"))
 				key.IsMakro = true;
+			if (token.Contains("APO"))
+				key.IsApo = true;
 		}
 
 		// A token such as "2/50" or "50/2" gives aperture and focal length; a decimal comma is
