@@ -55,8 +55,11 @@ namespace NORVOLIO.FoCal.Core
         {
             this.Refresh = reader.ReadBoolean();
             this.SelectedIndex = reader.ReadInt32();
-            this.IncludeDatabase = reader.ReadBoolean();
-            this.IncludeCamera = reader.ReadBoolean();
+            if (version >= 2)
+            {
+                this.IncludeDatabase = reader.ReadBoolean();
+                this.IncludeCamera = reader.ReadBoolean();
+            }
         }
 
         protected override void DoSerialisation(TrackWriter writer)
