@@ -302,9 +302,8 @@ class RUDI : Module
         Task.Run(() =>
         {
             var connection = RudiConnectionManager.ActiveConnection;
-            // The upload is refused unless a live connection exists. The success message follows
-            // UploadFirmware unconditionally, so that call reporting failure does not change the
-            // message.
+            // The upload is refused unless a live connection exists. The success message is shown
+            // only when UploadFirmware reports success.
             if (connection == null || !connection.IsConnected)
             {
                 MessageHandler.DisplayMessage(UIMsgStrings.RudiNotConnected, Strings.Error);
@@ -318,7 +317,12 @@ class RUDI : Module
                 return;
             }
 
-            connection.UploadFirmware(firmware, LogUploadStatus);
+            if (!connection.UploadFirmware(firmware, LogUploadStatus))
+            {
+                _logger.Error("RUDI firmware upload failed");
+                MessageHandler.BroadcastEvent(EventTypes.OperationComplete);
+                return;
+            }
             MessageHandler.BroadcastEvent(EventTypes.OperationComplete);
             MessageHandler.DisplayInfo(UIMsgStrings.FirmwareUpdateSuccessMsg, UIMsgStrings.FirmwareUpdateComplete);
         });
