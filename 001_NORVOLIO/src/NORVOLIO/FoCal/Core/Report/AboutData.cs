@@ -251,8 +251,9 @@ namespace NORVOLIO.FoCal.Core.Report
                     // Cameras array.
                     if (!isBeta || ConfigManager.IsEnabled(ConfigFlags.ShowBetaModels))
                     {
-                        bool wifi = cameraModel.GetWirelessInfo()?.Mode != WirelessMode.Unsupported
-                            && cameraModel.GetWirelessInfo()?.Mode != WirelessMode.None;
+                        WirelessMode? wirelessMode = cameraModel.GetWirelessInfo()?.Mode;
+                        bool wifi = wirelessMode != null && wirelessMode != WirelessMode.Unsupported
+                            && wirelessMode != WirelessMode.None;
                         CameraModelReportEntry cameraDto = new CameraModelReportEntry()
                         {
                             Name = cameraModel.Description,
