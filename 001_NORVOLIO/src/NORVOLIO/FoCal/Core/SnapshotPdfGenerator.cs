@@ -355,7 +355,7 @@ namespace NORVOLIO.FoCal.Core
             table.AddColumn(Unit.FromCentimeter(5));
             table.AddColumn(Unit.FromCentimeter(9));
             AddOverviewEntry(UIMsgStrings.ltrrt, this._snapshotDetails.l.Title);
-            AddOverviewEntry(UIMsgStrings.lrtrt, this._snapshotDetails.l.CreateTimeUTC.ToLocalTime().ToString("f"));
+            AddOverviewEntry(UIMsgStrings.lrtrt, new DateTime(this._snapshotDetails.l.CreateTimeUTC.Ticks, DateTimeKind.Utc).ToLocalTime().ToString("f"));
             AddOverviewEntry(UIMsgStrings.ltrlr, this._snapshotDetails.t.Length.ToString());
             AddOverviewEntry(UIMsgStrings.ltrll, this._snapshotDetails.l.UserNotes, false);
             paragraph = new Paragraph();
