@@ -379,9 +379,9 @@ internal partial class llttt : rrtl
         }
 
         this.TestSettings.t.lrrt = rrtrlt.aqk.l;
-        // Turns the extended option off when the camera reports no support for it, so the saved
-        // settings never ask for an unavailable feature.
-        if (!global::rrrr.lrrt.lrrr.rrrrr())
+        // Turns the extended option off when the camera is missing or reports no support for it,
+        // so the saved settings never ask for an unavailable feature.
+        if (!this.IsFeatureSupported())
         {
             this.TestSettings.t.trl = false;
         }
