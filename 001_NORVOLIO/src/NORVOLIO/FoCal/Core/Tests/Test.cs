@@ -497,7 +497,8 @@ abstract partial class Test : LocalisableObject, ITest, ICommandable
         info.Firmware = new DisplayItem(header.Firmware, Strings.lcFirmware);
         info.Lens = new DisplayItem(header.LensName, Strings.lcLens);
         // The shutter count is shown only when both the first and last counts are known.
-        DBE.Data.GetShutterCounts(out uint? firstCount, out uint? lastCount);
+        uint? firstCount = null, lastCount = null;
+        DBE.Data?.GetShutterCounts(out firstCount, out lastCount);
         if (firstCount.HasValue && lastCount.HasValue)
             info.ShutterCount = new DisplayItem(new CountFormat(false).FormatRange(firstCount, lastCount), Strings.lcShutterCount);
 
@@ -2376,9 +2377,9 @@ abstract partial class Test : LocalisableObject, ITest, ICommandable
             return null;
         if (Camera.IsoValues == null)
             return null;
-        List<int> values = Camera.IsoValues;
-        // Zero is the auto ISO entry. It is removed from the camera's own list, so later calls no
-        // longer see it.
+        List<int> values = new List<int>(Camera.IsoValues);
+        // Zero is the auto ISO entry. It is removed from a copy, so the camera's own list keeps
+        // it.
         if (!includeAuto && values.Contains(0))
             values.Remove(0);
         return values.ToArray();
