@@ -435,10 +435,10 @@ namespace NORVOLIO.FoCal.Core.Tests
                     this.llr = tllrrr.avl.tl;
                 }
             }
-            if (this.llr == tllrrr.avl.l && !this.tllt())
+            if (list != null && this.llr == tllrrr.avl.l && !this.tllt())
             {
-                // list is null when the device reports no distances, and Count would then throw.
-                // The branch only guards against exceptions from reading the list.
+                // list is null when the device reports no distances, and the branch is then
+                // skipped.
                 this.ltt(new ltrrl.zz(0, list.Count));
                 int index = 0;
                 while (index < list.Count && !this.tllt())
