@@ -179,7 +179,7 @@ namespace NORVOLIO.FoCal.Core.UI3
             }
 
             Logger.Info($"Sending {PendingMessages.Count} queued UI msgs...");
-            while (!PendingMessages.IsEmpty)
+            while (_pageLoaded && !PendingMessages.IsEmpty)
             {
                 if (PendingMessages.TryDequeue(out string? json))
                 {
