@@ -929,6 +929,8 @@ namespace NORVOLIO.FoCal.Core.UI3
                 return;
             }
             reportInProgress = true;
+            try
+            {
 
             // One timestamp is taken before the dialog and passed to the file chooser, so the
             // suggested name reflects when the values were captured rather than when the user
@@ -943,9 +945,9 @@ namespace NORVOLIO.FoCal.Core.UI3
             // model X, camera field 7 and lens field A give "CamInfo_X_7_A".
             suggestedSaveFilename.Append($"_{cameraInfo?.ltl ?? "Camera"}");
             suggestedSaveFilename.Append($"_{l.rr}");
-            suggestedSaveFilename.Append($"_{r.lt}");
+            suggestedSaveFilename.Append($"_{r?.lt}");
 
-            if (!string.IsNullOrEmpty(r.rl))
+            if (!string.IsNullOrEmpty(r?.rl))
             {
                 suggestedSaveFilename.Append($"_{r.rl}");
             }
@@ -970,7 +972,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                 {
                     // Entries with no name/value pair are skipped. Dictionary.Add throws on a
                     // duplicate key, so two camera properties with the same name would abort the
-                    // report before the flag is cleared.
+                    // report.
                     if (p?.r != null)
                     {
                         sectionCameraProperties.Add(p.r.Desc, p.r.Text);
@@ -983,6 +985,7 @@ namespace NORVOLIO.FoCal.Core.UI3
             }
 
             //
+            if (r != null)
             {
                 var sectionLensProperties = new Dictionary<string, string>();
                 foreach (var p in ((lrrrt)r).lt())
@@ -1043,7 +1046,11 @@ namespace NORVOLIO.FoCal.Core.UI3
             }
             // The completion event fires whether the write succeeded or was abandoned.
             rrrr.lrrt.r(EventTypes.OperationComplete, null);
-            reportInProgress = false;
+            }
+            finally
+            {
+                reportInProgress = false;
+            }
         }
 
         /// <summary>
