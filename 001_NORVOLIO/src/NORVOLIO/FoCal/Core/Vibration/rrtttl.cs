@@ -637,7 +637,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
         }
 
         // l is smoothed as the unstabilised set and r as the stabilised set. ComputeGains passes
-        // (r.t, r.ll), which puts its "on" argument into the unstabilised slot here.
+        // its "off" argument as l and its "on" argument as r.
         IEnumerable<KeyValuePair<double, double>>? unstabilisedItems = SmoothedScores(l, GREATEST_TESTED_SS_NORMALISED_EV);
         IEnumerable<KeyValuePair<double, double>>? stabilisedItems = SmoothedScores(r, GREATEST_TESTED_SS_NORMALISED_EV);
 
@@ -775,7 +775,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
     /// </summary>
     private Dictionary<double, double>? ComputeGains(IEnumerable<rrtrll> l, IEnumerable<rrtrll> r)
     {
-        Dictionary<double, List<double>>? cmaqs = MatchedEvDifferences(l, r);
+        Dictionary<double, List<double>>? cmaqs = MatchedEvDifferences(r, l);
 
         return EnumerableExtensions.IsNullOrEmpty(cmaqs) ? null : PickClosestToMean(cmaqs);
     }
