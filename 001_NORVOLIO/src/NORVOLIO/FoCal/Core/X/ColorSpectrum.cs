@@ -16,8 +16,6 @@ class RontgenAnalytics
     /// </summary>
     static RasterImage CorrectExposure(RasterImage image) 
     {
-        image.SetResolution(72, 72);
-
         Bitmap bitmap;
 
         if(image.PixelFormat != NORVOLIO.Drawing.Imaging.PixelFormat.Format8bppIndexed)
@@ -32,13 +30,16 @@ class RontgenAnalytics
         // Stretch the gray values over the full range.
         var statistics = new ImageStatistics(bitmap);
 
-        new LevelsLinear()
+        bitmap = new LevelsLinear()
         {
             InGray = new IntRange(statistics.Gray.Min, statistics.Gray.Max),
             OutGray = new IntRange(0, 255)
-        }.ApplyInPlace(bitmap);
+        }.Apply(bitmap);
 
-        return new RasterImage(bitmap, false);
+        var result = new RasterImage(bitmap, false);
+        result.SetResolution(72, 72);
+
+        return result;
     }
 
     /// <summary>
