@@ -857,7 +857,10 @@ internal class DrawingContext : IDisposable
         {
             SKPaint state = this.GetPaint(colour, thickness, SKPaintStyle.Stroke);
             state.PathEffect = this.GetPathEffect(style);
+            this.canvas!.Save();
+            this.canvas!.Translate(offset.gba, offset.gbb);
             this.canvas!.DrawPath(path, state);
+            this.canvas!.Restore();
         }
     }
 
