@@ -134,8 +134,8 @@ internal class DualPixelRawProcessor : lttllrt, IDisposable {
 		int[] sums = new int[2];
 		int count = 0;
 		for( int i = 0; i < 100; i += 2 ) {
-			sums[0] += data[i];
-			sums[1] += data[i + 1];
+			sums[0] += data[rowStart + i];
+			sums[1] += data[rowStart + i + 1];
 			count++;
 		}
 		return new ushort[] {
