@@ -14,9 +14,9 @@ namespace NORVOLIO.FoCal.Core.X
     internal class LensFAAD : LensDataBase
     {
         public const string TAG = "FAAD";
-        public const int VERSION = 6;
+        public const int VERSION = 7;
 
-        const int VERSION_MIN = 7;
+        const int VERSION_MIN = 6;
 
         public const double DEFAULT_ZERO_DEVIATION = 0.95;
 
@@ -351,7 +351,7 @@ namespace NORVOLIO.FoCal.Core.X
                 return true;
             }
 
-            var region = this.MotorCounts.TryGetRegionForLength(focus_length, out _);
+            var region = this.MotorCounts?.TryGetRegionForLength(focus_length, out _);
             if (region == null) return false;
 
             List<HolePIDPoint> pid_focus_roc = new List<HolePIDPoint>();
