@@ -418,7 +418,7 @@ namespace NORVOLIO.FoCal.Core.X
 
         protected override bool RequiresCameraControl => true;
 
-        protected override bool SupportsFileMode => throw new NotSupportedException();
+        protected override bool SupportsFileMode => false;
 
         /// <summary>
         /// A null return means the camera is compatible. The model named "Zf" and cameras that
@@ -426,7 +426,7 @@ namespace NORVOLIO.FoCal.Core.X
         /// </summary>
         protected override CameraIncompatibility? GetIncompatibility(CameraDevice camera)
         {
-            if (m_Camera.ModelName == "Zf")
+            if (camera.ModelName == "Zf")
             {
                 return CameraIncompatibility.UnsupportedModel;
             }
@@ -579,13 +579,16 @@ namespace NORVOLIO.FoCal.Core.X
                         Logger.Success($"Measured EV is {MeasuredEV}");
                         break;
                     case CameraDefinitions.MeasureResult.ProcessFailed:
+                        ConfigurationManager.Instance.RaiseEvent(EventTypes.OperationComplete, null);
                         Task.Run(() => ConfigurationManager.Instance.DisplayError(UIMsgStrings.MeasureEV_process_failed, UIMsgStrings.MeasureEV_title));
                         return;
                     case CameraDefinitions.MeasureResult.UnsuitableScene:
+                        ConfigurationManager.Instance.RaiseEvent(EventTypes.OperationComplete, null);
                         Task.Run(() => ConfigurationManager.Instance.DisplayError(UIMsgStrings.MeasureEV_msg_unsuitable_scene, UIMsgStrings.MeasureEV_title));
                         return;
                     default:
                         Logger.Error("Failed to determine EV");
+                        ConfigurationManager.Instance.RaiseEvent(EventTypes.OperationComplete, null);
                         ConfigurationManager.Instance.DisplayWarning(UIMsgStrings.MeasureEV_msg_cannot_find, Strings.FindEVFailed_Title);
                         return;
                 }
@@ -859,8 +862,11 @@ namespace NORVOLIO.FoCal.Core.X
 
                 var shot = report.Shot as CameraShotVR;
                 VRTest.SceneResults results = VRTest.GetSceneResults(shot.Test as VRTest);
-                tiles.TvRange = TileData.FromResult(results.TvRange);
-                tiles.Stops = TileData.FromResult(results.Stops);
+                if (results != null)
+                {
+                    tiles.TvRange = TileData.FromResult(results.TvRange);
+                    tiles.Stops = TileData.FromResult(results.Stops);
+                }
                 tiles.Hold = TileData.WithTitle(Strings.VRTest_HoldType);
                 // The hold tile shows the primary hold, plus the secondary hold when the shot has
                 // one.
