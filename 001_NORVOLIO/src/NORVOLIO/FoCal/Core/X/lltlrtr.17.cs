@@ -573,11 +573,12 @@ namespace NORVOLIO.FoCal.Core.X
                 {
                     var key = reader.ltlltt<lltlltt>(lltlltt.rlttt);
 
-                    // An unknown key is dropped and its value is not read, so a later entry may be
-                    // read from the wrong position.
+                    // An unknown key is dropped; its value is still read so later entries stay in
+                    // position.
                     if (key == lltlltt.rlttt)
                     {
                         lltlrtr.ijz.Warning("WARNING: Unrecognised EDPC in camera settings");
+                        readValue();
                         continue;
                     }
 
