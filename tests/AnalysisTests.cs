@@ -7,4 +7,24 @@ public class AnalysisTests
     {
         Assert.Equal(2.5, RobustStats.Median(new[] { 4.0, 1.0, 3.0, 2.0 }));
     }
+
+    private static System.Collections.Generic.List<rlrrrl> Parabola(double peak)
+    {
+        var points = new System.Collections.Generic.List<rlrrrl>();
+        for (int x = -10; x <= 10; x++)
+            points.Add(new rlrrrl(x, (float)(300 - (x - peak) * (x - peak))));
+        return points;
+    }
+
+    [Fact]
+    public void RefittedPolynomialReportsTheMaximumOfTheNewCurve()
+    {
+        var fit = new NORVOLIO.FoCal.Core.X.PolynomialFit(Parabola(-5), -10, 10, 2);
+        Assert.True(fit.FindMaximum(out _, out double first));
+        Assert.InRange(first, -6.0, -4.0);
+
+        fit.Fit(Parabola(5), -10, 10, 2);
+        Assert.True(fit.FindMaximum(out _, out double second));
+        Assert.InRange(second, 4.0, 6.0);
+    }
 }

@@ -201,6 +201,7 @@ partial class PolynomialFit
             // negative penalty also shapes the fit itself. Only points inside minX..maxX reach it.
             solver.t(array3.Length, ref array3, list.Count, array, array2, new ltrtrr.ajc(this.EvaluatePolynomial), ref settings, ref report);
             this.coefficients = array3;
+            this.rootFinder = null;
             this.isFitted = true;
             this.TerminationType = report.t;
             // A termination code below 4 counts as success. Any other code keeps the coefficients
@@ -280,8 +281,8 @@ partial class PolynomialFit
         return num;
     }
     /// <summary>
-    /// The root finder is built once from the coefficients present at its first call. A later Fit
-    /// does not rebuild it.
+    /// The root finder is built from the coefficients present at its first call. A later Fit
+    /// discards it so it is rebuilt from the new coefficients.
     /// </summary>
     public List<double> FindCriticalPoints(double from, double to)
     {
