@@ -26,7 +26,7 @@ namespace NORVOLIO.FoCal.Core
 				/// <summary>
 				/// Reports the USB interface version only once initialisation has completed.
 				/// </summary>
-				public static string ltr => rlt ? ltl.Version : "Not Initialised";
+				public static string ltr => rlt && ltl is not null ? ltl.Version : "Not Initialised";
 				public static string ltt => versionSource.Version;
 
 				public static string rll => rnpInterface?.Version;
