@@ -655,7 +655,7 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
 
         var groups = new Dictionary<double, List<T>>();
         foreach (var shot in TestData.t) {
-            if (shot != null && shot.rllrl(rl) >= minimum) {
+            if (shot != null && shot.gnv != null && shot.rllrl(rl) >= minimum) {
                 double aperture = shot.gnv.gop;
                 T? value = selector(shot);
                 if (value.HasValue) {
@@ -750,6 +750,7 @@ internal class ApertureSharpnessAnalysis : rrrrlr {
         var groups = new Dictionary<double, List<double>>();
         foreach (var entry in motion) {
             var shot = entry.Key;
+            if (shot.gnv == null) continue;
             double aperture = shot.gnv.gop;
             // The test is written as !(x < minimum). This keeps shots whose reading is NaN, unlike
             // the >= check in GroupByAperture.
