@@ -153,7 +153,7 @@ namespace NORVOLIO.FoCal.Core
         public string rl;
         /// <summary>
         /// Stays null for records read from versions 1 to 3, which carry no entries. In that case
-        /// r() throws on tt.Count.
+        /// r() returns null.
         /// </summary>
         List<tltttt.ll> entries;
         /// <summary>
@@ -365,7 +365,7 @@ namespace NORVOLIO.FoCal.Core
         public tltttt.ll r(int l, trllrl r)
         {
 
-            if (l < 0 || l > tt.Count - 1)
+            if (tt == null || l < 0 || l > tt.Count - 1)
             {
                 logger.Error("Index out of range");
                 return null;
@@ -378,7 +378,7 @@ namespace NORVOLIO.FoCal.Core
                 // rectangles unchanged.
                 if (model == "Z7" || model == "Z6" || model == "Z5" || model == "Z50" || model == "D6" || model == "D780")
                 {
-                    tltttt.ll entry = tt[l];
+                    foreach (tltttt.ll entry in tt)
                     if (entry != null)
                     {
                         // The offset applies only when the entry has exactly one AF point.
@@ -402,8 +402,8 @@ namespace NORVOLIO.FoCal.Core
 
 
                 }
-                // This is cleared even when the model did not match or the entry had no single
-                // point, so only the first call with a non-null r can apply the offset.
+                // This is cleared even when the model did not match, so only the first call with a
+                // non-null r can apply the offset, and that call covers every entry.
                 needsAfPointOffset = false;
             }
             return tt[l];
