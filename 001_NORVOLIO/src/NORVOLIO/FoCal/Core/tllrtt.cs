@@ -206,11 +206,8 @@ internal class tllrtt : rrrrlr
         this.phaseDetectPeakMeasurements = null;
         this.liveViewPeakMeasurements = null;
         this.calCheckResult = null;
-        // The cached result is dropped here only for version 2. For older versions it stays until
-        // the profile reference changes in GetCachedResult.
-        if (this.IsVersion2) {
-            this.cachedResult = null;
-        }
+        // The cached result is dropped here for every version, so it is rebuilt from the new data.
+        this.cachedResult = null;
     }
 
     private MeasurementSet BuildMeasurementSet(DataType measuredType, DataType referenceType)
@@ -220,13 +217,13 @@ internal class tllrtt : rrrrlr
         if (measured == null || references == null) return null;
 
         var measurements = new List<Measurement>();
-        // The output keeps one slot per measured entry. A null measured entry becomes a null
-        // measurement, so indices stay aligned with the source arrays.
+        // The output keeps one slot per measured entry. A null measured entry becomes a
+        // measurement with no data, so indices stay aligned with the source arrays.
         for (var i = 0; i < measured.Length; i++) {
             var measurement = new Measurement(base.rl);
             measurement.Measured = measured[i];
             if (measurement.Measured == null) {
-                measurements.Add(null);
+                measurements.Add(measurement);
             } else {
                 // When references run short, the measurement is kept without a reference. Its
                 // Performance, FocusOffset and QualityLoss are then null.
@@ -456,6 +453,7 @@ internal class tllrtt : rrrrlr
     {
         // A shot whose adjustment is flagged off (tlt == false) counts as 0. Shots with no value
         // are ignored.
+        if (this.TestData.l == null) return null;
         var adjustments = this.TestData.l
                               .Select(x => x.gnv?.tlt == false ? 0 : x.gnv?.tlr)
                               .Where(x => x.HasValue)
