@@ -190,4 +190,14 @@ public class NikonPtpTests
         d750.rrlll(false);
         Assert.Equal(before, body.Settings);
     }
+
+    [Fact]
+    public void NikonZLensCodeWithAnIdentityNumberAbove65535ReadsBackFromTheKeyItWrites()
+    {
+        var written = new trrtlt { hwv = 70000, hwr = 40, hws = 60, hwt = 20, hwu = 30, hww = 5 };
+
+        var read = Assert.IsType<trrtlt>(trlttr.tr(written.trltt()));
+
+        Assert.Equal((70000, (byte)40, (byte)30, (byte?)5, (byte?)null), (read.hwv.Value, read.hwr, read.hwu, read.hww, read.rr));
+    }
 }

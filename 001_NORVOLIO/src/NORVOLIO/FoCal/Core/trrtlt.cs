@@ -240,10 +240,9 @@ namespace NORVOLIO.FoCal.Core
             int pos = 0;
             if (!text.StartsWith("X"))
             {
-                // Eight hex characters are read but parsed as a ushort, so an id above FFFF fails
-                // to parse and throws.
-                if (!ushort.TryParse(text.Substring(pos, 8), System.Globalization.NumberStyles.HexNumber, null,
-                    out ushort id))
+                // Eight hex characters are read and parsed as an int id.
+                if (!int.TryParse(text.Substring(pos, 8), System.Globalization.NumberStyles.HexNumber, null,
+                    out int id))
                     throw new Exception("Failed to parse NZLID string");
                 code.hwv = id;
                 pos += 8;
@@ -280,8 +279,8 @@ namespace NORVOLIO.FoCal.Core
             int pos = 0;
             if (!text.StartsWith("X"))
             {
-                if (!ushort.TryParse(text.Substring(pos, 8), System.Globalization.NumberStyles.HexNumber, null,
-                    out ushort id))
+                if (!int.TryParse(text.Substring(pos, 8), System.Globalization.NumberStyles.HexNumber, null,
+                    out int id))
                     throw new Exception("Failed to parse NLID string");
                 code.hwv = id;
                 pos += 8;
