@@ -173,6 +173,8 @@ namespace NORVOLIO.FoCal.Root
          si.Add (new ltrrt.ShotSettings () { IsPrimary = false, IsAlternate = false });
          si.Add (new ltrrt.ShotSettings () { IsPrimary = false, IsAlternate = true });
 
+         try
+         {
          foreach (var si_l in si)
          {
             if (dyf)
@@ -342,9 +344,13 @@ namespace NORVOLIO.FoCal.Root
             }
          }
 
-         // Marks the end of input so the worker's loop can finish. Every return before this point
-         // leaves the queue open, and the worker stays blocked in Take.
-         this.imageQueue.CompleteAdding ();
+         }
+         finally
+         {
+            // Marks the end of input so the worker's loop can finish, also when a pass returns
+            // early or throws.
+            this.imageQueue.CompleteAdding ();
+         }
 
          if (dyf)
             return tllrrr.avl.rt;
