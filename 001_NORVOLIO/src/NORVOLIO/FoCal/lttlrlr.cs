@@ -542,8 +542,8 @@ namespace NORVOLIO.FoCal
 
         /// <summary>
         /// Reads one whitespace-terminated header token. ReadByte returns -1 at end of stream,
-        /// which casts to 0xffff, and that case is retried every 100ms. The loop therefore never
-        /// ends if the process closes stdout early.
+        /// which casts to 0xffff, and that case ends the token. A process that closes stdout
+        /// early therefore yields a short or empty token.
         /// </summary>
         private static string ReadToken(Stream stream)
         {
@@ -553,9 +553,8 @@ namespace NORVOLIO.FoCal
                 char c = (char)stream.ReadByte();
                 if (c == (char)0xffff)
                 {
-                    _log.WriteText2("DCR(S)", "No data from stream, waiting...");
-                    Thread.Sleep(100);
-                    continue;
+                    _log.WriteText2("DCR(S)", "No data from stream, end of stream reached");
+                    break;
                 }
                 if (char.IsWhiteSpace(c)) break;
                 token.Append(c);
@@ -632,7 +631,7 @@ namespace NORVOLIO.FoCal
                             op[3] = 255;
 
                             // Even rows handle RG and BG. On odd rows only the non-green sites
-                            // write: blue at odd columns for GB, and red at even columns for GR.
+                            // write: blue at odd columns for GB, and red at odd columns for GR.
                             // Green on odd rows is never written.
                             if (row % 2 == 0)
                             {
@@ -666,7 +665,7 @@ namespace NORVOLIO.FoCal
                                             Interpolate(op, *ip, 0, output.tl, 4, col, row);
                                         break;
                                     case "GR":
-                                        if (col % 2 != 1)
+                                        if (col % 2 != 0)
                                             Interpolate(op, *ip, 2, output.tl, 4, col, row);
                                         break;
                                     default:
