@@ -2,6 +2,7 @@ global using rrtltt = NORVOLIO.FoCalIndex.TestHeader;
 using NORVOLIO.FoCalDB;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using NORVOLIO.Debugging;
 using NORVOLIO.FoCalCore;
 
@@ -124,9 +125,8 @@ namespace NORVOLIO.FoCalIndex
             {
                 if (!values.TryGetValue(key, out string text))
                     return null;
-                // Parsing uses the current culture, so the decimal separator depends on the
-                // machine.
-                if (!double.TryParse(text, out double result))
+                // Parsing uses the invariant culture, so the decimal separator is always a point.
+                if (!double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double result))
                     return null;
                 return result;
             }
