@@ -399,8 +399,13 @@ internal class CLN : trlrtr, System.IEquatable<trlrtr>
         {
             return false;
         }
-        // Equality only means that every tolerance passed. It is not transitive, and it does not
-        // override GetHashCode.
+        // Without a range on either side the codes are not scored, so every field must match.
+        if (ApertureRange == null && cln.ApertureRange == null)
+        {
+            return ZoomIndividualId == cln.ZoomIndividualId && Point0 == cln.Point0 && Point1 == cln.Point1 && SingleAperture == cln.SingleAperture;
+        }
+        // Otherwise equality only means that every tolerance passed. It is not transitive, and it
+        // does not override GetHashCode.
         return trltr(cln, out _) > 0.99f;
     }
 
