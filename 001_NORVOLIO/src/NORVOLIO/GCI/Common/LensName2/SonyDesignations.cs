@@ -115,8 +115,8 @@ internal class SonyDesignations : trllrr, LensNameDetails
 		{
 			if (s.Contains("OSS"))   result.Oss = true;
 			if (s.Contains("GM"))    result.Gm = true;
-			// Substring test, so any token containing G, including "GM", also sets G.
-			if (s.Contains("G"))     result.G = true;
+			// Substring test, so any token containing G outside "GM" sets G.
+			if (s.Replace("GM", "").Contains("G"))     result.G = true;
 			if (s.Contains("STF"))   result.Stf = true;
 			if (s.Contains("SAM"))   result.Sam = true;
 			if (s.Contains("DT"))    result.Dt = true;
