@@ -731,17 +731,15 @@ internal class LensNamePart2 {
 	}
 
 	/// <summary>
-	/// Includes RawName and NameForParsing, which Equals ignores.
+	/// Uses only values that Equals also compares.
 	/// </summary>
 	public override int GetHashCode() {
 		int hashCode = 1430512530;
-		hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(RawName);
+		hashCode = hashCode * -1521134295 + TCMultiplier.GetHashCode();
 		hashCode = hashCode * -1521134295 + RecordedFLMin.GetHashCode();
 		hashCode = hashCode * -1521134295 + RecordedFLMax.GetHashCode();
 		hashCode = hashCode * -1521134295 + RecordedAVMin.GetHashCode();
 		hashCode = hashCode * -1521134295 + RecordedAVMax.GetHashCode();
-		hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(NameForParsing);
-		hashCode = hashCode * -1521134295 + Manufacturer.GetHashCode();
 		hashCode = hashCode * -1521134295 + IsKnown.GetHashCode();
 		return hashCode;
 	}
