@@ -61,4 +61,21 @@ public class DustAnalysisTests
         Assert.Equal(analysis.l, detection.Frame);
         Assert.Equal(analysis.t.Select(s => (s.l, s.ll, s.r)), detection.Pixels.Select(p => (p.Position, p.PossibleHotPixel, p.Coverage)));
     }
+
+    [Fact]
+    public void HotPixelRecordSavedInTheFirstFormatBeforeReferencesExistedLoadsItsDetection()
+    {
+        var record = new HotPixelRecord(1234) { Detection = new HotPixelDetection { Frame = new rlrrtr(64, 48), Threshold = 11, Pixels = new System.Collections.Generic.List<HotPixel>() } };
+        rltrrrt writer = new rltrrrl(1);
+        writer.lrrltl(record.ll);
+        writer.lrrltl(record.lr);
+        writer.lrrltl(record.rlrr);
+        writer.lrrrll(record.Detection);
+
+        var read = new HotPixelRecord();
+        read.tll(writer.lrrlrt(true));
+
+        Assert.Equal((1234, 11d, (string)null), (read.rlrr, read.Detection.Threshold, read.Reference));
+        Assert.Equal(record.Detection.Frame, read.Detection.Frame);
+    }
 }

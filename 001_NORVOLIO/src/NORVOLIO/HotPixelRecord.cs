@@ -57,7 +57,7 @@ namespace NORVOLIO
                     this.ll = j.lrttll();
                     this.lr = j.lrttll();
                     this.rlrr = j.lrrttr();
-                    this.Reference = j.lrrttl();
+                    this.Reference = null;
                     this.Detection = j.lrttrt<HotPixelDetection>();
                     break;
                 case 2:
