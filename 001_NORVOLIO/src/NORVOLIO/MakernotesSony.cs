@@ -339,6 +339,9 @@ internal class MakernotesSony
 
 		Nullable<Double> focalLength = ReadUInt16(blockBytes, blockInfo.FocalLengthPos) / 10d;
 
+		if (!focalLength.HasValue)
+			return;
+
 		// A focal length already set from EXIF is kept. A different makernote value is only
 		// logged.
 		if (Metadata.FocalLength.HasValue)
