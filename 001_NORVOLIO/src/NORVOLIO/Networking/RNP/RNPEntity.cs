@@ -138,6 +138,28 @@ class RNPEntity : IDisposable
         }
 
         var header = (byte[])result.AsyncState;
+        try
+        {
+            while ( bytesRead < header.Length )
+            {
+                var more = client.GetStream().Read( header, bytesRead, header.Length - bytesRead );
+                if ( more == 0 )
+                {
+                    log.Info( $"Graceful disconnect from remote end" );
+                    Close();
+                    Disconnected?.Invoke();
+                    return;
+                }
+                bytesRead += more;
+            }
+        }
+        catch ( Exception ex )
+        {
+            log.Error( $"Exception thrown receiving in RNPEntity::LengthReceiveHandler: {ex.Message.ToString()}" );
+            Close();
+            Disconnected?.Invoke();
+            return;
+        }
 
         if ( cipheringEnabled )
         {
@@ -188,6 +210,13 @@ class RNPEntity : IDisposable
         }
 
         var state = (ReceiveState) result.AsyncState;
+        if ( bytesRead == 0 && state.Received < state.Buffer.Length )
+        {
+            log.Info( $"Graceful disconnect from remote end" );
+            Close();
+            Disconnected?.Invoke();
+            return;
+        }
         state.Received += bytesRead;
 
         if ( state.Received < state.Buffer.Length ) {
