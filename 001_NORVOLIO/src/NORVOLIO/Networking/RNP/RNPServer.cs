@@ -42,7 +42,14 @@ class RNPServer : RNPEntity, IDisposable
 
     private void AcceptCallback( IAsyncResult result )
     {
-        client = listener.EndAcceptTcpClient( result );
+        try
+        {
+            client = listener.EndAcceptTcpClient( result );
+        }
+        catch ( ObjectDisposedException )
+        {
+            return;
+        }
         log.Info( $"Client has connected: {client.Client.RemoteEndPoint.ToString()}" );
         StartReceive();
     }
