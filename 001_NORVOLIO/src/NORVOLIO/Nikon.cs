@@ -356,11 +356,11 @@ namespace NORVOLIO
         {
             ushort zoomArea = Get<ushort>(53693u);
             CameraTypes.EVFZoomValue zoom;
-            // Reverse of SetEVFZoom: 0 means Fit, areas below 2000 (720, 1024, 1280, 1448) read as
-            // 10x, and larger ones read as 5x. 1448 is set for 5x yet reads back as 10x.
+            // Reverse of SetEVFZoom: 0 means Fit, areas below 2000 other than 1448 (720, 1024, 1280)
+            // read as 10x, and 1448 and larger ones read as 5x.
             if (zoomArea == 0)
                 zoom = CameraTypes.EVFZoomValue.Fit;
-            else if (zoomArea < 2000)
+            else if (zoomArea < 2000 && zoomArea != 1448)
                 zoom = CameraTypes.EVFZoomValue.Zoom10x;
             else
                 zoom = CameraTypes.EVFZoomValue.Zoom5x;
