@@ -63,9 +63,9 @@ internal class ShutterSpeedControl : lllrlrl
 
             var rati = ratio.Double();
 
-            // The 0.000125 tolerance counts 1/8000 and a value within 1/8000 of it as equal, so
-            // the first close entry wins.
-            if (System.Math.Abs(stod - rati) < 0.000125)
+            // The ratios are compared exactly by cross-multiplying numerators and denominators,
+            // so only an entry of equal value matches.
+            if ((long)numerator * denominatorAvail == (long)numeratorAvail * denominator)
             {
                 // If the camera is still not ready the write goes ahead anyway and only a warning
                 // is logged.
