@@ -113,6 +113,7 @@ internal class SkiaRenderer : INorvolioRenderer
         // Each AddMemoryPressure here is balanced exactly once: by ReleaseUnmanagedBlock when Skia
         // releases the pixels, or by the catch block when setup fails.
         GC.AddMemoryPressure(managedSize);
+        var releasedBySkia = false;
         try
         {
             switch (pixelData.Format)
@@ -136,7 +137,8 @@ internal class SkiaRenderer : INorvolioRenderer
                 managedSize);
             if (!success)
             {
-                // Failed to install, free memory manually
+                // Failed to install; Skia has already invoked the release callback
+                releasedBySkia = true;
                 iBitmap.Dispose();
                 throw new Exception("Failed to install pixel data into SKBitmap");
             }
@@ -147,8 +149,11 @@ internal class SkiaRenderer : INorvolioRenderer
         {
             // Runs on any failure before the bitmap is returned, including an unsupported pixel
             // format, so the block is never leaked.
-            Marshal.FreeHGlobal(unmanaged);
-            GC.RemoveMemoryPressure(managedSize);
+            if (!releasedBySkia)
+            {
+                Marshal.FreeHGlobal(unmanaged);
+                GC.RemoveMemoryPressure(managedSize);
+            }
             throw;
         }
     }
