@@ -201,6 +201,7 @@ class RNPTelemetry : IMTP
     int GetFirstApp()
     {
         var response = Transact<RNPGetFirstApp>( new RNPGetFirstApp( RNPPacket.PacketType.Request ), 5000 );
+        if ( response == null ) return -1;
 
         return response.Index;
     }
@@ -213,6 +214,7 @@ class RNPTelemetry : IMTP
     private int GetLastApp()
     {
         var response = Transact<RNPGetLastApp>( new RNPGetLastApp( RNPPacket.PacketType.Request ), 5000 );
+        if ( response == null ) return -1;
         return response.Index;
     }
 
