@@ -33,9 +33,9 @@ namespace NORVOLIO.Text.Formatting
             // that date.
             TimeSpan diffDays = DateTime.UtcNow - new DateTime(value.Year, value.Month, value.Day);
             string formattedTime = value.ToString("HH:mm:ss");
-            // TimeSpan.Days truncates toward zero, so a timestamp later today gives a small
-            // negative span whose Days is still 0 and is shown as today.
-            if (diffDays.Days == 0) { // Today
+            // TimeSpan.Days truncates toward zero, so a date tomorrow gives a small negative
+            // span whose Days is still 0; the sign check keeps it from being shown as today.
+            if (diffDays.Days == 0 && diffDays.Ticks >= 0) { // Today
                 return string.Format(FormattingStrings.TodayAtEx, formattedTime);
             }
             if (diffDays.Days == 1) { // yesterday
@@ -72,7 +72,7 @@ namespace NORVOLIO.Text.Formatting
         {
             // Ignore the time period, and work entirely in days
 
-            TimeSpan diffDays = DateTime.UtcNow - new DateTime(value.Year, value.Month, value.Day);
+            TimeSpan diffDays = DateTime.UtcNow.Date - new DateTime(value.Year, value.Month, value.Day);
             if (diffDays.Days == 0)
             { // Today
                 return FormattingStrings.Today;
@@ -81,8 +81,8 @@ namespace NORVOLIO.Text.Formatting
             { // yesterday
                 return FormattingStrings.Yesterday;
             }
-            // Days truncates toward zero, so anything from midnight tomorrow up to the following
-            // midnight gives -1 here.
+            // Both sides are midnights, so the span is whole days and tomorrow gives exactly
+            // -1 here.
             if (diffDays.Days == -1) // tomorrow
             { 
                 return FormattingStrings.Tomorrow;
@@ -188,8 +188,8 @@ namespace NORVOLIO.Text.Formatting
         }
 
         /// <summary>
-        /// Times use each end's converted value, but the date shown comes from the unconverted
-        /// start, so the two may disagree across midnight when converting to local time.
+        /// Times use each end's converted value, and the date shown comes from the converted
+        /// start.
         /// </summary>
         public override string ToString()
         {
@@ -197,7 +197,7 @@ namespace NORVOLIO.Text.Formatting
             var pTo = mToLocal ? mTo.ToLocalTime() : mTo;
             // The "F" specifier drops a trailing zero tenth, so 12:00:00.0 prints as 12:00:00 with
             // the dot removed.
-            return string.Format(FormattingStrings.TimestampRangeEx, pFrom.ToString("HH:mm:ss.F"), pTo.ToString("HH:mm:ss.F"), mFrom.ToString("ddd d MMM yyyy"));
+            return string.Format(FormattingStrings.TimestampRangeEx, pFrom.ToString("HH:mm:ss.F"), pTo.ToString("HH:mm:ss.F"), pFrom.ToString("ddd d MMM yyyy"));
         }
     }
 }
