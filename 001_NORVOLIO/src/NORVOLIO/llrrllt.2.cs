@@ -310,6 +310,12 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 												{
 													// Read back
 													currentDescription												= this.trttl(propertyCode);
+													if (currentDescription == null)
+													{
+														results[setting.USID] = CreateChange(SettingEntity.SettingWriteResults.VerifyFailed, settingName, originalValue, requestedValue, originalValue);
+														failureCount++;
+														break;
+													}
 													// `originalData` is reused to hold the read-back
 													// bytes. `originalValue` still holds the value from
 													// before the write, for the report.
@@ -455,7 +461,10 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 												if (((ReadOnlySpan<byte>) pictureControlData.llltl).SequenceEqual(originalData))
 												{
 													// Same
-													results[setting.USID]						= CreateChange(SettingEntity.SettingWriteResults.NoChange, settingName, originalValue, requestedValue, null);
+													if (!results.TryGetValue(setting.USID, out SettingEntity.SettingChange? prior) || prior.Result != SettingEntity.SettingWriteResults.Success)
+													{
+														results[setting.USID]						= CreateChange(SettingEntity.SettingWriteResults.NoChange, settingName, originalValue, requestedValue, null);
+													}
 												}
 												else
 												{
