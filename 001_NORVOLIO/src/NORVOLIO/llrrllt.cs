@@ -636,7 +636,8 @@ namespace NORVOLIO
                 // The first 4 bytes are the version: the high 16 bits are the major number and the
                 // low 16 bits the minor number. The sub-parsers start at this same offset and skip
                 // these 4 bytes themselves.
-                uint version = rlrt(data, ref offset);
+                int versionOffset = offset;
+                uint version = rlrt(data, ref versionOffset);
                 bool known = true;
                 switch (version)
                 {
