@@ -518,8 +518,8 @@ namespace NORVOLIO
 
         /// <summary>
         /// Equality compares decimal values, so 1/2 equals 2/4. Any zero denominator converts to 0,
-        /// so 5/0 equals 0/1. The hash code uses the raw pair, so equal values can hash
-        /// differently. Use EqualFraction when the exact pair must match.
+        /// so 5/0 equals 0/1. The hash code uses the decimal value, so equal values hash
+        /// alike. Use EqualFraction when the exact pair must match.
         /// </summary>
         public bool Equals(Fraction obj)
         {
@@ -549,7 +549,7 @@ namespace NORVOLIO
 
         public override int GetHashCode()
         {
-            return this.denominator.GetHashCode() * 397 ^ this.numerator.GetHashCode();
+            return this.Decimal().GetHashCode();
         }
 
         /// <summary>
