@@ -302,7 +302,7 @@ namespace NORVOLIO
             // As in the rrrlll constructor, "NIKON D850" becomes "D850".
             if (this.rt.StartsWith("NIKON D"))
             {
-                this.rt = this.lrt.Substring("NIKON D".Length - 1);
+                this.rt = this.rt.Substring("NIKON D".Length - 1);
             }
             string text2 = null;
             bool flag = false;
