@@ -261,10 +261,10 @@ namespace NORVOLIO
             float fracY = y - row;
             int maxCol = grid.GetLength(0) - 1;
             int maxRow = grid.GetLength(1) - 1;
-            // Exactly x == maxCol or y == maxRow passes this check but would index col + 1 past
+            // Exactly x == maxCol or y == maxRow is rejected, since col + 1 would index past
             // the array end.
-            if (x < 0 || x > maxCol ||
-                y < 0 || y > maxRow)
+            if (x < 0 || x >= maxCol ||
+                y < 0 || y >= maxRow)
                 return null;
             
             float v00 = grid[col, row];
@@ -292,7 +292,7 @@ namespace NORVOLIO
                     for (int i = 0; i < columns.Length; i++)
                     {
                         rlrrlt point = new rlrrlt(columns[i], rows[j]);
-                        if (values[point].HasValue)
+                        if (values.ContainsKey(point) && values[point].HasValue)
                         {
                             grid[i, j] = values[point].Value;
                         } else
@@ -624,19 +624,19 @@ namespace NORVOLIO
             int startCol = max.Value.gay - 1;
             int startRow = max.Value.gaz - 1;
 
-            // clamp so that four points fit inside the grid
+            // clamp so that up to four points fit inside the grid
             if (startCol < 0)
                 startCol = 0;
             if (startRow < 0)
                 startRow = 0;
             if (startCol > columns.Length - 4)
-                startCol = columns.Length - 4;
+                startCol = Math.Max(0, columns.Length - 4);
             if (startRow > rows.Length - 4)
-                startRow = rows.Length - 4;
+                startRow = Math.Max(0, rows.Length - 4);
 
             // fit the row through the highest value
             List<rlrrrl> lst = new List<rlrrrl>();
-            for (int x = startCol; x < startCol + 4; x++)
+            for (int x = startCol; x < startCol + 4 && x < columns.Length; x++)
             {
                 float? u = grid[x, max.Value.gaz];
                 if (u != null)
@@ -664,13 +664,15 @@ namespace NORVOLIO
                     peakX = (float)rowPeakX;
                 }
             }
+            if (!peakX.HasValue)
+                peakX = max.Value.gay;
 
             // take the value at the peak X for every row
             List<rlrrrl> peakValues = new List<rlrrrl>();
-            for (int y = startRow; y < startRow + 4; y++)
+            for (int y = startRow; y < startRow + 4 && y < rows.Length; y++)
             {
                 lst = new List<rlrrrl>();
-                for (int x = startCol; x < startCol + 4; x++)
+                for (int x = startCol; x < startCol + 4 && x < columns.Length; x++)
                 {
                     float? u = grid[x, y];
                     if (u != null)
@@ -684,7 +686,7 @@ namespace NORVOLIO
                 fit = new ltrttt(lst, 3, false);
                 if (fit.IsFitted)
                 {
-                    // Throws if the first row fit found no peak, since peakX is then null.
+                    // peakX falls back to the highest sample column when the row fit found no peak.
                     float yOfPeak = fit.Evaluate(peakX.Value);
                     Log.Info("y at peak X=" + yOfPeak);
                     peakValues.Add(new rlrrrl(y, yOfPeak));
@@ -702,6 +704,8 @@ namespace NORVOLIO
                 Log.Info("Peak is " + peakX.Value + ", "+ peakY.ToString());
             }
 
+            if (!peakY.HasValue)
+                peakY = max.Value.gaz;
             // map the fractional grid position back into data set coordinates
             float resultX = peakX.Value * gridStep.gbp + columns[0];
             float resultY = peakY.Value * gridStep.r + rows[0];
