@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace NORVOLIO
@@ -15,14 +16,18 @@ namespace NORVOLIO
         private NORVOLIO.Drawing.Color backgroundColor = NORVOLIO.Drawing.Color.White;
         
         /// <summary>
-        /// Cell size for the heat map is the grid step divided by r, in integer division, so r
-        /// larger than the step gives a zero cell and the loops below never advance.
+        /// Cell size for the heat map is the grid step divided by r, in integer division, kept at
+        /// no less than one so the loops below always advance.
         /// </summary>
         public rrrlrl(rrrllt l, int r)
         {
             this.dataSet = l;
-            cellWidth = l.fi_.gbp / r;
-            cellHeight = l.fi_.r / r;
+            if (l == null)
+            {
+                return;
+            }
+            cellWidth = Math.Max(1, l.fi_.gbp / r);
+            cellHeight = Math.Max(1, l.fi_.r / r);
         }
         
         /// <summary>
