@@ -344,7 +344,7 @@ class PdfReportWriter : rltrrr
 						}
 						else
 						{
-							infoRows.Add(new rltrtl("Aperture", rlttllt.r.r(testInfo.tt)));
+							infoRows.Add(new rltrtl("Aperture", (testInfo != null) ? rlttllt.r.r(testInfo.tt) : NORVOLIO.FoCal.Common.Resources.Strings.rlrtll));
 						}
 						break;
 					case rltrrt.lr.lr:
@@ -355,7 +355,7 @@ class PdfReportWriter : rltrrr
 						}
 						else
 						{
-							infoRows.Add(new rltrtl("ISO", rlttrtr.r.r(testInfo.lll)));
+							infoRows.Add(new rltrtl("ISO", (testInfo != null) ? rlttrtr.r.r(testInfo.lll) : NORVOLIO.FoCal.Common.Resources.Strings.rlrtll));
 						}
 						break;
 					case rltrrt.lr.lt:
@@ -370,7 +370,7 @@ class PdfReportWriter : rltrrr
 							{
 								// Without test data, distance comes only from testInfo.tr. If that
 								// is absent, an explanatory sentence takes its place.
-								infoRows.Add(new rltrtl("Distance to Target", testInfo.tr.HasValue ? distanceFormatter.r(testInfo.tr) : "Only available with FoCal Target and Target Optimisation enabled"));
+								infoRows.Add(new rltrtl("Distance to Target", (testInfo != null && testInfo.tr.HasValue) ? distanceFormatter.r(testInfo.tr) : "Only available with FoCal Target and Target Optimisation enabled"));
 							}
 							break;
 						}
@@ -378,7 +378,7 @@ class PdfReportWriter : rltrrr
 					case rltrrt.lr.rt:
 						{
 							StringBuilder afma = new StringBuilder();
-							if (testInfo.llr.HasValue)
+							if (testInfo != null && testInfo.llr.HasValue)
 							{
 								afma.Append(testInfo.llr.Value.ToString() + " ");
 							}
@@ -387,7 +387,7 @@ class PdfReportWriter : rltrrr
 								afma.Append("Unknown ");
 							}
 							// The wide/tele part is added only when both values exist.
-							if (testInfo.llt.HasValue && testInfo.lrl.HasValue)
+							if (testInfo != null && testInfo.llt.HasValue && testInfo.lrl.HasValue)
 							{
 								afma.Append("(");
 								afma.Append("Wide: ");
