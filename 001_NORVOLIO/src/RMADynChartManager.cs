@@ -170,11 +170,18 @@ internal abstract class rrrrrt
         // hit must be assigned on every path because it is an out parameter. It stays false when
         // there is no state or no hit-test info.
         hit = false;
+        RenderState state;
         _caller_mutex.WaitOne();
-        // A cache miss here renders the chart, so hit testing a chart that was never drawn still
-        // produces a cache entry.
-        RenderState state = this.GetOrCreateRenderState(key, target);
-        _caller_mutex.ReleaseMutex();
+        try
+        {
+            // A cache miss here renders the chart, so hit testing a chart that was never drawn still
+            // produces a cache entry.
+            state = this.GetOrCreateRenderState(key, target);
+        }
+        finally
+        {
+            _caller_mutex.ReleaseMutex();
+        }
 
         if (state == null)
         {
@@ -185,9 +192,17 @@ internal abstract class rrrrrt
         if (state.hitTestInfo == null)
         {
             logger.Info("HitTest - no HTI");
-            foreach (ChartKey cached_key in _renderCache.Keys)
+            _caller_mutex.WaitOne();
+            try
             {
-                logger.Info(cached_key.ToString());
+                foreach (ChartKey cached_key in _renderCache.Keys)
+                {
+                    logger.Info(cached_key.ToString());
+                }
+            }
+            finally
+            {
+                _caller_mutex.ReleaseMutex();
             }
             return null;
         }
