@@ -182,8 +182,10 @@ internal class SnapshotsView : rrrt
             return;
         }
 
-        // This line dereferences CurrentSnapshot before the null-conditional call on the next
-        // line, so with no snapshot loaded it throws here.
+        // With no snapshot loaded there is nothing to update, so the change is ignored.
+        if (CurrentSnapshot == null)
+            return;
+
         Log.Info($"Setting Changed: {CurrentSnapshot.ll.tllrt(_setting)} changed to {CurrentSnapshot.ll.tlrrt(_setting)} (numeric={CurrentSnapshot.ll.tlrtl(_setting)})");
         CurrentSnapshot?.r(_setting);
         // The bool result is discarded and _loaded is not null-checked.
@@ -1937,8 +1939,11 @@ internal class SnapshotsView : rrrt
 
         public bool RevertSetting(string l)
         {
-            // Reference is dereferenced without a null check. It is null for snapshots read
-            // straight from the camera (key 0) until they are first saved.
+            // Reference is null for unsaved snapshots (key 0) that were given none, so there is
+            // nothing to revert to.
+            if (Reference == null)
+                return false;
+
             var _ref_usid = Reference.t.Where(x => x.USID == l).FirstOrDefault();
 
             if (_ref_usid == null)
