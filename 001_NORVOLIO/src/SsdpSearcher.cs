@@ -134,7 +134,7 @@ internal class SsdpSearcher : IDisposable
             if (length >= 1)
             {
               string index = str2.Substring(0, length).Trim();
-              this._headers.Add(index.ToUpper(), str2.Substring(length + 1).Trim());
+              this._headers[index.ToUpper()] = str2.Substring(length + 1).Trim();
             }
           }
         }
@@ -163,7 +163,8 @@ internal class SsdpSearcher : IDisposable
     Logger.Info("Starting task...");
     this._task = Task.Run(() => this.Run());
     Logger.Info("Waiting for socket to become ready...");
-    this._readyEvent.WaitOne();
+    if (WaitHandle.WaitAny(new WaitHandle[] { this._readyEvent, ((IAsyncResult)this._task).AsyncWaitHandle }) != 0)
+      this._task.GetAwaiter().GetResult();
     Logger.Info("Started OK");
   }
 
@@ -203,9 +204,28 @@ internal class SsdpSearcher : IDisposable
   private void OnReceive(IAsyncResult result)
   {
     byte[] asyncState = result.AsyncState as byte[];
-    int count = this._socket.EndReceive(result);
+    int count;
+    try
+    {
+      count = this._socket.EndReceive(result);
+    }
+    catch (Exception) when (this._stopEvent.WaitOne(0))
+    {
+      return;
+    }
     string response = Encoding.UTF8.GetString(asyncState, 0, count);
-    if (!this.IsWanted(new SsdpSearcher.Message(response)))
+    SsdpSearcher.Message message;
+    try
+    {
+      message = new SsdpSearcher.Message(response);
+    }
+    catch (Exception ex)
+    {
+      SsdpSearcher.Logger.Error("Ignoring malformed SSDP message (" + ex.Message + ")");
+      this.BeginReceive();
+      return;
+    }
+    if (!this.IsWanted(message))
     {
       this.BeginReceive();
       return;
