@@ -118,8 +118,15 @@ internal class TRR
         // 前回検出できた値で先に検出する
         t_image = cropTargetImage(@in_rcImage, @in_rcTarget, this._ithresholdValueStart, this._icropSizeIncreasStart, out @out_rMagnificationUsed, out @out_rcTargetEffected);
 
-        // The crop above returns null for a null image, so the Dispose that follows assumes a
-        // non-null image.
+        // The crop above returns null for a null image; there is nothing to detect then.
+        if (t_image == null)
+        {
+            @out_ithresholdValue    = this._ithresholdValueStart;
+            @out_icropSizeIncrease  = this._icropSizeIncreasStart;
+
+            return null;
+        }
+
         result = convDetectTRR(t_image);
 
         t_image.Dispose();
