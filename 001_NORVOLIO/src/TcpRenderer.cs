@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
@@ -130,8 +131,14 @@ internal class TcpRenderer : NORVOLIO.Communications.Servers.IPhoneBookBoundResp
 			// Each message is prefixed with a 4-byte length in the machine's byte order
 			// (little-endian on common platforms).
 			byte[] bytes = BitConverter.GetBytes(array.Length);
-			stream.Write(bytes, 0, bytes.Length);
-			stream.Write(array, 0, array.Length);
+			try
+			{
+				stream.Write(bytes, 0, bytes.Length);
+				stream.Write(array, 0, array.Length);
+			}
+			catch (IOException)
+			{
+			}
 		}
 	}
 
