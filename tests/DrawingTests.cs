@@ -21,4 +21,12 @@ public class DrawingTests
         Assert.Equal(new SKColor(255, 255, 255), png.GetPixel(35, 10));
         Assert.Equal(new SKColor(255, 255, 255), png.GetPixel(15, 2));
     }
+
+    [Fact]
+    public void FocusPointDiagramOfAnOldTextEntryWithPointsButNoImageRectangleGivesNoImageInsteadOfThrowing()
+    {
+        var entry = new TestPointEntry(1, new rrttlt("4,*0,0,,2.8,0.5,100,0,0,1,,,,1,5,SJ=0.75|"), null);
+
+        Assert.Null(entry.rllrr(400));
+    }
 }

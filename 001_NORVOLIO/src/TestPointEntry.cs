@@ -1767,6 +1767,11 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
                 gnv.rrt = resultParser.ltl(',');
                 gnv.norvolio = resultParser.ltl('|');
             }
+            else if (!string.IsNullOrEmpty(resultText))
+            {
+                rrttlt resultParser = new rrttlt(resultText);
+                QualityOfFit = resultParser.lrl('|');
+            }
         }
     }
 
@@ -1905,6 +1910,12 @@ internal class TestPointEntry : rrrrtr, rltrrtl, rrrtll
 
             // The diagram keeps the focus-image aspect ratio, for example a width of 600 over a
             // 6000 by 4000 rectangle gives a height of 400.
+            if (focusInfo.gov.gbe == 0 || focusInfo.gov.gbf == 0)
+            {
+                Log.Warning("No image rectangle, unable to draw focus point diagram");
+                return null;
+            }
+
             int height = width * focusInfo.gov.gbf / focusInfo.gov.gbe;
             rlrrtr size = new rlrrtr(width, height);
             rlrlll image = new rlrlll((int)(size.gbp * rlrllr.lrt), (int)(size.r * rlrllr.lrt));
