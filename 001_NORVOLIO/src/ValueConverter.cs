@@ -10,16 +10,16 @@ internal static class ValueConverter
         {
             return default(T);
         }
-        if (typeof(T).IsEnum)
+        Type conversionType = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+        if (conversionType.IsEnum)
         {
             string text = value as string;
             if (text != null)
             {
-                return (T)Enum.Parse(typeof(T), text);
+                return (T)Enum.Parse(conversionType, text);
             }
-            return (T)Enum.ToObject(typeof(T), value);
+            return (T)Enum.ToObject(conversionType, value);
         }
-        Type conversionType = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
         return (T)Convert.ChangeType(value, conversionType, CultureInfo.InvariantCulture);
     }
 }
