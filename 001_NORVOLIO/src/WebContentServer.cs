@@ -39,32 +39,40 @@ internal class WebContentServer
 
             Log.Info("Serving: " + request.Url.ToString() + " as mime type: " + mimeType);
 
-            var content = this.requestHandler(path);
-
-            // Speculatively search for a /foo path and serve /foo.js for it
-            if (content == null && string.IsNullOrEmpty(extension))
+            try
             {
-                // For example "/app/main" is retried as "/app/main.js" and, if found, sent as
-                // JavaScript.
-                content = this.requestHandler(path + ".js");
+                var content = this.requestHandler(path);
+
+                // Speculatively search for a /foo path and serve /foo.js for it
+                if (content == null && string.IsNullOrEmpty(extension))
+                {
+                    // For example "/app/main" is retried as "/app/main.js" and, if found, sent as
+                    // JavaScript.
+                    content = this.requestHandler(path + ".js");
+                    if (content != null)
+                    {
+                        Log.Info("Serving " + path + " as javascript (module)");
+                        mimeType = "text/javascript";
+                    }
+                }
+
+                // When nothing matches, the response is closed with no body.
                 if (content != null)
                 {
-                    Log.Info("Serving " + path + " as javascript (module)");
-                    mimeType = "text/javascript";
+                    response.ContentType = mimeType;
+                    response.ContentEncoding = Encoding.UTF8;
+                    // The length is set before the write, since headers go out on the first write.
+                    response.ContentLength64 = content.Length;
+                    await response.OutputStream.WriteAsync(content, 0, content.Length);
                 }
-            }
 
-            // When nothing matches, the response is closed with no body.
-            if (content != null)
+                response.Close();
+            }
+            catch (Exception ex)
             {
-                response.ContentType = mimeType;
-                response.ContentEncoding = Encoding.UTF8;
-                // The length is set before the write, since headers go out on the first write.
-                response.ContentLength64 = content.Length;
-                await response.OutputStream.WriteAsync(content, 0, content.Length);
+                Log.Info("Failed serving " + path + ": " + ex.Message);
+                response.Abort();
             }
-
-            response.Close();
         }
     }
 
