@@ -148,7 +148,7 @@ internal partial class lllrt : rrtl
 		}
 		var v = new Dictionary<int, rtltlt>
 		{
-			{	2, sb?.lttl.r()	},
+			{	2, sb?.lttl?.r()	},
 			{	1, sb?.tlt.r()	},
 			{	3, sb?.lttr.r()	},
 		};
