@@ -466,7 +466,7 @@ internal class llrr
         {
             checksum += data[i];
         }
-        string checksumText = checksum.ToString("X4");
+        string checksumText = (checksum & 0xFFFF).ToString("X4");
         if(!data.EndsWith(checksumText))
         {
             log.Error("Checksum is invalid");
