@@ -107,12 +107,12 @@ internal class llrt
         uint res = 0;
         for(int i = 0; i < parts.Length; i++)
         {
-            if (!byte.TryParse(parts[parts.Length - (i + 1)], out byte b))
+            if (!byte.TryParse(parts[i], out byte b))
             {
                 log.Error("Invalid version " + version);
                 return null;
             }
-            res = res | ((uint)b << (i * 8));
+            res = res | ((uint)b << ((3 - i) * 8));
         }
         return res;
     }
