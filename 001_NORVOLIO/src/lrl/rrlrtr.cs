@@ -159,7 +159,7 @@ internal class rrlrtr
 		{
 			foreach (var item in l.lttl)
 			{
-				if (item != null && hashSet.Contains(item.rlrr.ToString("X8")))
+				if (item != null && (hashSet.Contains(item.rlrr.ToString("X8")) || IsInReadOnlyFolder(item.rlrr)))
 				{
 					list.Add(tl(item.rlrr));
 				}
@@ -176,6 +176,10 @@ internal class rrlrtr
 			{
 				foreach (var bipl in l.lttl)
 				{
+					if (bipl == null)
+					{
+						continue;
+					}
 					var bipf = rt(l, bipl.rlrr);
 					list.Add(bipf);
 				}
