@@ -368,6 +368,11 @@ internal class lrlrt
                     // unsubscribed.
                     return false;
                 }
+                if (newCamera == null)
+                {
+                    log.Error("Failed to create camera - returned " + createResult);
+                    return false;
+                }
                 if (requireFileInterface && newCamera.tllt == null)
                 {
                     log.Error("Camera doesn't support generic file interface");
@@ -414,10 +419,22 @@ internal class lrlrt
                 if (openResult != tltllr.CameraOpenResults.Success)
                 {
                     log.Error("Failed to open camera " + Logger.FormatEnum(openResult));
+                    newCamera.rttr -= this.OnCameraEvent;
+                    try
+                    {
+                        newCamera.rlrrr();
+                    }
+                    catch (Exception ex)
+                    {
+                        log.Exception(ex, "Exception thrown trying to close camera");
+                    }
+                    newCamera.rttt -= this.OnTransferProgress;
+                    newCamera.tlll -= this.OnSettingsTransferProgress;
                     return false;
                 }
                 // The camera is stored only after every check has passed, so llr stays null on
                 // every failure path.
+                this.ClearCachedHelpers();  // Make sure we're not using data from a previous camera
                 this.llr = newCamera;
                 finalState = ww.r;
                 return true;
