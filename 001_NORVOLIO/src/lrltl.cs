@@ -192,7 +192,7 @@ internal static class lrltl
 				Log.Info ( "Customer session: body ID " + currentBodyId + " taken from the first result" );
 			}
 
-			if ( resultBodyId != currentBodyId )
+			if ( resultBodyId != currentBodyId && !string.IsNullOrEmpty ( resultBodyId ) && !string.IsNullOrEmpty ( currentBodyId ) )
 			{
 				return;
 			}
