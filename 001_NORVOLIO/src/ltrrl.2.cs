@@ -531,6 +531,7 @@ internal abstract partial class ltrrl : IDisposable
                         this.dxm.rrttr(true, false);
                         this.tll(text);
                         this.dxm.rrttr(false, false);
+                        return GetSingleQAnalysisResult.RetryShot_UserFixedSetting;
                     }
                     else
                     {
