@@ -371,7 +371,7 @@ internal abstract partial class ltrrl : IDisposable
             info.MetaData.tltl = false;
             info.MetaData.tltt = null;
         }
-        // Any exception while building or saving the line is swallowed. This lets the completion
+        // Any exception while building or saving the line is logged and not rethrown. This lets the completion
         // log, AfterImageSaved and the final hand-off still run for this image.
         try
         {
@@ -445,8 +445,9 @@ internal abstract partial class ltrrl : IDisposable
                 }
             }
         }
-        catch
+        catch (Exception ex)
         {
+            dxi.Exception(ex, "Failed to build the record line or save the image.");
         }
         dxi.Info(TestMsgStrings.lrlr);
         this.AfterImageSaved();
