@@ -54,17 +54,29 @@ internal static class ltrrlr
             return 0.0;
         }
 
+        ttrlt filtered;
         try
         {
-            gray = ((lltrtt)new lltltr()).tltt(gray);
+            filtered = ((lltrtt)new lltltr()).tltt(gray);
         }
         catch (Exception ex)
         {
             log.WriteText2("aDarksh", "[!] Error: Bilateral filter failed. " + ex.Message);
             return 0.0;
         }
+        finally
+        {
+            gray.Dispose();
+        }
 
-        trttt statistics = new(gray);
-        return Math.Pow(statistics.lrt.rt, 2.0);
+        try
+        {
+            trttt statistics = new(filtered);
+            return Math.Pow(statistics.lrt.rt, 2.0);
+        }
+        finally
+        {
+            filtered.Dispose();
+        }
     }
 }
