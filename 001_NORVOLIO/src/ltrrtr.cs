@@ -232,7 +232,7 @@ internal class ltrrtr : rltrrtl
                 switch (scheme)
                 {
                     case ait.l:
-                        level = (value.Value - minimumValue) / range;
+                        level = range > 0 ? (value.Value - minimumValue) / range : 0;
                         break;
                     case ait.r:
                         level = value.Value / maximumValue;
