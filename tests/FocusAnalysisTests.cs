@@ -31,4 +31,19 @@ public class FocusAnalysisTests
         Assert.Equal(0.0, ltrltr.t(Stripes(300, 0, 3, 0, 3)));
         Assert.Equal(0.0, ltrltr.t(Stripes(12, 0, 255)));
     }
+
+    [Fact]
+    public void AHeatMapLayerReadBackFromItsSavedBytesKeepsItsTiles()
+    {
+        var tiles = new ltrtll<ltrltr.aia>();
+        tiles.Add(new rlrrlt(128, 128), new ltrltr.aia() { fjm = 0.5 });
+        tiles.Add(new rlrrlt(384, 128), new ltrltr.aia() { fjm = 0.75 });
+
+        var read = new ltrtll<ltrltr.aia>();
+        read.tll(tiles.rtt());
+
+        Assert.Equal(2, read.l.Count);
+        Assert.Equal(0.75, read.ll(new rlrrlt(384, 128)).fjm);
+        Assert.Equal(new[] { 128, 384 }, read.r());
+    }
 }

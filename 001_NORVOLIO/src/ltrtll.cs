@@ -31,7 +31,8 @@ internal class ltrtll<T0> : rltrrtt where T0 : class, rltrrtl, new()
     /// <param name="reader">The deserialiser.</param>
     protected override void DoDeserialisation(rltrrrr reader)
     {
-        rltrtll.lr<rlrrlt, T0>(reader, () => reader.lrttrl<rlrrlt>(), () => reader.lrttrt<T0>());
+        foreach (var entry in rltrtll.lr<rlrrlt, T0>(reader, () => reader.lrttrl<rlrrlt>(), () => reader.lrttrt<T0>()))
+            Add(entry.Key, entry.Value);
     }
 
     /// <summary>Maximum serialisation version.</summary>
