@@ -440,7 +440,7 @@ partial class lttlrl
                 canvas.lllr(polygon, fillColor, Color.Black, 0f);
                 canvas.lltt(edgeColor, 0.5f, upperPrevious, upperCurrent);
                 canvas.lltt(edgeColor, 0.5f, lowerPrevious, lowerCurrent);
-                if (point.ll.t.HasValue && series.rt > 0f)
+                if (point.ll.t.HasValue && previousPoint.ll.t.HasValue && series.rt > 0f)
                 {
                     rlrrrl centreCurrent = owner.ValueToScreen(new rlrrrl((float)point.r, (float)point.ll.t.Value));
                     rlrrrl centrePrevious = owner.ValueToScreen(new rlrrrl((float)previousPoint.r, (float)previousPoint.ll.t.Value));
