@@ -116,8 +116,8 @@ partial class lttlrl
                     }
                     else if (System.Math.Abs(minValue - maxValue) < 1.0)
                     {
-                        minValue = 0.9 * minValue;
-                        maxValue = 1.1 * maxValue;
+                        minValue = minValue - 0.1 * System.Math.Abs(minValue);
+                        maxValue = maxValue + 0.1 * System.Math.Abs(maxValue);
                     }
 
                     double span = maxValue - minValue;
