@@ -159,7 +159,7 @@ partial class lttlrl
                 }
                 else
                 {
-                    tick = new rlrrrl(origin.gba + (float)i * plotBounds.gbk, origin.gbb);
+                    tick = new rlrrrl(origin.gba + (float)i * plotBounds.gbk + offset, origin.gbb);
                 }
                 canvas.lrll(foreground, 1f, tick.gba, tick.gbb, tick.gba, tick.gbb + 5f);
                 columns.Add(chart.rtt.t.ll[i].l, new rlrrrt(tick.gba - columnWidth / 2f, tick.gbb - plotBounds.gbl, columnWidth, plotBounds.gbl));
