@@ -169,7 +169,7 @@ partial class lttlrl
         {
             foreach (lttltl.amd marker in chart.rtt.ll.rr)
             {
-                if (marker.rl)
+                if (pass == 0 && marker.rl)
                 {
                     rlrrrl low = ValueToScreen(new rlrrrl(0f, (float)marker.lr));
                     rlrrrl high = ValueToScreen(new rlrrrl(0f, (float)marker.lt));
