@@ -27,7 +27,7 @@ partial class lttlrl
     private rlrrrl[] Interpolate(System.Collections.Generic.IEnumerable<lttltl.alx> points, System.Func<lttltl.alx, System.Nullable<float>> selector, float step)
     {
         lttrtt interpolator = new lttrtt();
-        float[] xs = points.Select(point => (float)point.r).ToArray<float>();
+        float[] xs = points.Where(point => selector(point).HasValue).Select(point => (float)point.r).ToArray<float>();
         float[] ys = (from point in points
                       where selector(point).HasValue
                       select selector(point).Value).ToArray<float>();
