@@ -25,11 +25,11 @@ internal abstract class ltttrt<t> : ltttrr<t> {
     }
 
     /// <summary>
-    /// The value reaches the colour map as given; none of this class's conversions is applied here.
+    /// The value is converted with this class's scale conversion and bounds before it reaches the colour map.
     /// </summary>
     public NORVOLIO.Drawing.Color lrlrt(t value) {
         /* Transformed input value */
-        return this.colorMap.lrllt(value);
+        return this.colorMap.lrllt(this.lrlrl(value, this.ltll, this.ltlr));
     }
 
     #endregion
