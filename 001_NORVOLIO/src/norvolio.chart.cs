@@ -189,7 +189,7 @@ partial class Trakt
 
   public void AddPoint(string s, int value)
   {
-    this.AddPoint(s, new DataPoint(value));
+    this.AddPoint(s, new DataPoint(0) { Y = value });
   }
 
   public void AddPoint(string s, DataPoint point)
@@ -241,6 +241,10 @@ partial class Trakt
     if (series == null)
     {
       throw new System.ArgumentException("Unknown series name");
+    }
+    if (series.Values == null)
+    {
+      return;
     }
     foreach (DataPoint point in series.Values)
     {
