@@ -58,7 +58,7 @@ internal struct ColorHSV : IEquatable<Color>
 
   public override bool Equals(object? o)
   {
-    return this.ToColorRGB().Equals(o);
+    return this.ToColorRGB().Equals(o is ColorHSV hsv ? hsv.ToColorRGB() : o);
   }
 
 
@@ -167,7 +167,7 @@ internal struct ColorRGB : IEquatable<Color>
   {
     // Both sides are rounded through ToColor first, so values less than one byte step apart
     // compare equal here, while == compares the doubles exactly.
-    return o is Color && ToColor() == (Color)o || o is ColorRGB && (ColorRGB)this.ToColor() == (ColorRGB)o;
+    return o is Color && ToColor() == (Color)o || o is ColorRGB && ToColor() == ((ColorRGB)o).ToColor();
   }
 
   public static bool operator ==(ColorRGB c1, ColorRGB c2)
