@@ -245,7 +245,7 @@ internal class rrlrt : IDisposable
 
         r = position;
 
-        // An empty line is skipped here, unlike rr, which stops at one.
+        // An empty line is skipped here, as in rr.
         if (line == string.Empty)
             return acz.r;
 
@@ -289,9 +289,12 @@ internal class rrlrt : IDisposable
 
                 string line = file.ReadLine();
 
-                // Reading stops at the first empty line, as well as at the end of the file.
-                if (string.IsNullOrEmpty(line))
+                // Reading stops at the end of the file; empty lines are skipped.
+                if (line == null)
                     break;
+
+                if (line.Length == 0)
+                    continue;
 
                 read += line.Length + newLine;
 
