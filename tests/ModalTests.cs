@@ -27,4 +27,28 @@ public class ModalTests
         page.Send("{\"id\":\"getProp\",\"txnid\":3,\"data\":[0,3,null]}");
         Assert.Equal("{\"type\":1,\"data\":{\"txnid\":3,\"status\":1,\"data\":null}}", page.Received(1, m => m.Contains("\"txnid\":3,")).Single());
     }
+
+    [Fact]
+    public void ASecondModalAskedWhileOneIsOpenWaitsItsTurnAndGetsItsOwnAnswer()
+    {
+        var page = new TestPage().Attach();
+        string show = "{\"type\":2,\"data\":{\"id\":" + (int)EventTypes.ShowModal + ",";
+        var buttons = new[] { new DialogButton("Yes", ButtonMeanings.Yes, lttl.r), new DialogButton("No", ButtonMeanings.No, lttl.lr) };
+        Task<rrrr.ec> first = Task.Run(() => rrrr.lrrt.rrtl("First?", "One", ltrt.lr, buttons));
+        Assert.Single(page.Received(1, m => m.StartsWith(show)));
+        var asking = new System.Threading.ManualResetEventSlim();
+        Task<rrrr.ec> second = Task.Factory.StartNew(() => { asking.Set(); return rrrr.lrrt.rrtl("Second?", "Two", ltrt.lr, buttons); }, TaskCreationOptions.LongRunning);
+        Assert.True(asking.Wait(5000));
+        Assert.False(second.Wait(300));
+
+        page.Send("{\"id\":\"action\",\"txnid\":1,\"data\":[0,1,{\"button\":" + (int)ButtonMeanings.No + ",\"dsa\":false}]}");
+        Assert.True(first.Wait(5000));
+        Assert.Equal(ButtonMeanings.No, first.Result.l);
+        Assert.Equal(2, page.Received(2, m => m.StartsWith(show)).Count);
+        Assert.False(second.Wait(300));
+
+        page.Send("{\"id\":\"action\",\"txnid\":2,\"data\":[0,1,{\"button\":" + (int)ButtonMeanings.Yes + ",\"dsa\":false}]}");
+        Assert.True(second.Wait(5000));
+        Assert.Equal(ButtonMeanings.Yes, second.Result.l);
+    }
 }

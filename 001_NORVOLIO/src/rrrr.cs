@@ -1664,14 +1664,18 @@ internal class rrrr : rrlrltt
     private ec ShowModalAndWait()
     {
         FireReadyCallback();
-        // Reset before the ShowModal event goes out, so a close from an earlier modal cannot
-        // satisfy this wait, and a close that arrives quickly after the event is not lost.
-        modalClosedEvent.Reset();
-        r(EventTypes.ShowModal, modalType);
-        // modalLock means only one caller at a time can wait for a modal close and read
+        eb? ownType = modalType;
+        object ownDefinition = modalDefinition;
+        // modalLock means only one caller at a time can show a modal, wait for its close and read
         // modalButton and modalDontShowAgain.
         lock (modalLock)
         {
+            modalType = ownType;
+            modalDefinition = ownDefinition;
+            // Reset before the ShowModal event goes out, so a close from an earlier modal cannot
+            // satisfy this wait, and a close that arrives quickly after the event is not lost.
+            modalClosedEvent.Reset();
+            r(EventTypes.ShowModal, modalType);
             log.Info("Waiting for modal message to close");
             // This wait keeps serving UI requests, so the close command, which is itself a UI
             // request, can still reach OnModalClosed while this thread blocks. A plain WaitOne
