@@ -32,7 +32,7 @@ internal class rrttlt
 
     public string r()
     {
-        return source.Substring(position);
+        return source.Substring(Math.Min(position, source.Length));
     }
 
     public bool t(string l)
