@@ -270,12 +270,12 @@ internal class rtrtrt : rrrltt
                     }
                     else
                     {
-                        if (group.Count == 0)
+                        if (group.Count == 0 && i > 0)
                         {
                             // The first non-wide-open shot of a series also pulls in the shot just
                             // before it, so each split group starts from the preceding frame; if
-                            // the series' first shot is not wide open, i is 0 and this indexes -1
-                            // and throws.
+                            // the series' first shot is not wide open, there is no preceding frame
+                            // and the group starts from that shot.
                             group.Add(shots[i - 1]);
                         }
                         group.Add(shot);
