@@ -434,9 +434,8 @@ internal class rtrttl : rrrrlr
 
     public double tr(int l)
     {
-        // Integer arithmetic: the multiplication runs before the division, so 3 * 50 / 20 gives 7,
-        // not 7.5, before conversion to double.
-        return l * DefaultFocusRange / 20;
+        // The division is done in floating point, so 3 * 50 / 20 gives 7.5.
+        return l * DefaultFocusRange / 20.0;
     }
 
     public double tt(int l)
