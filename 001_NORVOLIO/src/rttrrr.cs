@@ -194,8 +194,8 @@ internal class rttrrr : rrrltt {
             if (!source.GetVersion(out var major, out var minor)) {
                 logger.WriteText2("FAD_C", "Failed to get FoCal version from DBE");
             }
-            else if (major == 1 && minor < 5 && t != null) {
-                foreach (rrtrll item in t) {
+            else if (major == 1 && minor < 5 && points != null) {
+                foreach (rrtrll item in points) {
                     item.r(ltrltr.l(item.rllrl(rlrltt.l)));
                 }
             }
