@@ -101,6 +101,10 @@ internal class trrttl : trlrtr, System.IEquatable<trlrtr>
                 return 0;
             }
         }
+        else if (hxp != null && other.hxp != null)
+        {
+            ret *= _compare(hxp.Value, other.hxp.Value);
+        }
         else
         {
             throw new Exception("Cannot compare - missing aperture information");
