@@ -85,9 +85,14 @@ internal class ttlltr
         // Checked after " v", so when both markers occur this one wins. For example, "X v1 Ver
         // 3.2" gives "3.2".
         int longIndex = text.IndexOf(" Ver");
-        if (longIndex > 0 && text.Length > longIndex + 5 && char.IsDigit(text[longIndex + 4]))
+        int longStart = longIndex + 4;
+        if (longIndex > 0 && longStart < text.Length && text[longStart] == ' ')
         {
-            result = text.Substring(longIndex + 4).Trim();
+            longStart++;
+        }
+        if (longIndex > 0 && text.Length > longStart + 1 && char.IsDigit(text[longStart]))
+        {
+            result = text.Substring(longStart).Trim();
         }
         // Strips any remaining leading v or V, so "v1.2" becomes "1.2".
         result = result.TrimStart('v', 'V');
