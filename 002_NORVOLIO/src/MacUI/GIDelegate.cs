@@ -243,7 +243,7 @@ namespace MacUI
                     }
 
                     // For Save, InitialPath is used as the suggested file name, not as a folder.
-                    saveDialog.NameFieldStringValue = config.InitialPath;
+                    saveDialog.NameFieldStringValue = config.InitialPath ?? string.Empty;
                     saveDialog.Title = config.Title;
                     bool bOK = false;
                     saveDialog.BeginSheet(this.view_.Window, (result) =>
@@ -300,6 +300,8 @@ namespace MacUI
                 {
                     image = NSImage.FromStream(ms);
                 }
+                if (image == null)
+                    return;
 
                 // The image is stored as TIFF data under the pasteboard's TIFF type.
                 NSData tiffData = image.AsTiff();
