@@ -23,7 +23,7 @@ namespace NORVOLIO.FoCal.Mac.ICC
         private Browser browser_;
 
         /// <summary>
-        /// Only handle allocation is locked; the map itself is read and changed without that lock.
+        /// Handle allocation and every read or change of the map are done under handleLock_.
         /// </summary>
         private Dictionary<int, string> handleMap_ = new Dictionary<int, string>();
         private object handleLock_ = new object();
@@ -125,17 +125,20 @@ namespace NORVOLIO.FoCal.Mac.ICC
             {
                 // Reopening a path already in the map returns its existing handle, so one path
                 // never holds two handles.
-                foreach (var kvp in handleMap_)
+                lock (handleLock_)
                 {
-                    if (kvp.Value == devicePath)
+                    foreach (var kvp in handleMap_)
                     {
-                        handle = kvp.Key;
-                        logger.Warning($"Path already in handle map, returning handle {handle}");
-                        return 0;
+                        if (kvp.Value == devicePath)
+                        {
+                            handle = kvp.Key;
+                            logger.Warning($"Path already in handle map, returning handle {handle}");
+                            return 0;
+                        }
                     }
+                    handle = GetNextHandle();
+                    handleMap_.Add(handle, devicePath);
                 }
-                handle = GetNextHandle();
-                handleMap_.Add(handle, devicePath);
                 logger.Info($"Device path {devicePath} now has new handle {handle}");
                 return 0;
             }
@@ -153,7 +156,9 @@ namespace NORVOLIO.FoCal.Mac.ICC
         {
             camera = null;
             string path;
-            if (!handleMap_.TryGetValue(handle, out path))
+            bool found;
+            lock (handleLock_) found = handleMap_.TryGetValue(handle, out path);
+            if (!found)
             {
                 logger.Error($"Handle {handle} does not represent and device path");
                 return false;
@@ -162,7 +167,7 @@ namespace NORVOLIO.FoCal.Mac.ICC
             if (camera == null)
             {
                 logger.Error($"Path {path} for handle {handle} does not relate to a device.  Removing handle {handle} from map.");
-                handleMap_.Remove(handle);
+                lock (handleLock_) handleMap_.Remove(handle);
                 return false;
             }
             return true;
@@ -181,7 +186,7 @@ namespace NORVOLIO.FoCal.Mac.ICC
             if (camera.CloseSession(5000))
             {
                 logger.Info($"Session closed for handle {handle}");
-                handleMap_.Remove(handle);
+                lock (handleLock_) handleMap_.Remove(handle);
                 return 0;
             }
             logger.Error("Failed to close session");
