@@ -58,7 +58,9 @@ sealed class PropVariant : IDisposable
     public int GetInt32() => Value.vt switch
     {
         10 => default!,
-        22 or 16 or 2 or 3 => Value.intValue,
+        16 => unchecked((sbyte)Value.intValue),
+        2 => unchecked((short)Value.intValue),
+        22 or 3 => Value.intValue,
         var type => throw new InvalidOperationException($"[PropVariant]: Expected type 22, 16, 2, 3, or 10 but got type {type}."),
     };
     public uint GetUInt32()
@@ -71,7 +73,10 @@ sealed class PropVariant : IDisposable
     public long GetInt64() => Value.vt switch
     {
         10 => default!,
-        22 or 16 or 3 or 2 or 20 => Value.longValue,
+        16 => unchecked((sbyte)Value.intValue),
+        2 => unchecked((short)Value.intValue),
+        22 or 3 => Value.intValue,
+        20 => Value.longValue,
         var type => throw new InvalidOperationException($"[PropVariant]: Expected type 22, 16, 3, 2, 20, or 10 but got type {type}."),
     };
     public ulong GetUInt64() => Value.vt switch
