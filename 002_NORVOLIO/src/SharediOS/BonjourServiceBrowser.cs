@@ -101,6 +101,7 @@ namespace SharediOS
         {
             // Setup runs on queue_, the same serial queue the callbacks use, so services_ and
             // browseRef_ are touched from only one queue at a time.
+            string failure = null;
             queue_.DispatchSync(() =>
             {
                 // This is allocated before the browse because its pointer is the callback context.
@@ -112,7 +113,8 @@ namespace SharediOS
                 if (err != 0)
                 {
                     self_.Free();
-                    throw new InvalidOperationException($"Bonjour browse for {serviceType} failed: {Describe(err)}");
+                    failure = $"Bonjour browse for {serviceType} failed: {Describe(err)}";
+                    return;
                 }
                 // The shared service is connection based, so PolicyDenied rarely shows here: dns_sd returns
                 // a ref without talking to mDNSResponder, and the denial arrives by callback.  That is what
@@ -123,11 +125,14 @@ namespace SharediOS
                     DNSServiceRefDeallocate(browseRef_);
                     browseRef_ = 0;
                     self_.Free();
-                    throw new InvalidOperationException($"Bonjour browse for {serviceType} failed: {Describe(err)}");
+                    failure = $"Bonjour browse for {serviceType} failed: {Describe(err)}";
+                    return;
                 }
                 browsing_ = true;
                 logger.Info($"Bonjour browse started for {serviceType}.local");
             });
+            if (failure != null)
+                throw new InvalidOperationException(failure);
         }
 
         public void StopBrowse()
