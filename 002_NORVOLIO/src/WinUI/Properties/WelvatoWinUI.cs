@@ -573,8 +573,9 @@ internal sealed class MediaDevice : IDisposable
                 _client.SetPointer(KnownKeys.rtlllr, iPool, _current);
                 _client.SetUInt32(KnownKeys.rrtttl, _current);
                 _client.Visit(device);
-                COM_state = request.GetInt32(KnownKeys.tttrl);
+                COM_state = _client.GetInt32(KnownKeys.tttrl);
                 _client.GetPointer(KnownKeys.rtlllr, out IntPtr resp, out uint _bufferSize);
+                if (_bufferSize == 0) { Marshal.FreeHGlobal(resp); break; }
 
                 // Progress is counted by the bytes the device actually returned, which may be
                 // fewer than were asked for.
