@@ -76,7 +76,7 @@ internal sealed class WlanConnector
         foreach (WlanClient.WlanInterface wlanInterface in array)
         {
             rtr.NetworkEntry[] availableNetworks = wlanInterface.rrl(0);
-            if (!availableNetworks.Select(network => SsidToString(network.rrl)).Contains(ssid))
+            if (availableNetworks == null || !availableNetworks.Select(network => SsidToString(network.rrl)).Contains(ssid))
             {
                 continue;
             }
@@ -112,7 +112,7 @@ internal sealed class WlanConnector
         foreach (WlanClient.WlanInterface wlanInterface in array)
         {
             rtr.NetworkEntry[] availableNetworks = wlanInterface.rrl(0);
-            if (availableNetworks.Select(network => SsidToString(network.rrl)).Contains(ssid))
+            if (availableNetworks != null && availableNetworks.Select(network => SsidToString(network.rrl)).Contains(ssid))
             {
                 foundTarget = true;
                 rtr.ProfileEntry[] profiles = wlanInterface.tll();
