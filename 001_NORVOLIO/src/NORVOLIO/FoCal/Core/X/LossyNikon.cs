@@ -325,13 +325,13 @@ namespace NORVOLIO.FoCal.Core.X
 
         /// <summary>
         /// Parsing needs an "f/" prefix in any case, so "f/5.6" gives 560. A null string throws.
-        /// The cast truncates, so a value like 5.6 stored as 5.5999... can come back as 559.
+        /// The value is rounded, so 5.6 stored as 5.5999... still gives 560.
         /// </summary>
         public Object ToKeyFunc(string s)
         {
             if (s.StartsWith("f/", StringComparison.InvariantCultureIgnoreCase))
                 if (double.TryParse(s[2..], out double d))
-                    return (uint)(d * 100);
+                    return (uint)Math.Round(d * 100);
 
             return null;
         }
