@@ -65,7 +65,10 @@ internal class AutoFocusSystem
                 {
                     // Find what drive position it would be on the other CC
                     double aVal, bVal;
-                    ADSResults.SolveQuadratic(ys.Value, out aVal, out bVal);    // This returns the ADS drive positions
+                    if (!ADSResults.SolveQuadratic(ys.Value, out aVal, out bVal))    // This returns the ADS drive positions
+                    {
+                        continue;
+                    }
                     double chosenSoln;
                     // Each y value has two quadratic roots, one either side of the peak; the
                     // smaller root is taken left of the peak and the larger root right of it so
