@@ -15,7 +15,7 @@ internal static class FoCalDbImport
     /// <summary>Adds the result of one backup line; a line that cannot be read, or a result already held, adds nothing.</summary>
     public static void ImportOneResult(this IFoCalDb db, string line)
     {
-        if (!rrlrt.t(line, out rrrrll entry) || entry?.ghz == null)
+        if (!rrlrt.t(line, out rrrrll entry) || entry?.ghz == null || entry.tr == null)
         {
             Logger.Warning("Skipping unreadable backup line");
             return;
