@@ -600,7 +600,7 @@ internal class rrrttt: rllttl
                 var shot = shots[i];
                 // Only shots found in the centres map are plotted, so shots without a value leave
                 // a gap at their x position.
-                if (centres.TryGetValue(shot, out var y))
+                if (shot != null && centres.TryGetValue(shot, out var y))
                 {
                     chart.tl(markerName, new lrrtlr.zr(x, y, shot, false, shot.ltrr, this.rr(shot)));
                     chart.tl(lineName, new lrrtlr.zr(x, y));   
