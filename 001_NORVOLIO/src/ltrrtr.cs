@@ -126,8 +126,7 @@ internal class ltrrtr : rltrrtl
             minimumValue = Math.Min(minimumValue, entry.Value);
             maximumValue = Math.Max(maximumValue, entry.Value);
         }
-        // When every value is equal the range is zero, and the relative scheme divides by it; the
-        // clamping below keeps the level within 0 to 1 only when the division does not yield NaN.
+        // When every value is equal the range is zero, and the relative scheme then gives level 0.
         double range = maximumValue - minimumValue;
         rlrlll image = new(outputSize.gbp, outputSize.r);
         using (var graphics = new rlrllr(image, true))
@@ -139,7 +138,7 @@ internal class ltrrtr : rltrrtl
                 switch (scheme)
                 {
                     case ait.l:
-                        level = (value - minimumValue) / range;
+                        level = range > 0 ? (value - minimumValue) / range : 0;
                         break;
                     case ait.r:
                         level = value / maximumValue;
