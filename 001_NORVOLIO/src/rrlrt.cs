@@ -192,9 +192,12 @@ internal class rrlrt : IDisposable
             {
                 line = file.ReadLine();
 
-                // An empty line ends the search, so entries after a blank line are never found.
-                if (string.IsNullOrEmpty(line))
+                // The search ends at the end of the file; empty lines are skipped.
+                if (line == null)
                     return null;
+
+                if (line.Length == 0)
+                    continue;
 
                 if (! t(line, out rrrrll entry))
                     continue;
