@@ -1701,8 +1701,12 @@ internal class rrrr : rrlrltt
         // The setting is read once, so the whole wait uses one mode. It can still drop to false
         // below if hotkey setup throws.
         bool useHotKey = trt.rl.trll;
+        eb? ownType = modalType;
+        object ownDefinition = modalDefinition;
         lock (modalLock)
         {
+            modalType = ownType;
+            modalDefinition = ownDefinition;
             // Reset inside the lock and before the event goes out, for the same reason as in
             // ShowModalAndWait.
             modalClosedEvent.Reset();
