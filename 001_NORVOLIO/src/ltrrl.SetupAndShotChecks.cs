@@ -4,7 +4,7 @@ using System.Linq;
 using NORVOLIO.FoCal.Core.Resources;
 using NORVOLIO.GUI;
 
-/// <summary>The runner's set-up and shot checks its run (ltrrl.2, ltrrl.3) and the runners (llrlr) call.</summary>
+/// <summary>The runner's set-up and shot checks its run (ltrrl.Shots, ltrrl.FocusAndImageLoad) and the runners (llrlr) call.</summary>
 internal abstract partial class ltrrl : IDisposable
 {
     /// <summary>
