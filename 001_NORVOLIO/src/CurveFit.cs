@@ -91,13 +91,13 @@ partial class CurveFit
         {
             throw new InvalidOperationException(rrlrrlt.l(27519));
         }
-        List<rlrrrl> list = new List<rlrrrl>();
-        for (int num = 0; num < values.Count; num++)
+        List<rlrrrl> samples = new List<rlrrrl>();
+        for (int index = 0; index < values.Count; index++)
         {
             // X is the list index, so the range covers 0 to Count − 1.
-            list.Add(new rlrrrl(num, (float)values[num]));
+            samples.Add(new rlrrrl(index, (float)values[index]));
         }
-        Fit(list, 0, values.Count - 1, null);
+        Fit(samples, 0, values.Count - 1, null);
     }
     public CurveFit(List<float> values)
     {
@@ -105,12 +105,12 @@ partial class CurveFit
         {
             throw new InvalidOperationException(rrlrrlt.l(27412));
         }
-        List<rlrrrl> list = new List<rlrrrl>();
-        for (int num = 0; num < values.Count; num++)
+        List<rlrrrl> samples = new List<rlrrrl>();
+        for (int index = 0; index < values.Count; index++)
         {
-            list.Add(new rlrrrl(num, values[num]));
+            samples.Add(new rlrrrl(index, values[index]));
         }
-        Fit(list, 0, values.Count - 1, null);
+        Fit(samples, 0, values.Count - 1, null);
     }
     public CurveFit(List<rlrrrl> data)
     {
@@ -118,15 +118,15 @@ partial class CurveFit
         {
             throw new InvalidOperationException(rrlrrlt.l(27607));
         }
-        double num = double.MaxValue;
-        double num2 = double.MinValue;
+        double lowestX = double.MaxValue;
+        double highestX = double.MinValue;
         foreach (rlrrrl item in data)
         {
-            num = Math.Min(num, item.gba);
-            num2 = Math.Max(num2, item.gba);
+            lowestX = Math.Min(lowestX, item.gba);
+            highestX = Math.Max(highestX, item.gba);
         }
         // The range is widened to whole numbers so every point's x falls inside it.
-        Fit(data, (int)Math.Floor(num), (int)Math.Ceiling(num2), null);
+        Fit(data, (int)Math.Floor(lowestX), (int)Math.Ceiling(highestX), null);
     }
     public CurveFit(List<rlrrrl> data, double? floor)
     {
@@ -159,10 +159,10 @@ partial class CurveFit
         {
             fit.SourcePoints = fit.points;
 		    double avg = fit.points.Average((rlrrrl linePoint) => linePoint.gbb);
-		    double num = fit.points.Sum((rlrrrl linePoint) => Math.Pow(linePoint.gbb - avg, 2.0));
-		    double num2 = fit.points.Sum((rlrrrl linePoint) => Math.Pow(linePoint.gbb - fit.Evaluate(linePoint.gba, fit.parameters), 2.0));
+		    double totalSumOfSquares = fit.points.Sum((rlrrrl linePoint) => Math.Pow(linePoint.gbb - avg, 2.0));
+		    double residualSumOfSquares = fit.points.Sum((rlrrrl linePoint) => Math.Pow(linePoint.gbb - fit.Evaluate(linePoint.gba, fit.parameters), 2.0));
             // If all y values are equal, R² is reported as 0 instead of dividing by zero.
-            fit.rSquared = ((num > 0.0) ? (1.0 - num2 / num) : 0.0);
+            fit.rSquared = ((totalSumOfSquares > 0.0) ? (1.0 - residualSumOfSquares / totalSumOfSquares) : 0.0);
         }
         // Validity here depends only on the given parameters, not on R², using the same height
         // limit of 4000 as Fit.
@@ -182,104 +182,104 @@ partial class CurveFit
             // X values are rounded to 3 decimals. Range filtering and fitting use this copy, while
             // SourcePoints keeps the caller's list.
             this.points = data.Select((rlrrrl linePoint) => new rlrrrl((float)Math.Round(linePoint.gba, 3), linePoint.gbb)).ToList();
-            List<double> list = new List<double>();
-            List<double> list2 = new List<double>();
+            List<double> xList = new List<double>();
+            List<double> yList = new List<double>();
             peakFloor = floor;
             rangeStart = start;
             rangeEnd = end;
-            double num = double.MaxValue;
-            double num2 = double.MinValue;
+            double lowestY = double.MaxValue;
+            double highestY = double.MinValue;
             using List<rlrrrl>.Enumerator enumerator = points.GetEnumerator();
             while (enumerator.MoveNext())
             {
-                rlrrrl rlrrrl2 = enumerator.Current;
-                if (rlrrrl2.gba >= start && rlrrrl2.gba <= end)
+                rlrrrl point = enumerator.Current;
+                if (point.gba >= start && point.gba <= end)
                 {
-                    list.Add(rlrrrl2.gba);
-                    list2.Add(rlrrrl2.gbb);
-                    num = Math.Min(num, rlrrrl2.gbb);
-                    num2 = Math.Max(num2, rlrrrl2.gbb);
+                    xList.Add(point.gba);
+                    yList.Add(point.gbb);
+                    lowestY = Math.Min(lowestY, point.gbb);
+                    highestY = Math.Max(highestY, point.gbb);
                 }
             }
             // A y spread under 1% of the maximum is treated as flat. The method returns before
             // parameters is set, so ValueAt and TrySolve return null or false, and isValid stays
             // false.
-            if ((num2 - num) / num2 < 0.01)
+            if ((highestY - lowestY) / highestY < 0.01)
             {
                 return;
             }
-            double[] array = list.ToArray();
-            double[] array2 = list2.ToArray();
-            if (array.Length < 3 || array2.Length < 3)
+            double[] xs = xList.ToArray();
+            double[] ys = yList.ToArray();
+            if (xs.Length < 3 || ys.Length < 3)
             {
                 isValid = false;
                 return;
             }
             // laufender Index
             int N = 0;
-            ltrtrr.aja object2 = ltrtrr.fnp;
-            ltrtrr.ajb object3 = default(ltrtrr.ajb);
+            ltrtrr.aja settings = ltrtrr.fnp;
+            ltrtrr.ajb report = default(ltrtrr.ajb);
             ltrtrr fitter = new ltrtrr();
             {
                 // Starting guess for center, height and width: center 0, height equal to the
                 // largest y in range, and width five times that height.
-                double[] array3 = new double[3] { 0.0, num2, num2 * 5.0 };
+                double[] plainParameters = new double[3] { 0.0, highestY, highestY * 5.0 };
                 int allowOffsetModel = 1;
                 fitter.t
                 (
-                    array3.Length,
-                    ref array3,
-                    list.Count,
-                    array,
-                    array2,
+                    plainParameters.Length,
+                    ref plainParameters,
+                    xList.Count,
+                    xs,
+                    ys,
                     new ltrtrr.ajc(Evaluate),
-                    ref object2,
-                    ref object3
+                    ref settings,
+                    ref report
                 );
                 // peakEstimate must be taken from the three-parameter fit before the offset fit
                 // runs, because Evaluate rejects offset-model heights above 1.2 times this value.
-                peakEstimate = array3[1];
-                ltrtrr.ajb object4 = default(ltrtrr.ajb);
-                ltrtrr.aja object5 = ltrtrr.fnp;
-                ltrtrr fitter2 = new ltrtrr();
+                peakEstimate = plainParameters[PeakIndex];
+                ltrtrr.ajb offsetReport = default(ltrtrr.ajb);
+                ltrtrr.aja offsetSettings = ltrtrr.fnp;
+                ltrtrr offsetFitter = new ltrtrr();
                 // The four-parameter fit is only attempted with at least five points in range, so
                 // four free parameters never meet fewer than five samples.
-                bool num4 = list.Count >= 5;
+                bool enoughForOffset = xList.Count >= 5;
                 // The offset model starts from the same guess plus a baseline of a quarter of the
                 // smallest y in range.
-                double[] array4 = new double[4] { 0.0, num2, num2 * 5.0, num / 4.0 };
-                if (num4 && array.Length >= 4 && array2.Length >= 4)
+                double[] offsetParameters = new double[4] { 0.0, highestY, highestY * 5.0, lowestY / 4.0 };
+                if (enoughForOffset && xs.Length >= 4 && ys.Length >= 4)
                 {
-                    fitter2.t(array4.Length, ref array4, list.Count, array, array2, new ltrtrr.ajc(Evaluate), ref object5, ref object4);
+                    offsetFitter.t(offsetParameters.Length, ref offsetParameters, xList.Count, xs, ys, new ltrtrr.ajc(Evaluate), ref offsetSettings, ref offsetReport);
                 }
-                parameters = array3;
-                int num5 = object4.t;
-                int num6 = object3.t;
+                parameters = plainParameters;
+                int offsetStatus = offsetReport.t;
+                int status = report.t;
                 // Status values below 4 count as a converged fit. The offset model replaces the
                 // plain one only if its center lies within 3 units of the plain fit's center.
-                if (num4 && num5 < 4)
+                if (enoughForOffset && offsetStatus < 4)
                 {
-                    double num7 = Math.Abs(array4[0] - array3[0]);
-                    if (allowOffsetModel != 0 && num7 < 3.0)
+                    double centerShift = Math.Abs(offsetParameters[CenterIndex] - plainParameters[CenterIndex]);
+                    if (allowOffsetModel != 0 && centerShift < 3.0)
                     {
-                        parameters = array4;
+                        parameters = offsetParameters;
                     }
                 }
                 // FitStatus and the R² check come from the three-parameter fit, even when the
                 // offset parameters were adopted.
-                FitStatus = num6;
-                if (num6 < 4)
+                FitStatus = status;
+                if (status < 4)
                 {
-                    double num8 = 0.0; // SSy
-                    double num9 = 0.0; // SSf
-                    for (N = 0; N < array.Length; N++)
+                    double sumSquaresY = 0.0; // SSy
+                    double sumSquaresFit = 0.0; // SSf
+                    for (N = 0; N < xs.Length; N++)
                     {
-                        num8 += Math.Pow(array2[N] - array2.Average(), 2.0);
-                        double num10 = array2[N] - Evaluate(array[N], parameters);
-                        num9 += num10 * num10;
+                        sumSquaresY += Math.Pow(ys[N] - ys.Average(), 2.0);
+                        double residual = ys[N] - Evaluate(xs[N], parameters);
+                        sumSquaresFit += residual * residual;
                     }
                     // SSy is non-zero here because the flatness check above rules out constant y.
-                    rSquared = 1.0 - num9 / num8;
+                    rSquared = 1.0 - sumSquaresFit / sumSquaresY;
                     // Fits whose height reaches 4000 are reported as implausible even when they
                     // converge.
                     if (Peak < 4000.0)
@@ -294,7 +294,7 @@ partial class CurveFit
                 else
                 {
                     rSquared = 0.0;
-                    logger.Warning(rrlrrlt.l(27523) + num6);
+                    logger.Warning(rrlrrlt.l(27523) + status);
                     isValid = false;
                 }
             }
@@ -306,29 +306,29 @@ partial class CurveFit
     }
     private double Evaluate(double x, double[] values)
     {
-        double num = values[0];
-        double num2 = values[1];
-        double num3 = values[2];
+        double center = values[CenterIndex];
+        double height = values[PeakIndex];
+        double width = values[WidthIndex];
         // A floor raises the height used in evaluation but does not change the stored parameters.
         if (peakFloor.HasValue)
         {
-            num2 = Math.Max(num2, peakFloor.Value);
+            height = Math.Max(height, peakFloor.Value);
         }
-        double num4 = 0.0;
+        double offset = 0.0;
         // Only the offset model is bounded. Out-of-range width, height or baseline returns
         // double.MinValue, so the fitter sees a very large residual and is pushed back into range.
         if (values.Length >= 4)
         {
-            if (num3 < 0.0)
+            if (width < 0.0)
             {
                 return double.MinValue;
             }
-            num4 = values[3];
-            if (num2 < 0.0 || num2 > 1.2 * peakEstimate)
+            offset = values[OffsetIndex];
+            if (height < 0.0 || height > 1.2 * peakEstimate)
             {
                 return double.MinValue;
             }
-            if (num4 > num2 / 2.0)
+            if (offset > height / 2.0)
             {
                 return double.MinValue;
             }
@@ -337,9 +337,9 @@ partial class CurveFit
         // example, with height 100, offset 0, width 5 and x = center, this gives 0 +
         // 1/sqrt(1/10000) = 100. The value falls toward the offset as |x − center| grows relative
         // to the width.
-        double num5 = 1.0 / ((num2 - num4) * (num2 - num4));
-        double num6 = (x - num) / num3;
-        return num4 + 1.0 / Math.Sqrt(num5 + num6 * num6);
+        double inverseHeightSquared = 1.0 / ((height - offset) * (height - offset));
+        double scaledDistance = (x - center) / width;
+        return offset + 1.0 / Math.Sqrt(inverseHeightSquared + scaledDistance * scaledDistance);
     }
     public double? ValueAt(double x)
     {
@@ -357,48 +357,48 @@ partial class CurveFit
         {
             return false;
         }
-        double num = parameters[0];
-        double num2 = parameters[1];
-        double num3 = parameters[2];
+        double center = parameters[CenterIndex];
+        double height = parameters[PeakIndex];
+        double width = parameters[WidthIndex];
         // The same floor and bounds as Evaluate apply, so the levels are solved against the curve
         // that ValueAt returns.
         if (peakFloor.HasValue)
         {
-            num2 = Math.Max(num2, peakFloor.Value);
+            height = Math.Max(height, peakFloor.Value);
         }
         // At the peak level, both solutions coincide at the center.
-        if (value == num2)
+        if (value == height)
         {
-            upper = (lower = num);
+            upper = (lower = center);
             return true;
         }
-        double num4 = 0.0;
+        double offset = 0.0;
         if (parameters.Length >= 4)
         {
-            if (num3 < 0.0)
+            if (width < 0.0)
             {
                 return false;
             }
-            num4 = parameters[3];
-            if (num2 < 0.0 || num2 > 1.2 * peakEstimate)
+            offset = parameters[OffsetIndex];
+            if (height < 0.0 || height > 1.2 * peakEstimate)
             {
                 return false;
             }
-            if (num4 > num2 / 2.0)
+            if (offset > height / 2.0)
             {
                 return false;
             }
         }
-        double num5 = 1.0 / ((num2 - num4) * (num2 - num4));
+        double inverseHeightSquared = 1.0 / ((height - offset) * (height - offset));
         try
         {
-            double num6 = 1.0 / (value - num4);
-            double num7 = Math.Sqrt(num6 * num6 - num5);
-            lower = num7 * num3 + num;
-            upper = (0.0 - num7) * num3 + num;
+            double inverseLevel = 1.0 / (value - offset);
+            double scaledDistance = Math.Sqrt(inverseLevel * inverseLevel - inverseHeightSquared);
+            lower = scaledDistance * width + center;
+            upper = (0.0 - scaledDistance) * width + center;
             // A level above the height leaves NaN rather than throwing, and a level at or below the
             // offset is rejected; both are reported as false.
-            return value > num4 && !double.IsNaN(lower) && !double.IsNaN(upper);
+            return value > offset && !double.IsNaN(lower) && !double.IsNaN(upper);
         }
         catch (Exception ex)
         {
