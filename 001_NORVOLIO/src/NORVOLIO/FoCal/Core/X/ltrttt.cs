@@ -143,16 +143,16 @@ partial class PolynomialFit
         }
         // An empty point list leaves these bounds at MaxValue and MinValue, and casting their
         // floor and ceiling to int does not give a usable range.
-        double num = double.MaxValue;
-        double num2 = double.MinValue;
+        double lowestX = double.MaxValue;
+        double highestX = double.MinValue;
         foreach (rlrrrl current in points)
         {
-            num = Math.Min(num, (double)current.gba);
-            num2 = Math.Max(num2, (double)current.gba);
+            lowestX = Math.Min(lowestX, (double)current.gba);
+            highestX = Math.Max(highestX, (double)current.gba);
         }
         // The fitting range is widened to whole numbers: x values 1.3..4.7 give minX = 1 and maxX
         // = 5.
-        this.Fit(points, (int)Math.Floor(num), (int)Math.Ceiling(num2), degree);
+        this.Fit(points, (int)Math.Floor(lowestX), (int)Math.Ceiling(highestX), degree);
     }
     public PolynomialFit(List<rlrrrl> points, int minX, int maxX, int degree)
     {
@@ -166,32 +166,32 @@ partial class PolynomialFit
             this.points = points;
             this.maxX = maxX;
             this.minX = minX;
-            List<double> list = new List<double>();
-            List<double> list2 = new List<double>();
+            List<double> xList = new List<double>();
+            List<double> yList = new List<double>();
             foreach (rlrrrl current in points)
             {
                 if (current.gba >= minX && current.gba <= maxX)
                 {
-                    list.Add((double)current.gba);
-                    list2.Add((double)current.gbb);
+                    xList.Add((double)current.gba);
+                    yList.Add((double)current.gbb);
                 }
             }
-            double[] array = list.ToArray();
-            double[] array2 = list2.ToArray();
+            double[] xs = xList.ToArray();
+            double[] ys = yList.ToArray();
             ltrtrr.ajb report = default(ltrtrr.ajb);
             ltrtrr.aja settings = ltrtrr.fnq;
             ltrtrr solver = new ltrtrr();
-            double[] array3 = new double[degree + 1];
+            double[] coeffs = new double[degree + 1];
             int i = 0;
-            if (0 < array3.Length)
+            if (0 < coeffs.Length)
             {
                 while (true)
                 {
                     // Every coefficient starts at 0.5. The array has degree + 1 entries, one per
                     // power from x^degree down to x^0.
-                    array3[i] = 0.5;
+                    coeffs[i] = 0.5;
                     i++;
-                    if (i >= array3.Length)
+                    if (i >= coeffs.Length)
                     {
                         break;
                     }
@@ -199,8 +199,8 @@ partial class PolynomialFit
             }
             // The solver fits the coefficients in place through EvaluatePolynomial, so the
             // negative penalty also shapes the fit itself. Only points inside minX..maxX reach it.
-            solver.t(array3.Length, ref array3, list.Count, array, array2, new ltrtrr.ajc(this.EvaluatePolynomial), ref settings, ref report);
-            this.coefficients = array3;
+            solver.t(coeffs.Length, ref coeffs, xList.Count, xs, ys, new ltrtrr.ajc(this.EvaluatePolynomial), ref settings, ref report);
+            this.coefficients = coeffs;
             this.rootFinder = null;
             this.isFitted = true;
             this.TerminationType = report.t;
@@ -209,25 +209,25 @@ partial class PolynomialFit
             if (report.t < 4)
             {
                 int m = 0;
-                double num = 0.0;
-                while (m < array.Length)
+                double totalSumOfSquares = 0.0;
+                while (m < xs.Length)
                 {
                     // This is the total sum of squares about the mean of the in-range y values. If
                     // all those y values are equal it is zero, and RSquared becomes infinite or
                     // NaN.
-                    num += Math.Pow(array2[m] - array2.Average(), 2.0);
+                    totalSumOfSquares += Math.Pow(ys[m] - ys.Average(), 2.0);
                     m++;
                 }
-                double num3 = 0.0;
+                double residualSumOfSquares = 0.0;
                 int k = 0;
-                while (k < array.Length)
+                while (k < xs.Length)
                 {
-                    double num4 = this.EvaluatePolynomial(array[k], this.coefficients);
-                    double num5 = array2[k] - num4;
-                    num3 += num5 * num5;
+                    double predicted = this.EvaluatePolynomial(xs[k], this.coefficients);
+                    double residual = ys[k] - predicted;
+                    residualSumOfSquares += residual * residual;
                     k++;
                 }
-                this.rSquared = 1.0 - num3 / num;
+                this.rSquared = 1.0 - residualSumOfSquares / totalSumOfSquares;
             }
             else
             {
@@ -238,21 +238,21 @@ partial class PolynomialFit
             // Unlike RSquared, the residual norm and relative error are taken over all points,
             // including those outside minX..maxX. The relative error divides by the mean y, so a
             // zero mean gives an infinite or NaN result.
-            double num6 = 0.0;
+            double sumY = 0.0;
             foreach (rlrrrl current2 in points)
             {
-                num6 += (double)current2.gbb;
+                sumY += (double)current2.gbb;
             }
-            double num9 = num6 / (double)points.Count;
-            double num10 = 0.0;
+            double meanY = sumY / (double)points.Count;
+            double squaredErrorSum = 0.0;
             foreach (rlrrrl current3 in points)
             {
                 double x = this.EvaluatePolynomial((double)current3.gba, this.coefficients);
                 double y = (double)current3.gbb;
-                num10 += Math.Pow(y - x, 2.0);
+                squaredErrorSum += Math.Pow(y - x, 2.0);
             }
-            this.residualNorm = Math.Sqrt(num10);
-            this.relativeError = this.residualNorm / num9;
+            this.residualNorm = Math.Sqrt(squaredErrorSum);
+            this.relativeError = this.residualNorm / meanY;
         }
         catch (Exception ex)
         {
@@ -261,24 +261,24 @@ partial class PolynomialFit
     }
     private double EvaluatePolynomial(double x, double[] coeffs)
     {
-        double num = 0.0;
-        int num2 = 0;
-        while (num2 < coeffs.Length)
+        double sum = 0.0;
+        int index = 0;
+        while (index < coeffs.Length)
         {
             // Coefficients run from the highest power down: coeffs[0] multiplies x^degree and the
             // last one is the constant term. With degree 2 and coeffs {1, -4, 3}, x = 2 gives 4 -
             // 8 + 3 = -1.
-            num += coeffs[num2] * Math.Pow(x, (double)(this.degree - num2));
-            num2++;
+            sum += coeffs[index] * Math.Pow(x, (double)(this.degree - index));
+            index++;
         }
         // Unless negatives are allowed, a negative result is multiplied by ten rather than
         // clamped, so the solver sees a steep penalty. That -1 would come back as -10, and every
         // sampled or evaluated value gets the same scaling.
-        if (!this.allowNegative && num < 0.0)
+        if (!this.allowNegative && sum < 0.0)
         {
-            num *= 10.0;
+            sum *= 10.0;
         }
-        return num;
+        return sum;
     }
     /// <summary>
     /// The root finder is built from the coefficients present at its first call. A later Fit
@@ -305,20 +305,20 @@ partial class PolynomialFit
     {
         value = 0.0;
         position = 0.0;
-        List<double> list = this.FindCriticalPoints(from, to);
-        if (list == null)
+        List<double> criticalPoints = this.FindCriticalPoints(from, to);
+        if (criticalPoints == null)
         {
-            double num = this.EvaluatePolynomial(from, this.coefficients);
-            double num2 = this.EvaluatePolynomial(to, this.coefficients);
-            if (num > num2)
+            double valueAtFrom = this.EvaluatePolynomial(from, this.coefficients);
+            double valueAtTo = this.EvaluatePolynomial(to, this.coefficients);
+            if (valueAtFrom > valueAtTo)
             {
-                value = num;
+                value = valueAtFrom;
                 position = from;
                 return true;
             }
-            if (num2 > num)
+            if (valueAtTo > valueAtFrom)
             {
-                value = num2;
+                value = valueAtTo;
                 position = to;
                 return true;
             }
@@ -329,13 +329,13 @@ partial class PolynomialFit
         // Starting at MinValue makes any finite value win. An empty list returns false, and
         // position stays 0.
         value = double.MinValue;
-        foreach (double current in list)
+        foreach (double current in criticalPoints)
         {
-            double num3 = this.EvaluatePolynomial(current, this.coefficients);
-            if (num3 > value)
+            double candidate = this.EvaluatePolynomial(current, this.coefficients);
+            if (candidate > value)
             {
                 position = current;
-                value = num3;
+                value = candidate;
                 result = true;
             }
         }
@@ -344,18 +344,18 @@ partial class PolynomialFit
     public string DescribeCoefficients()
     {
         StringBuilder stringBuilder = new StringBuilder();
-        int num = 0;
-        while (num < this.coefficients.Length)
+        int index = 0;
+        while (index < this.coefficients.Length)
         {
             stringBuilder.Append(string.Concat(new string[]
             {
                 "[",
-                num.ToString(),
+                index.ToString(),
                 "]=",
-                this.coefficients[num].ToString(),
+                this.coefficients[index].ToString(),
                 System.Environment.NewLine
             }));
-            num++;
+            index++;
         }
         return stringBuilder.ToString();
     }
@@ -445,14 +445,14 @@ internal class WeibullFit
         {
             throw new InvalidOperationException(rrlrrlt.l(2000));
         }
-        double num = double.MaxValue;
-        double num2 = double.MinValue;
+        double lowestX = double.MaxValue;
+        double highestX = double.MinValue;
         foreach (rlrrrl current in points)
         {
-            num = Math.Min(num, (double)current.gba);
-            num2 = Math.Max(num2, (double)current.gba);
+            lowestX = Math.Min(lowestX, (double)current.gba);
+            highestX = Math.Max(highestX, (double)current.gba);
         }
-        this.Fit(points, (int)Math.Floor(num), (int)Math.Ceiling(num2));
+        this.Fit(points, (int)Math.Floor(lowestX), (int)Math.Ceiling(highestX));
     }
     public WeibullFit(List<rlrrrl> points, int minX, int maxX)
     {
@@ -465,30 +465,30 @@ internal class WeibullFit
             this.points = points;
             this.minX = minX;
             this.maxX = maxX;
-            List<double> list = new List<double>();
-            List<double> list2 = new List<double>();
+            List<double> xList = new List<double>();
+            List<double> yList = new List<double>();
             foreach (rlrrrl current in points)
             {
                 if (current.gba >= minX && current.gba <= maxX)
                 {
-                    list.Add((double)current.gba);
-                    list2.Add((double)current.gbb);
+                    xList.Add((double)current.gba);
+                    yList.Add((double)current.gbb);
                 }
             }
-            double[] array = list.ToArray();
-            double[] array2 = list2.ToArray();
+            double[] xs = xList.ToArray();
+            double[] ys = yList.ToArray();
             ltrtrr.ajb report = default(ltrtrr.ajb);
             ltrtrr.aja settings = ltrtrr.fnq;
             // All parameters start at zero. With rate zero the density is zero everywhere, so the
             // solver has to move away from that point.
-            double[] array3 = new double[]
+            double[] fitParameters = new double[]
             {
                 0.0,
                 0.0,
                 0.0
             };
-            new ltrtrr().t(array3.Length, ref array3, list.Count, array, array2, new ltrtrr.ajc(this.EvaluateDensity), ref settings, ref report);
-            this.parameters = array3;
+            new ltrtrr().t(fitParameters.Length, ref fitParameters, xList.Count, xs, ys, new ltrtrr.ajc(this.EvaluateDensity), ref settings, ref report);
+            this.parameters = fitParameters;
             // Here isFitted is set only from the termination code, with the same below-4 rule the
             // polynomial fit uses.
             if (report.t < 4)
@@ -511,25 +511,25 @@ internal class WeibullFit
         // For x at or below zero, the fractional powers of x can give NaN or infinity.
         double rate = values[1];
         double shape = values[0];
-        double num = rate * shape * Math.Pow(x, shape - 1.0);
-        double num2 = Math.Exp(-rate * Math.Pow(x, shape));
-        return num * num2;
+        double densityFactor = rate * shape * Math.Pow(x, shape - 1.0);
+        double survivalFactor = Math.Exp(-rate * Math.Pow(x, shape));
+        return densityFactor * survivalFactor;
     }
     public string DescribeParameters()
     {
         StringBuilder stringBuilder = new StringBuilder();
-        int num = 0;
-        while (num < this.parameters.Length)
+        int index = 0;
+        while (index < this.parameters.Length)
         {
             stringBuilder.Append(string.Concat(new string[]
             {
                 "[",
-                num.ToString(),
+                index.ToString(),
                 "]=",
-                this.parameters[num].ToString(),
+                this.parameters[index].ToString(),
                 System.Environment.NewLine
             }));
-            num++;
+            index++;
         }
         return stringBuilder.ToString();
     }
