@@ -43,7 +43,7 @@ namespace NORVOLIO
 		/// <summary>
 		/// Matches the version byte written by rtt (10).
 		/// </summary>
-		private const int lrl = 10;
+		private const int CurrentVersion = 10;
         public string lrr
         {
             get
@@ -90,23 +90,22 @@ namespace NORVOLIO
                 {
                     return this.ltl.tr;
                 }
-                trltrl[] array = trllrl.lt(this.lrt);
-                if (array == null)
+                trltrl[] lensTables = trllrl.lt(this.lrt);
+                if (lensTables == null)
                 {
                     rrrllr.ggh.Warning("Cannot determine lens table for camera: " + this.lrt);
                 }
-                if (array == null)
+                if (lensTables == null)
                 {
                     return this.llr.lr(null);
                 }
-                trltrl[] array2 = array;
-                for (int i = 0; i < array2.Length; i = checked(i + 1))
+                for (int i = 0; i < lensTables.Length; i = checked(i + 1))
                 {
-                    trltrl value = array2[i];
-                    string text = this.llr.lr(new trltrl?(value));
-                    if (!string.IsNullOrEmpty(text))
+                    trltrl lensTable = lensTables[i];
+                    string lensName = this.llr.lr(new trltrl?(lensTable));
+                    if (!string.IsNullOrEmpty(lensName))
                     {
-                        return text;
+                        return lensName;
                     }
                 }
                 return null;
@@ -119,23 +118,22 @@ namespace NORVOLIO
         {
             get
             {
-                trltrl[] array = trllrl.lt(this.lrt);
-                if (array == null)
+                trltrl[] lensTables = trllrl.lt(this.lrt);
+                if (lensTables == null)
                 {
                     rrrllr.ggh.Warning("Cannot determine lens table for camera: " + this.lrt);
                 }
-                if (array == null)
+                if (lensTables == null)
                 {
                     return this.llr.lt(null);
                 }
-                trltrl[] array2 = array;
-                for (int i = 0; i < array2.Length; i = checked(i + 1))
+                for (int i = 0; i < lensTables.Length; i = checked(i + 1))
                 {
-                    trltrl value = array2[i];
-                    uint? num = this.llr.lt(new trltrl?(value));
-                    if (num != null)
+                    trltrl lensTable = lensTables[i];
+                    uint? lensId = this.llr.lt(new trltrl?(lensTable));
+                    if (lensId != null)
                     {
-                        return num;
+                        return lensId;
                     }
                 }
                 return null;
@@ -179,22 +177,22 @@ namespace NORVOLIO
         /// </summary>
         public byte[] rtt()
         {
-            rltrrrl rltrrrl_ = new rltrrrl((byte)10);
-            rltrrrl_.lrrltl(this.ggi);
-            rltrrrl_.lrrrrt(this.ll);
-            rltrrrl_.lrrltl(this.lr);
-            rltrrrl_.lrrltl(this.lt);
-            rltrrrl_.lrrltl(this.rl);
-            rltrrrl_.lrrltl(this.rr);
+            rltrrrl writer = new rltrrrl((byte)CurrentVersion);
+            writer.lrrltl(this.ggi);
+            writer.lrrrrt(this.ll);
+            writer.lrrltl(this.lr);
+            writer.lrrltl(this.lt);
+            writer.lrrltl(this.rl);
+            writer.lrrltl(this.rr);
             // The camera name written here is the resolved name from lrt, not the raw stored
             // value. A record read back therefore holds the resolved name in rt.
-            rltrrrl_.lrrltl(this.lrt);
-            rltrrrl_.lrrltl(this.tl);
-            rltrrrl_.lrrltl(this.tt);
-            rltrrrl_.lrrltl(this.lll);
-            rltrrrl_.lrrrll(this.llr);
-            rltrrrl_.lrrltl(this.llt);
-            return rltrrrl_.lrrlrt(true);
+            writer.lrrltl(this.lrt);
+            writer.lrrltl(this.tl);
+            writer.lrrltl(this.tt);
+            writer.lrrltl(this.lll);
+            writer.lrrrll(this.llr);
+            writer.lrrltl(this.llt);
+            return writer.lrrlrt(true);
         }
         /// <summary>
         /// Dispatches on the version byte in the data. Each case reads fields in the order that
@@ -203,74 +201,74 @@ namespace NORVOLIO
         /// </summary>
         public void tll(byte[] l)
         {
-            byte b;
-            rltrrrl rltrrrl_ = new rltrrrl(l, out b);
-            switch (b)
+            byte version;
+            rltrrrl reader = new rltrrrl(l, out version);
+            switch (version)
             {
                 case 7:
                     // The stored time is marked as UTC without any conversion.
-                    this.ggi = DateTime.SpecifyKind(rltrrrl_.lrtrtt(), DateTimeKind.Utc);
-                    this.ll = rltrrrl_.ltlltt<rrrrll.TestTypes>(0);
-                    this.lr = rltrrrl_.lrrttl();
-                    this.lt = rltrrrl_.lrrttl();
-                    this.rt = rltrrrl_.lrrttl();
-                    this.tl = rltrrrl_.lrrttl();
+                    this.ggi = DateTime.SpecifyKind(reader.lrtrtt(), DateTimeKind.Utc);
+                    this.ll = reader.ltlltt<rrrrll.TestTypes>(0);
+                    this.lr = reader.lrrttl();
+                    this.lt = reader.lrrttl();
+                    this.rt = reader.lrrttl();
+                    this.tl = reader.lrrttl();
                     {
-                        string text = rltrrrl_.lrrttl();
-                        this.lll = rltrrrl_.lrtrll();
-                        this.llr = rltrrrl_.lrttrt<trltlr>();
+                        string osVersion = reader.lrrttl();
+                        this.lll = reader.lrtrll();
+                        this.llr = reader.lrttrt<trltlr>();
                         this.tt = null;
-                        if (!string.IsNullOrEmpty(text))
+                        if (!string.IsNullOrEmpty(osVersion))
                         {
                             // Version 7 data with this OS string is discarded and left as null.
-                            if (text.StartsWith("Microsoft Windows NT 6.2", StringComparison.Ordinal))
+                            if (osVersion.StartsWith("Microsoft Windows NT 6.2", StringComparison.Ordinal))
                             {
-                                rrrllr.ggh.Trace("Ignoring probably incorrect OS version: " + text);
+                                rrrllr.ggh.Trace("Ignoring probably incorrect OS version: " + osVersion);
                                 this.tt = null;
                             }
                             else
                             {
-                                this.tt = text;
+                                this.tt = osVersion;
                             }
                         }
                         break;
                     }
                 case 8:
-                    this.ggi = DateTime.SpecifyKind(rltrrrl_.lrtrtt(), DateTimeKind.Utc);
-                    this.ll = rltrrrl_.ltlltt<rrrrll.TestTypes>(0);
-                    this.lr = rltrrrl_.lrrttl();
-                    this.lt = rltrrrl_.lrrttl();
-                    this.rt = rltrrrl_.lrrttl();
-                    this.tl = rltrrrl_.lrrttl();
-                    this.tt = rltrrrl_.lrrttl();
-                    this.lll = rltrrrl_.lrtrll();
-                    this.llr = rltrrrl_.lrttrt<trltlr>();
+                    this.ggi = DateTime.SpecifyKind(reader.lrtrtt(), DateTimeKind.Utc);
+                    this.ll = reader.ltlltt<rrrrll.TestTypes>(0);
+                    this.lr = reader.lrrttl();
+                    this.lt = reader.lrrttl();
+                    this.rt = reader.lrrttl();
+                    this.tl = reader.lrrttl();
+                    this.tt = reader.lrrttl();
+                    this.lll = reader.lrtrll();
+                    this.llr = reader.lrttrt<trltlr>();
                     break;
                 case 9:
-                    this.ggi = DateTime.SpecifyKind(rltrrrl_.lrtrtt(), DateTimeKind.Utc);
-                    this.ll = rltrrrl_.ltlltt<rrrrll.TestTypes>(0);
-                    this.lr = rltrrrl_.lrrttl();
-                    this.lt = rltrrrl_.lrrttl();
-                    this.rt = rltrrrl_.lrrttl();
-                    this.tl = rltrrrl_.lrrttl();
-                    this.tt = rltrrrl_.lrrttl();
-                    this.lll = rltrrrl_.lrtrll();
-                    this.llr = rltrrrl_.lrttrt<trltlr>();
-                    this.llt = rltrrrl_.lrrttl();
+                    this.ggi = DateTime.SpecifyKind(reader.lrtrtt(), DateTimeKind.Utc);
+                    this.ll = reader.ltlltt<rrrrll.TestTypes>(0);
+                    this.lr = reader.lrrttl();
+                    this.lt = reader.lrrttl();
+                    this.rt = reader.lrrttl();
+                    this.tl = reader.lrrttl();
+                    this.tt = reader.lrrttl();
+                    this.lll = reader.lrtrll();
+                    this.llr = reader.lrttrt<trltlr>();
+                    this.llt = reader.lrrttl();
                     break;
                 case 10:
-                    this.ggi = DateTime.SpecifyKind(rltrrrl_.lrtrtt(), DateTimeKind.Utc);
-                    this.ll = rltrrrl_.ltlltt<rrrrll.TestTypes>(0);
-                    this.lr = rltrrrl_.lrrttl();
-                    this.lt = rltrrrl_.lrrttl();
-                    this.rl = rltrrrl_.lrrttl();
-                    this.rr = rltrrrl_.lrrttl();
-                    this.rt = rltrrrl_.lrrttl();
-                    this.tl = rltrrrl_.lrrttl();
-                    this.tt = rltrrrl_.lrrttl();
-                    this.lll = rltrrrl_.lrtrll();
-                    this.llr = rltrrrl_.lrttrt<trltlr>();
-                    this.llt = rltrrrl_.lrrttl();
+                    this.ggi = DateTime.SpecifyKind(reader.lrtrtt(), DateTimeKind.Utc);
+                    this.ll = reader.ltlltt<rrrrll.TestTypes>(0);
+                    this.lr = reader.lrrttl();
+                    this.lt = reader.lrrttl();
+                    this.rl = reader.lrrttl();
+                    this.rr = reader.lrrttl();
+                    this.rt = reader.lrrttl();
+                    this.tl = reader.lrrttl();
+                    this.tt = reader.lrrttl();
+                    this.lll = reader.lrtrll();
+                    this.llr = reader.lrttrt<trltlr>();
+                    this.llt = reader.lrrttl();
                     break;
                 default:
                     throw new Exception("Unhandled Version");
@@ -282,20 +280,20 @@ namespace NORVOLIO
         /// </summary>
         public rrrllr(rrttlt l)
         {
-            string text = l.ll(',');
-            this.ggi = new DateTime(int.Parse(text.Substring(0, 2)) + 2000, int.Parse(text.Substring(2, 2)), int.Parse(text.Substring(4, 2)), int.Parse(text.Substring(6, 2)), int.Parse(text.Substring(8, 2)), int.Parse(text.Substring(10, 2)));
+            string timestamp = l.ll(',');
+            this.ggi = new DateTime(int.Parse(timestamp.Substring(0, 2)) + 2000, int.Parse(timestamp.Substring(2, 2)), int.Parse(timestamp.Substring(4, 2)), int.Parse(timestamp.Substring(6, 2)), int.Parse(timestamp.Substring(8, 2)), int.Parse(timestamp.Substring(10, 2)));
             // The first number picks the header layout. Only layouts 1 to 3 are accepted. The
             // second number is kept as the record's version.
-            ushort num = (ushort)l.rr(',');
+            ushort headerType = (ushort)l.rr(',');
             this.ggj = (ushort)l.rr(',');
             this.ll = rrrrll.rr(l.ll(','));
             this.lr = l.ll(',');
-            ulong num2;
+            ulong numericSerial;
             // A numeric serial number is normalized through ulong, which drops leading zeros, e.g.
             // "007" becomes "7".
-            if (ulong.TryParse(this.lr, out num2))
+            if (ulong.TryParse(this.lr, out numericSerial))
             {
-                this.lr = num2.ToString();
+                this.lr = numericSerial.ToString();
             }
             this.lt = l.ll('|');
             this.rt = l.ll('|');
@@ -304,53 +302,52 @@ namespace NORVOLIO
             {
                 this.rt = this.rt.Substring("NIKON D".Length - 1);
             }
-            string text2 = null;
-            bool flag = false;
-            if (num == 1 || num == 2 || num == 3)
+            string lensName = null;
+            bool knownHeaderType = false;
+            if (headerType == 1 || headerType == 2 || headerType == 3)
             {
                 // "HSM | S" and "HSM | A" are part of lens names. Rewriting them keeps the pipe
                 // from being taken as a field separator when the lens name is read.
                 l.rtt("HSM | S", "HSM ¬| S");
                 l.rtt("HSM | A", "HSM ¬| A");
-                text2 = l.ll('|');
+                lensName = l.ll('|');
                 StringBuilder stringBuilder = new StringBuilder();
-                string text3 = text2;
                 // The lens name is cut at the first control or non-ASCII character.
-                for (int i = 0; i < text3.Length; i = checked(i + 1))
+                for (int i = 0; i < lensName.Length; i = checked(i + 1))
                 {
-                    char c = text3[i];
+                    char c = lensName[i];
                     if (c < ' ' || c > '\u007f')
                     {
                         break;
                     }
                     stringBuilder.Append(c);
                 }
-                text2 = stringBuilder.ToString();
-                if (text2.Contains(","))
+                lensName = stringBuilder.ToString();
+                if (lensName.Contains(","))
                 {
-                    StringBuilder stringBuilder2 = new StringBuilder();
-                    for (int i = 0; i < text2.Length; i = checked(i + 1))
+                    StringBuilder withDecimalPoints = new StringBuilder();
+                    for (int i = 0; i < lensName.Length; i = checked(i + 1))
                     {
-                        if (i > 0 && i < checked(text2.Length - 1) && text2[i] == ',' && char.IsDigit(text2[checked(i - 1)]) && char.IsDigit(text2[checked(i + 1)]))
+                        if (i > 0 && i < checked(lensName.Length - 1) && lensName[i] == ',' && char.IsDigit(lensName[checked(i - 1)]) && char.IsDigit(lensName[checked(i + 1)]))
                         {
-                            stringBuilder2.Append(".");
+                            withDecimalPoints.Append(".");
                         }
                         else
                         {
-                            stringBuilder2.Append(text2[i]);
+                            withDecimalPoints.Append(lensName[i]);
                         }
                     }
-                    text2 = stringBuilder2.ToString();
+                    lensName = withDecimalPoints.ToString();
                 }
-                flag = true;
+                knownHeaderType = true;
             }
-            if (!flag)
+            if (!knownHeaderType)
             {
-                throw new Exception("Unknown header type: " + num);
+                throw new Exception("Unknown header type: " + headerType);
             }
             this.tl = l.ll('|');
             this.llr = new trltlr();
-            this.llr.htu = text2;
+            this.llr.htu = lensName;
         }
         public override string ToString()
         {
