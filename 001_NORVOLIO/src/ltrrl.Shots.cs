@@ -236,13 +236,13 @@ internal abstract partial class ltrrl : IDisposable
 
     protected rrtrll rllt(tltllr.ImageWithInfo request, ltrrl.aag args, out ltrrl.zt shot)
     {
-        bool flag = false;
+        bool shotAccepted = false;
         shot = null;
         trl.ce analysis = null;
         // Each pass takes a fresh shot; the outer loop repeats after the user changes the
         // adjustment, fixes a setting or asks for a retry, and ends only when both checks report
         // OK.
-        while (!flag)
+        while (!shotAccepted)
         {
             analysis = null;
             while (true)
@@ -290,11 +290,11 @@ internal abstract partial class ltrrl : IDisposable
                 switch (analysisResult)
                 {
                     // After the user changes the adjustment the shot is retaken without running
-                    // the focus check, since flag stays false.
+                    // the focus check, since shotAccepted stays false.
                     case GetSingleQAnalysisResult.RetryShot_UserChangedAFMA:
                         break;
                     case GetSingleQAnalysisResult.OK:
-                        flag = true;
+                        shotAccepted = true;
                         break;
                     case GetSingleQAnalysisResult.RetryShot_UserFixedSetting:
                         dxi.Info(rrlrrlt.l(17246));
@@ -309,16 +309,16 @@ internal abstract partial class ltrrl : IDisposable
             }
             else
             {
-                flag = true;
+                shotAccepted = true;
             }
             // The focus check runs only on a shot whose settings passed, and only when args.lt or
             // args.rl asks for it.
-            if (flag && (args.lt || args.rl))
+            if (shotAccepted && (args.lt || args.rl))
             {
                 GetSingleQAnalysisResult focusResult = this.rlrt(shot, out analysis, args.rl, args.l);
                 if (focusResult == GetSingleQAnalysisResult.RetryShot_UserRequest)
                 {
-                    flag = false;
+                    shotAccepted = false;
                 }
                 else if (focusResult != GetSingleQAnalysisResult.OK)
                 {
@@ -326,7 +326,7 @@ internal abstract partial class ltrrl : IDisposable
                     return null;
                 }
             }
-            if (!flag)
+            if (!shotAccepted)
             {
                 request = this.rlrl(args.l, args.r, args.t, args.ll);
             }
@@ -384,13 +384,13 @@ internal abstract partial class ltrrl : IDisposable
         }
         GC.Collect();
         dxi.Info(rrlrrlt.l(17366));
-        object obj = this.dzv;
-        bool flag = false;
+        object lockObject = this.dzv;
+        bool lockTaken = false;
         try
         {
             // The lock serialises camera setup so two requests cannot change the adjustment or
             // shot settings at the same time.
-            Monitor.Enter(obj, ref flag);
+            Monitor.Enter(lockObject, ref lockTaken);
             try
             {
                 if (adjustment != null)
@@ -440,16 +440,16 @@ internal abstract partial class ltrrl : IDisposable
                 {
                     return null;
                 }
-                tltllr.ImageWithInfo azl = this.rltl(defocusType, afType);
-                if (azl == null)
+                tltllr.ImageWithInfo image = this.rltl(defocusType, afType);
+                if (image == null)
                 {
                     return null;
                 }
-                if (azl.Info != null)
+                if (image.Info != null)
                 {
-                    this.tl(azl.Info.Focus);
+                    this.tl(image.Info.Focus);
                 }
-                return azl;
+                return image;
             }
             catch (Exception ex)
             {
@@ -459,11 +459,11 @@ internal abstract partial class ltrrl : IDisposable
         }
         finally
         {
-            // Monitor.Enter with the ref flag guarantees the lock is released only if it was
+            // Monitor.Enter with the ref lockTaken guarantees the lock is released only if it was
             // actually taken.
-            if (flag)
+            if (lockTaken)
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(lockObject);
             }
         }
     }
@@ -514,22 +514,22 @@ internal abstract partial class ltrrl : IDisposable
                     }
                 }
             }
-            bool rl = global::trt.rl.rltt;
+            bool adjustmentCheckDisabled = global::trt.rl.rltt;
             // A mismatch between the requested and reported adjustment means the camera did not
             // apply the value, unless global::trt.rl.rltt disables this check.
-            if (adjustment != null && !rl && analysis.MetaData.tltr.GetValueOrDefault() != adjustment.Value)
+            if (adjustment != null && !adjustmentCheckDisabled && analysis.MetaData.tltr.GetValueOrDefault() != adjustment.Value)
             {
                 if (!AppUtilities.rr(this.dxm))
                 {
                     dxi.Error(rrlrrlt.l(17291) + adjustment.ToString() + rrlrrlt.l(17308) + analysis.MetaData.tltr.ToString());
-                    string text = this.dxm.rtrlt();
-                    if (!string.IsNullOrEmpty(text))
+                    string instruction = this.dxm.rtrlt();
+                    if (!string.IsNullOrEmpty(instruction))
                     {
                         // The camera setting is toggled around the message so the user sees the
                         // instruction while the camera is in that state, and it is reverted
                         // afterwards.
                         this.dxm.rrttr(true, false);
-                        this.tll(text);
+                        this.tll(instruction);
                         this.dxm.rrttr(false, false);
                         return GetSingleQAnalysisResult.RetryShot_UserFixedSetting;
                     }
@@ -541,11 +541,11 @@ internal abstract partial class ltrrl : IDisposable
                 }
                 else
                 {
-                    int value = adjustment.Value;
-                    int? num = analysis.MetaData.tltr;
+                    int requestedAdjustment = adjustment.Value;
+                    int? reportedAdjustment = analysis.MetaData.tltr;
                     // If the user declines to set the value by hand, the whole run stops;
                     // otherwise the shot is retaken with the adjustment noted in dzr.
-                    if (!this.ltrl(value, num, analysis.MetaData.tltl))
+                    if (!this.ltrl(requestedAdjustment, reportedAdjustment, analysis.MetaData.tltl))
                     {
                         this.dxw = tllrrr.avl.rt;
                         this.dyf = true;
