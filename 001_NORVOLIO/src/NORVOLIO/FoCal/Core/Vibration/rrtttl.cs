@@ -161,7 +161,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
             return null;
         }
 
-        List<int> list = [];
+        List<int> ids = [];
         foreach (IEnumerable<rrtrll>? sequence in l)
         {
             if (sequence is null)
@@ -169,10 +169,10 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
                 continue;
             }
 
-            list.AddRange(sequence.Select(a => a.rlrr));
+            ids.AddRange(sequence.Select(a => a.rlrr));
         }
 
-        return list;
+        return ids;
     }
 
     private IEnumerable<int>? TrackOneIds()
@@ -240,31 +240,31 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
 
     private bool IsInTrackOne(rrtrll l)
     {
-        IEnumerable<int>? tri = TrackOneIds();
+        IEnumerable<int>? ids = TrackOneIds();
 
         // Contains on the cached list is a linear scan for every call.
-        return tri is not null && tri.Contains(l.rlrr);
+        return ids is not null && ids.Contains(l.rlrr);
     }
 
     private bool IsInTrackTwo(rrtrll l)
     {
-        IEnumerable<int>? lli = TrackTwoIds();
+        IEnumerable<int>? ids = TrackTwoIds();
 
-        return lli is not null && lli.Contains(l.rlrr);
+        return ids is not null && ids.Contains(l.rlrr);
     }
 
     private bool IsInGroupOne(rrtrll l)
     {
-        IEnumerable<int>? lri = GroupOneIds();
+        IEnumerable<int>? ids = GroupOneIds();
 
-        return lri is not null && lri.Contains(l.rlrr);
+        return ids is not null && ids.Contains(l.rlrr);
     }
 
     private bool IsInGroupTwo(rrtrll l)
     {
-        IEnumerable<int>? lti = GroupTwoIds();
+        IEnumerable<int>? ids = GroupTwoIds();
 
-        return lti is not null && lti.Contains(l.rlrr);
+        return ids is not null && ids.Contains(l.rlrr);
     }
 
     public static string tr(aqw l)
@@ -468,12 +468,12 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
         ((StabilisationGainMetric)output.rl).NoStabilisation = KitHasNoStabilisation;
 
         double? tv = tlr();
-        double? n = rtt();
-        if (tv is not null && n is not null)
+        double? stops = rtt();
+        if (tv is not null && stops is not null)
         {
             // Replaces the value set earlier with tlr() multiplied by 2 raised to the number of
             // stops. For example, 1/60 s with 3 stops gives 8/60, about 0.13 s.
-            output.lt.rr = Math.Pow(2, n.Value) * tv.Value;
+            output.lt.rr = Math.Pow(2, stops.Value) * tv.Value;
         }
 
         output.rr.rr = tll();
@@ -557,21 +557,21 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
         // Every item needs a non-null gnv, because SpeedScorePair reads gnv.goq directly.
         IOrderedEnumerable<KeyValuePair<double, double>> orderedItems = l.Select(SpeedScorePair).OrderBy(a => a.Key);
 
-        var evs = SmoothingExtensions.MovingAverage(orderedItems.Select(a => a.Value).ToArray(), r);
-        var svs = orderedItems.Select(a => a.Key).ToArray();
+        var smoothedScores = SmoothingExtensions.MovingAverage(orderedItems.Select(a => a.Value).ToArray(), r);
+        var speeds = orderedItems.Select(a => a.Key).ToArray();
 
         // The smoothing must return one value per input point, or speeds and scores would be
         // paired wrongly.
-        if (svs.Length != evs.Length)
+        if (speeds.Length != smoothedScores.Length)
         {
             Log.Critical("Invalid array length for getting SS MAQs");
             throw new Exception("Invalid array length");
         }
 
-        KeyValuePair<double, double>[] items = new KeyValuePair<double, double>[svs.Length];
-        for (int i = 0; i < svs.Length; i++)
+        KeyValuePair<double, double>[] items = new KeyValuePair<double, double>[speeds.Length];
+        for (int i = 0; i < speeds.Length; i++)
         {
-            items[i] = new KeyValuePair<double, double>(svs[i], evs[i]);
+            items[i] = new KeyValuePair<double, double>(speeds[i], smoothedScores[i]);
         }
 
         return items;
@@ -682,11 +682,11 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
                 continue;
             }
 
-            foreach (double value1 in values)
+            foreach (double crossing in values)
             {
-                double? off2 = trlltl.l(4, value1);
+                double? offEv = trlltl.l(4, crossing);
 
-                if (off2 is null)
+                if (offEv is null)
                 {
                     Log.Error("Missing EV (Off) - this only happens if Av,Tv or ISO are missing and really shouldn't in this test!");
                     continue;
@@ -695,7 +695,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
                 // Both EVs come from trlltl.l with 4 as the first argument. A positive difference
                 // means the unstabilised shot needed a faster exposure to match the stabilised
                 // score, so it counts as gain.
-                double diffEv = off2.Value - on.Value;
+                double diffEv = offEv.Value - on.Value;
 
                 // If diffEv is positive, it's usable! (aka the off track timing was faster than the corresponding on track timing. So ignore differences not in this range.
                 if (diffEv < 0)
@@ -703,7 +703,7 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
                     continue;
                 }
 
-                Console.WriteLine($"On: {rlttttt.r.r(ev)}, off: {rlttttt.r.r(value1)}, ev diff={diffEv}");
+                Console.WriteLine($"On: {rlttttt.r.r(ev)}, off: {rlttttt.r.r(crossing)}, ev diff={diffEv}");
                 if (!output.ContainsKey(ev))
                 {
                     output.Add(ev, []);
@@ -748,13 +748,13 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
             {
                 double? bestDistance = null;
                 double? bestMatch = null;
-                foreach (double v1 in i.Value)
+                foreach (double candidate in i.Value)
                 {
-                    double distance = Math.Abs(v1 - mean);
+                    double distance = Math.Abs(candidate - mean);
                     if (bestDistance is null || distance < bestDistance)
                     {
                         bestDistance = distance;
-                        bestMatch = v1;
+                        bestMatch = candidate;
                     }
                 }
 
@@ -775,9 +775,9 @@ internal class rrtttl(rrttrt l) : rrrrlr(l)
     /// </summary>
     private Dictionary<double, double>? ComputeGains(IEnumerable<rrtrll> l, IEnumerable<rrtrll> r)
     {
-        Dictionary<double, List<double>>? cmaqs = MatchedEvDifferences(r, l);
+        Dictionary<double, List<double>>? evDifferences = MatchedEvDifferences(r, l);
 
-        return EnumerableExtensions.IsNullOrEmpty(cmaqs) ? null : PickClosestToMean(cmaqs);
+        return EnumerableExtensions.IsNullOrEmpty(evDifferences) ? null : PickClosestToMean(evDifferences);
     }
 
     private Dictionary<double, double>? gainsByShutterSpeed;
