@@ -719,7 +719,7 @@ namespace NORVOLIO
         private void ComputeZeroLevels()
         {
             // curve min-max all zero level
-            List<float> lst = new List<float>();
+            List<float> rowLevels = new List<float>();
             for (int y = 0; y < rows.Length; y++)
             {
                 List<rlrrrl> points = new List<rlrrrl>();
@@ -737,15 +737,15 @@ namespace NORVOLIO
                 ltrttt fit = new ltrttt(points, 1, false);
                 if (fit.IsFitted)
                 {
-                    lst.Add((float)fit.Coefficients[0]);
+                    rowLevels.Add((float)fit.Coefficients[0]);
                 }
             }
-            lst.Sort();
-            rowZeroLevel = ltttltr.lr(lst);
+            rowLevels.Sort();
+            rowZeroLevel = ltttltr.lr(rowLevels);
 
 
             // curve min-max all zero level
-            List<float> lst2 = new List<float>();
+            List<float> columnLevels = new List<float>();
             for (int x = 0; x < columns.Length; x++)
             {
                 List<rlrrrl> points = new List<rlrrrl>();
@@ -763,11 +763,11 @@ namespace NORVOLIO
                 ltrttt fit = new ltrttt(points, 1, false);
                 if (fit.IsFitted)
                 {
-                    lst2.Add((float)fit.Coefficients[0]);
+                    columnLevels.Add((float)fit.Coefficients[0]);
                 }
             }
-            lst2.Sort();
-            columnZeroLevel = ltttltr.lr(lst2);
+            columnLevels.Sort();
+            columnZeroLevel = ltttltr.lr(columnLevels);
         }
 
         private class Segment
