@@ -422,12 +422,12 @@ namespace NORVOLIO.FoCal.Core.Tests
             }
             this.llr = tllrrr.avl.l;
             this.ltt(new ltrrl.zz(20));
-            List<double> list = null;
+            List<double> distances = null;
             if (this.llr == tllrrr.avl.l && !this.tllt())
             {
                 try
                 {
-                    list = ((dxm.lltrl.lrlrl.tr != null) ? dxm.lltrl.lrlrl.tr.ToList<double>() : null);
+                    distances = ((dxm.lltrl.lrlrl.tr != null) ? dxm.lltrl.lrlrl.tr.ToList<double>() : null);
                 }
                 catch
                 {
@@ -435,18 +435,18 @@ namespace NORVOLIO.FoCal.Core.Tests
                     this.llr = tllrrr.avl.tl;
                 }
             }
-            if (list != null && this.llr == tllrrr.avl.l && !this.tllt())
+            if (distances != null && this.llr == tllrrr.avl.l && !this.tllt())
             {
-                // list is null when the device reports no distances, and the branch is then
+                // The list is null when the device reports no distances, and the branch is then
                 // skipped.
-                this.ltt(new ltrrl.zz(0, list.Count));
+                this.ltt(new ltrrl.zz(0, distances.Count));
                 int index = 0;
-                while (index < list.Count && !this.tllt())
+                while (index < distances.Count && !this.tllt())
                 {
-                    this.ltt(new ltrrl.zz(index + 1, list.Count));
+                    this.ltt(new ltrrl.zz(index + 1, distances.Count));
                     // Walks the distance list from its last entry to its first.
-                    int position = list.Count - 1 - index;
-                    double distance = list[position];
+                    int position = distances.Count - 1 - index;
+                    double distance = distances[position];
                     dxm.lltrl.lrlrl.lt = new double?(distance);
                     if (this.tllt())
                     {
@@ -476,7 +476,7 @@ namespace NORVOLIO.FoCal.Core.Tests
             {
                 return tllrrr.avl.t;
             }
-            ltrrl.aag aag = new ltrrl.aag(null, 0, DefocusTypes.None, AFTypes.None)
+            ltrrl.aag args = new ltrrl.aag(null, 0, DefocusTypes.None, AFTypes.None)
             {
                 lt = false,
                 rl = false,
@@ -486,7 +486,7 @@ namespace NORVOLIO.FoCal.Core.Tests
             };
             tllltr record = new tllltr(tllrrt.l());
             ltrrl.zt capture;
-            record.Image = this.rllt(shot, aag, out capture);
+            record.Image = this.rllt(shot, args, out capture);
             // The shot is disposed once rllt returns. Only capture is used after this point.
             shot.Dispose();
             if (this.tllt())
