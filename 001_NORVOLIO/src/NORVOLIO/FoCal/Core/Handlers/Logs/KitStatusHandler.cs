@@ -38,12 +38,12 @@ namespace NORVOLIO.FoCal.Core.Handlers.Logs
             var dict = body as Dictionary<string, object>;
             if (dict != null)
             {
-                object u, b, l;
+                object ucid, bodyId, lensName;
                 return new llrrt.of
                 {
-                    l = dict.TryGetValue("ucid", out u) ? u as string : null,
-                    r = dict.TryGetValue("bodyId", out b) ? b as string : null,
-                    t = dict.TryGetValue("lensName", out l) ? l as string : null
+                    l = dict.TryGetValue("ucid", out ucid) ? ucid as string : null,
+                    r = dict.TryGetValue("bodyId", out bodyId) ? bodyId as string : null,
+                    t = dict.TryGetValue("lensName", out lensName) ? lensName as string : null
                 };
             }
 
