@@ -28,9 +28,9 @@ internal class rrlrtr
 	/// </summary>
 	private readonly static Lazy<HashSet<string>> knownFiles = new Lazy<HashSet<string>>(() =>
 	{
-		var list = Directory.GetFiles(l());
+		var files = Directory.GetFiles(l());
 		var hashSet = new HashSet<string>();
-		foreach (var item in list)
+		foreach (var item in files)
 		{
 			var fileNameWithoutExtension = Path.GetFileNameWithoutExtension(item);
 			// Names like "T" plus 8 hex digits key by the id; names longer than 15 holding "UID"
@@ -63,35 +63,35 @@ internal class rrlrtr
 	{
 		if (cacheFolder == null)
 		{
-			var text = rrlrtl.l.ltt;
-			if (!Directory.Exists(text))
+			var baseFolder = rrlrtl.l.ltt;
+			if (!Directory.Exists(baseFolder))
 			{
-				Directory.CreateDirectory(text);
+				Directory.CreateDirectory(baseFolder);
 			}
-			var text2 = text + Path.DirectorySeparatorChar + "adcache";
-			if (!Directory.Exists(text2))
+			var folder = baseFolder + Path.DirectorySeparatorChar + CacheFolderName;
+			if (!Directory.Exists(folder))
 			{
-				Directory.CreateDirectory(text2);
+				Directory.CreateDirectory(folder);
 			}
-			cacheFolder = text2 + Path.DirectorySeparatorChar;
+			cacheFolder = folder + Path.DirectorySeparatorChar;
 		}
 		return cacheFolder;
 	}
 
-	private static long GetDirectorySize(DirectoryInfo l)
+	private static long GetDirectorySize(DirectoryInfo directory)
 	{
-		var num = 0L;
-		var files = l.GetFiles();
+		var totalBytes = 0L;
+		var files = directory.GetFiles();
 		foreach (var fileInfo in files)
 		{
-			num += fileInfo.Length;
+			totalBytes += fileInfo.Length;
 		}
-		var directories = l.GetDirectories();
+		var directories = directory.GetDirectories();
 		foreach (var directoryInfo in directories)
 		{
-			num += GetDirectorySize(directoryInfo);
+			totalBytes += GetDirectorySize(directoryInfo);
 		}
-		return num;
+		return totalBytes;
 	}
 
 	/// <summary>
@@ -100,12 +100,12 @@ internal class rrlrtr
 	/// </summary>
 	public static long? t()
 	{
-		var text = l();
-		if (string.IsNullOrEmpty(text))
+		var folder = l();
+		if (string.IsNullOrEmpty(folder))
 		{
 			return null;
 		}
-		var directoryInfo = new DirectoryInfo(text);
+		var directoryInfo = new DirectoryInfo(folder);
 		if (directoryInfo == null)
 		{
 			return null;
@@ -153,7 +153,7 @@ internal class rrlrtr
 		{
 			return null;
 		}
-		var list = new List<string>();
+		var paths = new List<string>();
 		var hashSet = knownFiles.Value;
 		if (l.lttl != null)
 		{
@@ -161,7 +161,7 @@ internal class rrlrtr
 			{
 				if (item != null && (hashSet.Contains(item.rlrr.ToString("X8")) || IsInReadOnlyFolder(item.rlrr)))
 				{
-					list.Add(tl(item.rlrr));
+					paths.Add(tl(item.rlrr));
 				}
 			}
 		}
@@ -174,18 +174,17 @@ internal class rrlrtr
 			var upperBoundDate = date.Value.ToString("yyMMddHHmmss");
 			if (hashSet.Contains(upperBoundDate) && l.lttl != null)
 			{
-				foreach (var bipl in l.lttl)
+				foreach (var item in l.lttl)
 				{
-					if (bipl == null)
+					if (item == null)
 					{
 						continue;
 					}
-					var bipf = rt(l, bipl.rlrr);
-					list.Add(bipf);
+					paths.Add(rt(l, item.rlrr));
 				}
 			}
 		}
-		return list;
+		return paths;
 	}
 
 	public static bool rl(IEnumerable<int> l)
@@ -250,10 +249,10 @@ internal class rrlrtr
 		{
 			return null;
 		}
-		var toa = date.ggi;
+		var stamp = date.ggi;
 		var stringBuilder = new StringBuilder();
 		stringBuilder.Append(rrlrtr.l());
-		stringBuilder.Append(toa.ToString("yyMMddHHmmss"));
+		stringBuilder.Append(stamp.ToString("yyMMddHHmmss"));
 		stringBuilder.Append("UID");
 		stringBuilder.Append(r.ToString("X8"));
 		stringBuilder.Append(".dat");
@@ -392,43 +391,42 @@ internal class rrlrtr
 			return;
 		}
 		var directoryInfo = new DirectoryInfo(folder);
-		var array = directoryInfo.GetFiles().OrderByDescending((f) => f.CreationTimeUtc).ToArray();
-		var num = l * 1024L * 1024L;
-		var num2 = 0L;
-		var num3 = -1;
-		var array2 = array;
-		for (var i = 0; i < array2.Length; i++)
+		var newestFirst = directoryInfo.GetFiles().OrderByDescending((f) => f.CreationTimeUtc).ToArray();
+		var allowedBytes = l * 1024L * 1024L;
+		var cumulative = 0L;
+		var firstToDelete = -1;
+		for (var i = 0; i < newestFirst.Length; i++)
 		{
-			var fileInfo = array2[i];
-			num2 += fileInfo.Length;
-			if (num2 > num)
+			var fileInfo = newestFirst[i];
+			cumulative += fileInfo.Length;
+			if (cumulative > allowedBytes)
 			{
-				num3 = i;
+				firstToDelete = i;
 				break;
 			}
 		}
-		if (num3 == -1)
+		if (firstToDelete == -1)
 		{
-			logger.Info("ADCache size is " + rlttrlt.r.r(num2) + ", limit is " + l + "MB.  Not clearing");
+			logger.Info("ADCache size is " + rlttrlt.r.r(cumulative) + ", limit is " + l + "MB.  Not clearing");
 			return;
 		}
-		logger.Info("ADCache size is " + rlttrlt.r.r(num2) + ", limit is " + l + "MB.");
-		logger.Info("Keeping " + num3 + " of " + array.Length + " files...");
-		for (var j = num3; j < array.Length; j++)
+		logger.Info("ADCache size is " + rlttrlt.r.r(cumulative) + ", limit is " + l + "MB.");
+		logger.Info("Keeping " + firstToDelete + " of " + newestFirst.Length + " files...");
+		for (var j = firstToDelete; j < newestFirst.Length; j++)
 		{
-			if (array[j] == null)
+			if (newestFirst[j] == null)
 			{
 				continue;
 			}
-			var fullName = array[j].FullName;
+			var fullName = newestFirst[j].FullName;
 			try
 			{
-				File.Delete(array[j].FullName);
+				File.Delete(newestFirst[j].FullName);
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
 				// A failed delete is logged and the rest are still tried.
-				logger.Info("Error deleting files from cache: " + fullName + ", ex=" + ex2.Message);
+				logger.Info("Error deleting files from cache: " + fullName + ", ex=" + ex.Message);
 			}
 		}
 	}
