@@ -114,7 +114,7 @@ internal abstract class rrrrrt
     /// <returns></returns>
     public bool IsPresentInCacheForRenderTarget(ChartKey key, rlrrtr target)
     {
-        bool rtr = false;
+        bool present = false;
         RenderState cached_state = null;
         _caller_mutex.WaitOne();
 
@@ -122,13 +122,13 @@ internal abstract class rrrrrt
         {
             if (cached_state != null && cached_state.Target == target)
             {
-                rtr = true;
+                present = true;
             }
         }
 
         _caller_mutex.ReleaseMutex();
 
-        return rtr;
+        return present;
     }
 
     /// <summary>
