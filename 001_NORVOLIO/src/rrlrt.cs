@@ -86,11 +86,11 @@ internal class rrlrt : IDisposable
     }
 
     /// <summary>Opens the file for reading.</summary>
-    private rtt r(out TextReader l)
+    private rtt OpenForReading(out TextReader file)
     {
-        l = null;
+        file = null;
 
-        switch (this.l(out l))
+        switch (this.l(out file))
         {
             case acy.l:   return rtt.l;
             case acy.t:  return rtt.r;
@@ -179,7 +179,7 @@ internal class rrlrt : IDisposable
         if (l == null)
             return null;
 
-        rtt result = this.r(out TextReader file);
+        rtt result = this.OpenForReading(out TextReader file);
 
         if (result != rtt.l) 
             return null;
@@ -218,7 +218,7 @@ internal class rrlrt : IDisposable
     /// <summary>Opens the database, for reading one entry at a time.</summary>
     public rtt lr()
     {
-        rtt result = this.r(out TextReader file);
+        rtt result = this.OpenForReading(out TextReader file);
 
         if (result != rtt.l)
             return result;
@@ -268,7 +268,7 @@ internal class rrlrt : IDisposable
     {
         l = null;
 
-        rtt result = this.r(out TextReader file);
+        rtt result = this.OpenForReading(out TextReader file);
 
         if (result != rtt.l)
             return result;
