@@ -182,13 +182,13 @@ internal class trrttl : trlrtr, System.IEquatable<trlrtr>
         switch (kind)
         {
             case 'A':
-                return ll(rest);
+                return DecodeVersionA(rest);
             default:
                 throw new Exception("Unrecognised CLN coded string");
         }
     }
 
-    private static trrttl ll(string code)
+    private static trrttl DecodeVersionA(string code)
     {
         int pos = 0;
 
