@@ -31,48 +31,48 @@ namespace NORVOLIO
 
         public byte[] rtt()
         {
-            rltrrrt l = new rltrrrl(version);
-            l.lrrltl(this.ll);
-            l.lrrltl(this.lr);
+            rltrrrt msg = new rltrrrl(version);
+            msg.lrrltl(this.ll);
+            msg.lrrltl(this.lr);
 
-            l.lrrltl(this.rlrr);
-            l.lrrltl(this.Reference);
+            msg.lrrltl(this.rlrr);
+            msg.lrrltl(this.Reference);
             // Reference is written before Detection and Image, and tll reads them in that same
             // order.
-            l.lrrrll(this.Detection);
-            l.lrrrll(this.Image);
-            return l.lrrlrt(true);
+            msg.lrrrll(this.Detection);
+            msg.lrrrll(this.Image);
+            return msg.lrrlrt(true);
         }
 
         public void tll(byte[] l)
         {
             byte version;
 
-            rltrrrl j = new rltrrrl(l, out version);
+            rltrrrl msg = new rltrrrl(l, out version);
 
             switch (version)
             {
                 // Version 1 records have no image, so Image stays null.
                 case 1:
-                    this.ll = j.lrttll();
-                    this.lr = j.lrttll();
-                    this.rlrr = j.lrrttr();
+                    this.ll = msg.lrttll();
+                    this.lr = msg.lrttll();
+                    this.rlrr = msg.lrrttr();
                     this.Reference = null;
-                    this.Detection = j.lrttrt<HotPixelDetection>();
+                    this.Detection = msg.lrttrt<HotPixelDetection>();
                     break;
                 case 2:
-                    this.ll = j.lrttll();
-                    this.lr = j.lrttll();
-                    this.rlrr = j.lrrttr();
-                    this.Reference = j.lrrttl();
-                    this.Detection = j.lrttrt<HotPixelDetection>();
-                    this.Image = j.lrttrt<rrtrll>();    // New field
+                    this.ll = msg.lrttll();
+                    this.lr = msg.lrttll();
+                    this.rlrr = msg.lrrttr();
+                    this.Reference = msg.lrrttl();
+                    this.Detection = msg.lrttrt<HotPixelDetection>();
+                    this.Image = msg.lrttrt<rrtrll>();    // New field
                     break;
                 default:
                     throw new rltrrtr("Invalid Version");
             }
 
-            j.Dispose();
+            msg.Dispose();
         }
     }
 }
