@@ -380,20 +380,19 @@ namespace NORVOLIO
                 msg.lrrltl((float)this.Size);
                 msg.lrrltl((float)this.Contrast);
                 msg.lrrltl(this.IsDark);
-                var ms = msg.lrrlrt(true);
-                return ms;
+                return msg.lrrlrt(true);
             }
 
             public void tll(byte[] data)
             {
                 byte version = 0;
-                var m = new rltrrrl(data, out version);
+                var msg = new rltrrrl(data, out version);
                 if (version != FormatVersion) throw new Exception("Geen geldige databufer.");
-                this.Position = m.lrttrl<rlrrlt>();
-                this.Size = m.lrrtrl();
-                this.Contrast = m.lrrtrl();
-                this.IsDark = m.lrrtrt();
-                m.Dispose();
+                this.Position = msg.lrttrl<rlrrlt>();
+                this.Size = msg.lrrtrl();
+                this.Contrast = msg.lrrtrl();
+                this.IsDark = msg.lrrtrt();
+                msg.Dispose();
             }
         }
 
