@@ -107,7 +107,7 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 
 	#region Methods
 
-	private void rrtt()
+	private void RaiseLensChanged()
 	{
 		llrrllt.iet.Info("Lens sort property change event raised - triggering lens state change handler");
 

@@ -36,7 +36,7 @@ namespace NORVOLIO
                 try
                 {
                     uint responseCode;
-                    events = rlll_(out responseCode);
+                    events = PollEvents(out responseCode);
                 }
                 catch (Exception e)
                 {
@@ -63,7 +63,7 @@ namespace NORVOLIO
                 {
                     // Errors from event handling are logged and the loop goes on; only polling
                     // failures count towards a disconnect.
-                    ltrl(events);
+                    ProcessEvents(events);
                 }
                 catch (Exception e)
                 {
@@ -139,7 +139,7 @@ namespace NORVOLIO
         #region Event Management
 
         // Processes a batch of events retrieved from the camera
-        private void ltrl(List<bgu> events)
+        private void ProcessEvents(List<bgu> events)
         {
             foreach (var evt in events)
             {
@@ -156,11 +156,11 @@ namespace NORVOLIO
                             foreach (ushort id in ids)
                             {
                                 string usid = ttrtll.ll(id, (ttrtll.bcm)(movie ? 1 : 0));
-                                rrtr(usid);
+                                RaiseSettingChanged(usid);
                             }
                             break;
                         }
-                        rrtr(ttrtll.t(evt.r));
+                        RaiseSettingChanged(ttrtll.t(evt.r));
                         // Setting igi marks the cached device properties as stale. It happens only
                         // for ordinary properties, because the picture-control branch breaks out
                         // before this line.
@@ -175,9 +175,9 @@ namespace NORVOLIO
                                 igh.Set();
                                 break;
                             case 0xd0e1:
-                                // Runs on a worker thread so that any property reads rrtt makes do
+                                // Runs on a worker thread so that any property reads RaiseLensChanged makes do
                                 // not block this event loop.
-                                Task.Run(() => rrtt());
+                                Task.Run(() => RaiseLensChanged());
                                 break;
                             case 0xd1a2:
                                 uint readyCode;
@@ -197,7 +197,7 @@ namespace NORVOLIO
                             {
                                 iet.Warning($"No object info for added object 0x{evt.r:X8} - ignoring it");
                             }
-                            else if (ltrr(objectInfo.ObjectFormat))
+                            else if (IsCardImageFormat(objectInfo.ObjectFormat))
                             {
                                 iet.Info("Adding card object to collection");
                                 igj.Add(evt);
@@ -215,7 +215,7 @@ namespace NORVOLIO
                         break;
                 }
 
-                // Any event id with a latch created through lttl stores the latest copy of that
+                // Any event id with a latch created through GetEventLatch stores the latest copy of that
                 // event and signals the latch. Events of the same id arriving later overwrite the
                 // stored one.
                 ManualResetEvent latch;
@@ -231,7 +231,7 @@ namespace NORVOLIO
         }
 
         // True if the object format is an image we want to collect
-        private bool ltrr(ushort format)
+        private bool IsCardImageFormat(ushort format)
         {
             // Only objects of these two formats are queued as card images.
             return format == 0x3800 || format == 0x3801;
@@ -242,10 +242,10 @@ namespace NORVOLIO
         {
             // Call before sending the command that triggers the event. Otherwise a signal left
             // from an earlier event makes lttr return straight away with stale data.
-            lttl(eventId).Reset();
+            GetEventLatch(eventId).Reset();
         }
 
-        private ManualResetEvent lttl(ushort eventId)
+        private ManualResetEvent GetEventLatch(ushort eventId)
         {
             ManualResetEvent latch;
             if (!ige.TryGetValue(eventId, out latch))
@@ -262,7 +262,7 @@ namespace NORVOLIO
         // Return after number of ms
         private bgu lttr(ushort eventId, int timeout)
         {
-            ManualResetEvent latch = lttl(eventId);
+            ManualResetEvent latch = GetEventLatch(eventId);
             iet.Info($"Waiting for eventID {eventId:X4}");
             if (latch.WaitOne(timeout))
             {
@@ -289,7 +289,7 @@ namespace NORVOLIO
         }
 
         // Retrieves pending events from the camera
-        private List<bgu> rlll_(out uint responseCode)
+        private List<bgu> PollEvents(out uint responseCode)
         {
             List<bgu> events;
             byte[] data;
@@ -376,7 +376,7 @@ namespace NORVOLIO
             }
         }
 
-        private string rllr(ulong lensType)
+        private string LensTypeSuffix(ulong lensType)
         {
             StringBuilder text = new StringBuilder();
             // Each set bit adds a suffix in this fixed order, so 0x0E gives " DX VR G". Zero gives
@@ -642,18 +642,18 @@ namespace NORVOLIO
                 switch (version)
                 {
                     case 0x00010000:
-                        size = rrlt(data, offset, out info);
+                        size = ParseLiveViewFrameV1(data, offset, out info);
                         break;
                     case 0x00020000:
-                        size = rrrl(0, data, offset, out info);
+                        size = ParseLiveViewFrameV2(0, data, offset, out info);
                         break;
                     case 0x00020001:
-                        size = rrrl(1, data, offset, out info);
+                        size = ParseLiveViewFrameV2(1, data, offset, out info);
                         break;
                     case 0x00020002:
                         // 0x00020002 uses the same layout as 0x00020001, including the extra
                         // trailing byte.
-                        size = rrrl(1, data, offset, out info);
+                        size = ParseLiveViewFrameV2(1, data, offset, out info);
                         break;
                     default:
                         iet.Critical($"Unknown live view frame version: {version:X8}");
@@ -667,7 +667,7 @@ namespace NORVOLIO
                     // case.
                     if ((ushort)(version >> 16) == 2)
                     {
-                        size = rrrl(1, data, offset, out info);
+                        size = ParseLiveViewFrameV2(1, data, offset, out info);
                     }
                     else throw new Exception("Unknown Live View frame data");
                 }
@@ -676,7 +676,7 @@ namespace NORVOLIO
             return size;
         }
 
-        private int rrlt(byte[] data, int start, out tltllr.EvfData info)
+        private int ParseLiveViewFrameV1(byte[] data, int start, out tltllr.EvfData info)
         {
             int offset = start;
             // Skips the version word again, because start points at the version and not past it.
@@ -747,7 +747,7 @@ namespace NORVOLIO
             return (int)size;
         }
         // Even "newer" cameras don't have a zoom rectangle - this function is used for those
-        private int rrrl(int variant, byte[] data, int start, out tltllr.EvfData info)
+        private int ParseLiveViewFrameV2(int variant, byte[] data, int start, out tltllr.EvfData info)
         {
             int offset = start;
             offset += 4;
@@ -937,9 +937,9 @@ namespace NORVOLIO
             switch (ttrtll.l(usid))
             {
                 case ttrtll.bcl.r:
-                    return rrtl(usid);
+                    return ReadPropertySetting(usid);
                 case ttrtll.bcl.t:
-                    return rrrt(usid);
+                    return ReadPictureControlSetting(usid);
                     
                 default:
                     iet.Error($"Unknown USID type");
@@ -948,7 +948,7 @@ namespace NORVOLIO
 
         }
 
-        private SettingEntity rrrt(string usid)
+        private SettingEntity ReadPictureControlSetting(string usid)
         {
             uint itemId;
             ttrtll.bcm mode;
@@ -1013,7 +1013,7 @@ namespace NORVOLIO
             return entity;
         }
 
-        private SettingEntity rrtl(string usid)
+        private SettingEntity ReadPropertySetting(string usid)
         {
             uint propertyCode = ttrtll.ParsePropertyCode(usid);
             rlllltr property = trttl(propertyCode);
@@ -1031,10 +1031,10 @@ namespace NORVOLIO
         }
 
         // Activates the "onchanged" event control
-        private void rrtr(string usid)
+        private void RaiseSettingChanged(string usid)
         {
             // ign is the backing delegate of the llrll event. Handlers run on the event thread,
-            // apart from changes raised from rrtt.
+            // apart from changes raised from RaiseLensChanged.
             ign?.Invoke(usid);
         }
         #endregion
