@@ -58,18 +58,18 @@ internal abstract partial class llrrllt : ttltrr, tltlrt
 	private int ify;
 	private trtltr ifz;
 	private readonly System.Threading.ManualResetEvent igb = new(false);
-	private DateTime igc;
+	private DateTime lastEventPoll;
 	private Task igd;
-	private readonly System.Collections.Concurrent.ConcurrentDictionary<ushort, System.Threading.ManualResetEvent> ige = new();
-	private readonly System.Collections.Concurrent.ConcurrentDictionary<ushort, bgu> igf = new();
+	private readonly System.Collections.Concurrent.ConcurrentDictionary<ushort, System.Threading.ManualResetEvent> eventLatches = new();
+	private readonly System.Collections.Concurrent.ConcurrentDictionary<ushort, bgu> raisedEvents = new();
 	private readonly System.Threading.ManualResetEvent igg = new(false);
 	private readonly System.Threading.ManualResetEvent igh = new(false);
 	private bool igi;
 	private readonly System.Collections.Concurrent.BlockingCollection<bgu> igj = new();
 	private readonly System.Collections.Concurrent.BlockingCollection<bgu> igk = new();
-	private readonly System.Threading.ManualResetEvent igl = new(false);
+	private readonly System.Threading.ManualResetEvent objectAddedLatch = new(false);
 	private tltllr.EvfData igm;
-	private Action<string> ign;
+	private Action<string> settingChanged;
 
 	#endregion
 

@@ -58,7 +58,7 @@ namespace NORVOLIO
                 // Any successful poll resets the streak, so only failures in a row lead to a
                 // disconnect.
                 failStreak = 0;
-                igc = DateTime.Now;
+                lastEventPoll = DateTime.Now;
                 try
                 {
                     // Errors from event handling are logged and the loop goes on; only polling
@@ -121,7 +121,7 @@ namespace NORVOLIO
             // objects added after this point count as arrived.
             ifw?.Invoke(true);
 
-            igl.Reset();
+            objectAddedLatch.Reset();
         }
 
         // Camera is moving, so we want "arrived" events
@@ -130,7 +130,7 @@ namespace NORVOLIO
         {
             // The latch stays set if the object arrived before this wait, so an early arrival is
             // not missed. A false result means the timeout ran out.
-            bool done = igl.WaitOne(timeout);
+            bool done = objectAddedLatch.WaitOne(timeout);
             ifw?.Invoke(false);
             return done;
         }
@@ -191,7 +191,7 @@ namespace NORVOLIO
                         {
                             // Any new object releases the wait in ltlt, even one that is ignored
                             // below because of its format.
-                            igl.Set();
+                            objectAddedLatch.Set();
                             var objectInfo = base.GetObjectInfo(evt.r);
                             if (objectInfo == null)
                             {
@@ -209,7 +209,7 @@ namespace NORVOLIO
                             break;
                         }
                     case 0xc101: // Object added in SDRAM
-                        igl.Set();
+                        objectAddedLatch.Set();
                         iet.Info("Adding SDRAM image object to collection");
                         igk.Add(evt);
                         break;
@@ -219,12 +219,12 @@ namespace NORVOLIO
                 // event and signals the latch. Events of the same id arriving later overwrite the
                 // stored one.
                 ManualResetEvent latch;
-                if (ige.TryGetValue(evt.l, out latch))
+                if (eventLatches.TryGetValue(evt.l, out latch))
                 {
                     iet.Info("Setting MRE for eventID " + rlr(evt.l));
                     // Store the event before setting the latch, so a waiter woken by Set always
-                    // finds it in igf.
-                    igf.AddOrUpdate(evt.l, evt, (key, existing) => evt);
+                    // finds it in raisedEvents.
+                    raisedEvents.AddOrUpdate(evt.l, evt, (key, existing) => evt);
                     latch.Set();
                 }
             }
@@ -248,13 +248,13 @@ namespace NORVOLIO
         private ManualResetEvent GetEventLatch(ushort eventId)
         {
             ManualResetEvent latch;
-            if (!ige.TryGetValue(eventId, out latch))
+            if (!eventLatches.TryGetValue(eventId, out latch))
             {
                 iet.Info($"Creating new event for eventID {eventId:X4}");
                 latch = new ManualResetEvent(false);
                 // If two threads create a latch at the same moment, TryAdd keeps only one of them.
                 // The other caller still holds its own latch, which is never signalled.
-                ige.TryAdd(eventId, latch);
+                eventLatches.TryAdd(eventId, latch);
             }
             return latch;
         }
@@ -267,7 +267,7 @@ namespace NORVOLIO
             if (latch.WaitOne(timeout))
             {
                 bgu raised;
-                if (igf.TryGetValue(eventId, out raised))
+                if (raisedEvents.TryGetValue(eventId, out raised))
                 {
                     // The stored event is not removed, so later waits can return the same event
                     // again unless the latch is reset first.
@@ -1033,17 +1033,17 @@ namespace NORVOLIO
         // Activates the "onchanged" event control
         private void RaiseSettingChanged(string usid)
         {
-            // ign is the backing delegate of the llrll event. Handlers run on the event thread,
+            // settingChanged is the backing delegate of the llrll event. Handlers run on the event thread,
             // apart from changes raised from RaiseLensChanged.
-            ign?.Invoke(usid);
+            settingChanged?.Invoke(usid);
         }
         #endregion
         #region PlayingEventRaisers
 
         public event Action<string> llrll
         {
-            add { ign += value; }
-            remove { ign -= value; }
+            add { settingChanged += value; }
+            remove { settingChanged -= value; }
         }
         #endregion
     }
