@@ -91,25 +91,22 @@ internal class rtrtrt : rrrltt
         {
             if (this.allShots == null)
             {
-                List<rrtrll> list = new List<rrtrll>();
+                List<rrtrll> shots = new List<rrtrll>();
                 // Order is lt first, then ll, then lr, then each stored group's non-null shots;
                 // repeated shots are kept as often as they appear.
                 if (this.data.Parent != null)
                 {
-                    list.Add(this.data.Parent);
+                    shots.Add(this.data.Parent);
                 }
-                tlllll source = this.data;
-                if (source != null && source.ExtraPoints != null && source.ExtraPoints.Any<rrtrll>())
+                if (this.data != null && this.data.ExtraPoints != null && this.data.ExtraPoints.Any<rrtrll>())
                 {
-                    list.AddRange(this.data.ExtraPoints);
+                    shots.AddRange(this.data.ExtraPoints);
                 }
-                tlllll source2 = this.data;
-                if (source2 != null && source2.LaterPoints != null && source2.LaterPoints.Any<rrtrll>())
+                if (this.data != null && this.data.LaterPoints != null && this.data.LaterPoints.Any<rrtrll>())
                 {
-                    list.AddRange(this.data.LaterPoints);
+                    shots.AddRange(this.data.LaterPoints);
                 }
-                tlllll source3 = this.data;
-                if (source3 != null && source3.Points != null)
+                if (this.data != null && this.data.Points != null)
                 {
                     foreach (KeyValuePair<int, List<rrtrll>> keyValuePair in this.data.Points)
                     {
@@ -119,7 +116,7 @@ internal class rtrtrt : rrrltt
                             {
                                 if (shot != null)
                                 {
-                                    list.Add(shot);
+                                    shots.Add(shot);
                                 }
                             }
                         }
@@ -127,9 +124,9 @@ internal class rtrtrt : rrrltt
                 }
                 // An empty result leaves the cache null, so the list is rebuilt on each call and
                 // the property returns null rather than an empty list.
-                if (list.Count > 0)
+                if (shots.Count > 0)
                 {
-                    this.allShots = list.ToArray();
+                    this.allShots = shots.ToArray();
                 }
             }
             rrtrll[] cached = this.allShots;
@@ -168,10 +165,10 @@ internal class rtrtrt : rrrltt
         {
             return null;
         }
-        List<rrtrll> list;
-        if (this.data.Points.TryGetValue(key, out list))
+        List<rrtrll> shots;
+        if (this.data.Points.TryGetValue(key, out shots))
         {
-            return list.ToArray();
+            return shots.ToArray();
         }
         return null;
     }
@@ -304,23 +301,23 @@ internal class rtrtrt : rrrltt
     {
         get
         {
-            IEnumerable<rrtrll> enumerable = this.lttr;
-            if (enumerable == null)
+            IEnumerable<rrtrll> shots = this.lttr;
+            if (shots == null)
             {
                 return null;
             }
-            HashSet<double> hashSet = new HashSet<double>();
-            foreach (rrtrll shot in enumerable)
+            HashSet<double> apertures = new HashSet<double>();
+            foreach (rrtrll shot in shots)
             {
                 if (((shot != null) ? shot.gnv : null) != null)
                 {
-                    hashSet.Add(shot.gnv.gop);
+                    apertures.Add(shot.gnv.gop);
                 }
             }
             // Distinct raw apertures, unrounded, in ascending order.
-            List<double> list = hashSet.ToList<double>();
-            list.Sort();
-            return list.ToArray();
+            List<double> sorted = apertures.ToList<double>();
+            sorted.Sort();
+            return sorted.ToArray();
         }
     }
 
@@ -352,10 +349,10 @@ internal class rtrtrt : rrrltt
 
     public rtrtrt.ValueSet BuildRelativeValues()
     {
-        List<double> list = new List<double>();
-        List<double> list2 = new List<double>();
-        List<double> list3 = new List<double>();
-        List<double> list4 = new List<double>();
+        List<double> lRatios = new List<double>();
+        List<double> rRatios = new List<double>();
+        List<double> tRatios = new List<double>();
+        List<double> llRatios = new List<double>();
         // Both passes skip the same shots (null or without goe), so every normalised value comes
         // from the same set of shots as its maximum; if no shot qualifies, Max throws on the empty
         // list.
@@ -367,10 +364,10 @@ internal class rtrtrt : rrrltt
                 // makes this channel's ratio always 1 and leaves a division by zero when its value
                 // is 0.
                 double reference = shot.goe.lr.lr;
-                list.Add(shot.goe.l.lr / reference);
-                list2.Add(shot.goe.r.lr / reference);
-                list3.Add(shot.goe.t.lr / reference);
-                list4.Add(shot.goe.ll.lr / reference);
+                lRatios.Add(shot.goe.l.lr / reference);
+                rRatios.Add(shot.goe.r.lr / reference);
+                tRatios.Add(shot.goe.t.lr / reference);
+                llRatios.Add(shot.goe.ll.lr / reference);
             }
         }
         rtrtrt.ValueSet valueSet = new rtrtrt.ValueSet();
@@ -382,11 +379,11 @@ internal class rtrtrt : rrrltt
                 // The maxima are taken over all shots, so after this division the largest ratio in
                 // each of the four channels is exactly 1; for example ratios 0.5 and 2.0 become
                 // 0.25 and 1.0.
-                double num = list.Max();
-                double num2 = list2.Max();
-                double num3 = list3.Max();
-                double num4 = list4.Max();
-                valueSet.Add(shot2.gnv.gop, shot2.goe.l.lr / reference2 / num, shot2.goe.r.lr / reference2 / num2, shot2.goe.t.lr / reference2 / num3, shot2.goe.ll.lr / reference2 / num4);
+                double lMax = lRatios.Max();
+                double rMax = rRatios.Max();
+                double tMax = tRatios.Max();
+                double llMax = llRatios.Max();
+                valueSet.Add(shot2.gnv.gop, shot2.goe.l.lr / reference2 / lMax, shot2.goe.r.lr / reference2 / rMax, shot2.goe.t.lr / reference2 / tMax, shot2.goe.ll.lr / reference2 / llMax);
             }
         }
         return valueSet;
