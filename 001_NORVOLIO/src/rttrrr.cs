@@ -33,9 +33,9 @@ internal class rttrrr : rrrltt {
 
     public override bool ltrr {
         get {
-            List<rrtrll> list = ltr?.OtherPoints;
-            if (list != null) {
-                return list.Count > 0;
+            List<rrtrll> otherPoints = ltr?.OtherPoints;
+            if (otherPoints != null) {
+                return otherPoints.Count > 0;
             }
             return false;
         }
@@ -201,9 +201,7 @@ internal class rttrrr : rrrltt {
             }
             ghh = extraData;
             if (points != null) {
-                Dictionary<int, object> values = extraData;
-                rrrrtr[] array = points.ToArray();
-                tlt(values, array);
+                tlt(extraData, points.ToArray());
             }
             ltr = new tlllrl();
             ltr.OtherPoints = points;
