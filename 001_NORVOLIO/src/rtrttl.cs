@@ -63,30 +63,30 @@ internal class rtrttl : rrrrlr
 
         var pointsByColour = BuildColourPoints(tpeList, l);
 
-        ltrtrt ltrtrt = new ltrtrt(pointsByColour);
-        if (ltrtrt.ltt)
+        ltrtrt curve = new ltrtrt(pointsByColour);
+        if (curve.ltt)
         {
-            var tmq = 0.0;
+            var measuredMax = 0.0;
             foreach (var tpe in tpeList)
             {
-                tmq = System.Math.Max(tmq, tpe.rt(l));
+                measuredMax = System.Math.Max(measuredMax, tpe.rt(l));
             }
 
             // A second fit is tried only when a shot beats the fitted peak, using the measured
             // maximum as a bound over ±range. It replaces the first fit only if it succeeds
             // itself.
-            if (tmq > ltrtrt.ltl)
+            if (measuredMax > curve.ltl)
             {
                 int offset = rr();
-                ltrtrt ltrtrt2 = new ltrtrt(pointsByColour, -offset, offset, tmq);
-                if (ltrtrt2.ltt)
+                ltrtrt boundedCurve = new ltrtrt(pointsByColour, -offset, offset, measuredMax);
+                if (boundedCurve.ltt)
                 {
-                    ltrtrt = ltrtrt2;
+                    curve = boundedCurve;
                 }
             }
         }
 
-        return ltrtrt;
+        return curve;
     }
 
     private System.Collections.Generic.List<rlrrrl> BuildColourPoints(rrtrll[] l, rrtlrl r)
@@ -130,17 +130,17 @@ internal class rtrttl : rrrrlr
             if (tpeList == null)
                 continue;
 
-            double? tmq = null;
+            double? focusIndex = null;
             if (r.UsesStoredGroups)
             {
-                tmq = FindFocusIndex(rrtlrl.l, tpeList);
+                focusIndex = FindFocusIndex(rrtlrl.l, tpeList);
             }
             else
             {
-                tmq = rl(index);
+                focusIndex = rl(index);
             }
 
-            if (tmq == null)
+            if (focusIndex == null)
                 continue;
 
             foreach (var tpe in tpeList)
@@ -149,11 +149,11 @@ internal class rtrttl : rrrrlr
                     continue;
 
                 double aperture = gnv.gop;
-                rlrrrl mq = new rlrrrl((float)tmq, (float)tpe.rt(l));
+                rlrrrl point = new rlrrrl((float)focusIndex, (float)tpe.rt(l));
 
                 if (!pointsByAperture.ContainsKey(aperture))
                     pointsByAperture.Add(aperture, new System.Collections.Generic.List<rlrrrl>());
-                pointsByAperture[aperture].Add(mq);
+                pointsByAperture[aperture].Add(point);
             }
         }
 
@@ -730,7 +730,7 @@ internal class rtrttl : rrrrlr
             return null;
         }
 
-        var tmq = 0.0;
+        var qualitySum = 0.0;
         double? min = null;
         double? max = null;
         double? min_ = null;
@@ -739,7 +739,7 @@ internal class rtrttl : rrrrlr
         {
             double quality = f.Value;
 
-            tmq += f.Value;
+            qualitySum += f.Value;
             min = min != null ? System.Math.Min((double)min, f.Value) : f.Value;
             max = max != null ? System.Math.Max((double)max, f.Value) : f.Value;
 
@@ -755,7 +755,7 @@ internal class rtrttl : rrrrlr
             }
         }
 
-        var average = tmq / data.Count;
+        var average = qualitySum / data.Count;
 
         var value = new asf();
         if (min != null && max != null)
@@ -950,7 +950,7 @@ internal class rtrttl : rrrrlr
             return tlc != null ? $"Sharpest {lltt(tlc.r)}" : NORVOLIO.FoCal.Common.Resources.Strings.lrlrtl;
         }
 
-        var t = new rlttlll(rrlrtl.l.tt, true);
+        var formatter = new rlttlll(rrlrtl.l.tt, true);
 
         var builder = new System.Collections.Generic.List<System.String>();
 
@@ -979,14 +979,14 @@ internal class rtrttl : rrrrlr
 
         string sharpestAperture =
             $"{r.lll} " +
-            $"{t.r(dataset.l)} " +
+            $"{formatter.r(dataset.l)} " +
             $"at {lltt(dataset.r)}";
         // The second figure is appended only when the comparison aperture differs from the
         // sharpest one.
         if (maxQuality != null && !rrlttl.r((double)maxAperture, dataset.r))
         {
             sharpestAperture += $", " +
-                $"{t.r(maxQuality)} " +
+                $"{formatter.r(maxQuality)} " +
                 $"at {lltt((double)maxAperture)}";
         }
         builder.Add(sharpestAperture);
