@@ -1798,8 +1798,7 @@ namespace NORVOLIO
                 {
                     case 1:
                         {
-                            uint num = reader.lrtltr();
-                            switch (num)
+                            switch (reader.lrtltr())
                             {
                                 case 0:
                                     this.Mode = CameraTypes.AFMAModes.Disabled;
@@ -1824,8 +1823,7 @@ namespace NORVOLIO
                         }
                     case 2:
                         {
-                            uint num = reader.lrtltr();
-                            switch (num)
+                            switch (reader.lrtltr())
                             {
                                 case 0:
                                     this.Mode = CameraTypes.AFMAModes.Disabled;
