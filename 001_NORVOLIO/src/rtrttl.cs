@@ -20,9 +20,9 @@ internal class rtrttl : rrrrlr
 
     private System.Collections.Generic.KeyValuePair<double, ltrtrt> genericCurve;
 
-    private double QualityOf(rrtrll l)
+    private double QualityOf(rrtrll shot)
     {
-        return l.rllrl(base.rl);
+        return shot.rllrl(base.rl);
     }
 
     internal static string lltt(double l)
@@ -89,7 +89,7 @@ internal class rtrttl : rrrrlr
         return curve;
     }
 
-    private System.Collections.Generic.List<rlrrrl> BuildColourPoints(rrtrll[] l, rrtlrl r)
+    private System.Collections.Generic.List<rlrrrl> BuildColourPoints(rrtrll[] shots, rrtlrl r)
     {
         if (!this.r.UsesStoredGroups)
         {
@@ -97,7 +97,7 @@ internal class rtrttl : rrrrlr
         }
 
         var coloursPointsValues = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<double>>();
-        foreach (var tpe in l)
+        foreach (var tpe in shots)
         {
             // Shots without a colour value are dropped, not grouped.
             if (tpe?.gnv?.tlr is int colour)
@@ -167,14 +167,14 @@ internal class rtrttl : rrrrlr
         return generics;
     }
 
-    private double? FindFocusIndex(rrtlrl l, System.Collections.Generic.IEnumerable<rrtrll> r)
+    private double? FindFocusIndex(rrtlrl l, System.Collections.Generic.IEnumerable<rrtrll> shots)
     {
         if (!this.r.UsesStoredGroups)
         {
             throw new System.Exception("Not supported for MTLV");
         }
 
-        if (r == null)
+        if (shots == null)
         {
             Log.Error("TPE list is null");
             return null;
@@ -196,7 +196,7 @@ internal class rtrttl : rrrrlr
 
         var apertureSet = new System.Collections.Generic.HashSet<double>();
         rrtrll tpeWithMinApt = null;
-        foreach (var tpe in r)
+        foreach (var tpe in shots)
         {
             if (tpe?.gnv is not  { } gnv)
                 continue;
@@ -498,9 +498,9 @@ internal class rtrttl : rrrrlr
     #endregion
 
     #region Interpolated quality curves
-    private ltrtrt CurveAtAperture(rrtlrl l, double r)
+    private ltrtrt CurveAtAperture(rrtlrl l, double aperture)
     {
-        if (apertureCurves.l(l).TryGetValue(r, out ltrtrt value))
+        if (apertureCurves.l(l).TryGetValue(aperture, out ltrtrt value))
         {
             return value;
         }
@@ -508,7 +508,7 @@ internal class rtrttl : rrrrlr
         return null;
     }
 
-    private CurveBracket FindBracket(rrtlrl l, double r)
+    private CurveBracket FindBracket(rrtlrl l, double target)
     {
         var generics = apertureCurves.l(l);
         CurveBracket value = new CurveBracket();
@@ -516,12 +516,12 @@ internal class rtrttl : rrrrlr
         // the loop stops at the first key above it. An exact match is skipped on both sides.
         foreach (var aperture in generics.Keys)
         {
-            if (aperture < r)
+            if (aperture < target)
             {
                 value.Lower = new System.Collections.Generic.KeyValuePair<double, ltrtrt>?(new System.Collections.Generic.KeyValuePair<double, ltrtrt>(aperture, generics[aperture]));
             }
 
-            if (aperture > r)
+            if (aperture > target)
             {
                 value.Upper = new System.Collections.Generic.KeyValuePair<double, ltrtrt>?(new System.Collections.Generic.KeyValuePair<double, ltrtrt>(aperture, generics[aperture]));
                 break;
