@@ -1944,29 +1944,29 @@ internal class SnapshotsView : rrrt
             if (Reference == null)
                 return false;
 
-            var _ref_usid = Reference.t.Where(x => x.USID == l).FirstOrDefault();
+            var _refSetting = Reference.t.Where(x => x.USID == l).FirstOrDefault();
 
-            if (_ref_usid == null)
+            if (_refSetting == null)
                 return false;
 
             // A copy of the snapshot is edited and then swapped in, so readers holding the old
             // Snapshot instance never see a half-built settings array. Only the setting with the
             // matching USID is replaced, with a copy of the reference entity, and every other
             // entry is kept as it is.
-            var _dlhU = new tltltr(Snapshot);
-            var _dlh = _dlhU.t;
+            var _copy = new tltltr(Snapshot);
+            var _settings = _copy.t;
 
             var _new = new List<NORVOLIO.Cameras.Settings.SettingEntity>();
 
-            foreach (var _dlh_se in _dlh)
-                if (_dlh_se.USID == l)
-                    _new.Add(new NORVOLIO.Cameras.Settings.SettingEntity(_ref_usid));
+            foreach (var _setting in _settings)
+                if (_setting.USID == l)
+                    _new.Add(new NORVOLIO.Cameras.Settings.SettingEntity(_refSetting));
                 else
-                    _new.Add(_dlh_se);
+                    _new.Add(_setting);
 
-            _dlhU.t = _new.ToArray();
+            _copy.t = _new.ToArray();
 
-            Snapshot = _dlhU;
+            Snapshot = _copy;
 
             return true;
         }
