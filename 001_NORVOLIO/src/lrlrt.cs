@@ -145,8 +145,8 @@ internal class lrlrt
             return;
         }
         // Check it still exists before opening
-        List<lllrtrt> temp = global::tlt.tt();
-        if (!temp.Contains(info))
+        List<lllrtrt> connectedCameras = global::tlt.tt();
+        if (!connectedCameras.Contains(info))
         {
             log.Error("Camera no longer exists in camera list");
             rrrr.lrrt.rrtl(Strings.trtt, Strings.trtr, ltrt.r, rttr.OkOnly, false);
@@ -159,8 +159,8 @@ internal class lrlrt
             conflictingApp = "ConflictingApp.exe";
         if (!string.IsNullOrEmpty(conflictingApp))
         {
-            var dgr = rrrr.lrrt.rrtl(string.Format(Strings.ttrtt, conflictingApp), Strings.lltrt, ltrt.r, rttr.StopContinue, false);
-            if (dgr.l == ButtonMeanings.Stop)
+            var answer = rrrr.lrrt.rrtl(string.Format(Strings.ttrtt, conflictingApp), Strings.lltrt, ltrt.r, rttr.StopContinue, false);
+            if (answer.l == ButtonMeanings.Stop)
             {
                 this.SetState(ww.t, null);
                 return;
@@ -182,8 +182,8 @@ internal class lrlrt
         lrllt.rrr();
 
         // Make sure we clear the VR test data
-        int tid = rrrr.lrrt.ttl(ViewTypes.VRTest);
-        (rrrr.lrrt.llrl(tid) as lrlrr).ResetMeasuredEV();
+        int vrTestViewId = rrrr.lrrt.ttl(ViewTypes.VRTest);
+        (rrrr.lrrt.llrl(vrTestViewId) as lrlrr).ResetMeasuredEV();
 
         this.ClearCachedHelpers();  // Make sure we're not using data from a previous camera
 
@@ -1165,10 +1165,10 @@ internal class lrlrt
                 return null;
             }
             
-            List<lllrtrt> temp = null;
+            List<lllrtrt> connectedCameras = null;
             try
             {
-                temp = global::tlt.tt();
+                connectedCameras = global::tlt.tt();
             }
             catch (EntryPointNotFoundException)
             {
@@ -1184,7 +1184,7 @@ internal class lrlrt
             }
             // An empty or failed listing returns null and leaves the previous cameraList in place,
             // so IDs from that earlier listing can still be used.
-            if (temp == null || temp.Count == 0)
+            if (connectedCameras == null || connectedCameras.Count == 0)
             {
                 log.Info("Camera list is null or empty");
                 return null;
@@ -1192,9 +1192,9 @@ internal class lrlrt
             // IDs are 1-based positions in this listing. They are renumbered on every call, so an
             // ID is only valid until the next listing.
             this.cameraList = new Dictionary<int, lllrtrt>();
-            for (int i = 0; i < temp.Count; i++)
+            for (int i = 0; i < connectedCameras.Count; i++)
             {
-                this.cameraList.Add(i + 1, temp[i]);
+                this.cameraList.Add(i + 1, connectedCameras[i]);
             }
             string savedBodyId = null;
             tltllr.CameraProperties savedSettings = tltllr.CameraProperties.FromBytes(trt.rl.lllrr);
