@@ -16,15 +16,12 @@ internal class ShutterSpeedControl : lllrlrl
 
     public override trtrrt[] trtll()
     {
-        var valArr = trtrlt<uint>.l(r.tlr<uint>(53504));
-
-        return valArr;
+        return trtrlt<uint>.l(r.tlr<uint>(53504));
     }
 
     public override trtrrt trrtr()
     {
-        trtrrt ret = new trtrlt<uint>(r.lrt<uint>(llrrllt.bgl.rrl));
-        return ret;
+        return new trtrlt<uint>(r.lrt<uint>(llrrllt.bgl.rrl));
     }
 
     public override ttlllr trtlr()
@@ -35,15 +32,15 @@ internal class ShutterSpeedControl : lllrlrl
 
     public override void trrtt(trtrrt value)
     {
-        if (value is not trtrlt<uint> fVal)
+        if (value is not trtrlt<uint> requested)
         {
             throw new System.ArgumentNullException();
         }
 
         // The requested value uses the same packing as the reader: numerator high, denominator
         // low.
-        var numerator = (ushort)((fVal.r >> 16) & 0xffff);
-        var denominator = (ushort)(fVal.r & 0xffff);
+        var numerator = (ushort)((requested.r >> 16) & 0xffff);
+        var denominator = (ushort)(requested.r & 0xffff);
 
         var ratio = new lttttlt(numerator, denominator);
 
@@ -57,9 +54,9 @@ internal class ShutterSpeedControl : lllrlrl
             var numeratorAvail = (ushort)((item >> 16) & 0xffff);
             var denominatorAvail = (ushort)(item & 0xffff);
 
-            var itemt = new lttttlt(numeratorAvail, denominatorAvail);
+            var offered = new lttttlt(numeratorAvail, denominatorAvail);
 
-            var stod = itemt.Double();
+            var stod = offered.Double();
 
             var rati = ratio.Double();
 
@@ -75,7 +72,7 @@ internal class ShutterSpeedControl : lllrlrl
                 }
 
                 Log.Info($"Setting shutter speed value to" +
-                                $" {item}, representing {itemt}");
+                                $" {item}, representing {offered}");
                 r.lllr(53504, rllllrl.lrl(item));
                 return;
             }
