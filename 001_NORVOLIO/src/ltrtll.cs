@@ -38,7 +38,7 @@ internal class ltrtll<T0> : rltrrtt where T0 : class, rltrrtl, new()
     /// <summary>Maximum serialisation version.</summary>
     private const int MaxVersion = 1;
     /// <summary>Constructs a serialisable concurrent dictionary.</summary>
-    public ltrtll() : base(1, true)
+    public ltrtll() : base(MaxVersion, true)
     {
         items = new();
     }
