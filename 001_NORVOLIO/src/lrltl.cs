@@ -33,14 +33,14 @@ internal static class lrltl
 	private static string? NormaliseBodyId ( string? value ) => value?.TrimStart ( '0' );
 
 	// a session began with this capture — a serial and a body ID, whichever of them were known
-	public static void r ( string l, string r )
+	public static void r ( string serial, string rawBodyId )
 	{
 		if ( !rt )
 		{
 			return;
 		}
 
-		string? bodyId = NormaliseBodyId ( r );
+		string? bodyId = NormaliseBodyId ( rawBodyId );
 
 		// the same camera again: a session that began without a body ID keeps what is already
 		// known and takes the body ID when it arrives
@@ -48,7 +48,7 @@ internal static class lrltl
 		{
 			// Either side lacking a body ID counts as the same sample, so a capture without one
 			// never restarts a session already under way.
-			if ( currentSerial != null && currentSerial == l && ( currentBodyId == bodyId || string.IsNullOrEmpty ( currentBodyId ) || string.IsNullOrEmpty ( bodyId ) ) )
+			if ( currentSerial != null && currentSerial == serial && ( currentBodyId == bodyId || string.IsNullOrEmpty ( currentBodyId ) || string.IsNullOrEmpty ( bodyId ) ) )
 			{
 				if ( string.IsNullOrEmpty ( currentBodyId ) && !string.IsNullOrEmpty ( bodyId ) )
 				{
@@ -72,7 +72,7 @@ internal static class lrltl
 		// is announced
 		lock ( Sync )
 		{
-			LastCustomers.TryGetValue ( ( l, bodyId ), out previous );
+			LastCustomers.TryGetValue ( ( serial, bodyId ), out previous );
 		}
 
 		if ( previous == null )
@@ -81,7 +81,7 @@ internal static class lrltl
 			{
 				// Asked only when the in-memory table has no entry; a failure is logged and the
 				// session starts with no suggestion.
-				previous = rrllt.r.rrlt ( l, bodyId );
+				previous = rrllt.r.rrlt ( serial, bodyId );
 			}
 			catch ( Exception ex )
 			{
@@ -93,14 +93,14 @@ internal static class lrltl
 		{
 			// A new session always drops any earlier confirmation, even when the same customer is
 			// suggested again.
-			currentSerial = l;
+			currentSerial = serial;
 			currentBodyId = bodyId;
 			suggestedCustomer = previous;
 			confirmedCustomer = null;
 			isConfirmed = false;
 		}
 
-		Log.Info ( "Customer session started for " + l + "/" + bodyId + ( previous != null ? " (a previous customer is suggested)" : "" ) );
+		Log.Info ( "Customer session started for " + serial + "/" + bodyId + ( previous != null ? " (a previous customer is suggested)" : "" ) );
 	}
 
 	public static void t ()
@@ -116,7 +116,7 @@ internal static class lrltl
 	}
 
 	// a person confirmed who this sample's results go to; an empty name clears the record
-	public static void ll ( string? l )
+	public static void ll ( string? customer )
 	{
 		lock ( Sync )
 		{
@@ -127,7 +127,7 @@ internal static class lrltl
 
 			// Whitespace-only input counts as empty: the session is still marked confirmed, but
 			// with no customer, so no results are sent.
-			confirmedCustomer = string.IsNullOrWhiteSpace ( l ) ? null : l.Trim();
+			confirmedCustomer = string.IsNullOrWhiteSpace ( customer ) ? null : customer.Trim();
 			isConfirmed = true;
 
 			if ( confirmedCustomer != null )
@@ -161,7 +161,7 @@ internal static class lrltl
 	// A result has just arrived: if a customer has been confirmed and the result belongs to the
 	// camera of the session, it is sent to that customer. A session without a body ID takes the
 	// body ID of the first such result.
-	public static void lr ( rrrrll.aox? l )
+	public static void lr ( rrrrll.aox? result )
 	{
 		string customer;
 
@@ -169,18 +169,18 @@ internal static class lrltl
 		{
 			// Nothing is sent until a customer is confirmed; a confirmation of no customer also
 			// stops sending here.
-			if ( !isConfirmed || confirmedCustomer == null || l?.l == null )
+			if ( !isConfirmed || confirmedCustomer == null || result?.l == null )
 			{
 				return;
 			}
 
 			// a result from another camera isn't this customer's sample
-			if ( l.l.ltl?.rr != currentSerial )
+			if ( result.l.ltl?.rr != currentSerial )
 			{
 				return;
 			}
 
-			string? resultBodyId = NormaliseBodyId ( l.l.lrr );
+			string? resultBodyId = NormaliseBodyId ( result.l.lrr );
 
 			// This runs before the comparison below, so the first result supplies the body ID and
 			// is then sent on.
@@ -201,6 +201,6 @@ internal static class lrltl
 		}
 
 		// Sent outside the lock, using the customer captured while it was held.
-		rrllt.r.rrlr ( new [] { l.l.rlr }, customer );
+		rrllt.r.rrlr ( new [] { result.l.rlr }, customer );
 	}
 }
