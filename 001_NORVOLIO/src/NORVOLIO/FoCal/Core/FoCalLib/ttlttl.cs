@@ -104,7 +104,7 @@ class ttlttl
         saveToHost = toHost;
         currentTransferMode = transferMode;
 
-        tltllr.CameraObjectDestination oh_dest = saveToHost ? tltllr.CameraObjectDestination.Internal : tltllr.CameraObjectDestination.Card;
+        tltllr.CameraObjectDestination destination = saveToHost ? tltllr.CameraObjectDestination.Internal : tltllr.CameraObjectDestination.Card;
 
         if (currentTransferMode == bbx.r)
         {
@@ -148,14 +148,14 @@ class ttlttl
                         logger.Info("Taking picture (not waiting for object write)");
                         // No object is awaited, so rr stays null and TransferShot later takes the
                         // next object the camera reports.
-                        currentShot.rt = await camera.rttrt(currentShot.ll, currentShot.lr, oh_dest);
+                        currentShot.rt = await camera.rttrt(currentShot.ll, currentShot.lr, destination);
                     }
                     break;
                 case bbw.r:
                     {
                         logger.Info("Taking picture and wait for object creation");
                         // Save object related components to currentshot so we can instantly transfer
-                        currentShot.rr = await camera.rttrr(currentShot.ll, currentShot.lr, oh_dest);
+                        currentShot.rr = await camera.rttrr(currentShot.ll, currentShot.lr, destination);
                         // If no object comes back, rr stays null and the shot takes the same path
                         // as bbw.l.
                         currentShot.rt = currentShot.rr?.lltrr;
