@@ -143,9 +143,7 @@ namespace NORVOLIO.FoCal.Root
             dxm.ttrt = false;
          }
 
-         var hf = this.t.lltl.Select (l => l.rrrl);
-
-         r.hff = hf.ToList ();
+         r.hff = this.t.lltl.Select (l => l.rrrl).ToList ();
          logger.Trace (rrlrrlt.l (2897) + rlttttt.r.FormatList (r.hff));
          // Throws DivideByZeroException when no focus positions are configured, so the test stops
          // before any pass is shot or the worker is started.
@@ -162,20 +160,20 @@ namespace NORVOLIO.FoCal.Root
          // method. It has to start after store is created, because ProcessImage reads it.
          var SaveImageCardTask = System.Threading.Tasks.Task.Run (RunProcessing);
 
-         var si = new System.Collections.Generic.List<ShotSettings> ();
+         var passes = new System.Collections.Generic.List<ShotSettings> ();
          // The two primary passes only run when lltt is set. The non-primary pair always runs, so
          // there are two or four passes, each plain then alternate.
          if (this.t.lltt == true)
          {
-            si.Add (new ltrrt.ShotSettings () { IsPrimary = true, IsAlternate = false });
-            si.Add (new ltrrt.ShotSettings () { IsPrimary = true, IsAlternate = true });
+            passes.Add (new ltrrt.ShotSettings () { IsPrimary = true, IsAlternate = false });
+            passes.Add (new ltrrt.ShotSettings () { IsPrimary = true, IsAlternate = true });
          }
-         si.Add (new ltrrt.ShotSettings () { IsPrimary = false, IsAlternate = false });
-         si.Add (new ltrrt.ShotSettings () { IsPrimary = false, IsAlternate = true });
+         passes.Add (new ltrrt.ShotSettings () { IsPrimary = false, IsAlternate = false });
+         passes.Add (new ltrrt.ShotSettings () { IsPrimary = false, IsAlternate = true });
 
          try
          {
-         foreach (var si_l in si)
+         foreach (var pass in passes)
          {
             if (dyf)
                return tllrrr.avl.rt;
@@ -192,7 +190,7 @@ namespace NORVOLIO.FoCal.Root
             }
 
             var focusFirst = true;
-            foreach (var si_focus_l in this.t.lltl)
+            foreach (var shot in this.t.lltl)
             {
                var focusStop = false;
 
@@ -213,9 +211,9 @@ namespace NORVOLIO.FoCal.Root
 
                var meta = new ttlttr ()
                {
-                  t = si_focus_l.rrrr,
-                  l = si_focus_l.llt,
-                  r = si_focus_l.rrrl,
+                  t = shot.rrrr,
+                  l = shot.llt,
+                  r = shot.rrrl,
                   ll = tltllr.tll.l,
                   lr = focusStop == true ? focuseOperation : tltllr.FocusOperations.None
                };
@@ -224,8 +222,8 @@ namespace NORVOLIO.FoCal.Root
                // so a shared instance would let later shots overwrite earlier paths.
                meta.lt = new ltrrt.ShotSettings ()
                {
-                  IsAlternate = si_l.IsAlternate,
-                  IsPrimary = si_l.IsPrimary
+                  IsAlternate = pass.IsAlternate,
+                  IsPrimary = pass.IsPrimary
                };
 
                focusTask.l (meta);
@@ -239,7 +237,7 @@ namespace NORVOLIO.FoCal.Root
             // Reset before every pass so a value from an alternate pass does not carry into a
             // later plain pass.
             this.tt.llllr = 0;
-            if (si_l.IsAlternate == true)
+            if (pass.IsAlternate == true)
             {
                if (this.tt.llllt == true)
                {
@@ -257,15 +255,15 @@ namespace NORVOLIO.FoCal.Root
             if (dyf)
                return tllrrr.avl.rt;
 
-            if (si_l.IsAlternate == true)
+            if (pass.IsAlternate == true)
             {
-               trr (si_l.IsPrimary == true
+               trr (pass.IsPrimary == true
                   ? TestMsgStrings.ltttl
                   : TestMsgStrings.lttrt);
             }
             else
             {
-               trr (si_l.IsPrimary == true
+               trr (pass.IsPrimary == true
                   ? TestMsgStrings.lttrr
                   : TestMsgStrings.lttrl);
             }
@@ -274,30 +272,30 @@ namespace NORVOLIO.FoCal.Root
             if (dyf)
                return tllrrr.avl.rt;
 
-            var nt = (si_l.IsAlternate == true
-               ? (si_l.IsPrimary == true
+            var passText = (pass.IsAlternate == true
+               ? (pass.IsPrimary == true
                   ? NORVOLIO.FoCal.Common.Resources.Strings.rrltll
                   : NORVOLIO.FoCal.Common.Resources.Strings.rrlrtt)
-               : (si_l.IsPrimary == true
+               : (pass.IsPrimary == true
                   ? NORVOLIO.FoCal.Common.Resources.Strings.rrlrtr
                   : NORVOLIO.FoCal.Common.Resources.Strings.rrlrtl));
 
-            string nnt = null;
-            if (si_l.IsAlternate == true)
+            string spokenPrompt = null;
+            if (pass.IsAlternate == true)
             {
-               nnt = (si_l.IsPrimary == true
+               spokenPrompt = (pass.IsPrimary == true
                      ? NORVOLIO.FoCal.Core.Resources.SpeechStrings.rt
                      : NORVOLIO.FoCal.Core.Resources.SpeechStrings.rr);
             }
             else
             {
-               nnt = (si_l.IsPrimary == true
+               spokenPrompt = (pass.IsPrimary == true
                      ? NORVOLIO.FoCal.Core.Resources.SpeechStrings.rl
                      : NORVOLIO.FoCal.Core.Resources.SpeechStrings.lt);
             }
 
-            global::rrrr.lrrt.Speak (nnt);
-            global::rrrr.lrrt.rrtr (nt + System.Environment.NewLine, NORVOLIO.FoCal.Common.Resources.Strings.lllr, global::ltrt.ll, false);
+            global::rrrr.lrrt.Speak (spokenPrompt);
+            global::rrrr.lrrt.rrtr (passText + System.Environment.NewLine, NORVOLIO.FoCal.Common.Resources.Strings.lllr, global::ltrt.ll, false);
             // A short pause after the text and voice prompts, before shooting starts.
             System.Threading.Thread.Sleep (500);
 
@@ -418,61 +416,61 @@ namespace NORVOLIO.FoCal.Root
          if (meta == null)
             throw new System.Exception (rrlrrlt.l (5536));
 
-         var fs = meta.FilePath;
+         var filePath = meta.FilePath;
 
-         var data = System.IO.File.ReadAllBytes (fs);
-         var q = new tltllr.CaptureRecord() { MetaData = CameraPlatform.Current.PlatformServices.trlrl(data), CameraData = l.rt };
+         var data = System.IO.File.ReadAllBytes (filePath);
+         var record = new tltllr.CaptureRecord() { MetaData = CameraPlatform.Current.PlatformServices.trlrl(data), CameraData = l.rt };
 
-         SaveImage (data, q);
+         SaveImage (data, record);
 
          // Analysis failure throws on the worker thread. That faults the task and ends the loop,
          // so SaveImageCardTask.Wait then rethrows it as an AggregateException.
          if (llllr () == false)
             throw new System.Exception (rrlrrlt.l (4651));
 
-         rlrlll md = rlrlll.tl (fs);
-         var t_ = new ltrrl.zt(md, q);
+         rlrlll image = rlrlll.tl (filePath);
+         var capture = new ltrrl.zt(image, record);
 
-         var stat = store.l (md, t_.r.MetaData.rltr, rlrrlt.t);
+         var stat = store.l (image, capture.r.MetaData.rltr, rlrrlt.t);
          // A missing stored result is only logged. Processing continues with a null stat.
          if (stat == null)
          {
             logger.Warning (rrlrrlt.l (4660));
          }
 
-         var tt = AnalyseMemoryImage (t_, stat, null, true);
+         var result = AnalyseMemoryImage (capture, stat, null, true);
 
          // Codes stored per focus operation: None is 3, PDAF is 0, LVAF is 1. Other values leave
          // goa unchanged.
          switch (l.lr)
          {
-            case tltllr.FocusOperations.None: tt.goa = 3; break;
-            case tltllr.FocusOperations.PDAF: tt.goa = 0; break;
-            case tltllr.FocusOperations.LVAF: tt.goa = 1; break;
+            case tltllr.FocusOperations.None: result.goa = 3; break;
+            case tltllr.FocusOperations.PDAF: result.goa = 0; break;
+            case tltllr.FocusOperations.LVAF: result.goa = 1; break;
          }
 
          // Results are split into four lists by the pass flags. llrrr searches the same four
          // lists.
-         System.Collections.Generic.List<rrtrll> ls = null;
+         System.Collections.Generic.List<rrtrll> results = null;
          if (meta.IsPrimary == false)
          {
-            ls = meta.IsAlternate == false ? r.hfg : r.t;
+            results = meta.IsAlternate == false ? r.hfg : r.t;
          }
          else
          {
-            ls = meta.IsAlternate == false ? r.ll : r.lr;
+            results = meta.IsAlternate == false ? r.ll : r.lr;
          }
-         trrt (tt, ls);
+         trrt (result, results);
 
          // A failed delete of the temp file is logged, not thrown, so one locked file does not
          // stop the remaining images.
          try
          {
-            System.IO.File.Delete (fs);
+            System.IO.File.Delete (filePath);
          }
          catch (System.Exception ex)
          {
-            logger.Error (rrlrrlt.l (4840) + fs + rrlrrlt.l (4830) + ex.Message);
+            logger.Error (rrlrrlt.l (4840) + filePath + rrlrrlt.l (4830) + ex.Message);
          }
       }
 
