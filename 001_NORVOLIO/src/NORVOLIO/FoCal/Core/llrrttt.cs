@@ -155,7 +155,7 @@ namespace NORVOLIO.FoCal.Core
 				/// A null endpoint creates a client that searches for a relay server instead of
 				/// connecting to a fixed one.
 				/// </summary>
-				public static void r(System.Net.IPEndPoint l)
+				public static void r(System.Net.IPEndPoint server)
 				{
 						// Re-entry guard: a second call made while one is still running returns
 						// without doing anything.
@@ -177,10 +177,10 @@ namespace NORVOLIO.FoCal.Core
 										return;
 								}
 
-								if (l is not null)
+								if (server is not null)
 								{
-										Log.Info($"Creating TCP RNP client to server {l}");
-										lrt = new rltrltr(l);
+										Log.Info($"Creating TCP RNP client to server {server}");
+										lrt = new rltrltr(server);
 								}
 								else
 								{
@@ -345,18 +345,18 @@ namespace NORVOLIO.FoCal.Core
 				/// Collects USB devices first, then relay devices. The returned list is never null.
 				/// A null from GetDevices means an error and is skipped.
 				/// </summary>
-				public static System.Collections.Generic.List<lllrtrt> rr(bip l)
+				public static System.Collections.Generic.List<lllrtrt> rr(bip filter)
 				{
 						var ret = new System.Collections.Generic.List<lllrtrt>();
 
 						if (ltl is not null)
 						{
 								Log.Info("Using USB.");
-								var usbi = GetDevices(ltl, l);
-								if (usbi != null && usbi.Any())
+								var usbDevices = GetDevices(ltl, filter);
+								if (usbDevices != null && usbDevices.Any())
 								{
-										Log.Info($"Adding {usbi.Count()} USB devices");
-										ret.AddRange(usbi);
+										Log.Info($"Adding {usbDevices.Count()} USB devices");
+										ret.AddRange(usbDevices);
 								}
 						}
 
@@ -365,12 +365,12 @@ namespace NORVOLIO.FoCal.Core
 						if (rnpInterface is {  IsConnected: true } && lrt.IsInitialised)
 						{
 								Log.Info("Using RNP.");
-								var rnpi = GetDevices(rnpInterface, l);
+								var rnpDevices = GetDevices(rnpInterface, filter);
 
-								if (rnpi != null && rnpi.Any())
+								if (rnpDevices != null && rnpDevices.Any())
 								{
-										Log.Info($"Adding {rnpi.Count()} RNP devices");
-										ret.AddRange(rnpi);
+										Log.Info($"Adding {rnpDevices.Count()} RNP devices");
+										ret.AddRange(rnpDevices);
 								}
 								else
 								{
@@ -422,14 +422,14 @@ namespace NORVOLIO.FoCal.Core
 				{
 						var ret = new List<lllrtrt>();
 
-						var rc = mtp.GetDevices(out string[] devs);
-						if (rc != 0)
+						var result = mtp.GetDevices(out string[] devicePaths);
+						if (result != 0)
 						{
 								Log.Error("Error result trying to GetDevices, result is: {");
 								return null;
 						}
 
-						if (devs == null)
+						if (devicePaths == null)
 						{
 								Log.Error("Null device paths reported from MTP interface.");
 								return null;
@@ -437,26 +437,26 @@ namespace NORVOLIO.FoCal.Core
 
 						// Raised once per call, before any device is probed, whenever at least one
 						// path is present.
-						if (devs != null && devs.Any())
+						if (devicePaths != null && devicePaths.Any())
 								devicesDetectedHandlers?.Invoke();
 
 
 
-						foreach (var d in devs)
+						foreach (var devicePath in devicePaths)
 						{
 								Log.Info("Getting connected device info (from OS)");
-								mtp.GetUSBDeviceInfo(d, out string man, out string prod, out string lluid);
-								Log.Info($"Device: Path={d}, man={man}, prod={prod}, lluid={lluid}");
+								mtp.GetUSBDeviceInfo(devicePath, out string man, out string prod, out string lluid);
+								Log.Info($"Device: Path={devicePath}, man={man}, prod={prod}, lluid={lluid}");
 
 								// The cache and ignore key combines the OS path and the low-level
 								// id. The same path with a different id counts as a new device.
-								var uid = d + lluid;
+								var uid = devicePath + lluid;
 
 								// Filter rr skips the ignore check, so mass storage and devices
 								// that failed to open are still listed.
 								if (filter != bip.rr)
 								{
-										if (IsMassStorage(d) || ignoredDevices.ContainsKey(uid))
+										if (IsMassStorage(devicePath) || ignoredDevices.ContainsKey(uid))
 										{
 												// The first time a device is seen, TryAdd succeeds
 												// and the message is logged. On later scans TryAdd
@@ -469,35 +469,35 @@ namespace NORVOLIO.FoCal.Core
 								}
 
 								// Do low-level MTP identification
-								if (!deviceInfoCache.TryGetValue(uid, out var ci))
+								if (!deviceInfoCache.TryGetValue(uid, out var cachedInfo))
 								{
-										var d2 = new rllllrl(d, lluid, mtp);
+										var mtpDevice = new rllllrl(devicePath, lluid, mtp);
 										Log.Info("Doing low-level MTP open to get Device Info...");
-										var or = d2.rlrrl();
-										if (or == tltllr.CameraOpenResults.Success)
+										var openResult = mtpDevice.rlrrl();
+										if (openResult == tltllr.CameraOpenResults.Success)
 										{
 
 												Log.Info("Device opened successfully");
 
-												if (d2.DeviceInfo is not null)
+												if (mtpDevice.DeviceInfo is not null)
 												{
-														man = d2.DeviceInfo.Manufacturer;
-														prod = d2.DeviceInfo.Model;
+														man = mtpDevice.DeviceInfo.Manufacturer;
+														prod = mtpDevice.DeviceInfo.Model;
 
 														Log.Info("From MTP DeviceInfo request: Man=" + man + ", Prod=" + prod);
 
-														ci = new()
+														cachedInfo = new()
 														{
-																Manufacturer = d2.DeviceInfo.Manufacturer,
-																Model = d2.DeviceInfo.Model,
-																SerialNumber = d2.DeviceInfo.SerialNumber,
-																DeviceVersion = d2.DeviceInfo.DeviceVersion
+																Manufacturer = mtpDevice.DeviceInfo.Manufacturer,
+																Model = mtpDevice.DeviceInfo.Model,
+																SerialNumber = mtpDevice.DeviceInfo.SerialNumber,
+																DeviceVersion = mtpDevice.DeviceInfo.DeviceVersion
 														};
 
 														// Only a successful open that returns device info is
 														// cached. A failed open is retried on the next scan
 														// unless the maker is unknown.
-														if (deviceInfoCache.TryAdd(uid, ci))
+														if (deviceInfoCache.TryAdd(uid, cachedInfo))
 																Log.Info("Device info added to cache");
 														else
 																Log.Critical("Failed to add device info to cache");
@@ -508,18 +508,18 @@ namespace NORVOLIO.FoCal.Core
 												}
 
 												Log.Info("Closing device...");
-												d2.Close();
+												mtpDevice.Close();
 										}
 										else
 										{
 												Log.Error(
 														"Failed to open device, openResult is: " +
-														Logger.FormatEnum(or));
-												var m = IdentifyManufacturer(man, prod);
+														Logger.FormatEnum(openResult));
+												var maker = IdentifyManufacturer(man, prod);
 												// A device that cannot be opened and has no
 												// recognisable maker is excluded from all later
 												// non-rr scans.
-												if (m == Manufacturers.Unknown)
+												if (maker == Manufacturers.Unknown)
 														ignoredDevices.TryAdd(uid, true);
 										}
 								}
@@ -528,42 +528,42 @@ namespace NORVOLIO.FoCal.Core
 										Log.Info("Got CameraDeviceInfo from cache");
 								}
 
-								if (ci != null)
+								if (cachedInfo != null)
 								{
 										// The MTP-reported strings override the OS strings only
 										// when they are non-empty.
-										if (!string.IsNullOrEmpty(ci.Manufacturer)) man = ci.Manufacturer;
-										if (!string.IsNullOrEmpty(ci.Model)) prod = ci.Model;
+										if (!string.IsNullOrEmpty(cachedInfo.Manufacturer)) man = cachedInfo.Manufacturer;
+										if (!string.IsNullOrEmpty(cachedInfo.Model)) prod = cachedInfo.Model;
 								}
 
 								Log.Info($"Using manufacturer={man} and product={prod}");
 
-								var mf = IdentifyManufacturer(man, prod);
+								var manufacturer = IdentifyManufacturer(man, prod);
 
 								var add = false;
 
 								switch (filter)
 								{
 										case bip.l:
-												add = mf == Manufacturers.Nikon;
+												add = manufacturer == Manufacturers.Nikon;
 												break;
 										case bip.r:
-												add = mf == Manufacturers.Canon;
+												add = manufacturer == Manufacturers.Canon;
 												break;
 										case bip.t:
-												add = mf == Manufacturers.Sony;
+												add = manufacturer == Manufacturers.Sony;
 												break;
 										case bip.ll:
-												add = mf == Manufacturers.Pentax;
+												add = manufacturer == Manufacturers.Pentax;
 												break;
 										case bip.lr:
-												add = mf == Manufacturers.Fuji;
+												add = manufacturer == Manufacturers.Fuji;
 												break;
 										case bip.lt:
-												add = mf == Manufacturers.Ricoh;
+												add = manufacturer == Manufacturers.Ricoh;
 												break;
 										case bip.rl:
-												add = mf != Manufacturers.Unknown;
+												add = manufacturer != Manufacturers.Unknown;
 												break;
 										case bip.rr:
 												add = true;
@@ -573,7 +573,7 @@ namespace NORVOLIO.FoCal.Core
 								if (add)
 								{
 										Log.Success($"Adding: {man} {prod} to detected devices");
-										ret.Add(new lllrtrt(d, prod, null, lluid, mtp));
+										ret.Add(new lllrtrt(devicePath, prod, null, lluid, mtp));
 								}
 								else
 								{
@@ -599,14 +599,14 @@ namespace NORVOLIO.FoCal.Core
 								return Manufacturers.Unknown;
 						}
 
-						var ml = manufacturer.ToUpper();
+						var upperManufacturer = manufacturer.ToUpper();
 
-						if (ml.Contains("NIKON")) return Manufacturers.Nikon;
-						if (ml.Contains("CANON")) return Manufacturers.Canon;
-						if (ml.Contains("SONY")) return Manufacturers.Sony;
-						if (ml.Contains("RICOH") && !string.IsNullOrEmpty(product) && product.ToUpper().Contains("PENTAX"))
+						if (upperManufacturer.Contains("NIKON")) return Manufacturers.Nikon;
+						if (upperManufacturer.Contains("CANON")) return Manufacturers.Canon;
+						if (upperManufacturer.Contains("SONY")) return Manufacturers.Sony;
+						if (upperManufacturer.Contains("RICOH") && !string.IsNullOrEmpty(product) && product.ToUpper().Contains("PENTAX"))
 								return Manufacturers.Pentax;
-						if (ml.Contains("FUJIFILM")) return Manufacturers.Fuji;
+						if (upperManufacturer.Contains("FUJIFILM")) return Manufacturers.Fuji;
 
 						return Manufacturers.Unknown;
 				}
@@ -616,25 +616,25 @@ namespace NORVOLIO.FoCal.Core
 				/// '?'. For example, "EOS 5D\0ab" becomes "EOS 5D". Null and empty input are
 				/// returned unchanged.
 				/// </summary>
-				public static string tt(string l)
+				public static string tt(string text)
 				{
-						if (string.IsNullOrEmpty(l)) return l;
+						if (string.IsNullOrEmpty(text)) return text;
 
 						var index = -1;
 
-						for (int i = 0; i < l.Length; i++)
+						for (int i = 0; i < text.Length; i++)
 						{
-								int j = l[i];
-								if (j < 32 || j > 126 || l[i] == '?')
+								int code = text[i];
+								if (code < 32 || code > 126 || text[i] == '?')
 								{
 										index = i;
 										break;
 								}
 						}
 
-						if (index == -1 || index > l.Length - 1) return l;
+						if (index == -1 || index > text.Length - 1) return text;
 
-						return l.Substring(0, index);
+						return text.Substring(0, index);
 				}
 		}
 }
