@@ -80,15 +80,15 @@ internal class rrrr : rrlrltt
             if (stopEvent.WaitOne(200)) break;
             if (ui != null)
             {
-                List<KeyValuePair<EventTypes, object>> oldq = null;
+                List<KeyValuePair<EventTypes, object>> toSend = null;
                 lock (pendingLock)
                 {
                     // Copy, then clear, under the lock. Sending happens outside the lock, so a
                     // slow UI call does not block producers in r().
-                    oldq = pendingEvents.ToList();
+                    toSend = pendingEvents.ToList();
                     pendingEvents.Clear();
                 }
-                foreach (var e in oldq)
+                foreach (var e in toSend)
                 {
                     ui.SendEvent((int)e.Key, e.Value);
                 }
@@ -290,9 +290,9 @@ internal class rrrr : rrlrltt
     {
         get
         {
-            var ad = rt(false);
-            if (ad?.ToUpper()?.StartsWith("FOCAL ") == true) return ad.Substring(6);
-            return ad;
+            var nameAndVersion = rt(false);
+            if (nameAndVersion?.ToUpper()?.StartsWith("FOCAL ") == true) return nameAndVersion.Substring(6);
+            return nameAndVersion;
         }
     }
 
@@ -305,8 +305,8 @@ internal class rrrr : rrlrltt
     {
         if (image != null)
         {
-            var s0 = image;
-            if (maxSize != null && image.lrr > maxSize) s0 = image.rl(maxSize.Value);
+            var toEncode = image;
+            if (maxSize != null && image.lrr > maxSize) toEncode = image.rl(maxSize.Value);
             StringBuilder sb = new StringBuilder();
             switch (format)
             {
@@ -316,7 +316,7 @@ internal class rrrr : rrlrltt
             log.Info("About to create image URI...");
             using (MemoryStream ms = new MemoryStream())
             {
-                s0.llr(ms, format);
+                toEncode.llr(ms, format);
                 sb.Append(Convert.ToBase64String(ms.ToArray()));
             }
             log.Info("Image URI created, length is " + (sb?.Length.ToString() ?? "null"));
@@ -1511,17 +1511,17 @@ internal class rrrr : rrlrltt
             }
             // The count is taken before and after the import, so the message can tell "nothing
             // new" apart from "n added out of total", for example 5 of 120.
-            int n0 = NORVOLIO.FoCal.Core.Database.NORVOLIOFramework.FoCalDB.ResultCount;
+            int countBefore = NORVOLIO.FoCal.Core.Database.NORVOLIOFramework.FoCalDB.ResultCount;
             log.Info("Importing DB");
             NORVOLIO.FoCal.Core.Database.DbExtensions.RestoreDb(stream);
             pendingAssociatedFile = null;
             log.Info("Getting DB count");
-            int n1 = NORVOLIO.FoCal.Core.Database.NORVOLIOFramework.FoCalDB.ResultCount;
-            int n3 = n1 - n0;
-            if (n3 == 0)
+            int countAfter = NORVOLIO.FoCal.Core.Database.NORVOLIOFramework.FoCalDB.ResultCount;
+            int added = countAfter - countBefore;
+            if (added == 0)
                 rtlt(UIMsgStrings.rrltl, UIMsgStrings.llllt);
             else
-                rtlt(string.Format(UIMsgStrings.rllr, n3, n1), UIMsgStrings.llllt);
+                rtlt(string.Format(UIMsgStrings.rllr, added, countAfter), UIMsgStrings.llllt);
         }
         catch (Exception ex)
         {
@@ -1615,11 +1615,11 @@ internal class rrrr : rrlrltt
         /// </summary>
         public static ea Parse(object value)
         {
-            var d = value as Dictionary<string, object>;
+            var fields = value as Dictionary<string, object>;
             return new ea()
             {
-                Button = (ButtonMeanings)rltrttr.t(d["button"]),
-                DontShowAgain = rltrttr.rl(d["dsa"])
+                Button = (ButtonMeanings)rltrttr.t(fields["button"]),
+                DontShowAgain = rltrttr.rl(fields["dsa"])
             };
         }
     }
@@ -1892,16 +1892,16 @@ internal class rrrr : rrlrltt
 
     public bool rttl(int amount, int? secondAmount, bool? option, bool withIntro = false)
     {
-        var urs = NORVOLIO.FoCal.Core.X.AfmaSetting.CreateSingle(lrrr.llltl, amount, secondAmount, option, true, false);
-        urs.IsReturn = withIntro;
-        return ShowAdjustmentRequest(urs);
+        var request = NORVOLIO.FoCal.Core.X.AfmaSetting.CreateSingle(lrrr.llltl, amount, secondAmount, option, true, false);
+        request.IsReturn = withIntro;
+        return ShowAdjustmentRequest(request);
     }
 
     public bool rttr(int? amount, int? from, int? to, bool? option, bool withIntro = false)
     {
-        var urs = NORVOLIO.FoCal.Core.X.AfmaSetting.CreateZoom(lrrr.llltl, amount, from, to, option, true, false);
-        urs.IsReturn = withIntro;
-        return ShowAdjustmentRequest(urs);
+        var request = NORVOLIO.FoCal.Core.X.AfmaSetting.CreateZoom(lrrr.llltl, amount, from, to, option, true, false);
+        request.IsReturn = withIntro;
+        return ShowAdjustmentRequest(request);
     }
     public bool rttt(int amount)
     {
