@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 internal class SsdpSearcher : IDisposable
 {
   private static NORVOLIO.Debugging.Logger Logger = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger(null);
-  private static readonly System.Net.IPEndPoint MulticastEndPoint = new System.Net.IPEndPoint(System.Net.IPAddress.Parse("239.255.255.250"), 1900);
+  private static readonly System.Net.IPEndPoint MulticastEndPoint = new System.Net.IPEndPoint(System.Net.IPAddress.Parse(MulticastAddress), MulticastPort);
   private const string MulticastAddress = "239.255.255.250";
   private const int MulticastPort = 1900;
   private const int ReceiveBufferSize = 8192;
@@ -75,22 +75,22 @@ internal class SsdpSearcher : IDisposable
     private void ParseDescription(string description)
     {
       rrlrrlr parser = new rrlrrlr(description);
-      string[] array1 = parser.l("URLBase");
-      if (array1.Length == 1)
-        this.UrlBase = array1[0];
-      string[] array2 = parser.l("modelName");
-      if (array2.Length == 1)
-        this.ModelName = array2[0];
-      string[] array3 = parser.l("manufacturer");
-      if (array3.Length == 1)
-        this.Manufacturer = array3[0];
-      string[] array4 = parser.l("serialNumber");
-      if (array4.Length == 1)
-        this.SerialNumber = array4[0];
-      string[] array5 = parser.l("UDN");
-      if (array5.Length != 1)
+      string[] urlBases = parser.l("URLBase");
+      if (urlBases.Length == 1)
+        this.UrlBase = urlBases[0];
+      string[] modelNames = parser.l("modelName");
+      if (modelNames.Length == 1)
+        this.ModelName = modelNames[0];
+      string[] manufacturers = parser.l("manufacturer");
+      if (manufacturers.Length == 1)
+        this.Manufacturer = manufacturers[0];
+      string[] serialNumbers = parser.l("serialNumber");
+      if (serialNumbers.Length == 1)
+        this.SerialNumber = serialNumbers[0];
+      string[] udns = parser.l("UDN");
+      if (udns.Length != 1)
         return;
-      this.Udn = array5[0];
+      this.Udn = udns[0];
     }
   }
 
@@ -116,25 +116,25 @@ internal class SsdpSearcher : IDisposable
     public Message(string text)
     {
       System.IO.StringReader stringReader = new System.IO.StringReader(text);
-      string str1 = stringReader.ReadLine();
-      if (!str1.Contains("HTTP/1.1"))
+      string statusLine = stringReader.ReadLine();
+      if (!statusLine.Contains("HTTP/1.1"))
         throw new Exception("Invalid SSDP response");
-      if (str1.Contains("200 OK"))
+      if (statusLine.Contains("200 OK"))
         this.IsOk = true;
-      if (str1.Contains("NOTIFY"))
+      if (statusLine.Contains("NOTIFY"))
         this.IsNotify = true;
       while (true)
       {
-        string str2 = stringReader.ReadLine();
-        if (str2 != null)
+        string line = stringReader.ReadLine();
+        if (line != null)
         {
-          if (!(str2 == ""))
+          if (!(line == ""))
           {
-            int length = str2.IndexOf(':');
-            if (length >= 1)
+            int colon = line.IndexOf(':');
+            if (colon >= 1)
             {
-              string index = str2.Substring(0, length).Trim();
-              this._headers[index.ToUpper()] = str2.Substring(length + 1).Trim();
+              string name = line.Substring(0, colon).Trim();
+              this._headers[name.ToUpper()] = line.Substring(colon + 1).Trim();
             }
           }
         }
@@ -183,7 +183,7 @@ internal class SsdpSearcher : IDisposable
     Logger.Info("Starting");
     this._socket = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Dgram, System.Net.Sockets.ProtocolType.Udp);
     this._socket.SetSocketOption(System.Net.Sockets.SocketOptionLevel.Socket, System.Net.Sockets.SocketOptionName.IpTimeToLive, true);
-    System.Net.IPEndPoint localEp = new System.Net.IPEndPoint(this._localAddress, 1900);
+    System.Net.IPEndPoint localEp = new System.Net.IPEndPoint(this._localAddress, MulticastPort);
     this._socket.Bind(localEp);
     this._socket.SetSocketOption(System.Net.Sockets.SocketOptionLevel.IP, System.Net.Sockets.SocketOptionName.AddMembership, new System.Net.Sockets.MulticastOption(SsdpSearcher.MulticastEndPoint.Address));
     this._socket.EnableBroadcast = true;
@@ -197,13 +197,13 @@ internal class SsdpSearcher : IDisposable
 
   private void BeginReceive()
   {
-    byte[] numArray = new byte[8192];
-    this._socket.BeginReceive(numArray, 0, numArray.Length, System.Net.Sockets.SocketFlags.None, new AsyncCallback(this.OnReceive), numArray);
+    byte[] buffer = new byte[ReceiveBufferSize];
+    this._socket.BeginReceive(buffer, 0, buffer.Length, System.Net.Sockets.SocketFlags.None, new AsyncCallback(this.OnReceive), buffer);
   }
 
   private void OnReceive(IAsyncResult result)
   {
-    byte[] asyncState = result.AsyncState as byte[];
+    byte[] buffer = result.AsyncState as byte[];
     int count;
     try
     {
@@ -213,7 +213,7 @@ internal class SsdpSearcher : IDisposable
     {
       return;
     }
-    string response = Encoding.UTF8.GetString(asyncState, 0, count);
+    string response = Encoding.UTF8.GetString(buffer, 0, count);
     SsdpSearcher.Message message;
     try
     {
@@ -264,18 +264,18 @@ internal class SsdpSearcher : IDisposable
 
   public void Search()
   {
-    foreach (string str in this._searchTargets)
+    foreach (string searchTarget in this._searchTargets)
     {
-      Logger.Info("Sending M_SEARCH for " + str);
-      byte[] numArray = this.BuildSearchRequest(str);
-      this._socket.SendTo(numArray, SsdpSearcher.MulticastEndPoint);
+      Logger.Info("Sending M_SEARCH for " + searchTarget);
+      byte[] request = this.BuildSearchRequest(searchTarget);
+      this._socket.SendTo(request, SsdpSearcher.MulticastEndPoint);
     }
   }
 
   private byte[] BuildSearchRequest(string searchTarget)
   {
-    string str = new StringBuilder().Append("M-SEARCH * HTTP/1.1").Append("\r\n").Append("HOST: ").Append("239.255.255.250").Append(":").Append(1900).Append("\r\n").Append("MAN: ").Append("\"ssdp:discover\"").Append("\r\n").Append("MX: ").Append(this.Mx).Append("\r\n").Append("ST: ").Append(searchTarget).Append("\r\n").Append("\r\n").ToString();
-    return Encoding.UTF8.GetBytes(str);
+    string request = new StringBuilder().Append("M-SEARCH * HTTP/1.1").Append("\r\n").Append("HOST: ").Append(MulticastAddress).Append(":").Append(MulticastPort).Append("\r\n").Append("MAN: ").Append("\"ssdp:discover\"").Append("\r\n").Append("MX: ").Append(this.Mx).Append("\r\n").Append("ST: ").Append(searchTarget).Append("\r\n").Append("\r\n").ToString();
+    return Encoding.UTF8.GetBytes(request);
   }
 
   public delegate void DeviceHandler(SsdpSearcher.Device device);
