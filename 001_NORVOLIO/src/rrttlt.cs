@@ -48,20 +48,20 @@ internal class rrttlt
 
     public string ll(char l)
     {
-        return lt(l, r: false);
+        return lt(l, peek: false);
     }
 
     public string lr(char l)
     {
-        return lt(l, r: true);
+        return lt(l, peek: true);
     }
 
     /// <summary>
     /// Returns null once the cursor is at or past the end; a missing delimiter makes the field run
-    /// to the end of the source. When r is true the cursor is left in place, so the call only
+    /// to the end of the source. When peek is true the cursor is left in place, so the call only
     /// peeks.
     /// </summary>
-    public string lt(char l, bool r)
+    public string lt(char delimiter, bool peek)
     {
         int index = -1;
         int searchStart = position;
@@ -73,7 +73,7 @@ internal class rrttlt
 
         do
         {
-            index = source.IndexOf(l, searchStart);
+            index = source.IndexOf(delimiter, searchStart);
             if (index == -1)
             {
                 index = source.Length;
@@ -82,7 +82,7 @@ internal class rrttlt
 
             // An escaped delimiter restarts the search just after it; for the field a¬,b,c with
             // ',' the field read is a,b.
-            if (index == 0 || source[index - 1] != '¬')
+            if (index == 0 || source[index - 1] != gqr)
             {
                 break;
             }
@@ -96,12 +96,12 @@ internal class rrttlt
         {
             // Unescaping runs only when an escape was seen, and only the marker before this
             // delimiter is removed.
-            string oldValue = "¬" + l;
-            string newValue = l.ToString();
+            string oldValue = "¬" + delimiter;
+            string newValue = delimiter.ToString();
             text = text.Replace(oldValue, newValue);
         }
 
-        if (!r)
+        if (!peek)
         {
             // Skips the delimiter too, so a field ending at the end of the source puts the cursor
             // at length plus one.
@@ -397,53 +397,53 @@ internal class rrttlt
     /// Accepts {x,y} or {X=x,Y=y}; text before each = is dropped. Throws when braces, part count or
     /// either integer is wrong.
     /// </summary>
-    private rlrrlt ParsePoint(string l)
+    private rlrrlt ParsePoint(string text)
     {
-        l = l.Trim();
-        if (l.StartsWith("{") && l.Contains(",") && l.EndsWith("}"))
+        text = text.Trim();
+        if (text.StartsWith("{") && text.Contains(",") && text.EndsWith("}"))
         {
-            l = l.Substring(1, l.Length - 2);
-            string[] array = l.Split(',');
-            if (array.Length != 2)
+            text = text.Substring(1, text.Length - 2);
+            string[] parts = text.Split(',');
+            if (parts.Length != 2)
             {
                 throw new Exception("Invalid Point -Wrong Length");
             }
 
-            if (array[0].IndexOf('=') != -1)
+            if (parts[0].IndexOf('=') != -1)
             {
-                array[0] = array[0].Substring(array[0].IndexOf('=') + 1);
+                parts[0] = parts[0].Substring(parts[0].IndexOf('=') + 1);
             }
 
-            if (array[1].IndexOf('=') != -1)
+            if (parts[1].IndexOf('=') != -1)
             {
-                array[1] = array[1].Substring(array[1].IndexOf('=') + 1);
+                parts[1] = parts[1].Substring(parts[1].IndexOf('=') + 1);
             }
 
-            if (!int.TryParse(array[0], out var result))
+            if (!int.TryParse(parts[0], out var x))
             {
                 throw new Exception("Invalid Point - X is invalid");
             }
 
-            if (!int.TryParse(array[1], out var result2))
+            if (!int.TryParse(parts[1], out var y))
             {
                 throw new Exception("Invalid Point - Y is invalid");
             }
 
-            return new rlrrlt(result, result2);
+            return new rlrrlt(x, y);
         }
 
-        throw new Exception("Invalid Point - Wrong Format [" + l + "]");
+        throw new Exception("Invalid Point - Wrong Format [" + text + "]");
     }
 
     /// <summary>
     /// Rewrites the whole source while leaving the cursor where it is, so a change in length shifts
     /// what later reads see.
     /// </summary>
-    public void rtt(string l, string r)
+    public void rtt(string oldValue, string newValue)
     {
-        if (source.IndexOf(l) != -1)
+        if (source.IndexOf(oldValue) != -1)
         {
-            source = source.Replace(l, r);
+            source = source.Replace(oldValue, newValue);
         }
     }
 
