@@ -102,13 +102,13 @@ internal class TcpRenderer : NORVOLIO.Communications.Servers.IPhoneBookBoundResp
 		}
 	}
 
-	private void LaunchConnectResult(Task rslt)
+	private void LaunchConnectResult(Task connectTask)
 	{
 		// The slot is released before retrying, otherwise LaunchConnect would return at once.
 		connectAllowed = true;
-		if (rslt.IsFaulted)
+		if (connectTask.IsFaulted)
 		{
-			_ = rslt.Exception;
+			_ = connectTask.Exception;
 			LaunchConnect();
 		}
 		else
@@ -127,14 +127,14 @@ internal class TcpRenderer : NORVOLIO.Communications.Servers.IPhoneBookBoundResp
 		if (client?.Connected ?? false)
 		{
 			NetworkStream stream = client.GetStream();
-			byte[] array = ByteScrambler.Scramble(frame.Serialize());
+			byte[] payload = ByteScrambler.Scramble(frame.Serialize());
 			// Each message is prefixed with a 4-byte length in the machine's byte order
 			// (little-endian on common platforms).
-			byte[] bytes = BitConverter.GetBytes(array.Length);
+			byte[] lengthPrefix = BitConverter.GetBytes(payload.Length);
 			try
 			{
-				stream.Write(bytes, 0, bytes.Length);
-				stream.Write(array, 0, array.Length);
+				stream.Write(lengthPrefix, 0, lengthPrefix.Length);
+				stream.Write(payload, 0, payload.Length);
 			}
 			catch (IOException)
 			{
@@ -148,8 +148,8 @@ internal class TcpRenderer : NORVOLIO.Communications.Servers.IPhoneBookBoundResp
 		LaunchConnect();
 	}
 
-	private bool IsServerPort(IPEndPoint p)
+	private bool IsServerPort(IPEndPoint listener)
 	{
-		return p.Port == server.Port;
+		return listener.Port == server.Port;
 	}
 }
