@@ -349,19 +349,19 @@ namespace NORVOLIO.FoCal.Core.UI3
             });
         }
 
-        private void SetCameraTime(tltlrl l)
+        private void SetCameraTime(tltlrl camera)
         {
             if (!global::ttl.r(rltrlr.lr))
             {
                 log.Error("Trying to set camera time, but feature not licensed");
                 return;
             }
-            if (l == null) { log.Error("No camera"); return; }
-            var ccf = l.llrrr;
-            if (ccf == tltllr.ttr.l) { log.Error("Camera doesn't support setting time"); return; }
+            if (camera == null) { log.Error("No camera"); return; }
+            var clockCapability = camera.llrrr;
+            if (clockCapability == tltllr.ttr.l) { log.Error("Camera doesn't support setting time"); return; }
             // For this clock capability a warning is shown first, and the time is still set
             // afterwards.
-            if (ccf == tltllr.ttr.t)
+            if (clockCapability == tltllr.ttr.t)
             {
                 rrrr.lrrt.rrtr(Common.Resources.Strings.llrtll, Common.Resources.Strings.lltrr, ltrt.ll, false);
             }
@@ -371,17 +371,17 @@ namespace NORVOLIO.FoCal.Core.UI3
             var toSet = DateTime.Now;
             try
             {
-                var ccl = new tltllr.CameraDateTime(toSet);
-                l.rtrll(ccl);
-                var tostr = l.llrrt;
+                var cameraTime = new tltllr.CameraDateTime(toSet);
+                camera.rtrll(cameraTime);
+                var reportedTime = camera.llrrt;
                 //
                 var msg = new StringBuilder();
-                msg.Append(string.Format(Common.Resources.Strings.ttrrt, tostr.ToLocalTime()));
+                msg.Append(string.Format(Common.Resources.Strings.ttrrt, reportedTime.ToLocalTime()));
                 // The t capability gets an extra note instead of the time zone details. Other
                 // capabilities get only the confirmation line.
-                if (ccf != tltllr.ttr.t)
+                if (clockCapability != tltllr.ttr.t)
                 {
-                    if (ccf == tltllr.ttr.ll)
+                    if (clockCapability == tltllr.ttr.ll)
                     {
                         var tzName = TimeZoneInfo.Local.DisplayName;
                         var tzSummer = toSet.IsDaylightSavingTime() ? Common.Resources.Strings.rrrrrr : Common.Resources.Strings.lrlrlr;
@@ -583,12 +583,12 @@ namespace NORVOLIO.FoCal.Core.UI3
         {
             var camera = rrrr.lrrt.lrrr;
             if (camera == null) { return null; }
-            var ccl = camera.rrrrr();
+            var supportsFineTune = camera.rrrrr();
             return new ttrr()
             {
-                ManualFineTune = ccl && (AppUtilities.rr(camera)),
+                ManualFineTune = supportsFineTune && (AppUtilities.rr(camera)),
                 Mirrorless = camera.lltll,
-                NoFineTune = !ccl
+                NoFineTune = !supportsFineTune
             };
         }
 
@@ -612,9 +612,9 @@ namespace NORVOLIO.FoCal.Core.UI3
         /// </summary>
         private bool GetCanFlipDisplay()
         {
-            var ccl = rrrr.lrrt.lrrr;
-            if (ccl == null) { log.Error("Camera isn't open"); return false; }
-            return ccl.rtltr();
+            var camera = rrrr.lrrt.lrrr;
+            if (camera == null) { log.Error("Camera isn't open"); return false; }
+            return camera.rtltr();
         }
 
         /// <summary>
@@ -622,9 +622,9 @@ namespace NORVOLIO.FoCal.Core.UI3
         /// </summary>
         private kp GetBatteryLevel()
         {
-            var ccl = rrrr.lrrt.lrrr;
-            if (ccl == null) { log.Error("Camera isn't open"); return kp.l; }
-            var battery = ccl.trlt;
+            var camera = rrrr.lrrt.lrrr;
+            if (camera == null) { log.Error("Camera isn't open"); return kp.l; }
+            var battery = camera.trlt;
             if (battery == null) { log.Warning("Batery info unavailable"); return kp.l; }
 
             // The camera's battery scale maps onto kp in reverse order. Unknown values fall back
@@ -653,11 +653,11 @@ namespace NORVOLIO.FoCal.Core.UI3
         /// </summary>
         private bool GetClockSettable()
         {
-            var ccl = rrrr.lrrt.lrrr;
-            if (ccl == null) { log.Error("Camera isn't open"); return false; }
+            var camera = rrrr.lrrt.lrrr;
+            if (camera == null) { log.Error("Camera isn't open"); return false; }
             // Only the ttr.l capability counts as not settable. The warning-only capability counts
             // as settable.
-            return (ccl.llrrr != tltllr.ttr.l);
+            return (camera.llrrr != tltllr.ttr.l);
         }
 
         /// <summary>
@@ -665,34 +665,34 @@ namespace NORVOLIO.FoCal.Core.UI3
         /// </summary>
         private ttrl GetCameraTime()
         {
-            var ccl = rrrr.lrrt.lrrr;
-            if (ccl == null) { log.Error("Can't get time - camera isn't open"); return null; }
-            var ccf = ccl.llrrt;
-            if (ccf == null) { log.Warning("No time reported by camera"); return null; }
-            var ccg = new ttrl();
+            var camera = rrrr.lrrt.lrrr;
+            if (camera == null) { log.Error("Can't get time - camera isn't open"); return null; }
+            var cameraTime = camera.llrrt;
+            if (cameraTime == null) { log.Warning("No time reported by camera"); return null; }
+            var result = new ttrl();
             // The time is formatted as sortable local text with no offset. The offset travels
             // separately in r.
-            ccg.Time = ccf.ToLocalTime().ToString("yyyy-MM-ddTHH:mm:ss");            
-            ccg.TimeZoneOffset = ccf.TimeZoneOffsetMinutes;
-            ccg.DstOffset = ccf.DaylightSavingOffsetMinutes;
-            if (ccf.TimeZoneOffsetMinutes != null)
+            result.Time = cameraTime.ToLocalTime().ToString("yyyy-MM-ddTHH:mm:ss");            
+            result.TimeZoneOffset = cameraTime.TimeZoneOffsetMinutes;
+            result.DstOffset = cameraTime.DaylightSavingOffsetMinutes;
+            if (cameraTime.TimeZoneOffsetMinutes != null)
             {
-                List<string> tzs = new List<string>();
-                foreach (var i in TimeZoneInfo.GetSystemTimeZones())
+                List<string> zoneNames = new List<string>();
+                foreach (var zone in TimeZoneInfo.GetSystemTimeZones())
                 {
                     // Time zones are matched on base offset only, in whole minutes, so daylight
                     // saving is ignored. Several zones can share an offset; the first one in
                     // system order is shown.
-                    if ((int)i.BaseUtcOffset.TotalMinutes == ccg.TimeZoneOffset)
+                    if ((int)zone.BaseUtcOffset.TotalMinutes == result.TimeZoneOffset)
                     {
-                        tzs.Add(i.DisplayName);
+                        zoneNames.Add(zone.DisplayName);
                     }
                 }
                 // First() throws when no system zone has the reported offset, so an unusual offset
                 // makes this getter fail rather than return null.
-                ccg.TimeZoneName = tzs.First();
+                result.TimeZoneName = zoneNames.First();
             }
-            return ccg;
+            return result;
         }
 
         /// <summary>
@@ -828,13 +828,13 @@ namespace NORVOLIO.FoCal.Core.UI3
         {
             // Unlike the other message getters, this one does not check for a null camera. It is
             // called only from ConnectCamera after a camera was confirmed open.
-            var lens = trllrl.rt(rrrr.lrrt.lrrr.tlrl);
-            var lensName = rrrr.lrrt.lrrr.tttr;
-            string msg = FirmwareVersions.GetUpdateForModel(lens, lensName);
-            if (!string.IsNullOrEmpty(msg))
+            var model = trllrl.rt(rrrr.lrrt.lrrr.tlrl);
+            var currentVersion = rrrr.lrrt.lrrr.tttr;
+            string latestVersion = FirmwareVersions.GetUpdateForModel(model, currentVersion);
+            if (!string.IsNullOrEmpty(latestVersion))
             {
                 StringBuilder msgsb = new StringBuilder();
-                msgsb.Append(string.Format(Common.Resources.Strings.lllltt, lensName, msg));
+                msgsb.Append(string.Format(Common.Resources.Strings.lllltt, currentVersion, latestVersion));
                 msgsb.AppendLine();
                 return msgsb.ToString();
             }
@@ -846,11 +846,11 @@ namespace NORVOLIO.FoCal.Core.UI3
         /// </summary>
         private string GetManufacturerMessage()
         {
-            var ccl = rrrr.lrrt.lrrr;
-            if (ccl == null) { return null; }
+            var camera = rrrr.lrrt.lrrr;
+            if (camera == null) { return null; }
             // Only Nikon cameras that fail this check produce a message. All other cameras return
             // null.
-            if (ccl.rtrlr() == Manufacturers.Nikon && !ccl.lltrl.lrlrt.rl())
+            if (camera.rtrlr() == Manufacturers.Nikon && !camera.lltrl.lrlrt.rl())
             {
                 return string.Format(Common.Resources.Strings.lllrll, rltllr.GetHelpURL(rltllr.Code.TOPIC_2110));
             }
@@ -859,9 +859,9 @@ namespace NORVOLIO.FoCal.Core.UI3
 
         private string GetBatteryMessage()
         {
-            var ccl = rrrr.lrrt.lrrr;
-            if (ccl == null) { return null; }
-            var battery = ccl.trlt;
+            var camera = rrrr.lrrt.lrrr;
+            if (camera == null) { return null; }
+            var battery = camera.trlt;
             if (battery == null) { return null; }
             StringBuilder sb = new StringBuilder();
             // Only the two battery states handled here produce a warning. Every other level yields
@@ -990,8 +990,7 @@ namespace NORVOLIO.FoCal.Core.UI3
                 var sectionLensProperties = new Dictionary<string, string>();
                 foreach (var p in ((lrrrt)r).lt())
                 {
-                    var pTest = p;
-                    if (pTest?.r != null)
+                    if (p?.r != null)
                     {
                         // The same rule applies here: null entries are skipped, and a duplicate
                         // property name throws from Add.
