@@ -58,7 +58,7 @@ namespace NORVOLIO.FoCal.Common
                 return false;
             }
             // For example, "05-123-04567" packs as (5<<26)|(123<<17)|4567.
-            uint packed = (uint)(((prefix & PrefixMask) << 26) | ((day & DayMask) << 17) | (serial & SerialMask));
+            uint packed = (uint)(((prefix & PrefixMask) << PrefixShift) | ((day & DayMask) << DayShift) | (serial & SerialMask));
             id = new TestId(packed);
             return true;
         }
@@ -69,8 +69,8 @@ namespace NORVOLIO.FoCal.Common
         /// </summary>
         public string Format()
         {
-            int prefix = (int)(this.Value >> 26) & 0x3f;
-            int day = (int)(this.Value >> 17) & 0x1ff;
+            int prefix = (int)(this.Value >> PrefixShift) & 0x3f;
+            int day = (int)(this.Value >> DayShift) & 0x1ff;
             int serial = (int)(this.Value & 0x1ffff);
             return prefix.ToString("00") + "-" + day.ToString("000") + "-" + serial.ToString("00000");
         }
@@ -81,19 +81,17 @@ namespace NORVOLIO.FoCal.Common
         /// </summary>
         public static TestId Create(DateTime time, string reference)
         {
-            DateTime moment = time;
-            int day = moment.DayOfYear;
-            var sinceMidnight = moment - new DateTime(moment.Year, moment.Month, moment.Day);
+            int day = time.DayOfYear;
+            var sinceMidnight = time - new DateTime(time.Year, time.Month, time.Day);
             int seconds = (int)sinceMidnight.TotalSeconds;
             int prefix = 0;
             if (!string.IsNullOrEmpty(reference))
             {
                 StringBuilder digits = new StringBuilder();
                 {
-                    var text = reference;
-                    for (int index = 0; index < text.Length; index++)
+                    for (int index = 0; index < reference.Length; index++)
                     {
-                        char c = text[index];
+                        char c = reference[index];
                         if (char.IsDigit(c))
                         {
                             digits.Append(c);
@@ -102,10 +100,10 @@ namespace NORVOLIO.FoCal.Common
                     ulong.TryParse(digits.ToString(), out var number);
                     // Keeps only the low 6 bits of the digits in reference. Digits that overflow
                     // ulong, or no digits at all, leave the number 0.
-                    prefix = (int)(number & (uint)0x3f);
+                    prefix = (int)(number & PrefixMask);
                 }
             }
-            uint packed = (uint)(((prefix & PrefixMask) << 26) | ((day & DayMask) << 17) | (seconds & SerialMask));
+            uint packed = (uint)(((prefix & PrefixMask) << PrefixShift) | ((day & DayMask) << DayShift) | (seconds & SerialMask));
             return new TestId(packed);
         }
 
