@@ -539,71 +539,71 @@ internal sealed class MediaDevice : IDisposable
 
         request.Visit(device);
 
-        int COM_state = request.GetInt32(KnownKeys.tttrl);
+        int state = request.GetInt32(KnownKeys.tttrl);
 
-        var key_value = request.GetString(KnownKeys.rrttrr);
+        var context = request.GetString(KnownKeys.rrttrr);
 
         uint length = request.GetUInt32(KnownKeys.rrttrt);
 
         request.GetUInt32(KnownKeys.rtlllt);
 
-        uint lengthTotal = length;
+        uint remaining = length;
 
 
         // The buffer is sized from the length the device reports. For a length of zero the array
         // is empty and the loop never runs.
         data = new byte[length];
-        var j = 0;
+        var offset = 0;
         // Reads go in chunks of at most 10000 bytes. For a length of 25000, the loop asks for
         // 10000, 10000 and then 5000.
-        var _chunkSize = Math.Min((int)length, 10000);
-        var iPool = Marshal.AllocHGlobal(_chunkSize);
+        var chunkSize = Math.Min((int)length, 10000);
+        var chunkBuffer = Marshal.AllocHGlobal(chunkSize);
         try
         {
             // The loop stops on a nonzero state or when no bytes remain.
-            while (COM_state == 0 && lengthTotal > 0)
+            while (state == 0 && remaining > 0)
             {
-                var _current = (lengthTotal < _chunkSize) ? lengthTotal : (uint)_chunkSize;
+                var requested = (remaining < chunkSize) ? remaining : (uint)chunkSize;
                 /* ----------------------------------------------------------
                  *  Read the data chunk by chunk
                  * --------------------------------------------------------- */
 
-                var _client = PropertyBag.Create(KnownKeys.rrtrrr);
-                _client.SetString(KnownKeys.rrttrr, key_value);
-                _client.SetPointer(KnownKeys.rtlllr, iPool, _current);
-                _client.SetUInt32(KnownKeys.rrtttl, _current);
-                _client.Visit(device);
-                COM_state = _client.GetInt32(KnownKeys.tttrl);
-                _client.GetPointer(KnownKeys.rtlllr, out IntPtr resp, out uint _bufferSize);
-                if (_bufferSize == 0) { Marshal.FreeHGlobal(resp); break; }
+                var readRequest = PropertyBag.Create(KnownKeys.rrtrrr);
+                readRequest.SetString(KnownKeys.rrttrr, context);
+                readRequest.SetPointer(KnownKeys.rtlllr, chunkBuffer, requested);
+                readRequest.SetUInt32(KnownKeys.rrtttl, requested);
+                readRequest.Visit(device);
+                state = readRequest.GetInt32(KnownKeys.tttrl);
+                readRequest.GetPointer(KnownKeys.rtlllr, out IntPtr received, out uint receivedSize);
+                if (receivedSize == 0) { Marshal.FreeHGlobal(received); break; }
 
                 // Progress is counted by the bytes the device actually returned, which may be
                 // fewer than were asked for.
-                lengthTotal -= _bufferSize;
+                remaining -= receivedSize;
 
-                Marshal.Copy(resp, data, j, (int)_bufferSize);
+                Marshal.Copy(received, data, offset, (int)receivedSize);
 
-                j += (int)_bufferSize;
+                offset += (int)receivedSize;
 
-                Marshal.FreeHGlobal(resp);
+                Marshal.FreeHGlobal(received);
             }
         }
-        finally { if (iPool != IntPtr.Zero) { Marshal.FreeHGlobal(iPool); } }
+        finally { if (chunkBuffer != IntPtr.Zero) { Marshal.FreeHGlobal(chunkBuffer); } }
 
 
         // After the data phase, a separate request with the same context string collects the
         // response code and the result values.
-        var COM_resp = PropertyBag.Create(KnownKeys.rrtrtl);
-        COM_resp.SetString(KnownKeys.rrttrr, key_value);
-        COM_resp.Visit(device);
-        COM_state = request.GetInt32(KnownKeys.tttrl);
+        var response = PropertyBag.Create(KnownKeys.rrtrtl);
+        response.SetString(KnownKeys.rrttrr, context);
+        response.Visit(device);
+        state = request.GetInt32(KnownKeys.tttrl);
 
-        responseCode = COM_resp.GetUInt32(KnownKeys.rrttlr);
+        responseCode = response.GetUInt32(KnownKeys.rrttlr);
 
-        var p = COM_resp.Enumerate(KnownKeys.rrttlt);
-        p.ToArray();
+        var values = response.Enumerate(KnownKeys.rrttlt);
+        values.ToArray();
 
-        results = p.Select(v => v.Value.norvolio);
+        results = values.Select(v => v.Value.norvolio);
     }
 
 
@@ -643,29 +643,29 @@ internal sealed class MediaDevice : IDisposable
 
         writeRequest.SetUInt32(KnownKeys.rrtttt, (uint)data.Length);
 
-        IntPtr COM_unmanagedBuffure = Marshal.AllocHGlobal(data.Length);
+        IntPtr unmanagedBuffer = Marshal.AllocHGlobal(data.Length);
 
         try
         {
-            Marshal.Copy(data, 0, COM_unmanagedBuffure, data.Length);
-            writeRequest.SetPointer(KnownKeys.rtlllr, COM_unmanagedBuffure, (uint)data.Length);
+            Marshal.Copy(data, 0, unmanagedBuffer, data.Length);
+            writeRequest.SetPointer(KnownKeys.rtlllr, unmanagedBuffer, (uint)data.Length);
             writeRequest.Visit(device);
             request.GetInt32(KnownKeys.tttrl);
             writeRequest.GetUInt32(KnownKeys.rtllll);
         }
-        finally { if (COM_unmanagedBuffure != IntPtr.Zero) { Marshal.FreeHGlobal(COM_unmanagedBuffure); } }
+        finally { if (unmanagedBuffer != IntPtr.Zero) { Marshal.FreeHGlobal(unmanagedBuffer); } }
 
-        var COM_resp = PropertyBag.Create(KnownKeys.rrtrtl);
-        COM_resp.SetString(KnownKeys.rrttrr, context);
-        COM_resp.Visit(device);
+        var response = PropertyBag.Create(KnownKeys.rrtrtl);
+        response.SetString(KnownKeys.rrttrr, context);
+        response.Visit(device);
 
-        responseCode = COM_resp.GetUInt32(KnownKeys.rrttlr);
+        responseCode = response.GetUInt32(KnownKeys.rrttlr);
 
-        var p = COM_resp.Enumerate(KnownKeys.rrttlt);
+        var values = response.Enumerate(KnownKeys.rrttlt);
 
-        p.ToArray();
+        values.ToArray();
 
-        results = p.Select(v => v.Value.norvolio);
+        results = values.Select(v => v.Value.norvolio);
     }
 }
 
