@@ -1,4 +1,4 @@
-// Stand-in for the Managed Native Wifi wrapper of Windows' wlanapi.dll (rtr = its Wlan types,
+// Stand-in for the Managed Native Wifi wrapper of Windows' wlanapi.dll (its Wlan types and
 // WlanClient), which no registry serves and which needs Windows: only the members WlanConnector
 // calls. It does the work with NetworkManager's nmcli; where nmcli is missing there is no Wi-Fi
 // interface. Connect and disconnect report through the same ACM notification codes as Windows.
@@ -6,9 +6,8 @@ using System.Diagnostics;
 using System.Net.NetworkInformation;
 using System.Text;
 using System.Text.RegularExpressions;
-using Wlan = rtr;
 
-public static class rtr
+public static class Wlan
 {
     public struct Dot11Ssid
     {

@@ -21,7 +21,7 @@ internal sealed class WlanConnector
 
     private static readonly ManualResetEvent disconnectEvent = new ManualResetEvent(initialState: false);
 
-    private static string SsidToString(rtr.Dot11Ssid ssid)
+    private static string SsidToString(Wlan.Dot11Ssid ssid)
     {
         // Only the first lrr bytes are decoded. ASCII decoding turns any byte above 0x7F into '?',
         // so such SSIDs will not match a caller's string exactly.
@@ -33,7 +33,7 @@ internal sealed class WlanConnector
         List<string> list = new List<string>();
         foreach (WlanClient.WlanInterface item in new WlanClient().rrt)
         {
-            rtr.NetworkEntry[] availableNetworks = item.rrl(0);
+            Wlan.NetworkEntry[] availableNetworks = item.rrl(0);
             if (availableNetworks == null)
             {
                 continue;
@@ -55,7 +55,7 @@ internal sealed class WlanConnector
             WlanClient.WlanInterface wlanInterface = array[i];
             // Null entries and interfaces that are not in the Connected state are skipped. The
             // SSID comparison is ordinal and case-sensitive.
-            if (wlanInterface == null || wlanInterface.trl != rtr.WlanInterfaceState.Connected)
+            if (wlanInterface == null || wlanInterface.trl != Wlan.WlanInterfaceState.Connected)
             {
                 continue;
             }
@@ -75,14 +75,14 @@ internal sealed class WlanConnector
         WlanClient.WlanInterface[] array = new WlanClient().rrt;
         foreach (WlanClient.WlanInterface wlanInterface in array)
         {
-            rtr.NetworkEntry[] availableNetworks = wlanInterface.rrl(0);
+            Wlan.NetworkEntry[] availableNetworks = wlanInterface.rrl(0);
             if (availableNetworks == null || !availableNetworks.Select(network => SsidToString(network.rrl)).Contains(ssid))
             {
                 continue;
             }
 
-            rtr.ProfileEntry[] profiles = wlanInterface.tll();
-            foreach (rtr.ProfileEntry profile in profiles)
+            Wlan.ProfileEntry[] profiles = wlanInterface.tll();
+            foreach (Wlan.ProfileEntry profile in profiles)
             {
                 if (profile.lrr == ssid)
                 {
@@ -111,12 +111,12 @@ internal sealed class WlanConnector
         WlanClient.WlanInterface[] array = client.rrt;
         foreach (WlanClient.WlanInterface wlanInterface in array)
         {
-            rtr.NetworkEntry[] availableNetworks = wlanInterface.rrl(0);
+            Wlan.NetworkEntry[] availableNetworks = wlanInterface.rrl(0);
             if (availableNetworks != null && availableNetworks.Select(network => SsidToString(network.rrl)).Contains(ssid))
             {
                 foundTarget = true;
-                rtr.ProfileEntry[] profiles = wlanInterface.tll();
-                foreach (rtr.ProfileEntry profile in profiles)
+                Wlan.ProfileEntry[] profiles = wlanInterface.tll();
+                foreach (Wlan.ProfileEntry profile in profiles)
                 {
                     string profileName = profile.lrr;
                     wlanInterface.rtt(profile.lrr);
@@ -125,7 +125,7 @@ internal sealed class WlanConnector
                         System.Console.WriteLine(StringTable.Lookup(24110) + ssid + StringTable.Lookup(24146));
                         wlanInterface.llr += OnConnectionNotification;
                         connectEvent.Reset();
-                        wlanInterface.norvolio(0, rtr.Dot11BssType.Any, ssid);
+                        wlanInterface.norvolio(0, Wlan.Dot11BssType.Any, ssid);
                         return await WaitForConnectionAsync(wlanInterface, 10000);
                     }
                 }
@@ -168,7 +168,7 @@ internal sealed class WlanConnector
             target.rtr(0, text, true);
             target.llr += OnConnectionNotification;
             connectEvent.Reset();
-            target.norvolio(0, rtr.Dot11BssType.Any, ssid);
+            target.norvolio(0, Wlan.Dot11BssType.Any, ssid);
             return await WaitForConnectionAsync(target, 10000);
         }
 
@@ -214,7 +214,7 @@ internal sealed class WlanConnector
         });
     }
 
-    private static void OnConnectionNotification(rtr.WlanNotification notification, rtr.ConnectionNotification connectionNotification)
+    private static void OnConnectionNotification(Wlan.WlanNotification notification, Wlan.ConnectionNotification connectionNotification)
     {
         try
         {
@@ -228,10 +228,10 @@ internal sealed class WlanConnector
         }
     }
 
-    private static void HandleConnectionNotification(rtr.WlanNotification notification, rtr.ConnectionNotification connectionNotification)
+    private static void HandleConnectionNotification(Wlan.WlanNotification notification, Wlan.ConnectionNotification connectionNotification)
     {
         // Only ACM-sourced notifications are handled. All others are ignored silently.
-        if (notification.rrr != rtr.WlanNotificationSource.ACM)
+        if (notification.rrr != Wlan.WlanNotificationSource.ACM)
         {
             return;
         }
@@ -247,7 +247,7 @@ internal sealed class WlanConnector
                     log.Info(StringTable.Lookup(22808) + connectionNotification.rll.ToString());
                     // Only WlanReasonCode.Success counts as success. Any other reason code
                     // releases the waiter with false.
-                    connectSucceeded = connectionNotification.rll == rtr.WlanReasonCode.Success;
+                    connectSucceeded = connectionNotification.rll == Wlan.WlanReasonCode.Success;
                     connectEvent.Set();
                     if (!connectSucceeded)
                     {
@@ -256,10 +256,10 @@ internal sealed class WlanConnector
                         // nothing more is logged.
                         foreach (WlanClient.WlanInterface item in new WlanClient().rrt)
                         {
-                            if (item.trl == rtr.WlanInterfaceState.Connected)
+                            if (item.trl == Wlan.WlanInterfaceState.Connected)
                             {
-                                rtr.ConnectionDetails details = item.trt.rtr;
-                                rtr.Dot11Ssid ssid = details.rrr;
+                                Wlan.ConnectionDetails details = item.trt.rtr;
+                                Wlan.Dot11Ssid ssid = details.rrr;
                                 PhysicalAddress bssid = details.llt;
                                 int signal = item.trr;
                                 log.Info(StringTable.Lookup(22906) + SsidToString(ssid) + StringTable.Lookup(22951) + signal.ToString() + StringTable.Lookup(21670) + bssid.ToString());
