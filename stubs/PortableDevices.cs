@@ -7,7 +7,7 @@
 // program's own Nikon camera code opens it; it still speaks only standard PTP and answers any
 // vendor operation with "operation not supported", so that code stops where it first needs one.
 // As WPD's MTP driver does, opening the device opens the PTP session. Only the members the
-// program calls, under the names it calls them; the comments give the WPD method each one stands for.
+// program calls, under WPD's names.
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -39,30 +39,30 @@ public struct PropVariantData
     [FieldOffset(8)] public IntPtr pointerValue;
 }
 
-/// <summary>IPortableDeviceValues.</summary>
-public interface IContentSource
+/// <summary>A property store: values under property keys.</summary>
+public interface IPortableDeviceValues
 {
-    void llltl(ref PropertyKey key, ref PropVariantData value);    // SetValue
-    void llltr(ref PropertyKey key, out PropVariantData value);    // GetValue
-    void llltt(ref PropertyKey key, string value);                 // SetStringValue
-    void llrll(ref PropertyKey key, out string value);             // GetStringValue
-    void llrlr(ref PropertyKey key, uint value);                   // SetUnsignedIntegerValue
-    void lrllr(ref PropertyKey key, ref Guid value);               // SetGuidValue
-    void lrllt(ref PropertyKey key, out Guid value);               // GetGuidValue
-    void lrlrl(ref PropertyKey key, IntPtr value, uint length);    // SetBufferValue
-    void lrlrr(ref PropertyKey key, out IntPtr value, out uint length); // GetBufferValue (caller frees with FreeHGlobal)
-    void lrltr(ref PropertyKey key, PropVariantData[] values);     // SetIPortableDevicePropVariantCollectionValue
-    void lrltt(ref PropertyKey key, out PropVariantData[] values); // GetIPortableDevicePropVariantCollectionValue
+    void SetValue(ref PropertyKey key, ref PropVariantData value);
+    void GetValue(ref PropertyKey key, out PropVariantData value);
+    void SetStringValue(ref PropertyKey key, string value);
+    void GetStringValue(ref PropertyKey key, out string value);
+    void SetUnsignedIntegerValue(ref PropertyKey key, uint value);
+    void SetGuidValue(ref PropertyKey key, ref Guid value);
+    void GetGuidValue(ref PropertyKey key, out Guid value);
+    void SetBufferValue(ref PropertyKey key, IntPtr value, uint length);
+    void GetBufferValue(ref PropertyKey key, out IntPtr value, out uint length); // the caller frees the buffer with FreeHGlobal
+    void SetIPortableDevicePropVariantCollectionValue(ref PropertyKey key, PropVariantData[] values);
+    void GetIPortableDevicePropVariantCollectionValue(ref PropertyKey key, out PropVariantData[] values);
 }
 
-/// <summary>IPortableDeviceManager.</summary>
-public interface IDeviceFactory
+/// <summary>The device manager: lists the devices and their names.</summary>
+public interface IPortableDeviceManager
 {
-    void rrrt(string[] deviceIds, ref uint count);                  // GetDevices
-    void rrtl();                                                    // RefreshDeviceList
-    void rrtt(string deviceId, StringBuilder name, ref uint length);        // GetDeviceFriendlyName
-    void rrtr(string deviceId, StringBuilder description, ref uint length); // GetDeviceDescription
-    void rtll(string deviceId, StringBuilder manufacturer, ref uint length);// GetDeviceManufacturer
+    void GetDevices(string[] deviceIds, ref uint count);
+    void RefreshDeviceList();
+    void GetDeviceFriendlyName(string deviceId, StringBuilder name, ref uint length);
+    void GetDeviceDescription(string deviceId, StringBuilder description, ref uint length);
+    void GetDeviceManufacturer(string deviceId, StringBuilder manufacturer, ref uint length);
 }
 
 /// <summary>A second interface of the device manager object; the program only casts to it.</summary>
@@ -70,27 +70,27 @@ public interface IDeviceBinder
 {
 }
 
-/// <summary>IPortableDeviceCapabilities.</summary>
-public interface IObjectLocator
+/// <summary>What a device can do.</summary>
+public interface IPortableDeviceCapabilities
 {
 }
 
-/// <summary>IPortableDeviceProperties.</summary>
-public interface IStateSnapshot
+/// <summary>The properties of a device's objects.</summary>
+public interface IPortableDeviceProperties
 {
-    void rtrt(string objectId, object keys, out IContentSource values); // GetValues
+    void GetValues(string objectId, object keys, out IPortableDeviceValues values);
 }
 
-/// <summary>IPortableDeviceContent.</summary>
-public interface IChannelBase
+/// <summary>A device's objects.</summary>
+public interface IPortableDeviceContent
 {
-    void lttt(out IStateSnapshot properties);                       // Properties
+    void Properties(out IPortableDeviceProperties properties);
 }
 
-/// <summary>IPortableDeviceEventCallback.</summary>
+/// <summary>Receives a device's events.</summary>
 public interface IPortableDeviceEventCallback
 {
-    void OnEvent(IContentSource eventParameters);
+    void OnEvent(IPortableDeviceValues eventParameters);
 }
 
 /// <summary>Receives error codes reported by a device.</summary>
@@ -99,20 +99,20 @@ public interface IErrorSink
     void ReportError(int errorCode);
 }
 
-/// <summary>IPortableDevice.</summary>
-public interface IPropertyCallback
+/// <summary>A connection to a device.</summary>
+public interface IPortableDevice
 {
-    void lrt(string deviceId, IContentSource clientInfo);           // Open
-    void ltl(uint flags, IContentSource parameters, out IContentSource results); // SendCommand
-    void ltr(out IChannelBase content);                             // Content
-    void ltt(out IObjectLocator capabilities);                      // Capabilities
-    void llrr();                                                    // Close
-    void llrt(uint flags, IPortableDeviceEventCallback callback, IContentSource parameters, out string cookie); // Advise
-    void lltl(string cookie);                                       // Unadvise
+    void Open(string deviceId, IPortableDeviceValues clientInfo);
+    void SendCommand(uint flags, IPortableDeviceValues parameters, out IPortableDeviceValues results);
+    void Content(out IPortableDeviceContent content);
+    void Capabilities(out IPortableDeviceCapabilities capabilities);
+    void Close();
+    void Advise(uint flags, IPortableDeviceEventCallback callback, IPortableDeviceValues parameters, out string cookie);
+    void Unadvise(string cookie);
 }
 
-/// <summary>PortableDeviceValues: an in-memory property store.</summary>
-public class NativePropertyBag : IContentSource
+/// <summary>An in-memory property store.</summary>
+public class PortableDeviceValues : IPortableDeviceValues
 {
     private readonly Dictionary<PropertyKey, object> values = new Dictionary<PropertyKey, object>();
 
@@ -125,22 +125,22 @@ public class NativePropertyBag : IContentSource
         return typed;
     }
 
-    public void llltl(ref PropertyKey key, ref PropVariantData value) => values[key] = value;
-    public void llltr(ref PropertyKey key, out PropVariantData value) => value = Get<PropVariantData>(key);
-    public void llltt(ref PropertyKey key, string value) => values[key] = value;
-    public void llrll(ref PropertyKey key, out string value) => value = Get<string>(key);
-    public void llrlr(ref PropertyKey key, uint value) => values[key] = new PropVariantData { vt = 19, uintValue = value };
-    public void lrllr(ref PropertyKey key, ref Guid value) => values[key] = value;
-    public void lrllt(ref PropertyKey key, out Guid value) => value = Get<Guid>(key);
+    public void SetValue(ref PropertyKey key, ref PropVariantData value) => values[key] = value;
+    public void GetValue(ref PropertyKey key, out PropVariantData value) => value = Get<PropVariantData>(key);
+    public void SetStringValue(ref PropertyKey key, string value) => values[key] = value;
+    public void GetStringValue(ref PropertyKey key, out string value) => value = Get<string>(key);
+    public void SetUnsignedIntegerValue(ref PropertyKey key, uint value) => values[key] = new PropVariantData { vt = 19, uintValue = value };
+    public void SetGuidValue(ref PropertyKey key, ref Guid value) => values[key] = value;
+    public void GetGuidValue(ref PropertyKey key, out Guid value) => value = Get<Guid>(key);
 
-    public void lrlrl(ref PropertyKey key, IntPtr value, uint length)
+    public void SetBufferValue(ref PropertyKey key, IntPtr value, uint length)
     {
         byte[] copy = new byte[length];
         Marshal.Copy(value, copy, 0, (int)length);
         values[key] = copy;
     }
 
-    public void lrlrr(ref PropertyKey key, out IntPtr value, out uint length)
+    public void GetBufferValue(ref PropertyKey key, out IntPtr value, out uint length)
     {
         byte[] buffer = Get<byte[]>(key);
         value = Marshal.AllocHGlobal(buffer.Length);
@@ -148,20 +148,20 @@ public class NativePropertyBag : IContentSource
         length = (uint)buffer.Length;
     }
 
-    public void lrltr(ref PropertyKey key, PropVariantData[] items) => values[key] = (PropVariantData[])items.Clone();
-    public void lrltt(ref PropertyKey key, out PropVariantData[] items) => items = (PropVariantData[])Get<PropVariantData[]>(key).Clone();
+    public void SetIPortableDevicePropVariantCollectionValue(ref PropertyKey key, PropVariantData[] items) => values[key] = (PropVariantData[])items.Clone();
+    public void GetIPortableDevicePropVariantCollectionValue(ref PropertyKey key, out PropVariantData[] items) => items = (PropVariantData[])Get<PropVariantData[]>(key).Clone();
 }
 
 /// <summary>
-/// PortableDeviceManager: lists the one device on this machine, the stand-in camera.
+/// Lists the one device on this machine, the stand-in camera.
 /// </summary>
-public class DeviceFactory : IDeviceFactory, IDeviceBinder
+public class PortableDeviceManager : IPortableDeviceManager, IDeviceBinder
 {
     private string[] deviceIds = new string[0];
 
-    public void rrtl() => deviceIds = new[] { StandInCamera.DeviceId };
+    public void RefreshDeviceList() => deviceIds = new[] { StandInCamera.DeviceId };
 
-    public void rrrt(string[] ids, ref uint count)
+    public void GetDevices(string[] ids, ref uint count)
     {
         // Two-call pattern: a null array asks only for the count.
         if (ids != null)
@@ -169,9 +169,9 @@ public class DeviceFactory : IDeviceFactory, IDeviceBinder
         count = (uint)deviceIds.Length;
     }
 
-    public void rrtt(string deviceId, StringBuilder name, ref uint length) => Copy(deviceId, StandInCamera.Model, name, ref length);
-    public void rrtr(string deviceId, StringBuilder description, ref uint length) => Copy(deviceId, StandInCamera.Description, description, ref length);
-    public void rtll(string deviceId, StringBuilder manufacturer, ref uint length) => Copy(deviceId, StandInCamera.Manufacturer, manufacturer, ref length);
+    public void GetDeviceFriendlyName(string deviceId, StringBuilder name, ref uint length) => Copy(deviceId, StandInCamera.Model, name, ref length);
+    public void GetDeviceDescription(string deviceId, StringBuilder description, ref uint length) => Copy(deviceId, StandInCamera.Description, description, ref length);
+    public void GetDeviceManufacturer(string deviceId, StringBuilder manufacturer, ref uint length) => Copy(deviceId, StandInCamera.Manufacturer, manufacturer, ref length);
 
     private static void Copy(string deviceId, string text, StringBuilder target, ref uint length)
     {
@@ -186,11 +186,11 @@ public class DeviceFactory : IDeviceFactory, IDeviceBinder
 }
 
 /// <summary>
-/// PortableDevice: a connection to a device. SendCommand carries the MTP vendor-extension commands:
+/// A connection to a device. SendCommand carries the MTP vendor-extension commands:
 /// an operation without data, or one whose data phase is read or written in chunks under a
 /// transfer context and finished with EndDataTransfer.
 /// </summary>
-public class NullDeviceManager : IPropertyCallback
+public class PortableDevice : IPortableDevice
 {
     private static readonly Guid CommonCommand = new Guid("F0422A9C-5DC8-4440-B5BD-5DF28835658A");
     private static readonly Guid MtpExtension = new Guid("4D545058-1A2E-4106-A357-771E0819FC56");
@@ -213,25 +213,25 @@ public class NullDeviceManager : IPropertyCallback
 
     private static COMException NotOpen() => new COMException("The device is not open", unchecked((int)0x80420003));
 
-    public void lrt(string deviceId, IContentSource clientInfo)
+    public void Open(string deviceId, IPortableDeviceValues clientInfo)
     {
         if (deviceId != StandInCamera.DeviceId)
-            throw DeviceFactory.NoDevice(deviceId);
+            throw PortableDeviceManager.NoDevice(deviceId);
         camera = new StandInCamera();
         camera.Execute(0x1002, new[] { 1u }, null, out _, out _);  // WPD's MTP driver opens the session itself
     }
 
-    public void llrr()
+    public void Close()
     {
         camera = null;
         transfers.Clear();
     }
 
-    public void ltr(out IChannelBase content) => content = camera != null ? new DeviceContent() : throw NotOpen();
-    public void ltt(out IObjectLocator capabilities) => capabilities = camera != null ? new DeviceCapabilities() : throw NotOpen();
+    public void Content(out IPortableDeviceContent content) => content = camera != null ? new DeviceContent() : throw NotOpen();
+    public void Capabilities(out IPortableDeviceCapabilities capabilities) => capabilities = camera != null ? new DeviceCapabilities() : throw NotOpen();
 
     /// <summary>PortableDeviceCapabilities.</summary>
-    private sealed class DeviceCapabilities : IObjectLocator
+    private sealed class DeviceCapabilities : IPortableDeviceCapabilities
     {
     }
 
@@ -239,45 +239,45 @@ public class NullDeviceManager : IPropertyCallback
     /// PortableDeviceContent: the device's objects. The stand-in has only the device object, so
     /// every object id names it.
     /// </summary>
-    private sealed class DeviceContent : IChannelBase, IStateSnapshot
+    private sealed class DeviceContent : IPortableDeviceContent, IPortableDeviceProperties
     {
         private static readonly Guid DeviceProperties = new Guid("26D4979A-E643-4626-9E2B-736DC0C92FDC");
 
-        public void lttt(out IStateSnapshot properties) => properties = this;
+        public void Properties(out IPortableDeviceProperties properties) => properties = this;
 
-        public void rtrt(string objectId, object keys, out IContentSource values)
+        public void GetValues(string objectId, object keys, out IPortableDeviceValues values)
         {
-            values = new NativePropertyBag();
+            values = new PortableDeviceValues();
             PropertyKey key = new PropertyKey(DeviceProperties, 7);
-            values.llltt(ref key, StandInCamera.Manufacturer);
+            values.SetStringValue(ref key, StandInCamera.Manufacturer);
             key = new PropertyKey(DeviceProperties, 8);
-            values.llltt(ref key, StandInCamera.Model);
+            values.SetStringValue(ref key, StandInCamera.Model);
             key = new PropertyKey(DeviceProperties, 12);
-            values.llltt(ref key, StandInCamera.Model);
+            values.SetStringValue(ref key, StandInCamera.Model);
         }
     }
 
     // The stand-in raises no events, so a subscription only needs a cookie to hand back.
-    public void llrt(uint flags, IPortableDeviceEventCallback callback, IContentSource parameters, out string cookie)
+    public void Advise(uint flags, IPortableDeviceEventCallback callback, IPortableDeviceValues parameters, out string cookie)
     {
         if (camera == null)
             throw NotOpen();
         cookie = Guid.NewGuid().ToString("B");
     }
 
-    public void lltl(string cookie)
+    public void Unadvise(string cookie)
     {
         if (camera == null)
             throw NotOpen();
     }
 
-    public void ltl(uint flags, IContentSource parameters, out IContentSource results)
+    public void SendCommand(uint flags, IPortableDeviceValues parameters, out IPortableDeviceValues results)
     {
         if (camera == null)
             throw NotOpen();
         PropertyKey key = Common(1002);
-        parameters.llltr(ref key, out PropVariantData commandId);
-        NativePropertyBag bag = new NativePropertyBag();
+        parameters.GetValue(ref key, out PropVariantData commandId);
+        PortableDeviceValues bag = new PortableDeviceValues();
         results = bag;
         switch (commandId.uintValue)
         {
@@ -302,7 +302,7 @@ public class NullDeviceManager : IPropertyCallback
                 string context = (++nextContext).ToString();
                 transfers[context] = transfer;
                 key = Mtp(1006);
-                bag.llltt(ref key, context);
+                bag.SetStringValue(ref key, context);
                 if (!transfer.Write)
                 {
                     Set(bag, Mtp(1007), (uint)transfer.Data.Length);
@@ -322,7 +322,7 @@ public class NullDeviceManager : IPropertyCallback
             {
                 Transfer write = Find(parameters);
                 key = Mtp(1012);
-                parameters.lrlrr(ref key, out IntPtr buffer, out uint length);
+                parameters.GetBufferValue(ref key, out IntPtr buffer, out uint length);
                 byte[] chunk = new byte[length];
                 Marshal.Copy(buffer, chunk, 0, (int)length);
                 Marshal.FreeHGlobal(buffer);
@@ -334,7 +334,7 @@ public class NullDeviceManager : IPropertyCallback
             {
                 Transfer end = Find(parameters);
                 key = Mtp(1006);
-                parameters.llrll(ref key, out string context2);
+                parameters.GetStringValue(ref key, out string context2);
                 transfers.Remove(context2);
                 if (end.Write)
                 {
@@ -359,47 +359,47 @@ public class NullDeviceManager : IPropertyCallback
         transfer.Data = new MemoryStream(dataIn ?? new byte[0]);
     }
 
-    private Transfer Find(IContentSource parameters)
+    private Transfer Find(IPortableDeviceValues parameters)
     {
         PropertyKey key = Mtp(1006);
-        parameters.llrll(ref key, out string context);
+        parameters.GetStringValue(ref key, out string context);
         if (!transfers.TryGetValue(context, out Transfer transfer))
             throw new COMException($"No transfer '{context}'", unchecked((int)0x80070057));
         return transfer;
     }
 
-    private static void SetResponse(NativePropertyBag bag, Transfer transfer)
+    private static void SetResponse(PortableDeviceValues bag, Transfer transfer)
     {
         Set(bag, Mtp(1003), (uint)transfer.ResponseCode);
         PropertyKey key = Mtp(1004);
-        bag.lrltr(ref key, transfer.ResponseParameters.Select(p => new PropVariantData { vt = 19, uintValue = p }).ToArray());
+        bag.SetIPortableDevicePropVariantCollectionValue(ref key, transfer.ResponseParameters.Select(p => new PropVariantData { vt = 19, uintValue = p }).ToArray());
     }
 
-    private static uint GetUInt(IContentSource values, PropertyKey key)
+    private static uint GetUInt(IPortableDeviceValues values, PropertyKey key)
     {
-        values.llltr(ref key, out PropVariantData data);
+        values.GetValue(ref key, out PropVariantData data);
         return data.vt == 21 ? (uint)data.ulongValue : data.uintValue;
     }
 
-    private static uint[] GetArray(IContentSource values, PropertyKey key)
+    private static uint[] GetArray(IPortableDeviceValues values, PropertyKey key)
     {
-        values.lrltt(ref key, out PropVariantData[] items);
+        values.GetIPortableDevicePropVariantCollectionValue(ref key, out PropVariantData[] items);
         return items.Select(item => item.uintValue).ToArray();
     }
 
-    private static void Set(NativePropertyBag bag, PropertyKey key, uint value) => bag.llrlr(ref key, value);
+    private static void Set(PortableDeviceValues bag, PropertyKey key, uint value) => bag.SetUnsignedIntegerValue(ref key, value);
 
-    private static void SetInt(NativePropertyBag bag, PropertyKey key, int value)
+    private static void SetInt(PortableDeviceValues bag, PropertyKey key, int value)
     {
         PropVariantData data = new PropVariantData { vt = 3, intValue = value };
-        bag.llltl(ref key, ref data);
+        bag.SetValue(ref key, ref data);
     }
 
-    private static void SetBuffer(NativePropertyBag bag, PropertyKey key, byte[] data)
+    private static void SetBuffer(PortableDeviceValues bag, PropertyKey key, byte[] data)
     {
         IntPtr buffer = Marshal.AllocHGlobal(Math.Max(data.Length, 1));
         Marshal.Copy(data, 0, buffer, data.Length);
-        bag.lrlrl(ref key, buffer, (uint)data.Length);
+        bag.SetBufferValue(ref key, buffer, (uint)data.Length);
         Marshal.FreeHGlobal(buffer);
     }
 }

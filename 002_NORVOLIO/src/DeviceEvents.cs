@@ -35,9 +35,9 @@ internal class RecordBase : EventArgs
 {
     public int EventCode { get; }
     public MediaDevice Device { get; }
-    public IContentSource Parameters { get; }
+    public IPortableDeviceValues Parameters { get; }
 
-    public RecordBase(int eventCode, MediaDevice device, IContentSource parameters)
+    public RecordBase(int eventCode, MediaDevice device, IPortableDeviceValues parameters)
     {
         EventCode = eventCode;
         Device = device;
@@ -50,7 +50,7 @@ internal class RecordBase : EventArgs
 /// </summary>
 internal sealed class EntryRecord : RecordBase
 {
-    public EntryRecord(int eventCode, MediaDevice device, IContentSource parameters)
+    public EntryRecord(int eventCode, MediaDevice device, IPortableDeviceValues parameters)
         : base(eventCode, device, parameters)
     {
     }
@@ -68,7 +68,7 @@ internal sealed class SinkAdapter : IPortableDeviceEventCallback
         this.device = device;
     }
 
-    public void OnEvent(IContentSource eventParameters) => device.DispatchEvent(eventParameters);
+    public void OnEvent(IPortableDeviceValues eventParameters) => device.DispatchEvent(eventParameters);
 }
 
 /// <summary>

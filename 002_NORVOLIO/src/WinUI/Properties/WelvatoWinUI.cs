@@ -131,15 +131,15 @@ internal sealed class MediaDevice : IDisposable
 {
     static readonly NORVOLIO.Debugging.Logger logger = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger();
     
-    internal IPropertyCallback device;
+    internal IPortableDevice device;
 
-    internal IChannelBase comManager;
+    internal IPortableDeviceContent comManager;
 
-    internal IStateSnapshot comMonitor;
+    internal IPortableDeviceProperties comMonitor;
 
-    IObjectLocator objectLocator;
+    IPortableDeviceCapabilities objectLocator;
     
-    IContentSource propertySource;
+    IPortableDeviceValues propertySource;
     
     string eventCookie;
     
@@ -168,7 +168,7 @@ internal sealed class MediaDevice : IDisposable
     
     System.EventHandler<RecordBase> eventHandler10;
 
-    static readonly IDeviceFactory deviceFactory;
+    static readonly IPortableDeviceManager deviceFactory;
     
     static readonly IDeviceBinder deviceBinder;
 
@@ -194,7 +194,7 @@ internal sealed class MediaDevice : IDisposable
     {
         try
         {
-            deviceFactory = (IDeviceFactory)new DeviceFactory();
+            deviceFactory = (IPortableDeviceManager)new PortableDeviceManager();
             deviceBinder = (IDeviceBinder)deviceFactory;
         }
         catch (Exception ex)
@@ -211,17 +211,17 @@ internal sealed class MediaDevice : IDisposable
     public static IEnumerable<MediaDevice> EnumerateDevices()
     {
         uint count = default;
-        deviceFactory.rrtl();
+        deviceFactory.RefreshDeviceList();
         count = 0u;
         // Two-call pattern: a null buffer only asks for the count. The array is sized from it and
         // filled by the second call. With no devices, a new empty list is returned and the cached
         // list is left as it is.
-        deviceFactory.rrrt(null, ref count);
+        deviceFactory.GetDevices(null, ref count);
         if (count == 0u) { return new List<MediaDevice>(); }
 
 
         var ids = new string[count];
-        deviceFactory.rrrt(ids, ref count);
+        deviceFactory.GetDevices(ids, ref count);
 
 
         // The first enumeration builds the cache. Later ones merge into it, so a device still
@@ -281,7 +281,7 @@ internal sealed class MediaDevice : IDisposable
             // field empty, and the remaining queries still run.
             _length = 256;
             var _sb = new StringBuilder((int)_length);
-            deviceFactory.rrtt(id, _sb, ref _length);
+            deviceFactory.GetDeviceFriendlyName(id, _sb, ref _length);
             this.FriendlyName = _sb.ToString();
         }
         catch (COMException cex)
@@ -293,7 +293,7 @@ internal sealed class MediaDevice : IDisposable
         {
             _length = 256;
             var _sb = new StringBuilder((int)_length);
-            deviceFactory.rrtr(id, _sb, ref _length);
+            deviceFactory.GetDeviceDescription(id, _sb, ref _length);
             this.description = _sb.ToString();
         }
         catch (COMException cex)
@@ -306,7 +306,7 @@ internal sealed class MediaDevice : IDisposable
         {
             _length = 256;
             var _sb = new StringBuilder((int)_length);
-            deviceFactory.rtll(id, _sb, ref _length);
+            deviceFactory.GetDeviceManufacturer(id, _sb, ref _length);
             this.Manufacturer = _sb.ToString();
         }
         catch (COMException cex)
@@ -315,9 +315,9 @@ internal sealed class MediaDevice : IDisposable
             this.Manufacturer = string.Empty;
         }
 
-        // The device field is never null: it holds a NullDeviceManager until Register, and again
+        // The device field is never null: it holds a PortableDevice until Register, and again
         // after Release.
-        device = (IPropertyCallback)new NullDeviceManager();
+        device = (IPortableDevice)new PortableDevice();
     }
 
 
@@ -380,28 +380,28 @@ internal sealed class MediaDevice : IDisposable
         /* --------------------------------------
          *  Client information
          * ------------------------------------- */
-        IContentSource clientInfo = (IContentSource)new NativePropertyBag();
-        clientInfo.llltt(ref KnownKeys.rtlrl, clientName);
-        clientInfo.llrlr(ref KnownKeys.rtlrr, 1);
-        clientInfo.llrlr(ref KnownKeys.rtlrt, 0);
-        clientInfo.llrlr(ref KnownKeys.rtltl, 0);
-        clientInfo.llrlr(ref KnownKeys.rtrll, 131072);
+        IPortableDeviceValues clientInfo = (IPortableDeviceValues)new PortableDeviceValues();
+        clientInfo.SetStringValue(ref KnownKeys.rtlrl, clientName);
+        clientInfo.SetUnsignedIntegerValue(ref KnownKeys.rtlrr, 1);
+        clientInfo.SetUnsignedIntegerValue(ref KnownKeys.rtlrt, 0);
+        clientInfo.SetUnsignedIntegerValue(ref KnownKeys.rtltl, 0);
+        clientInfo.SetUnsignedIntegerValue(ref KnownKeys.rtrll, 131072);
         // Zero means "not set", so an explicit zero cannot be sent for access or share.
-        if (access != 0) { clientInfo.llrlr(ref KnownKeys.rtrlr, access); }
-        if (share != 0) { clientInfo.llrlr(ref KnownKeys.rtrlt, share); }
-        if (!suppressOption) { clientInfo.lrllr(ref KnownKeys.rtrrl, ref KnownKeys.rlt); }
+        if (access != 0) { clientInfo.SetUnsignedIntegerValue(ref KnownKeys.rtrlr, access); }
+        if (share != 0) { clientInfo.SetUnsignedIntegerValue(ref KnownKeys.rtrlt, share); }
+        if (!suppressOption) { clientInfo.SetGuidValue(ref KnownKeys.rtrrl, ref KnownKeys.rlt); }
 
         // The steps depend on each other: the device is opened first, then the manager, monitor
         // and property source are obtained, and events are subscribed last.
-        device.lrt(InstanceId, clientInfo);
-        device.ltt(out objectLocator);
-        device.ltr(out comManager);
-        comManager.lttt(out comMonitor);
-        comMonitor.rtrt(StringTable.Lookup(22867), null, out propertySource);
+        device.Open(InstanceId, clientInfo);
+        device.Capabilities(out objectLocator);
+        device.Content(out comManager);
+        comManager.Properties(out comMonitor);
+        comMonitor.GetValues(StringTable.Lookup(22867), null, out propertySource);
         sinkAdapter = new SinkAdapter(this);
         // The cookie is what Release uses to unsubscribe. It stays null if the subscription never
         // happened.
-        device.llrt(0, sinkAdapter, null, out eventCookie);
+        device.Advise(0, sinkAdapter, null, out eventCookie);
         IsOpen = true;
     }
 
@@ -421,13 +421,13 @@ internal sealed class MediaDevice : IDisposable
          *  If registered for events, 
          *  unregister it.
          * --------------------------------- */
-        if (!string.IsNullOrEmpty(eventCookie)) { device.lltl(eventCookie); eventCookie = null; }
+        if (!string.IsNullOrEmpty(eventCookie)) { device.Unadvise(eventCookie); eventCookie = null; }
 
 
         /* ------------------------------------
          *  Release all COM objects;
          * ----------------------------------- */
-        device.llrr();
+        device.Close();
         
         // A failed release is only traced. The device is still replaced and marked closed, so
         // Release does not throw for it.
@@ -440,7 +440,7 @@ internal sealed class MediaDevice : IDisposable
             Trace.WriteLine(cex.ToString());
         }
 
-        device = (IPropertyCallback)new NullDeviceManager();
+        device = (IPortableDevice)new PortableDevice();
         /* --------------------------------
         *  Update status                 *
         * -------------------------------- */
@@ -455,9 +455,9 @@ internal sealed class MediaDevice : IDisposable
     /// RecordBase on their own handler, and any other code is ignored. Nothing is raised while a
     /// handler is unassigned.
     /// </summary>
-    internal void DispatchEvent(IContentSource parameters)
+    internal void DispatchEvent(IPortableDeviceValues parameters)
     {
-        parameters.lrllt(ref KnownKeys.trrlt, out System.Guid _id);
+        parameters.GetGuidValue(ref KnownKeys.trrlt, out System.Guid _id);
         int eventcode = EnumExtensions.FindEnumByGuid<int>(_id);
         switch (eventcode)
         {
