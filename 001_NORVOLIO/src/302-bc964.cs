@@ -642,7 +642,7 @@ internal interface rlllttr
 {
     string ltllt { get; }
 
-    bool lltttr(rllrrlt request, out WebSocketExtension extension, out rlllttt handler);
+    bool lltttr(vtortola.WebSockets.WebSocketHttpRequest request, out WebSocketExtension extension, out vtortola.WebSockets.IWebSocketMessageExtensionContext handler);
 }
 
 internal sealed class PerMessageDeflateFactory : rlllttr
@@ -664,10 +664,10 @@ internal sealed class PerMessageDeflateFactory : rlllttr
     /// Every request is accepted with the same shared extension description, whatever it asked for,
     /// while a new handler instance is created on each call.
     /// </summary>
-    public bool lltttr(rllrrlt request, out WebSocketExtension extension, out rlllttt handler)
+    public bool lltttr(vtortola.WebSockets.WebSocketHttpRequest request, out WebSocketExtension extension, out vtortola.WebSockets.IWebSocketMessageExtensionContext handler)
     {
         extension = DefaultExtension;
-        handler = new rllttrl();
+        handler = new vtortola.WebSockets.Deflate.WebSocketDeflateContext();
         return true;
     }
 }
@@ -690,7 +690,7 @@ internal sealed class StreamWrapperCollection : IReadOnlyCollection<rlllttl>, IE
     {
         if (locked)
         {
-            throw new rllrtrr("Extensions cannot be added after the service is started");
+            throw new vtortola.WebSockets.WebSocketException("Extensions cannot be added after the service is started");
         }
         items = items ?? new List<rlllttl>();
         items.Add(item);
@@ -727,7 +727,7 @@ internal sealed class ExtensionFactoryRegistry
     {
         if (locked)
         {
-            throw new rllrtrr("Extensions cannot be added after the service is started");
+            throw new vtortola.WebSockets.WebSocketException("Extensions cannot be added after the service is started");
         }
         factories = factories ?? new Dictionary<string, rlllttr>();
         // Names are lower-cased before storing, so two factories whose names differ only in case
@@ -989,7 +989,7 @@ internal sealed class HandshakeRequestHeaders
         }
         if (!Uri.TryCreate(value, UriKind.Absolute, out var result))
         {
-            throw new rllrtrr("Cannot parse '" + value + "' as Origin header Uri");
+            throw new vtortola.WebSockets.WebSocketException("Cannot parse '" + value + "' as Origin header Uri");
         }
         return result;
     }

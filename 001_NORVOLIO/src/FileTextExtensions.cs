@@ -4,11 +4,11 @@ using System.Threading;
 using System.Threading.Tasks;
 
 /// <summary>
-/// Extension helpers that move a whole file's text as UTF-8 through rllrtrl streams, in blocking
+/// Extension helpers that move a whole file's text as UTF-8 through WebSocket messages, in blocking
 /// and cancellable forms.
 /// </summary>
 internal static class FileTextExtensions {
-    public static string ReadAllText(this rllrtrl file) {
+    public static string ReadAllText(this vtortola.WebSockets.WebSocket file) {
 	    using (var stream = file.ReadMessageAsync(CancellationToken.None).Result) {
 		    // A null stream yields a null result, not an empty string, so callers can tell the two
 		    // apart.
@@ -21,14 +21,14 @@ internal static class FileTextExtensions {
 		    }
 	    }
     }
-    public static void WriteAllText(this rllrtrl file, string text) {
-	    using (var stream = file.CreateMessageWriter(rllrlrr.Text)) {
+    public static void WriteAllText(this vtortola.WebSockets.WebSocket file, string text) {
+	    using (var stream = file.CreateMessageWriter(vtortola.WebSockets.WebSocketMessageType.Text)) {
 		    using (var writer = new StreamWriter(stream, System.Text.Encoding.UTF8)) {
 			    writer.Write(text);
 		    }
 	    }
     }
-    public static async Task<string> ReadAllTextAsync(this rllrtrl file, CancellationToken cancellationToken) {
+    public static async Task<string> ReadAllTextAsync(this vtortola.WebSockets.WebSocket file, CancellationToken cancellationToken) {
 		var stream = await file.ReadMessageAsync(cancellationToken).ConfigureAwait(false);
 	    // Disposing happens after the await so the stream is closed on every return path,
 	    // including the null one.
@@ -42,8 +42,8 @@ internal static class FileTextExtensions {
 		    }
 	    }
     }
-    public static async Task WriteAllTextAsync(this rllrtrl file, string text, CancellationToken cancellationToken) {
-	    using (var stream = file.CreateMessageWriter(rllrlrr.Text)) {
+    public static async Task WriteAllTextAsync(this vtortola.WebSockets.WebSocket file, string text, CancellationToken cancellationToken) {
+	    using (var stream = file.CreateMessageWriter(vtortola.WebSockets.WebSocketMessageType.Text)) {
 		    using (var writer = new StreamWriter(stream, System.Text.Encoding.UTF8)) {
 			    writer.Write(text);
 			    // Flushing before CloseAsync ensures the writer's buffered text has reached the stream

@@ -54,7 +54,7 @@ internal class WebSocketClient : IEquatable<WebSocketClient>
                         break;
                     }
 
-                    rllrrtl result = null;
+                    vtortola.WebSockets.WebSocketMessageReadStream result = null;
                     try
                     {
                         result = this._socket.ReadMessageAsync(this._cancellation.Token).Result;
@@ -76,7 +76,7 @@ internal class WebSocketClient : IEquatable<WebSocketClient>
 
                         Logger.Error("Unexpected null from WS");
                     }
-                    else if (result.MessageType == rllrlrr.Text)
+                    else if (result.MessageType == vtortola.WebSockets.WebSocketMessageType.Text)
                     {
                         if (this._cancellation.IsCancellationRequested)
                         {
@@ -125,7 +125,7 @@ internal class WebSocketClient : IEquatable<WebSocketClient>
 
             lock (this._sendLock)
             {
-                using (var stream = this._socket.CreateMessageWriter(rllrlrr.Text))
+                using (var stream = this._socket.CreateMessageWriter(vtortola.WebSockets.WebSocketMessageType.Text))
                 {
                     using (System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(stream, System.Text.Encoding.UTF8))
                     {

@@ -1,8 +1,4 @@
 global using rlrlttl = WebSocketServer;
-global using rllrttr = vtortola.WebSockets.WebSocketListener;
-global using rllrrrt = vtortola.WebSockets.Rfc6455.WebSocketFactoryRfc6455;
-global using rllrrtl = vtortola.WebSockets.WebSocketMessageReadStream;
-global using rllrlrr = vtortola.WebSockets.WebSocketMessageType;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,7 +9,7 @@ internal class WebSocketServer
     {
         private static readonly NORVOLIO.Debugging.Logger Logger = NORVOLIO.Debugging.LogManager.GetCurrentClassLogger(null);
 
-        private rllrttr _server;
+        private vtortola.WebSockets.WebSocketListener _server;
         private int _maxClients;
         private List<WebSocketClient> _clients;
         private object _clientsLock = new Object();
@@ -34,7 +30,7 @@ internal class WebSocketServer
             Logger.Info($"Starting WebSocket Server on {endPoint.ToString()}, max clients={maxClients}");
             this._maxClients = maxClients;
 
-            this._server = new rllrttr(endPoint, new vtortola.WebSockets.WebSocketListenerOptions { Standards = { new rllrrrt() } });
+            this._server = new vtortola.WebSockets.WebSocketListener(endPoint, new vtortola.WebSockets.WebSocketListenerOptions { Standards = { new vtortola.WebSockets.Rfc6455.WebSocketFactoryRfc6455() } });
 
             this._cancellation = new CancellationTokenSource();
             this._stopping.Reset();

@@ -2,7 +2,7 @@
 /// Base of the maker-note decoders: holds the directory (ia_) whose tags they turn into typed
 /// values.
 /// </summary>
-internal abstract class llttttt<T> where T : llttrrr
+internal abstract class llttttt<T> where T : MetadataExtractor.Directory
 {
 	protected readonly T ia_;
 

@@ -13,7 +13,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
 
     private static readonly Logger log = LogManager.GetCurrentClassLogger();
 
-    private delegate void LensInfoHandler(byte[] data, llttrrr directory, trlllr info);
+    private delegate void LensInfoHandler(byte[] data, MetadataExtractor.Directory directory, trlllr info);
 
     /// <summary>
     /// Uses either a model regex or a data predicate; the predicate is checked first when both are
@@ -39,7 +39,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
         }
     }
 
-    private bool ParseEciLens(llttrrr directory, int tagId, trlllr info, IEnumerable<EciLensHandler> handlers)
+    private bool ParseEciLens(MetadataExtractor.Directory directory, int tagId, trlllr info, IEnumerable<EciLensHandler> handlers)
     {
         #region Validate and byte[] check
 
@@ -72,13 +72,13 @@ internal class ltrlttl : ltrlrtt, ltrltrl
         return true;
     }
 
-    public void lltlrt(llttrrr directory)
+    public void lltlrt(MetadataExtractor.Directory directory)
     {
         string tag = directory.Name;
         if (tag == "Casio Makernote")
         {
             // The Casio-named block is handled only when it is this concrete directory type.
-            if (directory is ltllrlt)
+            if (directory is MetadataExtractor.Formats.Exif.Makernotes.CasioType2MakernoteDirectory)
             {
                 ParseLensMakernote(directory, iwh);
             }
@@ -95,7 +95,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
 
     #region Pentax Tags
 
-    private void ParseLensMakernote(llttrrr directory, trlllr info)
+    private void ParseLensMakernote(MetadataExtractor.Directory directory, trlllr info)
     {
         ParseCommon(directory, info);
         if (directory.ContainsTag(553))
@@ -146,7 +146,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
             });
     }
 
-    private void ParseMakernoteA(llttrrr directory, trlllr info)
+    private void ParseMakernoteA(MetadataExtractor.Directory directory, trlllr info)
     {
         ParseCommon(directory, info);
         if (directory.ContainsTag(533))
@@ -201,7 +201,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
         }
     }
 
-    private void ParseMakernote5(llttrrr directory, trlllr info)
+    private void ParseMakernote5(MetadataExtractor.Directory directory, trlllr info)
     {
         ParseCommon(directory, info);
         if (directory.ContainsTag(553))
@@ -247,7 +247,7 @@ internal class ltrlttl : ltrlrtt, ltrltrl
         }
     }
 
-    private void ParseCommon(llttrrr directory, trlllr info)
+    private void ParseCommon(MetadataExtractor.Directory directory, trlllr info)
     {
         if (directory.ContainsTag(71))
         {
@@ -314,12 +314,12 @@ internal class ltrlttl : ltrlrtt, ltrltrl
         }
     }
 
-    private void LogModelLensInfo(byte[] data, llttrrr directory, trlllr info)
+    private void LogModelLensInfo(byte[] data, MetadataExtractor.Directory directory, trlllr info)
     {
         log.Error("LensInfo5 - not processed");
     }
 
-    private void ParseLensInfoAt4(byte[] data, llttrrr directory, trlllr info)
+    private void ParseLensInfoAt4(byte[] data, MetadataExtractor.Directory directory, trlllr info)
     {
         ParseLensInfo(data, 4, info);
     }
@@ -355,17 +355,17 @@ internal class ltrlttl : ltrlrtt, ltrltrl
         }
     }
 
-    private void ParseLensInfoAt13(byte[] data, llttrrr directory, trlllr info)
+    private void ParseLensInfoAt13(byte[] data, MetadataExtractor.Directory directory, trlllr info)
     {
         ParseLensInfo(data, 13, info);
     }
 
-    private void LogLongLensInfo(byte[] data, llttrrr directory, trlllr info)
+    private void LogLongLensInfo(byte[] data, MetadataExtractor.Directory directory, trlllr info)
     {
         log.Error("LensInfo5 - not processed");
     }
 
-    private void ParseFocalLengthInfo(byte[] data, llttrrr directory, trlllr info)
+    private void ParseFocalLengthInfo(byte[] data, MetadataExtractor.Directory directory, trlllr info)
     {
         // The focal-length byte is at 12 + 15 = 27; no aperture fields are read for this length.
         int offset = 12;

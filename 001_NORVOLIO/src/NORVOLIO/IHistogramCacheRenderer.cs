@@ -3,5 +3,5 @@ namespace NORVOLIO;
 internal interface IHistogramCacheRenderer {
 	string Name { get; }
 
-	bool TryGetWorker(rllrrlt request, out rllrltr result, out IHistogramCacheWorker worker);
+	bool TryGetWorker(vtortola.WebSockets.WebSocketHttpRequest request, out rllrltr result, out IHistogramCacheWorker worker);
 }

@@ -1,6 +1,6 @@
 namespace NORVOLIO;
 
 internal interface IHistogramCacheWorker {
-	rllrrtl ProcessRequest(rllrrtl request);
-	rllrrtt ProcessResponse(rllrrtt response);
+	vtortola.WebSockets.WebSocketMessageReadStream ProcessRequest(vtortola.WebSockets.WebSocketMessageReadStream request);
+	vtortola.WebSockets.WebSocketMessageWriteStream ProcessResponse(vtortola.WebSockets.WebSocketMessageWriteStream response);
 }

@@ -3,4 +3,4 @@ using System.Threading.Tasks;
 
 namespace NORVOLIO;
 
-internal delegate Task WebSocketClientConnector(rllrrlt client, rllrrrl message);
+internal delegate Task WebSocketClientConnector(vtortola.WebSockets.WebSocketHttpRequest client, vtortola.WebSockets.WebSocketHttpResponse message);

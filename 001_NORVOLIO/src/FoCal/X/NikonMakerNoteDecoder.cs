@@ -13,11 +13,11 @@ namespace FoCal.X
     /// <summary>
     /// Decoder for tag processing
     /// </summary>
-    internal sealed class NikonMakerNoteDecoder : llttttt<ltlrltl>
+    internal sealed class NikonMakerNoteDecoder : llttttt<MetadataExtractor.Formats.Exif.Makernotes.NikonType2MakernoteDirectory>
     {
         private static readonly Logger Log = LogManager.GetCurrentClassLogger();
 
-        public NikonMakerNoteDecoder(ltlrltl makerNote) : base(makerNote)
+        public NikonMakerNoteDecoder(MetadataExtractor.Formats.Exif.Makernotes.NikonType2MakernoteDirectory makerNote) : base(makerNote)
         {
         }
 

@@ -83,7 +83,7 @@ namespace NORVOLIO.GCI.Metadata
 		{
 		}
 
-		public void Process(llttrrr directory)
+		public void Process(MetadataExtractor.Directory directory)
 		{
 			if (directory.ContainsTag(12))
 			{

@@ -20,7 +20,7 @@ namespace NORVOLIO.GCI.Metadata
 			this.extras = extras;
 		}
 
-		public void Process(llttrrr directory)
+		public void Process(MetadataExtractor.Directory directory)
 		{
 			// Tags are handled in the order the directory lists them; tags not listed below are
 			// ignored.
@@ -132,7 +132,7 @@ namespace NORVOLIO.GCI.Metadata
 		{
 		}
 
-		public void Process(llttrrr directory)
+		public void Process(MetadataExtractor.Directory directory)
 		{
 			foreach (Tag tag in directory.Tags)
 			{
@@ -173,7 +173,7 @@ namespace NORVOLIO.GCI.Metadata
 		{
 		}
 
-		public void Process(llttrrr directory)
+		public void Process(MetadataExtractor.Directory directory)
 		{
 			if (directory.ContainsTag(16))
 			{

@@ -8,7 +8,7 @@ internal class SonyMakernoteReader : ltrlrtt, ltrltrl
 {
     public SonyMakernoteReader(trlllr info) : base(info) { }
 
-    public void Process(llttrrr directory)
+    public void Process(MetadataExtractor.Directory directory)
     {
         if (directory.ContainsTag(0xB027))
         {

@@ -26,7 +26,7 @@ internal class ltrltrr : ltrlrtt, ltrltrl
     /// Tags are handled in directory order, so when a tag appears twice the later entry wins for
     /// fields that are overwritten outright.
     /// </summary>
-    public void lltlrt(llttrrr directory)
+    public void lltlrt(MetadataExtractor.Directory directory)
     {
         foreach (MetadataExtractor.Tag entry in directory.Tags)
         {

@@ -12,7 +12,7 @@ internal class ltrltrt : ltrlrtt, ltrltrl
     private static readonly Logger Log = LogManager.GetCurrentClassLogger();
     public ltrltrt(trlllr info) : base(info) { }
 
-    public void lltlrt(llttrrr directory)
+    public void lltlrt(MetadataExtractor.Directory directory)
     {
         string directoryName = directory.Name;
         switch (directoryName)
@@ -29,7 +29,7 @@ internal class ltrltrt : ltrlrtt, ltrltrl
         }
     }
 
-    private void ReadEquipment(llttrrr directory, trlllr info)
+    private void ReadEquipment(MetadataExtractor.Directory directory, trlllr info)
     {
         string? text = llttrtl.rtt(directory, 0x0101);
         info.rltl = text?.Trim();
@@ -108,7 +108,7 @@ internal class ltrltrt : ltrlrtt, ltrltrl
         ];
     }
 
-    private void ReadCameraSettings(llttrrr directory, trlllr info)
+    private void ReadCameraSettings(MetadataExtractor.Directory directory, trlllr info)
     {
         byte afTuneEnabled;
 
@@ -156,7 +156,7 @@ internal class ltrltrt : ltrlrtt, ltrltrl
         }
     }
 
-    private void ReadFocusInfo(llttrrr directory, trlllr info)
+    private void ReadFocusInfo(MetadataExtractor.Directory directory, trlllr info)
     {
         if (llttrtl.norvolio(directory, 0x0305, out MetadataExtractor.Rational focusDistance))
         {

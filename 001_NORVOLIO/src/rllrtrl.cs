@@ -1,1 +1,0 @@
-global using rllrtrl = vtortola.WebSockets.WebSocket;
