@@ -56,10 +56,6 @@ internal class ShutterSpeedControl : lllrlrl
 
             var offered = new lttttlt(numeratorAvail, denominatorAvail);
 
-            var stod = offered.Double();
-
-            var rati = ratio.Double();
-
             // The ratios are compared exactly by cross-multiplying numerators and denominators,
             // so only an entry of equal value matches.
             if ((long)numerator * denominatorAvail == (long)numeratorAvail * denominator)
@@ -78,7 +74,7 @@ internal class ShutterSpeedControl : lllrlrl
             }
         }
 
-        // Reached when no offered value is close enough, including when the list is empty.
+        // Reached when no offered value matches, including when the list is empty.
         throw new System.Exception("Shutter speed value cannot be set.");
     }
 }
