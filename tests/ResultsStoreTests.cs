@@ -2,11 +2,22 @@ using System;
 using System.IO;
 using System.Linq;
 using Microsoft.Data.Sqlite;
+using NORVOLIO.FoCal.Core;
 using NORVOLIO.FoCal.Core.Collector.Core;
 using Xunit;
 
 public class ResultsStoreTests
 {
+    [Fact]
+    public void ExportedCsvRowStartingWithAnEmptyCellKeepsEveryValueInItsColumn()
+    {
+        var row = new rltrtr { "", "2.8", "85" };
+        using (var writer = new rltrtt(new MemoryStream()))
+            writer.r(row);
+
+        Assert.Equal(",2.8,85", row.r);
+    }
+
     [Fact]
     public void CameraAliasNotesAndRetiredFlagSavedSeparatelyAreAllFoundByTheHistoryManageLookup()
     {

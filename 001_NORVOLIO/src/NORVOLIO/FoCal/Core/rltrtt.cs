@@ -97,8 +97,8 @@ namespace NORVOLIO.FoCal.Core
 						sb.AppendFormat("\"{0}\"", cell.Replace("\"", "\"\""));
 					else
 						sb.Append(cell);
-					first = false;
 				}
+				first = false;
 			}
 			// The encoded line is kept on the row so callers can reuse the exact text that was
 			// written.
