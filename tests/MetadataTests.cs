@@ -53,4 +53,22 @@ public class MetadataTests
         Assert.Equal(2.8, shot.llt.Value, 6);
         Assert.Equal(85.0, shot.rltr.Value, 6);
     }
+
+    [Fact]
+    public void AddingFilesWhereOneIsMissingKeepsTheOthers()
+    {
+        CameraPlatform.SetCurrent(new ttt());
+        string good = Path.Combine(Path.GetTempPath(), "norvolio-shot-" + Guid.NewGuid().ToString("N") + ".jpg");
+        File.WriteAllBytes(good, JpegWithExif());
+        try
+        {
+            trlllr[] shots = CameraPlatform.Current.PlatformServices.trlrl(new[] { good + ".missing", good }, null);
+
+            Assert.Equal(good, Assert.Single(shots).rllr);
+        }
+        finally
+        {
+            File.Delete(good);
+        }
+    }
 }

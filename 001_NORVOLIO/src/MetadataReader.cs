@@ -42,7 +42,9 @@ internal class MetadataReader : IMetadataReader
         {
             var path = paths[index];
             if (progress != null) progress(path, index + 1, paths.Length);
-            var metadata = trlrl(path);
+            ImageMetadata metadata;
+            try { metadata = trlrl(path); }
+            catch (Exception) { metadata = null; }
             if (metadata == null) Log.Error("Failed to process metadata for " + path + ", ignoring.");
             else list.Add(metadata);
         }
