@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Microsoft.Data.Sqlite;
@@ -16,6 +17,19 @@ public class ResultsStoreTests
             writer.r(row);
 
         Assert.Equal(",2.8,85", row.r);
+    }
+
+    [Fact]
+    public void MultiTestDataWith256ShotGroupsReadsBackEveryGroup()
+    {
+        var saved = new NORVOLIO.CentresAnnotation { Values = new List<float> { 2.8f } };
+        for (int group = 1; group <= 256; group++)
+            saved.Points[group] = new List<TestPointEntry>();
+
+        var read = new NORVOLIO.CentresAnnotation();
+        read.tll(saved.rtt());
+
+        Assert.Equal(256, read.Points.Count);
     }
 
     [Fact]

@@ -7,7 +7,7 @@ namespace NORVOLIO
 {
     /// <summary>
     /// Versioned binary record of centre points. The writer always emits the newest layout, and tll
-    /// reads back every layout from 2 to 9.
+    /// reads back every layout from 2 to 10.
     /// </summary>
     class CentresAnnotation : rltrrtl
     {
@@ -15,7 +15,7 @@ namespace NORVOLIO
         /// Raising this changes what rtt writes, so tll needs a matching case for the new layout
         /// before any record is saved with it.
         /// </summary>
-        const int version = 9;
+        const int version = 10;
         public List<float> Values;
         public bool ValuesSpecified;
         public rrtrll Parent;
@@ -72,7 +72,7 @@ namespace NORVOLIO
         }
 
         /// <summary>
-        /// The write order must match case 9 in tll exactly. That order is values, the specified
+        /// The write order must match case 10 in tll exactly. That order is values, the specified
         /// flag, parent, point sets, extra points, later points and then band lists.
         /// </summary>
         public byte[] rtt()
@@ -83,10 +83,9 @@ namespace NORVOLIO
             l.lrrltl(ValuesSpecified);
             l.lrrrll(Parent);
 
-            // The set count is written as a single byte, so more than 255 keys wraps around. For
-            // example, 256 sets would be stored as 0, and the reader would then misread every
-            // field after it.
-            l.lrrltl((byte)Points.Keys.Count);
+            // The set count is a full int from version 10 on; up to version 9 it was a single
+            // byte, which wrapped at 256 sets.
+            l.lrrltl(Points.Keys.Count);
 
             foreach (int date in Points.Keys)
             {
@@ -96,7 +95,7 @@ namespace NORVOLIO
 
             l.lrrrlr(ExtraPoints);
             l.lrrrlr(LaterPoints);
-            // The band list count is a full int, unlike the byte count used for Points.
+            // The band list count is a full int too.
             int count = this.PointBands.Count;
             l.lrrltl(count);
             for (int i = 0; i < count; i++)
@@ -303,15 +302,16 @@ namespace NORVOLIO
                     break;
                 }
                 // Version 9 stores the parent again, this time kept in Parent, ahead of the point
-                // sets.
+                // sets. Version 10 has the same layout with the set count as an int.
                 case 9:
+                case 10:
                 {
                     this.Values = j.ltllrl();
                     this.ValuesSpecified = j.lrrtrt();
 
                     this.Parent = j.lrttrt<rrtrll>();
 
-                    byte count = j.lrrrtl();
+                    int count = version < 10 ? j.lrrrtl() : j.lrrttr();
 
                     this.Points = new Dictionary<int, List<rrtrll>>();
 
@@ -338,7 +338,7 @@ namespace NORVOLIO
                     }
                     break;
                 }
-                // Versions 0, 1 and anything above 9 are rejected.
+                // Versions 0, 1 and anything above 10 are rejected.
                 default:
                     throw new Exception("Invalid Version");
             }
