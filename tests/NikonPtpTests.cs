@@ -192,6 +192,20 @@ public class NikonPtpTests
     }
 
     [Fact]
+    public void DfLiveViewStartSetsTheLiveViewAfAreaAndAfModeLikeTheOtherNikonBodies()
+    {
+        TestPlatform.Start();
+        var body = new NikonBody();
+        Assert.Equal(lllrttr.CreateCameraResult.OK, lllrttr.t(new lllrtrt("usb:camera", "NIKON Df", null, "3001234", body), lllrttl.l, out tltlrl camera));
+        var df = Assert.IsType<DSLRCmd.Models.CameraModels.NikonCameras.DF>(camera);
+        Assert.Equal(CameraTypes.CameraOpenResults.Success, df.rlrrl());
+
+        df.rrlll(true);
+
+        Assert.Equal((2, 0), (body.Settings[0xD05D], body.Settings[0xD061]));
+    }
+
+    [Fact]
     public void NikonZLensCodeWithAnIdentityNumberAbove65535ReadsBackFromTheKeyItWrites()
     {
         var written = new trrtlt { hwv = 70000, hwr = 40, hws = 60, hwt = 20, hwu = 30, hww = 5 };

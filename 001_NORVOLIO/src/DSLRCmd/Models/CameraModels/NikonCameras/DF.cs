@@ -228,19 +228,15 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 			}
 		}
 
-		/// <summary>
-		/// Reads and writes the same CaptureOptionD offset as captureOptionD. CaptureOptionE is
-		/// never used.
-		/// </summary>
-		private byte captureOptionD2
+		private byte captureOptionE
 		{
 			get
 			{
-				return rtr<byte>((uint)DataOffsets.CaptureOptionD);
+				return rtr<byte>((uint)DataOffsets.CaptureOptionE);
 			}
 			set
 			{
-				rt((uint)DataOffsets.CaptureOptionD, rllllrl.FromByte(value));
+				rt((uint)DataOffsets.CaptureOptionE, rllllrl.FromByte(value));
 			}
 		}
 
@@ -265,8 +261,7 @@ namespace DSLRCmd.Models.CameraModels.NikonCameras
 				captureOptionA = 0;
 				captureOptionC = 2;
 				captureOptionB = 0;
-				// Both writes target one offset, so the value that remains is the later 0.
-				captureOptionD2 = 2;
+				captureOptionE = 2;
 				captureOptionD = 0;
 			}
 			else
