@@ -9,7 +9,7 @@ using Xunit;
 public class MetadataTests
 {
     // A JPEG as a camera writes it: make and model in IFD0, aperture and focal length in the Exif IFD.
-    private static byte[] JpegWithExif()
+    private static byte[] JpegWithExif(byte[] makerNote = null)
     {
         var tiff = new MemoryStream();
         var w = new BinaryWriter(tiff);
@@ -21,11 +21,14 @@ public class MetadataTests
         Entry(34665, 4, 1, 80);
         w.Write(0u);
         w.Write(Encoding.ASCII.GetBytes("NIKON CORPORATION\0NIKON D850\0\0"));
-        w.Write((ushort)2);
-        Entry(33437, 5, 1, 110);
-        Entry(37386, 5, 1, 118);
+        w.Write((ushort)(makerNote == null ? 2 : 3));
+        uint values = makerNote == null ? 110u : 122u;
+        Entry(33437, 5, 1, values);
+        Entry(37386, 5, 1, values + 8);
+        if (makerNote != null) Entry(37500, 7, (uint)makerNote.Length, values + 16);
         w.Write(0u);
         w.Write(28u); w.Write(10u); w.Write(850u); w.Write(10u);
+        if (makerNote != null) w.Write(makerNote);
 
         byte[] jpeg;
         using (var bitmap = new SKBitmap(16, 16))
@@ -40,6 +43,26 @@ public class MetadataTests
         file.AddRange(app1);
         file.AddRange(new ArraySegment<byte>(jpeg, 2, jpeg.Length - 2));
         return file.ToArray();
+    }
+
+    [Fact]
+    public void NikonMakerNoteWithALensDataVersionTheReaderCannotDecodeStillGivesTheShotAndItsOtherTags()
+    {
+        // Nikon type 2 maker note: lens data (0x98) at version 0100, then the serial number (0xA0).
+        var note = new MemoryStream();
+        var w = new BinaryWriter(note);
+        w.Write(Encoding.ASCII.GetBytes("Nikon\0")); w.Write(new byte[] { 2, 0x10, 0, 0 });
+        w.Write(Encoding.ASCII.GetBytes("II")); w.Write((ushort)42); w.Write(8u);
+        w.Write((ushort)2);
+        w.Write((ushort)0x98); w.Write((ushort)7); w.Write(8u); w.Write(38u);
+        w.Write((ushort)0xA0); w.Write((ushort)2); w.Write(8u); w.Write(46u);
+        w.Write(0u);
+        w.Write(Encoding.ASCII.GetBytes("0100\0\0\0\01234567\0"));
+
+        CameraPlatform.SetCurrent(new ttt());
+        trlllr shot = CameraPlatform.Current.PlatformServices.trlrl(JpegWithExif(note.ToArray()));
+
+        Assert.Equal(("NIKON D850", "1234567"), (shot.rlrt, shot.rltl));
     }
 
     [Fact]

@@ -40,6 +40,7 @@ internal class ltrltrr : ltrlrtt, ltrltrl
                         // Lens data only fills fields that are still null, so values already set
                         // by tags read earlier in this directory take priority.
                         ltrrrlr.LensData lensData = ltrrlrl.DecodeAs<ltrrrlr.LensData>(directory, entry.Type);
+                        if (lensData == null) break;
 
                         this.SetIfMissing<int>(ref this.iwh.rtlr, lensData.LensIdNumber);
                         this.SetIfMissing<double>(ref this.iwh.rtlt, lensData.LensFStops);
