@@ -860,9 +860,9 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         using (var buffer = new MemoryStream())
         {
             var stopwatch = Stopwatch.StartNew();
-            var transferred = this.rtttt(buffer, shotObject);
+            bool transferred = this.rtttt(buffer, shotObject).Result;
             stopwatch.Stop();
-            if (!transferred.Result)
+            if (!transferred)
             {
                 ijz.Error("Failed to transfer object");
                 throw new Exception("Failed to transfer shot object");
