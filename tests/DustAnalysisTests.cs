@@ -63,6 +63,21 @@ public class DustAnalysisTests
     }
 
     [Fact]
+    public void DustTestFindsItsExtremesAndAreaPastAShotThatHasNoResult()
+    {
+        bool stop = false;
+        var stored = new HotPixelsContainer { Values = new System.Collections.Generic.List<float> { 8, 11, 16 } };
+        stored.Records.Add(new HotPixelRecord(1));
+        foreach (float radius in stored.Values)
+            stored.Records.Add(new HotPixelRecord((int)radius) { Detection = HotPixelsContainer.FromPacket(new ltrrrr().ll(Grey(256, 200, new rlrrrt(100, 60, 6, 6)), radius, ref stop, 0, null)) });
+        var dust = (NORVOLIO.FoCal.Core.DustTest)new DustFileInfo(null, null, stored.rtt(), null).rlll;
+
+        Assert.NotNull(dust.GetLargestAreaDust().Dust);
+        Assert.NotNull(dust.GetHighestValueDust().Image.Detection);
+        Assert.True(dust.DustAreaRatio > 0);
+    }
+
+    [Fact]
     public void HotPixelRecordSavedInTheFirstFormatBeforeReferencesExistedLoadsItsDetection()
     {
         var record = new HotPixelRecord(1234) { Detection = new HotPixelDetection { Frame = new rlrrtr(64, 48), Threshold = 11, Pixels = new System.Collections.Generic.List<HotPixel>() } };

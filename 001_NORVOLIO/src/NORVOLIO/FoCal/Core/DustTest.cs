@@ -152,9 +152,9 @@ internal class DustTest : rrrrlr
             return null;
         }
 
-        // Only the first item is read, so all items are assumed to share its image size; its trt
-        // must not be null.
-        return TestSuite.ll[0].Detection.Frame;
+        // Only the first item with a result is read, so all items are assumed to share its image
+        // size; null when no item has a result.
+        return TestSuite.ll.FirstOrDefault(item => item?.Detection != null)?.Detection.Frame;
     }
 
     /// <inheritdoc />
@@ -327,8 +327,8 @@ internal class DustTest : rrrrlr
             }
 
             // The total area is taken only at the highest tested radius, not summed over radii.
-            // GetDaData can return null, which this line does not check.
-            return GetDaData(high.Value).TotalArea;
+            // GetDaData returns null when no item has a result, which gives no total.
+            return GetDaData(high.Value)?.TotalArea;
         }
     }
 
@@ -473,6 +473,12 @@ internal class DustTest : rrrrlr
 
         foreach (var item in TestSuite.ll)
         {
+            // Items with no result have no radius and are left out, as in ltttr and the clump build.
+            if (item == null || item.Detection == null)
+            {
+                continue;
+            }
+
             var radius = item.Detection.Threshold;
             // GetDaData returns null when there are no clumps or no image size, and data is not
             // checked before use.
@@ -636,7 +642,7 @@ internal class DustTest : rrrrlr
             {
                 // Only the first item with a matching radius is used, and every later branch
                 // breaks, so a missing or empty path leaves that radius out of the result.
-                if (item.Detection.Threshold != radius)
+                if (item?.Detection == null || item.Detection.Threshold != radius)
                 {
                     continue;
                 }
