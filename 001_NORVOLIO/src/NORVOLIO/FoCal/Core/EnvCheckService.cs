@@ -763,8 +763,7 @@ internal class EnvCheckLQ : EnvCheckItem
 
     private LqStateEnum CalcLQState(CameraInfoItem cii)
     {
-        // Always Pass, but the screen shows every checked state except NotChecked as Veto with the
-        // unknown text.
+        // Always Pass, which the screen shows as OK.
         return LqStateEnum.Pass;
     }
 
@@ -776,6 +775,11 @@ internal class EnvCheckLQ : EnvCheckItem
         {
             screen.State = EnvCheckEnum.Checking;
             screen.Description = Resources.EnvCheckStrings.DescNotChecked;
+        }
+        else if (lqs == LqStateEnum.Pass)
+        {
+            screen.State = EnvCheckEnum.OK;
+            screen.Description = Resources.EnvCheckStrings.LightingOKEx;
         }
         else
         {
