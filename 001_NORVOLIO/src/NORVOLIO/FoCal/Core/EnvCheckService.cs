@@ -124,8 +124,8 @@ internal class EnvCheckCsc : EnvCheckItem
 
     /// <summary>
     /// Combines results so that severity only goes up within one run. OK, Checking and NotSupported
-    /// take any new state. Warning can only move to Veto. Veto and Unknown stay fixed, so a later
-    /// Warning can't undo them.
+    /// take any new state. Warning and Unknown can only move to Veto. Veto stays fixed, so a later
+    /// Warning can't undo it.
     /// </summary>
     private void SetCSCState(EnvCheckEnum newState)
     {
@@ -137,6 +137,7 @@ internal class EnvCheckCsc : EnvCheckItem
                 cscstatecalc = newState;
                 break;
             case EnvCheckEnum.Warning:
+            case EnvCheckEnum.Unknown:
                 if (newState == EnvCheckEnum.Veto)
                 {
                     cscstatecalc = EnvCheckEnum.Veto;
@@ -144,7 +145,6 @@ internal class EnvCheckCsc : EnvCheckItem
 
                 break;
             case EnvCheckEnum.Veto:
-            case EnvCheckEnum.Unknown:
                 break;
         }
     }
@@ -240,9 +240,8 @@ internal class EnvCheckCsc : EnvCheckItem
                                 // the result of checkexpdata.
                                 checkexpdata = (cii.Camera_ShouldCheckExpWhenNotMachineLight == false);
                                 failsList.Add(Resources.EnvCheckStrings.DescCSCExposureNoMatch + "\n\n" + Resources.EnvCheckStrings.DescCSCExposureNoMatch2);
-                                // Unknown freezes the combined state, so a later Veto, including
-                                // the one just below, won't show as Veto. The text then says
-                                // calibration can continue.
+                                // A later Veto, including the one just below, still raises the
+                                // combined state to Veto.
                                 SetCSCState(EnvCheckEnum.Unknown);
                             }
 
@@ -347,9 +346,8 @@ internal class EnvCheckCsc : EnvCheckItem
             {
                 logger.Info("Camera is reporting stabilisation is active.");
                 failsList.Add(Resources.EnvCheckStrings.DescCSCDNCActive);
-                // Stabilisation, diff-comp and vignetting findings set Unknown. That locks the
-                // state against later escalation unless an earlier Veto or Unknown is already in
-                // place.
+                // Stabilisation, diff-comp and vignetting findings set Unknown unless an earlier
+                // Warning, Veto or Unknown is already in place.
                 SetCSCState(EnvCheckEnum.Unknown);
             }
         }
