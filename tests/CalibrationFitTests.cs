@@ -31,6 +31,15 @@ public class CalibrationFitTests
     }
 
     [Fact]
+    public void CalibrationEntryDrawsAThumbnailFromItsTargetWhenNoImageSizeWasStored()
+    {
+        var entry = new NORVOLIO.FoCal.Calibration.CalibrationEntry { TargetRect = new rlrrrr(100, 100, 400, 300) };
+
+        using (NORVOLIO.rlrlll thumbnail = entry.RenderThumbnail(200))
+            Assert.NotNull(thumbnail);
+    }
+
+    [Fact]
     public void CalibrationFitSolvesLevelsBackToPointsOnTheCurve()
     {
         foreach (int version in new[] { 1, 2 })

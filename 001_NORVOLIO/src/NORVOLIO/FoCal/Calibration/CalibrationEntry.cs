@@ -261,13 +261,17 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
                 }
             }
 
-            float targetScaleX = (float)image.lrr / (float)ImageSize.Value.gbp;
-            float targetScaleY = (float)image.lrl / (float)ImageSize.Value.r;
+            // The target is in image coordinates, so it is drawn only when the image size is known.
+            if (ImageSize != null)
+            {
+                float targetScaleX = (float)image.lrr / (float)ImageSize.Value.gbp;
+                float targetScaleY = (float)image.lrl / (float)ImageSize.Value.r;
 
 
-            rlrrrr targetArea = target.Scale(targetScaleX, targetScaleY);
+                rlrrrr targetArea = target.Scale(targetScaleX, targetScaleY);
 
-            canvas.ltll(Color.rl(64, Color.Yellow), targetArea);
+                canvas.ltll(Color.rl(64, Color.Yellow), targetArea);
+            }
 
             // A failure while drawing the analysis area is logged, and the rest of the thumbnail
             // is still drawn.
@@ -299,7 +303,7 @@ internal class CalibrationEntry : rrrrtr, rltrrtl, rrrtll
             }
 
 
-            if (FocusPoints != null)
+            if (FocusPoints != null && ImageSize != null)
             {
                 float radius = width / 200;
 
