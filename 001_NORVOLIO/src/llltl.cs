@@ -788,7 +788,7 @@ internal partial class llltl : rrtl {
             }
 
             // An absent or mistyped test.tr gives null data, and every field then shows empty.
-            rttltr.Scores data = rttltr.GetScores((test.tr as rttltl).rlll as rttltr);
+            rttltr.Scores data = rttltr.GetScores((test.tr as rttltl)?.rlll as rttltr);
 
             item.AfmaResult = tttr.FromScore(data?.ClfConfidence);
 
