@@ -24,6 +24,14 @@ public class AfConsistencyTests
     }
 
     [Fact]
+    public void AResultFromACameraTheProgramDoesNotKnowHasNoPixelSize()
+    {
+        var result = Assert.IsType<rttrrr>(new rrrrll("210315143000,1,2,FocusConsistency,123,1.5|ACME X1||x|0|ISO|100|Av|2.8|0|2.8,1.0,1=100|1|2.8,1.0,1=200|").tr);
+
+        Assert.Null(result.rlll.PixelSize);
+    }
+
+    [Fact]
     public void AFocusConsistencyTextRecordSavedBeforeFoCal15HasItsShotQualitiesCorrectedOnLoad()
     {
         string Record(string version) => "210315143000,1,2,FocusConsistency,123," + version + "|NIKON D850||x|0|ISO|100|Av|2.8|0|2.8,1.0,1=100|1|2.8,1.0,1=200|";

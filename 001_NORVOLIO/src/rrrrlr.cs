@@ -233,7 +233,7 @@ internal abstract class rrrrlr
     }
 
     // Named apart from the static rr(shots) its callers use; rttrtr reads it as the scale.
-    public float? PixelSize => m_TestResults?.ghd?.m_Header?.ltl.rtt;
+    public float? PixelSize => m_TestResults?.ghd?.m_Header?.ltl?.rtt;
 
     public double? lll()
     {
