@@ -27,10 +27,10 @@ namespace NORVOLIO.FoCal.Core.X.ViewModelBits
 		protected override double? rllrt(arw? l) => l?.t?.Mean;
 
 		/// <summary>
-		/// Stored values are divided by 1000 before formatting. rr must be set before this runs,
-		/// since it is dereferenced without a null check.
+		/// Stored values are divided by 1000 before formatting. Without a measurement (rr or its t
+		/// missing) there is no value text, as rlrll below also allows.
 		/// </summary>
-		protected override string rlltl(arw? l) => rtrtll.l(rr!.t.Min / 1000d, rr!.t.Max / 1000d);
+		protected override string rlltl(arw? l) => rr?.t == null ? null : rtrtll.l(rr.t.Min / 1000d, rr.t.Max / 1000d);
 
 		internal static string l(double l, double r)
 		{
