@@ -25,6 +25,41 @@ public class WebUiTests
     }
 
     [Fact]
+    public void SocketClientClosedDuringAReceiveReportsItsDisconnect()
+    {
+        var socket = new PendingReadSocket();
+        var disconnected = new System.Threading.ManualResetEventSlim();
+        var client = new WebSocketClient(socket, c => disconnected.Set());
+        client.StartReceive(message => { });
+        Assert.True(socket.Reading.Wait(5000), "no receive started");
+        client.Close();
+        Assert.True(disconnected.Wait(5000), "no disconnect reported");
+    }
+
+    /// <summary>A connected socket whose receive waits until it is cancelled.</summary>
+    private sealed class PendingReadSocket() : vtortola.WebSockets.WebSocket(new vtortola.WebSockets.WebSocketHttpRequest(vtortola.WebSockets.Http.HttpRequestDirection.Incoming), new vtortola.WebSockets.WebSocketHttpResponse())
+    {
+        public readonly System.Threading.ManualResetEventSlim Reading = new();
+        public override bool IsConnected => true;
+        public override EndPoint RemoteEndpoint => null;
+        public override EndPoint LocalEndpoint => null;
+        public override System.TimeSpan Latency => default;
+        public override string SubProtocol => null;
+        public override vtortola.WebSockets.WebSocketCloseReason? CloseReason => null;
+        public override async System.Threading.Tasks.Task<vtortola.WebSockets.WebSocketMessageReadStream> ReadMessageAsync(System.Threading.CancellationToken token)
+        {
+            Reading.Set();
+            await System.Threading.Tasks.Task.Delay(-1, token);
+            return null;
+        }
+        public override vtortola.WebSockets.WebSocketMessageWriteStream CreateMessageWriter(vtortola.WebSockets.WebSocketMessageType messageType) => null;
+        public override System.Threading.Tasks.Task SendPingAsync(byte[] data, int offset, int count) => System.Threading.Tasks.Task.FromResult(0);
+        public override System.Threading.Tasks.Task CloseAsync() => System.Threading.Tasks.Task.FromResult(0);
+        public override System.Threading.Tasks.Task CloseAsync(vtortola.WebSockets.WebSocketCloseReason closeCode) => System.Threading.Tasks.Task.FromResult(0);
+        public override void Dispose() { }
+    }
+
+    [Fact]
     public void StaticServerStopsWhenItsPortIsAlreadyTaken()
     {
         int port = PortHelper.GetFreePort();

@@ -57,7 +57,7 @@ internal class WebSocketClient : IEquatable<WebSocketClient>
                     vtortola.WebSockets.WebSocketMessageReadStream result = null;
                     try
                     {
-                        result = this._socket.ReadMessageAsync(this._cancellation.Token).Result;
+                        result = this._socket.ReadMessageAsync(this._cancellation.Token).GetAwaiter().GetResult();
                     }
                     catch (OperationCanceledException)
                     {
