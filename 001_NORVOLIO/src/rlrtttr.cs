@@ -104,8 +104,8 @@ internal class rlrtttr : rlrtrrr
         if (lt is not null) { Writer.Write((byte)3); }
         else { Writer.Write((byte)2); }
 
-        // The literal 3 is written as an int, so it fills four bytes.
-        Writer.Write(3); // Serialised RNP Version
+        // The literal 4 is written as an int, so it fills four bytes.
+        Writer.Write(4); // Serialised RNP Version
         base.WriteString(r);
         // These are int fields, so each part takes four bytes even though SetVersion only takes
         // bytes.
