@@ -429,7 +429,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             using (var res = this.rlrrt(tltllr.tll.l, fops))
             {
                 // Image bytes are dropped straight away because only the metadata is needed here.
-                res.ImageData = null;
+                if (res != null) res.ImageData = null;
                 shot = res?.Info;
                 if (shot?.MetaData is { } metadata)
                 {
