@@ -1205,7 +1205,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         l.Source = this.tltt;
         r?.Invoke();
         var restoreResult = this.rrtlr(l, false, out var restoreErrors);
-        shot.ImageData = null;
+        if (shot != null) shot.ImageData = null;
         System.GC.Collect();
 
         if (restoreResult != tltllr.RestoreSettingsResult.OK)
@@ -1213,6 +1213,6 @@ abstract partial class lltlrtr : ttltrl, tltlrl
             throw new Exception("Failed to restore all camera settings: " + restoreErrors);
         }
 
-        return shot.Info;
+        return shot?.Info;
     }
 }
