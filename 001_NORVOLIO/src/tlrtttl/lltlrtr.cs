@@ -1195,7 +1195,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
                 }
             });
             // On failure, settings are restored here. On success they are restored below, after
-            // the callback r has run.
+            // the callback r has run, even if r throws.
             if (!completed)
             {
                 this.lrr(false, "camera settings", () => this.rrtlr(l, false, out _));
@@ -1203,7 +1203,15 @@ abstract partial class lltlrtr : ttltrl, tltlrl
         }
 
         l.Source = this.tltt;
-        r?.Invoke();
+        try
+        {
+            r?.Invoke();
+        }
+        catch
+        {
+            this.lrr(false, "camera settings", () => this.rrtlr(l, false, out _));
+            throw;
+        }
         var restoreResult = this.rrtlr(l, false, out var restoreErrors);
         if (shot != null) shot.ImageData = null;
         System.GC.Collect();
