@@ -93,7 +93,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
 
     bool ilk;
 
-    // Set by rrlrr to stop the shot download in rlrrt.
+    // Set by rrlrr to stop the shot download in rlrrt; cleared as each rlrrt shot starts.
     bool downloadCancelled;
 
     // Cleared as each shot starts.
@@ -842,6 +842,7 @@ abstract partial class lltlrtr : ttltrl, tltlrl
     {
         tltlrr shotObject = null;
         var readAfma = r == tltllr.FocusOperations.PDAF;
+        downloadCancelled = false;
 
         try
         {
