@@ -56,4 +56,11 @@ public class ResultsStoreTests
         camera = store.lttt().Single();
         Assert.Equal(("Travel Z7", "AF +3 at 85mm", false), (camera.t, camera.ll, camera.lr));
     }
+
+    [Fact]
+    public void TimedTestIdParsedFromItsTextFormatsBackToTheSameText()
+    {
+        Assert.True(NORVOLIO.FoCal.Common.TimedTestId.TryParse("123-0415-1230.2", out var parsed));
+        Assert.Equal("123-0415-1230.2", parsed.Format());
+    }
 }

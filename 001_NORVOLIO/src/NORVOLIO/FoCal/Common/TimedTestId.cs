@@ -29,7 +29,7 @@ namespace NORVOLIO.FoCal.Common
         /// Expects the 15-character form "SSS-MMDD-HHMM.Q", where Q is the quarter of a minute
         /// (0–3).
         /// </summary>
-        public static bool TryParse(string text, out TestId id)
+        public static bool TryParse(string text, out TimedTestId id)
         {
             id = null;
             if (string.IsNullOrEmpty(text))
@@ -72,7 +72,7 @@ namespace NORVOLIO.FoCal.Common
             // = 5759, which is below the 13-bit limit of 8191.
             int ticks = hour * 240 + minute * 4 + quarter;
             uint packed = (uint)(((serial & 0x3ff) << 22) | ((month & 0x0f) << 18) | ((day & 0x1f) << 13) | (ticks & 0x1fff));
-            id = new TestId(packed);
+            id = new TimedTestId(packed);
             return true;
         }
 
