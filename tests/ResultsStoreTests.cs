@@ -58,9 +58,12 @@ public class ResultsStoreTests
     }
 
     [Fact]
-    public void TimedTestIdParsedFromItsTextFormatsBackToTheSameText()
+    public void TimedTestIdParsedFromItsTextOrCreatedFromATimeFormatsInTheTimedLayout()
     {
         Assert.True(NORVOLIO.FoCal.Common.TimedTestId.TryParse("123-0415-1230.2", out var parsed));
         Assert.Equal("123-0415-1230.2", parsed.Format());
+
+        var created = NORVOLIO.FoCal.Common.TimedTestId.Create(new DateTime(2024, 4, 15, 12, 30, 40, DateTimeKind.Local), "SN-0012345");
+        Assert.Equal("345-0415-1230.2", created.Format());
     }
 }

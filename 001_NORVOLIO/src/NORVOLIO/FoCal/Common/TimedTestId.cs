@@ -94,7 +94,7 @@ namespace NORVOLIO.FoCal.Common
         /// Converts time to local time first, so ids follow the local calendar and clock. Only the
         /// last three digits of the number in reference are used.
         /// </summary>
-        public static TestId Create(DateTime time, string reference)
+        public static TimedTestId Create(DateTime time, string reference)
         {
             DateTime local = time.ToLocalTime();
             int month = local.Month;
@@ -115,7 +115,7 @@ namespace NORVOLIO.FoCal.Common
                 }
                 ulong.TryParse(digits.ToString(), out number);
                 uint packed = (uint)((((int)(number % 1000ul) & 0x3ff) << 22) | ((month & 0x0f) << 18) | ((day & 0x1f) << 13) | (ticks & 0x1fff));
-                return new TestId(packed);
+                return new TimedTestId(packed);
             }
         }
     }
