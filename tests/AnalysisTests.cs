@@ -27,4 +27,16 @@ public class AnalysisTests
         Assert.True(fit.FindMaximum(out _, out double second));
         Assert.InRange(second, 4.0, 6.0);
     }
+
+    [Fact]
+    public void PolynomialMaximumIsTheHigherEndpointWhenTheOnlyCriticalPointIsAMinimum()
+    {
+        var points = new System.Collections.Generic.List<rlrrrl>();
+        for (int x = -10; x <= 10; x++)
+            points.Add(new rlrrrl(x, (float)(100 + (x - 3) * (x - 3))));
+        var fit = new NORVOLIO.FoCal.Core.X.PolynomialFit(points, -10, 10, 2);
+
+        Assert.True(fit.FindMaximum(out _, out double position));
+        Assert.Equal(-10.0, position);
+    }
 }

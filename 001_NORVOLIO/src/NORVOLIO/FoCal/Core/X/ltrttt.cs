@@ -298,8 +298,8 @@ partial class PolynomialFit
     }
     /// <summary>
     /// If the root finder returns null, the higher of the two endpoint values is used. Equal
-    /// endpoint values count as failure. Otherwise only the returned points are compared, and the
-    /// endpoints are not checked.
+    /// endpoint values count as failure. Otherwise the returned points and both endpoints are
+    /// compared, so a maximum at an endpoint wins over a critical point that is only a minimum.
     /// </summary>
     public bool FindMaximum(double from, double to, out double value, out double position)
     {
@@ -326,9 +326,11 @@ partial class PolynomialFit
             return false;
         }
         bool result = false;
-        // Starting at MinValue makes any finite value win. An empty list returns false, and
-        // position stays 0.
+        // Starting at MinValue makes any finite value win. The endpoints join the critical
+        // points, as in the branch above.
         value = double.MinValue;
+        criticalPoints.Add(from);
+        criticalPoints.Add(to);
         foreach (double current in criticalPoints)
         {
             double candidate = this.EvaluatePolynomial(current, this.coefficients);
