@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using NORVOLIO.FoCal.Core.Catalog;
+using NORVOLIO.GCI.Common.LensDB;
 using SkiaSharp;
 using Xunit;
 
@@ -92,6 +93,25 @@ public class MetadataTests
         finally
         {
             File.Delete(good);
+        }
+    }
+
+    [Fact]
+    public void LensChoiceAmongNamesFromATableWithoutItsOwnSelectorUsesTheRegisteredFallbackAsTheStrictChoiceDoes()
+    {
+        var lenses = new List<LensCalDataLine> {
+            new LensCalDataLine { htq = trrtrt.t("smc PENTAX-DA 50mm F1.8"), rl = "smc PENTAX-DA 50mm F1.8" },
+            new LensCalDataLine { htq = trrtrt.t("smc PENTAX-DA 35mm F2.4"), rl = "smc PENTAX-DA 35mm F2.4" },
+        };
+        trlttr.r((l, r) => l.Last());
+        try
+        {
+            Assert.True(trlttr.l(lenses, lenses[0].rl, out LensCalDataLine strict));
+            Assert.Same(strict, trlttr.t(lenses, lenses[0].rl));
+        }
+        finally
+        {
+            trlttr.r(null);
         }
     }
 }

@@ -61,8 +61,8 @@ internal class trlttr
     }
 
     /// <summary>
-    /// Registers the fallback selector used by l; a later call replaces the earlier one, and null
-    /// switches it off.
+    /// Registers the fallback selector used by l and t; a later call replaces the earlier one, and
+    /// null switches it off.
     /// </summary>
     public static void r(bat l)
     {
@@ -86,9 +86,9 @@ internal class trlttr
             log.Error("LIDEs are from more than 1 table!");
             return l[0];
         }
-        if (trlrrt.Match(l, r, out trltll ll))
+        if (d.First() == trltrl.l && trlrrt.Match(l, r, out trltll ll))
             return ll;
-        return l[0];
+        return fallbackSelector?.Invoke(l, r) ?? l[0];
     }
 
     /// <summary>
