@@ -393,12 +393,10 @@ internal class FileManager : rrrt {
         public int Count;
 
         [rltrttl("sizeInBytes", false)]
-        public uint SizeInBytes;
+        public ulong SizeInBytes;
 
         public void Add(ObjectInfo item) {
             Count++;
-            // Unchecked uint addition: totals above 4,294,967,295 bytes wrap around, e.g. 3 GiB +
-            // 2 GiB reads as 1 GiB.
             SizeInBytes += item.Size;
         }
         public ObjectCounter() {
