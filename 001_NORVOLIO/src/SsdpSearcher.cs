@@ -231,7 +231,9 @@ internal class SsdpSearcher : IDisposable
       return;
     }
     SsdpSearcher.Device device = new SsdpSearcher.Device(response);
-    if (device.NotificationSubType != null)
+    if (message.IsOk)
+      this.Alive?.Invoke(device);
+    else if (device.NotificationSubType != null)
     {
       if (!device.NotificationSubType.Contains("ssdp:discover"))
       {
@@ -252,6 +254,8 @@ internal class SsdpSearcher : IDisposable
 
   private bool IsWanted(SsdpSearcher.Message message)
   {
+    if (message.IsOk)
+      return this._searchTargets.Contains(message.GetHeader("ST"));
     if (!message.IsNotify)
       return false;
     string subType = message.GetHeader("NTS");
